@@ -1,0 +1,13 @@
+namespace PelneRex.Resonance.Analyze;
+
+/// <summary>
+/// Controls how a Chart widget presents its analysis results.
+/// </summary>
+public enum ChartWidgetDisplayMode
+{
+    /// <summary>
+    /// Explicit values keep persisted settings valid; Chart is the default when unset.
+    /// </summary>
+    Chart      = 0,
+    ValueList  = 1,
+}

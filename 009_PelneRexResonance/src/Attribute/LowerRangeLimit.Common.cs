@@ -1,0 +1,18 @@
+namespace PelneRex.Resonance.Attribute
+{
+    using System;
+
+    /// <summary>
+    /// Bound on the lower end of a range. The explicit values must stay stable because the type is
+    /// serializable.
+    /// </summary>
+    [Serializable()]
+    public enum LowerRangeLimit
+    {
+        NoLowerLimit = 0,
+
+        MoreThan = 1,
+
+        MoreThanOrEqualTo = 2
+    }
+}

@@ -1,0 +1,73 @@
+using PelneRex.Shared.Localization;
+using System;
+using System.ComponentModel;
+
+namespace PelneRex.Resonance.DataSampler
+{
+    /// <summary>
+    /// Which row is kept when duplicates are removed.
+    /// </summary>
+    public enum eDeduplicationRule
+    {
+        NoDeduplication,
+
+        Random,
+
+        AscendingPriorityField,
+
+        DescendingPriorityField
+    }
+
+    public enum eOrderBy
+    {
+        NoOrderBy,
+
+        Ascending,
+
+        Descending,
+    }
+
+    public enum eOutputMode
+    {
+        /// <summary>
+        /// The Description text is the label shown for each option.
+        /// </summary>
+        [Description("Add to Selected Table")]
+        Insert,
+
+        [Description("Create New Table")]
+        CreateNew
+    }
+
+    /// <summary>
+    /// Hidden from property browsers. Chooses whether a sample size is a row count or a percentage.
+    /// </summary>
+    [Browsable(false)]
+    public enum ePercentVolume
+    {
+        Volume,
+
+        [Description("%")]
+        Percent
+    }
+
+    /// <summary>
+    /// How rows are chosen when a sample is taken.
+    /// </summary>
+    public enum eSamplingRule
+    {
+        NoSampling,
+
+        Random,
+
+        PriorityFieldAscending,
+
+        PriorityFieldDescending,
+
+        Top,
+
+        CapOnAttributeOrder,
+
+        Nthing,
+    }
+}

@@ -1,0 +1,12 @@
+namespace PelneRex.Resonance.DataSampler
+{
+    /// <summary>
+    /// Level of complexity of the sampling a sampler performs.
+    /// </summary>
+    public enum SamplingComplexity
+    {
+        None,
+        Simple,
+        Complex
+    }
+}

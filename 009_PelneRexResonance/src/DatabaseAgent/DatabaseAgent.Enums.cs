@@ -1,0 +1,14 @@
+namespace PelneRex.Resonance.DatabaseAgent
+{
+    /// <summary>
+    /// Status of a database agent command.
+    /// </summary>
+    public enum CommandStatus
+    {
+        Running,
+
+        Failed,
+
+        Completed
+    }
+}

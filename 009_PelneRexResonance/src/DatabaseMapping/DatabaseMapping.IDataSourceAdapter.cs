@@ -1,0 +1,7 @@
+namespace PelneRex.Resonance.DatabaseMapping
+{
+    public interface IDataSourceAdaptor
+    {
+        string AdapterType { get; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PelneRex.Resonance.DatabaseMapping
+{
+    /// <summary>
+    /// Whether a definition entry is a plain attribute or a parameter.
+    /// </summary>
+    public enum SQLAttributeType
+    {
+        AttributeOnly,
+        Parameter,
+    }
+}

@@ -1,0 +1,29 @@
+namespace PelneRex.Resonance.DatabaseObjects
+{
+    /// <summary>
+    /// Describes the data type of a column or parameter
+    /// </summary>
+    public enum ColumnDataType
+    {
+        /// <summary>
+        /// Members are ordinal; adding one anywhere but the end shifts the stored number of every
+        /// later member.
+        /// </summary>
+        String,
+        Integer,
+        Decimal,
+        Date,
+        Time,
+        DateTime,
+        Any,
+        None,
+        Bool,
+        BigInteger,
+        Money,
+        XML,
+        GUID,
+        Map,
+        List,
+        Tuple
+    }
+}

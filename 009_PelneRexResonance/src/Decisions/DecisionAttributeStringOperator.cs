@@ -1,0 +1,51 @@
+using PelneRex.Shared.Serialization;
+
+namespace PelneRex.Resonance.Decisions
+{
+    /// <summary>
+    /// The available decision attribute string operators
+    /// </summary>
+    public enum DecisionAttributeStringOperator
+    {
+        /// <summary>
+        /// Passes the rule if the string is equal the comparison value
+        /// </summary>
+        IsEqualTo,
+        /// <summary>
+        /// Passes the rule if the string is not equal the comparison value
+        /// </summary>
+        IsNotEqualTo,
+        /// <summary>
+        /// Passes the rule if the string contains the comparison value
+        /// </summary>
+        Contains,
+        /// <summary>
+        /// Passes the rule if the string does not contain the comparison value
+        /// </summary>
+        DoesNotContain,
+        /// <summary>
+        /// Passes the rule if the string exists on the left hand side
+        /// </summary>
+        Exists,
+        /// <summary>
+        /// Passes the rule if the string does not exist on the left hand side
+        /// </summary>
+        NotExists,
+        /// <summary>
+        /// Passes the rule if the string is greater than the comparison value
+        /// </summary>
+        IsGreaterThan,
+        /// <summary>
+        /// Passes the rule if the string is greater than or equal to the comparison value
+        /// </summary>
+        IsGreaterThanOrEqualTo,
+        /// <summary>
+        /// Passes the rule if the string is less than the comparison value
+        /// </summary>
+        IsLessThan,
+        /// <summary>
+        /// Passes the rule if the string is less than or equal to the comparison value
+        /// </summary>
+        IsLessThanOrEqualTo
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using PelneRex.Shared.Serialization;
+
+namespace PelneRex.Resonance.Decisions
+{
+    /// <summary>
+    /// The available Factoryitem types to present to the Decision UI
+    /// </summary>
+    public enum FactoryItemType
+    {
+        /// <summary>
+        /// Each remap attribute reads the older stored name into this member, so stored rules keep
+        /// their meaning after renames.
+        /// </summary>
+        [XmlEnumRemapValue("Attribute")]
+        String,
+        [XmlEnumRemapValue("FloatingAttribute")]
+        Date,
+        [XmlEnumRemapValue("IntegerAttribtue")]
+        Numeric,
+        [XmlEnumRemapValue("SystemAttribute")]
+        Boolean,
+        /// <summary>
+        /// Members without a remap are stored under their own names; renaming one breaks stored
+        /// rules.
+        /// </summary>
+        Score,
+        PageHits,
+        DriveTime,
+        MessageHistory,
+        EngagementGroup,
+        EventState,
+        JSON,
+        [XmlEnumRemapValue("JSONAttribute")]
+        DynamicContent,
+        Tuple,
+        [XmlEnumRemapValue("AbstractDecisionAttribute")]
+        SelectionRule,
+        DatabaseDocument,
+        Band,
+        ContactCount,
+        Geofence,
+        Aggregate
+    }
+}

@@ -1,0 +1,33 @@
+namespace PelneRex.Resonance.SelectionRules.Execution
+{
+    /// <summary>
+    /// Defines the status of the selection count
+    /// </summary>
+    public enum CountStatus
+    {
+        /// <summary>
+        /// The rule is active and it will be updated at the next run
+        /// </summary>
+        Active,
+        /// <summary>
+        /// The rule is active and an update has been requested by either the schedule or the user
+        /// </summary>
+        Requested,
+        /// <summary>
+        /// The rule is waiting in the taskmanager queue to execute
+        /// </summary>
+        Queued,
+        /// <summary>
+        /// The rule is in the process of being counted
+        /// </summary>
+        Executing,
+        /// <summary>
+        /// The rule has failed to execute
+        /// </summary>
+        Failed,
+        /// <summary>
+        /// The rule has not been executed and is inactive
+        /// </summary>
+        Inactive
+    }
+}

@@ -1,0 +1,10 @@
+namespace PelneRex.Resonance.Shared
+{
+    public enum LineDelimiter
+    {
+        /// <summary>
+        /// Line ending written after each exported row.
+        /// </summary>
+        CRLF, CR, LF
+    }
+}

@@ -1,0 +1,16 @@
+namespace PelneRex.Resonance.Shared
+{
+    public enum TextEncoding
+    {
+        UTF8,
+        Unicode,
+        UTF7,
+        UTF32,
+        ASCII,
+        BigEndianUnicode,
+        /// <summary>
+        /// CustomEncoding means an encoding chosen outside this enum.
+        /// </summary>
+        CustomEncoding
+    }
+}

@@ -1,0 +1,62 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+namespace PelneRex.Resonance.Web.Shared.Decisions.Geolocation;
+
+
+/// <summary>
+/// Marked required, so deserializing JSON without "pointIndex" throws instead of leaving 0.
+/// </summary>
+public record AzureWaypointProperties
+{
+    [JsonPropertyName("pointIndex")]
+    public required int pointIndex { get; set; }
+
+    /// <summary>
+    /// Falls back to waypoint when the JSON omits "pointType".
+    /// </summary>
+    [JsonPropertyName("pointType")]
+    public AzureWaypointType pointType { get; set; } = AzureWaypointType.waypoint;
+}
+
+public record AzureRouteDirectionsResponse
+{
+    /// <summary>
+    /// Null when the answer has no alternatives; each entry is its own feature collection.
+    /// </summary>
+    [JsonPropertyName("alternativeRoutes")]
+    public AzureFeaturesCollection[]? alternativeRoutes { get; set; }
+    [JsonPropertyName("features")]
+    public AzureFeaturesItem<AzureRoutePathProperties>[]? features { get; set; }
+    [JsonPropertyName("type")]
+    public string? type { get; set; }
+}
+
+public record AzureFeaturesCollection
+{
+    [JsonPropertyName("features")]
+    public AzureFeaturesItem<AzureRoutePathProperties>[]? features { get; set; }
+
+    [JsonPropertyName("type")]
+    public string? type { get; set; }
+}
+
+public record AzureRoutePathProperties
+{
+    /// <summary>
+    /// Times stay as raw strings and are not parsed here.
+    /// </summary>
+    [JsonPropertyName("arrivalAt")]
+    public string? arrivalAt { get; set; }
+    [JsonPropertyName("departureAt")]
+    public string? departureAt { get; set; }
+    /// <summary>
+    /// Absent numbers stay 0, which looks the same as a real zero.
+    /// </summary>
+    [JsonPropertyName("distanceInMeters")]
+    public double distanceInMeters { get; set; }
+    [JsonPropertyName("durationInSeconds")]
+    public int durationInSeconds { get; set; }
+    [JsonPropertyName("durationTrafficInSeconds")]
+    public int durationTrafficInSeconds { get; set; }
+}

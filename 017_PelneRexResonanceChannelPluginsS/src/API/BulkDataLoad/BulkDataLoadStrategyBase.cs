@@ -1,0 +1,60 @@
+using System;
+using System.Net.Http;
+using PelneRex.Plugins.Extensions;
+using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Helpers;
+
+namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
+{
+    /// <summary>
+    /// A common base class for Bulk strategy objects.
+    /// </summary>
+    public abstract class BulkDataLoadStrategyBase
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="traceEnabled">True to enable SOAP logging, otherwise false</param>
+        /// <param name="apiVersion">Optional, Bulk API version</param>
+        protected BulkDataLoadStrategyBase(bool traceEnabled, string? apiVersion = null)
+        {
+            // One retrying client per strategy instance, with at most 5 retries for each request.
+            this.HttpClientInstance = RetryableHttpClient.Create(traceEnabled, maxRetries: 5, "Salesforce CRM Bulk loader");
+            this.ApiVersion = apiVersion;
+        }
+
+        /// <summary>
+        /// Gets the HttpClient instance
+        /// </summary>
+        protected RetryableHttpClient HttpClientInstance { get; }
+
+        /// <summary>
+        /// Gets the API Version of Bulk API request
+        /// </summary>
+        protected string? ApiVersion { get; }
+
+        /// <summary>
+        /// Gets the job creation relative url path segment
+        /// </summary>
+        protected string JobCreatePath
+        {
+            // If no API version is set, it falls back to "52.0". Example: version "58.0" and job
+            // "750x" give services/async/58.0/job/750x/batch once the batch suffix is added.
+            get { return $"services/async/{(String.IsNullOrEmpty(this.ApiVersion) ? "52.0" : this.ApiVersion)}/job/"; }
+        }
+
+        /// <summary>
+        /// This is a generic http request execution, you will need to be able to parse result types correctly. All Bulk API requests
+        /// are allowed through this.
+        /// </summary>
+        /// <typeparam name="T">The result type you are expecting from this http call</typeparam>
+        /// <param name="httpRequest">The http request type</param>
+        /// <returns>The transformed result</returns>
+        public virtual T ExecuteHttpRequest<T>(HttpRequestMessage httpRequest) where T : class
+        {
+            // This blocks the calling thread on the async send. The response stream is disposed
+            // when the method returns, so deserialization has to finish reading it before then.
+            using var stream = this.HttpClientInstance.ProcessRequestAsync(httpRequest).ConfigureAwait(false).GetAwaiter().GetResult();
+            return SoapHelper.Deserialize<T>(stream);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://soap.sforce.com/2006/08/apex")]
+    public class CallOptions
+    {
+        
+        private string clientField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string client
+        {
+            get {
+                return this.clientField;
+            }
+            set {
+                this.clientField = value;
+            }
+        }
+        
+        public CallOptions()
+        {
+        }
+    }
+}

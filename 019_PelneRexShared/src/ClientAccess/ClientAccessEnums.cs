@@ -1,0 +1,35 @@
+using System.Text.Json.Serialization;
+
+namespace PelneRex.Shared.ClientAccess
+{
+    /// <summary>
+    /// Serialized by name, so a rename breaks stored JSON. The numbers are fixed by hand, and 1 is
+    /// not used.
+    /// </summary>
+    [JsonConverter(typeof(JsonStringEnumConverter<ClientDatabaseMode>))]
+    public enum ClientDatabaseMode
+    {
+        SQL = 0,
+        NoSQL = 2,
+        NoSQLWithSQLAux = 3
+    }
+
+    /// <summary>
+    /// Numbers follow declaration order, so add new states at the end.
+    /// </summary>
+    public enum ClientStatus
+    {
+        NotInstalled,
+        Installing,
+        InstallFailed,
+        Installed,
+        Offline
+    }
+
+    public enum SystemMessageStatus
+    {
+        Pending,
+        Active,
+        Expired
+    }
+}

@@ -1,0 +1,12 @@
+using PelneRex.Shared.Globalization;
+
+namespace PelneRex.Shared.Commands
+{
+    /// <summary>
+    /// Asks whether DirectoryPath exists on the remote server.
+    /// </summary>
+    public class DirectoryExistsSFTPCommand : SFTPCommandBase
+    {
+        public string DirectoryPath { get; set; }
+    }
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using PelneRex.Resonance.Shared;
+using PelneRex.Resonance.Web.Shared.Queues;
+using PelneRex.Shared.Configuration.Core;
+using PelneRex.Shared.HealthCheck;
+using PelneRex.Shared.Order;
+using PelneRex.Shared.Serialization;
+using PelneRex.Shared.Validation;
+
+namespace PelneRex.Shared.Queues;
+
+/// <summary>
+/// Queue connector contract. partitionHandler may be left null, and retainAndLock defaults to
+/// false.
+/// </summary>
+public interface IQueueConnector : ISerializationCollectionItem, IValidation, IWikiPageAssociation, IOrderedObject,
+    IChannelConnection
+{
+    bool IsWebQueue { get; set; }
+    bool IsCallbackServiceQueue { get; set; }
+    /// <summary>
+    /// lockDuration is how long a retrieved message stays locked; its unit is set by the
+    /// implementation.
+    /// </summary>
+    IQueueInstance GetInstance(string queuePath, QueueFunction function, int lockDuration, IPartitionHandler partitionHander = null, bool retainAndLock = false);
+
+    /// <summary>
+    /// Asynchronous form of GetInstance with the same arguments.
+    /// </summary>
+    Task<IQueueInstance> GetInstanceAsync(string queuePath, QueueFunction function, int lockDuration,
+        IPartitionHandler partitionHander = null, bool retainAndLock = false);
+
+    IQueueInstanceFactory GetInstanceFactory();
+
+    string GetInstanceFactoryConfiguration();
+    /// <summary>
+    /// Settings handed to the instance factory.
+    /// </summary>
+    List<KeyValueConfig> FactorySettings { get; }
+
+    bool IsPersonalizedContentSupported { get; }
+}

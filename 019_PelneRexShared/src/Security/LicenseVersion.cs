@@ -1,0 +1,11 @@
+namespace PelneRex.Shared.Security
+{
+    /// <summary>
+    /// License format versions.
+    /// </summary>
+    public enum LicenseVersion
+    {
+        v1,
+        v2
+    }
+}

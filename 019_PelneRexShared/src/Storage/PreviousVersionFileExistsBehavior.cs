@@ -1,0 +1,13 @@
+using System.Text.Json.Serialization;
+
+namespace PelneRex.Shared.Storage;
+
+/// <summary>
+/// Serialized as names, so renaming a member breaks stored JSON.
+/// </summary>
+[JsonConverter(typeof(JsonStringEnumConverter<PreviousVersionFileExistsBehavior>))]
+public enum PreviousVersionFileExistsBehavior
+{
+    CancelCopy,
+    OverwriteDestinationCopy,
+}

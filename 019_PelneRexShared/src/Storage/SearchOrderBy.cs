@@ -1,0 +1,12 @@
+namespace PelneRex.Shared.Storage;
+
+/// <summary>
+/// The default value TypeAndName sorts by type first, then by name.
+/// </summary>
+public enum SearchOrderBy
+{
+    TypeAndName,
+    FolderName,
+    DateModified,
+    DateCreated
+}

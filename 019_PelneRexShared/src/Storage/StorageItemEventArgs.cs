@@ -1,0 +1,6 @@
+namespace PelneRex.Shared.Storage;
+
+/// <summary>
+/// Delegate for storage change notifications.
+/// </summary>
+public delegate void StorageItemEventHandler(object source, StorageItemEventArgs args);

@@ -1,0 +1,18 @@
+namespace PelneRex.Resonance.ClientFramework.ViewModels
+{
+    /// <summary>
+    /// Which kind of workflow item a results view is showing.
+    /// </summary>
+    public enum WorkflowResultsMode
+    {
+        Interaction,
+        ActivityInInteraction,
+        Association,
+        AssociationInInteraction,
+        ActivityInAssociation,
+        AudienceInstance,
+        Audience,
+        EngagementGroup,
+        DataConnector,
+    }
+}

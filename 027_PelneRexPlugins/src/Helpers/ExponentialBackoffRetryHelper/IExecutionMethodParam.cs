@@ -1,0 +1,8 @@
+namespace PelneRex.Plugins.Helpers.ExponentialBackoffRetryHelper;
+
+/// <summary>
+/// Marker for callback inputs; the manager only passes it through unchanged.
+/// </summary>
+public interface IExecutionMethodParam
+{
+}

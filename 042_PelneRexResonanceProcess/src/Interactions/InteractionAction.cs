@@ -1,0 +1,84 @@
+namespace PelneRex.Resonance.Process.Interactions
+{
+    /// <summary>
+    /// Defines the <see cref="eFulfillmentStateType" />.
+    /// </summary>
+    public enum eFulfillmentStateType
+    {
+        /// <summary>
+        /// Defines the TransitionalState.
+        /// </summary>
+        TransitionalState,
+
+        /// <summary>
+        /// Defines the PositiveEndState.
+        /// </summary>
+        PositiveEndState,
+
+        /// <summary>
+        /// Defines the NegativeEndState.
+        /// </summary>
+        NegativeEndState
+    }
+
+    /// <summary>
+    /// Defines the <see cref="InterationActionType" />.
+    /// </summary>
+    public enum InterationActionType
+    {
+        /// <summary>
+        /// Defines the Move.
+        /// </summary>
+        Move,
+
+        /// <summary>
+        /// Defines the AddNote.
+        /// </summary>
+        AddNote,
+
+        /// <summary>
+        /// Defines the NoteChange.
+        /// </summary>
+        NoteChange,
+
+        /// <summary>
+        /// Defines the AddWorkflow.
+        /// </summary>
+        AddWorkflow,
+
+        /// <summary>
+        /// Defines the AddActivity.
+        /// </summary>
+        AddActivity,
+
+        /// <summary>
+        /// Defines the AttachActivity.
+        /// </summary>
+        AttachActivity,
+
+        /// <summary>
+        /// Defines the DeleteActivity.
+        /// </summary>
+        DeleteActivity,
+
+        /// <summary>
+        /// Defines the DetachActivity.
+        /// </summary>
+        DetachActivity,
+
+        /// <summary>
+        /// Defines the DeleteWorkflow.
+        /// </summary>
+        DeleteWorkflow,
+
+        /// <summary>
+        /// Defines the ChangeInputs, for a change workflow action
+        /// </summary>
+        ChangeInputs,
+
+        /// <summary>
+        /// Defines the GenerateWorkflow.
+        /// </summary>
+        GenerateWorkflow
+    }
+}

@@ -1,0 +1,13 @@
+using PelneRex.Resonance.Process.Base.Views;
+
+namespace PelneRex.Resonance.Process.Interactions.Lists
+{
+    /// <summary>
+    /// Zero, the default, is Rule.
+    /// </summary>
+    public enum ListAudienceSelectionMode
+    {
+        Rule = 0,
+        Audience = 1
+    }
+}

@@ -1,0 +1,26 @@
+using System.ComponentModel;
+
+namespace PelneRex.Resonance.Process.Interactions.Offers
+{
+    /// <summary>
+    /// Whether an email is sent as marketing or operational, or takes the channel's default.
+    /// </summary>
+    public enum MessageType
+    {
+        /// <summary>
+        /// Marketing Email
+        /// </summary>
+        Marketing,
+
+        /// <summary>
+        /// Operational Email
+        /// </summary>
+        Operational,
+
+        /// <summary>
+        /// Use the message type defined by the channel
+        /// </summary>
+        [Description("Use channel default")]
+        UseChannelDefault
+    }
+}

@@ -1,0 +1,12 @@
+namespace PelneRex.Resonance.Process.Interactions.Web
+{
+    /// <summary>
+    /// Where a goal asset is published.
+    /// </summary>
+    public enum GoalAssetPublishMode
+    {
+        LinkedLandingPageGoal,
+        LinkedExternalPageGoal,
+        GlobalGoal
+    }
+}

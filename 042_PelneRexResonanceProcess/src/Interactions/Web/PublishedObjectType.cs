@@ -1,0 +1,33 @@
+using PelneRex.Resonance.Process.Interactions.Journey;
+using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Resonance.Process.Interactions.Offers.ContentPanel;
+using PelneRex.Resonance.Process.Interactions.Web;
+using PelneRex.Resonance.Process.Interactions.WebAnalytics;
+using PelneRex.Resonance.Server;
+using PelneRex.Resonance.Web.Shared;
+
+namespace PelneRex.Resonance.Process.Interactions.Web
+{
+    /// <summary>
+    /// Kinds of published object.
+    /// </summary>
+    public enum PublishedObjectType
+    {
+        LandingPage,
+        RealtimeDecision,
+        WebForm,
+        GoalDrivenContent,
+        Interaction,
+        ExternalWebPage,
+        InboundMessageList,
+        InboundMessageSlot,
+        OutboundMessage,
+        InboundMessage,
+        OutboundMessageList,
+        JourneyGroup,
+        JourneyActivity,
+        FulfillmentActivity,
+        OutboundOffer,
+        RealtimeContext,
+    }
+}

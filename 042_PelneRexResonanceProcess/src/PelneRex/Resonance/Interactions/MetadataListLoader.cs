@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using PelneRex.Shared;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Shared.Storage;
+
+namespace PelneRex.Resonance.Interactions
+{
+    public class MetadataListLoader : MetadataLoaderBase
+    {
+        private MetadataListsCollection _lists;
+
+        public MetadataListLoader(string opsConnection)
+            : base(opsConnection)
+        {
+        }
+        /// <summary>
+        /// Check if attribute exists within the metadata SerializationCollection.
+        /// </summary>
+        public override SearchField GetSearchField(string elementName)
+        {
+            try
+            {
+                // The collection is loaded once per loader instance and cached, so later changes
+                // to the stored lists are not seen.
+                if (_lists == null)
+                {
+                    _lists = CollectionPersistence.GetObjectCollection<MetadataListsCollection>(_opsConnection, false);
+                }
+                // Rule parameter lists are excluded, and the first list holding a match wins;
+                // matching is by DB field name or by display name, ignoring case.
+                var metaItems = _lists.Where(l => !(l.IsRuleParameterList)).FirstOrDefault(l => l.FirstOrDefault(i => (i.DBFieldName?.Equals(elementName, StringComparison.InvariantCultureIgnoreCase) ?? false) || (i.Name?.Equals(elementName, StringComparison.InvariantCultureIgnoreCase) ?? false))!=null);
+                if (metaItems != null)
+                {
+                    // Repeats the match inside the chosen list to get the attribute itself; a null
+                    // DBFieldName or Name counts as no match.
+                    var metaItem = metaItems.FirstOrDefault(i => (i.DBFieldName?.Equals(elementName, StringComparison.InvariantCultureIgnoreCase) ?? false) || (i.Name?.Equals(elementName, StringComparison.InvariantCultureIgnoreCase) ?? false));
+                    if (metaItem != null)
+                    {
+                        // Name is set from DBFieldName, so a match found by display name still
+                        // reports the database field name.
+                        var searchField = new SearchField
+                        {
+                            FieldName = metaItem.DBFieldName,
+                            Name = metaItem.DBFieldName,
+                            FieldDataType = FieldDataType.Text
+                        };
+                        // Text is the default, so character types and unknown types stay Text.
+                        switch (metaItem.DataType)
+                        {
+                            //Bit, Tinyint, Smallint, Bigint, Int
+                            case DatabaseObjects.ColumnDataType.BigInt:
+                            case DatabaseObjects.ColumnDataType.Int:
+                            case DatabaseObjects.ColumnDataType.SmallInt:
+                                searchField.FieldDataType = FieldDataType.Number;
+                                break;
+                            //Float, Decimal
+                            case DatabaseObjects.ColumnDataType.Decimal:
+                            case DatabaseObjects.ColumnDataType.Float:
+                                searchField.FieldDataType = FieldDataType.NumberDecimal;
+                                break;
+                            //Date, DateTime
+                            case DatabaseObjects.ColumnDataType.Date:
+                            case DatabaseObjects.ColumnDataType.DateTime:
+                                searchField.FieldDataType = FieldDataType.DateTime;
+                                break;
+                            // Bit and TinyInt both map to Bit, even though TinyInt can hold values
+                            // above 1.
+                            case DatabaseObjects.ColumnDataType.Bit:
+                            case DatabaseObjects.ColumnDataType.TinyInt:
+                                searchField.FieldDataType = FieldDataType.Bit;
+                                break;
+                            //Char, nChar, Varchar, nVarchar, Text, nText
+                            case DatabaseObjects.ColumnDataType.Char:
+                            case DatabaseObjects.ColumnDataType.nChar:
+                            case DatabaseObjects.ColumnDataType.VarChar:
+                            case DatabaseObjects.ColumnDataType.nVarChar:
+                            case DatabaseObjects.ColumnDataType.Text:
+                            case DatabaseObjects.ColumnDataType.nText:
+                                break;
+                            case DatabaseObjects.ColumnDataType.ReferenceList:
+                                searchField.FieldDataType = FieldDataType.List;
+                                break;
+                            case DatabaseObjects.ColumnDataType.ListReference:
+                                searchField.FieldDataType = FieldDataType.ListReference;
+                                break;
+                            default:
+                                break;
+                        }
+                        return searchField;
+                    }
+                }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+                throw;
+            }
+        }
+    }
+}

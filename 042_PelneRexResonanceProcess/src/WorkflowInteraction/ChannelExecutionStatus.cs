@@ -1,0 +1,46 @@
+using System.ComponentModel;
+
+namespace PelneRex.Resonance.Process.WorkflowInteraction
+{
+    /// <summary>
+    /// These status values record the overall status for a broadcast.  i.e. overall status of an end channel.
+    /// </summary>
+    public enum ChannelExecutionStatus
+    {
+        /// <summary>
+        /// The Description text may differ from the member name, for example NoContacts is "No
+        /// Contacts".
+        /// </summary>
+        [Description("Initialising")]
+        Initialising,
+        [Description("ContactsUploaded")]
+        ContactsUploaded,
+        [Description("ContactsSent")]
+        ContactsSent,
+        [Description("Completed")]
+        Completed,
+        [Description("FailedToUpload")]
+        FailedToUpload,
+        [Description("FailedToSend")]
+        FailedToSend,
+        [Description("Cancelled")]
+        Cancelled,
+        /// <summary>
+        /// Description contains a space, unlike the member name.
+        /// </summary>
+        [Description("No Contacts")]
+        NoContacts,
+        [Description("BroadcastFailed")]
+        BroadcastFailed,
+        /// <summary>
+        /// Member name and Description differ entirely, so map by member, not by text.
+        /// </summary>
+        [Description("Scheduled to start")]
+        ScheduledAtChannel,
+        /// <summary>
+        /// Channel is waiting for inbound events.
+        /// </summary>
+        [Description("Listening")]
+        Listening
+    }
+}

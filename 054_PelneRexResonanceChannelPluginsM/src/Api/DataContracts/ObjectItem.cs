@@ -1,0 +1,31 @@
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace PelneRex.Resonance.ChannelPlugins.Marigold.Api.DataContracts
+{
+    /// <summary>
+    /// General object entry; ref_id maps to ReferenceId and is separate from obj_id.
+    /// </summary>
+    [DataContract]
+    [Localizable(false)]
+    public class ObjectItem
+    {
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "obj_id")]
+        public long Id { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "ref_id")]
+        public long ReferenceId { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "type_id")]
+        public string TypeId { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "display_name")]
+        public string DisplayName { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "parent_obj_id")]
+        public long ParentObjectId { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "eligibility_status_id")]
+        public string EligibilityStatusId { get; set; }
+    }
+}

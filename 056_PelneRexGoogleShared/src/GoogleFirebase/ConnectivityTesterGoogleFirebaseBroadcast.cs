@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+#if IS_MAUI
+using PelneRex.Resonance.Process.Interactions.Channels;
+#else
+using PelneRex.Resonance.Process.Interactions.Channels;
+using PelneRex.Resonance.Web.Shared.Connectivity;
+using PelneRex.Shared.HealthCheck;
+#endif
+using PelneRex.Plugins.Globalization;
+using PelneRex.Resonance.Web.Shared;
+using PelneRex.Shared;
+
+namespace PelneRex.Google.Shared.GoogleFirebase
+{
+    public class ConnectivityTesterGoogleFirebaseBroadcast : ConnectivityTesterBase
+    {
+        public ConnectivityTesterGoogleFirebaseBroadcast(ChannelGoogleFirebaseBroadcast channel)
+             : base(channel)
+        {
+        }
+
+        public override List<ConnectivityTestItem> PerformConnectivityTest(string operationConnectionString, out eConnectivityResult overallResult)
+        {
+            try
+            {
+                var channel = (ChannelGoogleFirebaseBroadcast)_connectionObject;
+                var result = new List<ConnectivityTestItem>();
+                overallResult = eConnectivityResult.Success;
+
+                var setting = new ConnectivityTestItem
+                {
+                    Name = Plugins.Globalization.Shared.ConnectToGoogleFirebase,
+                    Result = eConnectivityResult.Success
+                };
+                result.Add(setting);
+
+                try
+                {
+                    System.Exception _;
+                    GoogleFirebaseServiceProvider.Create(channel).CheckRefreshTokenValidity(channel.RefreshToken, true, out _);
+                }
+                catch (Exception e)
+                {
+                    LoggerHelper.HandleException(e);
+                    setting.Result = eConnectivityResult.Errors;
+                    setting.Message = Plugins.Globalization.Shared.UnableToConnectToGoogleFirebase;
+                    overallResult = eConnectivityResult.Errors;
+                }
+                return result;
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex);
+                throw;
+            }
+        }
+    }
+}

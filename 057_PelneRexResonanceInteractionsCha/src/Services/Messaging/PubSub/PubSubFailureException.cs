@@ -1,0 +1,15 @@
+using System;
+
+namespace PelneRex.Resonance.Interactions.Channels.Twilio.Services.Messaging.PubSub;
+
+/// <summary>
+/// Carries a classified <see cref="PubSubFailure"/> through <c>Exception</c>-based signatures so
+/// the outcome type is not lost.
+/// </summary>
+internal sealed class PubSubFailureException : Exception
+{
+    /// <summary>
+    /// The classified outcome; its Describe gives the operator-facing sentence.
+    /// </summary>
+    public PubSubFailure Failure { get; }
+}

@@ -1,0 +1,11 @@
+namespace PelneRex.Resonance.Client.DigitalAssetManagement;
+
+/// <summary>
+/// Which part of a table asset is being edited.
+/// </summary>
+public enum TableDigitalAssetContentEditMode
+{
+    Content,
+    Header,
+    Footer
+}

@@ -1,0 +1,8 @@
+using PelneRex.Shared;
+
+namespace PelneRex.Plugins.Exceptions
+{
+    public partial class MobileConnectUserException
+    {
+    }
+}

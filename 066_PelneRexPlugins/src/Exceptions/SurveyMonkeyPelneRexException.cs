@@ -1,0 +1,206 @@
+using System;
+using System.Text;
+using PelneRex.Shared.Exceptions;
+using PelneRex.Shared;
+
+using PelneRex.Plugins.Exceptions.Globalization;
+
+namespace PelneRex.Plugins.Exceptions
+{
+    /// <summary>
+    /// Typed failure for the survey plugin; every instance carries a resource file, group, key and
+    /// exception code so callers can look up and display localized text.
+    /// </summary>
+    public class SurveyMonkeyPelneRexException : PelneRexException
+    {
+        /// <summary>
+        /// Each constructor sets the same four defaults, so an instance built directly reports the
+        /// generic "DynamicMessage" key and the all-zero code.
+        /// </summary>
+        public SurveyMonkeyPelneRexException()
+        {
+            this.ResourceFileName = "SurveyMonkey";
+            this.ResourceGroupName = "Plugins";
+            this.ResourceKey = "DynamicMessage";
+            this.ExceptionCode = "Plugins-SurveyMonkey-0000000";
+        }
+
+        public SurveyMonkeyPelneRexException(string message)
+            : base(message)
+        {
+            this.ResourceFileName = "SurveyMonkey";
+            this.ResourceGroupName = "Plugins";
+            this.ResourceKey = "DynamicMessage";
+            this.ExceptionCode = "Plugins-SurveyMonkey-0000000";
+        }
+
+        public SurveyMonkeyPelneRexException(string message, Exception inner)
+            : base(message, inner)
+        {
+            this.ResourceFileName = "SurveyMonkey";
+            this.ResourceGroupName = "Plugins";
+            this.ResourceKey = "DynamicMessage";
+            this.ExceptionCode = "Plugins-SurveyMonkey-0000000";
+        }
+
+        /// <summary>
+        /// The code string in the attribute must match the ExceptionCode assigned in the factory
+        /// body; change both together or lookups by code will disagree with what is thrown.
+        /// </summary>
+        [ExceptionDisplay("Plugins-SurveyMonkey-0000000", "0000000", "Plugins", "SurveyMonkey", "WithMessage", "SurveyMonkeyPelneRexException")]
+        public static SurveyMonkeyPelneRexException WithMessage(string message)
+        {
+            // AddMetadata runs last so it sees the final code and message; the plain WithMessage
+            // factories keep the constructor defaults.
+            return new SurveyMonkeyPelneRexException(message)
+                .AddMetadata();
+        }
+        /// <summary>
+        /// Same as the one-argument form but keeps the caught exception as InnerException.
+        /// </summary>
+        public static SurveyMonkeyPelneRexException WithMessage(string message, Exception exception)
+        {
+            return new SurveyMonkeyPelneRexException(message, exception)
+                .AddMetadata();
+        }
+
+        [ExceptionDisplay("Plugins-SurveyMonkey-9031FA02", "9031FA02", "Plugins", "SurveyMonkey", "ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", "SurveyMonkeyPelneRexException")]
+        public static SurveyMonkeyPelneRexException ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel()
+        {
+            // Message text comes from the localized resource for the current resource culture.
+            var m1 = PelneRexExceptions.SurveyMonkey.ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel;
+            // The initializer overrides the defaults set by the constructor, which runs first; the
+            // key assigned here must equal the string passed to GetString below.
+            var e1 = new SurveyMonkeyPelneRexException(m1)
+            {
+                ExceptionCode = "Plugins-SurveyMonkey-9031FA02",
+                ResourceKey = "ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel",
+                ResourceFileName = "SurveyMonkey",
+                ResourceGroupName = "Plugins"
+            };
+            // When the resource culture is not invariant, a second copy is read by key so logs
+            // keep a language-neutral text; otherwise InvariantMessage is left unset.
+            if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
+            {
+                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel");
+            }
+            return e1.AddMetadata();
+        }
+
+        [ExceptionDisplay("Plugins-SurveyMonkey-EF7EB43F", "EF7EB43F", "Plugins", "SurveyMonkey", "ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs", "SurveyMonkeyPelneRexException")]
+        public static SurveyMonkeyPelneRexException ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs(object arg0, object arg1)
+        {
+            // Both arguments fill placeholders in the localized format; with arguments 42 and
+            // "abc" and a format "{0} on {1}" the message reads "42 on abc". A format with a
+            // placeholder above {1} throws FormatException.
+            var m1 = String.Format(PelneRexExceptions.SurveyMonkey.ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs, arg0, arg1);
+            var e1 = new SurveyMonkeyPelneRexException(m1)
+            {
+                ExceptionCode = "Plugins-SurveyMonkey-EF7EB43F",
+                ResourceKey = "ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs",
+                ResourceFileName = "SurveyMonkey",
+                ResourceGroupName = "Plugins"
+            };
+            if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
+            {
+                // Formatted with the same arguments as the displayed message so both copies
+                // describe the same failure.
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs"), arg0, arg1);
+            }
+            return e1.AddMetadata();
+        }
+
+        [ExceptionDisplay("Plugins-SurveyMonkey-36880079", "36880079", "Plugins", "SurveyMonkey", "ErrorGettingSurveyWithArgs", "SurveyMonkeyPelneRexException")]
+        public static SurveyMonkeyPelneRexException ErrorGettingSurveyWithArgs(object arg0, object arg1)
+        {
+            var m1 = String.Format(PelneRexExceptions.SurveyMonkey.ErrorGettingSurveyWithArgs, arg0, arg1);
+            var e1 = new SurveyMonkeyPelneRexException(m1)
+            {
+                ExceptionCode = "Plugins-SurveyMonkey-36880079",
+                ResourceKey = "ErrorGettingSurveyWithArgs",
+                ResourceFileName = "SurveyMonkey",
+                ResourceGroupName = "Plugins"
+            };
+            if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
+            {
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyWithArgs"), arg0, arg1);
+            }
+            return e1.AddMetadata();
+        }
+
+        [ExceptionDisplay("Plugins-SurveyMonkey-ED3178D1", "ED3178D1", "Plugins", "SurveyMonkey", "NoSurveyHasBeenConfigured", "SurveyMonkeyPelneRexException")]
+        public static SurveyMonkeyPelneRexException NoSurveyHasBeenConfigured()
+        {
+            var m1 = PelneRexExceptions.SurveyMonkey.NoSurveyHasBeenConfigured;
+            var e1 = new SurveyMonkeyPelneRexException(m1)
+            {
+                ExceptionCode = "Plugins-SurveyMonkey-ED3178D1",
+                ResourceKey = "NoSurveyHasBeenConfigured",
+                ResourceFileName = "SurveyMonkey",
+                ResourceGroupName = "Plugins"
+            };
+            if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
+            {
+                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("NoSurveyHasBeenConfigured");
+            }
+            return e1.AddMetadata();
+        }
+
+        [ExceptionDisplay("Plugins-SurveyMonkey-F5436878", "F5436878", "Plugins", "SurveyMonkey", "SurveyMonkeySurveyWithIdDoesNotExists", "SurveyMonkeyPelneRexException")]
+        public static SurveyMonkeyPelneRexException SurveyMonkeySurveyWithIdDoesNotExists(object arg0)
+        {
+            // A single argument fills placeholder {0}; a null argument formats as an empty string.
+            var m1 = String.Format(PelneRexExceptions.SurveyMonkey.SurveyMonkeySurveyWithIdDoesNotExists, arg0);
+            var e1 = new SurveyMonkeyPelneRexException(m1)
+            {
+                ExceptionCode = "Plugins-SurveyMonkey-F5436878",
+                ResourceKey = "SurveyMonkeySurveyWithIdDoesNotExists",
+                ResourceFileName = "SurveyMonkey",
+                ResourceGroupName = "Plugins"
+            };
+            if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
+            {
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("SurveyMonkeySurveyWithIdDoesNotExists"), arg0);
+            }
+            return e1.AddMetadata();
+        }
+
+        [ExceptionDisplay("Plugins-SurveyMonkey-8E214B4C", "8E214B4C", "Plugins", "SurveyMonkey", "ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI", "SurveyMonkeyPelneRexException")]
+        public static SurveyMonkeyPelneRexException ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI()
+        {
+            var m1 = PelneRexExceptions.SurveyMonkey.ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI;
+            var e1 = new SurveyMonkeyPelneRexException(m1)
+            {
+                ExceptionCode = "Plugins-SurveyMonkey-8E214B4C",
+                ResourceKey = "ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI",
+                ResourceFileName = "SurveyMonkey",
+                ResourceGroupName = "Plugins"
+            };
+            if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
+            {
+                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI");
+            }
+            return e1.AddMetadata();
+        }
+
+        [ExceptionDisplay("Plugins-SurveyMonkey-1EA51363", "1EA51363", "Plugins", "SurveyMonkey", "UnableToGetAccessToken", "SurveyMonkeyPelneRexException")]
+        public static SurveyMonkeyPelneRexException UnableToGetAccessToken(object arg0)
+        {
+            // The argument is inserted into the message text, so it ends up in both the displayed
+            // and the invariant copies.
+            var m1 = String.Format(PelneRexExceptions.SurveyMonkey.UnableToGetAccessToken, arg0);
+            var e1 = new SurveyMonkeyPelneRexException(m1)
+            {
+                ExceptionCode = "Plugins-SurveyMonkey-1EA51363",
+                ResourceKey = "UnableToGetAccessToken",
+                ResourceFileName = "SurveyMonkey",
+                ResourceGroupName = "Plugins"
+            };
+            if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
+            {
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("UnableToGetAccessToken"), arg0);
+            }
+            return e1.AddMetadata();
+        }
+    }
+}

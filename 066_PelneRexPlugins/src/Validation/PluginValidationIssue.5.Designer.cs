@@ -1,0 +1,497 @@
+namespace PelneRex.Plugins.Validation {
+    using PelneRex.Shared;
+    using PelneRex.Shared.Localization;
+    using PelneRex.Shared.Validation;
+
+    /// <summary>
+    ///   Strongly-typed and parameterized resources.
+    /// </summary>
+    public static partial class PluginValidationIssue {
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-ED32DFA4", "ED32DFA4", "Plugins", "ValidationIssue", "PleaseProvideTheDomain")]
+        public static ValidationIssue PleaseProvideTheDomain() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheDomain;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-ED32DFA4",
+                ResourceKey = "PleaseProvideTheDomain",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDomain");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-AF45E40C", "AF45E40C", "Plugins", "ValidationIssue", "PleaseProvideTheEmailAddress")]
+        public static ValidationIssue PleaseProvideTheEmailAddress() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailAddress;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-AF45E40C",
+                ResourceKey = "PleaseProvideTheEmailAddress",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddress");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-DDEF3520", "DDEF3520", "Plugins", "ValidationIssue", "PleaseProvideTheEmailAddressAttribute")]
+        public static ValidationIssue PleaseProvideTheEmailAddressAttribute() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailAddressAttribute;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-DDEF3520",
+                ResourceKey = "PleaseProvideTheEmailAddressAttribute",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddressAttribute");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-2F9B89A0", "2F9B89A0", "Plugins", "ValidationIssue", "PleaseProvideTheEmailEventsSharedFolder")]
+        public static ValidationIssue PleaseProvideTheEmailEventsSharedFolder() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailEventsSharedFolder;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-2F9B89A0",
+                ResourceKey = "PleaseProvideTheEmailEventsSharedFolder",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailEventsSharedFolder");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-98594848", "98594848", "Plugins", "ValidationIssue", "PleaseProvideTheEmailNameFormat")]
+        public static ValidationIssue PleaseProvideTheEmailNameFormat(object arg0) {
+            var messageOut = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailNameFormat, arg0);
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-98594848",
+                ResourceKey = "PleaseProvideTheEmailNameFormat",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailNameFormat"), arg0);
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-F0AEFCC7", "F0AEFCC7", "Plugins", "ValidationIssue", "PleaseProvideTheEmailUnsubscribe")]
+        public static ValidationIssue PleaseProvideTheEmailUnsubscribe() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailUnsubscribe;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-F0AEFCC7",
+                ResourceKey = "PleaseProvideTheEmailUnsubscribe",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailUnsubscribe");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-144B7C5D", "144B7C5D", "Plugins", "ValidationIssue", "PleaseProvideTheEndTag")]
+        public static ValidationIssue PleaseProvideTheEndTag() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEndTag;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-144B7C5D",
+                ResourceKey = "PleaseProvideTheEndTag",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEndTag");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-75DAAE14", "75DAAE14", "Plugins", "ValidationIssue", "PleaseProvideTheEUPIIExportTemplate")]
+        public static ValidationIssue PleaseProvideTheEUPIIExportTemplate() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEUPIIExportTemplate;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-75DAAE14",
+                ResourceKey = "PleaseProvideTheEUPIIExportTemplate",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEUPIIExportTemplate");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-AC67E02F", "AC67E02F", "Plugins", "ValidationIssue", "PleaseProvideTheEventNameAttribute")]
+        public static ValidationIssue PleaseProvideTheEventNameAttribute() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEventNameAttribute;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-AC67E02F",
+                ResourceKey = "PleaseProvideTheEventNameAttribute",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventNameAttribute");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-4A958685", "4A958685", "Plugins", "ValidationIssue", "PleaseProvideTheEventTimeAttribute")]
+        public static ValidationIssue PleaseProvideTheEventTimeAttribute() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEventTimeAttribute;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-4A958685",
+                ResourceKey = "PleaseProvideTheEventTimeAttribute",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventTimeAttribute");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-4ACFE8F7", "4ACFE8F7", "Plugins", "ValidationIssue", "PleaseProvideTheExternalFolder")]
+        public static ValidationIssue PleaseProvideTheExternalFolder() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheExternalFolder;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-4ACFE8F7",
+                ResourceKey = "PleaseProvideTheExternalFolder",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheExternalFolder");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-36E8AB3E", "36E8AB3E", "Plugins", "ValidationIssue", "PleaseProvideTheFacebookAppID")]
+        public static ValidationIssue PleaseProvideTheFacebookAppID() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFacebookAppID;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-36E8AB3E",
+                ResourceKey = "PleaseProvideTheFacebookAppID",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookAppID");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-FFB1613A", "FFB1613A", "Plugins", "ValidationIssue", "PleaseProvideTheFacebookPageID")]
+        public static ValidationIssue PleaseProvideTheFacebookPageID() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFacebookPageID;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-FFB1613A",
+                ResourceKey = "PleaseProvideTheFacebookPageID",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookPageID");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-67C1FFA5", "67C1FFA5", "Plugins", "ValidationIssue", "PleaseProvideTheFieldNameForCustomData")]
+        public static ValidationIssue PleaseProvideTheFieldNameForCustomData() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFieldNameForCustomData;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-67C1FFA5",
+                ResourceKey = "PleaseProvideTheFieldNameForCustomData",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFieldNameForCustomData");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-5F7EBA55", "5F7EBA55", "Plugins", "ValidationIssue", "PleaseProvideTheFirstName")]
+        public static ValidationIssue PleaseProvideTheFirstName() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFirstName;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-5F7EBA55",
+                ResourceKey = "PleaseProvideTheFirstName",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstName");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-ABB91419", "ABB91419", "Plugins", "ValidationIssue", "PleaseProvideTheFirstNameAttribute")]
+        public static ValidationIssue PleaseProvideTheFirstNameAttribute() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFirstNameAttribute;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-ABB91419",
+                ResourceKey = "PleaseProvideTheFirstNameAttribute",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstNameAttribute");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-FF518A25", "FF518A25", "Plugins", "ValidationIssue", "PleaseProvideTheFTPServerAddress")]
+        public static ValidationIssue PleaseProvideTheFTPServerAddress() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFTPServerAddress;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-FF518A25",
+                ResourceKey = "PleaseProvideTheFTPServerAddress",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFTPServerAddress");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-EADFCDD8", "EADFCDD8", "Plugins", "ValidationIssue", "PleaseProvideTheGoogleAnalyticsAccountProfileID")]
+        public static ValidationIssue PleaseProvideTheGoogleAnalyticsAccountProfileID() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheGoogleAnalyticsAccountProfileID;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-EADFCDD8",
+                ResourceKey = "PleaseProvideTheGoogleAnalyticsAccountProfileID",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsAccountProfileID");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-2935A129", "2935A129", "Plugins", "ValidationIssue", "PleaseProvideTheGoogleAnalyticsWebPropertyID")]
+        public static ValidationIssue PleaseProvideTheGoogleAnalyticsWebPropertyID() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheGoogleAnalyticsWebPropertyID;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-2935A129",
+                ResourceKey = "PleaseProvideTheGoogleAnalyticsWebPropertyID",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsWebPropertyID");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-99F54EBE", "99F54EBE", "Plugins", "ValidationIssue", "PleaseProvideTheGroupID")]
+        public static ValidationIssue PleaseProvideTheGroupID() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheGroupID;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-99F54EBE",
+                ResourceKey = "PleaseProvideTheGroupID",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGroupID");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-E64E3203", "E64E3203", "Plugins", "ValidationIssue", "PleaseProvideTheHostURL")]
+        public static ValidationIssue PleaseProvideTheHostURL() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheHostURL;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-E64E3203",
+                ResourceKey = "PleaseProvideTheHostURL",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheHostURL");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-90A34E4D", "90A34E4D", "Plugins", "ValidationIssue", "PleaseProvideTheKeyword")]
+        public static ValidationIssue PleaseProvideTheKeyword() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheKeyword;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-90A34E4D",
+                ResourceKey = "PleaseProvideTheKeyword",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheKeyword");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-16149585", "16149585", "Plugins", "ValidationIssue", "PleaseProvideTheLastName")]
+        public static ValidationIssue PleaseProvideTheLastName() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLastName;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-16149585",
+                ResourceKey = "PleaseProvideTheLastName",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastName");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-C089FE39", "C089FE39", "Plugins", "ValidationIssue", "PleaseProvideTheLastNameAttribute")]
+        public static ValidationIssue PleaseProvideTheLastNameAttribute() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLastNameAttribute;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-C089FE39",
+                ResourceKey = "PleaseProvideTheLastNameAttribute",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastNameAttribute");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-F60C2FA9", "F60C2FA9", "Plugins", "ValidationIssue", "PleaseProvideTheLimitedDataUseField")]
+        public static ValidationIssue PleaseProvideTheLimitedDataUseField() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLimitedDataUseField;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-F60C2FA9",
+                ResourceKey = "PleaseProvideTheLimitedDataUseField",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseField");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-4583D779", "4583D779", "Plugins", "ValidationIssue", "PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided")]
+        public static ValidationIssue PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-4583D779",
+                ResourceKey = "PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided");
+            }
+            return issue;
+        }
+
+        [ValidationIssueDisplay("Plugins-ValidationIssue-1A7805EE", "1A7805EE", "Plugins", "ValidationIssue", "PleaseProvideTheLocale")]
+        public static ValidationIssue PleaseProvideTheLocale() {
+            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLocale;
+            var issue = new PelneRex.Shared.Validation.ValidationIssue
+            {
+                Message = messageOut,
+                ValidationCode = "Plugins-ValidationIssue-1A7805EE",
+                ResourceKey = "PleaseProvideTheLocale",
+                ResourceFileName = "ValidationIssue",
+                ResourceGroupName = "Plugins",
+            };
+            if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
+            {
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLocale");
+            }
+            return issue;
+        }
+    }
+}
