@@ -2,13 +2,13 @@ using System;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Globalization;
 
-namespace PelneRex.Shared;
+namespace PelneRex.Shared.Exceptions;
 
 /// <summary>
-/// You can apply this attribute to error classes to control the error code that will be assigned to the error. It also
+/// You can apply this attribute to error classes and their factory methods to control the error code that will be assigned to the error. It also
 /// controls the resource file in which the error key will be generated.
 /// </summary>
-[AttributeUsage(AttributeTargets.Enum | AttributeTargets.Class, Inherited = false, AllowMultiple = false)]
+[AttributeUsage(AttributeTargets.Enum | AttributeTargets.Class | AttributeTargets.Method, Inherited = false, AllowMultiple = false)]
 public class ExceptionDisplayAttribute : Attribute, IPelneRexException, IResource
 {
     /// <summary>

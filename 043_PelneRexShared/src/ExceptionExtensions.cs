@@ -99,4 +99,40 @@ public static class ExceptionExtensions
 
         return exception;
     }
+
+    /// <summary>
+    /// Sets <see cref="PelneRexException.ResourceKey"/> and returns the same exception, for chained factories.
+    /// </summary>
+    public static TPelneRexException WithResourceKey<TPelneRexException>(this TPelneRexException exception, string resourceKey) where TPelneRexException : PelneRexException
+    {
+        exception.ResourceKey = resourceKey;
+        return exception;
+    }
+
+    /// <summary>
+    /// Sets <see cref="PelneRexException.ExceptionCode"/> and returns the same exception, for chained factories.
+    /// </summary>
+    public static TPelneRexException WithCode<TPelneRexException>(this TPelneRexException exception, string exceptionCode) where TPelneRexException : PelneRexException
+    {
+        exception.ExceptionCode = exceptionCode;
+        return exception;
+    }
+
+    /// <summary>
+    /// Sets <see cref="PelneRexException.ResourceFileName"/> and returns the same exception, for chained factories.
+    /// </summary>
+    public static TPelneRexException WithResourceFileName<TPelneRexException>(this TPelneRexException exception, string resourceFileName) where TPelneRexException : PelneRexException
+    {
+        exception.ResourceFileName = resourceFileName;
+        return exception;
+    }
+
+    /// <summary>
+    /// Sets <see cref="PelneRexException.ResourceGroupName"/> and returns the same exception, for chained factories.
+    /// </summary>
+    public static TPelneRexException WithResourceGroupName<TPelneRexException>(this TPelneRexException exception, string resourceGroupName) where TPelneRexException : PelneRexException
+    {
+        exception.ResourceGroupName = resourceGroupName;
+        return exception;
+    }
 }

@@ -6,6 +6,7 @@ namespace PelneRex.Shared.Exceptions
     using System.Text;
     using PelneRex.Shared.Exceptions;
     using PelneRex.Shared.Exceptions.Globalization;
+    using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
 
     /// <summary>
     /// Error type for background client jobs. Every instance carries a resource file, group and key

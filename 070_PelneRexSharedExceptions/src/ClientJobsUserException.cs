@@ -3,6 +3,7 @@
 using System;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Exceptions.Globalization;
+using UserExceptions = PelneRex.Shared.Exceptions.Globalization.UserExceptions;
 
 namespace PelneRex.Shared.Exceptions
 {

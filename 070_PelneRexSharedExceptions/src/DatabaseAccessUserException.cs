@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using PelneRex.Shared.Exceptions.Globalization;
+using UserExceptions = PelneRex.Shared.Exceptions.Globalization.UserExceptions;
 namespace PelneRex.Shared.Exceptions;
 
 /// <summary>

@@ -156,12 +156,12 @@ namespace PelneRex.Shared.Exceptions
         }
 
         [ExceptionDisplay(
-            exceptionCode: "Shared-DependantFile-0000000",
-            resourceId: "0000000",
-            resourceGroupName: "Shared",
-            resourceFileName: "DependantFile",
-            resourceKey: "WithMessage",
-            exceptionClass: "DependantFileUserException")]
+            "Shared-DependantFile-0000000",
+            "0000000",
+            "Shared",
+            "DependantFile",
+            "WithMessage",
+            "DependantFileUserException")]
         public static DependantFileUserException WithMessage(
             string message)
         {
@@ -184,12 +184,12 @@ namespace PelneRex.Shared.Exceptions
         /// The resource key must match the generated property and the GetString key below.
         /// </summary>
         [ExceptionDisplay(
-            exceptionCode: "Shared-DependantFile-DB6B9772",
-            resourceId: "DB6B9772",
-            resourceGroupName: "Shared",
-            resourceFileName: "DependantFile",
-            resourceKey: "FileHasDependentFiles",
-            exceptionClass: "DependantFileUserException")]
+            "Shared-DependantFile-DB6B9772",
+            "DB6B9772",
+            "Shared",
+            "DependantFile",
+            "FileHasDependentFiles",
+            "DependantFileUserException")]
         public static DependantFileUserException FileHasDependentFiles(
             object arg0)
         {

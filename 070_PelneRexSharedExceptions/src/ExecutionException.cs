@@ -1,5 +1,6 @@
 using System;
 using PelneRex.Shared.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
 
 namespace PelneRex.Shared.Exceptions
 {

@@ -1,4 +1,5 @@
 using PelneRex.Shared.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
 using System;
 
 namespace PelneRex.Shared.Exceptions
@@ -27,7 +28,7 @@ namespace PelneRex.Shared.Exceptions
         /// Exception with message
         /// </summary>
         /// <param name="message">.NET Exception message</param>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-0000000", Suffix = "0000000", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "WithMessage", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-0000000", "0000000", "Shared", "PelneRexMiscellaneous", "WithMessage", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException WithMessage(string message)
         {
             // The text goes through the plain constructor, so the result keeps the
@@ -55,7 +56,7 @@ namespace PelneRex.Shared.Exceptions
         /// "Shared-PelneRexMiscellaneous-" + "F1C0BEDF". The ResourceKey has to name the same
         /// resource entry that the method reads.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-F1C0BEDF", Suffix = "F1C0BEDF", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "AttributeTypeNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-F1C0BEDF", "F1C0BEDF", "Shared", "PelneRexMiscellaneous", "AttributeTypeNotFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException AttributeTypeNotFound()
         {
             // The typed resource property returns the text for the resource class's Culture
@@ -72,7 +73,7 @@ namespace PelneRex.Shared.Exceptions
             // A second text is only produced when the resource Culture is not the invariant UI
             // culture. When they are the same, the localized message already serves as that text,
             // and InvariantMessage is left unset.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The lookup uses the key as a string literal, so it must be spelled exactly like
                 // the property read above. A mismatch compiles cleanly but makes GetString return
@@ -90,7 +91,7 @@ namespace PelneRex.Shared.Exceptions
         /// The suffix "A6439E29" in this attribute has to stay equal to the tail of the
         /// ExceptionCode assigned below.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-A6439E29", Suffix = "A6439E29", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ClientWithIdNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-A6439E29", "A6439E29", "Shared", "PelneRexMiscellaneous", "ClientWithIdNotFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ClientWithIdNotFound(object arg0)
         {
             // Takes one placeholder argument. If the resource text refers to an index above {0},
@@ -106,7 +107,7 @@ namespace PelneRex.Shared.Exceptions
                 };
             // Same culture test as the other factories. The formatted second text is only built
             // when the resource culture differs from invariant.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formats the looked-up text with the same arg0 as the main message, so both texts
                 // name the same client. If GetString returns null for the key, string.Format
@@ -122,7 +123,7 @@ namespace PelneRex.Shared.Exceptions
         /// Takes no arguments. The message is the resource text as stored, with no string.Format
         /// call.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-2E89B255", Suffix = "2E89B255", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ClusterVersionIsNull", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-2E89B255", "2E89B255", "Shared", "PelneRexMiscellaneous", "ClusterVersionIsNull", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ClusterVersionIsNull()
         {
             // The text is used verbatim. Any braces it contains are kept literally, because
@@ -137,7 +138,7 @@ namespace PelneRex.Shared.Exceptions
                 };
             // The invariant-culture check controls whether InvariantMessage gets a value at all.
             // Consumers should expect it to be unset when the check is true.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal must match the property name read on the line above.
                 result.InvariantMessage =
@@ -150,7 +151,7 @@ namespace PelneRex.Shared.Exceptions
         /// Takes three placeholder arguments plus the causing exception. The argument order decides
         /// which value fills {0}, {1} and {2} in the resource text.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-18D71F76", Suffix = "18D71F76", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "CouldNotConvertToPropertyOfType", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-18D71F76", "18D71F76", "Shared", "PelneRexMiscellaneous", "CouldNotConvertToPropertyOfType", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException CouldNotConvertToPropertyOfType(System.Exception exception, object arg0, object arg1, object arg2)
         {
             // arg0, arg1 and arg2 fill {0}, {1} and {2} in that order. A resource text that refers
@@ -164,7 +165,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // The second text is only built when the resource culture differs from invariant.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The arguments must be passed in the same order as in the main message, or the
                 // two texts will disagree.
@@ -179,7 +180,7 @@ namespace PelneRex.Shared.Exceptions
         /// A long resource key. The attribute, the initializer and the GetString literal all repeat
         /// it and must stay identical.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-F05CD43E", Suffix = "F05CD43E", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "CurrentValueOfThisCounterCannotBeLoadedAsThereIsNoCategoryNameOrCounterName", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-F05CD43E", "F05CD43E", "Shared", "PelneRexMiscellaneous", "CurrentValueOfThisCounterCannotBeLoadedAsThereIsNoCategoryNameOrCounterName", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException CurrentValueOfThisCounterCannotBeLoadedAsThereIsNoCategoryNameOrCounterName()
         {
             // The text is used as stored, with no placeholders filled.
@@ -192,7 +193,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // A typo in this long literal would only surface at run time, as a null
                 // InvariantMessage.
@@ -206,7 +207,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments. The resource text is used verbatim.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-25BD180A", Suffix = "25BD180A", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "DataManagementExecutionServer", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-25BD180A", "25BD180A", "Shared", "PelneRexMiscellaneous", "DataManagementExecutionServer", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException DataManagementExecutionServer()
         {
             // Plain resource read with no formatting.
@@ -218,7 +219,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -231,7 +232,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments. The key and code are tied together through the attribute.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-F79E639F", Suffix = "F79E639F", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "DataManagementOAPIWebServiceAddress", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-F79E639F", "F79E639F", "Shared", "PelneRexMiscellaneous", "DataManagementOAPIWebServiceAddress", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException DataManagementOAPIWebServiceAddress()
         {
             // Plain resource read with no formatting.
@@ -243,7 +244,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The literal must match the "DataManagementOAPIWebServiceAddress" property name.
                 result.InvariantMessage =
@@ -256,7 +257,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0} in the resource text.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-385F42E8", Suffix = "385F42E8", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "DirectoryDoesNotExist", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-385F42E8", "385F42E8", "Shared", "PelneRexMiscellaneous", "DirectoryDoesNotExist", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException DirectoryDoesNotExist(object arg0)
         {
             // A null arg0 is formatted as an empty string. It does not throw.
@@ -268,7 +269,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0 as the main message.
                 result.InvariantMessage =
@@ -281,7 +282,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-6A883F80", Suffix = "6A883F80", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "DMRunCommandManagement", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-6A883F80", "6A883F80", "Shared", "PelneRexMiscellaneous", "DMRunCommandManagement", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException DMRunCommandManagement()
         {
             // Plain resource read with no formatting.
@@ -293,7 +294,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -306,7 +307,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// The causing exception is required. There is no overload of this factory without it.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-6E1FCA95", Suffix = "6E1FCA95", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ErrorOccurredWhileBuildingUpAndAddingNewSystemHealthEventNotification", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-6E1FCA95", "6E1FCA95", "Shared", "PelneRexMiscellaneous", "ErrorOccurredWhileBuildingUpAndAddingNewSystemHealthEventNotification", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ErrorOccurredWhileBuildingUpAndAddingNewSystemHealthEventNotification(System.Exception exception)
         {
             // The resource text is used verbatim. The details of the cause live only in the inner
@@ -320,7 +321,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -333,7 +334,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception. The message itself takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-A7D21AFB", Suffix = "A7D21AFB", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ErrorOccurredWhilePersistingCurrentSystemHealthMonitorXML", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-A7D21AFB", "A7D21AFB", "Shared", "PelneRexMiscellaneous", "ErrorOccurredWhilePersistingCurrentSystemHealthMonitorXML", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ErrorOccurredWhilePersistingCurrentSystemHealthMonitorXML(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -346,7 +347,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -359,7 +360,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-B9C3F2F9", Suffix = "B9C3F2F9", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ExternalPackageDetailsNotRecognised", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-B9C3F2F9", "B9C3F2F9", "Shared", "PelneRexMiscellaneous", "ExternalPackageDetailsNotRecognised", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ExternalPackageDetailsNotRecognised()
         {
             // Plain resource read with no formatting.
@@ -372,7 +373,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -385,7 +386,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the exception raised by the failed operation.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-82CBEFF8", Suffix = "82CBEFF8", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToCloseAllTheClients", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-82CBEFF8", "82CBEFF8", "Shared", "PelneRexMiscellaneous", "FailedToCloseAllTheClients", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToCloseAllTheClients(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -398,7 +399,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -411,7 +412,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception. No property names are put into the message.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-C0EA1E8D", Suffix = "C0EA1E8D", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToCopyThePropertiesFromTheSourceObjectToTheDestinationObject", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-C0EA1E8D", "C0EA1E8D", "Shared", "PelneRexMiscellaneous", "FailedToCopyThePropertiesFromTheSourceObjectToTheDestinationObject", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToCopyThePropertiesFromTheSourceObjectToTheDestinationObject(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -424,7 +425,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -437,7 +438,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-D6942163", Suffix = "D6942163", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToCreateAndReturnUserFromTheMembershipUserProvided", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-D6942163", "D6942163", "Shared", "PelneRexMiscellaneous", "FailedToCreateAndReturnUserFromTheMembershipUserProvided", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToCreateAndReturnUserFromTheMembershipUserProvided(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -450,7 +451,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -464,7 +465,7 @@ namespace PelneRex.Shared.Exceptions
         /// This is the "All" variant. It has a code separate from the "Any" variant below, so the
         /// two failures stay distinguishable.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-7AE9710E", Suffix = "7AE9710E", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToDetermineIfUserHasAllOfProvidedPermissions", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-7AE9710E", "7AE9710E", "Shared", "PelneRexMiscellaneous", "FailedToDetermineIfUserHasAllOfProvidedPermissions", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToDetermineIfUserHasAllOfProvidedPermissions(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -477,7 +478,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -491,7 +492,7 @@ namespace PelneRex.Shared.Exceptions
         /// This is the "Any" variant. Its "FA2F1199" code must not be confused with the "All"
         /// variant's "7AE9710E".
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-FA2F1199", Suffix = "FA2F1199", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToDetermineIfUserHasAnyOfProvidedPermissions", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-FA2F1199", "FA2F1199", "Shared", "PelneRexMiscellaneous", "FailedToDetermineIfUserHasAnyOfProvidedPermissions", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToDetermineIfUserHasAnyOfProvidedPermissions(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -504,7 +505,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -517,7 +518,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// The exception comes first and the placeholder argument second. arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-9842619A", Suffix = "9842619A", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToDetermineIfUserHasPermission", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-9842619A", "9842619A", "Shared", "PelneRexMiscellaneous", "FailedToDetermineIfUserHasPermission", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToDetermineIfUserHasPermission(System.Exception exception, object arg0)
         {
             // A resource text that refers to {1} or higher would throw FormatException here.
@@ -530,7 +531,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -543,7 +544,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-2B1D28CF", Suffix = "2B1D28CF", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToGetTheSpecifiedPlugins", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-2B1D28CF", "2B1D28CF", "Shared", "PelneRexMiscellaneous", "FailedToGetTheSpecifiedPlugins", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToGetTheSpecifiedPlugins(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -556,7 +557,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -570,7 +571,7 @@ namespace PelneRex.Shared.Exceptions
         /// The spelling "FailedTop" is used identically in the method name, the attribute, the
         /// property and the key literal. All four must keep matching.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-54C710E4", Suffix = "54C710E4", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedTopCopyPropertyFromSourceObjectToDestinationObject", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-54C710E4", "54C710E4", "Shared", "PelneRexMiscellaneous", "FailedTopCopyPropertyFromSourceObjectToDestinationObject", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedTopCopyPropertyFromSourceObjectToDestinationObject(System.Exception exception, object arg0)
         {
             // arg0 fills {0}.
@@ -583,7 +584,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal uses the same spelling as the property.
                 result.InvariantMessage =
@@ -596,7 +597,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-2A418202", Suffix = "2A418202", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToRefreshListOfCounterValues", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-2A418202", "2A418202", "Shared", "PelneRexMiscellaneous", "FailedToRefreshListOfCounterValues", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToRefreshListOfCounterValues(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -609,7 +610,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -623,7 +624,7 @@ namespace PelneRex.Shared.Exceptions
         /// This code's suffix is seven characters long, "265EA80". The attribute and the
         /// initializer both use it exactly as written.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-265EA80", Suffix = "265EA80", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToRetrieveTheMembershipCommentXMLFromTheCurrentUser", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-265EA80", "265EA80", "Shared", "PelneRexMiscellaneous", "FailedToRetrieveTheMembershipCommentXMLFromTheCurrentUser", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToRetrieveTheMembershipCommentXMLFromTheCurrentUser(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -636,7 +637,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -649,7 +650,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-9FC11006", Suffix = "9FC11006", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToRetrieveTheSystemHealth", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-9FC11006", "9FC11006", "Shared", "PelneRexMiscellaneous", "FailedToRetrieveTheSystemHealth", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToRetrieveTheSystemHealth(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -662,7 +663,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -676,7 +677,7 @@ namespace PelneRex.Shared.Exceptions
         /// Takes no arguments, so the message cannot name the missing file. Compare
         /// DirectoryDoesNotExist and PathDoesNotExist, which take arg0.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-A6C4A329", Suffix = "A6C4A329", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FileNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-A6C4A329", "A6C4A329", "Shared", "PelneRexMiscellaneous", "FileNotFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FileNotFound()
         {
             // Plain resource read with no formatting.
@@ -688,7 +689,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -701,7 +702,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-11D89DC1", Suffix = "11D89DC1", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "IncorrectNumberOfQueryArguments", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-11D89DC1", "11D89DC1", "Shared", "PelneRexMiscellaneous", "IncorrectNumberOfQueryArguments", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException IncorrectNumberOfQueryArguments()
         {
             // Plain resource read with no formatting.
@@ -714,7 +715,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -727,7 +728,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 carries the offending value into the message.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-3D2FFCF6", Suffix = "3D2FFCF6", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "InvalidBatchLimitFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-3D2FFCF6", "3D2FFCF6", "Shared", "PelneRexMiscellaneous", "InvalidBatchLimitFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException InvalidBatchLimitFound(object arg0)
         {
             // arg0 fills {0}. A null arg0 is formatted as an empty string.
@@ -740,7 +741,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -753,7 +754,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-DC714B39", Suffix = "DC714B39", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ItemHasAnOrderOfZero", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-DC714B39", "DC714B39", "Shared", "PelneRexMiscellaneous", "ItemHasAnOrderOfZero", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ItemHasAnOrderOfZero()
         {
             // Plain resource read with no formatting.
@@ -766,7 +767,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -779,7 +780,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-BCFF0FC9", Suffix = "BCFF0FC9", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "LoadingTheFileWillResultInCircularFileDependencyLoadWasCancelled", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-BCFF0FC9", "BCFF0FC9", "Shared", "PelneRexMiscellaneous", "LoadingTheFileWillResultInCircularFileDependencyLoadWasCancelled", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException LoadingTheFileWillResultInCircularFileDependencyLoadWasCancelled(object arg0)
         {
             // A resource text that refers to a placeholder beyond {0} would throw FormatException.
@@ -792,7 +793,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -805,7 +806,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-A717288B", Suffix = "A717288B", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoClusterDetailsFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-A717288B", "A717288B", "Shared", "PelneRexMiscellaneous", "NoClusterDetailsFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoClusterDetailsFound()
         {
             // Plain resource read with no formatting.
@@ -818,7 +819,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -832,7 +833,7 @@ namespace PelneRex.Shared.Exceptions
         /// Separate from ClusterVersionIsNull and UnableToParseTheClusterVersion, which each have
         /// their own code.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-6B6B4E85", Suffix = "6B6B4E85", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoClusterVersionDetailsFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-6B6B4E85", "6B6B4E85", "Shared", "PelneRexMiscellaneous", "NoClusterVersionDetailsFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoClusterVersionDetailsFound()
         {
             // Plain resource read with no formatting.
@@ -845,7 +846,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -858,7 +859,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Two placeholder arguments, filling {0} and {1} in order.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-C8FDC05B", Suffix = "C8FDC05B", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NodeAlreadyExistsOn", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-C8FDC05B", "C8FDC05B", "Shared", "PelneRexMiscellaneous", "NodeAlreadyExistsOn", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NodeAlreadyExistsOn(object arg0, object arg1)
         {
             // Swapping arg0 and arg1 changes which value appears where in the text.
@@ -871,7 +872,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Uses the same argument order as the main message.
                 result.InvariantMessage =
@@ -884,7 +885,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-CC9D55D7", Suffix = "CC9D55D7", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NodeNotFoundInLocalCollection", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-CC9D55D7", "CC9D55D7", "Shared", "PelneRexMiscellaneous", "NodeNotFoundInLocalCollection", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NodeNotFoundInLocalCollection()
         {
             // Plain resource read with no formatting.
@@ -897,7 +898,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -910,7 +911,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-20BC120D", Suffix = "20BC120D", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoEndCommandMarkerFoundInTheQuery", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-20BC120D", "20BC120D", "Shared", "PelneRexMiscellaneous", "NoEndCommandMarkerFoundInTheQuery", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoEndCommandMarkerFoundInTheQuery()
         {
             // Plain resource read with no formatting.
@@ -923,7 +924,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -936,7 +937,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments. The rejected index value is not included in the message.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-FEFBC201", Suffix = "FEFBC201", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoInsertPossibleWithAnOrderIndexOfLessThanOne", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-FEFBC201", "FEFBC201", "Shared", "PelneRexMiscellaneous", "NoInsertPossibleWithAnOrderIndexOfLessThanOne", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoInsertPossibleWithAnOrderIndexOfLessThanOne()
         {
             // Plain resource read with no formatting.
@@ -949,7 +950,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -962,7 +963,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-B9CDAE88", Suffix = "B9CDAE88", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoOperationalDatabaseConnectionConfiguredForClientWithIdNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-B9CDAE88", "B9CDAE88", "Shared", "PelneRexMiscellaneous", "NoOperationalDatabaseConnectionConfiguredForClientWithIdNotFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoOperationalDatabaseConnectionConfiguredForClientWithIdNotFound(object arg0)
         {
             // A null arg0 is formatted as an empty string.
@@ -975,7 +976,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -989,7 +990,7 @@ namespace PelneRex.Shared.Exceptions
         /// The spelling "Paramater" is shared by the method, the attribute, the property and the
         /// key literal. All four must keep matching.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-19931F73", Suffix = "19931F73", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoTotalParamaterHasBeenFoundPercentCannotBeCalculated", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-19931F73", "19931F73", "Shared", "PelneRexMiscellaneous", "NoTotalParamaterHasBeenFoundPercentCannotBeCalculated", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoTotalParamaterHasBeenFoundPercentCannotBeCalculated()
         {
             // Plain resource read with no formatting.
@@ -1002,7 +1003,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal uses the same spelling.
                 result.InvariantMessage =
@@ -1015,7 +1016,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-F3DBCE20", Suffix = "F3DBCE20", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ObjectAlreadyExistsInTheWorkspace", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-F3DBCE20", "F3DBCE20", "Shared", "PelneRexMiscellaneous", "ObjectAlreadyExistsInTheWorkspace", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ObjectAlreadyExistsInTheWorkspace(object arg0)
         {
             // Formatted with arg0.
@@ -1028,7 +1029,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -1041,7 +1042,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-1F9741AB", Suffix = "1F9741AB", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "OrderIndexMustBeGreaterThanZero", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-1F9741AB", "1F9741AB", "Shared", "PelneRexMiscellaneous", "OrderIndexMustBeGreaterThanZero", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException OrderIndexMustBeGreaterThanZero()
         {
             // Plain resource read with no formatting.
@@ -1054,7 +1055,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -1067,7 +1068,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-3E3EF054", Suffix = "3E3EF054", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "PathDoesNotExist", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-3E3EF054", "3E3EF054", "Shared", "PelneRexMiscellaneous", "PathDoesNotExist", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException PathDoesNotExist(object arg0)
         {
             // Formatted with arg0.
@@ -1080,7 +1081,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -1093,7 +1094,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-87EC88FF", Suffix = "87EC88FF", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "QueryParamaterHasBeenFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-87EC88FF", "87EC88FF", "Shared", "PelneRexMiscellaneous", "QueryParamaterHasBeenFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException QueryParamaterHasBeenFound(object arg0)
         {
             // Formatted with arg0.
@@ -1106,7 +1107,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -1119,7 +1120,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-79107D38", Suffix = "79107D38", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ResourceWasNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-79107D38", "79107D38", "Shared", "PelneRexMiscellaneous", "ResourceWasNotFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ResourceWasNotFound()
         {
             // Plain resource read with no formatting.
@@ -1132,7 +1133,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -1146,7 +1147,7 @@ namespace PelneRex.Shared.Exceptions
         /// This is the source-side counterpart of TargetDirectoryDoesNotExist. Each has its own
         /// code.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-64758A4B", Suffix = "64758A4B", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "SourceDirectoryDoesNotExist", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-64758A4B", "64758A4B", "Shared", "PelneRexMiscellaneous", "SourceDirectoryDoesNotExist", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException SourceDirectoryDoesNotExist(object arg0)
         {
             // Formatted with arg0.
@@ -1159,7 +1160,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -1172,7 +1173,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-E236B082", Suffix = "E236B082", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "SQLCommandBracketNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-E236B082", "E236B082", "Shared", "PelneRexMiscellaneous", "SQLCommandBracketNotFound", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException SQLCommandBracketNotFound()
         {
             // Plain resource read with no formatting.
@@ -1185,7 +1186,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -1198,7 +1199,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-4254E86F", Suffix = "4254E86F", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "TargetDirectoryDoesNotExist", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-4254E86F", "4254E86F", "Shared", "PelneRexMiscellaneous", "TargetDirectoryDoesNotExist", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException TargetDirectoryDoesNotExist(object arg0)
         {
             // Formatted with arg0.
@@ -1211,7 +1212,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -1224,7 +1225,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// The exception comes first and the folder argument second.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-FF551005", Suffix = "FF551005", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToCreateFileOutputFolder", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-FF551005", "FF551005", "Shared", "PelneRexMiscellaneous", "UnableToCreateFileOutputFolder", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToCreateFileOutputFolder(System.Exception exception, object arg0)
         {
             // arg0 fills {0}.
@@ -1237,7 +1238,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -1250,7 +1251,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-E08D2FF4", Suffix = "E08D2FF4", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToGetNextProcessInstanceSeed", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-E08D2FF4", "E08D2FF4", "Shared", "PelneRexMiscellaneous", "UnableToGetNextProcessInstanceSeed", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToGetNextProcessInstanceSeed(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -1263,7 +1264,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -1276,7 +1277,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// The exception comes first and arg0 second.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-D140B550", Suffix = "D140B550", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToLoadAssembly", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-D140B550", "D140B550", "Shared", "PelneRexMiscellaneous", "UnableToLoadAssembly", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToLoadAssembly(System.Exception exception, object arg0)
         {
             // arg0 fills {0}.
@@ -1289,7 +1290,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -1303,7 +1304,7 @@ namespace PelneRex.Shared.Exceptions
         /// arg0 fills {0}. Unlike most open or load failures here, this factory takes no inner
         /// exception.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-BB83603E", Suffix = "BB83603E", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToOpenMSMQ", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-BB83603E", "BB83603E", "Shared", "PelneRexMiscellaneous", "UnableToOpenMSMQ", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToOpenMSMQ(object arg0)
         {
             // Formatted with arg0.
@@ -1316,7 +1317,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
@@ -1329,7 +1330,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-CE32662C", Suffix = "CE32662C", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToParseTheClusterVersion", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-CE32662C", "CE32662C", "Shared", "PelneRexMiscellaneous", "UnableToParseTheClusterVersion", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToParseTheClusterVersion()
         {
             // Plain resource read with no formatting.
@@ -1342,7 +1343,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
@@ -1356,7 +1357,7 @@ namespace PelneRex.Shared.Exceptions
         /// The name is spelled exactly as it appears in the resource key, and all four occurrences
         /// must match.
         /// </summary>
-        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-17B6509F", Suffix = "17B6509F", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnexpectedNumberIfNthingArguments", ResourceClassName = "PelneRexMiscellaneousException")]
+        [ExceptionDisplay("Shared-PelneRexMiscellaneous-17B6509F", "17B6509F", "Shared", "PelneRexMiscellaneous", "UnexpectedNumberIfNthingArguments", "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnexpectedNumberIfNthingArguments()
         {
             // Plain resource read with no formatting.
@@ -1369,7 +1370,7 @@ namespace PelneRex.Shared.Exceptions
                     ResourceFileName = "PelneRexMiscellaneous", ResourceGroupName = "Shared"
                 };
             // Culture gate for the second text.
-            if (!Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRexMiscellaneous.Culture))
             {
                 // The key literal uses the same spelling.
                 result.InvariantMessage =

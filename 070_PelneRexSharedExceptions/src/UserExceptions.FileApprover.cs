@@ -1,7 +1,7 @@
 namespace PelneRex.Shared.Exceptions
 {
     using PelneRex.Shared.Exceptions.Globalization;
-    using PelneRex.Shared.Localization;
+    using UserExceptions = PelneRex.Shared.Exceptions.Globalization.UserExceptions;
     using System;
     
     /// <summary>

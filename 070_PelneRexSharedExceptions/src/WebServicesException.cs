@@ -100,7 +100,7 @@ namespace PelneRex.Shared.Exceptions
             // A second, non-localized message is built only when the resource culture is not the
             // invariant UI culture. When the interface already runs on invariant resources, the
             // localized message is that text, so InvariantMessage is left unset.
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  // This is looked up by name through the ResourceManager rather than through the
                  // typed property. It is formatted with the same argument, so both messages
@@ -122,7 +122,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "ApplicationPoolDoesNotExist";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  // This must pass the same argument as the localized message so that the two texts
                  // stay equivalent.
@@ -144,7 +144,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "ApplicationPoolSpecifiedDoesNotExist";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ApplicationPoolSpecifiedDoesNotExist"), arg0);
             }
@@ -168,7 +168,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "CouldNoConnectToIISToCreateNewSite";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  // Taken straight from the ResourceManager. If the key is missing,
                  // InvariantMessage becomes null here and no exception is raised.
@@ -193,7 +193,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "CouldNotDeleteServiceErrorCode";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  // The arguments keep the same order as in the localized message.
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNotDeleteServiceErrorCode"), arg0, arg1);
@@ -215,7 +215,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "CouldNotFindSiteIDForSiteName";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNotFindSiteIDForSiteName"), arg0);
             }
@@ -236,7 +236,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "CouldNotFindSiteOnIISServer";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNotFindSiteOnIISServer"), arg0, arg1);
             }
@@ -257,7 +257,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "CreateNewSiteMethodReturnedNoSiteID";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CreateNewSiteMethodReturnedNoSiteID");
             }
@@ -283,7 +283,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedSetDescriptionForService";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  // Same single argument as the localized message. The wrapped exception is shared
                  // by both texts and is not repeated here.
@@ -307,7 +307,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToAssignVirtualDirectoryToApplicationPool";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToAssignVirtualDirectoryToApplicationPool"), arg0, arg1);
             }
@@ -328,7 +328,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToCheckIfPortNumberIsCurrentlyInUseWithinIIS";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCheckIfPortNumberIsCurrentlyInUseWithinIIS"), arg0);
             }
@@ -349,7 +349,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToCheckWhetherVirtualDirectoryExists";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCheckWhetherVirtualDirectoryExists"), arg0);
             }
@@ -370,7 +370,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToCreateAppPoolInIISWithTheName";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCreateAppPoolInIISWithTheName"), arg0);
             }
@@ -393,7 +393,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToCreateTheVirtualDirectoryUsingPhysicalPath";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCreateTheVirtualDirectoryUsingPhysicalPath"), arg0, arg1);
             }
@@ -415,7 +415,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToDiscoverIIS6ApplicationSettings";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToDiscoverIIS6ApplicationSettings");
             }
@@ -436,7 +436,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToDiscoverIIS7ApplicationSettings";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToDiscoverIIS7ApplicationSettings");
             }
@@ -457,7 +457,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "FailedToFindVirtualDirectorySpecified";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToFindVirtualDirectorySpecified"), arg0);
             }
@@ -478,7 +478,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToGetStatusForSiteOnIISServer";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToGetStatusForSiteOnIISServer"), arg0, arg1);
             }
@@ -499,7 +499,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "FailedToInstallServiceErrorCode";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToInstallServiceErrorCode"), arg0, arg1);
             }
@@ -520,7 +520,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToLookForSiteThatMatchesApplicationProvided";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToLookForSiteThatMatchesApplicationProvided"), arg0);
             }
@@ -541,7 +541,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToSetReadAccessAndAnonymousAccessOnSite";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToSetReadAccessAndAnonymousAccessOnSite"), arg0);
             }
@@ -562,7 +562,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "FailedToSetSecureHTTPSBindingsToOnSite";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToSetSecureHTTPSBindingsToOnSite"), arg0, arg1);
             }
@@ -584,7 +584,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "HelperClassOnlyWorksWithIISVersionAndAbove";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("HelperClassOnlyWorksWithIISVersionAndAbove"), arg0);
             }
@@ -605,7 +605,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "IdentityTypeMustBeLocalSystemLocalServiceOrNetworkService";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("IdentityTypeMustBeLocalSystemLocalServiceOrNetworkService");
             }
@@ -626,7 +626,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceKey = "IISSiteWasCreatedButTheSiteIDWasNotRecognized";
             re.ResourceFileName = "WebServices";
             re.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  re.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("IISSiteWasCreatedButTheSiteIDWasNotRecognized");
             }
@@ -647,7 +647,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "PleaseUseSetAppPoolIdentityAppPoolNameUsernamePasswordToSetACustomIdentity";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("PleaseUseSetAppPoolIdentityAppPoolNameUsernamePasswordToSetACustomIdentity");
             }
@@ -668,7 +668,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "ServiceCannotBeUninstalledAsItIsNotInstalled";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ServiceCannotBeUninstalledAsItIsNotInstalled"), arg0);
             }
@@ -689,7 +689,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "SiteAlreadyExists";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteAlreadyExists");
             }
@@ -710,7 +710,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "SiteDoesNotExist";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteDoesNotExist");
             }
@@ -731,7 +731,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "SiteIDWasFoundForSiteNameButItWasNotALong";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteIDWasFoundForSiteNameButItWasNotALong"), arg0);
             }
@@ -752,7 +752,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "SiteOnIISServerDoesNotExist";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteOnIISServerDoesNotExist"), arg0, arg1);
             }
@@ -773,7 +773,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "SiteWasCreatedButCouldnotBeLoadedFromIIS";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteWasCreatedButCouldnotBeLoadedFromIIS"), arg0);
             }
@@ -794,7 +794,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "VirtualDirectoryCanOnlyBeCreatedInSiteOrVirtualDirectoryNode";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectoryCanOnlyBeCreatedInSiteOrVirtualDirectoryNode");
             }
@@ -815,7 +815,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "VirtualDirectoryDoesNotExist";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectoryDoesNotExist");
             }
@@ -836,7 +836,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "VirtualDirectoryNameSpecifiedIsNotAVirtualDirectory";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectoryNameSpecifiedIsNotAVirtualDirectory"), arg0);
             }
@@ -857,7 +857,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceKey = "VirtualDirectorySpecifiedCannotBeAssignedToAnApplicationPool";
             exception.ResourceFileName = "WebServices";
             exception.ResourceGroupName = "Shared";
-            if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
+            if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectorySpecifiedCannotBeAssignedToAnApplicationPool"), arg0);
             }

@@ -2,7 +2,7 @@ namespace PelneRex.Shared.Exceptions
 {
     using PelneRex.Shared.Exceptions;
     using PelneRex.Shared.Exceptions.Globalization;
-    using PelneRex.Shared.ResourceFileManagement;
+    using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
     using System;
     
     

@@ -2,7 +2,6 @@ namespace PelneRex.Shared.Exceptions
 {
     using PelneRex.Shared.Exceptions;
     using PelneRex.Shared.Exceptions.Globalization;
-    using PelneRex.Shared.ResourceFileManagement;
     using System;
     
     

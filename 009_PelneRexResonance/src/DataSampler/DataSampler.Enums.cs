@@ -1,4 +1,3 @@
-using PelneRex.Shared.Localization;
 using System;
 using System.ComponentModel;
 

@@ -22,7 +22,7 @@ namespace PelneRex.Resonance.QueryGenerator
     /// SQL query building shared by database dialects. A derived class supplies table-name parsing
     /// and can turn off subquery support.
     /// </summary>
-    public abstract class QueryGeneratorSQLBase : QueryGeneratorBase
+    public abstract partial class QueryGeneratorSQLBase : QueryGeneratorBase
     {
         /// <summary>
         /// Gets a query to return a sample list of attribute values, with optional filtering.
@@ -592,24 +592,5 @@ namespace PelneRex.Resonance.QueryGenerator
 
 
 
-        /// <summary>
-        /// The result is compared case-insensitively to TableName, and an empty or blank result
-        /// skips the alias substitution.
-        /// </summary>
-        protected abstract string GetTableNameFromFullyQualifiedName(string fullyQualifiedName);
-
-        /// <summary>
-        /// A function to supply whether or not the database supports sub-queries. Most support it,
-        /// but MS Access does not, and cannot run some of our more abstract queries.
-        /// </summary>
-        protected virtual bool AreSubQueriesSupported
-        {
-            // When this returns false, count and function queries that need temp table joins use
-            // the non-subquery wrapper syntax.
-            get
-            {
-                return true;
-            }
-        }
     }
 }

@@ -17,14 +17,6 @@ namespace PelneRex.Resonance.QueryGenerator
 {
 	public abstract partial class QueryGeneratorSQLBase : QueryGeneratorBase
 	{
-		/// <summary>
-		/// Derived generators return false to make OR groups share one join set and use plain OR.
-		/// </summary>
-		protected virtual bool AreSubQueriesSupported
-		{
-			get { return true; }
-		}
-
 		#region Function Translators
 
 		/// <summary>

@@ -20,52 +20,7 @@ namespace PelneRex.Resonance.QueryGenerator {
     /// Query Generator for generating SQL queries.
     /// </summary>	
     public abstract partial class QueryGeneratorSQLBase : QueryGeneratorBase {
-        #region Unique ID
-        /// <summary>
-        /// Weather the query generator needs to add the unique ID to tables after creation.
-        /// </summary>
-        protected abstract bool AddUniqueIDPostTableCreation { get; }
-        #endregion
         #region Data Sampler
-        /// <summary>
-        /// Add pre select queries.
-        /// </summary>
-        /// <param name="sampler"></param>
-        /// <param name="queries"></param>
-        /// <param name="schema"></param>
-        /// <param name="tableName"></param>
-        protected abstract void DataSampler_AddPreSelectQueries(PelneRex.Resonance.DataSampler.IDataSampler sampler, List<string> queries, string schema, string tableName);
-        /// <summary>
-        /// Add Post select queries.
-        /// </summary>
-        /// <param name="sampler"></param>
-        /// <param name="queries"></param>
-        /// <param name="schema"></param>
-        /// <param name="tableName"></param>
-        protected abstract void DataSampler_AddPostSelectQueries(PelneRex.Resonance.DataSampler.IDataSampler sampler, List<string> queries, string schema, string tableName);
-        /// <summary>
-        /// When performing a complex data sampling operation, this method will take
-        ///     the incoming rowset, put it into an temp table, infer "skipping" rows,
-        ///     add the results to another temp table, delete the skipped rows, and
-        ///     add any non overridden attributes back to the sample.
-        /// </summary>
-        /// <param name="queries"></param>
-        /// <param name="schema"></param>
-        /// <param name="tableName"></param>
-        /// <param name="sampler"></param>
-        /// <param name="AddedFields"></param>
-        /// <param name="columns"></param>
-        /// <param name="isTempTable"> true if to indicate the final destination is a temp table, false otherwise.</param>
-        protected abstract void GetDataSampleQueries_ComplexSampling(List<string> queries, string schema, string tableName, PelneRex.Resonance.DataSampler.IDataSampler sampler, List<string> AddedFields, string columns, bool isTempTable);
-        /// <summary>
-        /// Can be overriden
-        /// Add a unique ID
-        /// </summary>
-        /// <param name="queries"></param>
-        /// <param name="sampler"></param>
-        /// <param name="schema"></param>
-        /// <param name="tableName"></param>
-        protected abstract void GetDataSampleQueries_AddUniqueID(List<string> queries, PelneRex.Resonance.DataSampler.IDataSampler sampler, string schema, string tableName);
         /// <summary>
         /// Can be overriden
         /// 

@@ -15,38 +15,6 @@ namespace PelneRex.Resonance.QueryGenerator
     public abstract partial class QueryGeneratorSQLBase : QueryGeneratorBase
     {
         /// <summary>
-        /// This allow's the extraction of just the table name from a fully qualified database name.
-        /// </summary>
-        /// <param name="fullyQualifiedName"></param>
-        /// <returns></returns>
-        protected abstract string GetTableNameFromFullyQualifiedName(string fullyQualifiedName);
-
-        #region IfExists  / IfEndsWith
-
-        /// <summary>
-        /// Will give the SQL command that will test if the specified query exists.
-        /// </summary>
-        /// <param name="schema"></param>
-        /// <param name="tableName"></param>
-        /// <param name="exists">True checks for existance, false checks for non-existance.</param>
-        /// <param name="query">The command to perform.</param>
-        /// <returns></returns>
-        protected abstract string GetIfTableExistsString(string schema, string tableName, bool exists, string query);
-
-        /// <summary>
-        /// Will give the SQL command that will test if the specified column exists.
-        /// </summary>
-        /// <param name="schema"></param>
-        /// <param name="tableName"></param>
-        /// <param name="columnName"></param>
-        /// <param name="exists">True checks for existance, false checks for non-existance.</param>
-        /// <param name="query">The command to perform.</param>
-        /// <returns></returns>
-        protected abstract string GetIfColumnsExistsString(string schema, string tableName, string columnName, bool exists, string query);
-
-        #endregion
-
-        /// <summary>
         /// Specifies whether the query generator requires a temporary table to be created.  Currently only Top X sampling
         /// doesn't require a temporary table.
         /// </summary>
@@ -90,21 +58,6 @@ namespace PelneRex.Resonance.QueryGenerator
             // ordering and no persisted temp table.
             return false;
         }         
-        /// <summary>
-        /// True is this is a Microsoft SQL Server 2005/2008.
-        /// </summary>
-        protected virtual bool IsSelectIntoOverUpdateSupported
-        {
-            // The base answer is false. Only a subclass that overrides this enables the SELECT
-            // INTO update path.
-            get { return false; }
-        }
-
-        /// <summary>
-        /// This setting will determine if the statement instinct to use a SELECT INTO over an Update statement.
-        /// </summary>
-        public bool UseSelectIntoOverUpdate { get; set; }
-
         /// <summary>
         /// This will build and return the comma separated column names of a data sample.
         /// </summary>

@@ -62,8 +62,6 @@ public abstract partial class QueryGeneratorSQLBase : QueryGeneratorBase
 
     public static List<string> TSQLConvertDateStyleDisplayNames => _tsqlConvertDateStyles.Select(p => p.Item2).ToList();
 
-    protected virtual bool IsCreateTableAsSupported => true;
-
     public override void GetQueryStrings_ComplexSampling(List<string> queries, string schema, string tableName, IDataSampler sampler)
     {
         GetDataSampleQueries_ComplexSampling(queries, schema, tableName, sampler, new List<string>(), "", false);

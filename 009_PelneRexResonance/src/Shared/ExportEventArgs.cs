@@ -1,4 +1,4 @@
-using PelneRex.Shared.ErrorCodes;
+using System.ComponentModel;
 
 namespace PelneRex.Resonance.Shared
 {
@@ -6,4 +6,17 @@ namespace PelneRex.Resonance.Shared
     /// Handler raised for export events.
     /// </summary>
     public delegate void ExportEventHandler(object source, ExportEventArgs args);
+
+    /// <summary>
+    /// Progress of a running export: the rows written so far. A handler sets Cancel to stop the export.
+    /// </summary>
+    public class ExportEventArgs : CancelEventArgs
+    {
+        public ExportEventArgs(long exportedRows)
+        {
+            ExportedRows = exportedRows;
+        }
+
+        public long ExportedRows { get; }
+    }
 }

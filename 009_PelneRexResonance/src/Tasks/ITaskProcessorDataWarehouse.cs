@@ -5,6 +5,7 @@ namespace PelneRex.Resonance.Tasks
     using PelneRex.Shared.ClientAccess;
     using PelneRex.Shared.DataModels.Cluster;
     using PelneRex.Shared.TaskManager;
+    using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
     /// <summary>
     /// A task processor that runs against the data warehouse.

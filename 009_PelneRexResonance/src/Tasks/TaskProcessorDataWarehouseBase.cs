@@ -4,6 +4,7 @@ using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.TaskManager;
 using System;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
 namespace PelneRex.Resonance.Tasks
 {

@@ -19,5 +19,6 @@ public enum CloudProvider
 public enum AzureCredentialType
 {
     AzureIdentity,
-    ClientCertificate
+    ClientCertificate,
+    EnvironmentCredential
 }

@@ -1,5 +1,6 @@
 using System;
 using PelneRex.Client.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared;
 

@@ -1,5 +1,6 @@
 #pragma warning disable CS8019 // Fix warning about unnecessary using declarations
 using PelneRex.Client.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared;
 using System;

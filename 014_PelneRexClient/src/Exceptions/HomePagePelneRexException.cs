@@ -1,5 +1,6 @@
 #pragma warning disable 0105
 using PelneRex.Client.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;

@@ -1,6 +1,7 @@
 namespace PelneRex.Client.Exceptions;
 
 using PelneRex.Client.Exceptions.Globalization;
+using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 

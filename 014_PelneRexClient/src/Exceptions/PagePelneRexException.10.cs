@@ -1,6 +1,7 @@
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Client.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 
 
 namespace PelneRex.Client.Exceptions;

@@ -1,6 +1,7 @@
 namespace PelneRex.Client.Exceptions
 {
     using PelneRex.Client.Exceptions.Globalization;
+    using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
     using PelneRex.Shared;
     using PelneRex.Shared.Exceptions;
     using System;
@@ -8,7 +9,7 @@ namespace PelneRex.Client.Exceptions
     /// <summary>
     /// This exception is used for unexpected conditions encountered while loading a designer or page.
     /// </summary>
-    public class PagePelneRexException : PelneRexException
+    public partial class PagePelneRexException : PelneRexException
     {
         /// <summary>
         /// [11CCA541] Interaction loaded is not marked as IsDynamic and cannot be loaded.

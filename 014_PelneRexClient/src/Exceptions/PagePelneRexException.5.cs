@@ -2,6 +2,7 @@ using global::System;
 using global::PelneRex.Client.Exceptions.Globalization;
 using global::PelneRex.Shared;
 using global::PelneRex.Shared.Exceptions;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 namespace PelneRex.Client.Exceptions
 {
     public partial class PagePelneRexException : PelneRexException

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using PelneRex.Client.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 

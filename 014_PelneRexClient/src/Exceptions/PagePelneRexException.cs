@@ -1,4 +1,5 @@
 using PelneRex.Client.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;

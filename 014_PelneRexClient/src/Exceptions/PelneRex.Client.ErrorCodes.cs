@@ -4,6 +4,7 @@ using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System.Diagnostics.CodeAnalysis;
 using PelneRex.Client.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 namespace PelneRex.Client.Exceptions {
 	/// <summary>
     /// An exception within the 'AdministrationPage' page.

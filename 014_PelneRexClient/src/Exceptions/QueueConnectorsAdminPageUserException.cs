@@ -2,7 +2,6 @@ using PelneRex.Client.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Exceptions.Globalization;
-using PelneRex.Shared.Exceptions.Globalization.SystemExtensions;
 using System.Runtime.CompilerServices;
 namespace PelneRex.Client.Exceptions
 {

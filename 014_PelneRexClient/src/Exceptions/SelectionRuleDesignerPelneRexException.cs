@@ -1,3 +1,4 @@
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 namespace PelneRex.Client.Exceptions
 {
     using global::System;

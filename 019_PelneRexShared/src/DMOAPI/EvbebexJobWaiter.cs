@@ -66,7 +66,7 @@ public static class EvbebexJobWaiter
             // A null sample keeps the previously seen state, so the warning and the time-out
             // exception report the last known state rather than nothing.
             lastState = status?.State.ToString() ?? lastState;
-            if(status?.State == Enumerations.ProjectState.Idle)
+            if(status?.State == ProjectState.idle)
             {
                 return status;
             }

@@ -26,6 +26,14 @@ using System.Collections.Generic;
 /// </summary>
 [AttributeUsage(AttributeTargets.Property)]
 public class SerializorProperty : Attribute {
+    public SerializorProperty() {
+    }
+
+    /// <param name="tag">The name of the element in serialized form.</param>
+    public SerializorProperty(string tag) {
+        Tag = tag;
+    }
+
     /// <summary>
     /// The name of the element in Serialized form.
     /// </summary>
@@ -120,4 +128,9 @@ public class SerializorProperty : Attribute {
     /// Indicates whether this is an encrypted setting.
     /// </summary>
     public bool IsEncryptionRequired { get; set; } = false;
+
+    /// <summary>
+    /// Indicates whether a save of the owning object is passed on to this property's value.
+    /// </summary>
+    public bool PropogateSaveStatus { get; set; } = false;
 }

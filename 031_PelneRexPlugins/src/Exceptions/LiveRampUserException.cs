@@ -1,6 +1,5 @@
 using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Exceptions;
 
 namespace PelneRex.Plugins.Exceptions

@@ -1,3 +1,4 @@
+using PelneRex.Shared.Exceptions;
 namespace PelneRex.Plugins.Exceptions
 {
     using global::System;

@@ -1,7 +1,7 @@
 using System;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Plugins.Exceptions.Globalization.UserExceptions;
+using static PelneRex.Plugins.Exceptions.Globalization.UserExceptions;
 
 namespace PelneRex.Plugins.Exceptions
 {
@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Free-text factory. The message is used as given and is not localized, so ResourceKey
         /// stays DynamicMessage.
         /// </summary>
-        [Shared.ExceptionDisplay("Plugins-Snowflake-0000000", "0000000", "Plugins", "Snowflake", "WithMessage", "SnowflakeUserException")]
+        [Shared.Exceptions.ExceptionDisplay("Plugins-Snowflake-0000000", "0000000", "Plugins", "Snowflake", "WithMessage", "SnowflakeUserException")]
         public static SnowflakeUserException WithMessage(string message)
         {
             return new SnowflakeUserException(message).AddMetadata<SnowflakeUserException>();
@@ -50,7 +50,7 @@ namespace PelneRex.Plugins.Exceptions
             return new SnowflakeUserException(message, exception).AddMetadata<SnowflakeUserException>();
         }
 
-        [Shared.ExceptionDisplay("Plugins-Snowflake-AA51750C", "AA51750C", "Plugins", "Snowflake", "ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", "SnowflakeUserException")]
+        [Shared.Exceptions.ExceptionDisplay("Plugins-Snowflake-AA51750C", "AA51750C", "Plugins", "Snowflake", "ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", "SnowflakeUserException")]
         public static SnowflakeUserException ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON()
         {
             // The initializer overrides the defaults with the AA51750C code and the matching key
@@ -69,6 +69,24 @@ namespace PelneRex.Plugins.Exceptions
                 ex.InvariantMessage = Snowflake.ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
             }
             return ex.AddMetadata<SnowflakeUserException>();
+        }
+
+        /// <summary>
+        /// Its only specific message; the attribute and the ExceptionCode below must both stay
+        /// "Plugins-Snowflake-68F4EA4C".
+        /// </summary>
+        [ExceptionDisplay("Plugins-Snowflake-68F4EA4C","68F4EA4C","Plugins","Snowflake","ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON","SnowflakeUserException")]
+        public static SnowflakeUserException ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON() {
+            string localized = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake.ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON;
+            var user = new SnowflakeUserException(localized) { ExceptionCode = "Plugins-Snowflake-68F4EA4C", ResourceKey = "ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON", ResourceFileName = "Snowflake", ResourceGroupName = "Plugins" };
+            // The invariant copy is stored only when the resource culture is not invariant.
+            if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake.Culture.IsInvariantUICulture())
+            {
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake.ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON");
+            }
+
+            // Metadata is attached only after code, key and both texts are final.
+            return user.AddMetadata<SnowflakeUserException>();
         }
     }
 }

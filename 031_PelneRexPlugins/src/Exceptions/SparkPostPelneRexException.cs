@@ -12,6 +12,12 @@ namespace PelneRex.Plugins.Exceptions
     public class SparkPostPelneRexException : PelneRexException
     {
         /// <summary>
+        /// No factory in this class assigns this property. It stays default(HttpStatusCode), whose
+        /// numeric value is 0, unless a caller sets it after creation.
+        /// </summary>
+        public System.Net.HttpStatusCode HttpErrorCode { get; set; }
+
+        /// <summary>
         /// All three constructors stamp the same generic code and the "DynamicMessage" key. An
         /// exception built without a factory therefore still reports a valid code and resource
         /// location instead of leaving them unset.

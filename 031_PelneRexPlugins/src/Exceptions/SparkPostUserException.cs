@@ -1,7 +1,7 @@
 using System;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Plugins.Exceptions.Globalization.UserExceptions;
+using static PelneRex.Plugins.Exceptions.Globalization.UserExceptions;
 
 namespace PelneRex.Plugins.Exceptions
 {
@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Only the single-argument overload has a display attribute. The overload with an inner
         /// exception shares its code.
         /// </summary>
-        [Shared.ExceptionDisplay("Plugins-SparkPost-0000000", "0000000", "Plugins", "SparkPost", "WithMessage", "SparkPostUserException")]
+        [Shared.Exceptions.ExceptionDisplay("Plugins-SparkPost-0000000", "0000000", "Plugins", "SparkPost", "WithMessage", "SparkPostUserException")]
         public static SparkPostUserException WithMessage(string message)
         {
             return new SparkPostUserException(message).AddMetadata<SparkPostUserException>();

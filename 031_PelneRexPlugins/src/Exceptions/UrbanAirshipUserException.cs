@@ -1,7 +1,7 @@
 using System;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Plugins.Exceptions.Globalization.UserExceptions;
+using static PelneRex.Plugins.Exceptions.Globalization.UserExceptions;
 
 namespace PelneRex.Plugins.Exceptions
 {
@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The display attribute registers the generic code for this factory. The two-argument
         /// overload relies on the same entry.
         /// </summary>
-        [Shared.ExceptionDisplay("Plugins-UrbanAirship-0000000", "0000000", "Plugins", "UrbanAirship", "WithMessage", "UrbanAirshipUserException")]
+        [Shared.Exceptions.ExceptionDisplay("Plugins-UrbanAirship-0000000", "0000000", "Plugins", "UrbanAirship", "WithMessage", "UrbanAirshipUserException")]
         public static UrbanAirshipUserException WithMessage(string message)
         {
             return new UrbanAirshipUserException(message).AddMetadata<UrbanAirshipUserException>();

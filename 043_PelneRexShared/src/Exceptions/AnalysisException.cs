@@ -1,4 +1,5 @@
 using PelneRex.Shared.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
 using PelneRex.Shared.Globalization;
 
 using System;

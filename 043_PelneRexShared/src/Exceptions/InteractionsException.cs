@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using PelneRex.Shared.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
 using System;
 using System.Text;
 

@@ -1,4 +1,5 @@
 using PelneRex.Shared.Exceptions.Globalization;
+using UserExceptions = PelneRex.Shared.Exceptions.Globalization.UserExceptions;
 using Newtonsoft.Json;
 
 namespace PelneRex.Shared.Exceptions

@@ -2,6 +2,7 @@ namespace PelneRex.Shared.Exceptions;
 
 using System;
 using PelneRex.Shared.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
 
 /// <summary>
 /// Errors raised while managing cluster nodes, deployments and client installs. Each factory sets a

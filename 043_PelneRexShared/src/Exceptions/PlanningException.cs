@@ -2,6 +2,7 @@ namespace PelneRex.Shared.Exceptions;
 
 using System;
 using PelneRex.Shared.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
 
 /// <summary>
 /// Errors raised while planning workflows. This class follows the same pattern as the other

@@ -1,6 +1,7 @@
 namespace PelneRex.Shared.Exceptions
 {
     using PelneRex.Shared.Exceptions.Globalization;
+    using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
     using System;
 
     /// <summary>
@@ -35,12 +36,12 @@ namespace PelneRex.Shared.Exceptions
         }
 
         [ExceptionDisplay(
- code: "Shared-Queues-0000000",
- suffix: "0000000",
- group: "Shared",
- file: "Queues",
- identifier: "WithMessage",
- exceptionClassName: "QueuesException")]
+ "Shared-Queues-0000000",
+ "0000000",
+ "Shared",
+ "Queues",
+ "WithMessage",
+ "QueuesException")]
         public static QueuesException WithMessage(string message)
         {
             // Metadata is added only after construction, so the resource fields are already set
@@ -60,12 +61,12 @@ namespace PelneRex.Shared.Exceptions
         /// method body.
         /// </summary>
         [ExceptionDisplay(
- code: "Shared-Queues-E77CC5B",
- suffix: "E77CC5B",
- group: "Shared",
- file: "Queues",
- identifier: "UnableToReadFromQueuePleaseCheckQueuePathIsCorrect",
- exceptionClassName: "QueuesException")]
+ "Shared-Queues-E77CC5B",
+ "E77CC5B",
+ "Shared",
+ "Queues",
+ "UnableToReadFromQueuePleaseCheckQueuePathIsCorrect",
+ "QueuesException")]
         public static QueuesException UnableToReadFromQueuePleaseCheckQueuePathIsCorrect(Exception exception)
         {
             // The initializer runs after the constructor, so these values replace the

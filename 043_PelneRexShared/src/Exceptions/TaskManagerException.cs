@@ -1,5 +1,6 @@
 using PelneRex.Shared.Exceptions.Globalization;
-using PelneRex.Shared.Exceptions.Extensions;
+using PelneRexExceptions = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions;
+using PelneRex.Shared;
 using System;
 using System.Linq;
 using System.Text;

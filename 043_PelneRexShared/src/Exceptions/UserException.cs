@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 
 using PelneRex.Shared.Exceptions.Globalization;
+using UserExceptions = PelneRex.Shared.Exceptions.Globalization.UserExceptions;
 using PelneRex.Shared.Globalization;
 
 using System;

@@ -509,6 +509,24 @@ namespace PelneRex.Shared.Globalization {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Checks health of services on each cluster node.
+        /// </summary>
+        public static string ChecksHealthOfServicesOnEachClusterNode {
+            get {
+                return ResourceManager.GetString("ChecksHealthOfServicesOnEachClusterNode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Node Health.
+        /// </summary>
+        public static string NodeHealth {
+            get {
+                return ResourceManager.GetString("NodeHealth", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Check sysadmin permission on SQL Server.
         /// </summary>
         public static string CheckSystemAdministratorPermissionOnSQLServer {

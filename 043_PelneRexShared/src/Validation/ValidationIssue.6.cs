@@ -3,10 +3,6 @@
 
 using System;
 using System.Text;
-using PelneRex.Shared.Projects.Attributes;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.ErrorCodes.Projects.Analyzer;
-using PelneRex.Shared.ErrorCodes.Projects.Modifier;
 namespace PelneRex.Shared.Validation
 {
     /// <inheritdoc cref="IValidationIssue" />

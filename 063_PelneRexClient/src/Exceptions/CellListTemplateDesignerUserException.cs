@@ -4,6 +4,7 @@ using PelneRex.Shared.Exceptions;
 namespace PelneRex.Client.Exceptions
 {
     using PelneRex.Client.Exceptions.Globalization;
+    using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 
     using System;
 

@@ -3,6 +3,7 @@ using System.Text;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Client.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 
 namespace PelneRex.Client.Exceptions
 {

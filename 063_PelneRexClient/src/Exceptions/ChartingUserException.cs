@@ -1,7 +1,7 @@
 using PelneRex.Client.Exceptions.Globalization;
+using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Resources;
 using System;
 using System.Text;
 

@@ -1,6 +1,5 @@
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Localization;
 using System;
 
 namespace PelneRex.Client.Exceptions

@@ -6,6 +6,7 @@ namespace PelneRex.Client.Exceptions
 
     using PelneRex.Shared.Exceptions;
     using PelneRex.Shared;
+    using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 
     /// <summary>
     /// Base type for errors raised by client controls. Each instance carries a code, a resource

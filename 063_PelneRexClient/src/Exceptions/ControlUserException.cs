@@ -1,6 +1,7 @@
 namespace PelneRex.Client.Exceptions
 {
     using PelneRex.Shared;
+    using PelneRex.Shared.Exceptions;
     using System;
     
     

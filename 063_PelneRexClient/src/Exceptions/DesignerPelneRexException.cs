@@ -4,6 +4,7 @@ namespace PelneRex.Client.Exceptions
     using PelneRex.Shared;
     using PelneRex.Shared.Exceptions;
     using PelneRex.Client.Exceptions.Globalization;
+    using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 
     /// <summary>
     /// Designer exception that should be thrown as a runtime exception, occurs when ever we try to take an action on the designer that is not allowed.

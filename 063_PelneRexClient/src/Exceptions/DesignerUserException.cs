@@ -3,6 +3,7 @@ namespace PelneRex.Client.Exceptions
 using System;
 using System.Resources;
 using PelneRex.Client.Exceptions.Globalization;
+using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 

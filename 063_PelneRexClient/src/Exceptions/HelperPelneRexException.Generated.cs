@@ -1,6 +1,7 @@
 namespace PelneRex.Client.Exceptions
 {
     using PelneRex.Client.Exceptions.Globalization;
+    using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
     using PelneRex.Shared;
     using PelneRex.Shared.Exceptions;
     using System;

@@ -1,6 +1,7 @@
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Client.Exceptions.Globalization;
+using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 namespace PelneRex.Client.Exceptions
 {
     public partial class PageUserException : UserException

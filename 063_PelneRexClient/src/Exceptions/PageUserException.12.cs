@@ -1,4 +1,5 @@
 using PelneRex.Client.Exceptions.Globalization;
+using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;

@@ -2,6 +2,7 @@ using System;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Client.Exceptions.Globalization;
+using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 
 namespace PelneRex.Client.Exceptions
 {

@@ -1,5 +1,6 @@
 using System;
 using PelneRex.Client.Exceptions.Globalization;
+using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 

@@ -2,6 +2,7 @@ namespace PelneRex.Client.Exceptions
 {
 	using PelneRex.Shared.Exceptions;
 	using PelneRex.Client.Exceptions.Globalization;
+	using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 	using PelneRex.Shared;
 	
 	public partial class PageUserException : UserException 

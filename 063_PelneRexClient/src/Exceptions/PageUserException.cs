@@ -5,6 +5,7 @@ namespace PelneRex.Client.Exceptions
     using PelneRex.Shared;
     using PelneRex.Shared.Exceptions;
     using PelneRex.Client.Exceptions.Globalization;
+    using UserExceptions = PelneRex.Client.Exceptions.Globalization.UserExceptions;
 
     public partial class PageUserException
         : UserException

@@ -2,6 +2,7 @@ using System;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Client.Exceptions.Globalization;
+using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
 
 namespace PelneRex.Client.Exceptions
 {

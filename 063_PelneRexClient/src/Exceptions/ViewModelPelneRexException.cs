@@ -3,6 +3,7 @@ namespace PelneRex.Client.Exceptions
     using PelneRex.Shared;
     using PelneRex.Shared.Exceptions;
     using PelneRex.Client.Exceptions.Globalization;
+    using PelneRexExceptions = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions;
     using System;
 
     /// <summary>

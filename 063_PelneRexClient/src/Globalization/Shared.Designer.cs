@@ -1888,5 +1888,179 @@ namespace PelneRex.Client.Globalization {
                 return ResourceManager.GetString("AddNewEngagementGroupToExclude", resourceCulture);
             }
         }
+        
+        public static string AdvancedOptions {
+            get {
+                return ResourceManager.GetString("AdvancedOptions", resourceCulture);
+            }
+        }
+        
+        public static string AllNonAdministrativeSessionsAreCurrentlyDisabled {
+            get {
+                return ResourceManager.GetString("AllNonAdministrativeSessionsAreCurrentlyDisabled", resourceCulture);
+            }
+        }
+        
+        public static string ApplyOrUpdateLicense {
+            get {
+                return ResourceManager.GetString("ApplyOrUpdateLicense", resourceCulture);
+            }
+        }
+        
+        public static string CancelAndQuitWithEllipsis {
+            get {
+                return ResourceManager.GetString("CancelAndQuitWithEllipsis", resourceCulture);
+            }
+        }
+        
+        public static string ClientVersionToUseWithColon {
+            get {
+                return ResourceManager.GetString("ClientVersionToUseWithColon", resourceCulture);
+            }
+        }
+        
+        public static string CopyErrorMessagesToClipboard {
+            get {
+                return ResourceManager.GetString("CopyErrorMessagesToClipboard", resourceCulture);
+            }
+        }
+        
+        public static string DiagnosticsAdministrator {
+            get {
+                return ResourceManager.GetString("DiagnosticsAdministrator", resourceCulture);
+            }
+        }
+        
+        public static string DiagnosticsMode {
+            get {
+                return ResourceManager.GetString("DiagnosticsMode", resourceCulture);
+            }
+        }
+        
+        public static string DiagnosticsStart {
+            get {
+                return ResourceManager.GetString("DiagnosticsStart", resourceCulture);
+            }
+        }
+        
+        public static string DiscoverWhatTheSystemHasToOfferWithEllipsis {
+            get {
+                return ResourceManager.GetString("DiscoverWhatTheSystemHasToOfferWithEllipsis", resourceCulture);
+            }
+        }
+        
+        public static string DueToInactivityTimeoutYouHaveBeenSignedOutOfTheNORTALIAClient {
+            get {
+                return ResourceManager.GetString("DueToInactivityTimeoutYouHaveBeenSignedOutOfTheNORTALIAClient", resourceCulture);
+            }
+        }
+        
+        public static string HelpWithShortcutCommand {
+            get {
+                return ResourceManager.GetString("HelpWithShortcutCommand", resourceCulture);
+            }
+        }
+        
+        public static string HintSearchCategoriesAndOptions {
+            get {
+                return ResourceManager.GetString("HintSearchCategoriesAndOptions", resourceCulture);
+            }
+        }
+        
+        public static string MayNotBeCompatibleWithYourClientVersion {
+            get {
+                return ResourceManager.GetString("MayNotBeCompatibleWithYourClientVersion", resourceCulture);
+            }
+        }
+        
+        public static string OpenOnlineDocumentation {
+            get {
+                return ResourceManager.GetString("OpenOnlineDocumentation", resourceCulture);
+            }
+        }
+        
+        public static string ProductIsCompatible {
+            get {
+                return ResourceManager.GetString("ProductIsCompatible", resourceCulture);
+            }
+        }
+        
+        public static string ProductIsNotCompatible {
+            get {
+                return ResourceManager.GetString("ProductIsNotCompatible", resourceCulture);
+            }
+        }
+        
+        public static string ProductUpdatesWithCount {
+            get {
+                return ResourceManager.GetString("ProductUpdatesWithCount", resourceCulture);
+            }
+        }
+        
+        public static string PulseNotificationMessages {
+            get {
+                return ResourceManager.GetString("PulseNotificationMessages", resourceCulture);
+            }
+        }
+        
+        public static string RecentErrorMessages {
+            get {
+                return ResourceManager.GetString("RecentErrorMessages", resourceCulture);
+            }
+        }
+        
+        public static string ReturnToDashboard {
+            get {
+                return ResourceManager.GetString("ReturnToDashboard", resourceCulture);
+            }
+        }
+        
+        public static string ServicesNotHealthy {
+            get {
+                return ResourceManager.GetString("ServicesNotHealthy", resourceCulture);
+            }
+        }
+        
+        public static string SystemMessages {
+            get {
+                return ResourceManager.GetString("SystemMessages", resourceCulture);
+            }
+        }
+        
+        public static string UpgradeCompatibleWith {
+            get {
+                return ResourceManager.GetString("UpgradeCompatibleWith", resourceCulture);
+            }
+        }
+        
+        public static string UpgradeCompatibleWithColon {
+            get {
+                return ResourceManager.GetString("UpgradeCompatibleWithColon", resourceCulture);
+            }
+        }
+        
+        public static string ViewProductUpdates {
+            get {
+                return ResourceManager.GetString("ViewProductUpdates", resourceCulture);
+            }
+        }
+        
+        public static string ViewRecentErrorMessages {
+            get {
+                return ResourceManager.GetString("ViewRecentErrorMessages", resourceCulture);
+            }
+        }
+        
+        public static string ViewRunningClientJobs {
+            get {
+                return ResourceManager.GetString("ViewRunningClientJobs", resourceCulture);
+            }
+        }
+        
+        public static string YouHaveBeenLoggedOut {
+            get {
+                return ResourceManager.GetString("YouHaveBeenLoggedOut", resourceCulture);
+            }
+        }
     }
 }

@@ -1,7 +1,6 @@
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Plugins.Exceptions.Globalization;
-using PelneRex.Shared.Localization;
 
 namespace PelneRex.Plugins.Exceptions
 {

@@ -1,6 +1,5 @@
 using System;
 using PelneRex.Shared;
-using PelneRex.Shared.Localization;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Plugins.Exceptions.Globalization;
 

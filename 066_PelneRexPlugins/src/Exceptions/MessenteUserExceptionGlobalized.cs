@@ -1,4 +1,5 @@
 using PelneRex.Shared;
+using PelneRex.Shared.Exceptions;
 
 namespace PelneRex.Plugins.Exceptions
 {

@@ -304,4 +304,26 @@ public class UrbanAirshipPelneRexException : PelneRexException
 		// state.
 		return pelneRexException.AddMetadata();
 	}
+
+        [ExceptionDisplay("Plugins-UrbanAirship-9A8639C6", "9A8639C6", "Plugins", "UrbanAirship", "FailedToCreateNewAirshipChannelObject", "UrbanAirshipPelneRexException")]
+        public static UrbanAirshipPelneRexException FailedToCreateNewAirshipChannelObject()
+        {
+            // The initializer runs after the constructor, so the code and key set here overwrite
+            // the DynamicMessage defaults.
+            UrbanAirshipPelneRexException result = new UrbanAirshipPelneRexException(PelneRexExceptions.UrbanAirship.FailedToCreateNewAirshipChannelObject)
+            {
+                ExceptionCode = "Plugins-UrbanAirship-9A8639C6",
+                ResourceKey = "FailedToCreateNewAirshipChannelObject",
+                ResourceFileName = "UrbanAirship",
+                ResourceGroupName = "Plugins",
+            };
+            // The resource string is looked up by name a second time, with no culture argument, to
+            // give a message that does not depend on the user's language. When the resource
+            // culture is already invariant, InvariantMessage is never assigned here.
+            if (!PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture())
+            {
+                result.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToCreateNewAirshipChannelObject");
+            }
+            return result.AddMetadata<UrbanAirshipPelneRexException>();
+        }
 }

@@ -1,3 +1,5 @@
+using PelneRex.Shared;
+
 namespace PelneRex.Plugins.Exceptions
 {
     /// <summary>
@@ -31,7 +33,7 @@ namespace PelneRex.Plugins.Exceptions
             base.ResourceKey = "DynamicMessage";
             base.ExceptionCode = "Plugins-YouTube-0000000";
         }
-        [global::PelneRex.Shared.ExceptionDisplay(
+        [global::PelneRex.Shared.Exceptions.ExceptionDisplay(
          "Plugins-YouTube-0000000",
          "0000000",
          "Plugins",
@@ -49,7 +51,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new YouTubeUserException(message, exception);
             return e.AddMetadata();
         }
-        [global::PelneRex.Shared.ExceptionDisplay(
+        [global::PelneRex.Shared.Exceptions.ExceptionDisplay(
          "Plugins-YouTube-9E497279",
          "9E497279",
          "Plugins",

@@ -10,7 +10,7 @@ using PelneRex.Shared.Validation;
 /// code, key, file name and group name is written twice, once in the attribute and once in the
 /// initialiser, so an edit to one has to be made to the other or the two will disagree.
 /// </summary>
-public static class PluginValidationIssue
+public static partial class PluginValidationIssue
 {
     /// <summary>
     /// The attribute arguments are, in order: the full code, the code's suffix after

@@ -1,5 +1,4 @@
 using PelneRex.Shared;
-using PelneRex.Shared.Resources;
 using PelneRex.Shared.Validation;
 
 namespace PelneRex.Plugins.Validation

@@ -11,7 +11,7 @@ namespace PelneRex.Plugins.Validation
     /// calls. Each method follows the same steps: read the localized text, set the code and
     /// resource details, then add the invariant text when needed.
     /// </summary>
-    public static class PluginValidationIssue
+    public static partial class PluginValidationIssue
 	{
 		/// <summary>
 		/// The attribute repeats the values the method body assigns: the full validation code, its

@@ -2,7 +2,7 @@ namespace PelneRex.Plugins.Validation {
     using System;
     
     
-    public static class PluginValidationIssue {
+    public static partial class PluginValidationIssue {
         
         [PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-AACDE240", "AACDE240", "Plugins", "ValidationIssue", "FacebookActionLinkMustBeNoMoreThan1000Characters")]
         public static PelneRex.Shared.Validation.ValidationIssue FacebookActionLinkMustBeNoMoreThan1000Characters(object arg0) {

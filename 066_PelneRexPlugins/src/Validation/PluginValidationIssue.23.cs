@@ -1,7 +1,6 @@
 namespace PelneRex.Plugins.Validation
 {
     using PelneRex.Shared;
-    using PelneRex.Shared.Localization;
     using PelneRex.Shared.Validation;
     using System.Text;
 

@@ -11,7 +11,7 @@ namespace PelneRex.Plugins.Validation
     /// through ResourceManager by the same key. Code, key, file and group are copied as literals
     /// that mirror the method's attribute.
     /// </summary>
-    public static class PluginValidationIssue
+    public static partial class PluginValidationIssue
     {
         /// <summary>
         /// The attribute takes five arguments: code, code suffix, group, file and key. They must

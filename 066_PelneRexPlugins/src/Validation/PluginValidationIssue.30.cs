@@ -14,7 +14,7 @@ namespace PelneRex.Plugins.Validation
     /// the GetString call. Renaming an entry means changing all four together, or the issue will
     /// report one key while carrying the text of another.
     /// </summary>
-    public static class PluginValidationIssue
+    public static partial class PluginValidationIssue
     {
         /// <summary>
         /// The attribute arguments are, in order, full code, short code, group, file name and key,

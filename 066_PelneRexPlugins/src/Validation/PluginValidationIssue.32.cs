@@ -11,7 +11,7 @@ namespace PelneRex.Plugins.Validation
     /// name and the ResourceKey string in step, because nothing here ties them together at compile
     /// time.
     /// </summary>
-    public static class PluginValidationIssue
+    public static partial class PluginValidationIssue
     {
         /// <summary>
         /// The attribute arguments are the full code, the short code, the group, the file and the

@@ -12,7 +12,7 @@ namespace PelneRex.Plugins.Validation
     /// a whole method and change all of these together, or the code, its display metadata and its
     /// text will point at different entries.
     /// </summary>
-    public static class PluginValidationIssue
+    public static partial class PluginValidationIssue
     {
         /// <summary>
         /// Attribute arguments in order are the full validation code, its eight-character suffix,

@@ -3,7 +3,7 @@ namespace PelneRex.Plugins.Validation {
     using PelneRex.Shared.Validation;
 
     
-    public static class PluginValidationIssue {
+    public static partial class PluginValidationIssue {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-9FBBDDBC", "9FBBDDBC", "Plugins", "ValidationIssue", "NoImageURLHasBeenProvided")]
         public static ValidationIssue NoImageURLHasBeenProvided(object arg0) {

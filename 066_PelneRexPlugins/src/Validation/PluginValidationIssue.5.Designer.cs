@@ -1,6 +1,5 @@
 namespace PelneRex.Plugins.Validation {
     using PelneRex.Shared;
-    using PelneRex.Shared.Localization;
     using PelneRex.Shared.Validation;
 
     /// <summary>

@@ -8,7 +8,7 @@ namespace PelneRex.Plugins.Validation
     /// One factory per plugin validation message. Each call builds a new ValidationIssue holding
     /// the localized text plus the code and resource coordinates needed to look the text up again.
     /// </summary>
-    public static class PluginValidationIssue
+    public static partial class PluginValidationIssue
     {
         /// <summary>
         /// The first attribute argument must equal the ValidationCode set below, and the last must

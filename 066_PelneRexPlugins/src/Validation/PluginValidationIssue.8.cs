@@ -10,7 +10,7 @@ using ValidationIssueResources = PelneRex.Plugins.Validation.Globalization.Valid
 /// ResourceFileName and ResourceGroupName. Adding or renaming an entry means changing all of them
 /// together.
 /// </summary>
-public static class PluginValidationIssue
+public static partial class PluginValidationIssue
 {
     /// <summary>
     /// The first attribute argument must equal ValidationCode below. It is the group, file and

@@ -1,10 +1,9 @@
 namespace PelneRex.Plugins.Validation;
 
 using System;
-using PelneRex.Shared.Localization;
 using PelneRex.Shared.Validation;
 
-public static class PluginValidationIssue
+public static partial class PluginValidationIssue
 {
     [ValidationIssueDisplay("Plugins-ValidationIssue-87BB11EB", "87BB11EB", "Plugins", "ValidationIssue", "AccessKeyShouldNotBeMoreThan4096Characters")]
     public static ValidationIssue AccessKeyShouldNotBeMoreThan4096Characters()

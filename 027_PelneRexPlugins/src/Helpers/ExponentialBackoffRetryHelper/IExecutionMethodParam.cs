@@ -5,4 +5,5 @@ namespace PelneRex.Plugins.Helpers.ExponentialBackoffRetryHelper;
 /// </summary>
 public interface IExecutionMethodParam
 {
+    string Tag { get; set; }
 }

@@ -5,4 +5,5 @@ namespace PelneRex.Plugins.Helpers.ExponentialBackoffRetryHelper;
 /// </summary>
 public interface IExecutionMethodResult
 {
+    string Result { get; set; }
 }

@@ -1,7 +1,7 @@
 #pragma warning disable CS8981
 namespace PelneRex.Plugins.Exceptions.Globalization
 {
-    public class PelneRexExceptions
+    public partial class PelneRexExceptions
     {
         private static global::System.Resources.ResourceManager resourceMan;
 

@@ -1393,5 +1393,353 @@ namespace PelneRex.Plugins.Validation.Globalization {
                 return ResourceManager.GetString("FacebookPageUrlIsMissing", resourceCulture);
             }
         }
+        
+        internal static string AggregateAttributesCannotBeUsedAsRowColumnOrHiddenAttribute {
+            get {
+                return ResourceManager.GetString("AggregateAttributesCannotBeUsedAsRowColumnOrHiddenAttribute", resourceCulture);
+            }
+        }
+        
+        internal static string AllQueryAttributesMustHaveSameTargetTable {
+            get {
+                return ResourceManager.GetString("AllQueryAttributesMustHaveSameTargetTable", resourceCulture);
+            }
+        }
+        
+        internal static string AttributeMustBelongToSameDatabaseAsSpecifiedDocumentDatabaseDefinition {
+            get {
+                return ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedDocumentDatabaseDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string AttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel {
+            get {
+                return ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel", resourceCulture);
+            }
+        }
+        
+        internal static string AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition {
+            get {
+                return ResourceManager.GetString("AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string AttributeTypeIsNotSupported {
+            get {
+                return ResourceManager.GetString("AttributeTypeIsNotSupported", resourceCulture);
+            }
+        }
+        
+        internal static string AudienceExpirationMustBeLessThan13MonthsFromToday {
+            get {
+                return ResourceManager.GetString("AudienceExpirationMustBeLessThan13MonthsFromToday", resourceCulture);
+            }
+        }
+        
+        internal static string ColumnAttributeCannotBeSameAsTheRowAttribute {
+            get {
+                return ResourceManager.GetString("ColumnAttributeCannotBeSameAsTheRowAttribute", resourceCulture);
+            }
+        }
+        
+        internal static string ColumnAttributeHasAConstantValueAndIsNotSupported {
+            get {
+                return ResourceManager.GetString("ColumnAttributeHasAConstantValueAndIsNotSupported", resourceCulture);
+            }
+        }
+        
+        internal static string ColumnAttributeMustBelongToSameDatabaseAsTheSpecifiedResolutionLevel {
+            get {
+                return ResourceManager.GetString("ColumnAttributeMustBelongToSameDatabaseAsTheSpecifiedResolutionLevel", resourceCulture);
+            }
+        }
+        
+        internal static string ColumnAttributeTypeIsNotSupported {
+            get {
+                return ResourceManager.GetString("ColumnAttributeTypeIsNotSupported", resourceCulture);
+            }
+        }
+        
+        internal static string DefinitionNameExceedsMaxCharactersInLength {
+            get {
+                return ResourceManager.GetString("DefinitionNameExceedsMaxCharactersInLength", resourceCulture);
+            }
+        }
+        
+        internal static string DescriptionExceedsMaxCharactersInLength {
+            get {
+                return ResourceManager.GetString("DescriptionExceedsMaxCharactersInLength", resourceCulture);
+            }
+        }
+        
+        internal static string DescriptionOfVideoSForUploadDoesNotAllowAngledBrackets {
+            get {
+                return ResourceManager.GetString("DescriptionOfVideoSForUploadDoesNotAllowAngledBrackets", resourceCulture);
+            }
+        }
+        
+        internal static string EveryoneGroupCannotBeApprovals {
+            get {
+                return ResourceManager.GetString("EveryoneGroupCannotBeApprovals", resourceCulture);
+            }
+        }
+        
+        internal static string FilterMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition {
+            get {
+                return ResourceManager.GetString("FilterMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string FilterMustResolveToSameDatabaseAsSpecifiedResolutionLevel {
+            get {
+                return ResourceManager.GetString("FilterMustResolveToSameDatabaseAsSpecifiedResolutionLevel", resourceCulture);
+            }
+        }
+        
+        internal static string FilterResolutionLevelMustBelongToSameDatabase {
+            get {
+                return ResourceManager.GetString("FilterResolutionLevelMustBelongToSameDatabase", resourceCulture);
+            }
+        }
+        
+        internal static string FunctionAttributeCannotBeSameAsAnyOfRowColumnOrHiddenAttributes {
+            get {
+                return ResourceManager.GetString("FunctionAttributeCannotBeSameAsAnyOfRowColumnOrHiddenAttributes", resourceCulture);
+            }
+        }
+        
+        internal static string FunctionAttributeCannotBeSameAsRowOrColumnAttribute {
+            get {
+                return ResourceManager.GetString("FunctionAttributeCannotBeSameAsRowOrColumnAttribute", resourceCulture);
+            }
+        }
+        
+        internal static string FunctionAttributeCannotBeTheSameAsOneOfQueryAttributes {
+            get {
+                return ResourceManager.GetString("FunctionAttributeCannotBeTheSameAsOneOfQueryAttributes", resourceCulture);
+            }
+        }
+        
+        internal static string FunctionAttributeHasAConstantValueAndIsNotSupported {
+            get {
+                return ResourceManager.GetString("FunctionAttributeHasAConstantValueAndIsNotSupported", resourceCulture);
+            }
+        }
+        
+        internal static string FunctionAttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel {
+            get {
+                return ResourceManager.GetString("FunctionAttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel", resourceCulture);
+            }
+        }
+        
+        internal static string FunctionAttributeTypeIsNotSupported {
+            get {
+                return ResourceManager.GetString("FunctionAttributeTypeIsNotSupported", resourceCulture);
+            }
+        }
+        
+        internal static string NameExceedsCharactersInLength {
+            get {
+                return ResourceManager.GetString("NameExceedsCharactersInLength", resourceCulture);
+            }
+        }
+        
+        internal static string NewCheetahDigitalPushNotificationTemplateNoPushNotificationMessageHasBeenProvided {
+            get {
+                return ResourceManager.GetString("NewCheetahDigitalPushNotificationTemplateNoPushNotificationMessageHasBeenProvided", resourceCulture);
+            }
+        }
+        
+        internal static string NoApprovalUserGroupsConfigured {
+            get {
+                return ResourceManager.GetString("NoApprovalUserGroupsConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NoAttributesHaveBeenConfigured {
+            get {
+                return ResourceManager.GetString("NoAttributesHaveBeenConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NoColumnAttributeHasBeenConfigured {
+            get {
+                return ResourceManager.GetString("NoColumnAttributeHasBeenConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NoMapLayerHasBeenConfigured {
+            get {
+                return ResourceManager.GetString("NoMapLayerHasBeenConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NoQueryAttributesHaveBeenConfigured {
+            get {
+                return ResourceManager.GetString("NoQueryAttributesHaveBeenConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NoQueryFieldsHaveBeenConfigured {
+            get {
+                return ResourceManager.GetString("NoQueryFieldsHaveBeenConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NoQueryLayerHasBeenConfigured {
+            get {
+                return ResourceManager.GetString("NoQueryLayerHasBeenConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NoQueryWhereClauseHasBeenConfigured {
+            get {
+                return ResourceManager.GetString("NoQueryWhereClauseHasBeenConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NoSecurityTokenHasBeenConfigured {
+            get {
+                return ResourceManager.GetString("NoSecurityTokenHasBeenConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NoURLHasBeenConfigured {
+            get {
+                return ResourceManager.GetString("NoURLHasBeenConfigured", resourceCulture);
+            }
+        }
+        
+        internal static string NotAllCustomWordExclusionsAreUnique {
+            get {
+                return ResourceManager.GetString("NotAllCustomWordExclusionsAreUnique", resourceCulture);
+            }
+        }
+        
+        internal static string OneOrMoreOfAttributesSpecifiedIsFromDifferentDatabaseToResolutionLevel {
+            get {
+                return ResourceManager.GetString("OneOrMoreOfAttributesSpecifiedIsFromDifferentDatabaseToResolutionLevel", resourceCulture);
+            }
+        }
+        
+        internal static string OneOrMoreOfQueryAttributesHasNoAttributeAssigned {
+            get {
+                return ResourceManager.GetString("OneOrMoreOfQueryAttributesHasNoAttributeAssigned", resourceCulture);
+            }
+        }
+        
+        internal static string OneOrMoreOfQueryAttributesSpecifiedDoesNotBelongToTheSpecifiedDocumentDatabaseDefinition {
+            get {
+                return ResourceManager.GetString("OneOrMoreOfQueryAttributesSpecifiedDoesNotBelongToTheSpecifiedDocumentDatabaseDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string OneOrMoreOfQueryAttributesSpecifiedHasDataTypeThatIsNotSupportedOrDoesNotGenerateValues {
+            get {
+                return ResourceManager.GetString("OneOrMoreOfQueryAttributesSpecifiedHasDataTypeThatIsNotSupportedOrDoesNotGenerateValues", resourceCulture);
+            }
+        }
+        
+        internal static string OneOrMoreOfTheQueryAttributesSpecifiedIsFromDifferentDatabaseToResolutionLevel {
+            get {
+                return ResourceManager.GetString("OneOrMoreOfTheQueryAttributesSpecifiedIsFromDifferentDatabaseToResolutionLevel", resourceCulture);
+            }
+        }
+        
+        internal static string OneOrMoreOfTheRowColumnOrHiddenAttributesSpecifiedDoesNotBelongToTheSpecifiedDocumentDatabaseDefinition {
+            get {
+                return ResourceManager.GetString("OneOrMoreOfTheRowColumnOrHiddenAttributesSpecifiedDoesNotBelongToTheSpecifiedDocumentDatabaseDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string OneOrMoreQueryFieldsHaveEitherNoDisplayNameOrNoQueryFieldName {
+            get {
+                return ResourceManager.GetString("OneOrMoreQueryFieldsHaveEitherNoDisplayNameOrNoQueryFieldName", resourceCulture);
+            }
+        }
+        
+        internal static string OneOreMoreWordExclusionIsNotConfiguredWithValue {
+            get {
+                return ResourceManager.GetString("OneOreMoreWordExclusionIsNotConfiguredWithValue", resourceCulture);
+            }
+        }
+        
+        internal static string OnlyDatabaseColumnAndSQLExpressionAttributesCanBeUsedInAWordCloud {
+            get {
+                return ResourceManager.GetString("OnlyDatabaseColumnAndSQLExpressionAttributesCanBeUsedInAWordCloud", resourceCulture);
+            }
+        }
+        
+        internal static string OnlyStringAttributesCanBeUsedInAWordCloud {
+            get {
+                return ResourceManager.GetString("OnlyStringAttributesCanBeUsedInAWordCloud", resourceCulture);
+            }
+        }
+        
+        internal static string ParameterAttributesCannotBeUsedAsRowColumnOrHiddenAttributes {
+            get {
+                return ResourceManager.GetString("ParameterAttributesCannotBeUsedAsRowColumnOrHiddenAttributes", resourceCulture);
+            }
+        }
+        
+        internal static string PivotTableContainsAtLeastOneAttributeTypeThatIsNotSupported {
+            get {
+                return ResourceManager.GetString("PivotTableContainsAtLeastOneAttributeTypeThatIsNotSupported", resourceCulture);
+            }
+        }
+        
+        internal static string PleaseConfigureADocumentDatabaseDefinition {
+            get {
+                return ResourceManager.GetString("PleaseConfigureADocumentDatabaseDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string PleaseConfigureAResolutionLevel {
+            get {
+                return ResourceManager.GetString("PleaseConfigureAResolutionLevel", resourceCulture);
+            }
+        }
+        
+        internal static string PleaseConfigureStringAttributeToAnalyze {
+            get {
+                return ResourceManager.GetString("PleaseConfigureStringAttributeToAnalyze", resourceCulture);
+            }
+        }
+        
+        internal static string PleaseProvideAccountId {
+            get {
+                return ResourceManager.GetString("PleaseProvideAccountId", resourceCulture);
+            }
+        }
+        
+        internal static string PleaseProvideTheLocale {
+            get {
+                return ResourceManager.GetString("PleaseProvideTheLocale", resourceCulture);
+            }
+        }
+        
+        internal static string PleaseProvideTheTempStatesTableName {
+            get {
+                return ResourceManager.GetString("PleaseProvideTheTempStatesTableName", resourceCulture);
+            }
+        }
+        
+        internal static string RowAttributeMustBelongToSameDatabase {
+            get {
+                return ResourceManager.GetString("RowAttributeMustBelongToSameDatabase", resourceCulture);
+            }
+        }
+        
+        internal static string TheMaxSendThresholdValueAllowedIs1To10 {
+            get {
+                return ResourceManager.GetString("TheMaxSendThresholdValueAllowedIs1To10", resourceCulture);
+            }
+        }
+        
+        internal static string TitleOfVideoSForUploadDoesNotAllowAngledBrackets {
+            get {
+                return ResourceManager.GetString("TitleOfVideoSForUploadDoesNotAllowAngledBrackets", resourceCulture);
+            }
+        }
     }
 }

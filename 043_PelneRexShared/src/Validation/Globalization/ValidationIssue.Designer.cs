@@ -11,7 +11,7 @@ namespace PelneRex.Shared.Validation.Globalization {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class ValidationIssue {
+    internal partial class ValidationIssue {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

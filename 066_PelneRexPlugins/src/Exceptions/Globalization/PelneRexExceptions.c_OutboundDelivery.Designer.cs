@@ -2,7 +2,7 @@ namespace PelneRex.Plugins.Exceptions.Globalization {
     using System;
     
     
-    internal class PelneRexExceptions {
+    partial class PelneRexExceptions {
 
         /// <summary>
         ///   A strongly-typed resource class, for looking up localized strings, etc.

@@ -1363,5 +1363,11 @@ namespace PelneRex.Client.Exceptions.Globalization.PelneRexExceptions {
                 return ResourceManager.GetString("ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter", resourceCulture);
             }
         }
+        
+        internal static string FailedToShowApplyResonanceLicenseWindow {
+            get {
+                return ResourceManager.GetString("FailedToShowApplyResonanceLicenseWindow", resourceCulture);
+            }
+        }
     }
 }

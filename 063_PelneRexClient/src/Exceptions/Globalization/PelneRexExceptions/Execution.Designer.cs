@@ -517,5 +517,23 @@ namespace PelneRex.Client.Exceptions.Globalization.PelneRexExceptions {
                 return ResourceManager.GetString("ThereWereNoStorageItemsExportedToDownload", resourceCulture);
             }
         }
+        
+        internal static string ResultsWereRetrievedFromServerButTheyAreNotAudienceDefinitionExportResults {
+            get {
+                return ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotAudienceDefinitionExportResults", resourceCulture);
+            }
+        }
+        
+        internal static string ResultsWereRetrievedFromServerButTheyAreNotChannelDefinitionExportResults {
+            get {
+                return ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotChannelDefinitionExportResults", resourceCulture);
+            }
+        }
+        
+        internal static string ResultsWereRetrievedFromServerButTheyAreNotConfigurationItemExportResults {
+            get {
+                return ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotConfigurationItemExportResults", resourceCulture);
+            }
+        }
     }
 }

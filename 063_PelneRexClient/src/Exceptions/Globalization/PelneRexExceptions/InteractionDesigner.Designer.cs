@@ -768,5 +768,11 @@ namespace PelneRex.Client.Exceptions.Globalization.PelneRexExceptions {
                 return ResourceManager.GetString("SelectedTriggerTypeIsNotSupported", resourceCulture);
             }
         }
+        
+        internal static string FailedToInitializeAutoReplayOnErrorTab {
+            get {
+                return ResourceManager.GetString("FailedToInitializeAutoReplayOnErrorTab", resourceCulture);
+            }
+        }
     }
 }

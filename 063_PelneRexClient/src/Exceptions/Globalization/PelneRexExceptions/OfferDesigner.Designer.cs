@@ -183,5 +183,11 @@ namespace PelneRex.Client.Exceptions.Globalization.PelneRexExceptions {
                 return ResourceManager.GetString("OfferTemplateNeedsToBeWebtemplateToAddWebContentSlots", resourceCulture);
             }
         }
+        
+        internal static string FailedToUpdateEmailSubjectLinePreview {
+            get {
+                return ResourceManager.GetString("FailedToUpdateEmailSubjectLinePreview", resourceCulture);
+            }
+        }
     }
 }

@@ -1207,5 +1207,29 @@ namespace PelneRex.Client.Exceptions.Globalization.UserExceptions {
                 return ResourceManager.GetString("ThisProviderTypeIsNotCurrentlySupported", resourceCulture);
             }
         }
+        
+        internal static string ImportDestinationCurrentlySupportsFTPConnector {
+            get {
+                return ResourceManager.GetString("ImportDestinationCurrentlySupportsFTPConnector", resourceCulture);
+            }
+        }
+        
+        internal static string ImportDestinationMustBeSelected {
+            get {
+                return ResourceManager.GetString("ImportDestinationMustBeSelected", resourceCulture);
+            }
+        }
+        
+        internal static string PleaseSelectImportDestinationFolder {
+            get {
+                return ResourceManager.GetString("PleaseSelectImportDestinationFolder", resourceCulture);
+            }
+        }
+        
+        internal static string PleaseSelectValidImportDestinationFolder {
+            get {
+                return ResourceManager.GetString("PleaseSelectValidImportDestinationFolder", resourceCulture);
+            }
+        }
     }
 }

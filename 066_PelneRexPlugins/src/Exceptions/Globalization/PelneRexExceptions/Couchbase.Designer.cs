@@ -1,4 +1,5 @@
-namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class PelneRexExceptions {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -126,4 +127,5 @@ namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
             }
         }
     }
+}
 }

@@ -1,5 +1,6 @@
-namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
+namespace PelneRex.Plugins.Exceptions.Globalization {
     using System.Reflection;
+    partial class PelneRexExceptions {
     
     
     /// <summary>
@@ -115,4 +116,5 @@ namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
             }
         }
     }
+}
 }

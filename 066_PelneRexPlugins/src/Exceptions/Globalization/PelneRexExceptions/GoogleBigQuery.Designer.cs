@@ -1,4 +1,5 @@
-namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class PelneRexExceptions {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -87,5 +88,18 @@ namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
                 return ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", resourceCulture);
             }
         }
+        
+        internal static string NoAttributeKeyValueIsSpecified {
+            get {
+                return ResourceManager.GetString("NoAttributeKeyValueIsSpecified", resourceCulture);
+            }
+        }
+        
+        internal static string NoMapColumnIsSpecified {
+            get {
+                return ResourceManager.GetString("NoMapColumnIsSpecified", resourceCulture);
+            }
+        }
     }
+}
 }

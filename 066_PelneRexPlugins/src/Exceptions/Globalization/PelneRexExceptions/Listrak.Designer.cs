@@ -1,5 +1,6 @@
-namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
+namespace PelneRex.Plugins.Exceptions.Globalization {
     using System.Reflection;
+    partial class PelneRexExceptions {
     
     
     /// <summary>
@@ -103,4 +104,5 @@ namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
             }
         }
     }
+}
 }

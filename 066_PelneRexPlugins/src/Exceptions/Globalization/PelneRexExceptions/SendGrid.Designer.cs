@@ -1,5 +1,6 @@
-namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
+namespace PelneRex.Plugins.Exceptions.Globalization {
     using System;
+    partial class PelneRexExceptions {
     
     
     /// <summary>
@@ -530,4 +531,5 @@ namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
             }
         }
     }
+}
 }

@@ -1,5 +1,6 @@
-namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
+namespace PelneRex.Plugins.Exceptions.Globalization {
     using System;
+    partial class PelneRexExceptions {
     
     
     /// <summary>
@@ -481,4 +482,5 @@ namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
             }
         }
     }
+}
 }

@@ -1,4 +1,5 @@
-namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class PelneRexExceptions {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -245,4 +246,5 @@ namespace PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions {
             }
         }
     }
+}
 }

@@ -1,4 +1,5 @@
-namespace PelneRex.Plugins.Exceptions.Globalization.UserExceptions {
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class UserExceptions {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -236,4 +237,5 @@ namespace PelneRex.Plugins.Exceptions.Globalization.UserExceptions {
             }
         }
     }
+}
 }

@@ -1,5 +1,6 @@
-namespace PelneRex.Plugins.Exceptions.Globalization.UserExceptions {
+namespace PelneRex.Plugins.Exceptions.Globalization {
     using System;
+    partial class UserExceptions {
     
     
     /// <summary>
@@ -177,4 +178,5 @@ namespace PelneRex.Plugins.Exceptions.Globalization.UserExceptions {
             }
         }
     }
+}
 }

@@ -1,0 +1,73 @@
+namespace PelneRex.Client.Exceptions.Globalization.PelneRexExceptions {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class CellListTemplateDesigner {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal CellListTemplateDesigner() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.CellListTemplateDesigner", typeof(CellListTemplateDesigner).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Update List Of Availableselected Values For Selection Dimension {0}.
+        /// </summary>
+        internal static string FailedToUpdateListOfAvailableselectedValuesForSelectionDimension {
+            get {
+                return ResourceManager.GetString("FailedToUpdateListOfAvailableselectedValuesForSelectionDimension", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Update List Of Selected Values {0}.
+        /// </summary>
+        internal static string FailedToUpdateListOfSelectedValues {
+            get {
+                return ResourceManager.GetString("FailedToUpdateListOfSelectedValues", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Update List Of Selected Values For Dimension Provided {0}.
+        /// </summary>
+        internal static string FailedToUpdateListOfSelectedValuesForDimensionProvided {
+            get {
+                return ResourceManager.GetString("FailedToUpdateListOfSelectedValuesForDimensionProvided", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,82 @@
+namespace PelneRex.Client.Exceptions.Globalization.PelneRexExceptions {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class HomePage {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal HomePage() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.HomePage", typeof(HomePage).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Hide And Stop Default Hard Coded Dashboard On Home Page {0}.
+        /// </summary>
+        internal static string FailedToHideAndStopDefaultHardCodedDashboardOnHomePage {
+            get {
+                return ResourceManager.GetString("FailedToHideAndStopDefaultHardCodedDashboardOnHomePage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Initialize Page Before It Has Been Shown {0}.
+        /// </summary>
+        internal static string FailedToInitializePageBeforeItHasBeenShown {
+            get {
+                return ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Show Default Hard Coded Dashboard On Home Page {0}.
+        /// </summary>
+        internal static string FailedToShowDefaultHardCodedDashboardOnHomePage {
+            get {
+                return ResourceManager.GetString("FailedToShowDefaultHardCodedDashboardOnHomePage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Show Widget Tutorial {0}.
+        /// </summary>
+        internal static string FailedToShowWidgetTutorial {
+            get {
+                return ResourceManager.GetString("FailedToShowWidgetTutorial", resourceCulture);
+            }
+        }
+    }
+}

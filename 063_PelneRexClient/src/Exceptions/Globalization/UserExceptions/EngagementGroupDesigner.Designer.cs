@@ -1,0 +1,73 @@
+namespace PelneRex.Client.Exceptions.Globalization.UserExceptions {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class EngagementGroupDesigner {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal EngagementGroupDesigner() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner", typeof(EngagementGroupDesigner).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Remove Selected Contact Filter {0}.
+        /// </summary>
+        internal static string FailedToRemoveSelectedContactFilter {
+            get {
+                return ResourceManager.GetString("FailedToRemoveSelectedContactFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Show Add Contact Filter Dialog {0}.
+        /// </summary>
+        internal static string FailedToShowAddContactFilterDialog {
+            get {
+                return ResourceManager.GetString("FailedToShowAddContactFilterDialog", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Only Selection Rules Dataflows Offers And Interactions Can Be Used To Create New Contact Rules.
+        /// </summary>
+        internal static string OnlySelectionRulesDataflowsOffersAndInteractionsCanBeUsedToCreateNewContactRules {
+            get {
+                return ResourceManager.GetString("OnlySelectionRulesDataflowsOffersAndInteractionsCanBeUsedToCreateNewContactRules", resourceCulture);
+            }
+        }
+    }
+}

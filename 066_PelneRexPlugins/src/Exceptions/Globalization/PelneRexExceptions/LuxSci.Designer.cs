@@ -1,0 +1,147 @@
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class PelneRexExceptions {
+        /// <summary>
+        ///   A strongly-typed resource class, for looking up localized strings, etc.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal class LuxSci {
+        
+            private static global::System.Resources.ResourceManager resourceMan;
+        
+            private static global::System.Globalization.CultureInfo resourceCulture;
+        
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+            internal LuxSci() {
+            }
+        
+            /// <summary>
+            ///   Returns the cached ResourceManager instance used by this class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Resources.ResourceManager ResourceManager {
+                get {
+                    if (object.ReferenceEquals(resourceMan, null)) {
+                        global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LuxSci", typeof(LuxSci).Assembly);
+                        resourceMan = temp;
+                    }
+                    return resourceMan;
+                }
+            }
+        
+            /// <summary>
+            ///   Overrides the current thread's CurrentUICulture property for all
+            ///   resource lookups using this strongly typed resource class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Globalization.CultureInfo Culture {
+                get {
+                    return resourceCulture;
+                }
+                set {
+                    resourceCulture = value;
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Failed To Create New Lux Sci Channel Object.
+            /// </summary>
+            internal static string FailedToCreateNewLuxSciChannelObject {
+                get {
+                    return ResourceManager.GetString("FailedToCreateNewLuxSciChannelObject", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Failed To Delete Template0 {0}.
+            /// </summary>
+            internal static string FailedToDeleteTemplate0 {
+                get {
+                    return ResourceManager.GetString("FailedToDeleteTemplate0", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Failed To Load Mail Merge External Provider Root Folder.
+            /// </summary>
+            internal static string FailedToLoadMailMergeExternalProviderRootFolder {
+                get {
+                    return ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolder", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Failed To Load Mail Merge External Provider Root Folder With Error0 {0}.
+            /// </summary>
+            internal static string FailedToLoadMailMergeExternalProviderRootFolderWithError0 {
+                get {
+                    return ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolderWithError0", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to No Emails To Send.
+            /// </summary>
+            internal static string NoEmailsToSend {
+                get {
+                    return ResourceManager.GetString("NoEmailsToSend", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to No Mail Merge Has Been Generated Sending Will Be Terminated.
+            /// </summary>
+            internal static string NoMailMergeHasBeenGeneratedSendingWillBeTerminated {
+                get {
+                    return ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Offer Content ID Is Missing.
+            /// </summary>
+            internal static string OfferContentIDIsMissing {
+                get {
+                    return ResourceManager.GetString("OfferContentIDIsMissing", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Operational Activity Config File Is Missing.
+            /// </summary>
+            internal static string OperationalActivityConfigFileIsMissing {
+                get {
+                    return ResourceManager.GetString("OperationalActivityConfigFileIsMissing", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Template ID Is Missing.
+            /// </summary>
+            internal static string TemplateIDIsMissing {
+                get {
+                    return ResourceManager.GetString("TemplateIDIsMissing", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Unable To Save Mail Merge Content Not Configured.
+            /// </summary>
+            internal static string UnableToSaveMailMergeContentNotConfigured {
+                get {
+                    return ResourceManager.GetString("UnableToSaveMailMergeContentNotConfigured", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Unable To Save Mail Merge Content Not Found.
+            /// </summary>
+            internal static string UnableToSaveMailMergeContentNotFound {
+                get {
+                    return ResourceManager.GetString("UnableToSaveMailMergeContentNotFound", resourceCulture);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class PelneRexExceptions {
+        /// <summary>
+        ///   A strongly-typed resource class, for looking up localized strings, etc.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal class Paubox {
+        
+            private static global::System.Resources.ResourceManager resourceMan;
+        
+            private static global::System.Globalization.CultureInfo resourceCulture;
+        
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+            internal Paubox() {
+            }
+        
+            /// <summary>
+            ///   Returns the cached ResourceManager instance used by this class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Resources.ResourceManager ResourceManager {
+                get {
+                    if (object.ReferenceEquals(resourceMan, null)) {
+                        global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Paubox", typeof(Paubox).Assembly);
+                        resourceMan = temp;
+                    }
+                    return resourceMan;
+                }
+            }
+        
+            /// <summary>
+            ///   Overrides the current thread's CurrentUICulture property for all
+            ///   resource lookups using this strongly typed resource class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Globalization.CultureInfo Culture {
+                get {
+                    return resourceCulture;
+                }
+                set {
+                    resourceCulture = value;
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Failed To Create New Paubox Channel Object.
+            /// </summary>
+            internal static string FailedToCreateNewPauboxChannelObject {
+                get {
+                    return ResourceManager.GetString("FailedToCreateNewPauboxChannelObject", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to No Emails Were Sent.
+            /// </summary>
+            internal static string NoEmailsWereSent {
+                get {
+                    return ResourceManager.GetString("NoEmailsWereSent", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to No Mail Merge Has Been Generated Sending Will Be Terminated.
+            /// </summary>
+            internal static string NoMailMergeHasBeenGeneratedSendingWillBeTerminated {
+                get {
+                    return ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Offer Content ID Is Missing.
+            /// </summary>
+            internal static string OfferContentIDIsMissing {
+                get {
+                    return ResourceManager.GetString("OfferContentIDIsMissing", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Operational Activity Config File Is Missing.
+            /// </summary>
+            internal static string OperationalActivityConfigFileIsMissing {
+                get {
+                    return ResourceManager.GetString("OperationalActivityConfigFileIsMissing", resourceCulture);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,84 @@
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class UserExceptions {
+        /// <summary>
+        ///   A strongly-typed resource class, for looking up localized strings, etc.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal class DocumentDB {
+        
+            private static global::System.Resources.ResourceManager resourceMan;
+        
+            private static global::System.Globalization.CultureInfo resourceCulture;
+        
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+            internal DocumentDB() {
+            }
+        
+            /// <summary>
+            ///   Returns the cached ResourceManager instance used by this class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Resources.ResourceManager ResourceManager {
+                get {
+                    if (object.ReferenceEquals(resourceMan, null)) {
+                        global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Plugins.Exceptions.Globalization.UserExceptions.DocumentDB", typeof(DocumentDB).Assembly);
+                        resourceMan = temp;
+                    }
+                    return resourceMan;
+                }
+            }
+        
+            /// <summary>
+            ///   Overrides the current thread's CurrentUICulture property for all
+            ///   resource lookups using this strongly typed resource class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Globalization.CultureInfo Culture {
+                get {
+                    return resourceCulture;
+                }
+                set {
+                    resourceCulture = value;
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Attribute Type Does Not Support Geting Values {0}.
+            /// </summary>
+            internal static string AttributeTypeDoesNotSupportGetingValues {
+                get {
+                    return ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Neither Date Computation Nor Comparison Are Supported Yet In Azure Cosmos DB.
+            /// </summary>
+            internal static string NeitherDateComputationNorComparisonAreSupportedYetInAzureCosmosDB {
+                get {
+                    return ResourceManager.GetString("NeitherDateComputationNorComparisonAreSupportedYetInAzureCosmosDB", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to The Query Is Not Supported In Azure Cosmos DB.
+            /// </summary>
+            internal static string TheQueryIsNotSupportedInAzureCosmosDB {
+                get {
+                    return ResourceManager.GetString("TheQueryIsNotSupportedInAzureCosmosDB", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to This Type Of Attribute Comparison Is Not Currently Supported.
+            /// </summary>
+            internal static string ThisTypeOfAttributeComparisonIsNotCurrentlySupported {
+                get {
+                    return ResourceManager.GetString("ThisTypeOfAttributeComparisonIsNotCurrentlySupported", resourceCulture);
+                }
+            }
+        }
+    }
+}

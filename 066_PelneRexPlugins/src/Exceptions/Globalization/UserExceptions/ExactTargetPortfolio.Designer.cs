@@ -1,0 +1,84 @@
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class UserExceptions {
+        /// <summary>
+        ///   A strongly-typed resource class, for looking up localized strings, etc.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal class ExactTargetPortfolio {
+        
+            private static global::System.Resources.ResourceManager resourceMan;
+        
+            private static global::System.Globalization.CultureInfo resourceCulture;
+        
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+            internal ExactTargetPortfolio() {
+            }
+        
+            /// <summary>
+            ///   Returns the cached ResourceManager instance used by this class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Resources.ResourceManager ResourceManager {
+                get {
+                    if (object.ReferenceEquals(resourceMan, null)) {
+                        global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Plugins.Exceptions.Globalization.UserExceptions.ExactTargetPortfolio", typeof(ExactTargetPortfolio).Assembly);
+                        resourceMan = temp;
+                    }
+                    return resourceMan;
+                }
+            }
+        
+            /// <summary>
+            ///   Overrides the current thread's CurrentUICulture property for all
+            ///   resource lookups using this strongly typed resource class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Globalization.CultureInfo Culture {
+                get {
+                    return resourceCulture;
+                }
+                set {
+                    resourceCulture = value;
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to A File With The Name Already Exists {0}.
+            /// </summary>
+            internal static string AFileWithTheNameAlreadyExists {
+                get {
+                    return ResourceManager.GetString("AFileWithTheNameAlreadyExists", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to A Folder With The Name Already Exists {0}.
+            /// </summary>
+            internal static string AFolderWithTheNameAlreadyExists {
+                get {
+                    return ResourceManager.GetString("AFolderWithTheNameAlreadyExists", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to File Not Found.
+            /// </summary>
+            internal static string FileNotFound {
+                get {
+                    return ResourceManager.GetString("FileNotFound", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Only Empty Folders Can Be Deleted.
+            /// </summary>
+            internal static string OnlyEmptyFoldersCanBeDeleted {
+                get {
+                    return ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", resourceCulture);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,84 @@
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class UserExceptions {
+        /// <summary>
+        ///   A strongly-typed resource class, for looking up localized strings, etc.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal class GoogleAnalytics {
+        
+            private static global::System.Resources.ResourceManager resourceMan;
+        
+            private static global::System.Globalization.CultureInfo resourceCulture;
+        
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+            internal GoogleAnalytics() {
+            }
+        
+            /// <summary>
+            ///   Returns the cached ResourceManager instance used by this class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Resources.ResourceManager ResourceManager {
+                get {
+                    if (object.ReferenceEquals(resourceMan, null)) {
+                        global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Plugins.Exceptions.Globalization.UserExceptions.GoogleAnalytics", typeof(GoogleAnalytics).Assembly);
+                        resourceMan = temp;
+                    }
+                    return resourceMan;
+                }
+            }
+        
+            /// <summary>
+            ///   Overrides the current thread's CurrentUICulture property for all
+            ///   resource lookups using this strongly typed resource class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Globalization.CultureInfo Culture {
+                get {
+                    return resourceCulture;
+                }
+                set {
+                    resourceCulture = value;
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Meta Data Should Not Be Empty.
+            /// </summary>
+            internal static string MetaDataShouldNotBeEmpty {
+                get {
+                    return ResourceManager.GetString("MetaDataShouldNotBeEmpty", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Meta Tag Used More Than Once {0}.
+            /// </summary>
+            internal static string MetaTagUsedMoreThanOnce {
+                get {
+                    return ResourceManager.GetString("MetaTagUsedMoreThanOnce", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Please Enter The Code Provided By Google.
+            /// </summary>
+            internal static string PleaseEnterTheCodeProvidedByGoogle {
+                get {
+                    return ResourceManager.GetString("PleaseEnterTheCodeProvidedByGoogle", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to The Code You Have Entered Is Not Valid.
+            /// </summary>
+            internal static string TheCodeYouHaveEnteredIsNotValid {
+                get {
+                    return ResourceManager.GetString("TheCodeYouHaveEnteredIsNotValid", resourceCulture);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,84 @@
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class UserExceptions {
+        /// <summary>
+        ///   A strongly-typed resource class, for looking up localized strings, etc.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal class LiveRamp {
+        
+            private static global::System.Resources.ResourceManager resourceMan;
+        
+            private static global::System.Globalization.CultureInfo resourceCulture;
+        
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+            internal LiveRamp() {
+            }
+        
+            /// <summary>
+            ///   Returns the cached ResourceManager instance used by this class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Resources.ResourceManager ResourceManager {
+                get {
+                    if (object.ReferenceEquals(resourceMan, null)) {
+                        global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Plugins.Exceptions.Globalization.UserExceptions.LiveRamp", typeof(LiveRamp).Assembly);
+                        resourceMan = temp;
+                    }
+                    return resourceMan;
+                }
+            }
+        
+            /// <summary>
+            ///   Overrides the current thread's CurrentUICulture property for all
+            ///   resource lookups using this strongly typed resource class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Globalization.CultureInfo Culture {
+                get {
+                    return resourceCulture;
+                }
+                set {
+                    resourceCulture = value;
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Cannot Upload Less Than25 Records.
+            /// </summary>
+            internal static string CannotUploadLessThan25Records {
+                get {
+                    return ResourceManager.GetString("CannotUploadLessThan25Records", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Cannot Upload More Than500000000 Records.
+            /// </summary>
+            internal static string CannotUploadMoreThan500000000Records {
+                get {
+                    return ResourceManager.GetString("CannotUploadMoreThan500000000Records", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Offer Activity Is Configured With A Mismatched Channel.
+            /// </summary>
+            internal static string OfferActivityIsConfiguredWithAMismatchedChannel {
+                get {
+                    return ResourceManager.GetString("OfferActivityIsConfiguredWithAMismatchedChannel", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to The API Base URL0 Is Invalid {0}.
+            /// </summary>
+            internal static string TheAPIBaseURL0IsInvalid {
+                get {
+                    return ResourceManager.GetString("TheAPIBaseURL0IsInvalid", resourceCulture);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,102 @@
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class UserExceptions {
+        /// <summary>
+        ///   A strongly-typed resource class, for looking up localized strings, etc.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal class PostgreSQL {
+        
+            private static global::System.Resources.ResourceManager resourceMan;
+        
+            private static global::System.Globalization.CultureInfo resourceCulture;
+        
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+            internal PostgreSQL() {
+            }
+        
+            /// <summary>
+            ///   Returns the cached ResourceManager instance used by this class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Resources.ResourceManager ResourceManager {
+                get {
+                    if (object.ReferenceEquals(resourceMan, null)) {
+                        global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Plugins.Exceptions.Globalization.UserExceptions.PostgreSQL", typeof(PostgreSQL).Assembly);
+                        resourceMan = temp;
+                    }
+                    return resourceMan;
+                }
+            }
+        
+            /// <summary>
+            ///   Overrides the current thread's CurrentUICulture property for all
+            ///   resource lookups using this strongly typed resource class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Globalization.CultureInfo Culture {
+                get {
+                    return resourceCulture;
+                }
+                set {
+                    resourceCulture = value;
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Attribute Aggregate Join Not Found.
+            /// </summary>
+            internal static string AttributeAggregateJoinNotFound {
+                get {
+                    return ResourceManager.GetString("AttributeAggregateJoinNotFound", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Attribute Comparison Is Not Currently Supported.
+            /// </summary>
+            internal static string AttributeComparisonIsNotCurrentlySupported {
+                get {
+                    return ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Attribute Type Does Not Support Geting Values {0}.
+            /// </summary>
+            internal static string AttributeTypeDoesNotSupportGetingValues {
+                get {
+                    return ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Date Part Is Not Supported.
+            /// </summary>
+            internal static string DatePartIsNotSupported {
+                get {
+                    return ResourceManager.GetString("DatePartIsNotSupported", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Postgre SQL Map Attributes Must Be Based On String Columns Containing Valid JSON.
+            /// </summary>
+            internal static string PostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON {
+                get {
+                    return ResourceManager.GetString("PostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Resolution Level Is Missing.
+            /// </summary>
+            internal static string ResolutionLevelIsMissing {
+                get {
+                    return ResourceManager.GetString("ResolutionLevelIsMissing", resourceCulture);
+                }
+            }
+        }
+    }
+}

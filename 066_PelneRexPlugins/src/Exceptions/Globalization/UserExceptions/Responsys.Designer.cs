@@ -1,0 +1,84 @@
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class UserExceptions {
+        /// <summary>
+        ///   A strongly-typed resource class, for looking up localized strings, etc.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal class Responsys {
+        
+            private static global::System.Resources.ResourceManager resourceMan;
+        
+            private static global::System.Globalization.CultureInfo resourceCulture;
+        
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+            internal Responsys() {
+            }
+        
+            /// <summary>
+            ///   Returns the cached ResourceManager instance used by this class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Resources.ResourceManager ResourceManager {
+                get {
+                    if (object.ReferenceEquals(resourceMan, null)) {
+                        global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Responsys", typeof(Responsys).Assembly);
+                        resourceMan = temp;
+                    }
+                    return resourceMan;
+                }
+            }
+        
+            /// <summary>
+            ///   Overrides the current thread's CurrentUICulture property for all
+            ///   resource lookups using this strongly typed resource class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Globalization.CultureInfo Culture {
+                get {
+                    return resourceCulture;
+                }
+                set {
+                    resourceCulture = value;
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Document Too Large.
+            /// </summary>
+            internal static string DocumentTooLarge {
+                get {
+                    return ResourceManager.GetString("DocumentTooLarge", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Email Subject Exceeds Maximum Allowed Of0 Characters {0}.
+            /// </summary>
+            internal static string EmailSubjectExceedsMaximumAllowedOf0Characters {
+                get {
+                    return ResourceManager.GetString("EmailSubjectExceedsMaximumAllowedOf0Characters", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to Failed To Load Choosen File.
+            /// </summary>
+            internal static string FailedToLoadChoosenFile {
+                get {
+                    return ResourceManager.GetString("FailedToLoadChoosenFile", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to File Already Open.
+            /// </summary>
+            internal static string FileAlreadyOpen {
+                get {
+                    return ResourceManager.GetString("FileAlreadyOpen", resourceCulture);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+namespace PelneRex.Plugins.Exceptions.Globalization {
+    partial class UserExceptions {
+        /// <summary>
+        ///   A strongly-typed resource class, for looking up localized strings, etc.
+        /// </summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal class Snowflake {
+        
+            private static global::System.Resources.ResourceManager resourceMan;
+        
+            private static global::System.Globalization.CultureInfo resourceCulture;
+        
+            [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+            internal Snowflake() {
+            }
+        
+            /// <summary>
+            ///   Returns the cached ResourceManager instance used by this class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Resources.ResourceManager ResourceManager {
+                get {
+                    if (object.ReferenceEquals(resourceMan, null)) {
+                        global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake", typeof(Snowflake).Assembly);
+                        resourceMan = temp;
+                    }
+                    return resourceMan;
+                }
+            }
+        
+            /// <summary>
+            ///   Overrides the current thread's CurrentUICulture property for all
+            ///   resource lookups using this strongly typed resource class.
+            /// </summary>
+            [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+            internal static global::System.Globalization.CultureInfo Culture {
+                get {
+                    return resourceCulture;
+                }
+                set {
+                    resourceCulture = value;
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to For Snowflake Map Attributes Must Be Based On String Columns Containing Valid JSON.
+            /// </summary>
+            internal static string ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON {
+                get {
+                    return ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", resourceCulture);
+                }
+            }
+        
+            /// <summary>
+            ///   Looks up a localized string similar to For Snowflake Map Attributes Must Be Based On Variant Columns Containing Valid JSON.
+            /// </summary>
+            internal static string ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON {
+                get {
+                    return ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON", resourceCulture);
+                }
+            }
+        }
+    }
+}

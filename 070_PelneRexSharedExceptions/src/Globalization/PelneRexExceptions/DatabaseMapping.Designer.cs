@@ -1,0 +1,82 @@
+namespace PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class DatabaseMapping {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal DatabaseMapping() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DatabaseMapping", typeof(DatabaseMapping).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Decision Rule Definition Does Not Support Contact Rules.
+        /// </summary>
+        internal static string DecisionRuleDefinitionDoesNotSupportContactRules {
+            get {
+                return ResourceManager.GetString("DecisionRuleDefinitionDoesNotSupportContactRules", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid Data Adapter Type.
+        /// </summary>
+        internal static string InvalidDataAdapterType {
+            get {
+                return ResourceManager.GetString("InvalidDataAdapterType", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unable To Parse The JSON Definition {0}.
+        /// </summary>
+        internal static string UnableToParseTheJSONDefinition {
+            get {
+                return ResourceManager.GetString("UnableToParseTheJSONDefinition", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unknown Database Adapter Type.
+        /// </summary>
+        internal static string UnknownDatabaseAdapterType {
+            get {
+                return ResourceManager.GetString("UnknownDatabaseAdapterType", resourceCulture);
+            }
+        }
+    }
+}

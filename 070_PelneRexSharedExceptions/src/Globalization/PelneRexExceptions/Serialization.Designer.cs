@@ -1,0 +1,73 @@
+namespace PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Serialization {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Serialization() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Serialization", typeof(Serialization).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Configuration Item Exists But Doesnot Support I Page Part Configuration Value Item {0}.
+        /// </summary>
+        internal static string ConfigurationItemExistsButDoesnotSupportIPagePartConfigurationValueItem {
+            get {
+                return ResourceManager.GetString("ConfigurationItemExistsButDoesnotSupportIPagePartConfigurationValueItem", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Configuration Item Exists But Is Not Simple Item {0}.
+        /// </summary>
+        internal static string ConfigurationItemExistsButIsNotSimpleItem {
+            get {
+                return ResourceManager.GetString("ConfigurationItemExistsButIsNotSimpleItem", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Type Mismatch With Deserialized Object.
+        /// </summary>
+        internal static string TypeMismatchWithDeserializedObject {
+            get {
+                return ResourceManager.GetString("TypeMismatchWithDeserializedObject", resourceCulture);
+            }
+        }
+    }
+}

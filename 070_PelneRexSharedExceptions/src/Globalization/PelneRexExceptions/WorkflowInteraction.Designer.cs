@@ -1,0 +1,91 @@
+namespace PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class WorkflowInteraction {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal WorkflowInteraction() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction", typeof(WorkflowInteraction).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Data Workflow Not Found In Table.
+        /// </summary>
+        internal static string DataWorkflowNotFoundInTable {
+            get {
+                return ResourceManager.GetString("DataWorkflowNotFoundInTable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Initialise Data Workflow Activity Name {0}.
+        /// </summary>
+        internal static string InitialiseDataWorkflowActivityName {
+            get {
+                return ResourceManager.GetString("InitialiseDataWorkflowActivityName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Interim Results Returned As Null.
+        /// </summary>
+        internal static string InterimResultsReturnedAsNull {
+            get {
+                return ResourceManager.GetString("InterimResultsReturnedAsNull", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No Reporting Metrics Provided.
+        /// </summary>
+        internal static string NoReportingMetricsProvided {
+            get {
+                return ResourceManager.GetString("NoReportingMetricsProvided", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Workflow Host ID Not Found {0}.
+        /// </summary>
+        internal static string WorkflowHostIDNotFound {
+            get {
+                return ResourceManager.GetString("WorkflowHostIDNotFound", resourceCulture);
+            }
+        }
+    }
+}

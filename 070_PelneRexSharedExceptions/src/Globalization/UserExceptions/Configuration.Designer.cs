@@ -1,0 +1,82 @@
+namespace PelneRex.Shared.Exceptions.Globalization.UserExceptions {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Configuration {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Configuration() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelneRex.Shared.Exceptions.Globalization.UserExceptions.Configuration", typeof(Configuration).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Config Parameter Not Found {0}.
+        /// </summary>
+        internal static string ConfigParameterNotFound {
+            get {
+                return ResourceManager.GetString("ConfigParameterNotFound", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Configuration Parameter Not Found {0}.
+        /// </summary>
+        internal static string ConfigurationParameterNotFound {
+            get {
+                return ResourceManager.GetString("ConfigurationParameterNotFound", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Encryption Has Not Been Properly Configured On This Server.
+        /// </summary>
+        internal static string EncryptionHasNotBeenProperlyConfiguredOnThisServer {
+            get {
+                return ResourceManager.GetString("EncryptionHasNotBeenProperlyConfiguredOnThisServer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Global File Output Directory Has Not Been Configured.
+        /// </summary>
+        internal static string GlobalFileOutputDirectoryHasNotBeenConfigured {
+            get {
+                return ResourceManager.GetString("GlobalFileOutputDirectoryHasNotBeenConfigured", resourceCulture);
+            }
+        }
+    }
+}
