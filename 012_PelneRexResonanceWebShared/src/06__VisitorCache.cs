@@ -11,7 +11,6 @@ using PelneRex.Resonance.Web.Shared.AgentModels;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Logging;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
-using PelneRex.Resonance.Web.Shared.Serializer;
 using PelneRex.Resonance.Web.Shared.VisitorProfile;
 
 namespace PelneRex.Resonance.Web.Shared

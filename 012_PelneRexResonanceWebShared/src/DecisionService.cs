@@ -1,7 +1,7 @@
 namespace PelneRex.Resonance.Web.Shared;
 
-using Microsoft.Extensions.Caching.Memory;
-using Microsoft.Extensions.Logging;
+using global::Microsoft.Extensions.Caching.Memory;
+using global::Microsoft.Extensions.Logging;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Decisions;
 using PelneRex.Resonance.Web.Shared.Logging;
@@ -35,7 +35,7 @@ public class DecisionService
     }
 
     // Microsoft.Extensions.Caching.Memory s not distributed, so we use the Web Cache to have a consistent cache across instances
-    public static Microsoft.Extensions.Caching.Memory.MemoryCache Cache { get; set; }
+    public static global::Microsoft.Extensions.Caching.Memory.MemoryCache Cache { get; set; }
 
     private static bool IsCacheEnabled => DecisionCacheDuration > 0;
 
@@ -525,7 +525,7 @@ public class DecisionService
         return Cache.Count;
     }
 
-    private static Microsoft.Extensions.Caching.Memory.ICacheEntry CreateEntry(string key)
+    private static global::Microsoft.Extensions.Caching.Memory.ICacheEntry CreateEntry(string key)
     {
         var entry = Cache.CreateEntry(key);
         // Entries expire DecisionCacheDuration seconds after insertion, regardless of access.

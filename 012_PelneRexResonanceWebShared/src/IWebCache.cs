@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Web.Shared.Agent;
-using PelneRex.Resonance.Web.Shared.Instrumentation;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using PelneRex.Resonance.Web.Shared.VisitorProfile;

@@ -8,7 +8,6 @@
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PelneRex.Resonance.Web.Shared.Constants;
 
 using System.Linq;
 using System.Xml.Linq;

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Configuration;
 using System.ComponentModel;
 using PelneRex.Resonance.Web.Shared.Plugins;
-using PelneRex.Resonance.Web.Shared.Caches;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Decisions.Geolocation;

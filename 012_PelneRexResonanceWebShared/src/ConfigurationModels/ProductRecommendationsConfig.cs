@@ -46,13 +46,6 @@ namespace PelneRex.Resonance.Web.Shared.ConfigurationModels
 
     }
 
-    public class ParameterToDataMappingConfig
-    {
-        public string ParameterName { get; set; }
-
-        public string CALName { get; set; }
-    }
-
     public class ProductRecommendationsLookupConfig
     {
         #region -- Constructor --        

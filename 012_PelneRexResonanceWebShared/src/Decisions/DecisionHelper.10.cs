@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using PelneRex.Cloud.Webhooks.ClientWebhook;
-using PelneRex.Resonance.Web.Shared.ArithInterface;
 using PelneRex.Resonance.Web.Shared.ModelService;
 using System.Xml.Linq;
 

@@ -1,16 +1,10 @@
 using Microsoft.Extensions.Caching.Memory;
 using Newtonsoft.Json;
-using PelneRex.Abstraction.Services;
-using PelneRex.Genie.Export;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Extensions;
-using PelneRex.Resonance.Web.Shared.Interfaces;
-using PelneRex.Resonance.Web.Shared.Jobs;
 using PelneRex.Resonance.Web.Shared.Logging;
 using PelneRex.Resonance.Web.Shared.ModelService;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
-using PelneRex.Resonance.Web.Shared.Shared;
-using PelneRex.Resonance.Web.Shared.Shared.IntegrationModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +13,6 @@ using System.Web;
 using System.Xml.Linq;
 
 using decisionType = PelneRex.Resonance.Web.Shared.RealtimeServiceModels.DecisionType;
-using PelneRex.Shared.Extensions;
 using Microsoft.Extensions.Logging;
 
 namespace PelneRex.Resonance.Web.Shared.Decisions

@@ -6,7 +6,6 @@ using PelneRex.Resonance.Web.Shared;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Logging;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
-using PelneRex.Resonance.Web.Shared.TraceLog;
 using PelneRex.Resonance.Web.Shared.VisitorProfile;
 using System;
 using System.Collections.Generic;

@@ -19,7 +19,6 @@ using PelneRex.Resonance.Web.Shared;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Logging;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
-using PelneRex.Resonance.Web.Shared.Simulations;
 using PelneRex.Resonance.Web.Shared.VisitorProfile;
 using PelneRex.Shared.Configuration;
 using static System.Net.WebRequestMethods;

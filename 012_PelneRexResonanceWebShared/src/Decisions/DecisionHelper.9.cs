@@ -3,7 +3,6 @@ using Newtonsoft.Json.Linq;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Resonance.Web.Shared.AgentModels;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
-using PelneRex.Resonance.Web.Shared.Decisions.Expressions;
 using PelneRex.Resonance.Web.Shared.Logging;
 using System;
 using System.Collections.Generic;

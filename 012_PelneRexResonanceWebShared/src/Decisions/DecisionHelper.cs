@@ -4,7 +4,6 @@ using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Logging;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
 using PelneRex.Resonance.Web.Shared.VisitorProfile;
-using PelneRex.Resonance.Web.Shared.WebInteraction;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Web.Shared.Instrumentation;
 
 namespace PelneRex.Resonance.Web.Shared.Metrics
 {

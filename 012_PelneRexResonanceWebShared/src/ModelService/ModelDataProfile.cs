@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using PelneRex.Resonance.Web.Shared.ModelService.ExportJob;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

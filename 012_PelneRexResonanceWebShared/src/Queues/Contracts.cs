@@ -29,32 +29,4 @@ namespace PelneRex.Resonance.Web.Shared.Queues
 
         PelneRex.Resonance.Web.Shared.Base.IWebConnectivityTester GetConnectivityTester();
     }
-
-    /// <summary>
-    /// Explicit values keep numbering stable if members are reordered or stored as integers.
-    /// </summary>
-    public enum QueueFunction
-    {
-        Read = 0,
-
-        Send = 1,
-
-        QueueListenerRead = 2
-    }
-
-    public interface ISendQueueResults
-    {
-        Int32 ErrorCount { get; set; }
-
-        String LastErrorMessage { get; set; }
-    }
-
-    public enum MessageBodyType
-    {
-        XML,
-
-        JSON,
-
-        String
-    }
 }

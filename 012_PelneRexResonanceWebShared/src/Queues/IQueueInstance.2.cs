@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 
 namespace PelneRex.Resonance.Web.Shared.Queues
 {
-    public interface IQueueInstance : IAsyncDisposable
+    public partial interface IQueueInstance : IAsyncDisposable
     {
         /// <summary>
         /// Gets or sets the retain and lock state of messages in the queue. If retained, messages that are not

@@ -12,7 +12,7 @@ public enum DeadLetterTypes
 /// <summary>
 /// Describes an instance of a queue.
 /// </summary>
-public interface IQueueInstance
+public partial interface IQueueInstance
 {
     /// <summary>
     /// Instructs the queue threading model to stop accepting new messages and complete all work currently in the queue.

@@ -1,4 +1,3 @@
-using PelneRex.Shared.Configuration.Helpers;
 using System;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;

@@ -4,7 +4,6 @@ using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
-using PelneRex.Shared.Common.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Web.Shared.VisitorProfile;
-using PelneRex.Shared.Common.Model;
 
 namespace PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
 

@@ -1,4 +1,3 @@
-using PelneRex.Shared.Common.Model;
 
 namespace PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
 

@@ -1,4 +1,3 @@
-using PelneRex.Shared.Common.Model;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 

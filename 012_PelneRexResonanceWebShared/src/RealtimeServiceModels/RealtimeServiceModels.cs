@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
-using PelneRex.Resonance.Web.Shared.DecisionModels.Enums;
 using PelneRex.Resonance.Web.Shared.Decisions;
 using PelneRex.Resonance.Web.Shared.VisitorProfile;
 using System.ComponentModel;

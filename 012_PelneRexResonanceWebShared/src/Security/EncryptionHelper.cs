@@ -149,7 +149,7 @@ public static class EncryptionHelper
         else
         {
             TraceLogHelper.Logger?.LogError("The string was encrypted in an older version of NORTALIA using an encryption method that is no longer supported");
-            return password;
+            return cipherText;
         }
     }
 

@@ -3,7 +3,6 @@ using Microsoft.Extensions.Logging;
 using PelneRex.Resonance.Web.Shared.AgentModels;
 using PelneRex.Resonance.Web.Shared.ModelService;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
-using PelneRex.Resonance.Web.Shared.Utilities;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Configuration.Core;
 using System;

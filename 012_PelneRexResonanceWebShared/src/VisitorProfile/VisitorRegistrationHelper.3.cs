@@ -4,7 +4,6 @@ using PelneRex.Resonance.Function;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Decisions;
 using PelneRex.Resonance.Web.Shared.Logging;
-using PelneRex.Resonance.Web.Shared.PersonalisationDatabaseService;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
 using System;
 using System.Collections.Generic;
@@ -12,7 +11,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Xml.Linq;
-using static PelneRex.Resonance.Web.Shared.PersonalisationDatabaseService.VisitorProfileServiceRef;
 
 namespace PelneRex.Resonance.Web.Shared.VisitorProfile
 {

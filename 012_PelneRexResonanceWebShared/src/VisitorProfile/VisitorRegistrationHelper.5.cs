@@ -1,17 +1,12 @@
 using Newtonsoft.Json.Linq;
-using PelneRex.ConditionEngine;
 using PelneRex.Resonance.Web.Shared.Cache;
-using PelneRex.Resonance.Web.Shared.ConditionEngine;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Decisions;
 using PelneRex.Resonance.Web.Shared.Logging;
 using PelneRex.Resonance.Web.Shared.ModelService;
 using PelneRex.Resonance.Web.Shared.ModelService.Models;
-using PelneRex.Resonance.Web.Shared.ProductRecommend;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
-using PelneRex.Resonance.Web.Shared.VisitorCache;
 using PelneRex.Shared.Configuration.Core;
-using PelneRex.Shared.Linq;
 using System.Text;
 
 namespace PelneRex.Resonance.Web.Shared.VisitorProfile

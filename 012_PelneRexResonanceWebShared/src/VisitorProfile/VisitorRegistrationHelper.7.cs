@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Text;
-using PelneRex.Resonance.Web.Shared.Utilities;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Configuration.Core;
 

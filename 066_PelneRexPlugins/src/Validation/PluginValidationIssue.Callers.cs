@@ -1,7 +1,7 @@
 // Factories that callers in other parts (032, 035, 054, 056, 057) use and that neither version of
 // PluginValidationIssue holds; their resource keys are in Globalization/ValidationIssue. They follow the
 // pattern of the other factories. Their codes are new (the first commit has none for these keys): the
-// suffix is the first eight hex digits of the SHA-256 of the resource key.
+// suffix is the key's 32-bit string hash in hex, as in the existing codes.
 using PelneRex.Shared;
 using PelneRex.Shared.Validation;
 
@@ -9,13 +9,13 @@ namespace PelneRex.Plugins.Validation
 {
     public static partial class PluginValidationIssue
     {
-        [ValidationIssueDisplay("Plugins-ValidationIssue-F3BDD99B", "F3BDD99B", "Plugins", "ValidationIssue", "KeyMetricPleaseProvideADescriptiveNameForTheKeyMetric")]
+        [ValidationIssueDisplay("Plugins-ValidationIssue-9831589D", "9831589D", "Plugins", "ValidationIssue", "KeyMetricPleaseProvideADescriptiveNameForTheKeyMetric")]
         public static ValidationIssue KeyMetricPleaseProvideADescriptiveNameForTheKeyMetric(object arg0)
         {
             var issue = new ValidationIssue
             {
                 Message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.KeyMetricPleaseProvideADescriptiveNameForTheKeyMetric, arg0),
-                ValidationCode = "Plugins-ValidationIssue-F3BDD99B",
+                ValidationCode = "Plugins-ValidationIssue-9831589D",
                 ResourceKey = "KeyMetricPleaseProvideADescriptiveNameForTheKeyMetric",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins"
@@ -27,13 +27,13 @@ namespace PelneRex.Plugins.Validation
             return issue;
         }
 
-        [ValidationIssueDisplay("Plugins-ValidationIssue-52028FC2", "52028FC2", "Plugins", "ValidationIssue", "KeyMetricTheKeyMetricIndexShouldBeGreaterThanZero")]
+        [ValidationIssueDisplay("Plugins-ValidationIssue-AEC8BCCA", "AEC8BCCA", "Plugins", "ValidationIssue", "KeyMetricTheKeyMetricIndexShouldBeGreaterThanZero")]
         public static ValidationIssue KeyMetricTheKeyMetricIndexShouldBeGreaterThanZero(object arg0)
         {
             var issue = new ValidationIssue
             {
                 Message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.KeyMetricTheKeyMetricIndexShouldBeGreaterThanZero, arg0),
-                ValidationCode = "Plugins-ValidationIssue-52028FC2",
+                ValidationCode = "Plugins-ValidationIssue-AEC8BCCA",
                 ResourceKey = "KeyMetricTheKeyMetricIndexShouldBeGreaterThanZero",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins"
@@ -45,13 +45,13 @@ namespace PelneRex.Plugins.Validation
             return issue;
         }
 
-        [ValidationIssueDisplay("Plugins-ValidationIssue-25EF2771", "25EF2771", "Plugins", "ValidationIssue", "KeyMetricTheNameShouldBeNoMoreThan100CharactersInLength")]
+        [ValidationIssueDisplay("Plugins-ValidationIssue-BF2CF1A4", "BF2CF1A4", "Plugins", "ValidationIssue", "KeyMetricTheNameShouldBeNoMoreThan100CharactersInLength")]
         public static ValidationIssue KeyMetricTheNameShouldBeNoMoreThan100CharactersInLength(object arg0)
         {
             var issue = new ValidationIssue
             {
                 Message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.KeyMetricTheNameShouldBeNoMoreThan100CharactersInLength, arg0),
-                ValidationCode = "Plugins-ValidationIssue-25EF2771",
+                ValidationCode = "Plugins-ValidationIssue-BF2CF1A4",
                 ResourceKey = "KeyMetricTheNameShouldBeNoMoreThan100CharactersInLength",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins"
@@ -63,13 +63,13 @@ namespace PelneRex.Plugins.Validation
             return issue;
         }
 
-        [ValidationIssueDisplay("Plugins-ValidationIssue-D03CDA03", "D03CDA03", "Plugins", "ValidationIssue", "PleaseProvideTheStateResultFolderPath")]
+        [ValidationIssueDisplay("Plugins-ValidationIssue-E0D8B27D", "E0D8B27D", "Plugins", "ValidationIssue", "PleaseProvideTheStateResultFolderPath")]
         public static ValidationIssue PleaseProvideTheStateResultFolderPath()
         {
             var issue = new ValidationIssue
             {
                 Message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheStateResultFolderPath,
-                ValidationCode = "Plugins-ValidationIssue-D03CDA03",
+                ValidationCode = "Plugins-ValidationIssue-E0D8B27D",
                 ResourceKey = "PleaseProvideTheStateResultFolderPath",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins"
@@ -81,13 +81,13 @@ namespace PelneRex.Plugins.Validation
             return issue;
         }
 
-        [ValidationIssueDisplay("Plugins-ValidationIssue-5B7527AC", "5B7527AC", "Plugins", "ValidationIssue", "PleaseProvideTheXMLFilesExternalFolder")]
+        [ValidationIssueDisplay("Plugins-ValidationIssue-50AE22B3", "50AE22B3", "Plugins", "ValidationIssue", "PleaseProvideTheXMLFilesExternalFolder")]
         public static ValidationIssue PleaseProvideTheXMLFilesExternalFolder()
         {
             var issue = new ValidationIssue
             {
                 Message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheXMLFilesExternalFolder,
-                ValidationCode = "Plugins-ValidationIssue-5B7527AC",
+                ValidationCode = "Plugins-ValidationIssue-50AE22B3",
                 ResourceKey = "PleaseProvideTheXMLFilesExternalFolder",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins"
@@ -99,13 +99,13 @@ namespace PelneRex.Plugins.Validation
             return issue;
         }
 
-        [ValidationIssueDisplay("Plugins-ValidationIssue-C152FB9A", "C152FB9A", "Plugins", "ValidationIssue", "TheMaximumBatchImportMustBeBetweenXY")]
+        [ValidationIssueDisplay("Plugins-ValidationIssue-E15B6D37", "E15B6D37", "Plugins", "ValidationIssue", "TheMaximumBatchImportMustBeBetweenXY")]
         public static ValidationIssue TheMaximumBatchImportMustBeBetweenXY()
         {
             var issue = new ValidationIssue
             {
                 Message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.TheMaximumBatchImportMustBeBetweenXY,
-                ValidationCode = "Plugins-ValidationIssue-C152FB9A",
+                ValidationCode = "Plugins-ValidationIssue-E15B6D37",
                 ResourceKey = "TheMaximumBatchImportMustBeBetweenXY",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins"
@@ -117,13 +117,13 @@ namespace PelneRex.Plugins.Validation
             return issue;
         }
 
-        [ValidationIssueDisplay("Plugins-ValidationIssue-53C121EF", "53C121EF", "Plugins", "ValidationIssue", "TheMaximumNumberOfImagesTwilioAllowsForMmsIs10")]
+        [ValidationIssueDisplay("Plugins-ValidationIssue-C495D46", "C495D46", "Plugins", "ValidationIssue", "TheMaximumNumberOfImagesTwilioAllowsForMmsIs10")]
         public static ValidationIssue TheMaximumNumberOfImagesTwilioAllowsForMmsIs10()
         {
             var issue = new ValidationIssue
             {
                 Message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.TheMaximumNumberOfImagesTwilioAllowsForMmsIs10,
-                ValidationCode = "Plugins-ValidationIssue-53C121EF",
+                ValidationCode = "Plugins-ValidationIssue-C495D46",
                 ResourceKey = "TheMaximumNumberOfImagesTwilioAllowsForMmsIs10",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins"

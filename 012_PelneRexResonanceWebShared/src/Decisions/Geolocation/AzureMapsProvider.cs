@@ -5,7 +5,7 @@ using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.ModelService;
 using PelneRex.Resonance.Web.Shared.Logging;
 using PelneRex.Shared.Configuration.Core;
-using Microsoft.Extensions.Logging;
+using global::Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using System.Net;
 using System.Xml.Linq;

@@ -1,7 +1,5 @@
 using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Caching.Memory;
-using PelneRex.Resonance.Web.Shared.Components.Map;
 using System.Net.Http.Headers;
 
 namespace PelneRex.Resonance.Web.Shared.Decisions.Geolocation

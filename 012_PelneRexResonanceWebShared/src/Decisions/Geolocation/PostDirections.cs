@@ -1,9 +1,6 @@
 using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Http.HttpResults;
-using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Caching.Memory;
 using Newtonsoft.Json;
-using PelneRex.Resonance.Web.Shared.Components.Map;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Web.Shared.Clustering;
 using PelneRex.Shared.Configuration.Core;
 using PelneRex.Shared.Configuration.Security;
 using System;

@@ -1,0 +1,11 @@
+namespace PelneRex.Resonance.Web.Shared.Queues
+{
+    public enum MessageBodyType
+    {
+        XML,
+
+        JSON,
+
+        String
+    }
+}
