@@ -188,6 +188,14 @@ namespace PelneRex.Resonance.Web.Shared.Queues
             }
         }
 
+        /// <summary>
+        /// Stops the instance: waits for the messages already buffered to be sent, then closes it.
+        /// </summary>
+        public void Stop()
+        {
+            Close();
+        }
+
         #region "Legacy Sync Support - will be removed in later version"
 
         public void Close()

@@ -1,3 +1,5 @@
+using UAParser;
+
 namespace PelneRex.Resonance.Web.Shared.UAParser {
 	/// <summary>
 	/// String holds the raw user agent text that was parsed.
