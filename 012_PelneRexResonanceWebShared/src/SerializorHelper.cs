@@ -131,22 +131,22 @@ public class SerializorHelper
                     if (decompress)
                     {
                         // In XML mode the root element's name is not checked against T.
-                        returnObj.Deserialize((XElement.Parse(DecompressString(serializedObject))), null, SerializorMode.XML);
+                        returnObj.Deserialize((XElement.Parse(DecompressString(serializedObject))), null, SerializorMode.XML, 0);
                     }
                     else
                     {
-                        returnObj.Deserialize((XElement.Parse(serializedObject)), null, SerializorMode.XML);
+                        returnObj.Deserialize((XElement.Parse(serializedObject)), null, SerializorMode.XML, 0);
                     }
                     break;
                 case SerializorMode.JSON:
                     // Decompress then convert into JSON
                     if (decompress)
                     {
-                        returnObj.Deserialize(null, (JObject.Parse(DecompressString(serializedObject))), SerializorMode.JSON);
+                        returnObj.Deserialize(null, (JObject.Parse(DecompressString(serializedObject))), SerializorMode.JSON, 0);
                     }
                     else
                     {
-                        returnObj.Deserialize(null, (JObject.Parse(serializedObject)), SerializorMode.JSON);
+                        returnObj.Deserialize(null, (JObject.Parse(serializedObject)), SerializorMode.JSON, 0);
                     }
                     break;
             }

@@ -277,7 +277,7 @@ namespace PelneRex.Resonance.Web.Shared
 
             // The formatter RealtimeLogMessage.ParseLog turns the state object into the text that
             // is written.
-            Logger?.Log(level: level,
+            Logger?.Log(logLevel: level,
                     eventId: 0,
                     state: logEntry,
                     exception: exception,

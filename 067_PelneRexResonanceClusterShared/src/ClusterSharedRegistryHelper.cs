@@ -9,6 +9,14 @@ namespace PelneRex.Resonance.ClusterShared
     public static class ClusterSharedRegistryHelper
     {
         /// <summary>
+        /// As GetRegistryValue(fullPath, defaultValue), with default(T) for a missing value.
+        /// </summary>
+        public static T GetRegistryValue<T>(string fullPath)
+        {
+            return GetRegistryValue(fullPath, default(T));
+        }
+
+        /// <summary>
         /// The last path segment is the value name and the rest is the key path, for example
         /// "HKEY_LOCAL_MACHINE\Software\X\Port" gives key "...\X" and value "Port".
         /// </summary>

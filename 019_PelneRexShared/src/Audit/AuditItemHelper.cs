@@ -13,6 +13,7 @@ using PelneRex.Shared.Configuration.Core;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Shared.Storage;
+using AuditHistory = PelneRex.Shared.DataModels.ClientAudit.AuditHistory;
 
 namespace PelneRex.Shared.Audit
 {

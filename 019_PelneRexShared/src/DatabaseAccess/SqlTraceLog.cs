@@ -4,6 +4,7 @@ using System.Timers;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.ClientAudit;
 using PelneRex.Shared.Globalization;
+using Timer = System.Timers.Timer;
 
 namespace PelneRex.Shared.DatabaseAccess
 {

@@ -11,6 +11,7 @@ using PelneRex.Shared.Events;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.TaskManager;
 using PelneRex.Shared.ClientAccess;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
 namespace PelneRex.Shared.HealthCheck
 {

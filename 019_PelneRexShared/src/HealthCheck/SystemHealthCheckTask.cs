@@ -14,6 +14,7 @@ using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.TaskManager;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
 namespace PelneRex.Shared.HealthCheck;
 

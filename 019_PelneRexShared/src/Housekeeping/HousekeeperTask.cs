@@ -11,6 +11,7 @@ using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.TaskManager;
 using PelneRex.Shared.ClientAccess;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
 namespace PelneRex.Shared.Housekeeping
 {

@@ -8,6 +8,7 @@ using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Security;
 using PelneRex.Shared.Serialization;
+using File = PelneRex.Shared.DataModels.Client.File;
 
 namespace PelneRex.Shared.Storage
 {

@@ -2,6 +2,7 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DataModels.Cluster;
 using System.ComponentModel;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
 namespace PelneRex.Shared.TaskManager
 {

@@ -8,6 +8,7 @@ using System.Linq;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.ClientAccess;
 using System.Xml.Linq;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
 namespace PelneRex.Shared.TaskManager
 {

@@ -6,11 +6,8 @@ namespace PelneRex.Shared.TextBuilder;
 /// <summary>
 /// A piece of generated text; PeekText previews it against a context.
 /// </summary>
-public interface ITextPart : IOrderedObject, ISerializor
+public partial interface ITextPart : IOrderedObject, ISerializor
 {
-    TextBuilder Builder { get; set; }
-    string Text { get; }
-    string PeekText(TextContext context);
     /// <summary>
     /// Clone yields an independent copy of this part.
     /// </summary>

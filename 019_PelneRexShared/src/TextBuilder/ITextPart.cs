@@ -7,7 +7,7 @@ namespace PelneRex.Shared.TextBuilder
     /// An part of a text-building define one contiguous unit of a string that can be constructed and composed with other <see cref="ITextPart"/> instances.
     /// </summary>
     [SerializorType("tp", "T")]
-	public interface ITextPart : IOrderedObject
+	public partial interface ITextPart : IOrderedObject
 	{
         /// <summary>
         /// A string describing what the <see cref="ITextPart"/> instance will evaluate to.

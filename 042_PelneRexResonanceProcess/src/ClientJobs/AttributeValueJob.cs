@@ -10,13 +10,11 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Services;
-using PelneRex.Resonance.SessionPersistence;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Session;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Validation;
 

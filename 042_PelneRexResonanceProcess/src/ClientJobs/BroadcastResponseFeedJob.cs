@@ -5,7 +5,6 @@ using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.SessionPersistence;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.ClientAccess;

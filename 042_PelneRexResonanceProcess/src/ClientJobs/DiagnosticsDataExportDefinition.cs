@@ -1,4 +1,3 @@
-using PelneRex.IO;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;

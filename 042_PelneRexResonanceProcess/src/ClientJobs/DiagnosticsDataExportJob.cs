@@ -1,4 +1,3 @@
-using PelneRex.IO;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Diagnostics;

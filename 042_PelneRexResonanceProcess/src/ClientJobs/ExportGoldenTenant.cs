@@ -5,12 +5,8 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Helpers;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
-using PelneRex.Shared.BlobStorage;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.Client.Entities;
-using PelneRex.Shared.DataModels.Common;
-using PelneRex.Shared.DataModels.Common.Entities;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 

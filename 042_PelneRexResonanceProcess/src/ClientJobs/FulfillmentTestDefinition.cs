@@ -6,7 +6,6 @@ namespace PelneRex.Resonance.Process.ClientJobs
     using PelneRex.Shared.Audit;
     using PelneRex.Shared.DataModels;
     using PelneRex.Shared.DataModels.Client;
-    using PelneRex.Shared.DataModels.Common.Entities;
     using PelneRex.Shared.Serialization;
     using PelneRex.Shared.Validation;
     using System;

@@ -9,29 +9,19 @@ using PelneRex.Shared.Configuration;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.LegacyCompat;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Utilities;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.Process.Interactions.Email;
-using PelneRex.Resonance.Process.Workflow.InteractionScenes;
-using PelneRex.Resonance.Process.Workflow.Scenes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
-using PelneRex.Shared.WebServiceAccess;
-using PelneRex.Shared.Database;
-using PelneRex.Shared.Collections;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using static PelneRex.Resonance.Process.Workflow.Scenes.WorkflowSceneAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Resonance.Process.Dataflow.ProcessScene;
-using PelneRex.Shared.Utilities.Extensions;
 
 namespace PelneRex.Resonance.Process.ClientJobs
 {

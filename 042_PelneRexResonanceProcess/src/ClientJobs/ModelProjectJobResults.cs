@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.Persistors;
 using PelneRex.Shared.Validation;
 using System;
 using System.ComponentModel.DataAnnotations;

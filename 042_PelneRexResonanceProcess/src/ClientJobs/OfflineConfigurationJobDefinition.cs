@@ -2,7 +2,6 @@ using PelneRex.Resonance.ClientJobs;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.Persistors;
 using PelneRex.Shared.Validation;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -1,6 +1,4 @@
 using PelneRex.Resonance.ClientJobs;
-using PelneRex.Resonance.Filters;
-using PelneRex.Resonance.Process.Filters;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Serialization;

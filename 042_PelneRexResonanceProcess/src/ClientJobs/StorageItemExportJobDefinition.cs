@@ -1,7 +1,4 @@
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Common.Source;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.Web.Shared.Jobs;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Storage;

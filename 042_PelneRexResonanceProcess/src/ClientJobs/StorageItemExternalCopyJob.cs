@@ -5,8 +5,6 @@ using System.Linq;
 using System.Text;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.EventBus;
-using PelneRex.Resonance.KeyManagement;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;

@@ -1,6 +1,5 @@
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.KeyManagement;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.KeyManagement;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.KeyManagement;
-using PelneRex.Resonance.Process.ServicesModel;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.KeyManagement;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;

@@ -1,6 +1,5 @@
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.KeyManagement;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;

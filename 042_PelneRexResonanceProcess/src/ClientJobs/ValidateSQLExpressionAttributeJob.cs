@@ -3,8 +3,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.Validation;
 using PelneRex.Resonance.Security;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.Authoring;
-using PelneRex.Resonance.Authoring.Proxies;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Shared.Serialization;

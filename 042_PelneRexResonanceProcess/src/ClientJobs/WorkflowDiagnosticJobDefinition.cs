@@ -1,12 +1,9 @@
 using System;
 using PelneRex.Shared;
-using PelneRex.Resonance.Authoring;
-using PelneRex.Resonance.Authoring.Proxies;
 using PelneRex.Resonance.Security;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Shared.Audit;
-using PelneRex.Resonance.Schema;
 using PelneRex.Shared.DataModels.Client;
 
 namespace PelneRex.Resonance.Process.ClientJobs

@@ -1,10 +1,7 @@
 using System;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.ClientJobs;
-using PelneRex.Resonance.Authoring;
-using PelneRex.Resonance.Authoring.Proxies;
 using PelneRex.Resonance.Security;
-using PelneRex.Resonance.Schema;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.DataModels.Client;
 

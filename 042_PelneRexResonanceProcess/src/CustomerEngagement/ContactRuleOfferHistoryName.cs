@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Xsl;
 using System.Collections.Generic;
-using PelneRex.Resonance.NamedTable;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
 using PelneRex.Resonance.SelectionRules;

@@ -2,7 +2,6 @@ using System.Xml.Xsl;
 using System.Collections.Generic;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
-using PelneRex.Resonance.NamedTable;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.Serialization;

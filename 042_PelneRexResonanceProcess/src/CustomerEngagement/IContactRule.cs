@@ -3,7 +3,6 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.ClientJobs;
-using PelneRex.Resonance.Process.CustomerEngagement.Jobs;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.QueryGenerator;
@@ -11,7 +10,6 @@ using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using PelneRex.Resonance.Parameter;
-using PelneRex.Resonance.Panel;
 using PelneRex.Shared.Order;
 
 namespace PelneRex.Resonance.Process.CustomerEngagement;

@@ -1,6 +1,5 @@
 using System.Xml.Xsl;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.NamedTable;
 using PelneRex.Shared.Storage;
 
 namespace PelneRex.Resonance.Process.CustomerEngagement

@@ -4,7 +4,6 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Serialization.Standard;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.DataFields;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.StringMapper;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Storage;
@@ -14,7 +12,6 @@ using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.Process.Interactions.Workflow;
-using PelneRex.Resonance.DatabaseObjects.Queries;
 using PelneRex.Shared.SessionStorage;
 
 namespace PelneRex.Resonance.Process.Dataflow

@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Decisions;
@@ -14,7 +13,6 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DatabaseAccess.Query.Conditions;
 using PelneRex.Shared.Housekeeping;
 using PelneRex.Shared.SessionStorage;
 using System;

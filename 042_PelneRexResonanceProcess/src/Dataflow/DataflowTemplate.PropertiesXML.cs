@@ -2,25 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 
-using PelneRex.Resonance.ColumnMapping;
-using PelneRex.Resonance.Database;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DDL;
-using PelneRex.Resonance.DML;
-using PelneRex.Resonance.DQL;
-using PelneRex.Resonance.DynamicAttribute;
-using PelneRex.Resonance.DynamicAttribute.DynamicAttribute;
-using PelneRex.Resonance.ExecutionWindow;
-using PelneRex.Resonance.FastBulkCopy;
-using PelneRex.Resonance.ParallelDataflow.Post.Aggregation.Interface;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Dataflow.SystemDataFlows.Commit;
-using PelneRex.Resonance.ReplicationPipeline;
-using PelneRex.Shared.LinqExpressionToSql;
-using PelneRex.Shared.LinqExpressionToSql.Internal;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Process.Dataflow

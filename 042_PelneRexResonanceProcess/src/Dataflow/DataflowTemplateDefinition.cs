@@ -18,7 +18,6 @@ using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.Personalization;
-using PelneRex.Shared.Encryption;
 using PelneRex.Shared.TextBuilder;
 using PelneRex.Shared.Utilities;
 using PelneRex.Shared.SessionStorage;

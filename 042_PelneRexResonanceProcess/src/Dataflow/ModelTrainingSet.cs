@@ -6,7 +6,6 @@ namespace PelneRex.Resonance.Process.Dataflow
     using System.Collections.Generic;
     using PelneRex.Resonance.Attribute;
     using PelneRex.Resonance.DatabaseObjects;
-    using PelneRex.Resonance.DatabaseValidation;
     using PelneRex.Resonance.Shared;
     using PelneRex.Shared.Personalization;
     using PelneRex.Shared.Validation;

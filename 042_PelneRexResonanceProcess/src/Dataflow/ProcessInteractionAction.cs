@@ -6,7 +6,6 @@ namespace PelneRex.Resonance.Process.Dataflow
     using PelneRex.Resonance.Process.Base.ProcessInstance;
     using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
     using PelneRex.Resonance.Process.Interactions.Workflow;
-    using PelneRex.Resonance.Process.ModelingDataflow.Legacy;
     using PelneRex.Resonance.SelectionRules;
     using PelneRex.Resonance.Shared;
     using System.Collections.ObjectModel;

@@ -1,11 +1,8 @@
-using PelneRex.Resonance.AttributeScript;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.DatabaseMapping.JavaScript;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels;
-using PelneRex.Shared.DataModels.Archive;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.Serialization;

@@ -1,10 +1,7 @@
-using PelneRex.Resonance.AttributeScript;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.DatabaseMapping.JavaScript;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
-using PelneRex.Shared.DataModels.Archive;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.Serialization;
@@ -16,7 +13,6 @@ using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Tasks;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.DocumentAudiences;
-using PelneRex.Resonance.DatabaseMapping.DataModel;
 using Microsoft.Extensions.Primitives;
 using Microsoft.Data.SqlClient.DataClassification;
 

@@ -5,9 +5,7 @@ using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Shared.Globalization;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.DocumentAudiences;
-using PelneRex.Resonance.ProcessExecutable;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.Process.DocumentDataflow.ProcessInstance;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.SelectionRules;
 

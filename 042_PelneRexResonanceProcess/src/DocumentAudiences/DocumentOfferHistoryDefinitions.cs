@@ -5,7 +5,6 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 	using System.Linq;
 	using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 	using PelneRex.Shared;
-	using PelneRex.Shared.Parsing;
 	using PelneRex.Shared.Serialization;
 	using PelneRex.Shared.Validation;
 

@@ -5,7 +5,6 @@ namespace PelneRex.Resonance.Process.Interactions
     using PelneRex.Resonance.Process.Messages;
     using PelneRex.Shared;
     using PelneRex.Shared.SessionStorage;
-    using PelneRex.Resonance.Common;
     using PelneRex.Shared.Globalization;
     using PelneRex.Shared.Serialization;
     using System;

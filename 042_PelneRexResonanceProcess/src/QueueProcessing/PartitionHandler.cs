@@ -1,17 +1,12 @@
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Resonance.Caching;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Tasks;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Shared;
-using PelneRex.Shared.Caching;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.DataModels.Reporting;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Queues;
-using PelneRex.Shared.SqlExpressionBuilder.FilterItems;
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics.CodeAnalysis;

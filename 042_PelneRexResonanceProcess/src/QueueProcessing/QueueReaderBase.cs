@@ -1,28 +1,16 @@
 using System.Collections.Concurrent;
 using System.Diagnostics;
-using PelneRex.Client.ErrorCodes;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Resonance.Common.Configuration;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.Models;
-using PelneRex.Resonance.Process.Configuration;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.DataFlowResource;
 using PelneRex.Resonance.Web.Shared.Metrics;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Configuration.QueueService;
-using PelneRex.Shared.DataAnnotation;
-using PelneRex.Shared.DatabaseProviders;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Headers;
-using PelneRex.Shared.Metrics;
-using PelneRex.Shared.Messages;
 using PelneRex.Shared.Queues;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
-using PelneRex.Shared.Utility;
 
 namespace PelneRex.Resonance.Process.QueueProcessing
 {

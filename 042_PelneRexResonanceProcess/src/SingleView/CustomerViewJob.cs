@@ -5,7 +5,6 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.ClientJobs;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions;

@@ -1,13 +1,10 @@
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Resonance.ClientJobs;
-using PelneRex.Resonance.DashboardObjects;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared;
-using PelneRex.Shared.CacheEngine;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.CustomerView;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.Serialization;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.Dataflow;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;

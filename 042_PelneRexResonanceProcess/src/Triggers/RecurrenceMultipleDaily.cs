@@ -1,6 +1,5 @@
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Shared;
-using PelneRex.Shared.Resource;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using System;

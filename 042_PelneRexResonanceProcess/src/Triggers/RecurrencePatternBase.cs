@@ -1,4 +1,3 @@
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 

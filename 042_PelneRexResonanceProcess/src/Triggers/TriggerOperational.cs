@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Common.Shared;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.DocumentAudiences;

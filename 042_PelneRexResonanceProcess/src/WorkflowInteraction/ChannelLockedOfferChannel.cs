@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Process.WorkflowInteraction

@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Resonance.Shared.Helpers;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels;

@@ -1,8 +1,6 @@
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
-using PelneRex.Resonance.Process.Interactions.Channels.Infobip;
 using PelneRex.Resonance.Process.Interactions;
-using PelneRex.Resonance.Process.Interactions.Plugins;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.DataModels.Client;

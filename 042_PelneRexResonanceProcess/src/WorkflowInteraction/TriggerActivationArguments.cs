@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Process.AssociationInstances;
 using PelneRex.Shared.DataModels;
 
 namespace PelneRex.Resonance.Process.WorkflowInteraction

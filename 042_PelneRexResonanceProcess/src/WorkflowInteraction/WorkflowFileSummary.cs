@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;

@@ -1,7 +1,7 @@
 namespace PelneRex.Shared.DataModels.Client;
 
-using Microsoft.EntityFrameworkCore;
-using Microsoft.Extensions.Logging;
+using global::Microsoft.EntityFrameworkCore;
+using global::Microsoft.Extensions.Logging;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

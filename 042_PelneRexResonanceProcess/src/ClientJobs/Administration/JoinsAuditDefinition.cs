@@ -1,10 +1,5 @@
 using Microsoft.Extensions.Logging;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Resonance.ClientAuditing;
 using PelneRex.Resonance.ClientJobs;
-using PelneRex.Resonance.Database.Managers;
-using PelneRex.Resonance.Process.DataModels;
-using PelneRex.Resonance.Web.Shared.Authentication;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;

@@ -6,26 +6,14 @@ using System.Data;
 using System.Data.SqlClient;
 
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.ObjectModel;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
 using PelneRex.Resonance.Process.DataIntake.Analysis;
-using PelneRex.Resonance.Process.Mapping;
-using PelneRex.Resonance.Process.ObjectModel;
-using PelneRex.Resonance.Process.Shared;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.Resources;
 using PelneRex.Resonance.Security;
-using PelneRex.Resonance.Web.Shared.Enumerations;
-using PelneRex.Resonance.Web.Shared.Models;
 using PelneRex.Shared;
 
-using PelneRex.Shared.Interfaces.DataObjects;
-using PelneRex.Shared.Localization;
-using PelneRex.Shared.ObjectModel;
-using PelneRex.Shared.Utility;
-using PelneRex.Shared.Utility.Streams;
-using PelneRex.Shared.Workflow;
 using PelneRex.Shared.Exceptions;
 
 namespace PelneRex.Resonance.Process.DataIntake.Analysis

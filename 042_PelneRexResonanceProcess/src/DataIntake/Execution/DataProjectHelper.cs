@@ -10,26 +10,16 @@ using System.Net.Mail;
 using System.Text;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Resonance.Process.DataIntake.Execution.Helper;
-using PelneRex.Resonance.Process.DataIntake.Transformation;
-using PelneRex.Resonance.Process.Extensions;
 using PelneRex.Resonance.Web.Shared.Extensions;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.ClientAudit;
-using PelneRex.Shared.DataModels.ClientData;
-using PelneRex.Shared.DataModels.ClientData.Collections;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.DataModels.Core;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.FileLayout;
 using PelneRex.Shared.Globalization;
-using PelneRex.Shared.Locking.Distributed;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Utilities;
-using PelneRex.Shared.Utilities.Credentials;
-using PelneRex.Shared.Validation.DataIntake;
 using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
 namespace PelneRex.Resonance.Process.DataIntake.Execution

@@ -4,7 +4,6 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
     using System.Collections.Generic;
     using System.Globalization;
     using System.Linq;
-    using PelneRex.Resonance.Web.Shared.FileDefinition;
     using PelneRex.Shared;
     using PelneRex.Shared.Globalization;
     using PelneRex.Shared.Order;

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
-using PelneRex.Resonance.Server;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Serialization;

@@ -1,4 +1,3 @@
-using PelneRex.Shared.Localization;
 using PelneRex.Shared.Globalization;
 
 namespace PelneRex.Resonance.Process.DataIntake.Project

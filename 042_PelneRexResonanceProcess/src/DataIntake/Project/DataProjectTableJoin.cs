@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 
 namespace PelneRex.Resonance.Process.DataIntake.Project
 {
-    using PelneRex.Resonance.DatabaseObjects.Table;
     using PelneRex.Resonance.DatabaseObjects.TableJoin;
     using PelneRex.Shared.Serialization;
 

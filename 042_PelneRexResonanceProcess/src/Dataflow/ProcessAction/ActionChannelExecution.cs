@@ -10,7 +10,6 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared.DataModels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Shared.Extensions;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Shared.Order;

@@ -4,7 +4,6 @@ using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using PelneRex.Shared.Extensions;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Exceptions;

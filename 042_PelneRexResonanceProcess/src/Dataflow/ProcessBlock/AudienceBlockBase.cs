@@ -5,7 +5,6 @@ using System.Linq;
 using System.Xml.Linq;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Parameter;
-using PelneRex.Resonance.DatabaseObjects.ColumnMapping;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
@@ -17,7 +16,6 @@ using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Validation;
-using PelneRex.Shared.Storage.IO;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
 {

@@ -4,7 +4,6 @@ using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
-using PelneRex.Resonance.SelectionRules.Criterion.All;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Shared.Globalization;

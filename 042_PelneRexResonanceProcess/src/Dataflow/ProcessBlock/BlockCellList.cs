@@ -2,7 +2,6 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
 {
 	using PelneRex.Resonance.Attribute;
 	using PelneRex.Resonance.DatabaseObjects;
-		using PelneRex.Resonance.DatabaseObjects.Descriptor;
 		using PelneRex.Resonance.DatabaseObjects.TableJoin;
 		using PelneRex.Resonance.Interactions;
 		using PelneRex.Resonance.Parameter;
@@ -12,23 +11,10 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
 		using PelneRex.Resonance.Process.Dataflow;
 		using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 		using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-		using PelneRex.Resonance.Process.DataProviders;
-		using PelneRex.Resonance.Process.SafeFile;
-		using PelneRex.Resonance.Process.StaticClasses;
-		using PelneRex.Resonance.SamplingPlan;
 	using PelneRex.Shared;
-		using PelneRex.Shared.Build.Build;
-		using PelneRex.Shared.Build.Build.Abstractions;
 		using PelneRex.Shared.Configuration;
-		using PelneRex.Shared.Data;
 		using PelneRex.Shared.DatabaseAccess;
-		using PelneRex.Shared.DataProvider;
-		using PelneRex.Shared.Environment;
 		using PelneRex.Shared.Exceptions;
-		using PelneRex.Shared.FileSystem;
-		using PelneRex.Shared.InputOutput;
-		using PelneRex.Shared.Management;
-		using PelneRex.Shared.Primitives;
 		using PelneRex.Shared.Serialization;
 		using PelneRex.Shared.SessionStorage;
 		using PelneRex.Shared.Storage;

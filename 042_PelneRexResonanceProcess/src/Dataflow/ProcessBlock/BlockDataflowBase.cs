@@ -5,7 +5,6 @@ using System.Xml.Linq;
 using System.Collections.ObjectModel;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Attribute.AttributeDefinitions;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.QueryGenerator;
@@ -18,7 +17,6 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared.Storage;
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.Models.ProcessEditing;
 using PelneRex.Resonance.Process.Base;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock

@@ -1,16 +1,9 @@
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Base.ProcessOutput;
-using PelneRex.Resonance.Process.Dataflow.ProcessBlock.Attributes;
-using PelneRex.Resonance.Process.Dataflow.OutputBand;
-using PelneRex.Resonance.Process.Dataflow.ParameterMapping;
-using PelneRex.Resonance.Output.SQL;
-using PelneRex.Resonance.Messaging;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Crypt.Hash;
 using PelneRex.Shared.Validation;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock

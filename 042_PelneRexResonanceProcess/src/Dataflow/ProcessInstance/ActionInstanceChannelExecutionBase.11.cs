@@ -1,36 +1,21 @@
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 
-using Microsoft.Data.SqlClient;
-using Microsoft.EntityFrameworkCore;
-using Microsoft.Extensions.Logging;
+using global::Microsoft.Data.SqlClient;
+using global::Microsoft.EntityFrameworkCore;
+using global::Microsoft.Extensions.Logging;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Attributes;
-using PelneRex.Resonance.AudienceSelection.FileProvider;
-using PelneRex.Resonance.Channels;
-using PelneRex.Resonance.Channels.Ghost;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
-using PelneRex.Resonance.DatabaseMapping.DocumentDatabase.SQLLegacy;
-using PelneRex.Resonance.DatabaseMapping.RelationalDatabases;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.Exceptional;
-using PelneRex.Resonance.Files;
-using PelneRex.Resonance.Files.DestinationFileProviders.PelneRexFileSystem;
-using PelneRex.Resonance.Ghost.Channels;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Resonance.Provider;
-using PelneRex.Resonance.Provider.Resonance;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Resonance.Folders;
-using PelneRex.Resonance.Samples;
 using PelneRex.Resonance.Web;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
-using PelneRex.Shared.Expressions;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Logging;
 using PelneRex.Shared.Serialization;
@@ -42,7 +27,7 @@ using System.Linq;
 using System.Xml.XPath;
 using Newtonsoft.Json;
 
-using SqlCommand = Microsoft.Data.SqlClient.SqlCommand;
+using SqlCommand = global::Microsoft.Data.SqlClient.SqlCommand;
 
 public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanceDataflowBase, IActionInstanceChannelExecution
 {

@@ -1,17 +1,12 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.DatabaseMapping.TableMapping;
-using PelneRex.Resonance.DatabaseMapping.TableMapping.Attributes;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.Dataflow.Filters;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Process.Messages;
-using PelneRex.Resonance.Process.Reporting.DWRecords;
-using PelneRex.Resonance.Process.Tenant;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
@@ -24,14 +19,8 @@ using System.Linq;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 {
-    public abstract class ActionInstanceChannelExecutionBase : ActionInstanceDataflowBase, IActionInstanceChannelExecution
+    public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanceDataflowBase, IActionInstanceChannelExecution
     {
-        private readonly Dictionary<string, string> _uploadedImageContents;
-
-        private int _ChannelExecutionID;
-
-        public Guid? OfferVersionControlID { get; set; } = null;
-
         protected void UploadEmbeddedImageContent()
         {
             IContentManagementConnector? connector = null;

@@ -3,11 +3,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
     using Newtonsoft.Json;
     using PelneRex.Resonance.Attribute;
     using PelneRex.Resonance.DatabaseObjects;
-    using PelneRex.Resonance.DatabaseObjectsRuntime;
     using PelneRex.Resonance.Process.Base.ProcessInstance;
-    using PelneRex.Resonance.Process.Dataflow.Description;
     using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-    using PelneRex.Resonance.Process.Derivation.Process;
     using PelneRex.Resonance.Process.Interactions.Channels;
     using PelneRex.Resonance.Process.Interactions.Offers;
     using PelneRex.Resonance.Process.Interactions.Web;

@@ -11,10 +11,7 @@ using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Shared.Models;
 using PelneRex.Resonance.Process.Interactions.Web;
-using PelneRex.Resonance.Shared.Web.Shared;
-using PelneRex.Resonance.Process.Base.ProcessAction;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,7 +25,6 @@ using PelneRex.Shared.Commands;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using HtmlAgilityPack;
-using PelneRex.CDP.DataModels;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance

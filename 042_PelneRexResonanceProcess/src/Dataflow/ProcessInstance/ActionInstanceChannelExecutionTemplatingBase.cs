@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Shared.Extensions;
 using PelneRex.Resonance.Shared.Seeds;
 using PelneRex.Shared;
 using PelneRex.Shared.Cache;
@@ -7,7 +6,6 @@ using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Extensions;
 using System.Collections.Concurrent;
 using System.Data;
 using System.Diagnostics;

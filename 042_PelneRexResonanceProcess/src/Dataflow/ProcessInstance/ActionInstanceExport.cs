@@ -1,7 +1,4 @@
-using PelneRex.Resonance.Shared.DataExtract;
 using PelneRex.Resonance.Process.Base;
-using PelneRex.Resonance.Serializor;
-using PelneRex.Resonance.OfferHistory;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.ClientAudit;
@@ -12,7 +9,6 @@ using PelneRex.Resonance.QueryGenerator;
 #endif
 using System;
 using System.Linq;
-using PelneRex.Resonance.Process.Datasources;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions;
@@ -20,7 +16,6 @@ using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.ErrorCode;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 {

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Process.Base.Exceptions;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Base.ProcessInstance;

@@ -1,14 +1,11 @@
 using System.Data;
-using PelneRex.Resonance.Process.Interactions.Directory;
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Resonance.Shared.Seeds;
-using PelneRex.Resonance.Web.Shared.VisitorCache;
 using PelneRex.Shared.Globalization;
 using Microsoft.Extensions.Primitives;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.DatabaseServer.Middleware;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Shared;
 
@@ -19,11 +16,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
     using PelneRex.Resonance.Process.Interactions.Channels;
     using PelneRex.Resonance.Process.Interactions.Offers;
     using PelneRex.Resonance.Process.Interactions.Web;
-    using PelneRex.Resonance.Process.Workflow.ProcessAction;
     using PelneRex.Resonance.Shared;
     using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
     using PelneRex.Shared.Exceptions;
-    using PelneRex.Shared.Utils;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -1,46 +1,20 @@
 using System;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DataSampler.Restriction;
-using PelneRex.Resonance.Web.Shared.Data;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Web.Shared;
-using PelneRex.Resonance.Mediation;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Attribute.Derivation;
-using PelneRex.Resonance.Attribute.Cleansing;
-using PelneRex.Resonance.DataSampler.ExecutionQuery;
-using PelneRex.Resonance.ExecutionQuery;
 using System.Threading;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.Tenancy;
-using PelneRex.Shared.Extensions;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 
-using PelneRex.ErrorCodes;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Resonance.Process.ErrorCodes;
-using PelneRex.Resonance.SelectionRules.ErrorCodes;
-using PelneRex.Resonance.DataSampler.ErrorCodes;
-using PelneRex.Resonance.DatabaseObjects.ErrorCodes;
-using PelneRex.Resonance.Attribute.ErrorCodes;
-using PelneRex.Resonance.Attribute.Cleansing.ErrorCodes;
-using PelneRex.Resonance.ExecutionQuery.ErrorCodes;
-using PelneRex.Resonance.Mediation.ErrorCodes;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Client.ErrorCodes;
-using PelneRex.Resonance.Common.ErrorCodes;
 using PelneRex.Shared.Configuration;
 using System.Timers;
-using PelneRex.Resonance.Attribute.Derivation.ErrorCodes;
-using PelneRex.Resonance.Web.Shared.ErrorCodes;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Background;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 {

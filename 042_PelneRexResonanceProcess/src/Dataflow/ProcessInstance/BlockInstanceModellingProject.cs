@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.DatabaseMapping.DatabaseMapper;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DataSampler;
@@ -11,7 +10,6 @@ using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.Shared.Modelling;
 using PelneRex.Shared.Commands;
-using PelneRex.Shared.Formats.Writer;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Commands;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.Dataflow.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared;

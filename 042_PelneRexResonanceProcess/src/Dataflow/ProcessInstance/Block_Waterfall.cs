@@ -1,25 +1,13 @@
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Configuration;
-using PelneRex.Shared.Tenancy;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
-using PelneRex.Resonance.Web.Shared.Data;
 using PelneRex.Shared;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Client.ErrorCodes;
-using PelneRex.ErrorCodes;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Resonance.Common.ErrorCodes;
-using PelneRex.Resonance.DatabaseObjects.ErrorCodes;
-using PelneRex.Resonance.Process.ErrorCodes;
-using PelneRex.Resonance.SelectionRules.ErrorCodes;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Resonance.Web.Shared.ErrorCodes;
 using System;
 using System.Data;
 

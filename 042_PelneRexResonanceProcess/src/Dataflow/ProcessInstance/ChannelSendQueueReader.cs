@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Caching.Memory;
-using PelneRex.Resonance.CommonExtensions;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.QueryGenerator;

@@ -1,14 +1,8 @@
 using Newtonsoft.Json;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
-using PelneRex.Resonance.Process.Dataflow.ProcessBlock.TestDataGeneratorBlock;
-using PelneRex.Resonance.Process.Interactions.Extensions;
 using PelneRex.Resonance.Process.Interactions.Workflow;
-using PelneRex.Resonance.Process.Services;
-using PelneRex.Resonance.Process.Startup;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Shared.Access;
-using PelneRex.Resonance.Shared.Interfaces.Parser;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Globalization;

@@ -1,10 +1,7 @@
-using PelneRex.Resonance.AttributeBlock;
-using PelneRex.Resonance.Business.Partition.Data;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
-using PelneRex.Resonance.Process.Matching;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
@@ -15,20 +12,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Diagnostics;
-using PelneRex.Resonance.Common.Utility;
 using PelneRex.Resonance.DataSampler;
-using PelneRex.Resonance.Control;
 using System.Collections.ObjectModel;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Attribute;
 using System.Net.Mail;
-using PelneRex.Resonance.BusinessRules;
-using PelneRex.Resonance.Control.Data;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Common;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Resonance.Web.Shared.Backup.ContentType;
-using PelneRex.Resonance.Process.Publisher;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 {

@@ -1,14 +1,11 @@
 using System;
-using PelneRex.Resonance.Data;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Web.Shared;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
-using PelneRex.Resonance.Process.Asset;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.SelectionRules.Asset;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.SelectionRules;
@@ -17,9 +14,7 @@ using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared.Resources;
 using PelneRex.Resonance.Execution;
 using PelneRex.Resonance.SelectionRules.Criterion;
-using PelneRex.Resonance.Process.FileSystemStorage;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Resonance.Process.Base.Validation;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared;
 

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.ObjectModel;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Logging;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
@@ -14,15 +13,10 @@ using PelneRex.Shared.Serialization;
 
 using PelneRex.Shared.Personalization;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Resonance.Web.Shared.DTO.Measurement;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.Web.Shared.Security;
-using PelneRex.Resonance.Common.Helper;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.Analyze;
 using PelneRex.Resonance.Process.Interactions.Workflow;
-using PelneRex.Resonance.Client.Log;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance

@@ -3,16 +3,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using PelneRex.Resonance.Common.Base;
     using PelneRex.Resonance.DatabaseObjects;
     using PelneRex.Resonance.Process.Base;
-    using PelneRex.Resonance.Process.Base.Enums;
-    using PelneRex.Resonance.Process.Delivery.Rule;
-    using PelneRex.Resonance.Process.Delivery.Rule.Signature;
     using PelneRex.Resonance.Shared.ExcelReporting;
     using PelneRex.Shared;
     using PelneRex.Shared.Serialization;
-    using static PelneRex.Resonance.Process.Base.ProcessInstance.IProcessInstance;
 
     public partial class DataflowInstance : AudienceInstanceBase
     {

@@ -8,7 +8,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Exceptions.DataFlowException;
 using PelneRex.Shared.Globalization;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance;

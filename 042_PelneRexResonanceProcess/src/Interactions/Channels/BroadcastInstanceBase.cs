@@ -15,7 +15,6 @@ using PelneRex.Shared.Audit;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Utils;
 using File = PelneRex.Shared.DataModels.Client.File;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels

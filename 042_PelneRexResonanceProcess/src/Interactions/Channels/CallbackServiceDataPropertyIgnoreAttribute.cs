@@ -14,7 +14,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
     /// }
     /// </example>
     [AttributeUsage(AttributeTargets.Property)]
-    public class CallbackServiceDataPropertyIgnoreAttribute : Attribute
+    public class CallbackServiceDataPropertyIgnoreAttribute : System.Attribute
     {
 
     }

@@ -1,6 +1,5 @@
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {
-    using PelneRex.Resonance.Provisioning;
     using System.Linq;
     using Newtonsoft.Json.Linq;
 

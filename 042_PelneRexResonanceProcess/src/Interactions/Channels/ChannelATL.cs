@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Shared.ObjectSelector;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using System.Collections.Generic;

@@ -1,11 +1,7 @@
-using PelneRex.Resonance.Common.InjectableManifests.Adapters.ChannelFulfillment.DataSynchronisation;
-using PelneRex.Resonance.Common.InjectableManifests.Adapters.ChannelFulfillment.ExportToContentHub;
-using PelneRex.Resonance.Common.InjectableManifests.Adapters.ChannelFulfillment.ExportToFile;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Dataflow.SelectAttributes;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Shared;

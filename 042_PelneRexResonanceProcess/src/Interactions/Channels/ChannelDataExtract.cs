@@ -7,7 +7,6 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Dataflow.SelectAttributes;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Shared;

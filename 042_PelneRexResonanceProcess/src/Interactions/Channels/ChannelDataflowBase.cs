@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PelneRex.Shared.Custom;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Xml;
 using PelneRex.Shared.Validation;
 using System.Xml.Linq;
 using PelneRex.Resonance.DatabaseObjects;
@@ -18,30 +16,22 @@ using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared;
 using PelneRex.Resonance.Analyze;
-using PelneRex.Resonance.Common.Events.DataManagement;
-using PelneRex.Resonance.Common.Services.DataManagement;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Process.DocumentAudiences;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.SelectionRules.DatabaseRules;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Process.Infrastructure.ProcessManager;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions.Workflow;
-using PelneRex.Resonance.Shared.DataConnector.Events;
 using PelneRex.Shared.Order;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
-using PelneRex.Resonance.Attribute.Services;
 using PelneRex.Shared.Queues;
 using PelneRex.Shared.Utilities;
-using PelneRex.Shared.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.Dilution.Process.Interactions.DilutionType;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {

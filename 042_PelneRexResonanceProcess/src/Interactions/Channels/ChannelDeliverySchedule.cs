@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PelneRex.Shared;
-using PelneRex.Shared.Models;
 using PelneRex.Shared.Serialization;
 using System;
 namespace PelneRex.Resonance.Process.Interactions.Channels

@@ -14,14 +14,6 @@ using PelneRex.Resonance.Process.Interactions.Offers;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {
-	public interface IChannelPushNotification
-	{
-		bool IsAndroidMessagingOverrideSupported { get; }
-		bool IsIosMessagingOverrideSupported { get; }
-		bool IsSmsMessagingOverrideSupported { get; }
-		bool IsFacebookMessagingOverrideSupported { get; }
-	}
-
 	/// <summary>
 	/// Base for direct push channels: a Mobile subtype needing no database objects, that warns
 	/// about template options the concrete channel cannot honour.

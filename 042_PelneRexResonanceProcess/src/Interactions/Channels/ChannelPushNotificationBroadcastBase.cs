@@ -13,10 +13,6 @@ using PelneRex.Resonance.Parameter;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {
-	public interface IChannelPushNotificationBroadcast : IChannelBroadcast, IChannelPushNotification
-	{
-	}
-
 	/// <summary>
 	/// Base for broadcast push channels: a Mobile subtype with no data synchronisation and no
 	/// external service, checking the same override options as direct push channels.

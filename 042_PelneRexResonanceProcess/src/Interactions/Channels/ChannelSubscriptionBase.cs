@@ -1,14 +1,11 @@
 using Newtonsoft.Json;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Exports;
 using PelneRex.Resonance.Planning;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Process.WorkflowInteraction.MetricsTabs;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
-using PelneRex.Shared.DataAccess;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.HealthCheck;

@@ -1,6 +1,5 @@
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Shared.ObjectSelector;
 using PelneRex.Shared.Resources;
 using PelneRex.Shared.Serialization;
 

@@ -4,7 +4,6 @@ using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
-using PelneRex.Shared.Communications;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.SessionStorage;

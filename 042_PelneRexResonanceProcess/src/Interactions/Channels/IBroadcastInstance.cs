@@ -7,9 +7,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
     using global::PelneRex.Shared.ClientAccess;
     using global::PelneRex.Shared.Commands;
     using global::PelneRex.Shared.DataModels.Client;
-    using global::PelneRex.Shared.DataModels.Permanence;
     using WorkflowInteraction;
-    using IChannel = Channels.IChannel;
+    using IChannel = global::PelneRex.Resonance.Process.Interactions.Channels.IChannel;
 
     /// <summary>
     /// Represents IBroadcastInstance.

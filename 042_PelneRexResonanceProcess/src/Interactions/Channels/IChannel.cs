@@ -19,7 +19,6 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
     using global::PelneRex.Shared.ClientAccess;
     using global::PelneRex.Shared.Commands;
     using global::PelneRex.Shared.DataModels.Client;
-    using global::PelneRex.Shared.DataModels.Permanence;
     using global::PelneRex.Shared.Order;
     using global::PelneRex.Shared.SessionStorage;
     using global::PelneRex.Shared.TaskManager;

@@ -12,23 +12,16 @@ using PelneRex.Shared.Logging;
 using PelneRex.Shared.Configuration;
 using PelneRex.Resonance.Process.Interactions.ExecutionWindows;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.Interactions.ExpiryBehaviors;
 using PelneRex.Shared.Order;
 using PelneRex.Resonance.Shared;
-using PelneRex.Shared.Serialization.Manager;
 using Newtonsoft.Json;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Resonance.Process.Interactions.Lists;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Workflow;
-using PelneRex.Resource.TextPack.Dynamic.Resonance;
-using PelneRex.Resonance.DatabaseMapping.Schema;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Interactions.Web;
-using PelneRex.Resonance.DatabaseMapping.TSQL;
-using PelneRex.Resonance.Process.Interactions.ProfileResiliency;
-using PelneRex.Resonance.Metric;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {

@@ -10,7 +10,6 @@ using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Resonance.DatabaseMapping.TSQL;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Queues;
 using PelneRex.Shared.Serialization;

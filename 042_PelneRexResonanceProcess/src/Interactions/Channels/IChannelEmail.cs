@@ -16,13 +16,9 @@ using PelneRex.Shared.Configuration;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions.Web;
-using PelneRex.Resonance.Process.Interactions.Web.PublishAttributes;
-using PelneRex.Resonance.Process.Interactions.MultiVariateTestCohorts;
 using PelneRex.Shared.Order;
-using PelneRex.Resonance.DatabaseMapping.TSQL;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.QueryGenerator;
-using PelneRex.Resonance.Process.Interactions.ProfileResiliency;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {

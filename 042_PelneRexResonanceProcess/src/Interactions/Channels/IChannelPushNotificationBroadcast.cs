@@ -9,7 +9,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
     /// <summary>
     /// Broadcast push channel that targets users by tag instead of by individual contact.
     /// </summary>
-    public interface IChannelPushNotificationBroadcast : IChannelBroadcast
+    public interface IChannelPushNotificationBroadcast : IChannelBroadcast, IChannelPushNotification
     {
         /// <summary>
         /// The tags used to collect user IDs for this broadcast.

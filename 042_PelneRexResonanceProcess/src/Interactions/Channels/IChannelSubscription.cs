@@ -8,7 +8,6 @@ using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Parameter;
-using PelneRex.Resonance.Metric;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared.DataModels.Client;
 

@@ -2,7 +2,6 @@ using PelneRex.Shared.Logging;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Process.Interactions.Subscriptions;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {

@@ -3,7 +3,6 @@ using PelneRex.Resonance.Process.Interactions.ExecutionWindows;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
-using PelneRex.Shared.Attributes;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.HealthCheck;
 using System;

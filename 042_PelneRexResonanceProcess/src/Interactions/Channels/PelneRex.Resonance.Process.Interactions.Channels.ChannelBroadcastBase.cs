@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Process.Interactions.Participants;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.ClientAccess;

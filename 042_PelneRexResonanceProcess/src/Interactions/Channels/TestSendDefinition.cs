@@ -1,4 +1,3 @@
-using PelneRex.Shared.ObjectSelector;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;

@@ -5,16 +5,13 @@ using System.Text.RegularExpressions;
 using PelneRex.Shared;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Resonance.Process.Interactions.Emails;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.Interactions.Reporting;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using PelneRex.Resonance.Process.Interactions.Web;
-using PelneRex.Shared.Utility;
 using System.ComponentModel.DataAnnotations;
 
-namespace PelneRex.Resonance.Process.Interactions.Channels
+namespace PelneRex.Resonance.Process.Interactions.Offers
 {
     public partial class TextContent : TextContentBase
     {

@@ -1,7 +1,6 @@
 using System;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Shared.ErrorCodes;
 
 // <warning-disable>
 #pragma warning disable CS0108 // Member hides inherited member, missing new keyword

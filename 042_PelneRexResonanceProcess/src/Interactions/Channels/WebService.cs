@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Shared;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Serialization;

@@ -6,8 +6,6 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
     using PelneRex.Resonance.Process.Dataflow;
     using PelneRex.Resonance.Process.Dataflow.ProcessAction;
     using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-    using PelneRex.Resonance.Process.ExecutionModel;
-    using PelneRex.Resonance.Process.Interactions.Execution;
     using PelneRex.Resonance.Process.Interactions.Workflow;
     using PelneRex.Resonance.Process.WorkflowInteraction;
     using PelneRex.Resonance.SelectionRules;

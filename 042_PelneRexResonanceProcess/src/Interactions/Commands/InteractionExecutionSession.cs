@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Context;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;

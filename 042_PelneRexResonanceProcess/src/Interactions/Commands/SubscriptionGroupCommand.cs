@@ -13,17 +13,12 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Security;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.Extensions;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.Process.Reporting;
-using PelneRex.Resonance.Process.Plan;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Shared.Activity;
-using PelneRex.Shared.InteractionMatch;
 using System.Security.Principal;
-using PelneRex.Shared.Plugins.FileFormat.PlanGraph;
 
 namespace PelneRex.Resonance.Process.Interactions.Commands
 {

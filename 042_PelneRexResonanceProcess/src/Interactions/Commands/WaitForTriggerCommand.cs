@@ -5,7 +5,6 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Audit;
-using PelneRex.Shared.Collections;
 using PelneRex.Shared.DataModels;
 using System;
 using System.Diagnostics;
@@ -14,8 +13,6 @@ using System.Linq;
 using System.Security;
 using System.Transactions;
 using System.Data.Common;
-using PelneRex.Resonance.Execution.Metrics;
-using PelneRex.Shared.Tasks;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 

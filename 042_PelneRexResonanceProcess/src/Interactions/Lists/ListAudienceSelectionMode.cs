@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Process.Base.Views;
 
 namespace PelneRex.Resonance.Process.Interactions.Lists
 {

@@ -1,5 +1,4 @@
 using PelneRex.Shared;
-using PelneRex.Shared.External;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;

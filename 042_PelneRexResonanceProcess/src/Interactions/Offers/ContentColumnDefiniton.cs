@@ -1,7 +1,5 @@
-using PelneRex.Resonance.DatabaseObjects.Stage;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.XJson;
 using System;
 using System.Linq;
 

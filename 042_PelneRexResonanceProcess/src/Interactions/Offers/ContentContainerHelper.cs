@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PelneRex.Resonance.AI.ContentEvaluation;
-using PelneRex.Resonance.Process.Decisions;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Shared;
-using PelneRex.Shared.Attributes;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.Localization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Attribute;
 using Newtonsoft.Json;

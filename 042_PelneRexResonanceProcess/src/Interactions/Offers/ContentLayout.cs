@@ -1,12 +1,9 @@
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Exceptions;
 using PelneRex.Resonance.Process.Interactions.Web;
-using PelneRex.Resonance.Process.Interactions.Wikis;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.Ansi;
 using PelneRex.Shared.Validation;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.Validation;
-using PelneRex.Resonance.Shared.Validation;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
 using System;

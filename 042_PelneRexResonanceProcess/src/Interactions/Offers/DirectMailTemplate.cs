@@ -4,7 +4,6 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared.Order;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Shared.Validation;
 using PelneRex.Resonance.Process.Dataflow;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

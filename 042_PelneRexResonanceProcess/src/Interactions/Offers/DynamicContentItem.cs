@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Common.Xml;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Process.CustomerEngagement;
 using PelneRex.Resonance.Process.Interactions.Web;

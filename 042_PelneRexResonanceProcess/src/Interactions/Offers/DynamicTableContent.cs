@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Decisions;
@@ -16,8 +15,6 @@ using PelneRex.Shared.Commands;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Helpers;
-using PelneRex.Shared.LinqExtension;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared.Globalization;
-using PelneRex.Resonance.Common.Sender;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers

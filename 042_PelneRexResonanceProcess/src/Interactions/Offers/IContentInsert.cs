@@ -10,7 +10,6 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared.Logging;
-using PelneRex.Resonance.DatabaseMapping.TSQL;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Base.ProcessInstance;

@@ -5,7 +5,6 @@ using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Shared.Configuration;
 using System;
-using PelneRex.Resonance.DatabaseMapping.TSQL;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {

@@ -10,7 +10,6 @@ using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.Order;
 using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Resonance.DatabaseMapping.TSQL;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Parameter;

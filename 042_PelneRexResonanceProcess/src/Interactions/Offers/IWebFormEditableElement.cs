@@ -1,9 +1,7 @@
 using PelneRex.Resonance.Decisions;
 using PelneRex.Shared;
-using PelneRex.Shared.Collections;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.Templates;
 using PelneRex.Resonance.Process.Interactions.Web;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers

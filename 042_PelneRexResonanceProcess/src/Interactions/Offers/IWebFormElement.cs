@@ -1,7 +1,5 @@
-using PelneRex.Shared.Collections;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Templates;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Resonance.Attribute;

@@ -1,6 +1,5 @@
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.ContentManagement.Settings;
 using PelneRex.Shared.Serialization;
 using SkiaSharp;
 namespace PelneRex.Resonance.Process.Interactions.Offers

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Common.Sender;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {

@@ -13,9 +13,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Xml.Linq;
 using PelneRex.Shared.Globalization;
-using PelneRex.Resonance.Process.Interactions.Offers.Persistance;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.Offers.EmailTemplates;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {

@@ -9,7 +9,6 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Resonance.SmartAssets.Document;
 using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.Shared.Seeds;
 using PelneRex.Shared;
@@ -19,7 +18,6 @@ using PelneRex.Shared.Validation;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
-using PelneRex.Resonance.Process.Interactions.Offers.Persistance;
 using PelneRex.Shared.Globalization;
 using PelneRex.Resonance.Process.Interactions.Offers;
 

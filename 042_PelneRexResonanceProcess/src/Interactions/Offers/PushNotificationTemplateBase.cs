@@ -13,7 +13,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Shared.CryptographyKeys;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Validation;
 

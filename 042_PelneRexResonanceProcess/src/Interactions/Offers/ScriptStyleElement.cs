@@ -1,4 +1,3 @@
-using PelneRex.PlugIn;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;

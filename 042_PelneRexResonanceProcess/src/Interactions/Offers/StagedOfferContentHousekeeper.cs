@@ -1,17 +1,14 @@
 using System.Linq;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Resonance.Configuration;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.ClientAudit;
 using PelneRex.Shared.Housekeeping;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Configuration.Publish;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.Shared;
-using PelneRex.Shared.Workflow;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {

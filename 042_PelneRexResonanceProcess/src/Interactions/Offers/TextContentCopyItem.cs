@@ -1,7 +1,5 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Shared.ContentManagement;
-using PelneRex.Resonance.Web.Shared.Dto.Processes;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Globalization;

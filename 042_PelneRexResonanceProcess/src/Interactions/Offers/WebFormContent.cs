@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.QueryGenerator;

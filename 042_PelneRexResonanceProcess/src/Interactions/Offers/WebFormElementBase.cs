@@ -1,6 +1,4 @@
-using PelneRex.PlugIn;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Forms;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;

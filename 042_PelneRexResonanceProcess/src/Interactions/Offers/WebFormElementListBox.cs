@@ -5,15 +5,9 @@ using System.Collections.Specialized;
 using System.Net;
 using System.Text;
 using System.Xml.Linq;
-using com.pelnerex.id.Process.Interactions.Offer;
-using com.pelnerex.id.Process.Interactions.Offer.DataPrologix;
-using com.pelnerex.id.Common;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Impl;
 using PelneRex.Shared.Order;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Process.Offer;
-using PelneRex.Resonance.Process.Plugin;
 using PelneRex.Shared.Validation;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers

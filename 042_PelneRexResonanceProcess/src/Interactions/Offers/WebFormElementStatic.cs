@@ -1,14 +1,8 @@
 using System.Linq;
 using System.Collections.Generic;
-using com.pelnerex.id.Process.Interactions.Offer;
-using com.pelnerex.id.Process.Interactions.Offer.DataPrologix;
-using com.pelnerex.id.Common;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Impl;
 using PelneRex.Shared.Order;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Process.Offer;
-using PelneRex.Resonance.Process.Plugin;
 using PelneRex.Shared.Validation;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers

@@ -2,16 +2,10 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Net;
 using System.Text;
-using com.pelnerex.id.Process.Interactions.Offer;
-using com.pelnerex.id.Process.Interactions.Offer.DataPrologix;
 using System.Text.RegularExpressions;
-using com.pelnerex.id.Common;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Impl;
 using PelneRex.Shared.Order;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Process.Offer;
-using PelneRex.Resonance.Process.Plugin;
 using PelneRex.Shared.Validation;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers

@@ -1,6 +1,5 @@
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Process.Interactions.Web;
-using PelneRex.Resonance.Process.Interactions.Web.Runtime;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Serialization;

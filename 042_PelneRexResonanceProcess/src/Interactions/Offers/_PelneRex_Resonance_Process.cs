@@ -23,7 +23,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
     }
 }
 
-namespace PelneRex.Resonance.Process.Interactions
+namespace PelneRex.Resonance.Process.Interactions.Offers
 {
     public class PreviewParameter : global::PelneRex.Shared.Serialization.SerializorBase
     {
@@ -221,18 +221,18 @@ namespace PelneRex.Resonance.Process.Interactions
     }
 }
 
-namespace PelneRex.Resonance.Process.Interactions
+namespace PelneRex.Resonance.Process.Interactions.Offers
 {
     public class PreviewParameterCollection : PelneRex.Shared.Serialization.SerializorBase
     {
-        private global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.PreviewParameter> _Parameters;
+        private global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.Offers.PreviewParameter> _Parameters;
 
         public PreviewParameterCollection()
         {
-            _Parameters = new global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.PreviewParameter>();
+            _Parameters = new global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.Offers.PreviewParameter>();
         }
 
-        public PreviewParameterCollection(global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.PreviewParameter> parameters)
+        public PreviewParameterCollection(global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.Offers.PreviewParameter> parameters)
         {
             // The list is kept by reference, not copied, so later changes through either reference
             // are seen by both.
@@ -240,7 +240,7 @@ namespace PelneRex.Resonance.Process.Interactions
         }
 
         [global::PelneRex.Shared.Serialization.SerializorProperty("pps")]
-        public global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.PreviewParameter> Parameters
+        public global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.Offers.PreviewParameter> Parameters
         {
             get
             {
@@ -257,7 +257,7 @@ namespace PelneRex.Resonance.Process.Interactions
             }
         }
 
-        public PreviewParameterCollection CombineParameters(global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.PreviewParameter> parameters)
+        public PreviewParameterCollection CombineParameters(global::System.Collections.Generic.List<PelneRex.Resonance.Process.Interactions.Offers.PreviewParameter> parameters)
         {
             // The combined collection shares this collection's list, so adding to the result also
             // adds to this collection.
@@ -281,9 +281,9 @@ namespace PelneRex.Resonance.Process.Interactions
     }
 }
 
-namespace PelneRex.Resonance.Process.Interactions
+namespace PelneRex.Resonance.Process.Interactions.Offers
 {
-    public class PushNotificationDirectTemplate : PelneRex.Resonance.Process.Interactions.PushNotificationTemplateBase
+    public class PushNotificationDirectTemplate : PelneRex.Resonance.Process.Interactions.Offers.PushNotificationTemplateBase
     {
         public override string DeliveryMethod
         {
@@ -299,11 +299,11 @@ namespace PelneRex.Resonance.Process.Interactions
                 return "Push Notification Direct Template";
             }
         }
-        public override PelneRex.Resonance.Process.Interactions.DeliveryTypes DeliveryType
+        public override PelneRex.Resonance.Process.Interactions.Offers.DeliveryTypes DeliveryType
         {
             get
             {
-                return global::PelneRex.Resonance.Process.Interactions.DeliveryTypes.Direct;
+                return global::PelneRex.Resonance.Process.Interactions.Offers.DeliveryTypes.Direct;
             }
         }
         /// <summary>
@@ -343,13 +343,13 @@ namespace PelneRex.Resonance.Process.Interactions
     }
 }
 
-namespace PelneRex.Resonance.Process.Interactions
+namespace PelneRex.Resonance.Process.Interactions.Offers
 {
     [global::System.Serializable]
     public class PushNotificationRetargetTag : global::PelneRex.Shared.Serialization.PersistanceObjectBase
     {
         private string _tag;
-        private global::PelneRex.Resonance.Process.Interactions.TagActionEnum _action;
+        private global::PelneRex.Resonance.Process.Interactions.Offers.TagActionEnum _action;
 
         [global::PelneRex.Shared.Serialization.SerializorProperty("tag")]
         public string Tag
@@ -371,7 +371,7 @@ namespace PelneRex.Resonance.Process.Interactions
             }
         }
         [global::PelneRex.Shared.Serialization.SerializorProperty("aC")]
-        public global::PelneRex.Resonance.Process.Interactions.TagActionEnum Action
+        public global::PelneRex.Resonance.Process.Interactions.Offers.TagActionEnum Action
         {
             get
             {
@@ -390,9 +390,9 @@ namespace PelneRex.Resonance.Process.Interactions
     }
 }
 
-namespace PelneRex.Resonance.Process.Interactions
+namespace PelneRex.Resonance.Process.Interactions.Offers
 {
-    public class PushNotificationTemplate : PelneRex.Resonance.Process.Interactions.PushNotificationTemplateBase
+    public class PushNotificationTemplate : PelneRex.Resonance.Process.Interactions.Offers.PushNotificationTemplateBase
     {
         public override string DeliveryMethod
         {
@@ -408,11 +408,11 @@ namespace PelneRex.Resonance.Process.Interactions
                 return "Push Notification Template";
             }
         }
-        public override global::PelneRex.Resonance.Process.Interactions.DeliveryTypes DeliveryType
+        public override global::PelneRex.Resonance.Process.Interactions.Offers.DeliveryTypes DeliveryType
         {
             get
             {
-                return global::PelneRex.Resonance.Process.Interactions.DeliveryTypes.Broadcast;
+                return global::PelneRex.Resonance.Process.Interactions.Offers.DeliveryTypes.Broadcast;
             }
         }
         /// <summary>

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Model;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Process.Interactions.Web

@@ -1,8 +1,6 @@
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.Generator;
 using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.Web.Shared;
-using PelneRex.Shared.Transactions;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.ContentManagement;
 

@@ -1,17 +1,13 @@
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Events.EventInstance;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Server;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.Transactions;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Shared.Collections;
 
 namespace PelneRex.Resonance.Process.Interactions.Web
 {

@@ -1,5 +1,3 @@
-using PelneRex.Resonance.Process.Interactions.EngagementGroups;
-using PelneRex.Resonance.Process.Interactions.Offers.Email;
 using PelneRex.Resonance.Shared.Lists;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared.Serialization;

@@ -5,7 +5,6 @@ using PelneRex.Resonance.ClientJobs;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.Serialization.Conversion;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared.Globalization;
 

@@ -1,9 +1,6 @@
-using PelneRex.Resonance.Process.Interactions.Journey;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.Interactions.Offers.ContentPanel;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
-using PelneRex.Resonance.Server;
 using PelneRex.Resonance.Web.Shared;
 
 namespace PelneRex.Resonance.Process.Interactions.Web

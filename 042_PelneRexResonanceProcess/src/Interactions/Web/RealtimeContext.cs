@@ -1,13 +1,10 @@
 using Newtonsoft.Json;
-using PelneRex.Client.ErrorCodes;
-using PelneRex.Resonance.Process.ErrorCodes;
 using PelneRex.Resonance.Process.Messages;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Resonance.Web.Shared.Decisions;
 using PelneRex.Shared;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Source;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,10 +1,8 @@
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
-using PelneRex.Resonance.DatabaseMapping.DynamicDataSet;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Shared.Modelling;
-using PelneRex.Resonance.Web.Configuration;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Resonance.Web.Shared.Decisions;
 using PelneRex.Shared.ContentManagement;

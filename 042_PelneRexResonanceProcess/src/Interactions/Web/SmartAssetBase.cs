@@ -1,16 +1,10 @@
-using PelneRex.Resonance.Process.Application;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.Interactions.Web.WebAssets;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Services;
 using PelneRex.Shared.Validation;
 using System.Collections.ObjectModel;
-using PelneRex.Resonance.Process.Interactions.Web.WebAssetResources;
-using PelneRex.Resonance.Process.Interactions.Web.WebAssetMethods;
-using PelneRex.Resonance.Process.Application.Plugins;
-using PelneRex.Resonance.Process.Messaging.MessageSender;
 using PelneRex.Resonance.Shared.Lists;
 using PelneRex.Shared.Storage;
 

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Process.Interactions.Fulfillment.rpif;
 
 namespace PelneRex.Resonance.Process.Interactions.Web
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
-using PelneRex.Resonance.Common;
 using System.Linq;
 using Newtonsoft.Json;
 using PelneRex.Resonance.Web.Shared.ModelService;
@@ -29,7 +28,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
     public class TaskGoalDrivenAssetAssessment : TaskProcessorDataWarehouseBase
     {
 
-        public override void PerformTask(Guid? clientID, Task task, ConnectionStrings connectionStrings, DatabaseAdapterObjects databaseObjects)
+        public override void PerformTask(Guid? clientID, PelneRex.Shared.DataModels.Cluster.Task task, ConnectionStrings connectionStrings, DatabaseAdapterObjects databaseObjects)
         {
             try
             {

@@ -12,7 +12,6 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.Process.Interactions.ListBuilding;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.Tasks;
@@ -111,7 +110,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         /// <param name="connectionStrings">Connection strings object</param>
         /// <param name="databaseObjects">Database connection objects</param>
         /// <param name="queueArgs">Arguments created by GetQueueReadingArguments()</param>
-        protected override void ProcessMessages(System.Guid? clientID, Task task, ConnectionStrings connectionStrings, DatabaseAdapterObjects databaseObjects, QueueReadingArguments queueArgs)
+        protected override void ProcessMessages(System.Guid? clientID, PelneRex.Shared.DataModels.Cluster.Task task, ConnectionStrings connectionStrings, DatabaseAdapterObjects databaseObjects, QueueReadingArguments queueArgs)
         {
             try
             {

@@ -5,11 +5,8 @@ using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.DataConversion;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DocumentGeneration;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Extensions;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
@@ -18,7 +15,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Net.Sockets;
 using PelneRex.Resonance.Process.Messages;
-using PelneRex.Resonance.Process.Collect;
 
 namespace PelneRex.Resonance.Process.Interactions.Web
 {

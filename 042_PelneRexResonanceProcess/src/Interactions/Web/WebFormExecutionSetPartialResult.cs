@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Interactions.Integration;
 using System;
 using System.Collections.Generic;
 using System.Linq;

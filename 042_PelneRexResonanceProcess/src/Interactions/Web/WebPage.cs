@@ -21,22 +21,13 @@ using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
-using PelneRex.Shared.API.Cloud;
-using PelneRex.Resonance.Context.API.Cloud;
-using PelneRex.Resonance.Context.Controller.Business;
-using PelneRex.Resonance.Channels.Controller.Business;
 using PelneRex.Resonance.Process.Helpers;
-using PelneRex.Resonance.Process.Interactions.Offers.PublishedData;
-using PelneRex.Resonance.Process.Interactions.WebAnalytics.Controller.Business;
 using PelneRex.Resonance.QueryGenerator;
-using PelneRex.Resonance.WebPublishing.Controller.Business;
 using PelneRex.Shared;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Resonance.Channels;
 using System.Xml.Linq;
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.Process.Interactions.Offers.DynamicValueAttribute;
 using PelneRex.Resonance.Shared.Modelling;
 
 namespace PelneRex.Resonance.Process.Interactions.Web

@@ -1,13 +1,8 @@
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Resonance.Common.Search;
-using PelneRex.Resonance.Process.Root;
-using PelneRex.Resonance.Web.Shared.Api;
-using PelneRex.Resonance.Web.Shared.AppInfrastructure;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Storage.Contexts;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -4,12 +4,9 @@ using System.Linq;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using System.Threading;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Shared.Interactions.DataModel;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
-using PelneRex.Client.ErrorCodes;
 using Microsoft.EntityFrameworkCore;
 
 namespace PelneRex.Resonance.Process.Interactions.Web

@@ -1,28 +1,20 @@
 using System;
 using System.Collections.Generic;
-using PelneRex.Shared.DataModels.MarketingPlatform;
-using PelneRex.Shared.DataModels.ClientOps;
 using PelneRex.Shared.DataModels.Client;
 using Newtonsoft.Json;
 using PelneRex.Shared.Serialization;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Shared;
-using PelneRex.Shared.Site;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.Storage;
 using PelneRex.Resonance.Shared;
-using PelneRex.Shared.Assets.WebContent;
-using PelneRex.Shared.Interactions.PostDeliveries;
-using PelneRex.Shared.Messaging;
-using PelneRex.Client.ErrorCodes;
 
 namespace PelneRex.Resonance.Process.Interactions.Web
 {
-    public static class WebPublishingHelper
+    public static partial class WebPublishingHelper
     {
         public static PublishedObject GetFullDetailsForInteraction(string opsConnection, Guid interactionID, DateTime? minResultRange, DateTime? maxResultRange)
         {

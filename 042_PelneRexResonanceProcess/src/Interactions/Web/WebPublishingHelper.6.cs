@@ -6,7 +6,6 @@ using System.Transactions;
 using System.Data;
 using System.Data.Common;
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;

@@ -1,13 +1,9 @@
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
-using PelneRex.IO;
-using PelneRex.Plugin;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Messages;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Shared.Util;
-using PelneRex.Resonance.SitePages;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;

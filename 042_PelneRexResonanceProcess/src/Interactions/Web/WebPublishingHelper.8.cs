@@ -1,10 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.Client.Enums;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.Exceptions.Client.Plugins;
-using PelneRex.Shared.Extensions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,15 +8,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Linq;
 using System.Net.Mail;
-using PelneRex.Resonance.Common.Results;
-using PelneRex.Resonance.Common.Results.Data;
-using PelneRex.Resonance.Core;
-using PelneRex.Resonance.Data;
-using PelneRex.Resonance.DataModels;
-using PelneRex.Resonance.Process.Clients;
-using PelneRex.Resonance.Process.Clients.Genesis.Websoft;
 using PelneRex.Shared;
-using PelneRex.Shared.Types;
 
 namespace PelneRex.Resonance.Process.Interactions.Web
 {

@@ -6,21 +6,14 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.IO;
-using PelneRex.Resonance.Shared.Interactions.CMSObjects;
-using PelneRex.Resonance.Shared.Datasource;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Web.Shared.Logic.InputItems;
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Resonance.Shared.Logic;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Resonance.Shared.DataModels.Client.MultivariateTesting.ABTesting;
 using PelneRex.Shared;
 using PelneRex.Resonance.Shared;
-using PelneRex.Shared.QueryableExpressions;
 
 namespace PelneRex.Resonance.Process.Interactions.Web
 {
-    public static class WebPublishingHelper
+    public static partial class WebPublishingHelper
     {
         #region JavaScript Static Properties and vars
 

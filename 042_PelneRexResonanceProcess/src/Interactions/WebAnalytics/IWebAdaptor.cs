@@ -2,19 +2,14 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.Fulfillment;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Resource;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.ErrorReporting;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Order;
-using PelneRex.Shared.Persistance.Sqlite;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared;
 using System.Collections.Generic;
-using PelneRex.Shared.Persistance;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Process.Interactions.WebAnalytics

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.Interactions.Offers.Editor;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Shared.Validation;
 using System;

@@ -8,7 +8,6 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Resonance.Process.Interactions.NetSuiteCampaignResponse;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Shared.Order;

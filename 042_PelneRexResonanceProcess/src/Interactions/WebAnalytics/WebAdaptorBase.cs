@@ -2,7 +2,6 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.Metrics;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.DataModels.Client;

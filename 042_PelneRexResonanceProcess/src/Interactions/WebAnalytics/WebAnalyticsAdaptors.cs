@@ -1,7 +1,6 @@
 using PelneRex.Resonance.Interactions;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.MCModel;
 using PelneRex.Shared.Validation;
 using System;
 using System.Collections.Generic;

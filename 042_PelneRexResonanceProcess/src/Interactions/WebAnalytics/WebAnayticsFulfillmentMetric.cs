@@ -1,5 +1,3 @@
-using PelneRex.Resonance.Interactions.Interfaces;
-using PelneRex.Shared.CodeAnalysis.Attributes;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;

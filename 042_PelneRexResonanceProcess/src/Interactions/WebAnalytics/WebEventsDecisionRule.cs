@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PelneRex.Resonance.Core;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.Decisions.DecisionRuleDefinitions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 

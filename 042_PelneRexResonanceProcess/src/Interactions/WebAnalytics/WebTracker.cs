@@ -1,6 +1,5 @@
 using PelneRex.Resonance.Interactions;
 using PelneRex.Shared;
-using PelneRex.Shared.CodeAnalysis.Attributes;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;

@@ -1,15 +1,10 @@
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Resonance.Common.References;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Shared.DataManagement;
 using PelneRex.Shared;
-using PelneRex.Shared.MessagingFramework;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Validation;
-using PelneRex.Resonance.Process.Interactions.Campaign;
-using PelneRex.Resonance.Process.Interactions.EditSessions;
-using PelneRex.Resonance.Process.Interactions.Reports;
 using PelneRex.Resonance.Web;
 using PelneRex.Shared.HealthCheck;
 using System;

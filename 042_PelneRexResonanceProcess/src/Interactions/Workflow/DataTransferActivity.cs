@@ -1,15 +1,10 @@
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Common.Workflow;
 using PelneRex.Shared;
-using PelneRex.Shared.Persistance;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Validation;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Resonance.Process.Interactions.Campaign;
-using PelneRex.Resonance.Process.Interactions.EditSessions;
-using PelneRex.Resonance.Process.Interactions.Reports;
 using PelneRex.Shared.HealthCheck;
 using System;
 using System.Collections.Generic;

@@ -4,11 +4,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using PelneRex.Resonance.Process.Interactions.Models;
-using PelneRex.Resonance.Process.Entities;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Entities.ProcessInstance;
 using PelneRex.Shared;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow

@@ -5,7 +5,6 @@ using System.Xml.Linq;
 using PelneRex.Resonance.Execution;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Validation;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 

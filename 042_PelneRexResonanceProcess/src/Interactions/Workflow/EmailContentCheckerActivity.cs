@@ -1,16 +1,8 @@
 using DocumentFormat.OpenXml.Wordprocessing;
-using PelneRex.Resonance.AutoUpgrade;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Email;
-using PelneRex.Resonance.Localisation;
-using PelneRex.Resonance.Logging;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.ProcessInfrastructure;
 using PelneRex.Resonance.Security;
-using PelneRex.Resonance.Selection;
 using PelneRex.Resonance.Services;
-using PelneRex.Resonance.Services.Interface;
-using PelneRex.Resonance.Updater;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;

@@ -7,11 +7,8 @@ using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.Models;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Reporting;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Validation;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 

@@ -4,8 +4,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Linq;
-using PelneRex.Resonance.Common.Interaction.Context;
-using PelneRex.Resonance.Common.Interaction.Workflow.Interactive;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Shared;

@@ -5,7 +5,6 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Shared.Messaging;
 using System;
 using System.Collections.Generic;
 using PelneRex.Shared.DataModels.Reporting;

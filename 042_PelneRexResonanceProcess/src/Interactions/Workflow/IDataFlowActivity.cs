@@ -1,21 +1,15 @@
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Generator;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using PelneRex.Resonance.Process.Dataflow.ProcessInciteOutputs;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Shared.Transactions;
-using PelneRex.Shared.Messaging;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.DataModels.Reporting;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.Respository;
-using PelneRex.Resonance.Respository.Flow;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow
 {

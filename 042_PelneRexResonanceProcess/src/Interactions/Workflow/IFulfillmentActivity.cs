@@ -1,7 +1,6 @@
 using PelneRex.Resonance.Process.Interactions.Channels;
 using System;
 using System.Collections.Generic;
-using PelneRex.Resonance.Process.Dataflow.ProcessAction.Population;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 

@@ -1,10 +1,8 @@
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Dataflow;
 using PelneRex.Resonance.Execution;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.OfferChannel;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Shared.Seeds;

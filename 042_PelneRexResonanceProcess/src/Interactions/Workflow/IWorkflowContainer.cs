@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.SegmentationGenerator;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using System.Collections.Generic;

@@ -6,41 +6,19 @@ using System.Collections.ObjectModel;
 using PelneRex.Resonance.Interactions;
 using System.Diagnostics;
 
-using PelneRex.Resonance.Process.Commands.Nodes;
 using PelneRex.Resonance.Execution;
-using PelneRex.Resonance.Process.MoneyGates;
 using PelneRex.Resonance.Process.CustomerEngagement;
-using PelneRex.Resonance.Process.Commands.Sequence;
-using PelneRex.Resonance.Process.Commands;
 using PelneRex.Resonance.Process.Interactions;
-using PelneRex.Resonance.Interactions.Exceptions;
-using PelneRex.Resonance.Charts;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.DatabaseObjects;
 using System.Reflection;
 using PelneRex.Shared.Validation;
-using PelneRex.Resonance.Process.Commands.Nodes.Outputs;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Process.WorkflowInteraction.ExecutionConstructs;
-using PelneRex.Resonance.Process.WorkflowInteraction.Activities;
-using PelneRex.Resonance.Process.WorkflowInteraction.Connectors;
 using PelneRex.Shared;
-using PelneRex.Resonance.Engagement;
 using PelneRex.Resonance.Resources;
-using PelneRex.Resonance.Process.WorkflowInteraction.ExecutionConstructs.Commands.Nodes;
-using PelneRex.Resonance.Process.Commands.Nodes.Optimisation;
-using PelneRex.Resonance.Reporting;
-using PelneRex.Resonance.Command.Preferences;
-using PelneRex.Resonance.Command;
-using PelneRex.Resonance.Process.WorkflowInteraction.Activities.TargetActivities;
 using PelneRex.Resonance.Process.Interactions.Commands;
-using PelneRex.Resonance.Process.Interactions.Commands.DataFlow;
-using PelneRex.Resonance.Process.WorkflowInteraction.Common;
-using PelneRex.Resonance.Process.WorkflowInteraction.Activities.AudienceActivities;
-using PelneRex.Resonance.Process.WorkflowInteraction.Activities.OfferManagmentActivities;
 using PelneRex.Resonance.Shared.Seeds;
 using PelneRex.Resonance.Process.Triggers;
-using PelneRex.Resonance.DataSources;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow
 {

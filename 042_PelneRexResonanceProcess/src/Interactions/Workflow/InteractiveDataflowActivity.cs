@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 using PelneRex.Resonance.Process.Triggers;
-using PelneRex.Shared.Interfaces;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions.Commands;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Shared;
 using PelneRex.Shared.Validation;
-using PelneRex.Resonance.Common.Extensions;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow
 {

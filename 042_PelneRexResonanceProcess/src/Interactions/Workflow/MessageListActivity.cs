@@ -1,22 +1,12 @@
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Resonance.Process.Global;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.Interactive;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Messages;
-using PelneRex.Resonance.Process.Messages.DeliveryMethod.Tokens;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Process.LogRecords;
-using PelneRex.Resonance.Process.Interactions.Contacts;
 using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Resonance.Process.SegmentationResults;
-using PelneRex.Resonance.Process.Interactions.Contacts.DeliveryTemplate;
-using PelneRex.Resonance.Process.Global.Campaign;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
-using PelneRex.Resonance.Process.DynamicQueries;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Shared;
-using PelneRex.Shared.Error;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 

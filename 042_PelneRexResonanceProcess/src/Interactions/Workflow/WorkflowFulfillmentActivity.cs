@@ -1,14 +1,8 @@
 using System.Collections.Generic;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Shared.Error;
 using PelneRex.Shared;
-using PelneRex.Shared.Options;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Process.Dataflow.ProcessAction.Writers;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Logging;
-using PelneRex.Shared.Strings;
-using PelneRex.Shared.Files;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow
 {

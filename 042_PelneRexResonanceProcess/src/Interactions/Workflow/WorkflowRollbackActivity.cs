@@ -1,11 +1,6 @@
-using PelneRex.Shared.Error;
 using System.Xml.Linq;
 using PelneRex.Shared;
-using PelneRex.Shared.Options;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Strings;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.Local;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow
 {

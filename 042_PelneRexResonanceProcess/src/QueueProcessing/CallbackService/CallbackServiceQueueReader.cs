@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.MailingValidation;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Web.Shared.Metrics;

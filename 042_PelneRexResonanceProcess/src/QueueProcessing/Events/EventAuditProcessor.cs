@@ -1,13 +1,10 @@
 using PelneRex.Resonance.Process.Planning;
 using PelneRex.Resonance.Web.Shared;
-using PelneRex.Resonance.Web.Shared.Caching.Data;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
-using PelneRex.Shared.Data;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.QueueProcessor;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Process.QueueProcessing.WebTraffic;
 using System;
 
 namespace PelneRex.Resonance.Process.QueueProcessing.Events

@@ -2,8 +2,6 @@ using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.WebApi;
-using PelneRex.Shared.OperationsDatabase;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

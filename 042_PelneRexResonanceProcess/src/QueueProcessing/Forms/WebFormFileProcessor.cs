@@ -1,5 +1,4 @@
 using System;
-using PelneRex.Resonance.Web.Shared.Forms;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Http.Headers;

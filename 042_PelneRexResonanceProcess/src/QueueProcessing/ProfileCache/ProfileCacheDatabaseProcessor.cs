@@ -15,7 +15,6 @@ using PelneRex.Resonance.SelectionRules.Criterion;
 using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
-using PelneRex.Web.Shared.MessageBroker.Services;
 using PelneRex.Resonance.Web.Shared.Queues;
 
 namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache

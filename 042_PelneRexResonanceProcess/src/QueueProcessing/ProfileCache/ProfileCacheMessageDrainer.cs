@@ -1,6 +1,5 @@
 using System.Text.Json.Nodes;
 using System.Xml.Linq;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Process.QueueProcessing.ProfileCache;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;

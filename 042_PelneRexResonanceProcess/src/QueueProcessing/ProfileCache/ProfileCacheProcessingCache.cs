@@ -1,14 +1,10 @@
 using Microsoft.Extensions.Caching.Memory;
 using PelneRex.Resonance.Web.Shared;
-using PelneRex.Resonance.Web.Shared.Remoting.Metrics;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration.QueueService;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.WebApi;
-using PelneRex.Shared.OperationsDatabase;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Shared.RabbitMQ.Plugin;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

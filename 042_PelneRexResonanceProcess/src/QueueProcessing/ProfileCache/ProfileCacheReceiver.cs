@@ -1,5 +1,4 @@
 using PelneRex.Shared;
-using PelneRex.Shared.Configuration.AppSettings;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -15,7 +15,6 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Configuration.Base;
 using PelneRex.Shared.Configuration.Core;
 using PelneRex.Shared.DataModels;
-using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Installation;
 using PelneRex.Shared.TaskManager;
 using System.ComponentModel;
@@ -26,6 +25,7 @@ using Strings = PelneRex.Shared.Globalization.Shared;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
 {
+    using PelneRex.Shared.Globalization;
     /// <summary>
     /// Runs each RunScripts element in the root configuration as one step, choosing target
     /// databases by the element's databaseName attribute and its type (install or not).

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
-using PelneRex.Shared.Globalization;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -7,6 +6,7 @@ using System.Linq;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
 {
+    using PelneRex.Shared.Globalization;
     /// <summary>
     /// Checks if databases already exist
     /// </summary>

@@ -8,11 +8,11 @@ using System.Linq;
 using System.Xml.Linq;
 using PelneRex.Shared.Utilities;
 using PelneRex.Resonance.Web.Shared.Utilities;
-using PelneRex.Shared.Globalization;
 using System.ComponentModel;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
 {
+    using PelneRex.Shared.Globalization;
 	[Localizable(false)]
 	public class ConfigFileJob : ClientConfigurationJob
     {

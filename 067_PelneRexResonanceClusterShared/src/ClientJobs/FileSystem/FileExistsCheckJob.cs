@@ -1,5 +1,4 @@
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
-using PelneRex.Shared.Globalization;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -8,6 +7,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
 {
+    using PelneRex.Shared.Globalization;
     /// <summary>
     /// This class encapsulates the file exists job to check for the existence of a file
     /// </summary>

@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using Microsoft.Win32;
-using PelneRex.Shared.Globalization;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites
 {
+    using PelneRex.Shared.Globalization;
 	[Localizable(false)]
 	public class MSMQPrereqJob : Processors.ClientConfigurationJob
 	{

@@ -1,11 +1,11 @@
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
 using PelneRex.Resonance.ClusterShared.Deployment;
-using PelneRex.Shared.Globalization;
 using System.ComponentModel;
 using System.Data;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites
 {
+    using PelneRex.Shared.Globalization;
     /// <summary>
     /// Checks for running legacy workflows in the system, and prints it out as a warning if there
     /// are running workflows.

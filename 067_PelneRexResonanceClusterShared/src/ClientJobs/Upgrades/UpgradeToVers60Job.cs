@@ -7,7 +7,6 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
@@ -21,6 +20,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.Upgrades
 {
+    using PelneRex.Shared.Globalization;
     using Shared = PelneRex.Shared.Globalization.Shared;
 
     /// <summary>

@@ -1,11 +1,11 @@
 using PelneRex.Resonance.ClusterShared.Deployment;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
-using PelneRex.Shared.Globalization;
 using System;
 using System.ComponentModel;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
 {
+    using PelneRex.Shared.Globalization;
     [Localizable(false)]
     public class CheckDatabasePermissionJob : ConfigurationJob
     {

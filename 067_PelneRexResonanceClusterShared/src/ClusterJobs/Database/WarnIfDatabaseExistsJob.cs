@@ -1,5 +1,4 @@
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
-using PelneRex.Shared.Globalization;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -9,6 +8,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
 {
+    using PelneRex.Shared.Globalization;
     [Localizable(false)]
     public class WarnIfDatabaseExistsJob : ConfigurationJob
     {

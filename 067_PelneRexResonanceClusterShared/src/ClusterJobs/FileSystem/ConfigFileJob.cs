@@ -7,10 +7,10 @@ using System.Linq;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem.Helpers;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
 using PelneRex.Resonance.ClusterShared.Deployment;
-using PelneRex.Shared.Globalization;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
 {
+    using PelneRex.Shared.Globalization;
     [Localizable(false)]
     public class ConfigFileJob
         : ConfigurationJob

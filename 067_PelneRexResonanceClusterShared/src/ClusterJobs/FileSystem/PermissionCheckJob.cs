@@ -1,6 +1,5 @@
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Globalization;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,6 +10,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
 {
+    using PelneRex.Shared.Globalization;
     [Localizable(false)]
     public class PermissionCheckJob : ConfigurationJob
     {

@@ -5,10 +5,10 @@ using System.ServiceProcess;
 using System.Xml.Linq;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.WebServices.Helpers;
-using PelneRex.Shared.Globalization;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Prerequisites
 {
+    using PelneRex.Shared.Globalization;
     /// <summary>
     /// Asserts that Microsoft IIS is correctly installed on this machine. 
     /// </summary>

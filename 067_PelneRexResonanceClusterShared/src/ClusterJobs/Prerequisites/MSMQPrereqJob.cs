@@ -3,10 +3,10 @@ using Microsoft.Win32;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
-using PelneRex.Shared.Globalization;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Prerequisites
 {
+    using PelneRex.Shared.Globalization;
     /// <summary>
     /// Asserts that Microsoft MSMQ is installed in Windows
     /// </summary>

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
-using PelneRex.Resonance.ClusterShared.ClusterJobs.Services.Jobs.Processors.Exceptions;
 using PelneRex.Shared.Globalization;
 using System;
 using System.Collections.Generic;

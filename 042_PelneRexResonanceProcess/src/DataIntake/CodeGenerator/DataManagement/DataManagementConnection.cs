@@ -1,5 +1,6 @@
 namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement
 {
+    using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks;
     using PelneRex.Shared.Serialization;
     using System;
     using System.Xml.Linq;

@@ -1,6 +1,6 @@
 namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement
 {
-    using Microsoft.Data.SqlClient;
+    using global::Microsoft.Data.SqlClient;
     using PelneRex.Resonance.Process.DataIntake.FileDefinition;
     using PelneRex.Shared.Serialization;
     using System;

@@ -7,6 +7,7 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros.DataLoad;
+using static PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros.DataLoad.MacroValidator;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros.SchemaValidation;
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
 using PelneRex.Shared;
@@ -14,9 +15,6 @@ using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Exceptions;
 using System.Collections.ObjectModel;
 using PelneRex.Resonance.QueryGenerator;
-using static PelneRex.Resonance.Process.DataIntake.FileDefinition.FileSchema;
-using static PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks.BlockDBOutput;
-using static PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros.DataLoad.MacroValidator;
 
 namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement
 {

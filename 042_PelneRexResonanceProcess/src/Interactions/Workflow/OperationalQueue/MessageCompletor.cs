@@ -96,11 +96,4 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
         }
         #endregion
     }
-
-    public enum QLCompletionReason
-    {
-        Seen,
-        Error,
-        Inactive
-    }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Interactions;
@@ -9,21 +8,17 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.DocumentAudiences;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.Control;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Resonance.Web.Shared.RealtimeService;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
 using PelneRex.Shared;
-using PelneRex.Shared.Error;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
-using PelneRex.Shared.Files;
-using PelneRex.Shared.Json;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
 {

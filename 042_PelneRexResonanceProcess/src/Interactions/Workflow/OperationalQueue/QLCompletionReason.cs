@@ -16,6 +16,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
         /// <summary>
         /// Ended normally.
         /// </summary>
-        Complete
+        Complete,
+        Seen
     }
 }

@@ -27,7 +27,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
         private string _clientAccessConnection;
         private readonly QueueListenerSettings _queueListenerSettings;
         private IWorkflowCommandInvoker _commandInvoker { get; set; }
-        private Timer _timer;
+        private System.Timers.Timer _timer;
 
         private readonly PartitionHandler _partitionHandler;
         private readonly QueueServiceStatus _serviceStatus;

@@ -17,7 +17,6 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
     using PelneRex.Shared.SessionStorage;
     using PelneRex.Shared.Storage;
     using PelneRex.Resonance.Attribute;
-    using PelneRex.Resonance.Common.DocumentAudiences;
     using PelneRex.Resonance.DatabaseMapping;
     using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
     using PelneRex.Resonance.DatabaseObjects;
@@ -35,7 +34,6 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
     using PelneRex.Resonance.Process.Interactions.Web;
     using PelneRex.Resonance.Process.Interactions.WebAnalytics;
     using PelneRex.Resonance.Process.DocumentAudiences;
-    using PelneRex.Resonance.Process.Interactions.Workflow.TimerInstance;
     using PelneRex.Resonance.Process.QueueProcessing;
     using PelneRex.Resonance.Process.WorkflowInteraction;
     using PelneRex.Resonance.SelectionRules;
@@ -51,7 +49,6 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
     using System.Xml.Linq;
     using System.Xml.XPath;
     using Newtonsoft.Json.Linq;
-    using PelneRex.Resonance.Process.Interactions.Offers.Output;
     using PelneRex.Resonance.Web.Shared.Queues;
     using PelneRex.Shared.HealthCheck;
 

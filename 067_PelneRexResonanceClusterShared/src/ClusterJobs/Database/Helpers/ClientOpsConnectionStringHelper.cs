@@ -84,7 +84,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
                     auditConnection = $@"Server={connSettings.Server};Database={interactionAuditDB};User ID={connSettings.Username};Password={connSettings.Password};Trusted_Connection=False;Encrypt=True;Connection Timeout=0;TrustServerCertificate=True;";
                 }
                 else if(configurationParameters.CoreDatabaseType == OpDatabaseType.GoogleCloudSQL
-                    && configurationParameters.CoreSubDatabaseType == OpDatabaseType.SQLServer)
+                    && configurationParameters.CoreSubDatabaseType == GoogleCloudSqlDatabaseType.SQLServer)
                 {
                     connection = $@"Data Source={connSettings.Server};Initial Catalog={interactionDB};User Id={connSettings.Username};Password={connSettings.Password}";
                     auditConnection = $@"Data Source={connSettings.Server};Initial Catalog={interactionAuditDB};User Id={connSettings.Username};Password={connSettings.Password}";

@@ -17,7 +17,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
         public override string GetMasterConnectionString(DatabaseConnectionParameters opsDatabase)
         {
             string connectionString = string.Empty;
-            if (DatabaseType == OpDatabaseType.MicrosoftSQLServer)
+            if (DatabaseType == OpDatabaseType.SQLServer)
             {
                 SqlConnectionStringBuilder connstring = new SqlConnectionStringBuilder();
                 if (opsDatabase.IsUsingCredentials)
@@ -113,7 +113,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
             }
 
             string connectionStr = string.Empty;
-            if (DatabaseType == OpDatabaseType.MicrosoftSQLServer)
+            if (DatabaseType == OpDatabaseType.SQLServer)
             {
                 SqlConnectionStringBuilder connstring = new SqlConnectionStringBuilder();
                 if (opsDatabase.IsUsingCredentials)

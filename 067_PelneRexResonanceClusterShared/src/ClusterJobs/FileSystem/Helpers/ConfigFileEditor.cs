@@ -121,7 +121,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem.Helpers
             {
                 // Any XML failure is wrapped with the name, value and provider name so the failing
                 // entry can be identified.
-                throw Shared.Exceptions.FileSystemException.FailedToOverwriteConnectionStringDetailsNameNewValueNewProviderName(
+                throw global::PelneRex.Shared.Exceptions.FileSystemException.FailedToOverwriteConnectionStringDetailsNameNewValueNewProviderName(
                     ex, name, newValue, newProviderName);
             }
         }

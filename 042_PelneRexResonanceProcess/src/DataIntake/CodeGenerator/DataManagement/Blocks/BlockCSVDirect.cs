@@ -1,11 +1,9 @@
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.Serializors;
 using System;
 using System.Xml.Linq;
 using System.Xml;
-using PelneRex.Resonance.Process.DataIntake.Harness;
 
 namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks
 {

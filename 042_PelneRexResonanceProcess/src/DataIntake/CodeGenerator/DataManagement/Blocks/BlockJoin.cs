@@ -1,12 +1,10 @@
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.Serializors;
 using System;
 using System.Data;
 using System.Xml;
 using System.Linq;
 using System.Xml.Linq;
-using PelneRex.Resonance.Process.DataIntake.Harness;
 
 namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks
 {

@@ -12,8 +12,8 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blo
 
         public DataManagementBlockBase()
         {
-            this.Consumers = new System.Collections.ObjectModel.ObservableCollection<Blocks.DataManagementConnection>();
-            this.Producers = new System.Collections.ObjectModel.ObservableCollection<Blocks.DataManagementConnection>();
+            this.Consumers = new System.Collections.ObjectModel.ObservableCollection<DataManagementConnection>();
+            this.Producers = new System.Collections.ObjectModel.ObservableCollection<DataManagementConnection>();
         }
 
         private FileSchema _InputSchema = default(FileSchema);
@@ -66,9 +66,9 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blo
             }
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<Blocks.DataManagementConnection> _Producers = default(System.Collections.ObjectModel.ObservableCollection<Blocks.DataManagementConnection>);
+        private System.Collections.ObjectModel.ObservableCollection<DataManagementConnection> _Producers = default(System.Collections.ObjectModel.ObservableCollection<DataManagementConnection>);
         [SerializorProperty("dlp")]
-        public System.Collections.ObjectModel.ObservableCollection<Blocks.DataManagementConnection> Producers
+        public System.Collections.ObjectModel.ObservableCollection<DataManagementConnection> Producers
         {
             get
             {
@@ -87,9 +87,9 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blo
             }
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<Blocks.DataManagementConnection> _Consumers = default(System.Collections.ObjectModel.ObservableCollection<Blocks.DataManagementConnection>);
+        private System.Collections.ObjectModel.ObservableCollection<DataManagementConnection> _Consumers = default(System.Collections.ObjectModel.ObservableCollection<DataManagementConnection>);
         [SerializorProperty("dlc")]
-        public System.Collections.ObjectModel.ObservableCollection<Blocks.DataManagementConnection> Consumers
+        public System.Collections.ObjectModel.ObservableCollection<DataManagementConnection> Consumers
         {
             get
             {

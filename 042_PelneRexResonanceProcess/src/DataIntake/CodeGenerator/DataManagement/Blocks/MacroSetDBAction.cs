@@ -6,8 +6,6 @@ using System;
 
 namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks
 {
-    using PelneRex.Shared.Connectivity.DatabaseConnection;
-    using PelneRex.Shared.SQL;
     /// <summary>
     /// This RIPL macro will call a DB Action.
     /// </summary>

@@ -1,6 +1,5 @@
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
-using PelneRex.Resonance.Process.DataIntake.Management.Jobs;
 using PelneRex.Shared.Configuration;
 
 namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros.DataLoad

@@ -1,7 +1,6 @@
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks;
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
-using PelneRex.Resonance.Process.DataIntake.Management.Jobs;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Serialization;
 using System;

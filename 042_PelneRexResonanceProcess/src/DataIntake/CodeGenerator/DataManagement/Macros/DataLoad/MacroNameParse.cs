@@ -3,7 +3,6 @@ using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks;
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.Serializors;
 using System;
 
 namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros.DataLoad

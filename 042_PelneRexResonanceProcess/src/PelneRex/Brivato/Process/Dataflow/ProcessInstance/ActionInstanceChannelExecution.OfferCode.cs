@@ -1,33 +1,29 @@
 using Newtonsoft.Json;
-using PelneRex.Brivato.Attribute;
-using PelneRex.Brivato.DatabaseMapping;
-using PelneRex.Brivato.DatabaseMapping.DocumentDatabase;
-using PelneRex.Brivato.DatabaseObjects;
-using PelneRex.Brivato.DatabaseObjects.TableJoin;
-using PelneRex.Brivato.DataSampler;
-using PelneRex.Brivato.Process.Commands;
-using PelneRex.Brivato.Process.Dataflow.ProcessAction;
-using PelneRex.Brivato.Process.DocumentAudiences;
-using PelneRex.Brivato.Process.Extensions.Web.Interaction;
-using PelneRex.Brivato.Process.Interactions.Channels;
-using PelneRex.Brivato.Process.Interactions.Offers;
-using PelneRex.Brivato.Process.WorkflowInteraction;
-using PelneRex.Brivato.SelectionRules;
-using PelneRex.Brivato.SelectionRules.Criterion;
-using PelneRex.Brivato.Shared;
+using PelneRex.Resonance.Attribute;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.DatabaseObjects.TableJoin;
+using PelneRex.Resonance.DataSampler;
+using PelneRex.Resonance.Process.Dataflow.ProcessAction;
+using PelneRex.Resonance.Process.DocumentAudiences;
+using PelneRex.Resonance.Process.Interactions.Channels;
+using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Resonance.Process.WorkflowInteraction;
+using PelneRex.Resonance.SelectionRules;
+using PelneRex.Resonance.SelectionRules.Criterion;
+using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels;
-using PelneRex.Shared.Extensions;
-using PelneRex.Shared.Utilities.Calendar;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Xml.Linq;
 
-namespace PelneRex.Brivato.Process.Dataflow.ProcessInstance
+namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 {
     public abstract partial class ActionInstanceChannelExecutionBase
     {

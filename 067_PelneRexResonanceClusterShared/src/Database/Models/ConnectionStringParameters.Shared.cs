@@ -1,0 +1,17 @@
+using PelneRex.Resonance.ClusterShared.Deployment;
+using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.DatabaseAccess;
+
+namespace PelneRex.Resonance.ClusterShared.Database.Models
+{
+    /// <summary>
+    /// The members of ConnectionStringParameters whose types are in PelneRex.Shared
+    /// (DatabaseAccess, ClientAccess).
+    /// </summary>
+    public partial class ConnectionStringParameters : IConnectionStringParameters
+    {
+        public DatabaseProvider Provider { get; set; }
+
+        public ClientDatabaseMode DatabaseMode { get; set; }
+    }
+}
