@@ -17,7 +17,7 @@ namespace PelneRex.Shared.Plugins
     /// <summary>
     /// This class provides methods to deal with plugins
     /// </summary>
-    [Localizable(false)]  // There is no text displayed to the user here
+    [System.ComponentModel.Localizable(false)]  // There is no text displayed to the user here
     public static class PluginHelper
     {
         /// <summary>

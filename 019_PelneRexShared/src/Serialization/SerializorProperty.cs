@@ -105,6 +105,20 @@ public class SerializorProperty : Attribute {
     public Dictionary<String,Object?>? SerializationParameters { get; set; }
 
     /// <summary>
+    /// SerializationParameters in attribute form: "key,value" pairs separated by ';'.
+    /// </summary>
+    public string? StringParameters {
+        get => SerializationParameters == null ? null : string.Join(";", SerializationParameters.Select(p => $"{p.Key},{p.Value}"));
+        set {
+            SerializationParameters = new Dictionary<String, Object?>();
+            foreach (string pair in (value ?? string.Empty).Split(';', StringSplitOptions.RemoveEmptyEntries)) {
+                string[] parts = pair.Split(',', 2);
+                SerializationParameters[parts[0]] = parts.Length > 1 ? parts[1] : null;
+            }
+        }
+    }
+
+    /// <summary>
     /// Indicates whether the value should have its unprintable characters removed.
     /// </summary>
     public bool RemoveNonPrintables { get; set; } = false;

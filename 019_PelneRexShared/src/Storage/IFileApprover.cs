@@ -49,7 +49,7 @@ public interface IFileApprover : ISerializor
     void RequestFileApproval(
         ConnectionStrings connectionStrings,
         FileStorageItem file,
-        List<Guid> dependencyIDs,
+        List<PelneRex.Shared.DataModels.Client.File> dependencyIDs,
         User currentUser,
         string comments);
 
