@@ -224,7 +224,7 @@ namespace PelneRex.Resonance.Web.Shared
                 }
                 else
                 {
-                    TraceLogHelper.SendTraceInformation("The message history cache type does not support message history data", Microsoft.Extensions.Logging.LogLevel.Error, null, RealtimeLogCategory.Shared);
+                    TraceLogHelper.SendTraceInformation("The message history cache type does not support message history data", global::Microsoft.Extensions.Logging.LogLevel.Error, null, RealtimeLogCategory.Shared);
                 }
             }
             catch (Exception ex)
@@ -278,7 +278,7 @@ namespace PelneRex.Resonance.Web.Shared
                 Exception profileEx = null;
                 Exception otherEx = null;
 
-                TraceLogHelper.SendTraceInformation("Deleting visitor profile", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
+                TraceLogHelper.SendTraceInformation("Deleting visitor profile", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
                 CacheAccess cacheProfile = cacheSettings.DefaultCache;
                 if (cacheProfile == null || cacheProfile.CacheSettings == null || cacheProfile.CacheSettings.WebCache == null)
                 {
@@ -468,7 +468,7 @@ namespace PelneRex.Resonance.Web.Shared
 
         public async Task SetVisitorAsync(VisitorCachePersisterArgs args)
         {
-            TraceLogHelper.SendTraceInformation("Backing up visitor profile", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+            TraceLogHelper.SendTraceInformation("Backing up visitor profile", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
             await VisitorCachePersister.SaveVisitorToCacheAsync(args.CacheProfile, args.Visitor, args.VisitorID).ConfigureAwait(false);
         }
         
@@ -477,7 +477,7 @@ namespace PelneRex.Resonance.Web.Shared
             var jsonCache1 = args.CacheProfile.CacheSettings.WebCache as IWebCacheMessageHistory;
             if (jsonCache1 != null)
             {
-                TraceLogHelper.SendTraceInformation("Sending message history records to cache", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                TraceLogHelper.SendTraceInformation("Sending message history records to cache", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                 await jsonCache1.PutMessageHistoryAsync(args.MessageHistory, args.CacheProfile.Profile.DaysLifetime).ConfigureAwait(false);
             }
         }
@@ -491,11 +491,11 @@ namespace PelneRex.Resonance.Web.Shared
         {
             try
             {
-                TraceLogHelper.SendTraceInformation("Saving visitor profile", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
+                TraceLogHelper.SendTraceInformation("Saving visitor profile", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
 
                 if (checkForProfileUpdatesOnSave)
                 {
-                    TraceLogHelper.SendTraceInformation("Loading visitor profile", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
+                    TraceLogHelper.SendTraceInformation("Loading visitor profile", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
                     // Reloads the stored profile to detect concurrent saves; this costs an extra
                     // cache read on every save while the setting is on.
                     WebVisitor visitorCache = await WebCacheAccess.GetVisitorProfileAsync(cacheProfile, cacheHistory, visitorBackupCache, visitorID, true).ConfigureAwait(false);
@@ -506,7 +506,7 @@ namespace PelneRex.Resonance.Web.Shared
                         // is merged in before overwriting.
                         if (visitorCache.LastSavedDateUTC != visitor.LastSavedDateUTC)
                         {
-                            TraceLogHelper.SendTraceInformation("An updated visitor profile has been found, profiles will be merged", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
+                            TraceLogHelper.SendTraceInformation("An updated visitor profile has been found, profiles will be merged", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
                             await visitor.MergeAsync(visitorCache, null, TrackingMode.Standard).ConfigureAwait(false);
                         }
                     }
@@ -602,7 +602,7 @@ namespace PelneRex.Resonance.Web.Shared
                     {
                         await cacheProfile.PutAsync(visitorID, SerializorHelper.Serialize(visitor, cacheProfile.Profile.Compress, SerializorMode.JSON, false)).ConfigureAwait(false);
                     }
-                    TraceLogHelper.SendTraceInformation("Visitor profile saved", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
+                    TraceLogHelper.SendTraceInformation("Visitor profile saved", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
 
                     try
                     {
@@ -625,7 +625,7 @@ namespace PelneRex.Resonance.Web.Shared
                 {
                     await VisitorCachePersister.SaveVisitorToCacheAsync(cacheProfile, visitor, visitorID).ConfigureAwait(false);
                                        
-                    TraceLogHelper.SendTraceInformation("Visitor profile saved", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
+                    TraceLogHelper.SendTraceInformation("Visitor profile saved", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
 
                     try
                     {
@@ -646,7 +646,7 @@ namespace PelneRex.Resonance.Web.Shared
                 {
                     if (isSaveThread)
                     {
-                        TraceLogHelper.SendTraceInformation("Backing up visitor profile", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
+                        TraceLogHelper.SendTraceInformation("Backing up visitor profile", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
                         await VisitorCachePersister.SaveVisitorToCacheAsync(visitorBackupCache, visitor, visitorID).ConfigureAwait(false);
                     }
                     else

@@ -146,7 +146,7 @@ namespace PelneRex.Resonance.Web.Shared
                 ///---------------------------------------------------
                 ///   3. Create a queue message
                 ///---------------------------------------------------
-                TraceLogHelper.SendTraceInformation("Form submission received. Form ID: {0}  Page Publish ID:  {1}  Device ID:   {2}", level: Microsoft.Extensions.Logging.LogLevel.Information,
+                TraceLogHelper.SendTraceInformation("Form submission received. Form ID: {0}  Page Publish ID:  {1}  Device ID:   {2}", level: global::Microsoft.Extensions.Logging.LogLevel.Information,
                     formData.VisitorID, formData.FormID, formData.PublishID, formData.DeviceID);
 
             ///---------------------------------------------------
@@ -195,7 +195,7 @@ namespace PelneRex.Resonance.Web.Shared
             }
             catch (Exception ex)
             {
-                TraceLogHelper.SendTraceError("Form processing - data transfer", ex, formData.VisitorID, Microsoft.Extensions.Logging.LogLevel.Error, RealtimeLogCategory.Shared);
+                TraceLogHelper.SendTraceError("Form processing - data transfer", ex, formData.VisitorID, global::Microsoft.Extensions.Logging.LogLevel.Error, RealtimeLogCategory.Shared);
             }
 
 
@@ -213,7 +213,7 @@ namespace PelneRex.Resonance.Web.Shared
                 }
                 catch (Exception ex)
                 {
-                    TraceLogHelper.SendTraceError("Form processing - queue set up", ex, formData.VisitorID, Microsoft.Extensions.Logging.LogLevel.Error, RealtimeLogCategory.Shared);
+                    TraceLogHelper.SendTraceError("Form processing - queue set up", ex, formData.VisitorID, global::Microsoft.Extensions.Logging.LogLevel.Error, RealtimeLogCategory.Shared);
                 }
 
                 //********  Generate the message
@@ -223,13 +223,13 @@ namespace PelneRex.Resonance.Web.Shared
                     // The message is serialised after plugins and cache resolution have changed
                     // the form, so it carries their values.
                     WebQueueAccess.SendMessage(queueName, JsonConvert.SerializeObject(formData), "WebForm", WebConfigurationHelper.Configuration.AppSettings.MessageDaysExpiry);
-                    TraceLogHelper.SendTraceInformation("Form submission message sent. Form ID: {0}  Page Publish ID:  {1}  Device ID:   {2}", level: Microsoft.Extensions.Logging.LogLevel.Information,
+                    TraceLogHelper.SendTraceInformation("Form submission message sent. Form ID: {0}  Page Publish ID:  {1}  Device ID:   {2}", level: global::Microsoft.Extensions.Logging.LogLevel.Information,
                         formData.VisitorID, formData.FormID, formData.PublishID, formData.DeviceID);
                 }
                 catch (Exception ex)
                 {
                     TraceLogHelper.SendTraceError("Form submission error sending message. Form ID: {0}  Page Publish ID:  {1}  Device ID:   {2}", ex,
-                         formData.VisitorID, Microsoft.Extensions.Logging.LogLevel.Error, formData.FormID, formData.PublishID, formData.DeviceID);
+                         formData.VisitorID, global::Microsoft.Extensions.Logging.LogLevel.Error, formData.FormID, formData.PublishID, formData.DeviceID);
                 }
 
 

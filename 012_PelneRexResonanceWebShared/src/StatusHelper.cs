@@ -64,7 +64,7 @@ namespace PelneRex.Resonance.Web.Shared
             // Test put parameter
             try
             {
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Writing Test 123 to parameter NORTALIATest", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Writing Test 123 to parameter NORTALIATest", global::Microsoft.Extensions.Logging.LogLevel.Information);
                 // The test value is written with an expiry argument of 1, so the entry is expected
                 // to clear itself soon even if the delete step below does not run.
                 await cache.WebCache.PutAsync("NORTALIATest", "Test 123", 1);
@@ -73,7 +73,7 @@ namespace PelneRex.Resonance.Web.Shared
             {
                 cacheStatus.Status = false;
                 cacheStatus.Message = $"Put test failed. {ex.Message}";
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Put test failed. {ex.Message}", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Put test failed. {ex.Message}", global::Microsoft.Extensions.Logging.LogLevel.Information);
             }
 
             // Test fetch parameter
@@ -82,13 +82,13 @@ namespace PelneRex.Resonance.Web.Shared
                 // This step only fails on an exception. The value read is logged and never
                 // compared with "Test 123", so an empty or stale read still counts as a pass.
                 var response = await cache.WebCache.GetAsync("NORTALIATest").ConfigureAwait(false);
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Retrieved value {response} from key NORTALIATest", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Retrieved value {response} from key NORTALIATest", global::Microsoft.Extensions.Logging.LogLevel.Information);
             }
             catch (Exception ex)
             {
                 cacheStatus.Status = false;
                 cacheStatus.Message = $"Fetch test failed. {ex.Message}";
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Fetch test failed. {ex.Message}", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Fetch test failed. {ex.Message}", global::Microsoft.Extensions.Logging.LogLevel.Information);
             }
 
             // Test visitor put and get
@@ -115,7 +115,7 @@ namespace PelneRex.Resonance.Web.Shared
             {
                 cacheStatus.Status = false;
                 cacheStatus.Message = $"Fetch test failed. {ex.Message}";
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Fetch test visitor failed. {ex.Message}", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Fetch test visitor failed. {ex.Message}", global::Microsoft.Extensions.Logging.LogLevel.Information);
             }
 
             // Test read, increment and fetch increment
@@ -125,17 +125,17 @@ namespace PelneRex.Resonance.Web.Shared
                 // so a working store reports 5. The values are only logged and never asserted, so
                 // only an exception fails this step.
                 var increment = await cache.WebCache.InitializeIncrementAsync("TestIncrement", 3, 1).ConfigureAwait(false);
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Initialized increment TestIncrement with value 3", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Initialized increment TestIncrement with value 3", global::Microsoft.Extensions.Logging.LogLevel.Information);
                 increment = await cache.WebCache.GetIncrementAsync("TestIncrement").ConfigureAwait(false);
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Retrieved increment with value {increment}", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Retrieved increment with value {increment}", global::Microsoft.Extensions.Logging.LogLevel.Information);
                 increment = await cache.WebCache.IncrementAsync("TestIncrement", 2, 1).ConfigureAwait(false);
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Increment value by 2, increment is now {increment}", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Increment value by 2, increment is now {increment}", global::Microsoft.Extensions.Logging.LogLevel.Information);
             }
             catch (Exception ex)
             {
                 cacheStatus.Status = false;
                 cacheStatus.Message = $"Increment test failed. {ex.Message}";
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Increment testing failed. {ex.Message}", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Increment testing failed. {ex.Message}", global::Microsoft.Extensions.Logging.LogLevel.Information);
             }
 
             // Test delete parameter
@@ -144,13 +144,13 @@ namespace PelneRex.Resonance.Web.Shared
                 // The delete runs even when the put failed, so a missing key must not make the
                 // cache throw here or this step fails as well.
                 await cache.WebCache.DeleteAsync("NORTALIATest").ConfigureAwait(false);
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Deleted parmeter NORTALIATest", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Deleted parmeter NORTALIATest", global::Microsoft.Extensions.Logging.LogLevel.Information);
             }
             catch (Exception ex)
             {
                 cacheStatus.Status = false;
                 cacheStatus.Message = $"Delete test failed. {ex.Message}";
-                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Delete test failed. {ex.Message}", Microsoft.Extensions.Logging.LogLevel.Information);
+                TraceLogHelper.SendTraceInformation($"Cache status check [{cacheName}]. Delete test failed. {ex.Message}", global::Microsoft.Extensions.Logging.LogLevel.Information);
             }
 
             // Get status info

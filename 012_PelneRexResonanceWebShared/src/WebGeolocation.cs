@@ -403,13 +403,13 @@ namespace PelneRex.Resonance.Web.Shared
                             return attribute.EvaluateAttribute(existingForecast.UVIndex, visitor, scorecardResults);
 
                         default:
-                            TraceLogHelper.SendTraceInformation("Unknown weather parameter: " + attribute.Parameter, Microsoft.Extensions.Logging.LogLevel.Warning);
+                            TraceLogHelper.SendTraceInformation("Unknown weather parameter: " + attribute.Parameter, global::Microsoft.Extensions.Logging.LogLevel.Warning);
                             return false;
                     }
                 }
                 else
                 {
-                    TraceLogHelper.SendTraceInformation("No forecast results returned", Microsoft.Extensions.Logging.LogLevel.Warning);
+                    TraceLogHelper.SendTraceInformation("No forecast results returned", global::Microsoft.Extensions.Logging.LogLevel.Warning);
                     return false;
                 }
             }

@@ -80,7 +80,7 @@ public class WebVisitorService
     {
         try
         {
-            TraceLogHelper.SendTraceInformation("Loading visitor profile", Microsoft.Extensions.Logging.LogLevel.Information, visitorID);
+            TraceLogHelper.SendTraceInformation("Loading visitor profile", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID);
 
             var cache = cacheHelper.DefaultCache;
 

@@ -543,7 +543,7 @@ namespace PelneRex.Shared
         {
             try
             {
-                return _fileManager.OpenWriteStream(CombineWithBase(relativeFilePath, fileName));
+                return _fileManager.OpenWriteStream(CombineWithBase(relativeFilePath, fileName), null);
             }
             catch (Exception ex)
             {
@@ -556,7 +556,7 @@ namespace PelneRex.Shared
         {
             try
             {
-                return _fileManager.OpenWriteStream(path);
+                return _fileManager.OpenWriteStream(path, null);
             }
             catch (Exception ex)
             {

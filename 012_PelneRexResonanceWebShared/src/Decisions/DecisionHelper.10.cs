@@ -14,7 +14,7 @@ public static partial class DecisionHelper
     }
 }
 
-internal class DecisionArgs
+public class DecisionArgs
 {
     public string? VisitorID { get; set; }
 

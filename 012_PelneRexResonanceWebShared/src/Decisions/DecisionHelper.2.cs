@@ -71,14 +71,14 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                     {
                         TraceLogHelper.SendTraceInformation(
                             "Smart Asset decision request. No tracking mode enabled",
-                            Microsoft.Extensions.Logging.LogLevel.Warning,
+                            global::Microsoft.Extensions.Logging.LogLevel.Warning,
                             visitorID, RealtimeLogCategory.Shared);
                     }
                     else
                     {
                         TraceLogHelper.SendTraceInformation(
                             "Smart Asset decision request. Visitor profile not found",
-                            Microsoft.Extensions.Logging.LogLevel.Warning,
+                            global::Microsoft.Extensions.Logging.LogLevel.Warning,
                             visitorID, RealtimeLogCategory.Shared);
                     }
 
@@ -431,7 +431,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                             {
                                 TraceLogHelper.SendTraceInformation(
                                     "Running smart-asset result plugin '{0}'",
-                                    Microsoft.Extensions.Logging.LogLevel.Information,
+                                    global::Microsoft.Extensions.Logging.LogLevel.Information,
                                     visitorID,
                                     pluginFactory.Name);
 
@@ -439,7 +439,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
 
                                 TraceLogHelper.SendTraceInformation(
                                     "Completed smart-asset result plugin '{0}'",
-                                    Microsoft.Extensions.Logging.LogLevel.Information,
+                                    global::Microsoft.Extensions.Logging.LogLevel.Information,
                                     visitorID,
                                     pluginFactory.Name);
                             }

@@ -22,7 +22,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
         /// data, and merges them into the header, row and footer templates. Exceptions are logged
         /// and rethrown.
         /// </summary>
-        private static async Task<DecisionResult> DetermineRecommendResult(DecisionProcessArgs args, XElement elemDynamicContent, string currentContentID, string defaultIndex)
+        private static async Task<DecisionResult> DetermineRecommendResult(DecisionArgs args, XElement elemDynamicContent, string currentContentID, string defaultIndex)
         {
             try
             {
@@ -172,7 +172,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                             TimeSpan ageSpan = DateTime.UtcNow.Subtract((DateTime)createdProp.Value);
                                             if (ageSpan.TotalHours > cacheDuration)
                                             {
-                                                TraceLogHelper.SendTraceInformation("Cached recommend lookup has expired and will be reloaded", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                                TraceLogHelper.SendTraceInformation("Cached recommend lookup has expired and will be reloaded", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                                 cachedLookup = null;
                                             }
                                         }
@@ -180,7 +180,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                         // timestamp that is not a date is accepted as it is.
                                         if (createdProp == null)
                                         {
-                                            TraceLogHelper.SendTraceInformation("Cached recommend lookup has no timestamp and will be reloaded", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                            TraceLogHelper.SendTraceInformation("Cached recommend lookup has no timestamp and will be reloaded", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                             cachedLookup = null;
                                         }
                                     }
@@ -193,7 +193,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                 }
                                 else
                                 {
-                                    TraceLogHelper.SendTraceInformation("Cached recommend lookup not found and will be loaded", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                    TraceLogHelper.SendTraceInformation("Cached recommend lookup not found and will be loaded", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                 }
 
                                 if (cachedLookup == null)
@@ -214,17 +214,17 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                         {
                                             TraceLogHelper.SendTraceError(ex, "DetermineRecommendResult - deserializing lookup table", args?.VisitorID, RealtimeLogCategory.Shared);
                                         }
-                                        TraceLogHelper.SendTraceInformation("Cached recommend lookup has been loaded from the agent", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                        TraceLogHelper.SendTraceInformation("Cached recommend lookup has been loaded from the agent", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                     }
                                     else
                                     {
-                                        TraceLogHelper.SendTraceInformation("Unable to parse recommend smart asset file id", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                        TraceLogHelper.SendTraceInformation("Unable to parse recommend smart asset file id", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                     }
                                 }
 
                                 if (cachedLookup == null)
                                 {
-                                    TraceLogHelper.SendTraceInformation("No cached recommend lookup available", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                    TraceLogHelper.SendTraceInformation("No cached recommend lookup available", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                 }
                                 else
                                 {
@@ -255,19 +255,19 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                             }
                                             else
                                             {
-                                                TraceLogHelper.SendTraceInformation("No recommend lookup row found for recID = '" + recID + "'", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                                TraceLogHelper.SendTraceInformation("No recommend lookup row found for recID = '" + recID + "'", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        TraceLogHelper.SendTraceInformation("No cached recommend lookup rows available", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                        TraceLogHelper.SendTraceInformation("No cached recommend lookup rows available", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                     }
                                 }
                             }
                             else
                             {
-                                TraceLogHelper.SendTraceInformation("Retrieving recommend lookup directly from source", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                TraceLogHelper.SendTraceInformation("Retrieving recommend lookup directly from source", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
 
                                 if (Guid.TryParse(model.FileSystemID, out Guid fileSystemId))
                                 {
@@ -276,7 +276,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                     List<RecommenderResult>? results = await args.AgentClient.GetRecommendLookupAsync(fileSystemId, new RecommenderLookup() { OutputIDs = webParameter.ValueCollection, LookupFields = fields }).ConfigureAwait(false);
                                     if (results == null || !results.Any())
                                     {
-                                        TraceLogHelper.SendTraceInformation("No recommend lookup has been received from the agent", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                        TraceLogHelper.SendTraceInformation("No recommend lookup has been received from the agent", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                     }
                                     else
                                     {
@@ -296,7 +296,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                 }
                                 else
                                 {
-                                    TraceLogHelper.SendTraceInformation("Unable to parse recommend smart asset file id", Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
+                                    TraceLogHelper.SendTraceInformation("Unable to parse recommend smart asset file id", global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, RealtimeLogCategory.Shared);
                                 }
                             }
                         }
@@ -368,12 +368,12 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                         DatabaseValue? tableValue = null;
                         if (!string.IsNullOrWhiteSpace(modelCalID) && Guid.TryParse(modelCalID, out Guid calLookupId))
                         {
-                            CALDetails? calDetails = web.CALDetails.FirstOrDefault(c => c.ID == calLookupId);
+                            CALDetails? calDetails = web.CALDetails.FirstOrDefault(c => c.DatabaseLookupID == calLookupId);
                             // Only CAL tables that are database cached or always refreshed supply
                             // row values here.
                             if (calDetails != null && (calDetails.IsDatabaseCacheTable || calDetails.IsAlwaysRefreshFromDB) && args.WebEvents.DecisionRows != null)
                             {
-                                CacheTableRow? row = args.WebEvents.DecisionRows.Where(r => r.CalID == calDetails.ID).FirstOrDefault();
+                                CacheTableRow? row = args.WebEvents.DecisionRows.Where(r => r.TableID == calDetails.DatabaseLookupID).FirstOrDefault();
                                 if (row != null)
                                 {
                                     tableValue = row.GetDatabaseValue(paramName);

@@ -37,7 +37,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                 if (string.IsNullOrWhiteSpace(decisionRequest.ContentID))
                     throw new InteractionException("No content ID provided");
 
-                TraceLogHelper.SendTraceInformation($"Received decision request for decision '{decisionRequest.ContentID}'. Tracking mode = {requestConfig.TrackingMode}", Microsoft.Extensions.Logging.LogLevel.Information, decisionRequest.VisitorID, RealtimeLogCategory.Shared );
+                TraceLogHelper.SendTraceInformation($"Received decision request for decision '{decisionRequest.ContentID}'. Tracking mode = {requestConfig.TrackingMode}", global::Microsoft.Extensions.Logging.LogLevel.Information, decisionRequest.VisitorID, RealtimeLogCategory.Shared );
 
 
                 // Server local time is the default. A non-zero offset is taken as minutes behind
@@ -68,7 +68,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                 //  If visitor profile not found - create a local profile
                 if (visitorDetails == null)
                 {
-                    TraceLogHelper.SendTraceInformation("Decision request. Visitor profile not found", Microsoft.Extensions.Logging.LogLevel.Warning, decisionRequest.VisitorID, RealtimeLogCategory.Shared);
+                    TraceLogHelper.SendTraceInformation("Decision request. Visitor profile not found", global::Microsoft.Extensions.Logging.LogLevel.Warning, decisionRequest.VisitorID, RealtimeLogCategory.Shared);
                     // This local profile is persisted only if saving is enabled and tracking is
                     // Regular.
                     visitorDetails = new WebVisitor();
@@ -89,11 +89,11 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                         IPAddress = requestDetails.IPAddress
                     };
 
-                    TraceLogHelper.SendTraceInformation("Decision request from " + requestDetails.UserAgentString, Microsoft.Extensions.Logging.LogLevel.Trace, decisionRequest.VisitorID, RealtimeLogCategory.Shared);
+                    TraceLogHelper.SendTraceInformation("Decision request from " + requestDetails.UserAgentString, global::Microsoft.Extensions.Logging.LogLevel.Trace, decisionRequest.VisitorID, RealtimeLogCategory.Shared);
                 }
                 else //existing wrapper passed by the caller
                 {
-                    TraceLogHelper.SendTraceInformation("Decision request from " + visitorEvents.UserAgentString, Microsoft.Extensions.Logging.LogLevel.Trace, decisionRequest.VisitorID, RealtimeLogCategory.Shared);
+                    TraceLogHelper.SendTraceInformation("Decision request from " + visitorEvents.UserAgentString, global::Microsoft.Extensions.Logging.LogLevel.Trace, decisionRequest.VisitorID, RealtimeLogCategory.Shared);
                 }
 
 
@@ -110,7 +110,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                     }
                     else
                     {
-                        TraceLogHelper.SendTraceInformation("Decision request. Smart Asset '{0}' unavailable.", Microsoft.Extensions.Logging.LogLevel.Warning, decisionRequest.VisitorID, decisionRequest.ContentID);
+                        TraceLogHelper.SendTraceInformation("Decision request. Smart Asset '{0}' unavailable.", global::Microsoft.Extensions.Logging.LogLevel.Warning, decisionRequest.VisitorID, decisionRequest.ContentID);
                         throw new InteractionException("Smart Asset not found");
                     }
                 }
@@ -342,7 +342,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                     // This swap has to stay last, after every internal use of the results. The
                     // trace below still logs the plain ID.
                     res.VisitorID = returnVisitorID;
-                    TraceLogHelper.SendTraceInformation("Decision request. Decision result for '{0}' is {1}.", Microsoft.Extensions.Logging.LogLevel.Information, decisionRequest.VisitorID, decisionRequest.ContentID, res.Result);
+                    TraceLogHelper.SendTraceInformation("Decision request. Decision result for '{0}' is {1}.", global::Microsoft.Extensions.Logging.LogLevel.Information, decisionRequest.VisitorID, decisionRequest.ContentID, res.Result);
                 }
 
                 return results;
@@ -451,7 +451,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
 
                 if (visitorDetails == null)
                 {
-                    TraceLogHelper.SendTraceInformation("Decision request. Visitor profile not found", Microsoft.Extensions.Logging.LogLevel.Warning, visitorID, RealtimeLogCategory.Shared);
+                    TraceLogHelper.SendTraceInformation("Decision request. Visitor profile not found", global::Microsoft.Extensions.Logging.LogLevel.Warning, visitorID, RealtimeLogCategory.Shared);
 
                     visitorDetails = new WebVisitor();
                 }

@@ -40,7 +40,7 @@ namespace PelneRex.Resonance.Web.Shared.Plugins
 				{
 					// Logged but not thrown, so a missing endpoint only turns the plugin into a
 					// pass-through.
-					TraceLogHelper.SendTraceInformation("No endpoint address has been set for decision content endpoint plugin", Microsoft.Extensions.Logging.LogLevel.Error, null, RealtimeLogCategory.Shared);
+					TraceLogHelper.SendTraceInformation("No endpoint address has been set for decision content endpoint plugin", global::Microsoft.Extensions.Logging.LogLevel.Error, null, RealtimeLogCategory.Shared);
 					return result;
 				}
 
@@ -99,7 +99,7 @@ namespace PelneRex.Resonance.Web.Shared.Plugins
 							success = false;
 							
 							// Send error of failure.
-							TraceLogHelper.SendTraceInformation($"Error calling Content Request EndPoint {response.StatusCode.ToString()}, {response.ReasonPhrase}", Microsoft.Extensions.Logging.LogLevel.Information, null, RealtimeLogCategory.Shared);
+							TraceLogHelper.SendTraceInformation($"Error calling Content Request EndPoint {response.StatusCode.ToString()}, {response.ReasonPhrase}", global::Microsoft.Extensions.Logging.LogLevel.Information, null, RealtimeLogCategory.Shared);
 						}
 					}
 				}

@@ -28,7 +28,7 @@ namespace PelneRex.Resonance.Web.Shared.Plugins
 		/// <param name="realtimeEvent"></param>
 		public Task ExecuteAsync(RealtimeEvent realtimeEvent)
 		{
-			TraceLogHelper.SendTraceInformation($"*** EVENT PLUGIN ***   Visitor ID: {realtimeEvent.VisitorID} - Event: {realtimeEvent.EventName}", Microsoft.Extensions.Logging.LogLevel.Information, null, RealtimeLogCategory.Plugin);
+			TraceLogHelper.SendTraceInformation($"*** EVENT PLUGIN ***   Visitor ID: {realtimeEvent.VisitorID} - Event: {realtimeEvent.EventName}", global::Microsoft.Extensions.Logging.LogLevel.Information, null, RealtimeLogCategory.Plugin);
 			
 			// Add a meta data item to every event received.
 			if(this.EventMetadata != null)

@@ -36,7 +36,7 @@ namespace PelneRex.Resonance.Web.Shared.Plugins
 
 				string treatment = string.Empty;
 
-				TraceLogHelper.SendTraceInformation("Request received in Post Decision Example Plugin", Microsoft.Extensions.Logging.LogLevel.Information, null, RealtimeLogCategory.Plugin);
+				TraceLogHelper.SendTraceInformation("Request received in Post Decision Example Plugin", global::Microsoft.Extensions.Logging.LogLevel.Information, null, RealtimeLogCategory.Plugin);
 
 				// If content is already local
 				if (result.IsCachedContent == true)

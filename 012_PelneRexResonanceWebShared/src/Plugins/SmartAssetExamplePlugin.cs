@@ -21,7 +21,7 @@ namespace PelneRex.Resonance.Web.Shared.Plugins
 		public Task<List<DecisionResult>> ExecuteAsync(string visitorID, WebVisitor visitorDetails, SmartAssetRequest request, List<DecisionResult> results)
 		{
 			
-			TraceLogHelper.SendTraceInformation($"Running my smart asset plugin for visitor {visitorID}", Microsoft.Extensions.Logging.LogLevel.Information, null, RealtimeLogCategory.Shared);
+			TraceLogHelper.SendTraceInformation($"Running my smart asset plugin for visitor {visitorID}", global::Microsoft.Extensions.Logging.LogLevel.Information, null, RealtimeLogCategory.Shared);
 
 			for (int i = 0; i < results.Count; i++)
 			{

@@ -35,7 +35,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 try
                 {
                     TraceLogHelper.SendTraceInformation("Data cache request. Lookup Name: {0}  Value: {1}",
-                            Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, args.ListName, args.LookupValue);
+                            global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, args.ListName, args.LookupValue);
 
                     // Load the attributes for the lookup
                     AgentServiceClient wsClient = new AgentServiceClient(args.ClientID);
@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                     CALLookupResult lr = wsClient.GetCALData(new CALLookupRequest() { CALName = args.ListName, LookupValue = args.LookupValue });
 
                     TraceLogHelper.SendTraceInformation("Data cache request complete, persisting in the cache. Lookup Name: {0}  Value: {1}",
-                            Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, args.ListName, args.LookupValue);
+                            global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, args.ListName, args.LookupValue);
 
                     // Update Cache
                     BackgroundAttributeLoadResult hold = new BackgroundAttributeLoadResult
@@ -73,7 +73,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                             "Error performing background attribute load. Lookup Name: {0}  Value: {1}",
                             exce,
                             args.VisitorID,
-                            Microsoft.Extensions.Logging.LogLevel.Error,
+                            global::Microsoft.Extensions.Logging.LogLevel.Error,
                             args.ListName,
                             args.LookupValue);
                 }

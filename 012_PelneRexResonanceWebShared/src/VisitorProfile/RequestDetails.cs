@@ -33,7 +33,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
         /// Keeps a running total per metric, so adding 2 then 3 under one name gives 5. Errors are
         /// swallowed and the count is lost.
         /// </summary>
-        public void AddMetric(string metric, int count)
+        public void AddMetric(string metric, int count = 1)
         {
             try
             {

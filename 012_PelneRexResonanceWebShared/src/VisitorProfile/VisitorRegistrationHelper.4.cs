@@ -97,7 +97,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                             // stops the table from being fetched again for these events.
                             if (dbItem.WebTable == null)
                             {
-                                TraceLogHelper.SendTraceInformation("Cached table not found {0}", Microsoft.Extensions.Logging.LogLevel.Information, null, dbItem.DbLoad.LookupID);
+                                TraceLogHelper.SendTraceInformation("Cached table not found {0}", global::Microsoft.Extensions.Logging.LogLevel.Information, null, dbItem.DbLoad.LookupID);
                                 visitorEvents.DecisionRows.Add(new CacheTableRow()
                                 {
                                     TableID = dbItem.DbLoad.LookupID,
@@ -175,7 +175,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                             else
                             {
                                 TraceLogHelper.SendTraceInformation("No rows returned for the lookup value {0}/{1}",
-                                    Microsoft.Extensions.Logging.LogLevel.Information, null,
+                                    global::Microsoft.Extensions.Logging.LogLevel.Information, null,
                                     dbItem.DbLoad.LookupID, dbItem.DbLoad.LookupValue);
                             }
                         }
@@ -531,7 +531,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             try
             {
                 TraceLogHelper.SendTraceInformation("Requesting cached attribute data {0}/{1}",
-                       Microsoft.Extensions.Logging.LogLevel.Information, null,
+                       global::Microsoft.Extensions.Logging.LogLevel.Information, null,
                        dbLoad.LookupID.ToString(), dbLoad.LookupValue);
                 CALLookupResult cALLookupResult = await dataClient.GetCALDataAsync(new CALLookupRequest()
                 {
@@ -542,7 +542,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                     .ConfigureAwait(false);
 
                 TraceLogHelper.SendTraceInformation("Received cached attribute data {0}/{1}",
-                           Microsoft.Extensions.Logging.LogLevel.Information, null,
+                           global::Microsoft.Extensions.Logging.LogLevel.Information, null,
                            dbLoad.LookupID.ToString(), dbLoad.LookupValue);
 
                 return new CacheCalFetchResult
@@ -615,12 +615,12 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 if (string.IsNullOrWhiteSpace(cacheTable))
                 {
                     TraceLogHelper.SendTraceInformation("Refreshing {0} cached table from the database",
-                        Microsoft.Extensions.Logging.LogLevel.Information, null, dbLoad.LookupID);
+                        global::Microsoft.Extensions.Logging.LogLevel.Information, null, dbLoad.LookupID);
 
                     cacheTable = await dataClient.GetCachedTableAsync(dbLoad.LookupID).ConfigureAwait(false);
 
                     TraceLogHelper.SendTraceInformation("Retrieved {0} cached table from the database",
-                        Microsoft.Extensions.Logging.LogLevel.Information, null, dbLoad.LookupID);
+                        global::Microsoft.Extensions.Logging.LogLevel.Information, null, dbLoad.LookupID);
 
                     if (!dbLoad.IsAlwaysRefreshFromDB)
                     {
@@ -628,7 +628,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                         // be parsed is also stored.
                         await metaWebCache.PutAsync(dbLoad.LookupID.ToString(), cacheTable).ConfigureAwait(false);
                         TraceLogHelper.SendTraceInformation("Saved {0} cached table ",
-                            Microsoft.Extensions.Logging.LogLevel.Information, null, dbLoad.LookupID);
+                            global::Microsoft.Extensions.Logging.LogLevel.Information, null, dbLoad.LookupID);
                     }
 
                     if (!string.IsNullOrWhiteSpace(cacheTable))
@@ -689,12 +689,12 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                         // One metric is counted per request, not per rule.
                         requestDetails?.AddMetric("DatabaseRules", 1);
                         TraceLogHelper.SendTraceInformation("Requesting database rule results for {0} rule(s)",
-                                   Microsoft.Extensions.Logging.LogLevel.Information, null,
+                                   global::Microsoft.Extensions.Logging.LogLevel.Information, null,
                                    dblkRequirements.SelectionRuleIDs.Count);
                         List<SelectionRuleResult> serviceItems = await dataClient.GetSelectionRuleResultsAsync(srlArgs)
                             .ConfigureAwait(false);
                         TraceLogHelper.SendTraceInformation("Received database rule results for {0} rule(s)",
-                                   Microsoft.Extensions.Logging.LogLevel.Information, null,
+                                   global::Microsoft.Extensions.Logging.LogLevel.Information, null,
                                    serviceItems.Count);
                         if (visitorDetails.History.SelectionRuleResults == null)
                         {

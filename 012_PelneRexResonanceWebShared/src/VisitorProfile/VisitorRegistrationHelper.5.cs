@@ -42,7 +42,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             WebVisitor? visitorDetails = visitor.VisitorProfile;
             #endregion
 
-            TraceLogHelper.SendTraceInformation("Received request to load attribute data", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
+            TraceLogHelper.SendTraceInformation("Received request to load attribute data", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
 
             #region Handle attribute cache request
 
@@ -61,7 +61,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                   {
                      try
                      {
-                        TraceLogHelper.SendTraceInformation("Master key value received from cached data, '{0}'", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, dataResult.MasterKeyValue);
+                        TraceLogHelper.SendTraceInformation("Master key value received from cached data, '{0}'", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, dataResult.MasterKeyValue);
                         var masterVisitorProfile = await WebCacheAccess.Instance.GetWebVisitorAsync(dataResult.MasterKeyValue, false).ConfigureAwait(false);
                         if (masterVisitorProfile != null)
                         {
@@ -78,7 +78,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
 
                            requestDetails?.AddMetric("MergeProfile", 1);
                            visitorDetails = masterVisitorProfile;
-                           TraceLogHelper.SendTraceInformation("Merged visitor profile with master profile '{0}'", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, dataResult.MasterKeyValue);
+                           TraceLogHelper.SendTraceInformation("Merged visitor profile with master profile '{0}'", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, dataResult.MasterKeyValue);
                         }
                      }
                      catch (Exception ex)
@@ -101,7 +101,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             }
             else
             {
-               TraceLogHelper.SendTraceInformation("Data attribute cache request for visitor. Visitor cache not found", Microsoft.Extensions.Logging.LogLevel.Warning, visitorID, RealtimeLogCategory.Shared);
+               TraceLogHelper.SendTraceInformation("Data attribute cache request for visitor. Visitor cache not found", global::Microsoft.Extensions.Logging.LogLevel.Warning, visitorID, RealtimeLogCategory.Shared);
             }
             #endregion
 
@@ -120,7 +120,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
          {
             if (visitors == null)
             {
-               TraceLogHelper.SendTraceInformation("Invalid request arguments for caching database items for visitors", Microsoft.Extensions.Logging.LogLevel.Error, null, RealtimeLogCategory.Shared);
+               TraceLogHelper.SendTraceInformation("Invalid request arguments for caching database items for visitors", global::Microsoft.Extensions.Logging.LogLevel.Error, null, RealtimeLogCategory.Shared);
                throw new InteractionException("Invalid request argument");
             }
 
@@ -229,7 +229,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                   }
                }
             }
-            TraceLogHelper.SendTraceInformation("Preloaded visitor cache for {0} visitor(s)", Microsoft.Extensions.Logging.LogLevel.Information, null, visitorCount);
+            TraceLogHelper.SendTraceInformation("Preloaded visitor cache for {0} visitor(s)", global::Microsoft.Extensions.Logging.LogLevel.Information, null, visitorCount);
             return new VisitorCALoadResult
             {
                SuccessCount = visitorCount,
@@ -275,13 +275,13 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                {
                   visitorID = Guid.NewGuid().ToString();
                }
-               TraceLogHelper.SendTraceInformation("Get Visitor View request. Visitor profile not found", Microsoft.Extensions.Logging.LogLevel.Warning, visitorID, RealtimeLogCategory.Shared);
+               TraceLogHelper.SendTraceInformation("Get Visitor View request. Visitor profile not found", global::Microsoft.Extensions.Logging.LogLevel.Warning, visitorID, RealtimeLogCategory.Shared);
                visitorDetails = new WebVisitor();
             }
 
             SessionHelper.AddOrUpdateSession(visitorDetails, visitorID, args.SessionID, WebConfigurationHelper.Configuration.SessionSettings);
 
-            TraceLogHelper.SendTraceInformation($"Getting visitor view {viewName}", Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
+            TraceLogHelper.SendTraceInformation($"Getting visitor view {viewName}", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
             if (args.Attributes != null && args.Attributes.Any())
             {
                var events = new WebEventsWrapper
@@ -456,7 +456,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             // visitor ID is accepted.
             if (ValidateStringInput(visitorID, WebConfigurationHelper.Configuration.IDValidationSettings.VisitorID) == false)
             {
-               Microsoft.Extensions.Logging.LoggerExtensions.LogError(TraceLogHelper.Logger, "Invalid Visitor ID string");
+               global::Microsoft.Extensions.Logging.LoggerExtensions.LogError(TraceLogHelper.Logger, "Invalid Visitor ID string");
 
                throw new InteractionException("Invalid Visitor ID");
             }
@@ -470,7 +470,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
          {
             if (ValidateStringInput(deviceID, WebConfigurationHelper.Configuration.IDValidationSettings.DeviceID) == false)
             {
-               Microsoft.Extensions.Logging.LoggerExtensions.LogWarning(TraceLogHelper.Logger, "Invalid Device ID string");
+               global::Microsoft.Extensions.Logging.LoggerExtensions.LogWarning(TraceLogHelper.Logger, "Invalid Device ID string");
 
                // An invalid device ID is cleared rather than rejected, so the request continues
                // without device tracking.

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.ClientAudit;
-using PelneRex.Shared.DataModels.Models;
 using PelneRex.Shared.Housekeeping;
 
 namespace PelneRex.Shared.Audit;

@@ -13,8 +13,6 @@ using PelneRex.Shared.DataModels.ClientAudit;
 using PelneRex.Shared.Security;
 using PelneRex.Shared.Storage;
 using File = PelneRex.Shared.DataModels.Client.File;
-using PelneRex.Shared.Collections;
-using PelneRex.Shared.DataModels.ClientDataSources;
 using PelneRex.Shared.Events;
 using System.Text;
 using System.IO;

@@ -2,8 +2,6 @@ using PelneRex.Resonance.Web.Shared.Security;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.Core;
-using PelneRex.Shared.DataModels.Core.Models.Configuration;
 using PelneRex.Shared.Utilities;
 using System;
 using System.Collections.Generic;
@@ -18,7 +16,6 @@ using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Events;
 using System.Diagnostics;
 using PelneRex.Resonance.Web.Shared;
-using PelneRex.Shared.Core;
 
 namespace PelneRex.Shared.Audit
 {

@@ -5,7 +5,6 @@ namespace PelneRex.Shared.ClientAccess
     using PelneRex.Resonance.Web.Shared.ModelService;
     using PelneRex.Shared;
     using PelneRex.Shared.Configuration.Core;
-    using PelneRex.Shared.Configuration.Models;
     using PelneRex.Shared.DataModels.Client;
 
     [Serializable]

@@ -1,5 +1,3 @@
-using PelneRex.Shared.Configuration.Deployment;
-using PelneRex.Shared.Configuration.Deployment.Associations;
 
 namespace PelneRex.Shared.Clustering
 {

@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.Translations;
 using System;
 
 namespace PelneRex.Shared.Clustering

@@ -3,7 +3,6 @@ using PelneRex.Shared.Commands;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Order;
-using PelneRex.Shared.Plugins.Owner;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Validation;

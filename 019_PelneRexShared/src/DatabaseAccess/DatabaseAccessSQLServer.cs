@@ -5,7 +5,6 @@ using System.Diagnostics;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Exceptions;
 using Microsoft.Data.SqlClient;
-using PelneRex.Classes;
 using PelneRex.Shared.Globalization;
 using System.Threading;
 

@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using PelneRex.Shared.Database;
-using PelneRex.GlobalRid.Bil;
-using PelneRex.GlobalRid.Es;
 using System.Linq;
-using PelneRex.Shared.Files;
 using PelneRex.Shared.Plugins;
-using PelneRex.Plugins.ErrorCodes;
 
 namespace PelneRex.Shared.DatabaseAccess
 {

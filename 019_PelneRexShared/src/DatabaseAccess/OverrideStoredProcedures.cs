@@ -1,4 +1,3 @@
-using PelneRex.Shared.ExceptionHandling;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 

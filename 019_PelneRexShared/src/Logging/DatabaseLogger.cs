@@ -1,5 +1,4 @@
 using Npgsql;
-using PelneRex.Shared.Authentication;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Logging;
 using Microsoft.Extensions.Configuration;

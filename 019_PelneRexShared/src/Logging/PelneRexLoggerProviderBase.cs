@@ -23,6 +23,12 @@ namespace PelneRex.Shared.Logging
             _settingsChangeToken = dbSettings.OnChange(
                 (TLoggerOptions settings) => Settings = settings);
         }
+
+        protected PelneRexLoggerProviderBase(TLoggerOptions settings)
+        {
+            Settings = settings;
+            _loggers = new ConcurrentDictionary<string, TPelneRexLoggerBase>();
+        }
         
         public TLoggerOptions Settings { get; private set; }
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Global;
 using System.Linq;
-using PelneRex.Shared.Extensions;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared.Order;
 

@@ -1,5 +1,4 @@
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Global;
 using System;
 using System.Linq;
 

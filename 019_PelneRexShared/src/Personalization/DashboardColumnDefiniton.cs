@@ -1,6 +1,5 @@
 using System;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Global;
 using PelneRex.Shared.Order;
 
 namespace PelneRex.Shared.Personalization

@@ -3,7 +3,6 @@ using PelneRex.Shared.Validation;
 using System;
 using System.Collections.Generic;
 using PelneRex.Shared.Configuration;
-using PelneRex.Shared.Context;
 
 namespace PelneRex.Shared.RealtimeProfile
 {

@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
-using PelneRex.Shared.Constants;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
-using PelneRex.Shared.Validation.Interface;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using PelneRex.Shared.Security.LicenseApi.Models.DTO;
 
 namespace PelneRex.Shared.Security;
 

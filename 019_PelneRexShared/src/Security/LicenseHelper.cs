@@ -16,7 +16,6 @@ using System.Security.Cryptography.Xml;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.EntityFrameworkCore;
 using System.Web;
 using PelneRex.Shared.Resources;

@@ -1,7 +1,6 @@
 using System.Data.Common;
 using System.Linq;
 using PelneRex.Resonance.Web.Shared.Base;
-using PelneRex.Resonance.Web.Shared.Configuration;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 
 namespace PelneRex.Shared.Security

@@ -6,7 +6,6 @@ using PelneRex.Shared.Configuration.Core;
 using PelneRex.Shared.Configuration.Security;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.DataModels.Operational;
 using PelneRex.Shared.Events;
 using PelneRex.Shared.Security.Keycloak;
 

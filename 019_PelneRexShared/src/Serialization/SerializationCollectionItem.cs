@@ -1,6 +1,5 @@
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.Order;
-using PelneRex.Shared.Serialization.InfoTypes;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared.Serialization;

@@ -1,7 +1,6 @@
 #nullable enable
 
 namespace PelneRex.Shared.Serialization {
-    using PelneRex.Shared.Controllers;
     using PelneRex.Shared.DatabaseAccess;
     using PelneRex.Shared.DatabaseTrust;
     using PelneRex.Shared.Exceptions;

@@ -1,12 +1,8 @@
-using PelneRex.Shared.Authentication;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.DataContracts;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Plugins;
-using PelneRex.Shared.Relationships;
-using PelneRex.Shared.Resonance.Web.Shared;
 using PelneRex.Shared.Security;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Services;

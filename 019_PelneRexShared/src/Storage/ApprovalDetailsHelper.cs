@@ -4,7 +4,6 @@ namespace PelneRex.Shared.Storage
 {
     using PelneRex.Shared.DataModels;
     using PelneRex.Shared.DataModels.Client;
-    using PelneRex.Shared.Permissions;
     using PelneRex.Shared.SessionStorage;
     using System;
     using System.Collections.Generic;

@@ -1,8 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using NLog;
-using PelneRex.Resonance.Data;
-using PelneRex.Resonance.Data.EntityFramework;
-using PelneRex.Resonance.Modules.Desktop;
 using PelneRex.Resonance.Security;
 using System;
 using System.Collections.Generic;

@@ -2,8 +2,6 @@ using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Shared.Configuration;
-using PelneRex.Shared.ErrorCodes.Codes;
-using PelneRex.Shared.MessageProcessing;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Shared.Storage;

@@ -1,6 +1,5 @@
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared.Order;
-using PelneRex.Shared.QueryGen;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.DatabaseObjects.TableJoin

@@ -1,4 +1,3 @@
-using PelneRex.Client.ErrorCodes.PelneRexServer;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.ContentManagement.FTP.FTPenum;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using PelneRex.Shared.Configuration;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.SqlUtility;
 
 namespace PelneRex.Shared.DatabaseAccess.DatabaseService;
 

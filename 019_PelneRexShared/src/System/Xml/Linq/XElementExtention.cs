@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Xml;
-using PelneRex.Shared.Extensions;
 
 namespace System.Xml.Linq
 {

@@ -1,4 +1,3 @@
-using PelneRex.Security;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers
 {

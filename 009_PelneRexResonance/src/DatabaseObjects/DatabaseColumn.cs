@@ -1,0 +1,168 @@
+using PelneRex.Resonance.QueryGenerator;
+using PelneRex.Shared.Serialization;
+using System;
+using System.Collections.Generic;
+
+namespace PelneRex.Resonance.DatabaseObjects
+{
+    /// <summary>
+    /// A column of a <see cref="DatabaseTable"/>: its name, the Resonance data type and the
+    /// database's own type name.
+    /// </summary>
+    [Serializable]
+    public class DatabaseColumn : SerializorBase
+    {
+        private string _columnName = string.Empty;
+        private ColumnDataType _dataType;
+        private string _databaseDataType = string.Empty;
+        private int _length;
+        private bool _isNullable = true;
+        private string? _resolvedDisplayName;
+        private List<ColumnDataType> _nestedDataTypes = new List<ColumnDataType>();
+
+        public DatabaseColumn()
+        {
+        }
+
+        public DatabaseColumn(DatabaseTable table, string columnName, ColumnDataType dataType, string databaseDataType, int length)
+        {
+            DatabaseTable = table;
+            _columnName = columnName;
+            _dataType = dataType;
+            _databaseDataType = databaseDataType ?? string.Empty;
+            _length = length;
+        }
+
+        [SerializorProperty("cn")]
+        public string ColumnName
+        {
+            get { return _columnName; }
+            set
+            {
+                if (_columnName == value)
+                {
+                    return;
+                }
+                _columnName = value;
+                RaisePropertyChanged("ColumnName");
+            }
+        }
+
+        [SerializorProperty("dt")]
+        public ColumnDataType DataType
+        {
+            get { return _dataType; }
+            set
+            {
+                if (_dataType == value)
+                {
+                    return;
+                }
+                _dataType = value;
+                RaisePropertyChanged("DataType");
+            }
+        }
+
+        /// <summary>Callers use both spellings for the data type.</summary>
+        public ColumnDataType Datatype
+        {
+            get { return DataType; }
+            set { DataType = value; }
+        }
+
+        public int DataTypeInt => (int)_dataType;
+
+        /// <summary>The type name the database itself reports (e.g. "nvarchar").</summary>
+        [SerializorProperty("ddt")]
+        public string DatabaseDataType
+        {
+            get { return _databaseDataType; }
+            set
+            {
+                if (_databaseDataType == value)
+                {
+                    return;
+                }
+                _databaseDataType = value;
+                RaisePropertyChanged("DatabaseDataType");
+            }
+        }
+
+        [SerializorProperty("l")]
+        public int Length
+        {
+            get { return _length; }
+            set
+            {
+                if (_length == value)
+                {
+                    return;
+                }
+                _length = value;
+                RaisePropertyChanged("Length");
+            }
+        }
+
+        public int MaxLength => _length;
+
+        [SerializorProperty("n")]
+        public bool IsNullable
+        {
+            get { return _isNullable; }
+            set
+            {
+                if (_isNullable == value)
+                {
+                    return;
+                }
+                _isNullable = value;
+                RaisePropertyChanged("IsNullable");
+            }
+        }
+
+        /// <summary>The element types of a nested (map, list or tuple) column.</summary>
+        [SerializorProperty("ndt")]
+        public List<ColumnDataType> NestedDataTypes
+        {
+            get { return _nestedDataTypes; }
+            set { _nestedDataTypes = value ?? new List<ColumnDataType>(); }
+        }
+
+        /// <summary>The table that owns the column; set by <see cref="DatabaseTable.AddColumn(string, ColumnDataType, string, int)"/>.</summary>
+        public DatabaseTable? DatabaseTable { get; set; }
+
+        public string TableName => DatabaseTable?.TableName ?? string.Empty;
+
+        public string Schema => DatabaseTable?.Schema ?? string.Empty;
+
+        public Guid DatabaseID => DatabaseTable?.DatabaseID ?? Guid.Empty;
+
+        /// <summary>The display name given to the column, else its column name.</summary>
+        public string ResolvedDisplayName
+        {
+            get { return string.IsNullOrEmpty(_resolvedDisplayName) ? _columnName : _resolvedDisplayName; }
+            set { _resolvedDisplayName = value; }
+        }
+
+        /// <summary>The column name as the generator's dialect quotes it.</summary>
+        public string ShortDBName(IQueryGenerator queryGenerator)
+        {
+            return queryGenerator.GetDatabaseObjectIndentifier(_columnName);
+        }
+
+        /// <summary>The column qualified by its table's full name.</summary>
+        public string FullDBName(IQueryGenerator queryGenerator)
+        {
+            if (DatabaseTable == null)
+            {
+                return ShortDBName(queryGenerator);
+            }
+            return DatabaseTable.FullDBName(queryGenerator) + "." + ShortDBName(queryGenerator);
+        }
+
+        public override string ToString()
+        {
+            return string.IsNullOrEmpty(TableName) ? _columnName : TableName + "." + _columnName;
+        }
+    }
+}

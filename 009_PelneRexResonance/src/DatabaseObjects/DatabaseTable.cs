@@ -1,0 +1,210 @@
+using PelneRex.Resonance.QueryGenerator;
+using PelneRex.Shared.Serialization;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace PelneRex.Resonance.DatabaseObjects
+{
+    /// <summary>
+    /// A table (or view) of a client database: schema, name, primary key and columns. Queries
+    /// name it through <see cref="FullDBName"/>, which lets the generator's dialect quote it.
+    /// </summary>
+    [Serializable]
+    public class DatabaseTable : SerializorBase
+    {
+        private string _tableName = string.Empty;
+        private string _schema = string.Empty;
+        private string _primaryKey = string.Empty;
+        private string? _displayName;
+        private Guid _databaseID;
+        private bool _isSynonym;
+        private List<DatabaseColumn> _databaseColumns = new List<DatabaseColumn>();
+
+        public DatabaseTable()
+        {
+        }
+
+        [SerializorProperty("tn")]
+        public string TableName
+        {
+            get { return _tableName; }
+            set
+            {
+                if (_tableName == value)
+                {
+                    return;
+                }
+                _tableName = value;
+                RaisePropertyChanged("TableName");
+            }
+        }
+
+        [SerializorProperty("s")]
+        public string Schema
+        {
+            get { return _schema; }
+            set
+            {
+                if (_schema == value)
+                {
+                    return;
+                }
+                _schema = value;
+                RaisePropertyChanged("Schema");
+            }
+        }
+
+        /// <summary>The name of the primary key column, empty when the table has none.</summary>
+        [SerializorProperty("pk")]
+        public string PrimaryKey
+        {
+            get { return _primaryKey; }
+            set
+            {
+                if (_primaryKey == value)
+                {
+                    return;
+                }
+                _primaryKey = value;
+                RaisePropertyChanged("PrimaryKey");
+            }
+        }
+
+        /// <summary>The column named by <see cref="PrimaryKey"/>, or null.</summary>
+        public DatabaseColumn? PrimaryKeyColumn => string.IsNullOrEmpty(_primaryKey) ? null : GetColumn(_primaryKey);
+
+        [SerializorProperty("dn")]
+        public string DisplayName
+        {
+            get { return string.IsNullOrEmpty(_displayName) ? _tableName : _displayName; }
+            set
+            {
+                if (_displayName == value)
+                {
+                    return;
+                }
+                _displayName = value;
+                RaisePropertyChanged("DisplayName");
+            }
+        }
+
+        [SerializorProperty("dbid")]
+        public Guid DatabaseID
+        {
+            get { return _databaseID; }
+            set
+            {
+                if (_databaseID == value)
+                {
+                    return;
+                }
+                _databaseID = value;
+                RaisePropertyChanged("DatabaseID");
+            }
+        }
+
+        [SerializorProperty("syn")]
+        public bool IsSynonym
+        {
+            get { return _isSynonym; }
+            set
+            {
+                if (_isSynonym == value)
+                {
+                    return;
+                }
+                _isSynonym = value;
+                RaisePropertyChanged("IsSynonym");
+            }
+        }
+
+        /// <summary>The database the table was catalogued from, when known.</summary>
+        public Database? SourceDatabase { get; set; }
+
+        [SerializorProperty("cols")]
+        public List<DatabaseColumn> DatabaseColumns
+        {
+            get { return _databaseColumns; }
+            set
+            {
+                _databaseColumns = value ?? new List<DatabaseColumn>();
+                foreach (DatabaseColumn column in _databaseColumns)
+                {
+                    column.DatabaseTable = this;
+                }
+            }
+        }
+
+        public List<DatabaseColumn> Columns => _databaseColumns;
+
+        /// <summary>
+        /// Adds a column to the table, or returns the column of that name (compared without case)
+        /// if the table already has one.
+        /// </summary>
+        public DatabaseColumn AddColumn(string columnName, ColumnDataType dataType, string databaseDataType, int length)
+        {
+            DatabaseColumn? column = GetColumn(columnName);
+            if (column != null)
+            {
+                return column;
+            }
+            column = new DatabaseColumn(this, columnName, dataType, databaseDataType, length);
+            _databaseColumns.Add(column);
+            RaisePropertyChanged("DatabaseColumns");
+            return column;
+        }
+
+        public DatabaseColumn AddColumn(string columnName, ColumnDataType dataType, int length)
+        {
+            return AddColumn(columnName, dataType, string.Empty, length);
+        }
+
+        /// <summary>The column of that name (compared without case), or null.</summary>
+        public DatabaseColumn? GetColumn(string columnName)
+        {
+            if (string.IsNullOrEmpty(columnName))
+            {
+                return null;
+            }
+            return _databaseColumns.FirstOrDefault(c => string.Equals(c.ColumnName, columnName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public bool IsPrimaryKey(DatabaseColumn column)
+        {
+            return column != null && !string.IsNullOrEmpty(_primaryKey) &&
+                   string.Equals(column.ColumnName, _primaryKey, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>The table name as the generator's dialect quotes it, without the schema.</summary>
+        public string ShortDBName(IQueryGenerator queryGenerator)
+        {
+            return queryGenerator.GetDatabaseObjectIndentifier(_tableName);
+        }
+
+        /// <summary>Schema and table name, each quoted by the dialect; the table alone when there is no schema.</summary>
+        public string FullDBName(IQueryGenerator queryGenerator)
+        {
+            if (string.IsNullOrEmpty(_schema))
+            {
+                return ShortDBName(queryGenerator);
+            }
+            return queryGenerator.GetDatabaseObjectIndentifier(_schema) + "." + ShortDBName(queryGenerator);
+        }
+
+        /// <summary>
+        /// A resolution level of this table keyed on the named column; an empty name keys it on the
+        /// primary key.
+        /// </summary>
+        public ResolutionLevel GetAsDefaultResolutionLevel(string? keyColumnName)
+        {
+            DatabaseColumn? key = string.IsNullOrEmpty(keyColumnName) ? PrimaryKeyColumn : GetColumn(keyColumnName);
+            return new ResolutionLevel(_tableName, this, key);
+        }
+
+        public override string ToString()
+        {
+            return string.IsNullOrEmpty(_schema) ? _tableName : _schema + "." + _tableName;
+        }
+    }
+}

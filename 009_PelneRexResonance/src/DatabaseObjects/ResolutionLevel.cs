@@ -1,0 +1,91 @@
+using PelneRex.Shared.Serialization;
+using System;
+
+namespace PelneRex.Resonance.DatabaseObjects
+{
+    /// <summary>
+    /// What a rule counts or selects: rows of <see cref="DefaultTable"/> told apart by
+    /// <see cref="ResolutionKey"/> (e.g. one contact per customer ID).
+    /// </summary>
+    [Serializable]
+    public class ResolutionLevel : SerializorBase
+    {
+        private DatabaseTable? _defaultTable;
+        private DatabaseColumn? _resolutionKey;
+
+        public ResolutionLevel()
+        {
+        }
+
+        /// <summary>A resolution level of the table keyed on its primary key.</summary>
+        public ResolutionLevel(DatabaseTable table)
+            : this(table?.TableName ?? string.Empty, table, table?.PrimaryKeyColumn)
+        {
+        }
+
+        public ResolutionLevel(DatabaseTable table, DatabaseColumn? resolutionKey)
+            : this(table?.TableName ?? string.Empty, table, resolutionKey)
+        {
+        }
+
+        public ResolutionLevel(string name, DatabaseTable table)
+            : this(name, table, table?.PrimaryKeyColumn)
+        {
+        }
+
+        public ResolutionLevel(string name, DatabaseTable? table, DatabaseColumn? resolutionKey)
+        {
+            Name = name;
+            _defaultTable = table;
+            _resolutionKey = resolutionKey;
+        }
+
+        [SerializorProperty("dt")]
+        public DatabaseTable? DefaultTable
+        {
+            get { return _defaultTable; }
+            set
+            {
+                if (_defaultTable == value)
+                {
+                    return;
+                }
+                _defaultTable = value;
+                RaisePropertyChanged("DefaultTable");
+            }
+        }
+
+        /// <summary>The column that tells the rows apart; null when none is set.</summary>
+        [SerializorProperty("rk")]
+        public DatabaseColumn? ResolutionKey
+        {
+            get { return _resolutionKey; }
+            set
+            {
+                if (_resolutionKey == value)
+                {
+                    return;
+                }
+                _resolutionKey = value;
+                RaisePropertyChanged("ResolutionKey");
+            }
+        }
+
+        /// <summary>The key column's name, empty when there is no key.</summary>
+        public string ResolutionDatabaseKey => _resolutionKey?.ColumnName ?? string.Empty;
+
+        public Guid DatabaseID => _defaultTable?.DatabaseID ?? Guid.Empty;
+
+        public Database? SourceDatabase => _defaultTable?.SourceDatabase;
+
+        public ResolutionLevel Copy()
+        {
+            return new ResolutionLevel(Name, _defaultTable, _resolutionKey) { ID = ID, Description = Description };
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace PelneRex.Shared.ContentManagement
+{
+    /// <summary>
+    /// A reference from a product object to an external content file, carried in the file item's
+    /// FileReferences list.
+    /// </summary>
+    [DataContract]
+    public class NORTALIAFileReference
+    {
+    }
+}

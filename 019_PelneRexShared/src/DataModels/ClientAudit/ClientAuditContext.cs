@@ -1,0 +1,62 @@
+using Microsoft.EntityFrameworkCore;
+using System.ComponentModel;
+
+namespace PelneRex.Shared.DataModels.ClientAudit
+{
+    /// <summary>
+    /// A tenant's audit database: audit history, metrics, the SQL trace and pulse messages.
+    /// </summary>
+    [Localizable(false)]
+    public class ClientAuditContext : NORTALIAContext
+    {
+        public ClientAuditContext(DbContextOptions<ClientAuditContext> options) : base(options)
+        {
+        }
+
+        public virtual DbSet<AuditHistory> AuditHistory { get; set; }
+
+        public virtual DbSet<MetricHistory> MetricHistory { get; set; }
+
+        public virtual DbSet<SqlTraceLog> SqlTraceLog { get; set; }
+
+        public virtual DbSet<PulseMessages> PulseMessages { get; set; }
+
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity<AuditHistory>(entity =>
+            {
+                entity.HasKey(e => e.AuditId).HasName("PK_AuditHistory");
+                entity.ToTable("AuditHistory");
+                entity.Property(e => e.AuditId).HasColumnName("AuditID");
+                entity.Property(e => e.ObjectId).HasColumnName("ObjectID");
+                entity.Property(e => e.ComputerIp).HasColumnName("ComputerIP");
+            });
+
+            modelBuilder.Entity<MetricHistory>(entity =>
+            {
+                entity.HasKey(e => e.MetricId).HasName("PK_MetricHistory");
+                entity.ToTable("MetricHistory");
+                entity.Property(e => e.MetricId).HasColumnName("MetricID");
+            });
+
+            modelBuilder.Entity<SqlTraceLog>(entity =>
+            {
+                entity.HasKey(e => e.EntryId).HasName("PK_SqlTraceLog");
+                entity.ToTable("SqlTraceLog");
+                entity.Property(e => e.EntryId).HasColumnName("EntryID");
+                entity.Property(e => e.ActivtyId).HasColumnName("ActivtyID");
+                entity.Property(e => e.WorkflowAssociationInstanceId).HasColumnName("WorkflowAssociationInstanceID");
+                entity.Property(e => e.FileId).HasColumnName("FileID");
+            });
+
+            modelBuilder.Entity<PulseMessages>(entity =>
+            {
+                // The search in PulseMessage orders and filters on these column names.
+                entity.HasKey(e => e.MessageId).HasName("PK_PulseMessages");
+                entity.ToTable("PulseMessages");
+                entity.Property(e => e.MessageId).HasColumnName("MessageID");
+                entity.Property(e => e.MessageThreadId).HasColumnName("MessageThreadID");
+            });
+        }
+    }
+}

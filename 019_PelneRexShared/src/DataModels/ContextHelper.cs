@@ -1,0 +1,227 @@
+using global::Microsoft.EntityFrameworkCore;
+using global::Microsoft.EntityFrameworkCore.Storage;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.DataModels.ClientAudit;
+using PelneRex.Shared.DataModels.Cluster;
+using PelneRex.Shared.DataModels.Logging;
+using PelneRex.Shared.DataModels.Reporting;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace PelneRex.Shared.DataModels
+{
+    /// <summary>
+    /// Creates the EF contexts over the cluster (Pulse), operational, audit, logging and reporting
+    /// databases, each with its OpsDatabaseContextHelper, and runs raw commands and stored
+    /// procedures through them. Values always travel as parameters.
+    /// </summary>
+    [Localizable(false)]
+    public static class ContextHelper
+    {
+        /// <summary>
+        /// The SQL helper for the given connection string.
+        /// </summary>
+        public static IOpsDatabaseContextHelper GetContextHelper(string connectionString)
+        {
+            return new OpsDatabaseContextHelperSQLServer { ConnectionString = connectionString };
+        }
+
+        /// <summary>
+        /// The cluster database named by the application settings (OperationalDatabase).
+        /// </summary>
+        public static PulseContext GetPulseContext()
+        {
+            return GetPulseContext(Configuration.AppSettingsConfig.OperationalDatabase);
+        }
+
+        /// <summary>
+        /// The cluster database. Retry on transient failures is on unless disableRetryOnFailure is
+        /// set (callers that open their own transactions turn it off). A null commandTimeout keeps
+        /// the provider default.
+        /// </summary>
+        public static PulseContext GetPulseContext(string connectionString, bool disableRetryOnFailure = false, int? commandTimeout = null)
+        {
+            var context = new PulseContext(BuildOptions<PulseContext>(connectionString, disableRetryOnFailure, commandTimeout));
+            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            return context;
+        }
+
+        /// <summary>
+        /// The cluster database seen through the plugin tables without their binary columns.
+        /// </summary>
+        public static PulseContextSpecialized GetSpecializedPulseContext(string connectionString)
+        {
+            var context = new PulseContextSpecialized(BuildOptions<PulseContextSpecialized>(connectionString, false, null));
+            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            return context;
+        }
+
+        /// <summary>
+        /// A tenant's operational database. When readUncommitted is set the session reads
+        /// uncommitted rows (see ClientOpsContext.SetIsolationLevelReadCommitted).
+        /// </summary>
+        public static ClientOpsContext GetClientOpsContext(string connectionString, bool disableRetryOnFailure = false, bool readUncommitted = false)
+        {
+            var context = new ClientOpsContext(BuildOptions<ClientOpsContext>(connectionString, disableRetryOnFailure, null));
+            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            if (readUncommitted)
+            {
+                context.SetIsolationLevelReadCommitted();
+            }
+            return context;
+        }
+
+        /// <summary>
+        /// A tenant's audit database (audit history, metrics, SQL trace, pulse messages, ...).
+        /// </summary>
+        public static ClientAuditContext GetClientAuditContext(this string connectionString, bool disableRetryOnFailure = false)
+        {
+            var context = new ClientAuditContext(BuildOptions<ClientAuditContext>(connectionString, disableRetryOnFailure, null));
+            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            return context;
+        }
+
+        /// <summary>
+        /// The system logging database (log entries and housekeeping runs).
+        /// </summary>
+        public static LoggingContext GetLoggingContext(string connectionString)
+        {
+            var context = new LoggingContext(BuildOptions<LoggingContext>(connectionString, false, null));
+            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            return context;
+        }
+
+        /// <summary>
+        /// A tenant's reporting tables.
+        /// </summary>
+        public static ClientReportingContext GetClientReportingContext(string connectionString)
+        {
+            var context = new ClientReportingContext(BuildOptions<ClientReportingContext>(connectionString, false, null));
+            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            return context;
+        }
+
+        private static DbContextOptions<TContext> BuildOptions<TContext>(string connectionString, bool disableRetryOnFailure, int? commandTimeout)
+            where TContext : DbContext
+        {
+            var builder = new DbContextOptionsBuilder<TContext>();
+            builder.UseSqlServer(connectionString, sql =>
+            {
+                if (!disableRetryOnFailure)
+                {
+                    sql.EnableRetryOnFailure();
+                }
+                if (commandTimeout.HasValue)
+                {
+                    sql.CommandTimeout(commandTimeout.Value);
+                }
+            });
+            return builder.Options;
+        }
+
+        /// <summary>
+        /// Parses stored XML text. Null, empty or blank text gives null.
+        /// </summary>
+        public static XElement ConvertStringtoXML(this string xml)
+        {
+            if (string.IsNullOrWhiteSpace(xml))
+            {
+                return null;
+            }
+            return XElement.Parse(xml);
+        }
+
+        /// <summary>
+        /// The text stored for an XML value; null stays null.
+        /// </summary>
+        public static string ConvertXMLtoString(this XElement xml)
+        {
+            return xml?.ToString(SaveOptions.DisableFormatting);
+        }
+
+        /// <summary>
+        /// Runs a command that returns no rows and gives the number of rows affected.
+        /// </summary>
+        public static int ExecuteCommand(NORTALIAContext context, string commandText)
+        {
+            return context.Database.ExecuteSqlRaw(commandText);
+        }
+
+        /// <summary>
+        /// Runs a stored procedure that returns no rows. Each dictionary entry becomes the
+        /// procedure parameter of the same name.
+        /// </summary>
+        public static void ExecuteStoreProcedureVoid(NORTALIAContext context, string procedureName, Dictionary<string, object> parameters)
+        {
+            var helper = context.OpsDatabaseContextHelper ?? GetContextHelper(context.Database.GetConnectionString());
+            var sqlParameters = GetProcedureParameters(helper, parameters, out string paramString);
+            context.Database.ExecuteSqlRaw(helper.GetStoreProcedureQuery(procedureName, paramString), sqlParameters);
+        }
+
+        /// <summary>
+        /// Runs a stored procedure whose rows are entities of the given set.
+        /// </summary>
+        public static IQueryable<T> ExecuteStoreProcedure<T>(DbSet<T> set, IOpsDatabaseContextHelper helper, string procedureName, Dictionary<string, object> parameters)
+            where T : class
+        {
+            var sqlParameters = GetProcedureParameters(helper, parameters, out string paramString);
+            return set.FromSqlRaw(helper.GetStoreProcedureQuery(procedureName, paramString), sqlParameters);
+        }
+
+        /// <summary>
+        /// The database server's current UTC time.
+        /// </summary>
+        public static DateTime GetDatabaseTime(PulseContext context)
+        {
+            var helper = context.OpsDatabaseContextHelper ?? GetContextHelper(context.Database.GetConnectionString());
+            var connection = context.Database.GetDbConnection();
+            bool opened = false;
+            if (connection.State != ConnectionState.Open)
+            {
+                connection.Open();
+                opened = true;
+            }
+            try
+            {
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = "SELECT " + helper.GetUTCDateFunction();
+                    command.Transaction = context.Database.CurrentTransaction?.GetDbTransaction();
+                    return Convert.ToDateTime(command.ExecuteScalar());
+                }
+            }
+            finally
+            {
+                if (opened)
+                {
+                    connection.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Builds "@a = @a, @b = @b" for the procedure call and one parameter per entry (null is
+        /// sent as DBNull).
+        /// </summary>
+        private static object[] GetProcedureParameters(IOpsDatabaseContextHelper helper, Dictionary<string, object> parameters, out string paramString)
+        {
+            var sqlParameters = new List<object>();
+            var names = new List<string>();
+            if (parameters != null)
+            {
+                foreach (var parameter in parameters)
+                {
+                    string name = parameter.Key.StartsWith("@") ? parameter.Key : "@" + parameter.Key;
+                    names.Add($"{name} = {name}");
+                    sqlParameters.Add(helper.GetParameter(name, parameter.Value));
+                }
+            }
+            paramString = string.Join(", ", names);
+            return sqlParameters.ToArray();
+        }
+    }
+}
