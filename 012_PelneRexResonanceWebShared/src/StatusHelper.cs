@@ -98,16 +98,16 @@ namespace PelneRex.Resonance.Web.Shared
                 // IWebCacheVisitor. Other caches skip it and still pass this step.
                 if (cache.WebCache is IWebCacheVisitor visitorCache)
                 {
-                    // The visitor write and read use a fixed test id and an expiry of 1 second.
+                    // The visitor write and read use a fixed test id and a duration of 1.
                     // The value read back is not checked.
                     await visitorCache.PutVisitorAsync(
                         "testvisitorid",
                         new VisitorCacheObject(),
-                        loadParameters: true,
-                        loadRelatedData: true,
-                        expirySeconds: 1);
+                        includeProfile: true,
+                        includeHistory: true,
+                        duration: 1);
                     var result = await visitorCache
-                        .GetVisitorAsync("testvisitorid", loadParameters: true, loadRelatedData: true)
+                        .GetVisitorAsync("testvisitorid", includeProfile: true, includeHistory: true)
                         .ConfigureAwait(false);
                 }
             }

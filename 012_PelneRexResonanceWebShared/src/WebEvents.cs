@@ -5,6 +5,7 @@ using PelneRex.Resonance.Web.Shared.Decisions;
 using PelneRex.Resonance.Web.Shared.Logging;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
 using PelneRex.Resonance.Web.Shared.UAParser;
+using UAParser;
 using PelneRex.Resonance.Web.Shared.VisitorProfile;
 using System;
 using System.Collections.Concurrent;

@@ -947,7 +947,7 @@ namespace PelneRex.Resonance.Web.Shared
         /// Sets a value by its parameter ID, which may differ from every name-keyed value;
         /// updateDate replaces the current time only when the value actually changes.
         /// </summary>
-        public WebParameter SetValue(string parameterID, string parameterName, object value, bool isLoadEnabled, bool alwaysUpdateDate = false, DateTime? updateDate = null)
+        public WebParameter SetValue(string parameterID, string parameterName, object value, bool isLoadEnabled = true, bool alwaysUpdateDate = false, DateTime? updateDate = null)
         {
             var existing = GetParameterOnID(parameterID);
             if (existing == null)

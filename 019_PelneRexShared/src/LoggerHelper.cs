@@ -76,12 +76,12 @@ public static class LoggerHelper
         }
     }
 
-    public static bool HandleException(Exception exception)
+    public static bool HandleException(this Exception exception)
     {
         return HandleException(exception, HandledBusinessName);
     }
 
-    public static bool HandleException(Exception exception, HandleLoggerType loggerType)
+    public static bool HandleException(this Exception exception, HandleLoggerType loggerType)
     {
         return HandleException(exception, HandledBusinessName);
     }
@@ -90,7 +90,7 @@ public static class LoggerHelper
     /// Logs the exception under the policy's name. The policies only log: the result (rethrow
     /// recommended) is always false and the caller decides whether to throw.
     /// </summary>
-    public static bool HandleException(Exception exception, string policyName)
+    public static bool HandleException(this Exception exception, string policyName)
     {
         if (exception == null)
         {
@@ -120,6 +120,11 @@ public static class LoggerHelper
     }
 
     public static void Log(string message, TraceEventType eventType = TraceEventType.Information, string category = DefaultCategory)
+    {
+        Write(message, null, eventType, category, null);
+    }
+
+    public static void Log(string message, string category, TraceEventType eventType)
     {
         Write(message, null, eventType, category, null);
     }

@@ -6,7 +6,6 @@ using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.Time;
 using System.Collections.Concurrent;
 
 namespace PelneRex.Resonance.DatabaseAgent

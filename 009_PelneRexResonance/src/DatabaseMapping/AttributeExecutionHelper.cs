@@ -8,7 +8,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.Parameters;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Shared;
-using PelneRex.Shared.Enums;
 using PelneRex.Shared.Exceptions;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System.Linq;
-using PelneRex.Resonance.SendControl;
 using PelneRex.Resonance.Execution;
 using PelneRex.Shared.Serialization;
 

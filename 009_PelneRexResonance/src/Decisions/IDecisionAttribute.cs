@@ -1,6 +1,4 @@
-using PelneRex.Resonance.Common.Validation;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Offline;
 using PelneRex.Shared;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;

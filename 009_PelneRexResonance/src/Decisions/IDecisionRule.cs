@@ -6,7 +6,6 @@ using PelneRex.Resonance.Parameter;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DatabaseAccess.Query.Policies.Rules;
 using PelneRex.Shared.Order;
 using PelneRex.Resonance.Process.Interactions.Web;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.ClientAccess;
-using PelneRex.DatabaseAccess.SendControl;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared.Configuration.Core;

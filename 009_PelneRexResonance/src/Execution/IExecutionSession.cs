@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using System;
-using PelneRex.DatabaseAccess.SendControl;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared.Configuration.Core;

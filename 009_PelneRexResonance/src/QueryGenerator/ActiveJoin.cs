@@ -14,7 +14,7 @@ namespace PelneRex.Resonance.QueryGenerator
         public DatabaseTable Parent { get; set; }
         public string Alias { get; set; }
         public string JoinQuery { get; set; }
-        public TableJoin.TableJoinSimple Join { get; set; }
+        public DatabaseObjects.TableJoin.TableJoinSimple Join { get; set; }
         public bool ApplyAsOuterJoin { get; set; }
 
         public bool IsTempTableJoin { get; set; }

@@ -9,12 +9,6 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
-using PelneRex.Resonance.SelectionRules.Operators;
-using PelneRex.Resonance.SelectionRules.Result;
-using PelneRex.Resonance.CodeTemplate;
-using PelneRex.Shared.CodeGenerator;
-using PelneRex.Resonance.Attribute.AttributeFilters;
-using PelneRex.Resonance.Attribute.AttributeAssociations;
 
 namespace PelneRex.Resonance.QueryGenerator
 {

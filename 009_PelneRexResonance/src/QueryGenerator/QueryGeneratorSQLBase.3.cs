@@ -1,10 +1,7 @@
 using PelneRex.Shared;
-using PelneRex.Shared.Funk;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Cultures;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.DataSort;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.SelectionRules;

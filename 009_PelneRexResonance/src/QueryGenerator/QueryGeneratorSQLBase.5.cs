@@ -2,7 +2,6 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.QueryGenerator;
-using PelneRex.Resonance.QueryGenerator.Proc;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Shared;

@@ -5,7 +5,6 @@ using System.Text;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.QueryGenerator.BulkExport;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.SelectionRules;
@@ -13,7 +12,6 @@ using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Shared;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Resonance.DatabaseLinks;
 
 namespace PelneRex.Resonance.QueryGenerator
 {

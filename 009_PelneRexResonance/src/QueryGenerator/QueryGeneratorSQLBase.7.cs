@@ -2,18 +2,12 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DatabaseMetadata;
-using PelneRex.Resonance.DatabaseSearch;
-using PelneRex.Resonance.Filter;
-using PelneRex.Resonance.ExpressionEngine;
 using PelneRex.Shared;
-using PelneRex.Shared.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Resonance.QueryService.Request;
 
 namespace PelneRex.Resonance.QueryGenerator {
     /// <summary>

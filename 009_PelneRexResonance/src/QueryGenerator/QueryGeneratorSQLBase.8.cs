@@ -7,7 +7,6 @@ using PelneRex.Shared;
 using System.Text;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Indentities;
 using System.Linq;
 using PelneRex.Resonance.SelectionRules;
 

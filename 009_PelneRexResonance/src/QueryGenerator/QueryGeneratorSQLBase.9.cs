@@ -5,7 +5,6 @@ using System.Text;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DataSampler;
-using PelneRex.Resonance.QueryGenerator.Helpers;
 
 namespace PelneRex.Resonance.QueryGenerator
 {

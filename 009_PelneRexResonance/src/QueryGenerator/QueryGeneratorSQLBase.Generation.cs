@@ -1,8 +1,6 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.LinkingRules;
-using PelneRex.Resonance.QueryGenerator.Sampler;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Shared.Exceptions;

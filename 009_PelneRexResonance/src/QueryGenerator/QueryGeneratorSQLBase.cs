@@ -1,14 +1,10 @@
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Attribute.AttributeAggregate;
+using static PelneRex.Resonance.Attribute.AttributeAggregate;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.DataSampler;
-using PelneRex.Resonance.LogicProcessors;
-using PelneRex.Resonance.MapData;
-using PelneRex.Resonance.Objects;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Resonance.Work;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;

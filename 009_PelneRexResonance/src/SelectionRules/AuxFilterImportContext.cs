@@ -14,7 +14,6 @@ using PelneRex.Shared.Commands;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Order;
 using System.Text.Json.Serialization;
-using static PelneRex.Resonance.ResonanceAnalytics.ResonanceAnalyticsCapture;
 
 namespace PelneRex.Resonance.SelectionRules
 {

@@ -1,6 +1,5 @@
 namespace PelneRex.Resonance.SelectionRules
 {
-    using PelneRex.Shared.DataModels.SelectionRules;
     using PelneRex.Shared.Order;
     using PelneRex.Resonance.SelectionRules.Criterion;
     using System;

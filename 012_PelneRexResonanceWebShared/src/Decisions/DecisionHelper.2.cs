@@ -83,7 +83,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                     }
 
                     // A blank visitor lets the decisions run without a profile. It is saved only
-                    // when the tracking mode is Normal.
+                    // when the tracking mode is Standard.
                     visitorDetails = new WebVisitor();
                 }
 
@@ -91,11 +91,11 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                  * If the attribute overwrite flag is enabled, iterate through the supplied attributes and add / update them on the visitor profile
                 */
 
-                if (smartAssetRequest.ProfileMergeMode == ProfileMergeMode.BeforeDecision)
+                if (smartAssetRequest.ProfileMergeMode != ProfileMergeType.DisableMerge)
                 {
                     // Parameters and geolocation are applied before any decision is made, so the
-                    // rules see the merged values. With other merge modes this method never
-                    // applies them.
+                    // rules see the merged values. With merging disabled (the default) this method
+                    // never applies them.
                     await VisitorRegistrationHelper.SetVisitorParametersAsync(visitorID, visitorDetails, smartAssetRequest.Parameters, visitorEvents, requestDetails).ConfigureAwait(false);
                     VisitorRegistrationHelper.SetGeoLocationDetails(visitorID, visitorDetails, smartAssetRequest.Geolocation);
                 }
@@ -465,9 +465,9 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                 * Update the visitor details 
                 */
 
-                if (smartAssetRequest.TrackingMode == TrackingMode.Normal)
+                if (smartAssetRequest.TrackingMode == TrackingMode.Standard)
                 {
-                    // The profile is saved only in Normal tracking mode, and only after the
+                    // The profile is saved only in Standard tracking mode, and only after the
                     // plugins have run, so any visitor changes the plugins make are persisted too.
                     await WebCacheAccess.Instance.SetWebVisitorAsync(
                         visitorID,

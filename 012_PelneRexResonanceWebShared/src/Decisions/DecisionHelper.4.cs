@@ -333,7 +333,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                         // The parent is pushed before recursing so nested
                                         // evaluation can see which result led into it.
                                         args.ParentResults.Add(res);
-                                        List<XElement> dynamicContentSectionNested = args.NestedDecisions[elemRule.Attribute("nestedDynamicID")!.Value]!;
+                                        XElement dynamicContentSectionNested = args.NestedDecisions[elemRule.Attribute("nestedDynamicID")!.Value]!;
                                         var nestedResults = await DetermineResultAsync(
                                                 args,
                                                 elemRule.Attribute("nestedDynamicID")!.Value,
@@ -587,7 +587,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                 string nestedDynamicContentID = contentElement.Attribute("nestedDynamicID")!.Value;
                                 if (args.NestedDecisions.ContainsKey(nestedDynamicContentID))
                                 {
-                                    List<XElement> dynamicContentSectionNested =
+                                    XElement dynamicContentSectionNested =
                                         args.NestedDecisions[nestedDynamicContentID];
                                     var nestedResults = await DetermineResultAsync(
                                             args,

@@ -394,11 +394,11 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                         if (predecisionPluginFactory.GetPlugin() is IPredecisionPlugin predecisionPlugin)
                         {
                             TraceLogHelper.SendTraceInformation("Running predecision plugin '{0}'", LogLevel.Information, visitorID,
-                                arguments: predecisionPluginFactory.Name);
+                                predecisionPluginFactory.Name);
                             await predecisionPlugin.ExecuteAsync(visitorID, decisionContext, slot, decisionID, visitorDetails, apiContext)
                                 .ConfigureAwait(false);
                             TraceLogHelper.SendTraceInformation("Completed predecision plugin '{0}'", LogLevel.Information, visitorID,
-                                arguments: predecisionPluginFactory.Name);
+                                predecisionPluginFactory.Name);
                         }
                     }
                     catch (Exception e)
@@ -554,7 +554,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                     {
                         // Perform value lookup in personalization content appropriately
                         // Get the items requested so we can get the output values one by one in the document order of the content
-                        ValueLookupResults pResults = await VisitorRegistrationHelper.GetValueLookupValuesAsync(visitorDetails, resultPersonalization, 
+                        LookupResult pResults = await VisitorRegistrationHelper.GetValueLookupValuesAsync(visitorDetails, resultPersonalization, 
                             requestDetails, webEvents).ConfigureAwait(false);
                         List<ValueLookupResult> pResultValues = pResults.Values;
                         // Only direct "c" children with an "i" attribute are processed, in

@@ -716,13 +716,13 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                 // Only the first qualifying decision is used. No result gives an empty string.
                 var result = (await RequestMultipleQualifyingDecisionsAsync(
                     clientID: clientID,
-                    publishedContentID: publishedContentID.ToString(),
+                    contentID: publishedContentID.ToString(),
                     visitorID: identity.VisitorID,
-                    request: request,
+                    dynamicRequest: request,
                     requestDetails: requestDetails,
-                    URLFormat: "smart-assets/images/{contentID}",
+                    auditEndpointName: "smart-assets/images/{contentID}",
                     trackingMode: trackingMode,
-                    visitor: visitorDetails).ConfigureAwait(false)).FirstOrDefault();
+                    visitorDetails: visitorDetails).ConfigureAwait(false)).FirstOrDefault();
 
                 string imageURL = string.Empty;
                 // Content that is not a string also yields an empty string.

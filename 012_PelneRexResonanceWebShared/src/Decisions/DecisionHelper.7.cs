@@ -174,8 +174,8 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                             // Convert any master keys into Identities
                                             switch (VisitorRegistrationHelper.IsMasterKey(attr.Name))
                                             {
-                                                case MasterKeyStatus.StandardKey:
-                                                case MasterKeyStatus.AlternateKey:
+                                                case MasterKeyStatus.MasterKey:
+                                                case MasterKeyStatus.OtherKey:
                                                     visitor.Identity.IdentityKeys.Add(attr.Name, attr.Value);
                                                     useVisitorCache = true;
                                                     break;
@@ -257,7 +257,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                 visitorResults = await DetermineGoalAssetResultAsync(decisionArgs,
                                                                 string.Empty,
                                                                 elemDynamicContent,
-                                                                decisionRequest.DefaultIndex.ToString(), 1).ConfigureAwait(false);
+                                                                decisionRequest.DefaultIndex.ToString(), 1, false).ConfigureAwait(false);
                             }
                             else
                             {
@@ -265,13 +265,14 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                                                 string.Empty,
                                                                 elemDynamicContent,
                                                                 decisionRequest.DefaultIndex.ToString(),
-                                                                isGoal: false).ConfigureAwait(false);
+                                                                isFiltered: false, numberOfResults: 1,
+                                                                addEmptyResults: false, applyNumberOfResultsNested: false).ConfigureAwait(false);
                             }
                             // Move the visitor profile to persistent cache
                             if (useVisitorCache)
                             {
                                 await WebCacheAccess.Instance.SetWebVisitorAsync(visitorID, visitorDetails,
-                                    string.Empty).ConfigureAwait(false);
+                                    string.Empty, false).ConfigureAwait(false);
                             }
                             if (visitorResults.Any())
                             {

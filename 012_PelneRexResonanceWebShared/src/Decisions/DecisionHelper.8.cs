@@ -213,7 +213,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
 
                     // When results are held only in memory, the raw model output is shown as it
                     // is, with no field lookup.
-                    if (recommenderModel.LookupLocation == Agent.Models.RecommenderLookupLocation.JustInMemory)
+                    if (recommenderModel.LookupLocation == RecommendLookupSource.NoLookup)
                     {
                         TraceLogHelper.SendTraceInformation("Received recommed result - No Lookup required.", LogLevel.Information, args.VisitorID);
                         foreach (KeyValuePair<int, string> kvp in recommendationOutputs)

@@ -19,7 +19,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
         /// <summary>
         /// Loads or creates the visitor profile, scores it, determines results and records the
         /// outcome. The profile is saved only when IsVisitorSaveEnabled is set and tracking is
-        /// Regular. Returned results carry the encrypted visitor ID.
+        /// Standard. Returned results carry the encrypted visitor ID.
         /// </summary>
         public static async Task<List<DecisionResult>> RequestDecisionAsync(DecisionRequest decisionRequest, RequestDetails requestDetails, DecisionRequestArgs requestConfig, WebVisitor visitorDetails = null, WebEventsWrapper visitorEvents = null)
         {
@@ -70,7 +70,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                 {
                     TraceLogHelper.SendTraceInformation("Decision request. Visitor profile not found", global::Microsoft.Extensions.Logging.LogLevel.Warning, decisionRequest.VisitorID, RealtimeLogCategory.Shared);
                     // This local profile is persisted only if saving is enabled and tracking is
-                    // Regular.
+                    // Standard.
                     visitorDetails = new WebVisitor();
                 }
 
@@ -259,7 +259,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
 
                     //  Save the visitor profile IF this is nominated (for "ratings", it isn't nominated and we will update this later
                     //  for the rating updates.
-                    if (requestConfig.IsVisitorSaveEnabled && requestConfig.TrackingMode == TrackingMode.Regular)
+                    if (requestConfig.IsVisitorSaveEnabled && requestConfig.TrackingMode == TrackingMode.Standard)
                     {
                         //  Note this increments the Visit Count which persists to Profile Store.
                         await WebCacheAccess.Instance.SetWebVisitorAsync(decisionRequest.VisitorID, visitorDetails, decisionRequest.DeviceID, false, WebConfigurationHelper.Configuration.AppSettings.SaveProfilePostDecisionResponse).ConfigureAwait(false);
@@ -298,7 +298,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
 
                 //  If the tracking mode is "preview mode" then DO NOT log/store to the message history
                 //  cache.
-                if (requestConfig.TrackingMode == TrackingMode.Regular)
+                if (requestConfig.TrackingMode == TrackingMode.Standard)
                 {
                     //   add messages to cache
                     if (decisionArgs.Messages?.Any() == true)
@@ -371,7 +371,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
         {
             // Builds a DecisionRequest from the dynamic payload and stores attributes and
             // geolocation on the profile before deciding. It then runs the decision and saves the
-            // profile itself in Regular mode.
+            // profile itself in Standard mode.
             try
             {
                 if (dynamicRequest == null)
@@ -529,7 +529,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                 }
 
                 // The profile is saved with an empty device ID.
-                if (trackingMode == TrackingMode.Regular)
+                if (trackingMode == TrackingMode.Standard)
                 {
                     //store the visior details
                     await WebCacheAccess.Instance.SetWebVisitorAsync(visitorID, visitorDetails, string.Empty, false, WebConfigurationHelper.Configuration.AppSettings.SaveProfilePostDecisionResponse).ConfigureAwait(false);

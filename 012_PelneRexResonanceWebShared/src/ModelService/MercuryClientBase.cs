@@ -149,7 +149,7 @@ namespace PelneRex.Resonance.Web.Shared.ModelService
 
 			try
 			{
-				var httpResponse = this.GetHttpResponse($"{this.APIVersion}/healthcheck/ping", APIRequestVerb.Get, body: null, MediaType.Text, MediaType.None, false);
+				var httpResponse = this.GetHttpResponse($"{this.APIVersion}/healthcheck/ping", APIRequestVerb.Get, messageBody: null, MediaType.Text, MediaType.None, false);
 
 				// Blocking on .Result wraps any fault in an AggregateException. That is why each
 				// stage catches it and lists every inner message.
@@ -205,7 +205,7 @@ namespace PelneRex.Resonance.Web.Shared.ModelService
 
 			try
 			{
-				var httpResponse = this.GetHttpResponse($"{this.APIVersion}/healthcheck", APIRequestVerb.Get, body: null, MediaType.Text, MediaType.None, false);
+				var httpResponse = this.GetHttpResponse($"{this.APIVersion}/healthcheck", APIRequestVerb.Get, messageBody: null, MediaType.Text, MediaType.None, false);
 
 				var retStream = System.Threading.Tasks.Task.Run(() => httpResponse.Content.ReadAsStreamAsync()).Result;
 				string textResponse = string.Empty;

@@ -71,7 +71,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                     }
                     catch (Exception ex)
                     {
-                        TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired));
+                        TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements));
                     }
                 }
             }
@@ -128,7 +128,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 }
                 catch (Exception ex)
                 {
-                    TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - cacheTableTasks");
+                    TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements) + " - cacheTableTasks");
                 }
             }
 
@@ -183,7 +183,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 }
                 catch (Exception ex)
                 {
-                    TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - cacheCalResults");
+                    TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements) + " - cacheCalResults");
                 }
             }
 
@@ -269,7 +269,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                     }
                     catch (Exception ex)
                     {
-                        TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - model score");
+                        TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements) + " - model score");
                     }
                 }
             }
@@ -384,7 +384,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 }
                 catch (Exception ex)
                 {
-                    TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - modelScoreResults");
+                    TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements) + " - modelScoreResults");
                 }
             }
 
@@ -488,7 +488,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             {
                 if (model.ModelType == "Recommender")
                 {
-                    RecommendResults result = modelClient.GetPredictRecommendResults_Realtime(model.ModelID,
+                    RecommendResult result = modelClient.GetPredictRecommendResults_Realtime(model.ModelID,
                         model.Inputs.Select(i => i.InputName).ToList(),
                         vals
                         );
@@ -727,7 +727,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             }
             catch (Exception ex)
             {
-                TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - SR");
+                TraceLogHelper.SendTraceError(ex, nameof(CheckForSelectionRuleRequirementsAsync) + " - SR");
 
             }
         }

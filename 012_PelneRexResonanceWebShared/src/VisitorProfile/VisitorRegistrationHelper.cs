@@ -274,9 +274,9 @@ public static partial class VisitorRegistrationHelper
                     // if a master key was found, and there are other keys, assign
                     // those to the master key so that when a group of keys are found that don't 
                     // contain a master key, they are returned from the first key instance
-                    if (trackingMode == TrackingMode.Identification)
+                    if (trackingMode == TrackingMode.Standard)
                     {
-                        // Mappings are written only in Identification mode. They are stored
+                        // Mappings are written only in Standard mode. They are stored
                         // without the prefix so future lookups resolve straight to the master key.
                         foreach (var key in otherKeys)
                         {
@@ -293,7 +293,7 @@ public static partial class VisitorRegistrationHelper
                         }
                     }
 
-                    // Clearing prevents the later Identification block from writing these keys a
+                    // Clearing prevents the later Standard-mode block from writing these keys a
                     // second time against result.VisitorID, which the cache lookup below may still
                     // replace.
                     otherKeys.Clear();
@@ -344,7 +344,7 @@ public static partial class VisitorRegistrationHelper
             }
 
             // Every supplied key is set again on each call, so any non-blank recognised key forces
-            // a save in Identification mode even if nothing changed.
+            // a save in Standard mode even if nothing changed.
             foreach (var key in keys)
             {
                 visitorDetails.SetKey(key, false);
@@ -375,7 +375,7 @@ public static partial class VisitorRegistrationHelper
             // fire and forget the other keys so they can be looked up in the future
             // even if they aren't st in the current profile
             // also reset the current profile to mark the master on these profiles
-            if (trackingMode == TrackingMode.Identification)
+            if (trackingMode == TrackingMode.Standard)
             {
                 if (otherKeys.Any())
                 {
@@ -411,7 +411,7 @@ public static partial class VisitorRegistrationHelper
             }
             else
             {
-                // In any mode other than Identification, changes are not saved unless
+                // In any mode other than Standard, changes are not saved unless
                 // ManageSessionID forces a save below.
                 isSaveRequired = false; // don't save if an impression
             }
@@ -421,7 +421,7 @@ public static partial class VisitorRegistrationHelper
                 // only save the profile when its required because of changes
                 if (isSaveRequired || WebConfigurationHelper.Configuration.SessionSettings.ManageSessionID)
                 {
-                    await WebCacheAccess.Instance.SetWebVisitorAsync(result.VisitorID, visitorDetails).ConfigureAwait(false);
+                    await WebCacheAccess.Instance.SetWebVisitorAsync(result.VisitorID, visitorDetails, string.Empty, false).ConfigureAwait(false);
                 }
             }
 
@@ -759,7 +759,7 @@ public static partial class VisitorRegistrationHelper
             {
                 TraceLogHelper.SendTraceInformation("Data cache request. Lookup Name: {0}  Value: {1}", LogLevel.Information, args.VisitorID, args.ListName, args.LookupValue);
 
-                var client = new PelneRex.Resonance.Web.Shared.Service.AgentServiceClient(args.ClientID);
+                var client = new PelneRex.Resonance.Web.Shared.AgentServiceClient(args.ClientID);
 
                 var result = await client.GetCALDataAsync(new PelneRex.Resonance.Web.Shared.AgentModels.CALLookupRequest()
                 {
@@ -798,7 +798,7 @@ public static partial class VisitorRegistrationHelper
 
                 // Results are stored under args.ID in the meta cache with a one-day override, and
                 // that ID is how the result is found later.
-                await (await WebCacheAccess.Instance.GetMetaWebCacheAsync().ConfigureAwait(false)).PutWithDaysOverrideAsync(args.ID, SerializorHelper.Serialize(backgroundResults), 1).ConfigureAwait(false);
+                await (await WebCacheAccess.Instance.GetMetaWebCacheAsync().ConfigureAwait(false)).PutWithDaysOverrideAsync(args.ID, SerializorHelper.Serialize(backgroundResults, false, SerializorMode.JSON, false), 1).ConfigureAwait(false);
             }
             catch (Exception ex)
             {

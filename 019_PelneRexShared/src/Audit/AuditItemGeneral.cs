@@ -22,7 +22,7 @@ namespace PelneRex.Shared.Audit
             GeneralSubType = subtype;
         }
 
-        public AuditItemGeneral(string type, string subtype, string pulseMessage, Guid? objectID, string objectName, int? versionMajor, int? versionMinor)
+        public AuditItemGeneral(string type, string subtype, string pulseMessage, Guid? objectID, string objectName, int? versionMajor = null, int? versionMinor = null)
         {
             GeneralType = type;
             GeneralSubType = subtype;

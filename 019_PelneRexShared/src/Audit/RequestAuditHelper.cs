@@ -16,6 +16,8 @@ using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Events;
 using System.Diagnostics;
 using PelneRex.Resonance.Web.Shared;
+using File = System.IO.File;
+using Attachment = System.Net.Mail.Attachment;
 
 namespace PelneRex.Shared.Audit
 {

@@ -186,7 +186,7 @@ namespace PelneRex.Shared.ClientAccess
         {
             try
             {
-                if (datetimeSource == ServerDateTimeSource.System_Date_SQL_SERVER)
+                if (datetimeSource == ServerDateTimeSource.Database)
                 {
                     using (IDbConnection connection = ContextHelper.GetContextHelper(AppSettingsConfig.OperationalDatabase).GetConnection())
                     {
@@ -217,7 +217,7 @@ namespace PelneRex.Shared.ClientAccess
             {
                 if (AppSettingsConfig.ClusterConfiguration == null)
                 {
-                    return ServerDateTimeSource.System_Date_Local_System;
+                    return ServerDateTimeSource.OperatingSystem;
                 }
                 else
                 {
@@ -227,7 +227,7 @@ namespace PelneRex.Shared.ClientAccess
             catch (Exception ex)
             {
                 LoggerHelper.HandleException(ex, "Business Error");
-                return ServerDateTimeSource.System_Date_Local_System;
+                return ServerDateTimeSource.OperatingSystem;
             }
         }
 

@@ -84,6 +84,16 @@ namespace PelneRex.Shared.ClientAccess
             }
         }
 
+        /// <summary>
+        /// A file output writer set up for this tenant's output location.
+        /// </summary>
+        public FileOutputWriter GetFileOutputWriter()
+        {
+            var fileOutputWriter = new FileOutputWriter();
+            fileOutputWriter.Initialize(this);
+            return fileOutputWriter;
+        }
+
         public bool IsReadonlyDatabaseMode
         {
             get

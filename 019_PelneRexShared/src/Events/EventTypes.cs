@@ -96,12 +96,12 @@ namespace PelneRex.Shared.Events
 
         private void item_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Propagate only the first edit: a child leaving Default while this set is still
-            // Default.
+            // Propagate only the first edit: a child leaving Unchanged while this set is still
+            // Unchanged.
             if (e.PropertyName == "PersistanceState" &&
                 sender is IPersistanceObject &&
-                (sender as IPersistanceObject).PersistanceState != ePersistanceState.Default &&
-                PersistanceState == ePersistanceState.Default)
+                (sender as IPersistanceObject).PersistanceState != ePersistanceState.Unchanged &&
+                PersistanceState == ePersistanceState.Unchanged)
             {
                 PropogateEditStatus();
             }

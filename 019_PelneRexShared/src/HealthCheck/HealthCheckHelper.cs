@@ -18,6 +18,7 @@ using PelneRex.Shared.Globalization;
 using PelneRex.Shared.TaskManager;
 
 namespace PelneRex.Shared.HealthCheck;
+using Shared = PelneRex.Shared.Globalization.Shared;
 
 /// <summary>
 /// Loads enabled health checks from the database, creates each checker by reflection, and groups

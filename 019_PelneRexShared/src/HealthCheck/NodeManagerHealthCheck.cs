@@ -15,7 +15,7 @@ namespace PelneRex.Shared.HealthCheck
     /// </summary>
     public class NodeManagerHealthCheck : HealthCheckBase
     {
-        public override HealthMonitor PerformHealthCheck(ConnectionStrings connectionStrings, System.Xml.Linq.XElement details)
+        public override List<HealthMonitor> PerformHealthCheck(ConnectionStrings connectionStrings, System.Xml.Linq.XElement details)
         {
             try
             {
@@ -127,7 +127,7 @@ namespace PelneRex.Shared.HealthCheck
                     masterDetailsNode.SystemHealth = eSystemHealth.AttentionRequired;
                 }
 
-                return analysisNode;
+                return new List<HealthMonitor> { analysisNode };
             }
             catch (System.Exception e)
             {

@@ -7,6 +7,7 @@ using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Utilities;
 
 namespace PelneRex.Shared.HealthCheck;
+using Shared = PelneRex.Shared.Globalization.Shared;
 
 public class ServerPerformanceHealthCheck : HealthCheckBase
 {

@@ -90,7 +90,7 @@ namespace PelneRex.Shared.NodeManager
         private DateTime GetSystemTime(ClientAccess.ServerDateTimeSource serverTimeSource)
         {
             DateTime systemTime;
-            if (serverTimeSource == ClientAccess.ServerDateTimeSource.DatabaseServer)
+            if (serverTimeSource == ClientAccess.ServerDateTimeSource.Database)
             {
                 try
                 {

@@ -11,6 +11,7 @@ using System.Text.Json;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
 using Microsoft.EntityFrameworkCore;
+using File = System.IO.File;
 
 namespace PelneRex.Shared.Plugins
 {

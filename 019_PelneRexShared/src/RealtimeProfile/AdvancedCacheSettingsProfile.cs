@@ -82,7 +82,7 @@ namespace PelneRex.Shared.RealtimeProfile
         {
             new CacheDataMap()
             {   
-                CacheType = Configuration.CacheType.VisitorProfile,
+                CacheType = RealtimeProfile.CacheType.VisitorProfile,
                 CacheMapName = string.Empty,
                 DaysPersist = 365,
                 UseDefault = true,
@@ -90,7 +90,7 @@ namespace PelneRex.Shared.RealtimeProfile
             },
             new CacheDataMap()
            {
-                CacheType = Configuration.CacheType.VisitorHistory,
+                CacheType = RealtimeProfile.CacheType.VisitorHistory,
                 CacheMapName = string.Empty,
                 DaysPersist = 365,
                 UseDefault = true,
@@ -98,21 +98,21 @@ namespace PelneRex.Shared.RealtimeProfile
             },
             new CacheDataMap()
             {
-                CacheType = Configuration.CacheType.NonVisitorData,
+                CacheType = RealtimeProfile.CacheType.NonVisitorData,
                 CacheMapName = string.Empty,
                 DaysPersist = 365,
                 UseDefault = true
             },
             new CacheDataMap()
             {
-                CacheType =  Configuration.CacheType.ProductReco,
+                CacheType =  RealtimeProfile.CacheType.ProductReco,
                 CacheMapName = string.Empty,
                 DaysPersist = 365,
                 UseDefault = true
             },
             new CacheDataMap()
             {
-                CacheType = Configuration.CacheType.VisitorBackup,
+                CacheType = RealtimeProfile.CacheType.VisitorBackup,
                 CacheMapName = string.Empty,
                 DaysPersist = 99999,
                 UseDefault = true

@@ -564,7 +564,7 @@ namespace PelneRex.Shared.Serialization {
                                         var propValueSer = (System.Collections.IEnumerable)propValue!;
 
                                         foreach (var valueInCollection in propValueSer!) {
-                                            var serValue = valueInCollection as ISerializor;
+                                            serValue = valueInCollection as ISerializor;
                                             // **
                                             // ** Check if the property only needs to be updated from session and
                                             // ** not recursively maintained.
@@ -1044,7 +1044,7 @@ namespace PelneRex.Shared.Serialization {
                             if (strValue == "<rpb>") {
                                 strValue = "";
                             } else if (strValue.StartsWith("#NORTALIA#")) {
-                                strValue = EncryptionHelper.Decrypt(strValue.Substring(5), "<SERIALIZATION_ENCRYPTION_KEY>");
+                                strValue = EncryptionHelper.Decrypt(strValue.Substring("#NORTALIA#".Length), "<SERIALIZATION_ENCRYPTION_KEY>");
                             }
                             return strValue;
                         }

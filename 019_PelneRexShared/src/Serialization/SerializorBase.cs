@@ -1306,7 +1306,7 @@ public abstract class SerializorBase : PersistanceObjectBase, ISerializor, IVali
             _IsPropogateEditSuppressed = false;
 
             // Set the object to dynamic status.
-            if (originalPersistanceState == ePersistanceState.Saved)
+            if (originalPersistanceState == ePersistanceState.Unchanged)
             {
                 PropogateSaveStatus();
             }

@@ -13,6 +13,7 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Globalization;
+using File = PelneRex.Shared.DataModels.Client.File;
 
 namespace PelneRex.Shared.SessionStorage
 {

@@ -472,7 +472,7 @@ namespace PelneRex.Shared.SessionStorage
 
                 // Propagate save status only if it already was persisted, to cascade the new status.  Otherwise we should add updated to 
                 // it first (done later)
-                if (preUpdateState == ePersistanceState.Persisted)
+                if (preUpdateState == ePersistanceState.Unchanged)
                 {
                     // For a persisted object this runs once before the storage item is resolved
                     // and the object is stored. New objects get a second pass after being added.
@@ -486,7 +486,7 @@ namespace PelneRex.Shared.SessionStorage
                         // If we already have a history for this item, update the IsLatest flag for it.
                         if (GetLatestStorageItem(obj.StorageItem) is FileStorageItem otherVersion)
                         {
-                            _ = otherVersion.ObjectLoadedInFull(obj);
+                            otherVersion.ObjectLoadedInFull(obj);
                         }
 
                         // AddStorageItem returns the tracked instance when one exists, so the
@@ -517,7 +517,7 @@ namespace PelneRex.Shared.SessionStorage
                     });
 
                     // Propagate save status post-edit.
-                    if (preUpdateState == ePersistanceState.Persisted)
+                    if (preUpdateState == ePersistanceState.Unchanged)
                     {
                         obj.PropogateSaveStatus();
                     }
@@ -552,7 +552,7 @@ namespace PelneRex.Shared.SessionStorage
                         }
 
                         // Propagate save status post-edit.
-                        if (preUpdateState == ePersistanceState.Persisted)
+                        if (preUpdateState == ePersistanceState.Unchanged)
                         {
                             obj.PropogateSaveStatus();
                         }
@@ -573,7 +573,7 @@ namespace PelneRex.Shared.SessionStorage
                         }
 
                         // Propagate save status post-edit.
-                        if (preUpdateState == ePersistanceState.Persisted)
+                        if (preUpdateState == ePersistanceState.Unchanged)
                         {
                             objLatest.PropogateSaveStatus();
                         }
@@ -652,7 +652,7 @@ namespace PelneRex.Shared.SessionStorage
                     copyObj.UpdateFromSessionObjects(this);
 
                     // Propagate save status post-edit.
-                    if (preUpdateState == ePersistanceState.Persisted)
+                    if (preUpdateState == ePersistanceState.Unchanged)
                     {
                         copyObj.PropogateSaveStatus();
                     }
@@ -667,7 +667,7 @@ namespace PelneRex.Shared.SessionStorage
                     ObjVC.StorageItem = obj.StorageItem.Copy();
 
                     // Propagate save status post-edit.
-                    if (preUpdateState == ePersistanceState.Persisted)
+                    if (preUpdateState == ePersistanceState.Unchanged)
                     {
                         ObjVC.PropogateSaveStatus();
                     }
@@ -743,7 +743,7 @@ namespace PelneRex.Shared.SessionStorage
                                     refreshObj.UpdateFromSessionObjects(this);
 
                                     // Propagate save status post-edit.
-                                    if (preUpdateState == ePersistanceState.Persisted && refreshObj.PersistanceState != preUpdateState)
+                                    if (preUpdateState == ePersistanceState.Unchanged && refreshObj.PersistanceState != preUpdateState)
                                     {
                                         refreshObj.PropogateSaveStatus();
                                     }
@@ -869,7 +869,7 @@ namespace PelneRex.Shared.SessionStorage
                     obj.UpdateFromSessionObjects(this);
 
                     // Propagate save status post-edit.
-                    if (preUpdateState == ePersistanceState.Persisted && obj.PersistanceState != preUpdateState)
+                    if (preUpdateState == ePersistanceState.Unchanged && obj.PersistanceState != preUpdateState)
                     {
                         obj.PropogateSaveStatus();
                     }
@@ -884,7 +884,7 @@ namespace PelneRex.Shared.SessionStorage
                 obj.UpdateFromSessionObjects(this);
 
                 // Propagate save status pre-edit, only if already persisted, so we can cascade down the new status.
-                if (preUpdateState == ePersistanceState.Persisted && obj.PersistanceState != preUpdateState)
+                if (preUpdateState == ePersistanceState.Unchanged && obj.PersistanceState != preUpdateState)
                 {
                     obj.PropogateSaveStatus();
                 }
@@ -912,7 +912,7 @@ namespace PelneRex.Shared.SessionStorage
                             refreshObj.UpdateFromSessionObjects(this);
 
                             // Propagate save status post-edit.
-                            if (preUpdateState == ePersistanceState.Persisted && refreshObj.PersistanceState != preUpdateState)
+                            if (preUpdateState == ePersistanceState.Unchanged && refreshObj.PersistanceState != preUpdateState)
                             {
                                 refreshObj.PropogateSaveStatus();
                             }

@@ -13,4 +13,12 @@ public enum ApprovalState
     NotApproved_PreviousVersionApproved,
     WaitingForApproval_PreviousVersionApproved,
     ApprovalDenied_PreviousVersionApproved,
+    NotApproved_PreviousVersionCreative,
+    NotApproved_PreviousVersionPending,
+    NotApproved_PreviousVersionRejected,
+
+    /// <summary>
+    /// A file that was never sent for approval: it holds NotApproved (or no state at all).
+    /// </summary>
+    NotSendForApproval = NotApproved,
 }

@@ -618,7 +618,7 @@ public partial class FileImportExportHelper
 
                         // The whole collection is written back after each item, whether or not
                         // that item succeeded.
-                        var serilizationCollectionLeftOvers = CollectionPersistence.UpdateObjects(_operationalDatabaseConnection, collection, false, null);
+                        CollectionPersistence.UpdateObjects(_operationalDatabaseConnection, collection, false, null);
 
                         copyResults.Add(result);
                     }
@@ -1653,8 +1653,6 @@ public partial class FileImportExportHelper
             {
                 var baseDirectory = outputWriter.CombineWithBase(relativePath);
 
-                var collectionExportResult = new CollectionExportResult();
-
                 var files = new List<string>();
                 // Collections are cached per type, so recursive exports load each collection only
                 // once.
@@ -1771,8 +1769,6 @@ public partial class FileImportExportHelper
             var baseDirectory = outputWriter.CombineWithBase(relativePath);
 
 
-            var collectionExportResult = new CollectionExportResult();
-
             //Create main XML Doc with collection instruction
             var xml = new XElement("nortaliaFile");
             xml.SetAttributeValue("id", obj.ID);
@@ -1805,7 +1801,7 @@ public partial class FileImportExportHelper
                 }
 
                 var itemList = new List<DynamicDependendObject>();
-                obj.GetDynamicDependantObjects(itemList, true);
+                obj.GetDynamicDependantObjects(itemList, true, false);
                 if (itemList.Count > 0)
                 {
                     foreach (var depObj in itemList)
@@ -2417,6 +2413,230 @@ public partial class FileImportExportHelper
             fileResult.Message = SaveFile(dataContextSource, dataContextDestination, file, null, folderID, false, currentUser, comment, null);
             fileResult.Success = true;
 
+            return fileResult;
+        }
+        catch(Exception e)
+        {
+            LoggerHelper.HandleException(e, "Business Error");
+            throw;
+        }
+    }
+
+    /// <summary>
+    /// Decides how one file is written into the destination: the same version is reported as
+    /// already there (or restored when it was deleted); a newer or branched destination version
+    /// follows modifiedFileBehaviour, an older one previousFileBehaviour; otherwise the file is
+    /// added to its folder, whose missing path is created from the file's FullPath. The user
+    /// needs write access to the destination folder, and the "File System - Create Root Folder"
+    /// permission to create a root folder; a system user passes both. It saves through SaveFile
+    /// but never submits, and leaves SubmitChanges to the caller.
+    /// </summary>
+    private FileImportResult CopyFile(StorageDataContext? dataContextSource, StorageDataContext dataContextDestination, SecurityCoreContext dataContextSecurityDestination,
+                                      FileStorageItem file, ModifiedFileExistsBehavior modifiedFileBehaviour, PreviousVersionFileExistsBehavior previousFileBehaviour,
+                                      string currentUser, string comment, bool isSystemUser, IImportExportActionHandler actionHander)
+    {
+        try
+        {
+            var fileResult = new FileImportResult()
+            {
+                FileID = file.ID,
+                VersionControlID = file.VersionControlID,
+                FileName = file.Name,
+                FileType = file.TypeName,
+            };
+            string permissionMessage;
+
+            var fileToImportTo = dataContextDestination.GetLatest(file.ID, true, false, false, false);
+            var fileToImportToBranched = fileToImportTo == null ? dataContextDestination.GetLatestOnVersionControlID(file.VersionControlID, false, false) : null;
+
+            // CASE 1: the same version is there already; a deleted one is restored.
+            if (fileToImportTo != null && fileToImportTo.ID == file.ID)
+            {
+                if (fileToImportTo.IsDeleted)
+                {
+                    if (!isSystemUser && !HasFolderPermission(dataContextDestination, fileToImportTo.FolderID, out permissionMessage))
+                    {
+                        fileResult.Message = permissionMessage;
+                        fileResult.Success = false;
+                        return fileResult;
+                    }
+                    fileToImportTo.IsDeleted = false;
+                    fileToImportTo.IsLatest = true;
+                    fileResult.Message = Shared.SameVersionOfFileAlreadyExistsAtDestinationButHasBeenDeletedFileWillBeRestored;
+                    fileResult.Success = true;
+                    return fileResult;
+                }
+                fileResult.Message = string.Format(Shared.SameVersionOfFileAlreadyExistsAtTheDestination, file.TypeName, file.Name);
+                fileResult.Success = true;
+                fileResult.AlreadyExists = true;
+                return fileResult;
+            }
+
+            // A deleted destination file is treated as absent, so it can be imported again.
+            if (fileToImportTo != null && fileToImportTo.IsDeleted)
+            {
+                fileToImportTo = null;
+            }
+
+            // CASE 3, 5: another version of the file is the destination's latest.
+            var existing = fileToImportTo ?? fileToImportToBranched;
+            if (existing != null)
+            {
+                // A branch whose latest version the source also holds is an older version of the
+                // source's file (CASE 4).
+                bool isOlderVersion = fileToImportTo == null && dataContextSource != null && dataContextSource.GetFile(existing.ID) != null;
+                if (!isOlderVersion)
+                {
+                    switch (modifiedFileBehaviour)
+                    {
+                        case ModifiedFileExistsBehavior.CancelCopy:
+                            fileResult.Message = string.Format(fileToImportTo != null ? Shared.ModifedVersionOfFileExistsInDestinationFileSystemImportCancelled : Shared.BranchedVersionOfFile0ExistsInDestinationFileSystemImportCancelled, file.Name);
+                            fileResult.Success = false;
+                            return fileResult;
+
+                        case ModifiedFileExistsBehavior.OverwriteDestinationCopy:
+                            fileResult.Message = string.Format(fileToImportTo != null ? Shared.ModifedVersionOfFileExistsInDestinationFileSystemAndWillBeOverwritten : Shared.BranchedVersionOfFileExistsInDestinationFileSystemAndWillBeOverwritten, file.Name);
+                            break;
+
+                        case ModifiedFileExistsBehavior.UseDestinationCopy:
+                            fileResult.Message = string.Format(fileToImportTo != null ? Shared.ModifedVersionOfFileExistsInDestinationFileSystemDestinationCopyWillBeUsed : Shared.BranchedVersionOfFileExistsInDestinationFileSystemDestinationCopyWillBeUsed, file.Name);
+                            fileResult.Success = true;
+                            fileResult.AlreadyExists = true;
+                            fileResult.IsUsingDestinationCopy = true;
+                            fileResult.DestinationCopyModifiedBy = existing.ModifiedBy;
+                            fileResult.DestinationCopyModifiedDate = existing.DateModified;
+                            return fileResult;
+                    }
+                }
+                else
+                {
+                    switch (previousFileBehaviour)
+                    {
+                        case PreviousVersionFileExistsBehavior.CancelCopy:
+                            fileResult.Message = string.Format(Shared.AnOlderVersionOfFile0ExistsInDestinationFileSystemImportCancelled, file.Name);
+                            fileResult.Success = false;
+                            return fileResult;
+
+                        case PreviousVersionFileExistsBehavior.OverwriteDestinationCopy:
+                            fileResult.Message = string.Format(Shared.AnOlderVersionOfFile0ExistsInDestinationFileSystemAndWillBeOverwritten, file.Name);
+                            break;
+                    }
+                }
+
+                if (!isSystemUser && !HasFolderPermission(dataContextDestination, existing.FolderID, out permissionMessage))
+                {
+                    fileResult.Message = permissionMessage;
+                    fileResult.Success = false;
+                    return fileResult;
+                }
+
+                SaveFile(dataContextSource, dataContextDestination, file, existing, existing.FolderID, fileToImportTo != null, currentUser, comment, actionHander);
+                fileResult.Success = true;
+                return fileResult;
+            }
+
+            // CASE 2: no version of the file is there; find or create its folder.
+            var folderID = Guid.Empty;
+            if (file.ParentFolder != null)
+            {
+                if (dataContextDestination.GetFolder(file.ParentFolder.ID) != null)
+                {
+                    folderID = file.ParentFolder.ID;
+                }
+                else
+                {
+                    // The folder path is the FullPath less its last segment (the file's name),
+                    // e.g. "Root\Sub\Report" gives "Root\Sub".
+                    var directoryPath = file.FullPath ?? string.Empty;
+                    int ix = directoryPath.LastIndexOf('\\');
+                    if (ix >= 0)
+                    {
+                        directoryPath = directoryPath.Substring(0, ix);
+                    }
+                    if (string.IsNullOrEmpty(directoryPath))
+                    {
+                        directoryPath = file.ParentFolder.Name ?? string.Empty;
+                    }
+
+                    var requiredDirectories = directoryPath.Split('\\').Where(d => !string.IsNullOrEmpty(d)).ToList();
+                    Guid? topFolderID = null;
+                    for (int i = 0; i < requiredDirectories.Count; i++)
+                    {
+                        var dir = requiredDirectories[i];
+                        if (dataContextDestination.FolderExists(topFolderID, dir, out var existingFolderID))
+                        {
+                            topFolderID = existingFolderID;
+                            continue;
+                        }
+
+                        if (!isSystemUser)
+                        {
+                            if (topFolderID.HasValue)
+                            {
+                                if (!HasFolderPermission(dataContextDestination, topFolderID.Value, out permissionMessage))
+                                {
+                                    fileResult.Message = permissionMessage;
+                                    fileResult.Success = false;
+                                    return fileResult;
+                                }
+                            }
+                            else
+                            {
+                                var groupIDs = dataContextSecurityDestination.GetGroupIDsForUserName(currentUser, true);
+                                if (!dataContextSecurityDestination.PermissionsInGroups.Any(p => groupIDs.Contains(p.GroupID) && p.PermissionName == PulsePermissions.FileSystemCreateRootFolder))
+                                {
+                                    fileResult.Message = Shared.PermissionToCreateRootFoldersAtDestinationClientWasDenied;
+                                    fileResult.Success = false;
+                                    return fileResult;
+                                }
+                            }
+                        }
+
+                        // The last segment keeps the source folder's ID; the others get new IDs.
+                        var newFolder = new Folder()
+                        {
+                            ID = i == requiredDirectories.Count - 1 ? file.ParentFolder.ID : Guid.NewGuid(),
+                            Name = dir,
+                            Description = string.Empty,
+                            DateCreated = DateTime.UtcNow,
+                            CreatedBy = currentUser,
+                            DateModified = DateTime.UtcNow,
+                            ModifiedBy = currentUser,
+                            IsDeleted = false,
+                            ParentFolderID = topFolderID,
+                        };
+                        dataContextDestination.Folders.Add(newFolder);
+
+                        // A child folder takes its parent's permissions (Administrators get full
+                        // control if missing); a root folder gives Everyone and Administrators 7.
+                        var permissions = topFolderID.HasValue
+                            ? dataContextDestination.GetPermissionsForFolder(topFolderID.Value)
+                            : new ObservableCollection<FolderPermission> { new FolderPermission() { GroupID = PulsePermissions.EveryoneGroupID, Access = 7 } };
+                        if (!permissions.Any(fp => fp.GroupID == PulsePermissions.AdministratorsGroupID))
+                        {
+                            permissions.Add(new FolderPermission() { GroupID = PulsePermissions.AdministratorsGroupID, Access = Convert.ToByte(FolderPermissionLevel.FullControl) });
+                        }
+                        foreach (var permission in permissions)
+                        {
+                            dataContextDestination.Permissions.Add(new FolderPermission() { FolderID = newFolder.ID, GroupID = permission.GroupID, Access = permission.Access });
+                        }
+
+                        topFolderID = newFolder.ID;
+                        dataContextDestination.SubmitChanges();
+                    }
+                    folderID = topFolderID ?? Guid.Empty;
+                }
+            }
+
+            if (!isSystemUser && folderID != Guid.Empty && !HasFolderPermission(dataContextDestination, folderID, out permissionMessage))
+            {
+                fileResult.Message = permissionMessage;
+                fileResult.Success = false;
+                return fileResult;
+            }
+
+            fileResult.Message = SaveFile(dataContextSource, dataContextDestination, file, null, folderID, false, currentUser, comment, actionHander);
+            fileResult.Success = true;
             return fileResult;
         }
         catch(Exception e)

@@ -11,6 +11,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
+using File = PelneRex.Shared.DataModels.Client.File;
 
 namespace PelneRex.Shared.Storage
 {

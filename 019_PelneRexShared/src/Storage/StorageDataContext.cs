@@ -170,9 +170,9 @@ namespace PelneRex.Shared.Storage
             return folder != null && (GetFolderAccessLevel(folder.ID) & (int)FolderPermissionLevel.FileWrite) != 0;
         }
 
-        public List<FolderPermission> GetPermissionsForFolder(Guid folderID)
+        public ObservableCollection<FolderPermission> GetPermissionsForFolder(Guid folderID)
         {
-            return _context.FolderPermissions.AsNoTracking().Where(p => p.FolderID == folderID).ToList();
+            return new ObservableCollection<FolderPermission>(_context.FolderPermissions.AsNoTracking().Where(p => p.FolderID == folderID));
         }
 
         #endregion
@@ -257,7 +257,7 @@ namespace PelneRex.Shared.Storage
         }
 
         /// <summary>
-        /// Folder names from the top down joined with '/', e.g. "Users/Jane".
+        /// Folder names from the top down joined with a backslash, e.g. "Users\Jane".
         /// </summary>
         private string GetFolderPath(Guid folderID)
         {
@@ -275,7 +275,7 @@ namespace PelneRex.Shared.Storage
                 names.Insert(0, folder.Name);
                 current = folder.ParentFolderID;
             }
-            return string.Join("/", names);
+            return string.Join("\\", names);
         }
 
         public Folder CreateFolder(FolderStorageItem folderItem, string userName, out FolderStorageItem newFolderItem)
@@ -534,7 +534,7 @@ namespace PelneRex.Shared.Storage
                 item.ParentFolder = GetFolderItem(file.Folder ?? GetFolder(file.FolderID));
                 if (item.ParentFolder != null)
                 {
-                    item.FullPath = string.IsNullOrEmpty(item.ParentFolder.FullPath) ? file.Name : item.ParentFolder.FullPath + "/" + file.Name;
+                    item.FullPath = string.IsNullOrEmpty(item.ParentFolder.FullPath) ? file.Name : item.ParentFolder.FullPath + "\\" + file.Name;
                 }
             }
             if (includePermissions)
@@ -1084,6 +1084,152 @@ namespace PelneRex.Shared.Storage
         public IQueryable<SearchFile> op_Files_ContentSearch(string types, string subTypes, string searchString, Guid? folderID, string userName, SearchOrderBy order)
         {
             return op_Files_FreeTextSearch(types, subTypes, searchString, folderID, true, null, false, userName, order, TemplateFilterEnum.NoFilter);
+        }
+
+        /// <summary>
+        /// Files of the free-text search narrowed to those that also match the organization node
+        /// filter (an ids document of GetOrganizationNodeSearchString) and the tag/meta filter
+        /// (a condition on op_Files aliased f, built by the OpsDatabaseContextHelper).
+        /// </summary>
+        public IQueryable<SearchFile> op_Files_CombinedSearch(string types, string subTypes, string freeText, string organizationNodeSearch, string tagFilter, Guid? folderID, bool searchFolderTree, string folderName, string userName, SearchOrderBy order, TemplateFilterEnum templateFilter)
+        {
+            var matching = FilteredFileIDs(organizationNodeSearch, tagFilter);
+            return op_Files_FreeTextSearch(types, subTypes, freeText, folderID, searchFolderTree, folderName, false, userName, order, templateFilter)
+                .Where(f => matching.Contains(f.ID));
+        }
+
+        /// <summary>
+        /// The folder search (no free text) narrowed to the files that match the organization node
+        /// filter and the tag/meta filter.
+        /// </summary>
+        public IQueryable<SearchFile> op_Files_OrganizationNodeSearch(string types, string subTypes, string organizationNodeSearch, string tagFilter, Guid? folderID, bool searchFolderTree, string folderName, bool searchSubFolders, string userName, SearchOrderBy order, TemplateFilterEnum templateFilter)
+        {
+            var matching = FilteredFileIDs(organizationNodeSearch, tagFilter);
+            return op_Files_FreeTextSearch(types, subTypes, null, folderID, searchFolderTree, folderName, searchSubFolders, userName, order, templateFilter)
+                .Where(f => matching.Contains(f.ID));
+        }
+
+        /// <summary>
+        /// IDs of latest files that match both filters (a null filter matches all). Organization
+        /// nodes: for every hierarchy (a search element whose id attribute lists quoted node IDs),
+        /// the file's details name one of the nodes or a node that op_NodeSearchLookup lists for
+        /// them. Tags: the given SQL condition over op_Files f.
+        /// </summary>
+        private IQueryable<Guid> FilteredFileIDs(string organizationNodeSearch, string tagFilter)
+        {
+            IQueryable<File> files = string.IsNullOrWhiteSpace(tagFilter)
+                ? _context.Files.AsNoTracking()
+                : _context.Files.FromSqlRaw("SELECT f.* FROM op_Files f WHERE " + tagFilter).AsNoTracking();
+            files = files.Where(f => f.IsLatest && !f.IsDeleted);
+            if (!string.IsNullOrWhiteSpace(organizationNodeSearch))
+            {
+                foreach (var search in XElement.Parse(organizationNodeSearch).Elements("search"))
+                {
+                    var nodeIDs = ParseQuotedList((string)search.Attribute("id"))
+                        .Select(id => Guid.TryParse(id, out var nodeID) ? nodeID : Guid.Empty)
+                        .Where(id => id != Guid.Empty).ToList();
+                    var searchIDs = _context.NodeSearchLookups.AsNoTracking()
+                        .Where(n => nodeIDs.Contains(n.NodeID)).Select(n => n.SearchNodeID).ToList()
+                        .Concat(nodeIDs).Distinct().Select(id => id.ToString()).ToList();
+                    var matched = files.Select(f => new { f.ID, f.Details }).AsEnumerable()
+                        .Where(f => f.Details != null && searchIDs.Any(id => f.Details.Contains(id, StringComparison.OrdinalIgnoreCase)))
+                        .Select(f => f.ID).ToList();
+                    files = files.Where(f => matched.Contains(f.ID));
+                }
+            }
+            return files.Select(f => f.ID);
+        }
+
+        /// <summary>
+        /// The latest attribute files on a database column: their value list (dm_AttributeValues,
+        /// keyed by the file's VersionControlID) is on that database, schema and table, and their
+        /// details name the column.
+        /// </summary>
+        public List<File> op_Files_GetAttributeColumns(Guid databaseID, string schema, string tableName, string columnName)
+        {
+            var quotedColumn = "\"" + columnName + "\"";
+            return _context.Files
+                .Where(f => f.Type == "Attribute" && f.IsLatest && !f.IsDeleted && f.AttributeValues != null
+                    && f.AttributeValues.DatabaseID == databaseID && f.AttributeValues.TableSchema == schema && f.AttributeValues.TableName == tableName
+                    && f.Details.Contains(quotedColumn))
+                .ToList();
+        }
+
+        /// <summary>
+        /// Catalog search on a database column: the attribute files on it (SelectionType 0, Level
+        /// 0); with AllDirectDependencies also the files whose details reference those (type 1,
+        /// Level 1); with IncludeIndirectDependencies the files referencing those in turn (type 2,
+        /// Level 2 and on). Only latest, not deleted files, each once, filtered by name on
+        /// SearchString.
+        /// </summary>
+        public List<CatalogFile> op_Files_CatalogSearch(FileCatalogSearchRequest request)
+        {
+            var results = new List<CatalogFile>();
+            var seen = new HashSet<Guid>();
+            var level = op_Files_GetAttributeColumns(request.DatabaseID, request.Schema, request.TableName, request.ColumnName);
+            int depth = 0;
+            while (level.Count > 0)
+            {
+                var selectionType = Math.Min(depth, 2);
+                foreach (var file in level.Where(f => seen.Add(f.ID)))
+                {
+                    results.Add(ToCatalogFile(file, request, depth, selectionType));
+                }
+                if (request.SearchType == FileCatalogSearchType.ColumnAttributes
+                    || (request.SearchType == FileCatalogSearchType.AllDirectDependencies && depth >= 1))
+                {
+                    break;
+                }
+                depth++;
+                var references = level.Select(f => f.ID.ToString()).ToList();
+                level = _context.Files.AsNoTracking().Where(f => f.IsLatest && !f.IsDeleted && f.Details != null)
+                    .AsEnumerable()
+                    .Where(f => !seen.Contains(f.ID) && references.Any(id => f.Details.Contains(id, StringComparison.OrdinalIgnoreCase)))
+                    .ToList();
+            }
+            if (!string.IsNullOrWhiteSpace(request.SearchString))
+            {
+                results = results.Where(r => r.Name != null && r.Name.Contains(request.SearchString, StringComparison.OrdinalIgnoreCase)).ToList();
+            }
+            return results.OrderBy(r => r.Level).ThenBy(r => r.Type).ThenBy(r => r.Name).ToList();
+        }
+
+        private static CatalogFile ToCatalogFile(File file, FileCatalogSearchRequest request, int level, int selectionType)
+        {
+            return new CatalogFile
+            {
+                ID = file.ID,
+                FolderID = file.FolderID,
+                Name = file.Name,
+                Description = file.Description,
+                Type = file.Type,
+                DateCreated = file.DateCreated,
+                CreatedBy = file.CreatedBy,
+                DateModified = file.DateModified,
+                ModifiedBy = file.ModifiedBy,
+                VersionMinor = file.VersionMinor,
+                VersionMajor = file.VersionMajor,
+                Details = file.Details,
+                VersionControlID = file.VersionControlID,
+                IsEditRow = file.IsEditRow,
+                CurrentModifier = file.CurrentModifier,
+                IsDeleted = file.IsDeleted,
+                IsLatest = file.IsLatest,
+                IsCheckedOut = file.IsCheckedOut,
+                SubType = file.SubType,
+                WikiPageID = file.WikiPageID,
+                ExternalURL = file.ExternalURL,
+                FileMeta = file.FileMeta,
+                ApprovalState = file.ApprovalState,
+                ApprovalDetails = file.ApprovalDetails,
+                Comment = file.Comment,
+                Thumbnail = file.Thumbnail,
+                Level = level,
+                SelectionType = selectionType,
+                Schema = request.Schema,
+                TableName = request.TableName,
+                ColumnName = request.ColumnName,
+            };
         }
 
         /// <summary>

@@ -85,6 +85,28 @@ public abstract class StorageItemBase : PersistanceObjectBase, IStorageItem
     }
 
     /// <summary>
+    /// Copies the members held here (identity, names, dates, parent, path and access flags) onto
+    /// another item; the Copy methods of the derived items add their own members.
+    /// </summary>
+    protected void CopyBase(StorageItemBase item)
+    {
+        item.ID = ID;
+        item.Name = Name;
+        item.Description = Description;
+        item.TypeName = TypeName;
+        item.DateCreated = DateCreated;
+        item.CreatedBy = CreatedBy;
+        item.DateModified = DateModified;
+        item.ModifiedBy = ModifiedBy;
+        item.ParentFolder = ParentFolder;
+        item.FullPath = FullPath;
+        item.IsDeleted = IsDeleted;
+        item.IsOrphaned = IsOrphaned;
+        item.IsWriteAllowed = IsWriteAllowed;
+        item.IsReadAllowed = IsReadAllowed;
+    }
+
+    /// <summary>
     /// Raises PropertyChanged without changing the persistence state.
     /// </summary>
     protected void OnPropertyChanged(string propertyName)

@@ -2,7 +2,6 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using System;

@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Resonance.Attribute.AttributeAggregate;
+using static PelneRex.Resonance.Attribute.AttributeAggregate;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.DatabaseMapping.DatabaseConnectors;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;

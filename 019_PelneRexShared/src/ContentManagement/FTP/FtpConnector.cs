@@ -684,7 +684,7 @@ namespace PelneRex.Shared.ContentManagement.FTP
             // or the connection settings does not reach it.
             _executionInstance = FtpProtocol switch
             {
-                FTPProtocols.Ftp or FTPProtocols.Sftp => (IFtpExternalContentProvider)PluginHelper.GetClass(ExecutionAssembly, ExecutionClassBasicFtp),
+                FTPProtocols.FTP or FTPProtocols.SFTP => (IFtpExternalContentProvider)PluginHelper.GetClass(ExecutionAssembly, ExecutionClassBasicFtp),
                 _ => (IFtpExternalContentProvider)PluginHelper.GetClass(ExecutionAssembly, ExecutionClassSecuredFtp),
             };
 

@@ -267,6 +267,8 @@ public class ClientOpsContext(DbContextOptions<ClientOpsContext> options) : NORT
 
     public virtual DbSet<CatalogFile> CatalogFiles { get; set; }
 
+    public virtual DbSet<ApiCallRateLimiter> ApiCallRateLimiters { get; set; }
+
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
         modelBuilder.Entity<AuxiliaryDatabase>(entity =>
@@ -520,7 +522,7 @@ public class ClientOpsContext(DbContextOptions<ClientOpsContext> options) : NORT
             entity.Property(e => e.ID).ValueGeneratedNever();
             entity.Property(e => e.FileAttachment).IsRequired();
 
-            entity.HasOne(d => d.File).WithOne(p => p.Attachment).HasForeignKey<File>(p => p.ID);
+            entity.HasOne(d => d.File).WithOne(p => p.Attachment).HasForeignKey<Attachment>(p => p.ID);
         });
 
         modelBuilder.Entity<FolderPermission>(entity =>
@@ -1478,6 +1480,18 @@ public class ClientOpsContext(DbContextOptions<ClientOpsContext> options) : NORT
             entity.Property(e => e.ActivityID).HasColumnName("ActivityID");
             entity.Property(e => e.WorkflowAssociationInstanceID).HasColumnName("WorkflowAssociationInstanceID");
             entity.Property(e => e.DateQueued).HasColumnType("datetime");
+        });
+
+        modelBuilder.Entity<ApiCallRateLimiter>(entity =>
+        {
+            // One token bucket row per limiter name.
+            entity.HasKey(e => e.Name).HasName("PK_op_ApiCallRateLimiters");
+
+            entity.ToTable("op_ApiCallRateLimiters");
+
+            entity.Property(e => e.Name).HasMaxLength(256);
+            entity.Property(e => e.LastCheckUtcTimestamp).HasColumnType("datetime");
+            entity.Property(e => e.NextResetUtcTimestamp).HasColumnType("datetime");
         });
 
         modelBuilder.Entity<ValueListCache>(entity =>

@@ -42,6 +42,11 @@ namespace PelneRex.Resonance.Web.Shared.Cache
         /// </summary>
         public bool SupportsMGET { get { return false; } }
 
+        public Task<Dictionary<string, string>> MGetAsync(List<string> keys)
+        {
+            throw new NotSupportedException();
+        }
+
         public async Task<string> GetAsync(string key)
         {
             try
@@ -220,7 +225,7 @@ namespace PelneRex.Resonance.Web.Shared.Cache
                 await ExecuteNonQueryProcAsync("nortalia_realtimecache_putvisitor", new Dictionary<string, object>()
                 {
                     { "@cachekey", key },
-                    { "@cachevalue", SerializorHelper.Serialize(value, compress, SerializorMode.Json, false) },
+                    { "@cachevalue", SerializorHelper.Serialize(value, compress, SerializorMode.JSON, false) },
                     { "@expirydate", DateTime.UtcNow.AddDays(duration) },
                 }).ConfigureAwait(false);
             }
@@ -381,7 +386,7 @@ namespace PelneRex.Resonance.Web.Shared.Cache
                 {
                     await ExecuteNonQueryProcAsync("nortalia_realtimecache_putmessagehistory", new Dictionary<string, object>()
                     {
-                        { "@cachevalue", SerializorHelper.Serialize(message, false, SerializorMode.Json, false) },
+                        { "@cachevalue", SerializorHelper.Serialize(message, false, SerializorMode.JSON, false) },
                     }).ConfigureAwait(false);
                 }
             }

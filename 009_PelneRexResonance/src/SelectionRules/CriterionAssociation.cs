@@ -1,0 +1,155 @@
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.DatabaseObjects.TableJoin;
+using PelneRex.Resonance.SelectionRules.Criterion;
+using PelneRex.Shared.Serialization;
+using System;
+
+namespace PelneRex.Resonance.SelectionRules
+{
+    /// <summary>
+    /// One place in a criteria list: the criterion itself, how it joins its earlier siblings
+    /// (AND/OR) and whether matching rows are included or excluded.
+    /// </summary>
+    [Serializable]
+    public class CriterionAssociation : SerializationCollectionItem
+    {
+        private ICriterion? _criterion;
+        private AndOr _andOr = AndOr.And;
+        private InclusionRule _inclusionRule = InclusionRule.Include;
+
+        public CriterionAssociation()
+        {
+        }
+
+        public CriterionAssociation(ICriterion criterion)
+        {
+            _criterion = criterion;
+        }
+
+        public CriterionAssociation(ICriterion criterion, AndOr andOr, InclusionRule inclusionRule)
+        {
+            _criterion = criterion;
+            _andOr = andOr;
+            _inclusionRule = inclusionRule;
+        }
+
+        [SerializorProperty("c")]
+        public ICriterion Criterion
+        {
+            get { return _criterion!; }
+            set
+            {
+                _criterion = value;
+                RaisePropertyChanged("Criterion");
+            }
+        }
+
+        [SerializorProperty("ao")]
+        public AndOr AndOr
+        {
+            get { return _andOr; }
+            set
+            {
+                if (_andOr == value)
+                {
+                    return;
+                }
+                _andOr = value;
+                RaisePropertyChanged("AndOr");
+            }
+        }
+
+        [SerializorProperty("ir")]
+        public InclusionRule InclusionRule
+        {
+            get { return _inclusionRule; }
+            set
+            {
+                if (_inclusionRule == value)
+                {
+                    return;
+                }
+                _inclusionRule = value;
+                RaisePropertyChanged("InclusionRule");
+            }
+        }
+
+        /// <summary>A key column that makes the generator treat this criterion as a keyed sub query.</summary>
+        [SerializorProperty("sqk")]
+        public DatabaseColumn? TreatAsSubQueryKey { get; set; }
+
+        /// <summary>The join to use from the parent criteria's table in place of the catalogued one.</summary>
+        [SerializorProperty("tjo")]
+        public ITableJoin? TableJoinOverride { get; set; }
+
+        /// <summary>When set, an exclusion is not written as NOT EXISTS by the generator.</summary>
+        public bool IgnoreExclude { get; set; }
+
+        /// <summary>The active join the generator made for this criterion while building a query.</summary>
+        public Guid? TempJoinID { get; set; }
+
+        /// <summary>The criteria list that holds this association.</summary>
+        public ICriteria? Parent { get; set; }
+
+        public CriterionType CriterionType
+        {
+            get
+            {
+                return _criterion switch
+                {
+                    SelectionRule => CriterionType.SelectionRule,
+                    ICriteria => CriterionType.CriteriaList,
+                    _ => CriterionType.Criterion,
+                };
+            }
+        }
+
+        public bool IsAttributeFilterList => _criterion is ICriteria criteria && criteria.IsAttributeFilterList;
+
+        /// <summary>
+        /// True when the criterion is a criteria list on the same table as the list that holds
+        /// it, so it is written as a sub query of that table rather than through a join.
+        /// </summary>
+        public bool IsSameTableSubQuery()
+        {
+            if (_criterion is not ICriteria || Parent == null || _criterion.DatabaseTable == null || Parent.DatabaseTable == null)
+            {
+                return false;
+            }
+            return string.Equals(_criterion.DatabaseTable.TableName, Parent.DatabaseTable.TableName, StringComparison.OrdinalIgnoreCase) &&
+                   _criterion.DatabaseID == Parent.DatabaseID;
+        }
+
+        /// <summary>
+        /// The join from the parent criteria's table to this criterion's table: the override when
+        /// set, else the catalogued join; null when both are on one table or none is known.
+        /// </summary>
+        public ITableJoin? GetJoin(TableJoinList joinList)
+        {
+            if (TableJoinOverride != null)
+            {
+                return TableJoinOverride;
+            }
+            if (_criterion?.DatabaseTable == null || Parent?.DatabaseTable == null)
+            {
+                return null;
+            }
+            return joinList.GetJoin(_criterion.DatabaseID, Parent.DatabaseTable.TableName, _criterion.DatabaseTable.TableName);
+        }
+
+        public CriterionAssociation Copy()
+        {
+            return new CriterionAssociation(_criterion!.Copy(), _andOr, _inclusionRule)
+            {
+                TreatAsSubQueryKey = TreatAsSubQueryKey,
+                TableJoinOverride = TableJoinOverride,
+                IgnoreExclude = IgnoreExclude,
+                Order = Order,
+            };
+        }
+
+        public override Type GetParentCollectionType() => typeof(CriteriaList);
+
+        public override bool HasDependentObject(ISerializationCollectionItem depObj) => ReferenceEquals(_criterion, depObj);
+    }
+}

@@ -1,0 +1,81 @@
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.SelectionRules.Criterion;
+using PelneRex.Shared.Serialization;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace PelneRex.Resonance.SelectionRules
+{
+    /// <summary>
+    /// A criteria list that selects at a resolution level: the rows of the resolution's table
+    /// (one per resolution key) that match its criteria. Query generators count and sample it.
+    /// </summary>
+    [Serializable]
+    public class SelectionRule : CriteriaList
+    {
+        private ResolutionLevel? _resolutionLevel;
+
+        public SelectionRule()
+        {
+        }
+
+        public SelectionRule(string name, ResolutionLevel resolutionLevel)
+            : base(name, resolutionLevel?.DefaultTable!)
+        {
+            _resolutionLevel = resolutionLevel;
+        }
+
+        [SerializorProperty("rl")]
+        public ResolutionLevel ResolutionLevel
+        {
+            get { return _resolutionLevel!; }
+            set
+            {
+                if (ReferenceEquals(_resolutionLevel, value))
+                {
+                    return;
+                }
+                _resolutionLevel = value;
+                RaisePropertyChanged("ResolutionLevel");
+                if (value?.DefaultTable != null)
+                {
+                    DatabaseTable = value.DefaultTable;
+                }
+            }
+        }
+
+        /// <summary>The table of the rule's resolution level.</summary>
+        public override DatabaseTable DatabaseTable
+        {
+            get { return base.DatabaseTable ?? _resolutionLevel?.DefaultTable!; }
+            set { base.DatabaseTable = value; }
+        }
+
+        public override SelectionRule GetSelectionRule() => this;
+
+        /// <summary>Every table that the rule's criteria read, its own table first.</summary>
+        public DatabaseTableCollection GetReferencedTables()
+        {
+            var tables = new DatabaseTableCollection();
+            BuildTableCollection(tables);
+            return tables;
+        }
+
+        public override ICriterion Copy(bool maintainIDs)
+        {
+            var copy = new SelectionRule(Name, _resolutionLevel!) { Tag = Tag };
+            foreach (CriterionAssociation association in this)
+            {
+                copy.Add(association.Copy());
+            }
+            if (maintainIDs)
+            {
+                copy.ID = ID;
+            }
+            return copy;
+        }
+
+        public override string ToString() => Name;
+    }
+}
