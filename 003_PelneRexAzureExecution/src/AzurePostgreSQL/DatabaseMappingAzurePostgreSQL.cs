@@ -8,7 +8,6 @@ using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Shared;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Resonance.DatabaseMapping;
 

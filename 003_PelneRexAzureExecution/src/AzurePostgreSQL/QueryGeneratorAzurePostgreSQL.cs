@@ -4,7 +4,6 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
     using PelneRex.Plugins.Globalization;
     using PelneRex.Resonance.Analyze;
     using PelneRex.Resonance.Attribute;
-    using PelneRex.Resonance.Attribute.Enums;
     using PelneRex.Resonance.DatabaseMapping;
     using PelneRex.Resonance.DatabaseObjects;
     using PelneRex.Resonance.DatabaseObjects.TableJoin;

@@ -10,8 +10,7 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
     /// <summary>
     /// Mechanism to generate various types of SQL code based for Azure SQL Database
     /// </summary>
-    [Serializable()]
-    public class QueryGeneratorAzureSQLDatabase
+    public partial class QueryGeneratorAzureSQLDatabase
         : QueryGeneratorSQLBase
     {
         /// <inheritdoc />

@@ -5,7 +5,6 @@ using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.ProcessOperation;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

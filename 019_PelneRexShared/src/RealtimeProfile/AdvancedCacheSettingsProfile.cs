@@ -82,7 +82,7 @@ namespace PelneRex.Shared.RealtimeProfile
         {
             new CacheDataMap()
             {   
-                CacheType = RealtimeProfile.CacheType.VisitorProfile,
+                CacheType = CacheType.VisitorProfile,
                 CacheMapName = string.Empty,
                 DaysPersist = 365,
                 UseDefault = true,
@@ -90,7 +90,7 @@ namespace PelneRex.Shared.RealtimeProfile
             },
             new CacheDataMap()
            {
-                CacheType = RealtimeProfile.CacheType.VisitorHistory,
+                CacheType = CacheType.VisitorHistory,
                 CacheMapName = string.Empty,
                 DaysPersist = 365,
                 UseDefault = true,
@@ -98,21 +98,21 @@ namespace PelneRex.Shared.RealtimeProfile
             },
             new CacheDataMap()
             {
-                CacheType = RealtimeProfile.CacheType.NonVisitorData,
+                CacheType = CacheType.NonVisitorData,
                 CacheMapName = string.Empty,
                 DaysPersist = 365,
                 UseDefault = true
             },
             new CacheDataMap()
             {
-                CacheType =  RealtimeProfile.CacheType.ProductReco,
+                CacheType =  CacheType.ProductReco,
                 CacheMapName = string.Empty,
                 DaysPersist = 365,
                 UseDefault = true
             },
             new CacheDataMap()
             {
-                CacheType = RealtimeProfile.CacheType.VisitorBackup,
+                CacheType = CacheType.VisitorBackup,
                 CacheMapName = string.Empty,
                 DaysPersist = 99999,
                 UseDefault = true

@@ -1,0 +1,123 @@
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.QueryGenerator;
+using PelneRex.Shared;
+using PelneRex.Shared.Serialization;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+
+namespace PelneRex.Resonance.Attribute
+{
+    /// <summary>
+    /// The attributes a sampler or export selects, at one resolution level (one row per
+    /// resolution key). Tables listed in <see cref="OuterJoinTables"/> are joined so that rows
+    /// without a match there are kept.
+    /// </summary>
+    [Serializable]
+    public class AttributeGroup : SerializorBase, IEnumerable<IAttribute>
+    {
+        private List<IAttribute> _attributes = new List<IAttribute>();
+        private ResolutionLevel? _resolutionLevel;
+
+        public AttributeGroup()
+        {
+        }
+
+        public AttributeGroup(ResolutionLevel resolutionLevel)
+        {
+            _resolutionLevel = resolutionLevel;
+        }
+
+        [SerializorProperty("rl")]
+        public ResolutionLevel ResolutionLevel
+        {
+            get { return _resolutionLevel!; }
+            set
+            {
+                _resolutionLevel = value;
+                RaisePropertyChanged("ResolutionLevel");
+            }
+        }
+
+        /// <summary>A key column of another database that the group resolves through instead of the resolution key.</summary>
+        [SerializorProperty("rko")]
+        public DatabaseColumn? ResolutionKeyOverride { get; set; }
+
+        [SerializorProperty("atts")]
+        public List<IAttribute> Attributes
+        {
+            get { return _attributes; }
+            set { _attributes = value ?? new List<IAttribute>(); }
+        }
+
+        public List<DatabaseTable> OuterJoinTables { get; set; } = new List<DatabaseTable>();
+
+        public int Count => _attributes.Count;
+
+        public void Add(IAttribute attribute)
+        {
+            _attributes.Add(attribute);
+            PropogateEditStatus("Attributes");
+        }
+
+        public bool Remove(IAttribute attribute)
+        {
+            bool removed = _attributes.Remove(attribute);
+            if (removed)
+            {
+                PropogateEditStatus("Attributes");
+            }
+            return removed;
+        }
+
+        public void Clear()
+        {
+            _attributes.Clear();
+            PropogateEditStatus("Attributes");
+        }
+
+        /// <summary>The attribute of that name (compared without case), or null.</summary>
+        public IAttribute Item(string name)
+        {
+            return _attributes.FirstOrDefault(a => string.Equals(a.Name, name, StringComparison.OrdinalIgnoreCase))!;
+        }
+
+        /// <summary>The attribute whose database column has that name (compared without case), or null.</summary>
+        public IAttribute GetAttributeonDatabaseColumnName(string columnName)
+        {
+            return _attributes.FirstOrDefault(a => string.Equals(a.DatabaseColumnName, columnName, StringComparison.OrdinalIgnoreCase))!;
+        }
+
+        public bool ContainsAtrribute(IAttribute attribute, IQueryGenerator queryGenerator, bool enableDebugTrace)
+        {
+            return ContainsAtrribute(attribute, queryGenerator, out _, enableDebugTrace);
+        }
+
+        /// <summary>
+        /// True when the group holds the attribute itself, one with its ID, or one that the
+        /// generator writes as the same expression; <paramref name="found"/> is the group's attribute.
+        /// </summary>
+        public bool ContainsAtrribute(IAttribute attribute, IQueryGenerator queryGenerator, out IAttribute? found, bool enableDebugTrace)
+        {
+            found = _attributes.FirstOrDefault(a => ReferenceEquals(a, attribute) || a.ID == attribute.ID);
+            if (found == null && attribute.IsDatabaseColumn)
+            {
+                string name = attribute.DatabaseName(string.Empty, queryGenerator);
+                found = _attributes.FirstOrDefault(a => a.IsDatabaseColumn &&
+                                                        string.Equals(a.DatabaseName(string.Empty, queryGenerator), name, StringComparison.OrdinalIgnoreCase) &&
+                                                        string.Equals(a.DatabaseTable?.TableName, attribute.DatabaseTable?.TableName, StringComparison.OrdinalIgnoreCase));
+            }
+            if (enableDebugTrace)
+            {
+                LoggerHelper.Log($"AttributeGroup '{Name}': attribute '{attribute.Name}' {(found == null ? "not found" : "found as '" + found.Name + "'")}", TraceEventType.Verbose);
+            }
+            return found != null;
+        }
+
+        public IEnumerator<IAttribute> GetEnumerator() => _attributes.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => _attributes.GetEnumerator();
+    }
+}
