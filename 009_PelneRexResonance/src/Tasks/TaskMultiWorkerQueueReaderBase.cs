@@ -66,7 +66,7 @@ namespace PelneRex.Resonance.Tasks
         protected virtual List<string> InitializationConfigSettingsNames { get { return null; } }
         #endregion
 
-        public override void PerformTask(Guid? clientID, Shared.DataModels.Cluster.Task task, ConnectionStrings connectionStrings, DatabaseAdapterObjects databaseObjects)
+        public override void PerformTask(Guid? clientID, global::PelneRex.Shared.DataModels.Cluster.Task task, ConnectionStrings connectionStrings, DatabaseAdapterObjects databaseObjects)
         {
             try
             {
@@ -130,7 +130,7 @@ namespace PelneRex.Resonance.Tasks
         }
 
         #region Private Methods
-        private bool ProcessQueue(Guid? clientID, Shared.DataModels.Cluster.Task task)
+        private bool ProcessQueue(Guid? clientID, global::PelneRex.Shared.DataModels.Cluster.Task task)
         {
             IQueueConnector webQueue;
             string messageQueue;

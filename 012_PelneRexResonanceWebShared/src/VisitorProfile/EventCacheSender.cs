@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 // visitor ID exists.
                 if (WebConfigurationHelper.Configuration.AppSettings.NoDaysPersistWebEvents > 0 && !String.IsNullOrWhiteSpace(args.VisitorID))
                 {
-                    var events = wrapper.LoadEvents();
+                    var events = wrapper.LoadEventsAsync().GetAwaiter().GetResult();
                     if (events != null)
                     {
                         events.AddWebEvent(new RealtimeEvent()
@@ -75,7 +75,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 // the event is forwarded.
                 if (wrapper.IsSaveRequired)
                 {
-                    wrapper.SaveEvents();
+                    wrapper.SaveEventsAsync().GetAwaiter().GetResult();
                 }
 
                 WebEventHelper.SendEvent(args.Event);
@@ -84,7 +84,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             {
                 // Errors are logged with no visitor ID and never rethrown, so a failed save also
                 // means the event is not sent.
-                TraceLogHelper.SendTraceError("Event send has failed {0}", exce, null, Microsoft.Extensions.Logging.LogLevel.Error, args.EventName);
+                TraceLogHelper.SendTraceError("Event send has failed {0}", exce, null, global::Microsoft.Extensions.Logging.LogLevel.Error, args.EventName);
             }
         }
 
@@ -95,15 +95,17 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
         {
             try
             {
-                // This value is replaced by the out parameter when the profile has to be looked
+                // This value is replaced by the looked-up visitor ID when the profile has to be looked
                 // up.
                 string visitorid = args.IdentityLookup.VisitorID;
 
                 // load profile if not yet available.
                 if (args.VisitorDetails == null)
                 {
-                    args.VisitorDetails = VisitorRegistrationHelper.GetVisitorProfileOnIdentityLookup(args.IdentityLookup,
-                            args.ClientID, args.RequestDetails, TrackingMode.Standard, out visitorid, false);
+                    var profileResult = VisitorRegistrationHelper.GetVisitorProfileOnIdentityLookupAsync(args.IdentityLookup,
+                            args.ClientID, args.RequestDetails, TrackingMode.Standard, false).GetAwaiter().GetResult();
+                    args.VisitorDetails = profileResult.VisitorProfile;
+                    visitorid = profileResult.VisitorID;
                 }
 
                 // fill event details to mock true events.
@@ -136,7 +138,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                         // instance 0 regardless of the page found.
                         int publishedInstanceID = 0;
 
-                        var events = wrapper.LoadEvents();                            
+                        var events = wrapper.LoadEventsAsync().GetAwaiter().GetResult();                            
                         WebPageName pageName = null;
                         // A positive published ID selects the page by ID; otherwise the page is
                         // matched by the channel execution page name.
@@ -157,8 +159,9 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                             {
                                 evt.GoalDetails.DecisionResults.Add(new GoalDecisionResult()
                                 {
-                                    ContentID = item.Key,
-                                    IndexResult = item.Value
+                                    ContentID = item.PublishID,
+                                    IndexResult = item.Index,
+                                    HistoryID = item.HistoryID
                                 });
                             }
                         }
@@ -196,7 +199,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 // when retention is enabled.
                 if (WebConfigurationHelper.Configuration.AppSettings.NoDaysPersistWebEvents > 0 && !String.IsNullOrWhiteSpace(evt.VisitorID))
                 {
-                    var events = wrapper.LoadEvents();
+                    var events = wrapper.LoadEventsAsync().GetAwaiter().GetResult();
                     if (events != null)
                     {
                         events.AddWebEvent(evt);
@@ -206,7 +209,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
 
                 if (wrapper.IsSaveRequired)
                 {
-                    wrapper.SaveEvents();
+                    wrapper.SaveEventsAsync().GetAwaiter().GetResult();
                 }
                 
                 WebEventHelper.SendEvent(evt);
@@ -215,7 +218,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             {
                 // All failures are swallowed after logging, so the calling thread never sees an
                 // exception.
-                TraceLogHelper.SendTraceError("Event send has failed", exce, null, Microsoft.Extensions.Logging.LogLevel.Error);
+                TraceLogHelper.SendTraceError("Event send has failed", exce, null, global::Microsoft.Extensions.Logging.LogLevel.Error);
             }
         }
     }

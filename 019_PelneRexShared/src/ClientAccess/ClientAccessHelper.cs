@@ -1068,6 +1068,46 @@ namespace PelneRex.Shared.ClientAccess
         }
 
         /// <summary>
+        /// The nodes of nortalia_ClusterNodes with the install state of each role (a disabled node
+        /// counts as Offline; an unparseable state is Unknown), and every client's full details.
+        /// </summary>
+        public static Clustering.ClusterDetails GetClusterDetails(PulseContext context, String clusterConnectionString)
+        {
+            try
+            {
+                var details = new Clustering.ClusterDetails();
+                foreach (var node in context.NortaliaClusterNodes.AsNoTracking().ToList())
+                {
+                    var nodeDetails = new Clustering.ClusterNodeDetails
+                    {
+                        InternalServerName = node.ServerName,
+                        Status = node.IsEnabled ? ParseClusterStatus(node.NodeManagerInstallStatus) : Clustering.ClusterStatus.Offline
+                    };
+                    nodeDetails.Roles.Add(new Clustering.ServerRole(Clustering.ClusterHelper.NodeManagerRoleName, Clustering.ClusterHelper.NodeManagerRoleName) { Status = ParseClusterStatus(node.NodeManagerInstallStatus) });
+                    nodeDetails.Roles.Add(new Clustering.ServerRole(Clustering.ClusterHelper.WebServicesRoleName, Clustering.ClusterHelper.WebServicesRoleName) { Status = ParseClusterStatus(node.WebServicesInstallStatus) });
+                    nodeDetails.Roles.Add(new Clustering.ServerRole(Clustering.ClusterHelper.WindowServicesRoleName, Clustering.ClusterHelper.WindowServicesRoleName) { Status = ParseClusterStatus(node.WindowServicesInstallStatus) });
+                    nodeDetails.Roles.Add(new Clustering.ServerRole(Clustering.ClusterHelper.HelpFilesRoleName, Clustering.ClusterHelper.HelpFilesRoleName) { Status = ParseClusterStatus(node.HelpFilesInstallStatus) });
+                    details.Nodes.Add(nodeDetails);
+                }
+                foreach (var client in context.NortaliaClients.AsNoTracking().ToList())
+                {
+                    details.Clients.Add(client.GetFullClientDetails(clusterConnectionString));
+                }
+                return details;
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+                throw;
+            }
+        }
+
+        private static Clustering.ClusterStatus ParseClusterStatus(string status)
+        {
+            return Enum.TryParse<Clustering.ClusterStatus>(status, out var result) ? result : Clustering.ClusterStatus.Unknown;
+        }
+
+        /// <summary>
         /// Returns null for an unknown node rather than throwing.
         /// </summary>
         public static ClusterNode EnableClusterNode(string clientAccessConnection, Guid nodeManagerID)

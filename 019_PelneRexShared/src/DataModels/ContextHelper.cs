@@ -35,7 +35,7 @@ namespace PelneRex.Shared.DataModels
         /// </summary>
         public static PulseContext GetPulseContext()
         {
-            return GetPulseContext(Configuration.AppSettingsConfig.OperationalDatabase);
+            return GetPulseContext(PelneRex.Shared.AppSettingsConfig.OperationalDatabase);
         }
 
         /// <summary>

@@ -763,5 +763,150 @@ namespace PelneRex.Shared.Plugins
                 throw;
             }
         }
-    }
+    
+        #region Plugin files
+
+        /// <summary>
+        /// Fixed op_PlugInAssemblies IDs of the files that are stored once and replaced on upload:
+        /// the client's configuration file, the installer's configuration file and the licence.
+        /// </summary>
+        public static readonly Guid ConfigurationFileID = new Guid("6f1c2a4e-8d3b-4c57-9e21-3a7b5d0c9f14");
+        public static readonly Guid InstallerConfigurationFileID = new Guid("b2e47d19-5a60-4f8c-a3d2-7c19e4f05b68");
+        public static readonly Guid LicenseFileID = new Guid("d8a93c57-1e24-4b6f-8f0a-5c62b7e3d491");
+
+        /// <summary>
+        /// The client installer's file name (its configuration file is this name + ".config").
+        /// </summary>
+        public const string InstallerName = "PelneRex.ClientInstaller.exe";
+
+        /// <summary>
+        /// The icon stored for files that carry none of their own (configuration files, the
+        /// installer, resources, external libraries).
+        /// </summary>
+        public const string WindowsIcon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/logo/pelnerex_logo_dark_new.png";
+
+        /// <summary>
+        /// File names of outside libraries that are stored as server-only (never sent to clients).
+        /// </summary>
+        public static readonly List<string> ServerSideOnlyExternalDependencies = new List<string>();
+
+        /// <summary>
+        /// The stored bytes of an op_PlugInAssemblies row, or null when there is no such row.
+        /// </summary>
+        public static byte[] GetAssemblyArray(PulseContext context, Guid assemblyID)
+        {
+            return context.OpPlugInAssemblies.AsNoTracking().Where(pa => pa.ID == assemblyID).Select(pa => pa.SerializedAssembly).SingleOrDefault();
+        }
+
+        public static byte[] LoadPluginFile(FileInfo file)
+        {
+            return File.ReadAllBytes(file.FullName);
+        }
+
+        /// <summary>
+        /// Reads the file into a buffer taken from the pool (it may be longer than the file; the
+        /// caller returns it to the pool).
+        /// </summary>
+        public static void LoadPluginFileToBuffer(System.ServiceModel.Channels.BufferManager bufferManager, FileInfo file, out byte[] buffer)
+        {
+            buffer = bufferManager.TakeBuffer((int)file.Length);
+            using (var stream = file.OpenRead())
+            {
+                int read = 0;
+                while (read < file.Length)
+                {
+                    int count = stream.Read(buffer, read, (int)file.Length - read);
+                    if (count == 0)
+                    {
+                        break;
+                    }
+                    read += count;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stores an uploaded file as an op_PlugInAssemblies row, found by file name (with the
+        /// culture folder for resource assemblies). A stored row whose version is not older keeps
+        /// its content and assemblyCreated is false. Changes are only tracked; the caller saves.
+        /// </summary>
+        public static Guid DeserialiseAssembly(PulseContext context, Assembly assembly, string icon, byte[] buffer, FileInfo file, bool isInstaller, bool isServerOnly, string culture, int fileLength, bool isExternal, out bool assemblyCreated)
+        {
+            try
+            {
+                string fileName = string.IsNullOrEmpty(culture) ? file.Name : Path.Combine(culture, file.Name);
+                Version newVersion = assembly?.GetName().Version ?? GetFileVersion(file.FullName);
+
+                OpPlugInAssembly pluginAssembly = context.OpPlugInAssemblies.FirstOrDefault(pa => pa.FileName == fileName);
+                if (pluginAssembly == null)
+                {
+                    pluginAssembly = new OpPlugInAssembly() { ID = Guid.NewGuid() };
+                    context.OpPlugInAssemblies.Add(pluginAssembly);
+                }
+                else if (newVersion != null && Version.TryParse(pluginAssembly.Version, out Version oldVersion) && oldVersion.CompareTo(newVersion) >= 0)
+                {
+                    assemblyCreated = false;
+                    return pluginAssembly.ID;
+                }
+
+                string title = assembly?.GetCustomAttribute<AssemblyTitleAttribute>()?.Title;
+                pluginAssembly.Name = string.IsNullOrWhiteSpace(title) ? Path.GetFileNameWithoutExtension(file.Name) : title;
+                pluginAssembly.Description = assembly?.GetCustomAttribute<AssemblyDescriptionAttribute>()?.Description ?? string.Empty;
+                pluginAssembly.Icon = icon;
+                pluginAssembly.Version = newVersion?.ToString() ?? string.Empty;
+                pluginAssembly.FileName = fileName;
+                pluginAssembly.AssemblyName = isExternal ? string.Empty : (assembly?.GetName().Name ?? string.Empty);
+                pluginAssembly.IsInstaller = isInstaller;
+                pluginAssembly.IsServerOnly = isServerOnly;
+                pluginAssembly.FileLength = fileLength;
+                pluginAssembly.SerializedAssembly = buffer.Take(fileLength).ToArray();
+
+                assemblyCreated = true;
+                return pluginAssembly.ID;
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Adds or updates the plugin rows of the assembly's types marked [ResonancePlugin], under
+        /// the given assembly row. Changes are only tracked; the caller saves.
+        /// </summary>
+        public static void AddAssemblyPluginRecords(PulseContext dataContext, Assembly assembly, Guid assemblyID)
+        {
+            var description = new NORTALIAPluginAssembly
+            {
+                AssemblyID = assemblyID,
+                AssemblyName = assembly.GetName().Name
+            };
+            foreach (Type type in assembly.GetTypes())
+            {
+                foreach (ResonancePlugin plugin in type.GetCustomAttributes(typeof(ResonancePlugin), false))
+                {
+                    description.Plugins.Add(new NORTALIAPlugin
+                    {
+                        ID = new Guid(plugin.ID),
+                        Name = type.Name,
+                        Title = plugin.Title,
+                        TitleKey = plugin.TitleKey,
+                        Description = plugin.Description,
+                        DescriptionKey = plugin.DescriptionKey,
+                        PluginType = plugin.Type,
+                        XamlFileName = plugin.XAMLFileName,
+                        Icon = plugin.Icon ?? string.Empty,
+                        IsEnabledByDefault = plugin.IsEnabledByDefault,
+                        QualifiedName = type.FullName,
+                        UserInterfaceObjectType = plugin.UserInterfaceObjectType,
+                        IsDocDBEnabled = plugin.IsDocumentDatabaseEnabled
+                    });
+                }
+            }
+            dataContext.AddAssemblyPluginRecords(description);
+        }
+
+        #endregion
+}
 }

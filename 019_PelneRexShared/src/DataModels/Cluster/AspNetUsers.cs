@@ -26,6 +26,7 @@ namespace PelneRex.Shared.DataModels.Cluster
         public DateTime CreateDate { get; set; }
         public DateTime LastActivityDate { get; set; }
         public DateTime LastLoginDate { get; set; }
+        public byte[] ProfileImage { get; set; }
         public List<NortaliaUsersInClient> NortaliaUsersInClient { get; set; }
     }
 }

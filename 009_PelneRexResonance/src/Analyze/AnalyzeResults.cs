@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace PelneRex.Resonance.Analyze
+{
+    /// <summary>
+    /// The cells that an analysis returns, one per attribute value (and crosstab value), with
+    /// a summary (minimum and maximum) per aggregation. IsFullSet is false when a cap cut the
+    /// values short.
+    /// </summary>
+    [Serializable]
+    public class AnalyzeResults
+    {
+        public AnalyzeDefinition Definition { get; set; } = null!;
+
+        public bool IsFullSet { get; set; }
+
+        public List<AnalyzeCell> Cells { get; set; } = new List<AnalyzeCell>();
+
+        public List<ResultSummary> ResultSummaries { get; set; } = new List<ResultSummary>();
+
+        /// <summary>
+        /// One point per cell for the aggregation (no case): the cell's label and its value, the
+        /// cell's total count for "Total Count". Cells without that aggregation are left out.
+        /// </summary>
+        public List<AnalyzeResult> GetResults(string aggregation)
+        {
+            var results = new List<AnalyzeResult>();
+            foreach (AnalyzeCell cell in Cells)
+            {
+                double? value = null;
+                if (string.Equals(aggregation, "Total Count", StringComparison.InvariantCultureIgnoreCase))
+                {
+                    value = cell.TotalCount;
+                }
+                else
+                {
+                    AggregateResult? result = cell.Results.FirstOrDefault(r => string.Equals(r.Aggregation, aggregation, StringComparison.InvariantCultureIgnoreCase));
+                    value = result?.Value;
+                }
+                if (value.HasValue)
+                {
+                    results.Add(new AnalyzeResult
+                    {
+                        XValue = cell.Label,
+                        ZValue = cell.CrossTabAttributeValue?.ToString(),
+                        YValue = value.Value
+                    });
+                }
+            }
+            return results;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using PelneRex.Resonance.Attribute;
+using PelneRex.Shared.Serialization;
+using System;
+
+namespace PelneRex.Resonance.DataSampler
+{
+    /// <summary>
+    /// An attribute that a data sampler orders its rows by, ascending or descending, in the
+    /// order of the sampler's list.
+    /// </summary>
+    [Serializable]
+    public class OrderByAttribute : SerializationCollectionItem
+    {
+        [SerializorProperty("attr")]
+        public IAttribute Attribute { get; set; } = null!;
+
+        [SerializorProperty("dir")]
+        public eOrderBy OrderDirection { get; set; }
+
+        public override Type GetParentCollectionType() => typeof(IDataSampler);
+
+        public override bool HasDependentObject(ISerializationCollectionItem depObj) => ReferenceEquals(Attribute, depObj);
+    }
+}
