@@ -222,7 +222,7 @@ namespace PelneRex.Shared.Serialization
                         return new SensitiveText(string.Empty);
                     }
 
-                    _passwordCache = new SensitiveText(EncryptionHelper.Client.Decrypt(_encryptedPassword, "", false));
+                    _passwordCache = new SensitiveText(EncryptionHelper.Client.Decrypt(_encryptedPassword, PasswordEncryptionKey, false));
                 }
                 return _passwordCache;
             }

@@ -26,11 +26,15 @@ using System.Collections.Generic;
 /// </summary>
 [AttributeUsage(AttributeTargets.Property)]
 public class SerializorProperty : Attribute {
+    /// <summary>
+    /// Starts with empty serialization parameters, as the serializer hands them on to the property's value.
+    /// </summary>
     public SerializorProperty() {
+        SerializationParameters = new Dictionary<String, Object?>();
     }
 
     /// <param name="tag">The name of the element in serialized form.</param>
-    public SerializorProperty(string tag) {
+    public SerializorProperty(string tag) : this() {
         Tag = tag;
     }
 

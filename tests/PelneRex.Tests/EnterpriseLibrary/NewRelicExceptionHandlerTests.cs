@@ -39,7 +39,7 @@ public class NewRelicExceptionHandlerTests
 
         var contextTask = listener.GetContextAsync();
         Assert.Same(contextTask, await Task.WhenAny(contextTask, Task.Delay(TimeSpan.FromSeconds(20))));
-        var context = contextTask.Result;
+        var context = await contextTask;
         var body = await new StreamReader(context.Request.InputStream).ReadToEndAsync();
         context.Response.Close();
 

@@ -1,0 +1,38 @@
+using System.Xml.Linq;
+using PelneRex.Resonance.Web.Shared;
+using Xunit;
+
+namespace PelneRex.Tests.Web;
+
+public class DecisionTests
+{
+    private const string BrowserID = "f4d359fd-0933-4eae-a276-3d2492a05b54";
+
+    private static async Task<bool> Passes(string rule, WebVisitor visitor, Dictionary<string, bool>? memo = null)
+        => await new WebDecision(XElement.Parse(rule)).IsPassedAsync(visitor, null, null, DateTime.Now, memo ?? new Dictionary<string, bool>());
+
+    [Fact]
+    public async Task Decision_rule_is_evaluated_against_the_visitor_values()
+    {
+        var visitor = new WebVisitor();
+        visitor.SetValue(BrowserID, "Browser", "Chrome");
+        var memo = new Dictionary<string, bool>();
+
+        Assert.True(await Passes($"<Rule id='r1' aoM='And'><Attr pID='{BrowserID}' p='Browser' t='String' op='IsEqualTo' v='chrome'/></Rule>", visitor, memo));
+        Assert.True(memo["r1"]);
+        Assert.False(await Passes($"<Rule id='r2'><Attr pID='{BrowserID}' p='Browser' t='String' op='IsEqualTo' v='Firefox'/></Rule>", visitor));
+        Assert.True(await Passes($"<Rule id='r3'><Attr pID='{BrowserID}' p='Browser' t='String' op='IsNotEqualTo' v='Firefox'/></Rule>", visitor));
+    }
+
+    [Fact]
+    public async Task Or_rules_need_one_passing_condition_and_and_rules_need_all()
+    {
+        var visitor = new WebVisitor();
+        visitor.SetValue(BrowserID, "Browser", "Chrome");
+        var conditions = $"<Attr pID='{BrowserID}' p='Browser' t='String' op='IsEqualTo' v='Firefox'/><Attr pID='{BrowserID}' p='Browser' t='String' op='IsEqualTo' v='Chrome'/>";
+
+        Assert.True(await Passes($"<Rule id='o' aoM='Or'>{conditions}</Rule>", visitor));
+        Assert.False(await Passes($"<Rule id='a' aoM='And'>{conditions}</Rule>", visitor));
+        Assert.True(await Passes($"<Rule id='e'><Embedded op='RuleIsNotPassed'><Rule id='n'><Attr pID='{BrowserID}' p='Browser' t='String' op='IsEqualTo' v='Firefox'/></Rule></Embedded></Rule>", visitor));
+    }
+}
