@@ -15,6 +15,13 @@ namespace PelneRex.Shared.DataModels {
         protected NORTALIAContext(DbContextOptions options) : base(options) {
         }
 
+        /// <summary>
+        /// The mappings mark the required columns with IsRequired; any other string of an entity is optional.
+        /// </summary>
+        protected override void ConfigureConventions(ModelConfigurationBuilder configurationBuilder) {
+            configurationBuilder.Conventions.Remove(typeof(global::Microsoft.EntityFrameworkCore.Metadata.Conventions.NonNullableReferencePropertyConvention));
+        }
+
         public IOpsDatabaseContextHelper OpsDatabaseContextHelper { get; set; }
 
         /// <summary>

@@ -295,6 +295,7 @@ namespace PelneRex.Shared.Storage
                 ID = folderItem.ID == Guid.Empty ? Guid.NewGuid() : folderItem.ID,
                 Name = folderItem.Name,
                 Description = folderItem.Description ?? string.Empty,
+                Details = string.Empty,
                 ParentFolderID = folderItem.ParentFolder?.ID,
                 CreatedBy = userName,
                 ModifiedBy = userName,
