@@ -11,7 +11,7 @@ using System.Text;
 
 namespace PelneRex.Resonance.ClusterShared;
 
-[Localizable(false)]
+[System.ComponentModel.Localizable(false)]
 public static class ClusterSharedDatabaseHelper
 {
     /// <summary>

@@ -9,10 +9,12 @@ namespace PelneRex.Resonance.Attribute
 {
     /// <summary>
     /// An attribute that names a value by its name, filled in at run time (an export's column, a
-    /// rule's parameter). Before it has a value it is written as its column name.
+    /// rule's parameter, a document element). It is a constant once its value is known (callers
+    /// hand parameters on where constants are expected); before that it is written as its column
+    /// name.
     /// </summary>
     [Serializable]
-    public class AttributeParameter : AttributeBase
+    public class AttributeParameter : AttributeConstant
     {
         public AttributeParameter()
         {
@@ -23,15 +25,34 @@ namespace PelneRex.Resonance.Attribute
         {
         }
 
-        /// <summary>The value the parameter stands for, once known.</summary>
-        [SerializorProperty("v")]
-        public object? Value { get; set; }
+        /// <summary>The data type of the value the parameter stands for (the attribute's DataType).</summary>
+        public ColumnDataType ConstantDataType
+        {
+            get { return DataType; }
+            set { DataType = value; }
+        }
+
+        /// <summary>The id of the document catalog element the parameter reads, in document mode.</summary>
+        [SerializorProperty("dai")]
+        public Guid? DocumentAttributeID { get; set; }
+
+        /// <summary>The dotted path of that element inside the document.</summary>
+        [SerializorProperty("dp")]
+        public string? DocumentPath { get; set; }
+
+        /// <summary>The document definition whose catalog holds the element.</summary>
+        [SerializorProperty("ddi")]
+        public Guid? DocumentDefinitionID { get; set; }
+
+        /// <summary>The key/value types of a nested (map) element; null for a plain element.</summary>
+        [SerializorProperty("ndt")]
+        public List<NestedDataType>? NestedDataTypes { get; set; }
 
         public override string DatabaseName(string alias, IQueryGenerator queryGenerator, List<string> preSamplerQueries, List<string> tidyUpQueries, SelectionRule? tempTableFilter)
         {
             if (Value != null)
             {
-                return new AttributeConstant(Value, DataType).DatabaseName(alias, queryGenerator);
+                return base.DatabaseName(alias, queryGenerator, preSamplerQueries, tidyUpQueries, tempTableFilter);
             }
             string column = queryGenerator.GetDatabaseObjectIndentifier(DatabaseColumnName);
             return string.IsNullOrEmpty(alias) ? column : alias + "." + column;

@@ -150,12 +150,48 @@ namespace PelneRex.Resonance.Decisions
         }
 
         /// <summary>
-        /// The concrete decision attribute classes (string, numeric, date, ...) that a factory item
-        /// names are not part of this build, so no attribute can be created from one yet.
+        /// A new attribute of the factory item's kind (string, numeric, date, yes/no or contact
+        /// count) on the item's parameter, carrying the item's name, lifetime, database attribute
+        /// and designer settings. Subclasses create the other kinds they offer.
         /// </summary>
         public virtual IDecisionItem CreateNewDecisionAttribute(DecisionAttributeFactoryItem factoryItem)
         {
-            throw new NotSupportedException("No decision attribute class for the factory item type " + factoryItem.ItemType + ".");
+            DecisionAttributeBase attribute;
+            switch (factoryItem.ItemType)
+            {
+                case FactoryItemType.String:
+                    attribute = new DecisionAttributeString { PredefinedValues = factoryItem.PreDefinedValues };
+                    break;
+                case FactoryItemType.Numeric:
+                    attribute = new DecisionAttributeNumeric
+                    {
+                        NumberOfDecimalPlaces = factoryItem.NumberOfDecimalPlaces,
+                        Minimum = factoryItem.Minimum,
+                        Maximum = factoryItem.Maximum
+                    };
+                    break;
+                case FactoryItemType.Date:
+                    attribute = new DecisionAttributeDate { IsDateTime = factoryItem.IsDateTime };
+                    break;
+                case FactoryItemType.Boolean:
+                    attribute = new DecisionAttributeBoolean();
+                    break;
+                case FactoryItemType.ContactCount:
+                    attribute = new DecisionAttributeContactCount();
+                    break;
+                default:
+                    throw new NotSupportedException("No decision attribute class for the factory item type " + factoryItem.ItemType + ".");
+            }
+            attribute.Name = factoryItem.Name;
+            attribute.ParameterID = factoryItem.ID;
+            attribute.ParameterNameOverride = factoryItem.ParameterNameOverride;
+            attribute.IsUserDefined = factoryItem.IsUserDefined;
+            attribute.DaysLifetime = factoryItem.DaysLifetime;
+            if (factoryItem.Attribute != null)
+            {
+                attribute.DatabaseAttribute = factoryItem.Attribute;
+            }
+            return attribute;
         }
 
         /// <summary>A rule can't hold itself, nor a rule that holds it.</summary>

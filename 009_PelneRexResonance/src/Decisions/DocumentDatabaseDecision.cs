@@ -4,7 +4,9 @@ using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
+using PelneRex.Resonance.Attribute;
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 
 namespace PelneRex.Resonance.Decisions
@@ -65,6 +67,61 @@ namespace PelneRex.Resonance.Decisions
         protected override List<DecisionAttributeFactoryItem> GetChannelAvailableAttributes(ISessionPropertyHelper session)
         {
             return new List<DecisionAttributeFactoryItem>();
+        }
+
+        /// <summary>
+        /// Adds a condition on the document element of this name (and catalog ID, when known): the
+        /// element compared with the value, as text (numbers in invariant form, dates in round-trip
+        /// form), under the operator; IsInList / IsNotInList become IsEqualTo / IsNotEqualTo, which
+        /// pass for any (none) of the values added to the returned item.
+        /// </summary>
+        public DecisionAttributeString AddDecisionItem(string name, Guid? attributeID, object? value, DecisionAttributeNumericOperator op = DecisionAttributeNumericOperator.IsEqualTo)
+        {
+            var item = new DecisionAttributeString
+            {
+                Name = name,
+                ParameterID = attributeID ?? Guid.Empty,
+                Operator = ToStringOperator(op),
+                Value = ToValueString(value)
+            };
+            AddDecisionItem(item);
+            return item;
+        }
+
+        /// <summary>The same, for the document element that an attribute parameter reads.</summary>
+        public DecisionAttributeString AddDecisionItem(AttributeParameter attribute, object? value, DecisionAttributeNumericOperator op = DecisionAttributeNumericOperator.IsEqualTo)
+        {
+            DecisionAttributeString item = AddDecisionItem(attribute.Name, attribute.DocumentAttributeID ?? attribute.ID, value, op);
+            item.ParameterNameOverride = attribute.DocumentPath ?? string.Empty;
+            return item;
+        }
+
+        private static DecisionAttributeStringOperator ToStringOperator(DecisionAttributeNumericOperator op)
+        {
+            switch (op)
+            {
+                case DecisionAttributeNumericOperator.IsInList:
+                    return DecisionAttributeStringOperator.IsEqualTo;
+                case DecisionAttributeNumericOperator.IsNotInList:
+                    return DecisionAttributeStringOperator.IsNotEqualTo;
+                default:
+                    return (DecisionAttributeStringOperator)Enum.Parse(typeof(DecisionAttributeStringOperator), op.ToString());
+            }
+        }
+
+        private static string? ToValueString(object? value)
+        {
+            switch (value)
+            {
+                case null:
+                    return null;
+                case DateTime date:
+                    return date.ToString("o", CultureInfo.InvariantCulture);
+                case IFormattable formattable:
+                    return formattable.ToString(null, CultureInfo.InvariantCulture);
+                default:
+                    return value.ToString();
+            }
         }
 
         protected override IDecisionRule CreateClone()

@@ -1,5 +1,4 @@
 using PelneRex.Shared;
-using PelneRex.Shared.Data;
 using PelneRex.Shared.DataModels.Cluster;
 using System;
 using System.Data.Common;

@@ -26,7 +26,7 @@ namespace PelneRex.Resonance.Process.Helpers
             ExportFolder = exportFolder;
             // Wipes any earlier export in this folder first, so files from a previous run never
             // end up in the new archive.
-            _outputWriter.DeleteDirectory(_outputWriter.CombineWithBase(exportFolder), create: true);
+            _outputWriter.DeleteDirectory(_outputWriter.CombineWithBase(exportFolder), recursive: true);
             if (_outputWriter.IsDirectoryCreationRequired)
             {
                 _outputWriter.CreateRelativeDirectory(exportFolder);
@@ -329,7 +329,7 @@ namespace PelneRex.Resonance.Process.Helpers
                 {
                     // Files in the administration folder are exported only in their latest
                     // version; files in any other folder are exported in every version.
-                    if (!(file.FolderID == SessionStorage.CollectionPersistence.AdministrationFolderID) || file.IsLatest)
+                    if (!(file.FolderID == PelneRex.Shared.SessionStorage.CollectionPersistence.AdministrationFolderID) || file.IsLatest)
                     {
                         FileStorageItem fileItem = dbStorage.GetFileItem(file);
                         FileImportExportHelper.ExportFile(_outputWriter, dbStorage, fileItem, folder, file.FolderID);

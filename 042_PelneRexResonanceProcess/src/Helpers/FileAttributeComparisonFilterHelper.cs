@@ -68,7 +68,7 @@ namespace PelneRex.Resonance.Process.Helpers
         {
             switch (attributeOperator)
             {
-                case CriterionOperator.Equal:
+                case CriterionOperator.EqualTo:
                     // Case-insensitive ordinal match; a null paragraph value never equals a
                     // non-null filter value.
                     if (string.Compare(compareTo, value, StringComparison.OrdinalIgnoreCase) == 0)
@@ -77,7 +77,7 @@ namespace PelneRex.Resonance.Process.Helpers
                     }
 
                     break;
-                case CriterionOperator.Like:
+                case CriterionOperator.Contains:
                     // Tests whether the filter value contains the paragraph value, not the
                     // reverse: filter "Spring Sale" matches paragraph "sale".
                     if (value.Contains(compareTo, StringComparison.OrdinalIgnoreCase))
@@ -96,7 +96,7 @@ namespace PelneRex.Resonance.Process.Helpers
         {
             // Only Equal is supported for dates, and it needs the exact same instant, including
             // the time of day.
-            if (attributeOperator == CriterionOperator.Equal && compareTo.Equals(value))
+            if (attributeOperator == CriterionOperator.EqualTo && compareTo.Equals(value))
             {
                 return depFile;
             }

@@ -40,7 +40,7 @@ namespace PelneRex.Resonance.Process.NaturalLanguageProcessing
             }
             catch (System.Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }

@@ -77,7 +77,7 @@ namespace PelneRex.Resonance.Process.NaturalLanguageProcessing
 
             if (!string.IsNullOrEmpty(promptFileName) && File.Exists(promptFileName))
             {
-                Shared.LoggerHelper.Log(
+                PelneRex.Shared.LoggerHelper.Log(
                     $"Using custom NLP prompt override for '{promptType}' from '{promptFileName}'; the shipped default prompt is bypassed.",
                     System.Diagnostics.TraceEventType.Information, "Business Error");
                 prompt = File.ReadAllText(promptFileName);

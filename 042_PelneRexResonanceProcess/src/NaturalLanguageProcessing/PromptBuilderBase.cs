@@ -72,7 +72,7 @@ namespace PelneRex.Resonance.Process.NaturalLanguageProcessing
                 {
                     // A failing example is logged and left out, and the remaining examples are
                     // still written.
-                    Shared.LoggerHelper.HandleException(ex, "Business Error");
+                    PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 }
             }
             return stringBuilder.ToString();

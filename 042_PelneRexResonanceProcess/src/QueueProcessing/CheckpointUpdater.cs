@@ -1,6 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
+using Task = System.Threading.Tasks.Task;
 using PelneRex.Shared.DataModels.Logging;
 
 namespace PelneRex.Resonance.Process.QueueProcessing;

@@ -5,6 +5,7 @@ using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
+using Task = System.Threading.Tasks.Task;
 using PelneRex.Shared.DataModels.Reporting;
 using PelneRex.Shared.Queues;
 using System;

@@ -8,7 +8,6 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.Model.Client;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;

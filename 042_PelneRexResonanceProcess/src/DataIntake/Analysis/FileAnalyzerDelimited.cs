@@ -372,7 +372,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 							}
 						}
 					}
-					catch (Microsoft.VisualBasic.FileIO.MalformedLineException)
+					catch (global::Microsoft.VisualBasic.FileIO.MalformedLineException)
 					{
 						// Ignore malformed lines
 					}

@@ -596,8 +596,8 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                 var schema = fileInstance.Schema;
 
                 var stringReader = new StringReader(filePreview);
-                var parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(stringReader);
-                parser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
+                var parser = new global::Microsoft.VisualBasic.FileIO.TextFieldParser(stringReader);
+                parser.TextFieldType = global::Microsoft.VisualBasic.FileIO.FieldType.Delimited;
                 // These settings match what TransformToCSV writes: pipe separators, quoted fields,
                 // double quotes already turned into single quotes.
                 parser.SetDelimiters(new[] { "|" });

@@ -32,7 +32,7 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
             // effect.
             get
             {
-                int IsFixedWidthCount = this.Where(field => field.IsFixedWidth).Count();
+                int IsFixedWidthCount = this.Where(@field => @field.IsFixedWidth).Count();
                 return IsFixedWidthCount > 0;
             }
 
@@ -46,7 +46,7 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
                 }
 
                 _IsFixedWidth = value;
-                RaisePropertyChanged("IsFixedWidth");
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("IsFixedWidth"));
             }
         }
 

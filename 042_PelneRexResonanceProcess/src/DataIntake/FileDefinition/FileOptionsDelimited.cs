@@ -1,4 +1,5 @@
 using PelneRex.Resonance.Process.DataIntake.Analysis;
+using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;

@@ -111,9 +111,9 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
         if (_fields != null)
         {
           _fields.CollectionChanged -= _Fields_CollectionChanged;
-          foreach (var field in _fields)
+          foreach (var @field in _fields)
           {
-            field.ParentSchema = null;
+            @field.ParentSchema = null;
           }
         }
 
@@ -124,9 +124,9 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
           // Every field in the new collection is re-parented; later additions are re-parented by
           // the collection handler.
           _fields.CollectionChanged += _Fields_CollectionChanged;
-          foreach (var field in _fields)
+          foreach (var @field in _fields)
           {
-            field.ParentSchema = this;
+            @field.ParentSchema = this;
           }
         }
 
@@ -291,8 +291,8 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
           return list;
 
         // Validate the Field names.
-        var duplicateDisplayNames = from field in Fields
-                                    group field by field.DisplayName into grp
+        var duplicateDisplayNames = from @field in Fields
+                                    group @field by @field.DisplayName into grp
                                     where grp.Count() > 1
                              select grp.Key;
         // Database name duplicates are checked only when display names are all distinct, so at
@@ -303,8 +303,8 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
         }
         else
         {
-          var duplicateDatabaseNames = from field in Fields
-                                group field by field.DatabaseName into grp
+          var duplicateDatabaseNames = from @field in Fields
+                                group @field by @field.DatabaseName into grp
                                 where grp.Count() > 1
                                 select grp.Key;
 
@@ -315,9 +315,9 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
         }
 
         // Reserved column names are compared ignoring case and only for fields that are loaded.
-        var reservedFieldsUsed = from field in Fields
-                                 where _reserverFields.Exists(s => string.Equals(s, field.DisplayName, StringComparison.InvariantCultureIgnoreCase)) && !field.IsExcluded
-                                 select field.DisplayName;
+        var reservedFieldsUsed = from @field in Fields
+                                 where _reserverFields.Exists(s => string.Equals(s, @field.DisplayName, StringComparison.InvariantCultureIgnoreCase)) && !@field.IsExcluded
+                                 select @field.DisplayName;
         var reservedFieldsUsedList = reservedFieldsUsed.ToList();       
         if (reservedFieldsUsedList.Any())
         {
@@ -329,20 +329,20 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
 
         // Validate the Fields.
         List<string> reservedWords = QueryGeneratorHelper.ReservedWords;
-        foreach (FileField field in Fields)
+        foreach (FileField @field in Fields)
         {
           // Fields without a display name are reported under a shared placeholder name.
           string name = PelneRex.Shared.Globalization.Shared.UnnamedFieldString;
-          if (!String.IsNullOrEmpty(field.DisplayName))
+          if (!String.IsNullOrEmpty(@field.DisplayName))
           {
-            name = field.DisplayName;
+            name = @field.DisplayName;
             // The reserved word check upper-cases the name, so the reserved list is matched in
             // upper case.
             if (reservedWords.Contains(name.ToUpper()))
               list.Add(ValidationIssue.FieldFieldNameIsAReservedWord(name));
           }
 
-          foreach (string message in field.ValidationIssues)
+          foreach (string message in @field.ValidationIssues)
             list.Add(ValidationIssue.FieldIssue(name, message));
         }
 
@@ -353,16 +353,16 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
           case LoadStrategy.InsertNewUpdateExisting:
           case LoadStrategy.UpdateOnly:
             // Key-based strategies need at least one loaded key field to match existing rows.
-            if (!Fields.Where(field => field.IsKey && !field.IsExcluded).Any())
+            if (!Fields.Where(@field => @field.IsKey && !@field.IsExcluded).Any())
               list.Add(ValidationIssue.NoKeyHasBeenSelectedWithAnInsertOnlyOrUpdateLoadStrategy());
             break;
           case LoadStrategy.AlwaysInsert:
             // Always-insert does not match existing rows, so any loaded key field is reported.
-            if (Fields.Where(field => field.IsKey && !field.IsExcluded).Any())
+            if (Fields.Where(@field => @field.IsKey && !@field.IsExcluded).Any())
               list.Add(ValidationIssue.AKeyHasBeenSelectedWithAnAlwaysInsertLoadStrategy());
             break;
           case LoadStrategy.DeleteInsert:
-            if (!Fields.Where(field => field.IsKey && !field.IsExcluded).Any())
+            if (!Fields.Where(@field => @field.IsKey && !@field.IsExcluded).Any())
               list.Add(ValidationIssue.NoKeyHasBeenSelectedWithDeleteInsertLoadStrategy());
             break;
           // CompleteRefresh has no key rule.
@@ -376,7 +376,7 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
           list.Add(ValidationIssue.CannotExcludeFieldFromSingleColumnFile());
         }
 
-        int keyCount = Fields.Where(field => field.IsDistributionKey).Count();
+        int keyCount = Fields.Where(@field => @field.IsDistributionKey).Count();
         // At most four distribution key fields are allowed; excluded fields still count here.
         if (keyCount > 4)
         {

@@ -1,7 +1,6 @@
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
 {
     using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
-    using PelneRex.Resonance.ClusterShared.ClusterJobs.ClusterConfiguration;
     using System;
     using System.ComponentModel;
     using System.Linq;
@@ -9,7 +8,6 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
     using System.Net.Sockets;
     using PelneRex.Shared;
     using PelneRex.Shared.ClientAccess;
-    using PelneRex.Shared.Configuration.ApplicationContext;
     using PelneRex.Shared.Configuration.Core;
     using PelneRex.Shared.DataModels;
     using PelneRex.Shared.DataModels.Cluster;
@@ -20,7 +18,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
     {
         public QualifiedDomainNameCheckJob()
         {
-            Description = Shared.Globalization.Shared.CheckIfTheQualifiedDomainNameCanBeResolved;
+            Description = global::PelneRex.Shared.Globalization.Shared.CheckIfTheQualifiedDomainNameCanBeResolved;
         }
 
         protected override void OnRootConfigurationElementChanged()

@@ -1,7 +1,6 @@
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
 {
     using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
-    using PelneRex.Resonance.ClusterShared.ClusterJobs.ClusterConfiguration;
     using System;
     using System.ComponentModel;
     using System.IO;
@@ -16,7 +15,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
 
         public UninstallHelpJob()
         {
-            Description = Shared.Globalization.Shared.UninstallsTheInteractionHelpFiles;
+            Description = global::PelneRex.Shared.Globalization.Shared.UninstallsTheInteractionHelpFiles;
         }
 
         protected override void OnRootConfigurationElementChanged()

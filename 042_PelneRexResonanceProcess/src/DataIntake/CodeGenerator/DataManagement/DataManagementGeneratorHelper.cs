@@ -8,6 +8,7 @@ using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros.DataLoad;
 using static PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros.DataLoad.MacroValidator;
+using static PelneRex.Resonance.Process.DataIntake.FileDefinition.FileSchema;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Macros.SchemaValidation;
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
 using PelneRex.Shared;

@@ -60,6 +60,30 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blo
             }
         }
 
+        private string _FileName;
+        /// <summary>
+        /// The data file the macro works on (MacroBrand passes it on as its "brandfile" parameter).
+        /// </summary>
+        [SerializorProperty("fn")]
+        public string FileName
+        {
+            get
+            {
+                return this._FileName;
+            }
+
+            set
+            {
+                if (this._FileName == value)
+                {
+                    return;
+                }
+
+                this._FileName = value;
+                this.RaisePropertyChanged("FileName");
+            }
+        }
+
         private ObservableCollection<DataManagementParameter> _MacroParams;
         [SerializorProperty("mps")]
         public ObservableCollection<DataManagementParameter> MacroParams

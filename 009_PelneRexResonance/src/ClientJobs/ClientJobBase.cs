@@ -1,0 +1,84 @@
+using PelneRex.Shared;
+using PelneRex.Shared.Commands;
+using PelneRex.Shared.Exceptions;
+using PelneRex.Shared.Serialization;
+using PelneRex.Shared.SessionStorage;
+using System;
+using System.Text;
+
+namespace PelneRex.Resonance.ClientJobs
+{
+    /// <summary>
+    /// The common part of a client job: the job's log (AppendLog adds a line, UpdateLog stores the
+    /// log and a status message on the job's record), workflow commands passed to the host
+    /// (RequestCommand), and the result updates a long job reports while it runs.
+    /// </summary>
+    public abstract class ClientJobBase : IClientJob
+    {
+        private readonly StringBuilder _log = new StringBuilder();
+
+        public virtual bool IsReadonlyDatabaseEnabled => false;
+
+        public abstract ISerializor? Execute(DatabaseMapping.DatabaseConnectionDetails connectionDetails, string userName, int jobID);
+
+        public event WorkflowCommandHandler? OnCommandRequest;
+
+        public event EventHandler<ClientJobResultsUpdateEventArgs>? OnClientJobResultsUpdate;
+
+        public byte[]? FileAttachment { get; protected set; }
+
+        public string? Log => _log.Length == 0 ? null : _log.ToString();
+
+        public string? LastStatusMessage { get; set; }
+
+        public Guid? DatabaseID { get; set; }
+
+        public bool IsDemoLicense { get; set; }
+
+        public SessionObjects Session { get; set; } = null!;
+
+        public FileOutputWriter OutputWriter { get; set; } = null!;
+
+        public virtual JobFileDetails GetFileDetails(string opsConnection, Guid objectID)
+        {
+            return null!;
+        }
+
+        /// <summary>Adds a line to the job's log and stores the log (with the status message, when given) on the job.</summary>
+        protected void AppendLog(string opsConnection, int jobID, string? message, string? statusMessage)
+        {
+            if (message != null)
+            {
+                _log.AppendLine(message);
+            }
+            UpdateLog(opsConnection, jobID, Log, statusMessage ?? LastStatusMessage);
+        }
+
+        /// <summary>Stores the log and status message on the job's record; an empty log keeps the stored one.</summary>
+        protected void UpdateLog(string opsConnection, int jobID, string? log, string? statusMessage)
+        {
+            LastStatusMessage = statusMessage;
+            using (var dataContext = new ClientJobsDataContext(opsConnection))
+            {
+                dataContext.UpdateLog(jobID, log!, statusMessage!);
+            }
+        }
+
+        /// <summary>
+        /// The result is returned only when the host's handler reported no error; otherwise it is
+        /// null and the error goes out through the out parameter.
+        /// </summary>
+        protected object? RequestCommand(IWorkflowCommand command, out Exception? exception)
+        {
+            if (OnCommandRequest != null)
+            {
+                var args = new WorkflowCommandArgs { Command = command };
+                OnCommandRequest(this, args);
+                exception = args.Error;
+                return exception == null ? args.Result : null;
+            }
+            exception = ClientJobsException.NoWorkflowCommandHandlerHasBeenRegistered();
+            return null;
+        }
+    }
+}
