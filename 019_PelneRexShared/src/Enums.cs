@@ -31,6 +31,9 @@ namespace PelneRex.Shared
         MoreThanOrEqualTo,
         NotEqualTo,
         Contains,
-        IsInList
+        IsInList,
+
+        /// <summary>The name search requests use for <see cref="EqualTo"/>.</summary>
+        Equals = EqualTo
     }
 }

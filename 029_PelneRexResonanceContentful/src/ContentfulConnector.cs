@@ -1,6 +1,5 @@
 using PelneRex.Plugins;
 using PelneRex.Plugins.Globalization;
-using PelneRex.Plugins.Properties;
 using PelneRex.Plugins.Validation;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
@@ -38,7 +37,7 @@ namespace PelneRex.Resonance.Contentful
         private string? _environmentId;
         private string? _locale = "en-US";
 
-        public override string DisplayName => Globalization.Shared.Contentful;
+        public override string DisplayName => PelneRex.Plugins.Globalization.Shared.Contentful;
 
         public override bool SupportsDefaultExportLocation => true;
 
@@ -61,7 +60,7 @@ namespace PelneRex.Resonance.Contentful
                 {
                     _accessToken.Parent = this;
                 }
-                RaisePropertyChanged();
+                RaisePropertyChanged(nameof(AccessToken));
             }
         }
 
@@ -84,7 +83,7 @@ namespace PelneRex.Resonance.Contentful
                 {
                     _DeliveryAPIKey.Parent = this;
                 }
-                RaisePropertyChanged();
+                RaisePropertyChanged(nameof(DeliveryAPIKey));
             }
         }
 
@@ -107,7 +106,7 @@ namespace PelneRex.Resonance.Contentful
                 {
                     _PreviewAPIKey.Parent = this;
                 }
-                RaisePropertyChanged();
+                RaisePropertyChanged(nameof(PreviewAPIKey));
             }
         }
 
@@ -122,7 +121,7 @@ namespace PelneRex.Resonance.Contentful
                     return;
                 }
                 _spaceId = value;
-                RaisePropertyChanged();
+                RaisePropertyChanged(nameof(SpaceId));
             }
         }
 
@@ -137,7 +136,7 @@ namespace PelneRex.Resonance.Contentful
                     return;
                 }
                 _locale = value;
-                RaisePropertyChanged();
+                RaisePropertyChanged(nameof(Locale));
             }
         }
 
@@ -152,7 +151,7 @@ namespace PelneRex.Resonance.Contentful
                     return;
                 }
                 _environmentId = value;
-                RaisePropertyChanged();
+                RaisePropertyChanged(nameof(EnvironmentId));
             }
         }
 
@@ -216,7 +215,7 @@ namespace PelneRex.Resonance.Contentful
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, Globalization.ExceptionCategories.BusinessError);
+                LoggerHelper.HandleException(ex, LoggerHelper.HandledBusinessName);
                 throw;
             }
         }
@@ -327,7 +326,7 @@ namespace PelneRex.Resonance.Contentful
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, Globalization.ExceptionCategories.BusinessError);
+                LoggerHelper.HandleException(ex, LoggerHelper.HandledBusinessName);
                 throw;
             }
         }
@@ -397,7 +396,7 @@ namespace PelneRex.Resonance.Contentful
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, Globalization.ExceptionCategories.BusinessError);
+                LoggerHelper.HandleException(ex, LoggerHelper.HandledBusinessName);
                 throw;
             }
             return storageItems;
@@ -470,7 +469,7 @@ namespace PelneRex.Resonance.Contentful
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, Globalization.ExceptionCategories.BusinessError);
+                LoggerHelper.HandleException(ex, LoggerHelper.HandledBusinessName);
                 return string.Empty;
             }
         }
@@ -537,7 +536,7 @@ namespace PelneRex.Resonance.Contentful
                 {
                     throw new Exception("Please check the space ID and Contentful credentials");
                 }
-                LoggerHelper.HandleException(ex, Globalization.ExceptionCategories.BusinessError);
+                LoggerHelper.HandleException(ex, LoggerHelper.HandledBusinessName);
                 throw;
             }
             return roots;
@@ -643,7 +642,7 @@ namespace PelneRex.Resonance.Contentful
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, Globalization.ExceptionCategories.BusinessError);
+                LoggerHelper.HandleException(ex, LoggerHelper.HandledBusinessName);
                 throw;
             }
         }
@@ -711,7 +710,7 @@ namespace PelneRex.Resonance.Contentful
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, Globalization.ExceptionCategories.BusinessError);
+                LoggerHelper.HandleException(ex, LoggerHelper.HandledBusinessName);
                 throw;
             }
         }
@@ -726,7 +725,7 @@ namespace PelneRex.Resonance.Contentful
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, Globalization.ExceptionCategories.BusinessError);
+                LoggerHelper.HandleException(ex, LoggerHelper.HandledBusinessName);
                 throw;
             }
             return file;
@@ -818,7 +817,7 @@ namespace PelneRex.Resonance.Contentful
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, Globalization.ExceptionCategories.BusinessError);
+                LoggerHelper.HandleException(ex, LoggerHelper.HandledBusinessName);
                 throw;
             }
         }

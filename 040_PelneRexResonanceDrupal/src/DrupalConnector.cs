@@ -1,13 +1,10 @@
 using PelneRex.Plugins;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
-using PelneRex.Plugins.ServiceModel;
 using PelneRex.Plugins.Validation;
 using PelneRex.Shared;
-using PelneRex.Shared.ComponentModel;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.ContentManagement.Caching;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;

@@ -7,7 +7,7 @@ namespace PelneRex.Resonance.KafkaQueueAccess
     /// marked field.
     /// </summary>
     [AttributeUsage(AttributeTargets.Field)]
-    public class AwsRegionEndPointAttribute : Attribute
+    public class AwsRegionEndPointAttribute : System.Attribute
     {
         public int SortPosition { get; set; }
     }

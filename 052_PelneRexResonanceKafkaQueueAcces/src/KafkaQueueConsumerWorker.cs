@@ -38,7 +38,7 @@ namespace PelneRex.Resonance.KafkaQueueAccess
         private bool _isCancelled;
         private string _accessKey;
         private string _secretKey;
-        private Amazon.RegionEndpoint _regionEndpoint;
+        private global::Amazon.RegionEndpoint _regionEndpoint;
 
         public KafkaQueueConsumerWorker(string queuePath, string groupId, KafkaQueueConfig config)
         {

@@ -20,7 +20,7 @@ internal class KafkaQueueProducer : IDisposable
     private readonly string _groupId;
     private string _accessKey;
     private string _secretKey;
-    private Amazon.RegionEndpoint _regionEndpoint;
+    private global::Amazon.RegionEndpoint _regionEndpoint;
 
     // producer stuff
     private IProducer<string, string> _producerInstance;
@@ -136,7 +136,7 @@ internal class KafkaQueueProducer : IDisposable
         try
         {
             var (token, expiry) = await _mskAuthTokenGenerator.GenerateAuthTokenFromCredentialsProviderAsync(
-                () => new Amazon.Runtime.BasicAWSCredentials(_accessKey, _secretKey), _regionEndpoint);
+                () => new global::Amazon.Runtime.BasicAWSCredentials(_accessKey, _secretKey), _regionEndpoint);
             client.OAuthBearerSetToken(token, expiry, "DummyPrincipal", null);
         }
         catch (Exception ex)

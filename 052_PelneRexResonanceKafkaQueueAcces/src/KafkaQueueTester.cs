@@ -13,7 +13,7 @@ public class KafkaQueueTester : IWebConnectivityTester
     public KafkaQueueFactory Factory { get; set; }
 
     /// <summary>
-    /// Both steps start as Success and are only ever set to Fail. The overall result fails if
+    /// Both steps start as Success and are only ever set to Error. The overall result fails if
     /// either step fails, and the read step still runs after a failed write.
     /// </summary>
     public List<WebConnectivityTestItem> PerformConnectivityTest(out WebConnectivityResult overallResult)
@@ -41,17 +41,17 @@ public class KafkaQueueTester : IWebConnectivityTester
         try
         {
             queueInstance = this.Factory.GetInstance(
-                    queues: queueName,
-                    queueFunction: QueueFunction.Writer,
-                    serverCount: 1,
-                    reportError: new CoreQueueErrorHandler(),
-                    partitionHandler: null,
-                    verbose: false);
+                    queueName,
+                    QueueFunction.Send,
+                    1,
+                    new CoreQueueErrorHandler(),
+                    null,
+                    false);
 
             queueInstance.SendMessageAsync(
                     new XElement("Test").ToString(SaveOptions.DisableFormatting),
-                    repeatGroupIndex: 1,
-                    dataType: "Testing")
+                    1,
+                    "Testing")
                 .ConfigureAwait(false)
                 .GetAwaiter()
                 .GetResult();
@@ -76,9 +76,9 @@ public class KafkaQueueTester : IWebConnectivityTester
                 {
                 }
             }
-            writeItem.Result = WebConnectivityResult.Fail;
+            writeItem.Result = WebConnectivityResult.Error;
             writeItem.Message = "Failed to send the test message. " + ex.Message;
-            overallResult = WebConnectivityResult.Fail;
+            overallResult = WebConnectivityResult.Error;
         }
 
         // Cleared so the read step's catch never closes the writer instance again.
@@ -89,12 +89,12 @@ public class KafkaQueueTester : IWebConnectivityTester
             Thread.Sleep(TimeSpan.FromSeconds(5));
 
             queueInstance = this.Factory.GetInstance(
-                queues: queueName,
-                queueFunction: QueueFunction.Reader,
-                serverCount: 1,
-                reportError: new CoreQueueErrorHandler(),
-                partitionHandler: null,
-                verbose: false);
+                queueName,
+                QueueFunction.Read,
+                1,
+                new CoreQueueErrorHandler(),
+                null,
+                false);
 
             _ = queueInstance.ReadNextAsync(0)
                 .ConfigureAwait(false)
@@ -122,9 +122,9 @@ public class KafkaQueueTester : IWebConnectivityTester
                 {
                 }
             }
-            readItem.Result = WebConnectivityResult.Fail;
+            readItem.Result = WebConnectivityResult.Error;
             readItem.Message = "Failed to read the test message. " + ex.Message;
-            overallResult = WebConnectivityResult.Fail;
+            overallResult = WebConnectivityResult.Error;
         }
 
         return output;

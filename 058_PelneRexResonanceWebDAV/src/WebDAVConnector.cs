@@ -3,7 +3,6 @@ using PelneRex.Plugins.Globalization;
 using PelneRex.Plugins.Validation;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.EncryptionProvider;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
@@ -21,7 +20,8 @@ public class WebDAVConnector : ContentManagementConnectorBase
 {
     public override string DisplayName => PelneRex.Plugins.Globalization.Shared.WebDAV;
 
-    private const string ExecutionAssembly = "PelneRex.Resonance.WebDAV.Execution";
+    // The execution class (WebDAVClientProvider) is built into the PelneRex assembly.
+    private const string ExecutionAssembly = "PelneRex";
 
     private const string ExecutionClass = "PelneRex.Resonance.WebDAV.WebDAVClientProvider";
 

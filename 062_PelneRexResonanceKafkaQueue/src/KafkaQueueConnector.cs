@@ -1,4 +1,3 @@
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Validation;
 using PelneRex.Resonance.KafkaQueueAccess;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;

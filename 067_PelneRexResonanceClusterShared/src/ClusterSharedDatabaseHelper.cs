@@ -80,7 +80,7 @@ public static class ClusterSharedDatabaseHelper
                 return $"Data Source={connectionParameters.Server};Initial Catalog={databaseName}" +
                     $";Integrated Security=True;" +
                     $"Encrypt={sqlServerSettings.Encrypt};TrustServerCertificate={sqlServerSettings.TrustServerCertificate};ConnectRetryCount=3;ConnectRetryInterval=10";
-            case DatabaseProvider.AzureSQL:
+            case DatabaseProvider.AzureSQLDatabase:
                 var azureSqlServerSettings = connectionParameters.SQLServerSettings ?? new SQLServerSettings();
                 if (connectionParameters.IsUsingCredentials)
                 {
@@ -203,7 +203,7 @@ public static class ClusterSharedDatabaseHelper
                     return $"data source={connectionDatabaseValue};Integrated Security=SSPI{optionalParams}";
                 }
             case DatabaseProvider.PostgreSQL:
-            case DatabaseProvider.Redshift:
+            case DatabaseProvider.AWSRedshift:
             case DatabaseProvider.GoogleBigQuery:
             case DatabaseProvider.YugaByteDB:
                 var serverName = connectionParameters.Server;
@@ -227,7 +227,7 @@ public static class ClusterSharedDatabaseHelper
                 {
                     port = "5432";
                 }
-                else if (connectionParameters.Provider == DatabaseProvider.Redshift
+                else if (connectionParameters.Provider == DatabaseProvider.AWSRedshift
                     && string.IsNullOrEmpty(port))
                 {
                     port = "5439";
@@ -246,7 +246,7 @@ public static class ClusterSharedDatabaseHelper
                 // honour IsSslModeEnabled, while Redshift always uses VerifyFull.
                 switch (connectionParameters.Provider)
                 {
-                    case DatabaseProvider.Redshift:
+                    case DatabaseProvider.AWSRedshift:
                         return $"Host={serverName};Database={connectionParameters.DatabaseName};Port={port};User Id={connectionParameters.Username};Password={connectionParameters.Password};SslMode=VerifyFull";
                     case DatabaseProvider.GoogleBigQuery:
                         return $"Host={serverName};Database={connectionParameters.DatabaseName};Port={port};Username={connectionParameters.Username};Password={connectionParameters.Password}";
@@ -270,6 +270,15 @@ public static class ClusterSharedDatabaseHelper
     {
         var target = configurationParameters.OperationalDatabase;
         return configurationParameters.CoreDatabaseType.GetOpInstallerHelper().GetSysAdminConnectionString(target.ConnectionParameters, pulseDBName, false, configurationParameters.OperationalDatabase.DeploymentSettings?.DatabaseNameSuffix);
+    }
+
+    /// <summary>
+    /// The sys-admin string for a database on the given server, with the deployment's name suffix
+    /// (which the installer applies to interaction databases only).
+    /// </summary>
+    public static string GetSysAdminConnectionString(this IOpsDatabaseInstallAid installAid, DatabaseSettings database, string databaseName, bool isInteractionDB = false)
+    {
+        return installAid.GetSysAdminConnectionString(database.ConnectionParameters, databaseName, isInteractionDB, database.DeploymentSettings?.DatabaseNameSuffix);
     }
 
     /// <summary>
@@ -310,7 +319,7 @@ public static class ClusterSharedDatabaseHelper
     {
         return AppSettingsConfig.OperationalDatabaseType switch
         {
-            OperationalDatabaseTypes.PostgreSql => OpDatabaseType.PostgreSQL,
+            OperationalDatabaseTypes.PostgreSQL => OpDatabaseType.PostgreSQL,
             _ => OpDatabaseType.SQLServer
         };
     }

@@ -128,7 +128,7 @@ namespace PelneRex.Resonance.Analyze
                 {
                     try
                     {
-                        using (ClientOpsContext db = ContextHelper.GetClientOpsContext(connectionDetails.ConnectionStrings.OperationDatabase, sensitiveMode: false, folderModeProcessing: false))
+                        using (ClientOpsContext db = ContextHelper.GetClientOpsContext(connectionDetails.ConnectionStrings.OperationDatabase))
                         {
                             valueTranslations = AttributeHelper.GetAttributeValueTranslations(db, analyzeDefinition.AttributeVersionControlID.Value);
                         }

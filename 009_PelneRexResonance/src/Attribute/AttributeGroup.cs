@@ -56,8 +56,15 @@ namespace PelneRex.Resonance.Attribute
 
         public int Count => _attributes.Count;
 
+        /// <summary>Whether Add takes an attribute the group already holds a second time.</summary>
+        public bool AreDuplicateAttributesAllowed { get; set; }
+
         public void Add(IAttribute attribute)
         {
+            if (!AreDuplicateAttributesAllowed && _attributes.Contains(attribute))
+            {
+                return;
+            }
             _attributes.Add(attribute);
             PropogateEditStatus("Attributes");
         }

@@ -44,6 +44,26 @@ namespace PelneRex.Resonance.Attribute
         [SerializorProperty("ddi")]
         public Guid? DocumentDefinitionID { get; set; }
 
+        /// <summary>The document database that holds the element, in document mode.</summary>
+        [SerializorProperty("ddbi")]
+        public Guid? DocumentDatabaseID { get; set; }
+
+        /// <summary>The cached attribute list the parameter was made from (AttributeHelper writes one per list attribute).</summary>
+        [SerializorProperty("cal")]
+        public Guid? CALID { get; set; }
+
+        /// <summary>True when the value is read from the document parameter <see cref="JSONParameterName"/> at <see cref="JSONPath"/>.</summary>
+        [SerializorProperty("ijp")]
+        public bool IsJSONPathParameter { get; set; }
+
+        /// <summary>The name of the parameter that carries the JSON document.</summary>
+        [SerializorProperty("jpn")]
+        public string? JSONParameterName { get; set; }
+
+        /// <summary>The JSON path of the value inside that document.</summary>
+        [SerializorProperty("jp")]
+        public string? JSONPath { get; set; }
+
         /// <summary>The key/value types of a nested (map) element; null for a plain element.</summary>
         [SerializorProperty("ndt")]
         public List<NestedDataType>? NestedDataTypes { get; set; }

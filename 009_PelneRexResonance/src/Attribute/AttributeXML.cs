@@ -23,7 +23,7 @@ namespace PelneRex.Resonance.Attribute
 
         public AttributeXML()
         {
-            DataType = ColumnDataType.Xml;
+            DataType = ColumnDataType.XML;
         }
 
         [SerializorProperty("atts")]
@@ -47,7 +47,7 @@ namespace PelneRex.Resonance.Attribute
 
         /// <summary>True when one of the attributes is on a database other than <paramref name="databaseID"/>.</summary>
         public bool HasCrossDBAttributes(Guid? databaseID) =>
-            _attributes.Any(a => a != null && a is not AttributeConstant && a.DatabaseID != null && databaseID != null && a.DatabaseID != databaseID);
+            _attributes.Any(a => a != null && a is not AttributeConstant && a.DatabaseTable != null && databaseID != null && a.DatabaseTable.DatabaseID != databaseID);
 
         /// <summary>True when one of the attributes is a model's output, which no query can produce.</summary>
         public bool HasModelProjectAttributes => _attributes.Any(a => a is AttributeModelProject);

@@ -13,6 +13,9 @@ namespace PelneRex.Resonance.Attribute
 
         LessThan = 1,
 
-        LessThanOrEqualTo = 2
+        LessThanOrEqualTo = 2,
+
+        /// <summary>The query generator's name for no higher limit.</summary>
+        Undefined = NoHigherLimit
     }
 }

@@ -13,6 +13,9 @@ namespace PelneRex.Resonance.Attribute
 
         MoreThan = 1,
 
-        MoreThanOrEqualTo = 2
+        MoreThanOrEqualTo = 2,
+
+        /// <summary>The query generator's name for no lower limit.</summary>
+        Undefined = NoLowerLimit
     }
 }

@@ -10,6 +10,11 @@ namespace PelneRex.Resonance.Attribute
         BeforeNow,
         Now,
         AfterNow,
-        NoLimit
+        NoLimit,
+
+        // The names the client's band editor uses for the same limits.
+        MinusDateInterval = BeforeNow,
+        NowPlusDateInterval = AfterNow,
+        Whenever = NoLimit
     }
 }

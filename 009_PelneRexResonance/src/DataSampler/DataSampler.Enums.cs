@@ -14,7 +14,10 @@ namespace PelneRex.Resonance.DataSampler
 
         AscendingPriorityField,
 
-        DescendingPriorityField
+        DescendingPriorityField,
+
+        /// <summary>The sampler only filters: no deduplication and no unique ID of its own.</summary>
+        FilterOnly
     }
 
     public enum eOrderBy

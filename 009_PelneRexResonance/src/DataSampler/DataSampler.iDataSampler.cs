@@ -8,6 +8,7 @@ using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.QueryGenerator;
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
@@ -31,6 +32,11 @@ namespace PelneRex.Resonance.DataSampler
         List<UnwindOptions> AuxUnwindOptions { get; set; }
 
         AttributeGroup Attributes { get; set; }
+
+        /// <summary>
+        /// The database the sampler reads; null for the main database.
+        /// </summary>
+        Guid? DatabaseID { get; set; }
 
         /// <summary>
         /// Requests deduplication after sampling. IsDedupePostSamplingRequired reports whether the

@@ -761,7 +761,7 @@ namespace PelneRex.Resonance.DatabaseAgent
 
                         // For 'execute-reader' the command could still be running after the given timeout.
                         // Keep checking execution periodically, with increasing intervals, until completion.
-                        if (taskResult.Status == CommandExecutionResultStatus.Running)
+                        if (taskResult.Status == CommandStatus.Running)
                         {
                             // From here on, the same loop polls the command by its ConnectionID
                             // with a bodyless GET. A null messageBody sends no content, because

@@ -18,7 +18,7 @@ namespace PelneRex.Resonance.DatabaseObjects
         private int _length;
         private bool _isNullable = true;
         private string? _resolvedDisplayName;
-        private List<ColumnDataType> _nestedDataTypes = new List<ColumnDataType>();
+        private List<PelneRex.Resonance.Attribute.NestedDataType> _nestedDataTypes = new List<PelneRex.Resonance.Attribute.NestedDataType>();
 
         public DatabaseColumn()
         {
@@ -122,18 +122,31 @@ namespace PelneRex.Resonance.DatabaseObjects
 
         /// <summary>The element types of a nested (map, list or tuple) column.</summary>
         [SerializorProperty("ndt")]
-        public List<ColumnDataType> NestedDataTypes
+        public List<PelneRex.Resonance.Attribute.NestedDataType> NestedDataTypes
         {
             get { return _nestedDataTypes; }
-            set { _nestedDataTypes = value ?? new List<ColumnDataType>(); }
+            set { _nestedDataTypes = value ?? new List<PelneRex.Resonance.Attribute.NestedDataType>(); }
         }
 
         /// <summary>The table that owns the column; set by <see cref="DatabaseTable.AddColumn(string, ColumnDataType, string, int)"/>.</summary>
         public DatabaseTable? DatabaseTable { get; set; }
 
-        public string TableName => DatabaseTable?.TableName ?? string.Empty;
+        /// <summary>The owning table's name; a column with no owning table keeps the name it was given.</summary>
+        public string TableName
+        {
+            get { return DatabaseTable?.TableName ?? _tableName ?? string.Empty; }
+            set { _tableName = value; }
+        }
 
-        public string Schema => DatabaseTable?.Schema ?? string.Empty;
+        /// <summary>The owning table's schema; a column with no owning table keeps the schema it was given.</summary>
+        public string Schema
+        {
+            get { return DatabaseTable?.Schema ?? _schema ?? string.Empty; }
+            set { _schema = value; }
+        }
+
+        private string? _tableName;
+        private string? _schema;
 
         public Guid DatabaseID => DatabaseTable?.DatabaseID ?? Guid.Empty;
 

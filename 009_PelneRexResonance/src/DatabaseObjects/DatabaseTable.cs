@@ -155,6 +155,12 @@ namespace PelneRex.Resonance.DatabaseObjects
             return column;
         }
 
+        /// <summary>As above, at the default length.</summary>
+        public DatabaseColumn AddColumn(string columnName, ColumnDataType dataType, string databaseDataType)
+        {
+            return AddColumn(columnName, dataType, databaseDataType, 0);
+        }
+
         public DatabaseColumn AddColumn(string columnName, ColumnDataType dataType, int length)
         {
             return AddColumn(columnName, dataType, string.Empty, length);

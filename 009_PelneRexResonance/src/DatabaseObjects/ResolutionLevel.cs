@@ -8,7 +8,7 @@ namespace PelneRex.Resonance.DatabaseObjects
     /// <see cref="ResolutionKey"/> (e.g. one contact per customer ID).
     /// </summary>
     [Serializable]
-    public class ResolutionLevel : SerializorBase
+    public class ResolutionLevel : SerializationCollectionItem, IDatabaseResolution
     {
         private DatabaseTable? _defaultTable;
         private DatabaseColumn? _resolutionKey;
@@ -16,6 +16,10 @@ namespace PelneRex.Resonance.DatabaseObjects
         public ResolutionLevel()
         {
         }
+
+        public override Type GetParentCollectionType() => typeof(ResolutionLevels);
+
+        public override bool HasDependentObject(ISerializationCollectionItem depObj) => false;
 
         /// <summary>A resolution level of the table keyed on its primary key.</summary>
         public ResolutionLevel(DatabaseTable table)
@@ -76,7 +80,7 @@ namespace PelneRex.Resonance.DatabaseObjects
 
         public Guid DatabaseID => _defaultTable?.DatabaseID ?? Guid.Empty;
 
-        public Database? SourceDatabase => _defaultTable?.SourceDatabase;
+        public Database SourceDatabase => _defaultTable?.SourceDatabase!;
 
         public ResolutionLevel Copy()
         {

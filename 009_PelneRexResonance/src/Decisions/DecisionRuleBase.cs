@@ -255,6 +255,18 @@ namespace PelneRex.Resonance.Decisions
             return decItem;
         }
 
+        /// <summary>Adds another rule as an item of this one that must pass (an embedded rule, not a group).</summary>
+        public DecisionRuleAssociation Add(IDecisionRule rule)
+        {
+            var association = new DecisionRuleAssociation
+            {
+                DecisionRule = rule,
+                EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
+            };
+            AddDecisionItem(association);
+            return association;
+        }
+
         /// <summary>Adds an empty group: a nested rule of this rule's type, evaluated as passed.</summary>
         public DecisionRuleAssociation AddGroup()
         {

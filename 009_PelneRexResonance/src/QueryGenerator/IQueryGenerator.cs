@@ -642,6 +642,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <param name="identityField">The field to add identity support to</param>
         void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl, string primaryKeyField, string identityField);
 
+        /// <summary>As above, for a table without an identity field.</summary>
+        void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl, string primaryKeyField) => GetQueryStrings_CreateTable(queries, tbl, primaryKeyField, (string)null!);
+
         /// <summary>
         /// Creates the Raw SQL queries that will create the specified table in the database
         /// </summary>
@@ -812,6 +815,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <param name="preUpdateValue">The value to evaluate the attribute value against, i.e. attributeValue is ignored if this condition is false</param>
         void GetQueryStrings_UpdateColumns(List<string> queries, DatabaseTable updateTable, List<string> updateColumns, List<IAttribute> attributeValues, SelectionRule filter, string preUpdateValue);
 
+        /// <summary>As above, with no pre-update value.</summary>
+        void GetQueryStrings_UpdateColumns(List<string> queries, DatabaseTable updateTable, List<string> updateColumns, List<IAttribute> attributeValues, SelectionRule filter) => GetQueryStrings_UpdateColumns(queries, updateTable, updateColumns, attributeValues, filter, null!);
+
         /// <summary>
         /// Generates a SQL query for updating a specified table in the database
         /// </summary>
@@ -930,6 +936,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// with the identity status change.
         /// </summary>
         void GetQueryStrings_InsertValueRow(List<string> queries, DatabaseTable insertTable, List<AttributeConstant> constants, string identityField, int? identityOverride);
+
+        /// <summary>As above, for a table without an identity field.</summary>
+        void GetQueryStrings_InsertValueRow(List<string> queries, DatabaseTable insertTable, List<AttributeConstant> constants) => GetQueryStrings_InsertValueRow(queries, insertTable, constants, null, null);
 
         /// <summary>
         /// Generates the SQL query string necessary to delete the rows from the database table with the given filter rule

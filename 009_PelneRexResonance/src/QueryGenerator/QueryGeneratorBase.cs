@@ -150,6 +150,9 @@ namespace PelneRex.Resonance.QueryGenerator
 
         public abstract string GetDatabaseType(ColumnDataType dataType, int length);
 
+        /// <summary>The database type of a column of that data type at its default length.</summary>
+        public string GetDatabaseType(ColumnDataType dataType) => GetDatabaseType(dataType, 0);
+
         public abstract string GetDatabaseType(ColumnDataType dataType, int length, bool isNullable);
 
         public abstract string GetJsonDataType();

@@ -9,6 +9,7 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
+using PelneRex.Resonance.DataSampler;
 
 namespace PelneRex.Resonance.QueryGenerator
 {

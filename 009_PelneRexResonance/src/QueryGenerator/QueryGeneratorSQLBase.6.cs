@@ -216,7 +216,7 @@ namespace PelneRex.Resonance.QueryGenerator
                 List<string> names_OutputFields = new List<string>();
                 // The unique id column is needed whenever rows are deduplicated or a complex
                 // sample is built from a filter query.
-                if (sampler.DeduplicationRule != eDeduplicationRule.None || sampler.GetSamplingComplexity() == SamplingComplexity.Complex)
+                if (sampler.DeduplicationRule != eDeduplicationRule.NoDeduplication || sampler.GetSamplingComplexity() == SamplingComplexity.Complex)
                 {
                     if (sampler.OverrideUniqueID != null)
                     {

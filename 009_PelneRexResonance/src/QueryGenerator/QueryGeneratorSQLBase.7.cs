@@ -133,7 +133,7 @@ namespace PelneRex.Resonance.QueryGenerator {
                     // Generate queries to alter identity behavior on the table.
                     if (df.InsertIntoIdentity == true && IsIdentityFieldSupported) {  // Requested by user and supported on server
                         changedIdentityStatus = true;
-                        queries.Add(GetQueryString_ChangeInsertIdentityStatus(WriteSchema, saveTable, enable: true));
+                        queries.Add(GetQueryString_ChangeInsertIdentityStatus(WriteSchema, saveTable, isIndentityInsertOn: true));
                     }
 
                     string columnNames = GetDataSampleQueries_ColumnDisplayNames(sampler, fieldNames).ToString();
@@ -234,7 +234,7 @@ namespace PelneRex.Resonance.QueryGenerator {
 
                 // Here deduplication happens on the copied table before sampling, so sampling sees
                 // only deduplicated rows.
-                if (sampler.DeduplicationRule != DedupeRule.None && !sampler.IsDedupePostSamplingRequired) {
+                if (sampler.DeduplicationRule != eDeduplicationRule.NoDeduplication && !sampler.IsDedupePostSamplingRequired) {
                     // Simple deduplication at select time, no need to drop/delete. (Create Table As can help the duty cycle a lot)
                     if (overrideable == false) {
                         queries.AddRange(finalQueries);
@@ -408,7 +408,7 @@ namespace PelneRex.Resonance.QueryGenerator {
                 } else if (changedIdentityStatus && IsIdentityFieldSupported) {
                     // Identity insert is turned back off only on the direct path, where it was
                     // turned on.
-                    queries.Add(GetQueryString_ChangeInsertIdentityStatus(WriteSchema, saveTable, enable: false));
+                    queries.Add(GetQueryString_ChangeInsertIdentityStatus(WriteSchema, saveTable, isIndentityInsertOn: false));
                 }
                 #endregion
                 #region 9. Clean up queriers (tidyup) and return data.

@@ -24,7 +24,7 @@ namespace PelneRex.Resonance.QueryGenerator
             // Deduplication only forces a temp table when it is actually needed, that is, when the
             // resolution key column differs from the unique ID column. Complex sampling always
             // needs one.
-            if ((sampler.DeduplicationRule != eDeduplicationRule.None &&
+            if ((sampler.DeduplicationRule != eDeduplicationRule.NoDeduplication &&
                 GetDataSampleQueries_DeduplicationRequired(sampler)) ||
                 sampler.GetSamplingComplexity() == SamplingComplexity.Complex)
             {

@@ -220,7 +220,7 @@ namespace PelneRex.Resonance.QueryGenerator
             catch (Exception ex)
             {
                 // `throw;` keeps the original stack after logging.
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                global::PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }
@@ -638,7 +638,7 @@ namespace PelneRex.Resonance.QueryGenerator
             }
             catch (Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                global::PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }

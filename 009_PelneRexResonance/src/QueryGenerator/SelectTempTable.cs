@@ -21,5 +21,11 @@ namespace PelneRex.Resonance.QueryGenerator
 
         /// <summary>True when the aggregate's filter was replaced by an override of the criterion.</summary>
         public bool HasFilterOverride { get; set; }
+
+        /// <summary>A copy, so a query branch can take the temp table without sharing the instance.</summary>
+        public SelectTempTable Clone()
+        {
+            return (SelectTempTable)MemberwiseClone();
+        }
     }
 }

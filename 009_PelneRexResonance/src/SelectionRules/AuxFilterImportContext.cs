@@ -412,7 +412,7 @@ namespace PelneRex.Resonance.SelectionRules
                 }
 
                 var keyImportTableCreateQueries = new List<string>();
-                this._connectionDetails.DatabaseObjects.QueryGenerator.GetQueryStrings_CreateTable(keyImportTableCreateQueries, keyImportTable, null, null);
+                this._connectionDetails.DatabaseObjects.QueryGenerator.GetQueryStrings_CreateTable(keyImportTableCreateQueries, keyImportTable, (string)null, null);
                 this._connectionDetails.DatabaseObjects.DatabaseAccess.Execute(keyImportTableCreateQueries);
 
                 // The name is set only after creation succeeded, which is what tidy-up checks.
@@ -846,7 +846,7 @@ namespace PelneRex.Resonance.SelectionRules
                 }
 
                 var keyImportTableCreateQueries = new List<string>();
-                this._connectionDetails.DatabaseObjects.QueryGenerator.GetQueryStrings_CreateTable(keyImportTableCreateQueries, keyImportTable, null, null);
+                this._connectionDetails.DatabaseObjects.QueryGenerator.GetQueryStrings_CreateTable(keyImportTableCreateQueries, keyImportTable, (string)null, null);
                 this._connectionDetails.DatabaseObjects.DatabaseAccess.Execute(keyImportTableCreateQueries);
 
                 // The name is only recorded after the create statement has run, so tidy-up never

@@ -26,6 +26,25 @@ namespace PelneRex.Resonance.SelectionRules
             _resolutionLevel = resolutionLevel;
         }
 
+        /// <summary>
+        /// A rule holding a copy of a decision's selection rule (its name, resolution level and
+        /// criteria); empty when the decision gives no selection rule.
+        /// </summary>
+        public SelectionRule(IDatabaseRule decision)
+        {
+            var source = decision.GetSelectionRule();
+            Name = decision.Name;
+            if (source != null)
+            {
+                ResolutionLevel = source.ResolutionLevel;
+                Tag = source.Tag;
+                foreach (CriterionAssociation association in source)
+                {
+                    Add(association.Copy());
+                }
+            }
+        }
+
         [SerializorProperty("rl")]
         public ResolutionLevel ResolutionLevel
         {

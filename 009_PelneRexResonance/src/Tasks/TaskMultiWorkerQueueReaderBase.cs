@@ -98,7 +98,7 @@ namespace PelneRex.Resonance.Tasks
                     keepGoing = !this.ProcessQueue(clientID, task);
                 }
             }
-            catch (Shared.Exceptions.UserException)
+            catch (global::PelneRex.Shared.Exceptions.UserException)
             {
                 throw;
             }
@@ -357,7 +357,7 @@ namespace PelneRex.Resonance.Tasks
                 }
                 return true;
             }
-            catch (Shared.Exceptions.UserException)
+            catch (global::PelneRex.Shared.Exceptions.UserException)
             {
                 throw;
             }
@@ -405,7 +405,7 @@ namespace PelneRex.Resonance.Tasks
             IQueueInstance queueInstance = null;
             try
             {
-                queueInstance = webQueue.GetInstance(messageQueue);
+                queueInstance = webQueue.GetInstance(messageQueue, QueueFunction.Read, 1);
                 return this.ReadQueue(queueInstance, queueArguments, cancellationToken);
             }
             catch(Exception ex)
@@ -451,7 +451,7 @@ namespace PelneRex.Resonance.Tasks
                 {
                     try
                     {
-                        var messages = queueInstance.ReadBatch(batchSize);
+                        var messages = queueInstance.ReadBatch(batchSize, 0);
 
                         if (messages.QueueException != null)
                         {
@@ -484,7 +484,7 @@ namespace PelneRex.Resonance.Tasks
                                 {
                                     // JSON bodies go to ReadJsonMessage only when the subclass
                                     // turns on SupportsJsonRead. Otherwise the XML form is used.
-                                    if (message.BodyType == MessageBodyType.Json && SupportsJsonRead == true)
+                                    if (message.BodyType == MessageBodyType.JSON && SupportsJsonRead == true)
                                     {
                                         this.ReadJsonMessage(message.MessageBodyString, queueArguments);
                                     }

@@ -80,8 +80,18 @@ namespace PelneRex.Resonance.Web.Shared.Plugins
 			try
 			{
 				var polyfill = GetAssemblyItem(assemblyName, className);
+				Assembly assembly;
+				try
+				{
+					assembly = Assembly.Load(polyfill.NewAssembly);
+				}
+				catch (Exception) when (typeof(PluginClassCreator).Assembly.GetType(polyfill.NewClass) != null)
+				{
+					// The parts are built into one library, so a class whose own assembly is not there is taken from it.
+					assembly = typeof(PluginClassCreator).Assembly;
+				}
 				// CreateInstance returns null when the class is not found in the loaded assembly.
-				return Assembly.Load(polyfill.NewAssembly).CreateInstance(polyfill.NewClass);
+				return assembly.CreateInstance(polyfill.NewClass);
 			}
 			catch (Exception)
 			{

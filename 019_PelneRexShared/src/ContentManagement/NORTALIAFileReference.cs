@@ -9,5 +9,13 @@ namespace PelneRex.Shared.ContentManagement
     [DataContract]
     public class NORTALIAFileReference
     {
+        /// <summary>
+        /// The ID of the product file that is referenced.
+        /// </summary>
+        [DataMember]
+        public Guid FileID { get; set; }
+
+        [DataMember]
+        public string FileName { get; set; }
     }
 }

@@ -30,6 +30,12 @@ namespace PelneRex.Shared.DatabaseAccess
         MongoDBDocument = 37,
         Snowflake = 38,
         Yellowbrick = 42,
-        Databricks = 43
+        Databricks = 43,
+        Vertica = 44,
+        ODBC = 45,
+        NetezzaODBC = 46,
+        DB2ODBC = 47,
+        YugaByteDB = 48,
+        ExternalStorageViaPlugin = 49
     }
 }

@@ -14,5 +14,6 @@ public enum eMonitorType
     AutomatedMachineLearning,
     InSitu,
     DataManagement,
-    API
+    API,
+    Connectivity
 }

@@ -12,5 +12,7 @@ public enum eSystemHealth
     [Description("Warning")]
     Warning,
     [Description("Attention Required")]
-    AttentionRequired
+    AttentionRequired,
+    [Description("Critical")]
+    Critical
 }

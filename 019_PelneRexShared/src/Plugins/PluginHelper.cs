@@ -699,6 +699,9 @@ namespace PelneRex.Shared.Plugins
                 }
                 catch (Exception er)
                 {
+                    // The parts are built into one library, so a class whose own assembly is not there is taken from it.
+                    if (typeof(PluginHelper).Assembly.GetType(className) != null)
+                        o = typeof(PluginHelper).Assembly;
                     if (o == null)
                         throw PelneRexMiscellaneousException.UnableToLoadAssembly(er, assemblyName);
                 }

@@ -9,4 +9,5 @@ public enum ePersistanceState
     Added,
     Deleted,
     Edited,
+    Unloaded,
 }

@@ -43,7 +43,7 @@ namespace PelneRex.Amazon.Server.AWSQueue
             {
                 // GetInstance creates the queue if it does not exist, so this step also checks
                 // create permission.
-                queue = Factory.GetInstance("NORTALIATestQueue", QueueFunction.WriteOnly, 1, new CoreQueueErrorHandler());
+                queue = Factory.GetInstance("NORTALIATestQueue", QueueFunction.Send, 1, new CoreQueueErrorHandler());
                 queue.SendMessageAsync(new XElement("Test").ToString(), 1, "Testing").ConfigureAwait(false).GetAwaiter().GetResult();
                 // Close is repeated in the catch because a failed send skips this line.
                 queue.CloseAsync().ConfigureAwait(false).GetAwaiter().GetResult();
@@ -62,9 +62,9 @@ namespace PelneRex.Amazon.Server.AWSQueue
                             + '.' + nameof(PerformConnectivityTest) + System.Environment.NewLine + ex);
                     }
                 }
-                writeResult.Result = WebConnectivityResult.Fault;
+                writeResult.Result = WebConnectivityResult.Error;
                 writeResult.Message = $"Failed to send the test message. {exception.Message}";
-                overallResult = WebConnectivityResult.Fault;
+                overallResult = WebConnectivityResult.Error;
             }
 
             // Reset so that a failure getting the read instance does not close the write instance
@@ -72,7 +72,7 @@ namespace PelneRex.Amazon.Server.AWSQueue
             queue = null;
             try
             {
-                queue = Factory.GetInstance("NORTALIATestQueue", QueueFunction.ReadOnly, 1, new CoreQueueErrorHandler());
+                queue = Factory.GetInstance("NORTALIATestQueue", QueueFunction.Read, 1, new CoreQueueErrorHandler());
                 // Any result counts as success, including an empty queue; only an exception marks
                 // the read as failed.
                 queue.ReadNextAsync(5).ConfigureAwait(false).GetAwaiter().GetResult();
@@ -92,9 +92,9 @@ namespace PelneRex.Amazon.Server.AWSQueue
                             + '.' + nameof(PerformConnectivityTest) + System.Environment.NewLine + ex);
                     }
                 }
-                readResult.Result = WebConnectivityResult.Fault;
+                readResult.Result = WebConnectivityResult.Error;
                 readResult.Message = $"Failed to read the test message. {exception.Message}";
-                overallResult = WebConnectivityResult.Fault;
+                overallResult = WebConnectivityResult.Error;
             }
 
             return testItemResult;

@@ -22,5 +22,8 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
         public string? Name { get; set; }
 
         public object? Value { get; set; }
+
+        /// <summary>The type the value is stored as in the document (null: taken from the value).</summary>
+        public ElementType? ElementType { get; set; }
     }
 }

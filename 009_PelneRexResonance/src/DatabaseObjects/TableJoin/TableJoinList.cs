@@ -41,6 +41,24 @@ namespace PelneRex.Resonance.DatabaseObjects.TableJoin
             return this.FirstOrDefault(j => IsOfDatabase(j, databaseID) && Joins(j, tableName1, tableName2));
         }
 
+        /// <summary>
+        /// Gives <paramref name="replacement"/> the join that <paramref name="table"/> has with
+        /// <paramref name="tableToReplace"/>: a copy of that join (new ID) with the replaced table
+        /// swapped out, put in place of any join already held between table and replacement.
+        /// Nothing changes when table and tableToReplace have no join.
+        /// </summary>
+        public void CopyReplaceJoin(DatabaseTable table, DatabaseTable tableToReplace, DatabaseTable replacement)
+        {
+            ITableJoin? join = GetJoin(table.TableName, tableToReplace.TableName);
+            if (join == null)
+            {
+                return;
+            }
+            ITableJoin copy = join.Copy().SwapTables(tableToReplace, replacement);
+            RemoveAll(j => Joins(j, table.TableName, replacement.TableName));
+            Add(copy);
+        }
+
         public bool JoinExists(string tableName1, string tableName2)
         {
             return GetJoin(tableName1, tableName2) != null;
@@ -49,6 +67,13 @@ namespace PelneRex.Resonance.DatabaseObjects.TableJoin
         public bool JoinExists(Guid? databaseID, string tableName1, string tableName2)
         {
             return GetJoin(databaseID, tableName1, tableName2) != null;
+        }
+
+        /// <summary>The join between the two named tables (either way round) that belongs to either database, or null.</summary>
+        public ITableJoin? GetJoin(Guid? databaseID1, string tableName1, Guid? databaseID2, string tableName2)
+        {
+            return this.FirstOrDefault(j => Joins(j, tableName1, tableName2) &&
+                                            (IsOfDatabase(j, databaseID1) || IsOfDatabase(j, databaseID2)));
         }
 
         public bool JoinExists(Guid? databaseID1, string tableName1, Guid? databaseID2, string tableName2)

@@ -34,7 +34,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                 return;
             }
 
-            Microsoft.Data.SqlClient.SqlConnection masterConnection = null;
+            global::Microsoft.Data.SqlClient.SqlConnection masterConnection = null;
 
             try
             {
@@ -44,21 +44,21 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                 {
                     // The connection uses the master database, so fn_my_permissions checks
                     // server-level CREATE DATABASE rights for the admin login.
-                    masterConnection = new Microsoft.Data.SqlClient.SqlConnection(MasterConnectionString);
+                    masterConnection = new global::Microsoft.Data.SqlClient.SqlConnection(MasterConnectionString);
                     masterConnection.Open();
                 }
                 catch (Exception exception)
                 {
                     LogMessage(
-                        "Unable to open a connection to SQL Server. Please check if the SQL Server service is running on " + ConfigurationParameters.OperationalDatabase.Server + ".",
+                        "Unable to open a connection to SQL Server. Please check if the SQL Server service is running on " + ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server + ".",
                         exception.Message,
-                        DeploymentLogModel.DeploymentLogStatus.Error);
+                        DeploymentLogStatus.Error);
                     // The finally block still runs after this return, but the connection is not
                     // open at this point.
                     return;
                 }
 
-                Microsoft.Data.SqlClient.SqlCommand createDatabaseCheck = new Microsoft.Data.SqlClient.SqlCommand(
+                global::Microsoft.Data.SqlClient.SqlCommand createDatabaseCheck = new global::Microsoft.Data.SqlClient.SqlCommand(
                         "SELECT COUNT(*) FROM fn_my_permissions(NULL, 'DATABASE') Where permission_name = 'CREATE DATABASE'",
                         masterConnection);
 
@@ -69,8 +69,8 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                 if (createDatabaseCheckResult == 0)
                 {
                     LogMessage(
-                        "The SQL Server admin user does not have permission to create databases on " + ConfigurationParameters.OperationalDatabase.Server,
-                        DeploymentLogModel.DeploymentLogStatus.Error);
+                        "The SQL Server admin user does not have permission to create databases on " + ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server,
+                        DeploymentLogStatus.Error);
                 }
 
                 CompletedStepCount = 1;

@@ -19,7 +19,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
         private List<string> OpsDatabases = new List<string> { "Interaction", "InteractionAudit" };
         public CreateDatabaseJob()
         {
-            Description = Shared.Globalization.Shared.RunScriptsToCreateUpdateTheDatabase;
+            Description = global::PelneRex.Shared.Globalization.Shared.RunScriptsToCreateUpdateTheDatabase;
             OutputToFile = false;
         }
         protected override void OnRootConfigurationElementChanged()

@@ -68,9 +68,9 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                         string databaseNameCheck = databaseName;
                         // The suffix is only used for the names logged in messages; the connection
                         // string above is built from the unsuffixed name passed to the helper.
-                        if (!String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DatabaseNameSuffix))
+                        if (!String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DeploymentSettings.DatabaseNameSuffix))
                         {
-                            databaseNameCheck = databaseName + "_" + ConfigurationParameters.OperationalDatabase.DatabaseNameSuffix;
+                            databaseNameCheck = databaseName + "_" + ConfigurationParameters.OperationalDatabase.DeploymentSettings.DatabaseNameSuffix;
                         }
 
                         LogInfoMessage("Checking objects in database " + databaseNameCheck);
@@ -83,7 +83,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                         }
                         catch (Exception exception)
                         {
-                            LogMessage("Unable to open a connection to database '" + databaseNameCheck + "'. " + exception.Message, DeploymentLogModel.DeploymentLogStatus.Error);
+                            LogMessage("Unable to open a connection to database '" + databaseNameCheck + "'. " + exception.Message, DeploymentLogStatus.Error);
                             // Skipping here leaves that database's checks uncounted, and the
                             // remaining databases are still processed.
                             continue;
@@ -110,13 +110,13 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                                 {
                                     if (!OpsDatabaseHelper.TableExists(dbConnection, name, schema))
                                     {
-                                        LogMessage("Table '" + name + "' does not exist in database '" + databaseNameCheck + "'", DeploymentLogModel.DeploymentLogStatus.Warning);
+                                        LogMessage("Table '" + name + "' does not exist in database '" + databaseNameCheck + "'", DeploymentLogStatus.Warning);
                                     }
                                     else if (databaseCheck.Attribute("hasRows")?.Value == "True")
                                     {
                                         if (!OpsDatabaseHelper.TableHasRows(dbConnection, name, schema))
                                         {
-                                            LogMessage("Table '" + name + "' in database '" + databaseNameCheck + "' has not been populated with any values", DeploymentLogModel.DeploymentLogStatus.Warning);
+                                            LogMessage("Table '" + name + "' in database '" + databaseNameCheck + "' has not been populated with any values", DeploymentLogStatus.Warning);
                                         }
                                     }
                                 }
@@ -126,14 +126,14 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                                     // from TableExists.
                                     if (!OpsDatabaseHelper.ProcedureExists(dbConnection, schema, name))
                                     {
-                                        LogMessage("Stored procedure '" + name + "' does not exist in database '" + databaseNameCheck + "'", DeploymentLogModel.DeploymentLogStatus.Warning);
+                                        LogMessage("Stored procedure '" + name + "' does not exist in database '" + databaseNameCheck + "'", DeploymentLogStatus.Warning);
                                     }
                                 }
                                 else if (type == "Plugin")
                                 {
                                     if (!OpsDatabaseHelper.PluginExists(dbConnection, schema, name))
                                     {
-                                        LogMessage("Plugin '" + name + "' has not been uploaded into table 'op_PlugInAssemblies' in database '" + databaseNameCheck + "'", DeploymentLogModel.DeploymentLogStatus.Warning);
+                                        LogMessage("Plugin '" + name + "' has not been uploaded into table 'op_PlugInAssemblies' in database '" + databaseNameCheck + "'", DeploymentLogStatus.Warning);
                                     }
                                 }
 

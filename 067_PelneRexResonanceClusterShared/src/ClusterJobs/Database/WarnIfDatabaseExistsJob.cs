@@ -66,9 +66,9 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                     string databaseNameCheck = databaseName;
                     // The suffix is appended with an underscore, e.g. "Ops" with suffix "Test"
                     // becomes "Ops_Test", which is the name actually looked up.
-                    if (!String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DatabaseNameSuffix))
+                    if (!String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DeploymentSettings.DatabaseNameSuffix))
                     {
-                        databaseNameCheck = databaseName + "_" + ConfigurationParameters.OperationalDatabase.DatabaseNameSuffix;
+                        databaseNameCheck = databaseName + "_" + ConfigurationParameters.OperationalDatabase.DeploymentSettings.DatabaseNameSuffix;
                     }
 
                     LogInfoMessage("Checking if database " + databaseNameCheck + " exists");
@@ -77,7 +77,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                     {
                         // This is only a warning: the job never stops on an existing database; it
                         // just notes that installation will drop it.
-                        LogWarningMessage("Database '" + databaseNameCheck + "' already exists. This database will be dropped during the installation", DeploymentLogModel.DeploymentLogStatus.Warning);
+                        LogWarningMessage("Database '" + databaseNameCheck + "' already exists. This database will be dropped during the installation", DeploymentLogStatus.Warning);
                     }
 
                     CompletedStepCount++;

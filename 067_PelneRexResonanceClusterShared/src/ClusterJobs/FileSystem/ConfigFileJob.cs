@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Linq;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem.Helpers;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
+using PelneRex.Resonance.ClusterShared.Database.Models;
 using PelneRex.Resonance.ClusterShared.Deployment;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
@@ -60,28 +61,26 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
 
 
                     //hard coding the database names is used commonly here
-                    var opParams = new ConnectionStringParameters
+                    var opParams = new DatabaseConnectionParameters
                     {
-                        Server = ConfigurationParameters.OperationalDatabase.Server,
+                        Server = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server,
                         DatabaseName = "Pulse",
-                        DatabaseNameSuffix = string.Empty,
-                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.IsUsingCredentials,
-                        Username = ConfigurationParameters.OperationalDatabase.Username,
-                        Password = ConfigurationParameters.OperationalDatabase.Password,
-                        Port = ConfigurationParameters.OperationalDatabase.Port,
+                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.ConnectionParameters.IsUsingCredentials,
+                        Username = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Username,
+                        Password = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Password,
+                        Port = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Port,
                     };
 
                     // Both databases share the operational server, credentials and port; only the
                     // database name differs.
-                    var logParams = new ConnectionStringParameters
+                    var logParams = new DatabaseConnectionParameters
                     {
-                        Server = ConfigurationParameters.OperationalDatabase.Server,
+                        Server = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server,
                         DatabaseName = "Pulse_Logging",
-                        DatabaseNameSuffix = string.Empty,
-                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.IsUsingCredentials,
-                        Username = ConfigurationParameters.OperationalDatabase.Username,
-                        Password = ConfigurationParameters.OperationalDatabase.Password,
-                        Port = ConfigurationParameters.OperationalDatabase.Port,
+                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.ConnectionParameters.IsUsingCredentials,
+                        Username = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Username,
+                        Password = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Password,
+                        Port = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Port,
                     };
 
 
@@ -90,10 +89,10 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
                     // The database name is passed both in the parameters and as an argument; the
                     // two must agree.
                     editor.OverwriteConnectionString("LoggingDatabase",
-                        OpsDatabaseHelper.GetSysAdminConnectionString(logParams, "Pulse_Logging", true),
+                        OpsDatabaseHelper.GetSysAdminConnectionString(logParams, "Pulse_Logging", true, string.Empty),
                         OpsDatabaseHelper.ProviderName);
                     editor.OverwriteConnectionString("OperationalDatabase",
-                        OpsDatabaseHelper.GetSysAdminConnectionString(opParams, "Pulse", true),
+                        OpsDatabaseHelper.GetSysAdminConnectionString(opParams, "Pulse", true, string.Empty),
                         OpsDatabaseHelper.ProviderName);
 
                     //cert

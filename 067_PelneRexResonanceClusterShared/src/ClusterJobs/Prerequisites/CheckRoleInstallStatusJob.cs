@@ -1,10 +1,8 @@
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Prerequisites
 {
     using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
-    using PelneRex.Resonance.ClusterShared.ClusterJobs.ClusterConfiguration;
     using System;
     using System.ComponentModel;
-    using PelneRex.Resonance.Licensing;
     using PelneRex.Shared.ClientAccess;
     using PelneRex.Shared;
     using PelneRex.Shared.DataModels.Cluster;
@@ -15,7 +13,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Prerequisites
     {
         public CheckRoleInstallStatusJob()
         {
-            Description = Shared.Globalization.Shared.DetermineThatTheServerRolesAreInTheCorrectInstallState;
+            Description = global::PelneRex.Shared.Globalization.Shared.DetermineThatTheServerRolesAreInTheCorrectInstallState;
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml.Linq;
-using PelneRex.Resonance.ClusterShared.ClusterInstaller;
 using PelneRex.Resonance.ClusterShared.ClusterJobs;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
 using PelneRex.Shared.Configuration;

@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Npgsql;
-using static PelneRex.Resonance.ClusterShared.ClusterJobs.Database.GetClientListJob;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
 {

@@ -1,0 +1,108 @@
+using Microsoft.EntityFrameworkCore;
+using PelneRex.Resonance.DatabaseAgent;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.DatabaseObjects.TableJoin;
+using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.Exceptions;
+using PelneRex.Shared.Plugins;
+using System;
+using System.Linq;
+
+namespace PelneRex.Resonance.DatabaseMapping
+{
+    /// <summary>
+    /// Builds the objects a job needs to work with one of a client's databases (DatabaseAdapterObjects):
+    /// the main warehouse (MainDatabaseID, connection string DataWarehouse) through the client's
+    /// active "Database Adapter" plugin, an auxiliary database (op_AuxiliaryDatabases) through the
+    /// adapter plugin its row names. A database reached through the database agent
+    /// (UseDatabaseAgent) gets the plugin's adapter wrapped in a DatabaseAdapterAgent.
+    /// </summary>
+    public static class DatabaseAdapterFactory
+    {
+        /// <summary>The ID that stands for the client's main data warehouse (auxiliary databases have their own).</summary>
+        public static readonly Guid MainDatabaseID = Guid.Empty;
+
+        public static DatabaseAdapterObjects CreateDatabaseObjects(ConnectionStrings connectionStrings, int? dataWarehouseTimeout = null, Guid? databaseID = null, DatabaseConnectionContext? connectionContext = null)
+        {
+            if (databaseID.HasValue && databaseID.Value != MainDatabaseID)
+            {
+                AuxiliaryDatabase? auxiliary;
+                using (var context = new DatabaseObjectsDataContext(connectionStrings.OperationDatabase, false))
+                {
+                    auxiliary = context.op_AuxiliaryDatabases.AsNoTracking().FirstOrDefault(a => a.ID == databaseID.Value);
+                }
+                if (auxiliary == null)
+                {
+                    throw DatabaseMappingException.UnknownDatabaseAdapterType();
+                }
+                return CreateDatabaseObjects(connectionStrings, dataWarehouseTimeout, auxiliary, connectionContext);
+            }
+
+            var plugin = PluginHelper.GetPlugins(connectionStrings.ClientAccess, connectionStrings.OperationDatabase, "Database Adapter", false).FirstOrDefault();
+            IDatabaseAdapter adapter = GetDatabaseAdapter(plugin, connectionStrings.UseDatabaseAgent);
+            var objects = Create(adapter, connectionStrings, connectionStrings.DataWarehouse, dataWarehouseTimeout, MainDatabaseID, connectionContext);
+            objects.Database = new Database { DatabaseType = DatabaseProviderHelper.GetProviderForPluginID(plugin?.ID) };
+            return objects;
+        }
+
+        public static DatabaseAdapterObjects CreateDatabaseObjects(ConnectionStrings connectionStrings, int? dataWarehouseTimeout, AuxiliaryDatabase auxiliaryDatabase, DatabaseConnectionContext? connectionContext = null)
+        {
+            PluginInfo? plugin = auxiliaryDatabase.PluginID.HasValue ? PluginHelper.GetPlugin(connectionStrings.ClientAccess, auxiliaryDatabase.PluginID.Value) : null;
+            IDatabaseAdapter adapter = GetDatabaseAdapter(plugin, auxiliaryDatabase.UseDatabaseAgent);
+            var objects = Create(adapter, connectionStrings, auxiliaryDatabase.ConnectionString, dataWarehouseTimeout, auxiliaryDatabase.ID, connectionContext);
+            objects.IsPIIVault = auxiliaryDatabase.IsPIIVault;
+            objects.Database = new Database
+            {
+                DatabaseType = DatabaseProviderHelper.GetProviderForPluginID(auxiliaryDatabase.PluginID),
+                IsAnonymous = auxiliaryDatabase.IsAnonymous
+            };
+            return objects;
+        }
+
+        /// <summary>
+        /// The connection details of a client's database: its connection strings and its
+        /// database objects (the main warehouse when databaseID is null).
+        /// </summary>
+        public static DatabaseConnectionDetails CreateDatabaseConnectionDetails(Guid clientID, Guid? databaseID = null, bool allowSystemConnection = false, DatabaseConnectionContext? connectionContext = null)
+        {
+            ConnectionStrings connectionStrings = ClientAccessHelper.GetConnectionStrings(clientID);
+            return new DatabaseConnectionDetails
+            {
+                ClientID = clientID,
+                DatabaseID = databaseID ?? MainDatabaseID,
+                ConnectionStrings = connectionStrings,
+                DatabaseObjects = CreateDatabaseObjects(connectionStrings, null, databaseID, connectionContext)
+            };
+        }
+
+        /// <summary>The adapter that the plugin names, wrapped for the database agent when the database is reached through it.</summary>
+        private static IDatabaseAdapter GetDatabaseAdapter(PluginInfo? plugin, bool useDatabaseAgent)
+        {
+            Type? adapterType = plugin == null || string.IsNullOrEmpty(plugin.QualifiedName) ? null : Type.GetType(plugin.QualifiedName);
+            if (adapterType == null || Activator.CreateInstance(adapterType) is not IDatabaseAdapter adapter)
+            {
+                throw DatabaseMappingException.UnknownDatabaseAdapterType();
+            }
+            return useDatabaseAgent ? new DatabaseAdapterAgent(adapter) : adapter;
+        }
+
+        private static DatabaseAdapterObjects Create(IDatabaseAdapter adapter, ConnectionStrings connectionStrings, string connection, int? dataWarehouseTimeout, Guid databaseID, DatabaseConnectionContext? connectionContext)
+        {
+            adapter.InitializeConfiguration(connectionStrings.OperationDatabase);
+            IDatabaseAccess databaseAccess = adapter.CreateDatabaseAccessInstance(connectionStrings, connection, dataWarehouseTimeout ?? connectionStrings.DataWarehouseTimeout);
+            if (connectionContext != null)
+            {
+                databaseAccess.ConnectionContext = connectionContext;
+            }
+            var queryGenerator = adapter.CreateQueryGeneratorInstance(connectionStrings, new TableJoinList());
+            var mapping = adapter.CreateDatabaseMappingInstance(connectionStrings, connection, databaseID);
+            return new DatabaseAdapterObjects(queryGenerator, databaseAccess, mapping)
+            {
+                ClientID = connectionStrings.ClientID,
+                DatabaseID = databaseID
+            };
+        }
+    }
+}

@@ -1,0 +1,124 @@
+using Microsoft.EntityFrameworkCore;
+using PelneRex.Shared.DataModels;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.Exceptions;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace PelneRex.Resonance.DatabaseObjects
+{
+    /// <summary>
+    /// The database catalog kept in a tenant's operational database (op_DatabaseTables,
+    /// op_DatabaseColumns, op_AuxiliaryDatabases), read and written through the ClientOpsContext.
+    /// Rows handed out are tracked: changes made to them are saved by SubmitChanges.
+    /// </summary>
+    [System.ComponentModel.Localizable(false)]
+    public sealed class DatabaseObjectsDataContext : IDisposable
+    {
+        /// <summary>
+        /// Creates and owns its own context, so Dispose releases it.
+        /// </summary>
+        public DatabaseObjectsDataContext(string connectionString)
+            : this(connectionString, true)
+        {
+        }
+
+        public DatabaseObjectsDataContext(string connectionString, bool isAutomaticallyReplicating)
+        {
+            Context = ContextHelper.GetClientOpsContext(connectionString);
+            CanDispose = true;
+            IsAutomaticallyReplicating = isAutomaticallyReplicating;
+        }
+
+        /// <summary>
+        /// Borrows a context owned by the caller, which must dispose it; Dispose leaves it open.
+        /// </summary>
+        public DatabaseObjectsDataContext(ClientOpsContext context)
+        {
+            Context = context;
+            CanDispose = false;
+            IsAutomaticallyReplicating = true;
+        }
+
+        public bool CanDispose { get; set; }
+
+        public bool IsAutomaticallyReplicating { get; }
+
+        public ClientOpsContext Context { get; }
+
+        public DbSet<AuxiliaryDatabase> op_AuxiliaryDatabases => Context.AuxiliaryDatabases;
+
+        public DbSet<DBDatabaseTable> op_DatabaseTables => Context.DatabaseTables;
+
+        public DbSet<DBDatabaseColumn> op_DatabaseColumns => Context.DatabaseColumns;
+
+        /// <summary>The catalog rows of the tables of a database.</summary>
+        public List<DBDatabaseTable> GetDBTables(Guid databaseID)
+        {
+            return Context.DatabaseTables.Where(t => t.DatabaseID == databaseID).ToList();
+        }
+
+        /// <summary>The catalog rows of the tables of one schema of a database.</summary>
+        public List<DBDatabaseTable> GetDBTables(Guid databaseID, string schema)
+        {
+            return Context.DatabaseTables.Where(t => t.DatabaseID == databaseID && t.Schema == schema).ToList();
+        }
+
+        /// <summary>
+        /// The catalogued column of a table (names compared without case), on a table that holds
+        /// the catalogued table's name, schema, database and primary key. A missing column gives
+        /// null, or an error when throwNotExistsException is set.
+        /// </summary>
+        public DatabaseColumn? GetColumn(string tableName, string columnName, bool throwNotExistsException)
+        {
+            var row = Context.DatabaseColumns.AsNoTracking()
+                .Include(c => c.DatabaseTable)
+                .Where(c => c.TableName.ToLower() == tableName.ToLower() && c.ColumnName.ToLower() == columnName.ToLower())
+                .FirstOrDefault();
+            if (row == null)
+            {
+                if (throwNotExistsException)
+                {
+                    throw PelneRexException.ArgumentException($"{tableName}.{columnName}");
+                }
+                return null;
+            }
+
+            var table = new DatabaseTable
+            {
+                TableName = row.TableName,
+                Schema = row.Schema,
+                DatabaseID = row.DatabaseID,
+            };
+            if (row.DatabaseTable != null)
+            {
+                table.PrimaryKey = row.DatabaseTable.PrimaryKey ?? string.Empty;
+                if (!string.IsNullOrEmpty(row.DatabaseTable.DisplayName))
+                {
+                    table.DisplayName = row.DatabaseTable.DisplayName;
+                }
+            }
+            return table.AddColumn(row.ColumnName, (ColumnDataType)row.DataTypeInt, row.DatabaseDataType, row.Length ?? 0);
+        }
+
+        /// <summary>
+        /// Does nothing while Context is null.
+        /// </summary>
+        public void SubmitChanges()
+        {
+            Context?.SaveChanges();
+        }
+
+        /// <summary>
+        /// Disposes only a context this instance created.
+        /// </summary>
+        public void Dispose()
+        {
+            if (CanDispose)
+            {
+                Context?.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for ASP.NET's System.Web.Hosting.HostingEnvironment (see SystemWebHosting.csproj).
+namespace System.Web.Hosting
+{
+    /// <summary>
+    /// Facts about the application the host runs.
+    /// </summary>
+    public static class HostingEnvironment
+    {
+        /// <summary>
+        /// The application's folder, ending with a separator.
+        /// </summary>
+        public static string ApplicationPhysicalPath => AppContext.BaseDirectory;
+    }
+}
