@@ -22,6 +22,7 @@ namespace PelneRex.Resonance.Attribute
     public abstract class AttributeBase : SerializationCollectionItem, IAttribute
     {
         private DatabaseTable? _databaseTable;
+        private Guid? _databaseID;
         private ColumnDataType _dataType = ColumnDataType.String;
         private int _length;
         private readonly ObservableCollection<ValueAttribute> _valueList = new ObservableCollection<ValueAttribute>();
@@ -49,7 +50,14 @@ namespace PelneRex.Resonance.Attribute
             }
         }
 
-        public Guid? DatabaseID => DatabaseTable?.DatabaseID;
+        /// <summary>The database the attribute reads: the one set (an attribute with no table, such as a
+        /// document element's parameter), else its table's.</summary>
+        [SerializorProperty("dbi")]
+        public Guid? DatabaseID
+        {
+            get { return _databaseID ?? DatabaseTable?.DatabaseID; }
+            set { _databaseID = value; }
+        }
 
         [SerializorProperty("dt")]
         public virtual ColumnDataType DataType

@@ -50,6 +50,13 @@ namespace PelneRex.Resonance.Attribute
             }
         }
 
+        /// <summary>The data type of the value the constant stands for (the attribute's DataType).</summary>
+        public ColumnDataType ConstantDataType
+        {
+            get { return DataType; }
+            set { DataType = value; }
+        }
+
         /// <summary>When set, the constant stands for the database's current time rather than its value.</summary>
         [SerializorProperty("cdc")]
         public bool CurrentDateConstant { get; set; }

@@ -25,13 +25,6 @@ namespace PelneRex.Resonance.Attribute
         {
         }
 
-        /// <summary>The data type of the value the parameter stands for (the attribute's DataType).</summary>
-        public ColumnDataType ConstantDataType
-        {
-            get { return DataType; }
-            set { DataType = value; }
-        }
-
         /// <summary>The id of the document catalog element the parameter reads, in document mode.</summary>
         [SerializorProperty("dai")]
         public Guid? DocumentAttributeID { get; set; }

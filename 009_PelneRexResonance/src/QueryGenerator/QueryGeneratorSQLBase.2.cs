@@ -152,7 +152,7 @@ namespace PelneRex.Resonance.QueryGenerator
                 string mainTableAlias = GetNextAlias();
                 var optimisedRule = Optimise(new CriterionAssociation(criteria));
                 // To avoid confusing further code, we will not continue with the Optimised rule, except within this function here.
-                criteria = optimisedRule.Criterion;
+                criteria = (ICriteria)optimisedRule.Criterion;
                 ActiveJoins joins = GetJoinsForCriteria(criteria, mainTableAlias, true);
                 string whereQuery = GetWhereQuery(optimisedRule, mainTableAlias, joins, false);
 
@@ -325,7 +325,7 @@ namespace PelneRex.Resonance.QueryGenerator
                 //We need to build up the joins
                 var optimisedRule = Optimise(new CriterionAssociation(criteria));
                 // To avoid confusing further code, we will not continue with the Optimised rule, except within this function here.
-                criteria = optimisedRule.Criterion;
+                criteria = (ICriteria)optimisedRule.Criterion;
 
                 ActiveJoins joins = GetJoinsForCriteria(criteria, mainTableAlias, true);
 

@@ -457,7 +457,7 @@ namespace PelneRex.Resonance.QueryGenerator
             else
             {
                 CriterionAssociation optimisedCriteria = Optimise(new CriterionAssociation(criteria));
-                criteria = optimisedCriteria.Criterion;
+                criteria = (ICriteria)optimisedCriteria.Criterion;
                 ActiveJoins AJs = GetJoinsForCriteria(criteria, alias, true);
                 if (AJs.HasTempTableJoins)
                 {
@@ -509,7 +509,7 @@ namespace PelneRex.Resonance.QueryGenerator
             try
             {
                 CriterionAssociation optimisedCriteria = Optimise(new CriterionAssociation(filter));
-                filter = optimisedCriteria.Criterion;
+                filter = (ICriteria)optimisedCriteria.Criterion;
                 additionalFrom = string.Empty;
                 // Check if the criteria contains any temp table requirements first.
                 string innerAlias = GetNextAlias();

@@ -77,7 +77,7 @@ namespace PelneRex.Resonance.QueryGenerator
 
                     // Optimise the rule.
                     CriterionAssociation optimisedRule = Optimise(new CriterionAssociation(attributeSelectionRule));
-                    ICriteria attrCriterion = optimisedRule.Criterion;
+                    ICriteria attrCriterion = (ICriteria)optimisedRule.Criterion;
 
                     // Get the WHERE string.
                     string whereQueryString = string.Empty;

@@ -25,7 +25,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
 
             if (TotalStepCount > 0)
             {
-                Description = String.Format(Shared.CheckIf0DatabasesExistFormat, TotalStepCount);
+                Description = String.Format(Shared.CheckIf0DatabasesExistFormat, TotalStepCount, string.Join(", ", RootConfigurationElement.Descendants("Database").Select(element => element.Attribute("name")?.Value)));
             }
             else
             {
