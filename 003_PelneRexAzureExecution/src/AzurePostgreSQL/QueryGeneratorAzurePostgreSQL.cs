@@ -26,7 +26,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
     /// </summary>
     [Serializable]
     [Localizable(false)]
-    public class QueryGeneratorAzurePostgreSQL : QueryGeneratorSQLBase
+    public partial class QueryGeneratorAzurePostgreSQL : QueryGeneratorSQLBase
     {
         /// <summary>
         /// Marker prefix on a query produced by GetQueryStrings_FinalizeCreateTableAs.

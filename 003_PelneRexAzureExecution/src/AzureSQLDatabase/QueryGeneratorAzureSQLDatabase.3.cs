@@ -29,10 +29,10 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                 }
 
                 // The rebuild-and-rename path runs only when SELECT INTO is preferred over UPDATE;
-                // otherwise the base class builds the statements.
+                // otherwise the rows are marked in place by an UPDATE.
                 if (!this.UseSelectIntoOverUpdate)
                 {
-                    base.GetQueryStrings_OfferHistoryAddSelectedRecordsQueries(queriesDedupe, tempOfferHistoryTable, dedupeTable, selectedFieldName, addressKeyFieldName, selectedFieldValue, addressKeyAttribute, ruleUpdate);
+                    this.GetQueryStrings_OfferHistoryAddSelectedRecordsByUpdate(queriesDedupe, tempOfferHistoryTable, dedupeTable, selectedFieldName, addressKeyFieldName, addressKeyAttribute);
                     return;
                 }
 
@@ -81,8 +81,8 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                     throw new PelneRexException(string.Format("Table join not found between tables '{0}' and '{1}'", tempOfferHistoryTable.TableName, dedupeTable.TableName));
                 }
 
-                var selectedAttribute = new AttributeConstant(false, ColumnDataType.Boolean);
-                var notSelectedAttribute = new AttributeConstant(true, ColumnDataType.Boolean);
+                var selectedAttribute = new AttributeConstant(false, ColumnDataType.Bool);
+                var notSelectedAttribute = new AttributeConstant(true, ColumnDataType.Bool);
 
                 StringBuilder selectClaues = new StringBuilder(128);
                 // Only the first key pair of the join is tested for NULL, so the join must have at

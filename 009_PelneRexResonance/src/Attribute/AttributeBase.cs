@@ -52,7 +52,6 @@ namespace PelneRex.Resonance.Attribute
 
         /// <summary>The database the attribute reads: the one set (an attribute with no table, such as a
         /// document element's parameter), else its table's.</summary>
-        [SerializorProperty("dbi")]
         public Guid? DatabaseID
         {
             get { return _databaseID ?? DatabaseTable?.DatabaseID; }

@@ -26,6 +26,13 @@ namespace PelneRex.Resonance.Attribute
             Length = column.Length;
         }
 
+        /// <summary>An attribute of that name for the column.</summary>
+        public AttributeColumn(string name, DatabaseColumn column)
+            : this(column)
+        {
+            Name = name;
+        }
+
         [SerializorProperty("col")]
         public DatabaseColumn DatabaseColumn
         {
@@ -36,6 +43,9 @@ namespace PelneRex.Resonance.Attribute
                 RaisePropertyChanged("DatabaseColumn");
             }
         }
+
+        /// <summary>The column the attribute is (the same as <see cref="DatabaseColumn"/>).</summary>
+        public DatabaseColumn Column => DatabaseColumn;
 
         public override string DatabaseName(string alias, IQueryGenerator queryGenerator, List<string> preSamplerQueries, List<string> tidyUpQueries, SelectionRule? tempTableFilter)
         {

@@ -30,6 +30,12 @@ namespace PelneRex.Resonance.Attribute
             _resolutionLevel = resolutionLevel;
         }
 
+        public AttributeGroup(string name, ResolutionLevel resolutionLevel)
+            : this(resolutionLevel)
+        {
+            Name = name;
+        }
+
         [SerializorProperty("rl")]
         public ResolutionLevel ResolutionLevel
         {
@@ -55,6 +61,13 @@ namespace PelneRex.Resonance.Attribute
         public List<DatabaseTable> OuterJoinTables { get; set; } = new List<DatabaseTable>();
 
         public int Count => _attributes.Count;
+
+        /// <summary>True when the attribute's table is one of <see cref="OuterJoinTables"/> (by name, without case).</summary>
+        public bool IsOuterJoinRequired(IAttribute attribute)
+        {
+            return attribute.DatabaseTable != null &&
+                   OuterJoinTables.Any(t => string.Equals(t.TableName, attribute.DatabaseTable.TableName, StringComparison.OrdinalIgnoreCase));
+        }
 
         /// <summary>Whether Add takes an attribute the group already holds a second time.</summary>
         public bool AreDuplicateAttributesAllowed { get; set; }
@@ -95,6 +108,14 @@ namespace PelneRex.Resonance.Attribute
         public IAttribute GetAttributeonDatabaseColumnName(string columnName)
         {
             return _attributes.FirstOrDefault(a => string.Equals(a.DatabaseColumnName, columnName, StringComparison.OrdinalIgnoreCase))!;
+        }
+
+        /// <summary>The column attribute on that table and column (names compared without case), or null.</summary>
+        public AttributeColumn? GetColumnAttribute(string tableName, string columnName)
+        {
+            return _attributes.OfType<AttributeColumn>().FirstOrDefault(a =>
+                string.Equals(a.Column.TableName, tableName, StringComparison.OrdinalIgnoreCase) &&
+                string.Equals(a.Column.ColumnName, columnName, StringComparison.OrdinalIgnoreCase));
         }
 
         public bool ContainsAtrribute(IAttribute attribute, IQueryGenerator queryGenerator, bool enableDebugTrace)

@@ -20,6 +20,11 @@ namespace PelneRex.Resonance.Attribute
     {
         DatabaseTable DatabaseTable { get; }
 
+        /// <summary>
+        /// The database the attribute reads (null for the main database).
+        /// </summary>
+        Guid? DatabaseID { get; }
+
         DatabaseTable DatasamplerTable(ResolutionLevel samplerResolution);
 
         string DatabaseName(string alias, IQueryGenerator queryGenerator);

@@ -78,7 +78,8 @@ namespace PelneRex.Resonance.DatabaseObjects
         /// <summary>The key column's name, empty when there is no key.</summary>
         public string ResolutionDatabaseKey => _resolutionKey?.ColumnName ?? string.Empty;
 
-        public Guid DatabaseID => _defaultTable?.DatabaseID ?? Guid.Empty;
+        /// <summary>The database of the default table; null when there is no default table.</summary>
+        public Guid? DatabaseID => _defaultTable?.DatabaseID;
 
         public Database SourceDatabase => _defaultTable?.SourceDatabase!;
 

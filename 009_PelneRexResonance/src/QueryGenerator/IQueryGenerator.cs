@@ -599,7 +599,7 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <param name="otherConstants">Other values to attach to the row</param>
         /// <param name="currentVal">The starting point of the cached variable external integer variable hack</param>
         /// <returns>The last value seen in the cache</returns>
-        long GetQueryStrings_GetCounterTableScripts(List<string> queries, bool isInitialize, DatabaseTable tblCache, string key, ResolutionLevel resolution, DatabaseColumn cacheKey, DatabaseColumn cacheIncrement, long increment, List<AttributeConstant> otherConstants, long? currentVal);
+        long GetQueryStrings_GetCounterTableScripts(List<string> queries, bool isInitialize, DatabaseTable tblCache, string key, ResolutionLevel resolution, DatabaseColumn cacheKey, DatabaseColumn cacheIncrement, long increment, List<AttributeConstant> otherConstants, long? currentVal = null);
 
         /// <summary>
         /// Returns true when the given SQL text is judged risky to run. Callers that build SQL from
