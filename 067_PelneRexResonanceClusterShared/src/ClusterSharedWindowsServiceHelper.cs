@@ -111,7 +111,7 @@ namespace PelneRex.Resonance.ClusterShared
         /// Installs the service to run as the given account (password null for built-in
         /// accounts), started automatically or on demand, after the services it depends on.
         /// </summary>
-        public static void InstallService(string serviceName, string executablePath, string displayName, string description, bool autoStart, string logOnAs, string password, List<string> dependencies)
+        public static void InstallService(string serviceName, string executablePath, string displayName, string description, bool startAutomatically, string logOnAs, string logonAsPassword, List<string> dependencies)
         {
             // The dependency list is double-null-terminated: names separated by '\0'.
             var dependencyList = dependencies == null || dependencies.Count == 0
@@ -127,8 +127,8 @@ namespace PelneRex.Resonance.ClusterShared
             try
             {
                 var service = CreateService(scManager, serviceName, displayName, SERVICE_ALL_ACCESS, SERVICE_WIN32_OWN_PROCESS,
-                    autoStart ? SERVICE_AUTO_START : SERVICE_DEMAND_START, SERVICE_ERROR_NORMAL,
-                    "\"" + executablePath + "\"", null, IntPtr.Zero, dependencyList, logOnAs, password);
+                    startAutomatically ? SERVICE_AUTO_START : SERVICE_DEMAND_START, SERVICE_ERROR_NORMAL,
+                    "\"" + executablePath + "\"", null, IntPtr.Zero, dependencyList, logOnAs, logonAsPassword);
                 if (service == IntPtr.Zero)
                 {
                     throw new Win32Exception(Marshal.GetLastWin32Error());

@@ -25,7 +25,7 @@ namespace PelneRex.Resonance.ClientJobs
 
         public event EventHandler<ClientJobResultsUpdateEventArgs>? OnClientJobResultsUpdate;
 
-        public byte[]? FileAttachment { get; protected set; }
+        public virtual byte[]? FileAttachment { get; protected set; }
 
         public string? Log => _log.Length == 0 ? null : _log.ToString();
 

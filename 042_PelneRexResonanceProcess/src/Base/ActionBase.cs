@@ -1,11 +1,9 @@
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.Base.Reports;
 using PelneRex.Shared;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
-using PelneRex.Shared.Workgroup;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;

@@ -3,14 +3,12 @@ using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
-using PelneRex.Shared.Controls;
 using PelneRex.Shared.DatabaseTrust;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Validation;
-using PelneRex.Shared.Workgroup;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,7 +36,7 @@ public abstract class BlockBase : CommonObjectBase, IBlock
 
         public IBlock Parent { get; set; }
 
-        public Shared.Order.OrderedCollection<IBlock> Children { get; }
+        public PelneRex.Shared.Order.OrderedCollection<IBlock> Children { get; }
 
         [ParentSerializorObject]
         public IProcess Process

@@ -13,7 +13,6 @@ namespace PelneRex.Resonance.Process.Base
     using PelneRex.Resonance.Parameter;
     using PelneRex.Shared.DatabaseTrust;
     using PelneRex.Shared;
-    using PelneRex.Resonance.Process.Base.Action;
     using PelneRex.Resonance.DatabaseObjects;
     using PelneRex.Shared.Exceptions;
     using PelneRex.Shared.Validation;
@@ -591,7 +590,7 @@ namespace PelneRex.Resonance.Process.Base
         /// <summary>
         /// The list of system defined parameters visible to this process.
         /// </summary>
-        public Interactions.MetaItems SystemParameters
+        public PelneRex.Resonance.Interactions.MetaItems SystemParameters
         {
             get { return Interactions.InteractionHelper.SystemParameters; }
         }
@@ -667,7 +666,7 @@ namespace PelneRex.Resonance.Process.Base
         /// Adds a new parameter to this process.
         /// </summary>
         /// <param name="parameter">The parameter definition to add.</param>
-        public void AddParameter(Interactions.IMetaItem parameter)
+        public void AddParameter(PelneRex.Resonance.Interactions.IMetaItem parameter)
         {
             // The name is checked against all three sources, so a user parameter may not shadow a
             // system or rule parameter.
@@ -684,7 +683,7 @@ namespace PelneRex.Resonance.Process.Base
         /// Remove a parameter.
         /// </summary>
         /// <param name="parameter">The parameter definition to remove.</param>
-        public void RemoveParameter(Interactions.IMetaItem parameter)
+        public void RemoveParameter(PelneRex.Resonance.Interactions.IMetaItem parameter)
         {
             this._UserParameters.Remove((IParameter)parameter);
         }

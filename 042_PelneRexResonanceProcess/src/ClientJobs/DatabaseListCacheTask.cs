@@ -7,6 +7,7 @@ using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.TaskManager;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 using System;
 using System.Linq;
 

@@ -14,7 +14,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
     {
         public ValidateDatabaseType ValidationType { get; set; }
 
-        public override Shared.Serialization.ISerializor Execute(DatabaseConnectionDetails connectionDetails, string userName, int jobID)
+        public override global::PelneRex.Shared.Serialization.ISerializor Execute(DatabaseConnectionDetails connectionDetails, string userName, int jobID)
         {
             try
             {

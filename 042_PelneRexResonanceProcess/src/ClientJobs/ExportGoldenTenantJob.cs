@@ -1,6 +1,6 @@
 namespace PelneRex.Resonance.Process.ClientJobs;
 
-using Microsoft.EntityFrameworkCore;
+using global::Microsoft.EntityFrameworkCore;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Helpers;

@@ -1,12 +1,6 @@
-using DocumentFormat.OpenXml.Spreadsheet;
-using PelneRex.Resonance.Caching;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Process.Auditing.QueueJobs;
 using PelneRex.Resonance.Tasks;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Shared;
-using PelneRex.Shared.Caching;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Queues;
 using System;
 using System.Collections.Concurrent;
@@ -55,7 +49,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
             {
                 // Sets the client ID for the current thread only; work continued on other threads
                 // does not pick it up from here.
-                Shared.ClientDetails.ThreadClientID = reader.ConnectionStrings.ClientID;
+                global::PelneRex.Shared.ClientDetails.ThreadClientID = reader.ConnectionStrings.ClientID;
             }
         }
 
@@ -97,7 +91,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
             {
                 // Asks for a reader instance with the value 1 and the reader's partition handler,
                 // which manages partition ownership and checkpoints.
-                _queueInstance = await _queueConnector!.GetInstanceAsync(_queueName, QueueFunction.Reader, 1, _reader.PartitionHandler);
+                _queueInstance = await _queueConnector!.GetInstanceAsync(_queueName, QueueFunction.Read, 1, _reader.PartitionHandler);
                 _queueInstance.TenantID = _reader.ConnectionStrings.ClientID;
             }
             catch (Exception ex)
@@ -228,7 +222,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
                             {
                                 // JSON bodies go to the JSON reader only when the subclass
                                 // supports it; otherwise the XML form is used.
-                                if (queueMessage.BodyType == Web.Shared.Queues.MessageBodyType.json
+                                if (queueMessage.BodyType == Web.Shared.Queues.MessageBodyType.JSON
                                     && SupportsJsonRead)
                                 {
                                     await ReadJsonMessageAsync(queueMessage.MessageBodyString!);

@@ -50,7 +50,7 @@ public class QueueEventCounter
     {
         if (_ServiceMetrics is not null)
         {
-            _ = _ServiceMetrics.IncrementCounter(_metricKey, increment);
+            _ServiceMetrics.IncrementCounter(_metricKey, increment);
         }
 
         DateTime now = DateTime.UtcNow;
@@ -86,7 +86,7 @@ public class QueueEventCounter
         };
 
 
-        LoggerHelper.Log("Queue Processing Log", doc);
+        LoggerHelper.Log("Queue Processing Log", doc, System.Diagnostics.TraceEventType.Information);
     }
 
     public QueueCounterStats GetStats()

@@ -492,14 +492,6 @@ namespace PelneRex.Resonance.Process.QueueProcessing
         }
     }
 
-    /// <summary>
-    /// Thread-safe object for status tracking
-    /// </summary>
-    public class QueueServiceStatus
-    {
-        public ServiceStatus Status { get; set; }
-    }
-
     public record QueueServiceStats
     {
         public Guid ServiceID { get; set; }

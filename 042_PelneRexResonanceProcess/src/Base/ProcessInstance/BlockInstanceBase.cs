@@ -2,13 +2,8 @@ using System;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using PelneRex.Shared;
-using PelneRex.Shared.Version;
 using PelneRex.Resonance;
-using PelneRex.Resonance.Common.Authentication;
-using PelneRex.Resonance.Common.Process;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.ContentManagement.Impl;
-using PelneRex.Shared.Data;
 using PelneRex.Shared.Exceptions;
 
 namespace PelneRex.Resonance.Process.Base.ProcessInstance

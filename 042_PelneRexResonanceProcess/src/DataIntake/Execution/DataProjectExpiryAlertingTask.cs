@@ -72,7 +72,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Execution
                                                          new SearchField
                                                              {
                                                                  FieldName = "expiryDate",
-                                                                 FieldDataType = FieldDataType.DateType
+                                                                 FieldDataType = FieldDataType.DateTime
                                                              },
                                                      Operator = ExpressionOperator.LessThan,
                                                      Value = expiryDate
@@ -82,9 +82,9 @@ namespace PelneRex.Resonance.Process.DataIntake.Execution
                                                                      Field = new SearchField
                                                                            {
                                                                                FieldName = "expiryDate",
-                                                                               FieldDataType = FieldDataType.DateType
+                                                                               FieldDataType = FieldDataType.DateTime
                                                                            },
-                                                                     Operator = ExpressionOperator.GreaterOrEqual,
+                                                                     Operator = ExpressionOperator.MoreThanOrEqualTo,
                                                                      Value = DateTime.Now
 
                                                                  }
@@ -137,7 +137,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Execution
                     }
                 }
 
-                using (var smtp = new SMTPHelper(connectionStrings.ClientAccess))
+                using (var smtp = new SMTPHelper())
                 {
                    
                     // The second band runs from daysBeforeExpiryAlert + 1 up to twice the period,

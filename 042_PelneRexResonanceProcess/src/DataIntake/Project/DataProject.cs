@@ -234,7 +234,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
                         // Fields are matched by position, not by name. Reordering columns pairs
                         // unrelated fields. Snapshot fields beyond the current field count are
                         // skipped by the break.
-                        foreach (var field in _fileSchemaSnapshot.Fields)
+                        foreach (var @field in _fileSchemaSnapshot.Fields)
                         {
                             if (filefromloopcount >= Instance.Schema.Fields.Count)
                             {
@@ -244,7 +244,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
                             // accepted and gets no further checks, since any value can be held as
                             // text.
                             if (!Instance.Schema.Fields[filefromloopcount].IsKey
-                        && field.Type != FileField.FieldType.String
+                        && @field.Type != FileField.FieldType.String
                         && Instance.Schema.Fields[filefromloopcount].Type == FileField.FieldType.String)
                             {
                                 filefromloopcount += 1;
@@ -252,44 +252,44 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
                             }
                             // Time may become Time or DateTime only. Date, below, may become Date
                             // or DateTime only.
-                            if (field.Type == FileField.FieldType.Time && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Time && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.DateTime)
+                            if (@field.Type == FileField.FieldType.Time && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Time && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.DateTime)
                             {
-                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(field.Type.ToString(), field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
+                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(@field.Type.ToString(), @field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
                             }
-                            if (field.Type == FileField.FieldType.Date && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Date && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.DateTime)
+                            if (@field.Type == FileField.FieldType.Date && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Date && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.DateTime)
                             {
-                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(field.Type.ToString(), field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
+                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(@field.Type.ToString(), @field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
                             }
                             // Integer and Decimal may change into each other or into String.
-                            if (field.Type == FileField.FieldType.Integer && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Integer && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.String && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Decimal)
+                            if (@field.Type == FileField.FieldType.Integer && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Integer && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.String && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Decimal)
                             {
-                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(field.Type.ToString(), field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
+                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(@field.Type.ToString(), @field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
                             }
-                            if (field.Type == FileField.FieldType.Decimal && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Decimal && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.String && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Integer)
+                            if (@field.Type == FileField.FieldType.Decimal && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Decimal && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.String && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Integer)
                             {
-                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(field.Type.ToString(), field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
+                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(@field.Type.ToString(), @field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
                             }
                             // A key field in both schemas must keep its type.
-                            if ((field.Type != Instance.Schema.Fields[filefromloopcount].Type) && Instance.Schema.Fields[filefromloopcount].IsKey && field.IsKey)
+                            if ((@field.Type != Instance.Schema.Fields[filefromloopcount].Type) && Instance.Schema.Fields[filefromloopcount].IsKey && @field.IsKey)
                             {
-                                validationIssues.Add(ValidationIssue.FieldTheDataTypeAndSizeOfPrimaryKeyFieldCannotBeChanged(field.DisplayName));
+                                validationIssues.Add(ValidationIssue.FieldTheDataTypeAndSizeOfPrimaryKeyFieldCannotBeChanged(@field.DisplayName));
                             }
                             // String may only stay String, and only when the snapshot has a key.
                             // Without a key, no rule here blocks String changing to another type.
-                            if (field.Type == FileField.FieldType.String && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.String && isPrimaryKeyAvailableinOriginalFile)
+                            if (@field.Type == FileField.FieldType.String && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.String && isPrimaryKeyAvailableinOriginalFile)
                             {
-                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(field.Type.ToString(), field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
+                                validationIssues.Add(ValidationIssue.DataTypeOfCannotBeConvertedTo(@field.Type.ToString(), @field.DisplayName, Instance.Schema.Fields[filefromloopcount].Type.ToString()));
                             }
                             // A smaller MaxLength is reported when the snapshot has a key. Because
                             // && binds tighter than ||, a same-type Decimal field is exempt, and
                             // so is any field whose current type is Integer when both keep the
                             // same type. For example, Decimal 18 shrinking to Decimal 10 adds
                             // nothing.
-                            if (field.MaxLength > Instance.Schema.Fields[filefromloopcount].MaxLength && isPrimaryKeyAvailableinOriginalFile)
+                            if (@field.MaxLength > Instance.Schema.Fields[filefromloopcount].MaxLength && isPrimaryKeyAvailableinOriginalFile)
                             {
-                                if (field.Type != FileField.FieldType.Decimal && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Integer || field.Type != Instance.Schema.Fields[filefromloopcount].Type)
+                                if (@field.Type != FileField.FieldType.Decimal && Instance.Schema.Fields[filefromloopcount].Type != FileField.FieldType.Integer || @field.Type != Instance.Schema.Fields[filefromloopcount].Type)
                                 {
-                                    validationIssues.Add(ValidationIssue.FieldDecreasingOfFieldSizeIsNotAllowed(field.DisplayName));
+                                    validationIssues.Add(ValidationIssue.FieldDecreasingOfFieldSizeIsNotAllowed(@field.DisplayName));
                                 }
                             }
                             filefromloopcount += 1;

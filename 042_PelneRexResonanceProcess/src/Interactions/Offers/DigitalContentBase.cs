@@ -299,7 +299,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             version.SetRegionLanguageVariant(regionLanguageCode);
 
             // Finalize copy to set status
-            if (this.PersistanceState == ePersistanceState.UnModified && ((IPersistanceObject)version).PersistanceState != ePersistanceState.UnModified)
+            if (this.PersistanceState == ePersistanceState.Unchanged && ((IPersistanceObject)version).PersistanceState != ePersistanceState.Unchanged)
             {
                 ((IPersistanceObject)version).PropogateSaveStatus();
             }

@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Logging;
-using PelneRex.Resonance.ClusterShared.ApiEndpoints;
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Configuration.Core;

@@ -1,13 +1,11 @@
-using PelneRex.Resonance.ClusterJobs.Common;
-using PelneRex.Resonance.ClusterJobs.Common.Messages;
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem.Helpers;
+using PelneRex.Resonance.ClusterShared.Database.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using PelneRex.Shared.Utilities;
-using PelneRex.Resonance.Web.Shared.Utilities;
 using System.ComponentModel;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
@@ -24,7 +22,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
         public ConfigFileJob() 
             : base()
         {
-            Description = Shared.Globalization.Shared.ModifyTheConfigurationFilesBasedOnTheSettings;
+            Description = global::PelneRex.Shared.Globalization.Shared.ModifyTheConfigurationFilesBasedOnTheSettings;
         }
 
         protected override void OnRootConfigurationElementChanged()
@@ -36,8 +34,8 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
                                                 .ToList();
 
             Description = ConfigurationFiles.Count > 0
-                ? string.Format(Shared.Globalization.Shared.Modify0ConfigurationFileFormat, ConfigurationFiles.Count)
-                : Shared.Globalization.Shared.NoConfigurationFilesToModify;
+                ? string.Format(global::PelneRex.Shared.Globalization.Shared.Modify0ConfigurationFileFormat, ConfigurationFiles.Count)
+                : global::PelneRex.Shared.Globalization.Shared.NoConfigurationFilesToModify;
             
             // One step per file; with no files, Execute does nothing but log.
             TotalStepCount = ConfigurationFiles.Count;
@@ -47,7 +45,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
         {
             try
             {
-                LogInfoMessage(Shared.Globalization.Shared.ModifyingConfigurationFiles);
+                LogInfoMessage(global::PelneRex.Shared.Globalization.Shared.ModifyingConfigurationFiles);
                 // Reset so a rerun counts from zero.
                 CompletedStepCount = 0;
                 foreach (var configFile in ConfigurationFiles)
@@ -55,35 +53,35 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
                     var editor = new ConfigFileEditor(configFile);
                     // The logging database uses the same server, credentials and port as the
                     // operational database, only the database name differs.
-                    var loggingConnectionParams = new ClientConnectionStringParameters
+                    var loggingConnectionParams = new DatabaseConnectionParameters
                     {
-                        Server = ConfigurationParameters.OperationalDatabase.Server,
+                        Server = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server,
                         DatabaseName = "Pulse_Logging",
-                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.IsUsingCredentials,
-                        Username = ConfigurationParameters.OperationalDatabase.Username,
-                        Password = ConfigurationParameters.OperationalDatabase.Password,
-                        Port = ConfigurationParameters.OperationalDatabase.Port
+                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.ConnectionParameters.IsUsingCredentials,
+                        Username = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Username,
+                        Password = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Password,
+                        Port = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Port
                     };
-                    LogInfoMessage(string.Format(Shared.Globalization.Shared.UpdatingDatabaseConnectionStringsFor0Format, configFile));
+                    LogInfoMessage(string.Format(global::PelneRex.Shared.Globalization.Shared.UpdatingDatabaseConnectionStringsFor0Format, configFile));
                     // Existing LoggingDatabase and OperationalDatabase entries are overwritten
                     // with sysadmin-built strings for Pulse_Logging and Pulse.
                     editor.OverwriteConnectionString("LoggingDatabase",
-                                                     OpsDatabaseHelper.GetSysAdminConnectionString(loggingConnectionParams.SharedConnectionStringParameters,
-                                                                                                   "Pulse_Logging", true),
+                                                     OpsDatabaseHelper.GetSysAdminConnectionString(loggingConnectionParams,
+                                                                                                   "Pulse_Logging", true, string.Empty),
                                                      OpsDatabaseHelper.ProviderName);
                     editor.OverwriteConnectionString("OperationalDatabase",
-                                                     OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase.SharedConnectionStringParameters,
-                                                                                                   "Pulse", true),
+                                                     OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase.ConnectionParameters,
+                                                                                                   "Pulse", true, string.Empty),
                                                      OpsDatabaseHelper.ProviderName);
                     
-                    LogInfoMessage(string.Format(Shared.Globalization.Shared.UpdatingBaseAddressFor0Format, configFile));
+                    LogInfoMessage(string.Format(global::PelneRex.Shared.Globalization.Shared.UpdatingBaseAddressFor0Format, configFile));
                     // Only the port number is passed; the rest of the base address stays as the
                     // editor sets it.
                     editor.UpdateNodeManagerBaseAddress($"{ConfigurationParameters.NodeManagerPortNumber}");
-                    LogInfoMessage(string.Format(Shared.Globalization.Shared.UpdatingCertificateFor0Format, configFile));
+                    LogInfoMessage(string.Format(global::PelneRex.Shared.Globalization.Shared.UpdatingCertificateFor0Format, configFile));
                     editor.SetCertificate(ConfigurationParameters.NodeManagerCertificateHash, "FindByThumbprint");
 
-                    LogInfoMessage(string.Format(Shared.Globalization.Shared.CommittingChangesFor0Format, configFile));
+                    LogInfoMessage(string.Format(global::PelneRex.Shared.Globalization.Shared.CommittingChangesFor0Format, configFile));
                     // Changes are written only here, so a failure in an earlier edit leaves that
                     // file as it was.
                     editor.CommitChanges();
@@ -92,7 +90,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
                     // left untouched.
                     CompletedStepCount++;
                 }
-                LogInfoMessage(Shared.Globalization.Shared.Complete);
+                LogInfoMessage(global::PelneRex.Shared.Globalization.Shared.Complete);
             }
             catch (Exception generalizedException)
             {

@@ -31,12 +31,12 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites
 
 					if (registryKey == null)
 					{
-                        LogErrorMessage(Shared.Globalization.Shared.MicrosoftMessageQueuingMSMQIsNotInstalled);
+                        LogErrorMessage(global::PelneRex.Shared.Globalization.Shared.MicrosoftMessageQueuingMSMQIsNotInstalled);
 					}
 				}
 				catch (Exception generalizedException)
 				{
-					LogException(Shared.Globalization.Shared.AnErrorOccurredWhileAttemptingToCheckTheRegistryForMSMQInstallation, generalizedException);
+					LogException(global::PelneRex.Shared.Globalization.Shared.AnErrorOccurredWhileAttemptingToCheckTheRegistryForMSMQInstallation, generalizedException);
 				}
 				finally
 				{

@@ -1,10 +1,7 @@
 using System;
 using System.Security.Principal;
 using System.DirectoryServices.AccountManagement;
-using PelneRex.Resonance.ClusterShared.NodeManager;
-using PelneRex.Resonance.ClusterJobs.Common;
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
-using PelneRex.Resonance.ClusterJobs.Common.Messages;
 using System.ComponentModel;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites

@@ -1,6 +1,6 @@
-using PelneRex.Resonance.Certificates;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
+using PelneRex.Resonance.ClusterShared.Deployment;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -157,8 +157,26 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Processors
             get
             {
                 return OpsDatabaseHelper?.GetSysAdminConnectionString(
-                    connectionParameters: ConfigurationParameters.OperationalDatabase.ConnectionParameters,
+                    database: ConfigurationParameters.OperationalDatabase,
                     databaseName: this.PulseDatabaseName);
+            }
+        }
+
+        /// <summary>
+        /// PulseConnectionString in the form a stored connection string takes: on PostgreSQL it
+        /// carries the "PostgreSQL:" provider prefix that RemoveConnectionPrefix takes off again.
+        /// </summary>
+        public string? PulseConnectionStringWithPrefix
+        {
+            get
+            {
+                var connectionString = PulseConnectionString;
+                if (connectionString != null && ConfigurationParameters.CoreDatabaseType == OpDatabaseType.PostgreSQL)
+                {
+                    return "PostgreSQL:" + connectionString;
+                }
+
+                return connectionString;
             }
         }
 

@@ -47,7 +47,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.WindowsServices {
             string exeNetSh = "netsh";
             string argsNetSh = string.Format("http show sslcert ipport=0.0.0.0:{0}", ConfigurationParameters.NodeManagerPortNumber);
 
-            Process processNetSh = new Process();
+            System.Diagnostics.Process processNetSh = new System.Diagnostics.Process();
             try {
               processNetSh.StartInfo.UseShellExecute = false;
               processNetSh.StartInfo.FileName = exeNetSh;
@@ -87,7 +87,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.WindowsServices {
           // Remove any existing port bindings
           //---------------------------------------------------------------------------------------------------
           if (string.IsNullOrEmpty(exeNetSh) == false) {
-            Process processNetSh = new Process();
+            System.Diagnostics.Process processNetSh = new System.Diagnostics.Process();
             try {
               processNetSh.StartInfo.UseShellExecute = false;
               processNetSh.StartInfo.FileName = exeNetSh;
@@ -115,7 +115,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.WindowsServices {
             argsNetSh = string.Format("set ssl -i 0.0.0.0:{0} -h {1}", ConfigurationParameters.NodeManagerPortNumber, ConfigurationParameters.NodeManagerCertificateHash);
           }
 
-          Process processNetShA = new Process();
+          System.Diagnostics.Process processNetShA = new System.Diagnostics.Process();
           try {
             processNetShA.StartInfo.UseShellExecute = false;
             processNetShA.StartInfo.FileName = exeNetSh;
@@ -156,7 +156,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.WindowsServices {
             argsNetSh = string.Format("set urlacl /u https://+:{0}/ /a \"{1}\"", ConfigurationParameters.NodeManagerPortNumber, CreateSddl(accountName));
           }
 
-          Process processNetShB = new Process();
+          System.Diagnostics.Process processNetShB = new System.Diagnostics.Process();
           try {
             processNetShB.StartInfo.UseShellExecute = false;
             processNetShB.StartInfo.FileName = exeNetSh;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using PelneRex.Resonance.ClusterShared.ClusterJobs;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
+using PelneRex.Shared;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
@@ -43,12 +44,12 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
 
                 // Falls back to the database name "Interaction" and writes it back into the shared
                 // parameters, so later jobs see that name too.
-                if (String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DatabaseName))
+                if (String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.ConnectionParameters.DatabaseName))
                 {
-                    ConfigurationParameters.OperationalDatabase.DatabaseName = "Interaction";
+                    ConfigurationParameters.OperationalDatabase.ConnectionParameters.DatabaseName = "Interaction";
                 }
-                var connectionString = this.OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase, ConfigurationParameters.OperationalDatabase.DatabaseName);
-                CollectionPersistence.GetAdministrationFolder(new StorageDataContext(connectionString));
+                var connectionString = this.OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase, ConfigurationParameters.OperationalDatabase.ConnectionParameters.DatabaseName);
+                CollectionPersistence.GetAdministrationFolder(new StorageDataContext(connectionString), false);
 
                 var workingOnProductionMachine = Directory.Exists(importFolder);
 
@@ -84,10 +85,12 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                     {
                         fileImportHelper.ImportFilesWithDependencies(
                             "Server",
+                            new FileOutputWriter(),
                             importFolder,
                             null,
-                            ModifiedFileExistsBehavior.OverwriteAllForOneFile,
-                            PreviousVersionFileExistsBehavior.NewVersionMustBeNewer,
+                            ModifiedFileExistsBehavior.OverwriteDestinationCopy,
+                            PreviousVersionFileExistsBehavior.OverwriteDestinationCopy,
+                            null,
                             true,
                             false
                             );
@@ -97,10 +100,12 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                     {
                         fileImportHelper.ImportFilesWithDependencies(
                             "Server",
+                            new FileOutputWriter(),
                             importFolder,
                             null,
-                            ModifiedFileExistsBehavior.SkipFile,
-                            PreviousVersionFileExistsBehavior.IgnorePreviousVersion,
+                            ModifiedFileExistsBehavior.UseDestinationCopy,
+                            PreviousVersionFileExistsBehavior.CancelCopy,
+                            null,
                             true,
                             false
                             );
@@ -111,10 +116,12 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                 {
                     fileImportHelper.ImportFilesWithDependencies(
                         "Server",
+                        new FileOutputWriter(),
                         importFolder,
                         null,
-                        ModifiedFileExistsBehavior.SkipFile,
-                        PreviousVersionFileExistsBehavior.IgnorePreviousVersion,
+                        ModifiedFileExistsBehavior.UseDestinationCopy,
+                        PreviousVersionFileExistsBehavior.CancelCopy,
+                        null,
                         true,
                         false
                         );

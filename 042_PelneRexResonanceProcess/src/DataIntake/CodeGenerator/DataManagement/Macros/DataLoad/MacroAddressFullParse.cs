@@ -29,7 +29,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
         {
             this.MacroName = MacroType;
 
-            DatabaseConnectionDetails clientDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId, productionTarget: false);
+            DatabaseConnectionDetails clientDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId);
 
             // Reads the "MacroPath" setting, not the "SchemaValidationPath" one the validation
             // macros use.

@@ -159,7 +159,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 			base.MacroName = "AddressParseMacro";
 			// The macro path is looked up per client from the operation database configuration, so
 			// constructing this step needs database access.
-			DatabaseConnectionDetails databaseConnectionDetails = DatabaseMapping.DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId, md5Mode: false);
+			DatabaseConnectionDetails databaseConnectionDetails = DatabaseMapping.DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId);
 			base.MacroPath = ConfigurationHelper.GetValue(databaseConnectionDetails.ConnectionStrings.OperationDatabase, "MacroPath").Value.ToString();
 			AddressType = new DataManagementParameter("addresstype", "");
 			AddressLastLine = new DataManagementParameter("lastline", "");

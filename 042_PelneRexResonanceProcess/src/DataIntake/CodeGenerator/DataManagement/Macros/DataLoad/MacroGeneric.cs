@@ -91,7 +91,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 		{
 			// The macro path is looked up again every time the XML is built, so a configuration
 			// change takes effect without rebuilding the block.
-			DatabaseConnectionDetails databaseConnectionDetails = DatabaseMapping.DatabaseAdapterFactory.CreateDatabaseConnectionDetails(ClientID, md5Mode: false);
+			DatabaseConnectionDetails databaseConnectionDetails = DatabaseMapping.DatabaseAdapterFactory.CreateDatabaseConnectionDetails(ClientID);
 			string path = ConfigurationHelper.GetValue(databaseConnectionDetails.ConnectionStrings.OperationDatabase, "MacroPath").Value.ToString();
 			XElement xElement = new XElement("m");
 			xElement.Add(new XAttribute("process_node_id", BlockID));

@@ -14,7 +14,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 
 		public MacroHouseholding(System.Guid clientId)
 		{
-			DatabaseConnectionDetails databaseConnectionDetails = DatabaseMapping.DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId, md5Mode: false);
+			DatabaseConnectionDetails databaseConnectionDetails = DatabaseMapping.DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId);
 			base.MacroName = "HouseholdingMacro";
 			base.MacroPath = ConfigurationHelper.GetValue(databaseConnectionDetails.ConnectionStrings.OperationDatabase, "MacroPath").Value.ToString();
 			base.MacroParams.Add(new DataManagementParameter("jobid", "${jobguidid}"));

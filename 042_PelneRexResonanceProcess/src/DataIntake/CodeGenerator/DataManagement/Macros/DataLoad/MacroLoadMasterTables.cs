@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 		{
 			// Constructing this step reads per-client configuration, so a valid client id and a
 			// reachable operation database are required.
-			DatabaseConnectionDetails databaseConnectionDetails = DatabaseMapping.DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId, md5Mode: false);
+			DatabaseConnectionDetails databaseConnectionDetails = DatabaseMapping.DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId);
 			base.MacroName = "LoadMasterTablesMacro";
 			base.MacroPath = ConfigurationHelper.GetValue(databaseConnectionDetails.ConnectionStrings.OperationDatabase, "MacroPath").Value.ToString();
 			base.MacroParams.Add(new DataManagementParameter("jobid", "${jobguidid}"));

@@ -23,7 +23,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
         {
             // The connection details are resolved from the client id against the non-production
             // target rather than passed in.
-            DatabaseConnectionDetails clientDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId, productionTarget: false);
+            DatabaseConnectionDetails clientDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientId);
 
             this.MacroName = SchemaMacroType;
             this.MacroPath = ConfigurationHelper.GetValue(clientDetails.ConnectionStrings.OperationDatabase, "SchemaValidationPath", false).Value.ToString();
