@@ -11,6 +11,7 @@ using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Exceptions;
+using PelneRex.Shared.Processor.Core;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Security;
