@@ -1,0 +1,43 @@
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+using PelneRex.Resonance.ClientJobs;
+using PelneRex.Resonance.Process.ClientJobs;
+using PelneRex.Shared.DataModels.Client;
+using Xunit;
+
+namespace PelneRex.Tests.Process;
+
+public sealed class ClientJobTests : IDisposable
+{
+    private readonly SqliteConnection _connection = new("DataSource=:memory:;Foreign Keys=False");
+
+    public ClientJobTests()
+    {
+        _connection.Open();
+        using var context = NewContext();
+        context.Database.ExecuteSqlRaw(context.Database.GenerateCreateScript().Replace("(max)", string.Empty));
+    }
+
+    private ClientOpsContext NewContext() => new(new DbContextOptionsBuilder<ClientOpsContext>().UseSqlite(_connection).Options);
+
+    public void Dispose() => _connection.Dispose();
+
+    [Fact]
+    public void Submitted_job_is_loaded_from_its_record_run_and_its_results_read_back()
+    {
+        var start = new DateTime(2026, 1, 1);
+        var end = new DateTime(2026, 1, 31);
+        var definition = new ScheduledTriggerExecutionDefinition { FileName = "r.csv", ReportStartDate = start, ReportEndDate = end };
+        using var jobs = new ClientJobsDataContext(NewContext());
+        var submitted = jobs.SubmitJob(Guid.NewGuid(), definition.GetXML(), definition.JobType, "Triggers", "Report", "jane", definition.DaysLifetime);
+
+        var job = jobs.LoadDefinition(submitted.JobID).CreateJob();
+        var results = job.Execute(null, "jane", submitted.JobID);
+        jobs.MarkJobAsCompleted(submitted.JobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+
+        Assert.Equal(ClientJobStatus.Completed, jobs.GetJobSummary(submitted.JobID).Status);
+        var stored = Assert.IsType<ScheduledTriggerExecutionResults>(jobs.GetResults(null, submitted.JobID, 1, false));
+        Assert.Equal(start, stored.ReportStartDate);
+        Assert.Equal(end, stored.ReportEndDate);
+    }
+}
