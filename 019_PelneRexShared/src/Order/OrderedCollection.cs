@@ -18,6 +18,20 @@ namespace PelneRex.Shared.Order
         {
         }
 
+        /// <summary>
+        /// An appended item takes the next order (orders start at 1, as the callers number them) unless it
+        /// already carries one that no other item holds, as items loaded from storage do.
+        /// </summary>
+        protected override void InsertItem(int index, T item)
+        {
+            if (item != null && index == Count && (item.Order <= 0 || this.Any(i => i != null && i.Order == item.Order)))
+            {
+                item.Order = Count + 1;
+            }
+
+            base.InsertItem(index, item);
+        }
+
         public void PromoteObject(T item)
         {
             if (CanPromote(item))

@@ -82,6 +82,7 @@ namespace PelneRex.Shared.DataModels.Cluster
         public virtual DbSet<op_InteractionTrigger> InteractionTriggers { get; set; }
         public virtual DbSet<nortalia_OperactionalActivity> OperactionalActivities { get; set; }
         public virtual DbSet<nortalia_OperactionalActivitiesResult> OperactionalActivitiesResults { get; set; }
+        public virtual DbSet<OpQueuePartitionCheckpoint> QueuePartitionCheckpoints { get; set; }
 
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
@@ -257,6 +258,12 @@ namespace PelneRex.Shared.DataModels.Cluster
             {
                 entity.HasKey(e => e.ResultID).HasName("PK_op_OperactionalActivitiesResults");
                 entity.ToTable("op_OperactionalActivitiesResults");
+            });
+
+            modelBuilder.Entity<OpQueuePartitionCheckpoint>(entity =>
+            {
+                entity.HasKey(e => e.PartitionKey).HasName("PK_op_QueuePartitionCheckpoints");
+                entity.ToTable("op_QueuePartitionCheckpoints");
             });
         }
     }
