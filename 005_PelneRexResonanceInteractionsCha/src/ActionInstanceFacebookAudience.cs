@@ -17,14 +17,12 @@ using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue;
-using PelneRex.Resonance.Process.Workflows.Structure;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.Planning;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.SessionStorage;
-using PelneRex.Shared.Xml;
 
 
 

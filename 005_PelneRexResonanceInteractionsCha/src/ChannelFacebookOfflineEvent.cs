@@ -1,4 +1,3 @@
-using PelneRex.Plugins.ErrorCodes;
 using System;
 using System.Collections.Generic;
 using System.Linq;

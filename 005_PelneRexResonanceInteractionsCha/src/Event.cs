@@ -1,5 +1,4 @@
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Exceptions;
 using PelneRex.Shared;
 using Newtonsoft.Json;
 

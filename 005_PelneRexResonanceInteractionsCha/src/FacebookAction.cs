@@ -1,5 +1,4 @@
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Exceptions;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {

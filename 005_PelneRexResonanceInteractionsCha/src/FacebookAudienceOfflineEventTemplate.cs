@@ -7,21 +7,15 @@ using PelneRex.Resonance.Interactions.Channels;
 using System.ComponentModel;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Configuration;
-using PelneRex.Resonance.Interactions.Offers;
 using PelneRex.Plugins;
-using PelneRex.Resonance.Attribute.Dynamic.GlobalAttributes;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Schema;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared.Order;
-using PelneRex.Resonance.Process.Interactions.Offers.ExportTemplate;
 using PelneRex.Plugins.Validation;
-using PelneRex.Plugins.Validation.ValidationIssues.Offers;
-using PelneRex.Plugins.PluginAssemblyInterfaces;
 using PelneRex.Plugins.Globalization;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook

@@ -13,8 +13,6 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
     using PelneRex.Resonance.Process.Interactions;
     using PelneRex.Resonance.Process.Interactions.Channels;
     using PelneRex.Resonance.Process.Interactions.Offers;
-    using PelneRex.Resonance.Process.Interactions.Offers.Personalization;
-    using PelneRex.Resonance.Process.Resilience;
     using PelneRex.Resonance.Shared;
     using PelneRex.Shared.Commands;
     using PelneRex.Shared.ContentManagement;

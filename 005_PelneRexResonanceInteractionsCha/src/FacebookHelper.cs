@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using PelneRex.Plugin.Shared;
-using PelneRex.Plugin.Shared.Interactions.Channels;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.Attribute;
@@ -12,7 +10,6 @@ using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Planning;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.DynamicNodes;
 using PelneRex.Resonance.Process.Planning;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.QueryGenerator;

@@ -1,15 +1,10 @@
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Plugins.Validation;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.Interactions.ScriptWrapper.ClassHandlers.Core;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Shared;
-using PelneRex.Shared.ContainerResolution;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.Mime.Standard.Parsers;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Versioning;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,5 +1,4 @@
 using PelneRex.Plugins.Validation;
-using PelneRex.Resonance.Interactions.Channels.Facebook.OfflineEvents;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.DatabaseObjects;

@@ -4,9 +4,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Process;
 using PelneRex.Shared.Configuration;
-using PelneRex.Resonance.Process.Interactions.Email;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Process.Interactions.Content;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {

@@ -1,13 +1,9 @@
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared;
-using PelneRex.Resonance.Process.Providers;
 using System.Transactions;
 using Newtonsoft.Json;
-using PelneRex.Shared.Log;
-using PelneRex.Resonance.Process.Interactions.Reports;
 using PelneRex.Resonance.Process;
-using PelneRex.Resonance.Process.Interactions.Social;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {

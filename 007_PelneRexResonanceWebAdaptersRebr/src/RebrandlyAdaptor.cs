@@ -7,7 +7,6 @@ using PelneRex.Shared;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.Character;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.WebAdapters.Rebrandly.Models.Configuration;

@@ -18,7 +18,6 @@ using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
-using PelneRex.Shared.Collections;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.HealthCheck;

@@ -1,17 +1,9 @@
-using PelneRex.Extensions;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Plugins.Email;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Resonance.Process.Exceptions;
-using PelneRex.Resonance.Process.FileOperations;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.FTP;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Web;
-using PelneRex.Resonance.Process.ProcessResources;
-using PelneRex.Resonance.Process.UploadedFiles;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;

@@ -1,16 +1,10 @@
-using PelneRex.Configuration;
-using PelneRex.Diagnostics;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
-using PelneRex.Plugins.Manifest;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
-using PelneRex.Resonance.ChannelPlugins.ExactTarget.Network;
-using PelneRex.Resonance.Content;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Errors;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;

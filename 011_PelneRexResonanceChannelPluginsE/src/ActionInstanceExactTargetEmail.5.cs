@@ -4,33 +4,20 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using PelneRex.Plugins.Actions;
-using PelneRex.Plugins.Generation;
-using PelneRex.Plugins.Groups;
-using PelneRex.Plugins.Templates;
-using PelneRex.Resonance.ChannelPlugins.Service;
 using PelneRex.Resonance.Process.Base;
-using PelneRex.Resonance.Process.Base.TemplateHandling;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.FacetHandling;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.ProcessHandling;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
 using PelneRex.Plugins.Globalization;
-using PelneRex.Resonance.Process.Grouping;
 using PelneRex.Shared;
 using PelneRex.Shared.Storage;
 using System.IO;
 using PelneRex.Shared.Commands;
-using PelneRex.Shared.Commands.FTP;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Resonance.Process.EventTriggers;
-using PelneRex.Resonance.Process.Base.Sync;
-using PelneRex.Resonance.Process.Interactions.Templates;
 
 namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 {

@@ -1,13 +1,7 @@
-using PelneRex.Commercial.Resonance.Process;
-using PelneRex.Plugin;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.Dataflow.Developer;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Dataflow.ProcessInstance.Channels.Channels;
-using PelneRex.Resonance.Process.Dataflow.Reporting;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;

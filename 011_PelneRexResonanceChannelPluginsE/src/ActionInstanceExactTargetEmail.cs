@@ -1,13 +1,10 @@
 using PelneRex.Plugins.Exceptions;
 using static PelneRex.Plugins.Globalization.Shared;
 using PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
-using PelneRex.Resonance.Process.Dataflow.Serialization;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue;
 using PelneRex.Shared;
 using PelneRex.Shared.Commands;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.ErrorCodes.KnownErrors;
 using PelneRex.Shared.Serialization;
 using System.Diagnostics;
 using System.Text;

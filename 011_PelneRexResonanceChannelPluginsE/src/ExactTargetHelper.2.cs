@@ -8,7 +8,6 @@ using System.Text;
 using System.Xml.Linq;
 using PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer;
 using PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;

@@ -1,6 +1,5 @@
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Resonance.Process;
-using PelneRex.Resonance.Process.Channels;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
@@ -14,11 +13,9 @@ using System.Linq;
 using System.Xml.Linq;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared;
-using PelneRex.Shared.Diagnostic.Logging;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Resonance.Decisions;
 using System.ServiceModel;
-using PelneRex.Resonance.Process.Channels;
 
 namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 {

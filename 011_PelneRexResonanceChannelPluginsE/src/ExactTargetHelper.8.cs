@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.WorkflowInteraction;
@@ -16,7 +15,6 @@ using System.Net.Http;
 using System.Web;
 using System.Data;
 using Newtonsoft.Json;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Shared;
 using PelneRex.Resonance.QueryGenerator;
 

@@ -15,14 +15,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
     using System.Text.Json;
     using Newtonsoft.Json.Linq;
     using Newtonsoft.Json;
-    using PelneRex.Resonance.Web.Shared.Response;
     using PelneRex.Resonance.Process.Base.ProcessInstance;
-    using PelneRex.Resonance.ChannelPlugins.ExactTarget.Enums;
     using PelneRex.Plugins.Exceptions;
     using PelneRex.Shared.Commands;
     using PelneRex.Shared;
     using System.Linq;
-    using PelneRex.Shared.Commands.Exceptions;
 
     public partial class ExactTargetHelper
     {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PelneRex.Plugin.Shared;
 using PelneRex.Plugins.Globalization;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;

@@ -1,7 +1,6 @@
 using Fluid;
 using Newtonsoft.Json;
 using PelneRex.Plugins;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Helpers;
 using PelneRex.Resonance.Attribute;

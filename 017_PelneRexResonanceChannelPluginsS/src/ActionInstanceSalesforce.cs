@@ -1,5 +1,4 @@
 using PelneRex.Plugins.Validation;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.Helpers;
 using PelneRex.Resonance.Process.Interactions.Offers;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce

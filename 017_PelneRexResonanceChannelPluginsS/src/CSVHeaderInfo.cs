@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Channels;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {

@@ -1,4 +1,3 @@
-using PelneRex.Plugin.Shared;
 using PelneRex.Resonance.ChannelPlugins.Salesforce.API;
 using PelneRex.Shared.HealthCheck;
 using System;

@@ -13,7 +13,6 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared.Serialization;
 using System.Xml.Linq;
 using System.IO;
-using PelneRex.Resonance.Exports;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {

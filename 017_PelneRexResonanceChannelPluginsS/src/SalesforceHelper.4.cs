@@ -1,7 +1,6 @@
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.Salesforce.API;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Contracts;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;

@@ -11,25 +11,17 @@ using PelneRex.Shared.DataModels;
 using PelneRex.Shared;
 using PelneRex.Resonance.ChannelPlugins.Salesforce.API;
 using PelneRex.Resonance.ChannelPlugins.Salesforce;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.Enums;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Binding.QueryBuilder;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DataWarehouse.BulkCopy;
-using PelneRex.Resonance.Member;
 using PelneRex.Resonance.Planning;
-using PelneRex.Resonance.Process.Common.Definitions.Business;
-using PelneRex.Resonance.Process.ExecutionRunner;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.UserExecution;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.QueryGenerator;
 
 
 using Newtonsoft.Json;
 using PelneRex.Resonance.Process.Interactions;
-using PelneRex.Resonance.TempData;
 using Newtonsoft.Json.Linq;
 using Object = PelneRex.Shared.DataModels.Client.Object;
 using System.Diagnostics;

@@ -4,25 +4,12 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Data;
 using System.Text;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Salesforce.SalesforceChannelExecutionService;
-using PelneRex.Resonance.Salesforce.TenantSalesforceChannelExecutionService;
-using PelneRex.Salesforce.TenantAdministration;
-using PelneRex.Salesforce.PartnerService;
 using PelneRex.Shared;
-using PelneRex.Shared.DataAdapters;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.SessionStorage;
-using PelneRex.Resonance.PluginProvider.Salesforce;
-using PelneRex.Resonance.PluginProvider.Salesforce.SalesforceTypes;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.ErrorCodes.LogHelpers;
-using PelneRex.Resonance.Salesforce.ChannelExecutionService;
-using PelneRex.Resonance.TenantMapping.SalesforceRouter;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {

@@ -15,8 +15,6 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared;
-using PelneRex.Shared.DataModels.DBContext;
-using PelneRex.Shared.DataModels.ExportAction;
 using System.Threading.Tasks;
 using System.Collections.Concurrent;
 using PelneRex.Resonance.Process.WorkflowInteraction;

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
 using PelneRex.Shared.HealthCheck;

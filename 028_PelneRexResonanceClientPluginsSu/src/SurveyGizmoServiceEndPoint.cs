@@ -1,4 +1,3 @@
-using PelneRex.Tools.Attributes;
 
 namespace PelneRex.Resonance.ClientPlugins.SurveyGizmo
 {

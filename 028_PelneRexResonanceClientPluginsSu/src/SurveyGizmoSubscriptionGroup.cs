@@ -1,4 +1,3 @@
-using PelneRex.Plugin.Interface;
 using PelneRex.Resonance.Process.Interactions.Channels;
 
 namespace PelneRex.Resonance.ClientPlugins.SurveyGizmo

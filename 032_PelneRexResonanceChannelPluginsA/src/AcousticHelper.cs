@@ -1,7 +1,6 @@
 using LumenWorks.Framework.IO.Csv;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Helpers;
-using PelneRex.Plugins.Models;
 using PelneRex.Resonance.ChannelPlugins.Acoustic.MailMerge;
 using PelneRex.Resonance.ChannelPlugins.Acoustic.Models;
 using PelneRex.Resonance.ChannelPlugins.Acoustic.Transport;
@@ -18,7 +17,6 @@ using PelneRex.Shared.Commands;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.QueryGenerator;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using System;

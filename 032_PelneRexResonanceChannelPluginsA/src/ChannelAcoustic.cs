@@ -1,12 +1,9 @@
-using PelneRex.Data.SSH;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Plugins.Validation;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.Acoustic;
-using PelneRex.Resonance.ContentManagement;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.ContentManagement;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.WorkflowInteraction;

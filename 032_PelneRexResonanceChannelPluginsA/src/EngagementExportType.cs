@@ -1,4 +1,3 @@
-using PelneRex.Shared.Text.DescriptionConverter;
 
 namespace PelneRex.Resonance.ChannelPlugins.Acoustic
 {

@@ -1,5 +1,4 @@
 using System;
-using PelneRex.Resonance.Channel;
 using PelneRex.Resonance.ChannelPlugins.Acoustic.Transport;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Shared.Serialization;

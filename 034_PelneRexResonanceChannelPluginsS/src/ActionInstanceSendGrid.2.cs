@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using PelneRex.Plugins.ChannelCommon;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Exceptions;
 using Shared = PelneRex.Plugins.Globalization.Shared;
 using PelneRex.Resonance.Attribute;

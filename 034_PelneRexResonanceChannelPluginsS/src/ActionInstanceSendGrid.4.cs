@@ -1,13 +1,9 @@
 namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 {
-    using PelneRex.Resonance.Actions;
     using PelneRex.Resonance.Attribute;
-    using PelneRex.Resonance.Channel;
-    using PelneRex.Resonance.Channel.JobMonitoring;
     using PelneRex.Resonance.ChannelPlugins.SendGrid.Csv;
     using PelneRex.Resonance.ChannelPlugins.SendGrid.MailingList;
     using PelneRex.Resonance.ChannelPlugins.SendGrid.MailMerge;
-    using PelneRex.Resonance.ChannelPlugins.SendGrid.Soap;
     using PelneRex.Resonance.ChannelPlugins.SendGrid.Web;
     using PelneRex.Resonance.ChannelPlugins.SendGrid.Web.DataContracts;
     using PelneRex.Resonance.DatabaseObjects;
@@ -18,14 +14,10 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
     using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
     using PelneRex.Resonance.Process.Interactions.Channels;
     using PelneRex.Resonance.Process.Interactions.Offers;
-    using PelneRex.Resonance.Process.Organization.Projects.Processes;
-    using PelneRex.Resonance.Process.Workflow;
     using PelneRex.Resonance.Process.WorkflowInteraction;
     using PelneRex.Resonance.Web.Shared;
     using PelneRex.Shared;
-    using PelneRex.Shared.Client;
     using PelneRex.Shared.Serialization;
-    using PelneRex.Shared.Web;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -1,6 +1,5 @@
 using System.Text.Json.Nodes;
 using System.Xml.XPath;
-using PelneRex.Plugin.Shared;
 using PelneRex.Plugins;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Validation;

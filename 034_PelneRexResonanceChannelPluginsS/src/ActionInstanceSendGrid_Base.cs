@@ -1,24 +1,11 @@
 using CsvHelper;
-using PelneRex.IO;
-using PelneRex.Net.Http;
-using PelneRex.Platform.Configuration.AtlasApp;
-using PelneRex.Platform.Processing;
-using PelneRex.Plugin.Shared;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Web.DataContracts;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Contact;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Resonance.Process.Dataflow.ProcessAction.Execution;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Queue;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Logging;
-using PelneRex.Shared.PathExpressionResolution;
 using PelneRex.Shared.Serialization;
-using PelneRex.SingleProcessChecks;
 using System.Diagnostics.CodeAnalysis;
 
 namespace PelneRex.Resonance.ChannelPlugins.SendGrid;

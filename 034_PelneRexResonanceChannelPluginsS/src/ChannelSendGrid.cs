@@ -15,7 +15,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.Data;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Serialization;

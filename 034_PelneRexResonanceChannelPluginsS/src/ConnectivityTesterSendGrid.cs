@@ -1,4 +1,3 @@
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Web;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Web.DataContracts;
@@ -6,7 +5,6 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Queues;
 using PelneRex.Shared.SessionStorage;

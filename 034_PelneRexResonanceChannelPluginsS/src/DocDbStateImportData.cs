@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Data.Common;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Process.DocumentAudiences;

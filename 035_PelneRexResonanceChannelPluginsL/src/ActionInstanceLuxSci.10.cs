@@ -1,23 +1,7 @@
-using PelneRex.ConnectApi.Utils;
-using PelneRex.Plugin.LuxSci;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
-using PelneRex.Resonance.ChannelPlugins.LuxSci.Utility;
-using PelneRex.Resonance.Entity;
-using PelneRex.Resonance.Entity.Mapping;
-using PelneRex.Resonance.Process.ProcessInstance;
-using PelneRex.Resonance.Query.Value;
-using PelneRex.Resonance.Service;
-using PelneRex.Resonance.Sql.ServerType;
-using PelneRex.Resonance.Subscribers.Utility;
-using PelneRex.Resonance.Utility;
-using PelneRex.Resonance.Value;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.Encryption;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.FileSystem;
-using PelneRex.Shared.Json;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using System;
@@ -29,14 +13,10 @@ using System.Collections.Concurrent;
 using System.IO.Compression;
 using System.Text.Json.Nodes;
 using Resonance.Entity.Common;
-using PelneRex.Shared.Text;
-using PelneRex.Shared.Utility;
 using PelneRex.Resonance.Attribute;
 using Polly;
 using Polly.Retry;
 using static PelneRex.Plugin.Defaults.MessagingRuleHandler;
-using PelneRex.Resonance.ChannelPlugins.LuxSci.ColumnValueHandler;
-using PelneRex.Shared.Date;
 
 namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 {

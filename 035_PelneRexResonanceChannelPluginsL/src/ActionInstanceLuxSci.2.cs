@@ -1,9 +1,7 @@
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.MailMerge;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DataImportersApp.Metadata;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Dataflow;
@@ -12,7 +10,6 @@ using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Web;
-using PelneRex.Resonance.UnicodeSupport;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Serialization;

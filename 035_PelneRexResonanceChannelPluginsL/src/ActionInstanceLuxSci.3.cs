@@ -1,12 +1,9 @@
 using Microsoft.Extensions.Logging;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.MailMerge;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
 using Resonance.Shared.PluginSupport.LuxSci;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.ChannelPlugins.LuxSci.Tracking;
-using PelneRex.Resonance.Common.MarketingData;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;

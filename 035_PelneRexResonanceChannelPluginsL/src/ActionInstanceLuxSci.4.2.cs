@@ -1,12 +1,10 @@
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
-using PelneRex.Plugins.Security;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Api;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Exceptions;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
@@ -14,7 +12,6 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;
-using PelneRex.Plugins.ErrorCodes;
 
 namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 {

@@ -1,17 +1,10 @@
 using AnyContext;
-using PelneRex.EasyTableWriter;
-using PelneRex.IO;
 using PelneRex.Plugins.Exceptions;
-using PelneRex.Plugins.Formatting;
 using PelneRex.Plugins.Globalization;
-using PelneRex.Project;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Api;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DataFormatting;
-using PelneRex.Resonance.Delivery;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;

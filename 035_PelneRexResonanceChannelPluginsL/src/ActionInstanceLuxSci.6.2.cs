@@ -1,16 +1,11 @@
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json;
-using PelneRex.ChannelServices.CacheLayouts;
-using PelneRex.Plugin.Shared;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
-using PelneRex.Resonance.ChannelPlugins.LuxSci.Services;
-using PelneRex.Resonance.ChannelPlugins.LuxSci.Services.Http.V3.Api;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.ProcessTemplate.Model;
 using PelneRex.Shared;
 using PelneRex.Shared.Cache;
 using PelneRex.Shared.Configuration;

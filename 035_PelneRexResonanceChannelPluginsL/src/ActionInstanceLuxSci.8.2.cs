@@ -1,6 +1,5 @@
 namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 {
-    using PelneRex.Plugin.Shared;
     using PelneRex.Plugins;
     using PelneRex.Plugins.Exceptions;
     using PelneRex.Plugins.Helpers;

@@ -19,10 +19,6 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.MailMerge;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.GeneratedDataTransformation.DataType;
-using PelneRex.Resonance.GeneratedDataTransformation.Dataset;
-using PelneRex.Resonance.Process.Dataflow.ProcessActionTypes.CommunicationMeasures.Offers.Abstract;
-using PelneRex.Resonance.Process.Dataflow.ProcessActionTypes.LogicalOperators.FilterAction.Abstract;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Offers;
@@ -30,7 +26,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.Dynamic;
 using PelneRex.Shared.Serialization;
 using CommunicationDefinition = PelneRex.Resonance.Process.Dataflow.ProcessActionTypes.CommunicationMeasures.Offers.Channel.CommunicationDefinition;
 using CommunicationDefinitionContent =

@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;

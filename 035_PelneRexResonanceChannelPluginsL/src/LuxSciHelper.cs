@@ -1,11 +1,9 @@
 namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 {
-    using Microsoft.IO;
-    using PelneRex.Plugins.Context;
+    using global::Microsoft.IO;
     using PelneRex.Plugins.Exceptions;
     using PelneRex.Plugins.Globalization;
     using PelneRex.Plugins.Helpers;
-    using PelneRex.Plugins.Session.Entity;
     using PelneRex.Resonance.Attribute;
     using PelneRex.Resonance.ChannelPlugins.LuxSci.Api;
     using PelneRex.Resonance.ChannelPlugins.LuxSci.MailMerge;
@@ -25,7 +23,6 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
     using PelneRex.Shared.ContentManagement;
     using PelneRex.Shared.DataModels.Client;
     using PelneRex.Shared.DatabaseAccess;
-    using PelneRex.Shared.Schema;
     using PelneRex.Shared.Serialization;
     using PelneRex.Shared.SessionStorage;
     using System;

@@ -4,9 +4,7 @@ using PelneRex.Resonance.ChannelPlugins.UrbanAirship;
 using PelneRex.Resonance.ChannelPlugins.UrbanAirship.Api;
 using PelneRex.Shared;
 using PelneRex.Shared.HealthCheck;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Globalization;
 using static PelneRex.Plugins.Globalization.Shared;
 

@@ -6,12 +6,9 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Validation;
-using PelneRex.Resonance.Common.Fulfillments;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.GDRPipeline;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.WorkflowInteraction;

@@ -1,16 +1,12 @@
 using Newtonsoft.Json;
-using PelneRex.IO;
 using PelneRex.Plugins;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.LiveRamp.Api;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.DocumentDatabase.Dynamic;
 using PelneRex.Resonance.Planning;
 using PelneRex.Resonance.Process.DocumentAudiences;
 using PelneRex.Resonance.Process.Dataflow;

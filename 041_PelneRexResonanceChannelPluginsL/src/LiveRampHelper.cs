@@ -1,16 +1,11 @@
 using Newtonsoft.Json;
-using PelneRex.Plugin;
-using PelneRex.Plugin.Configuration;
 using PelneRex.Plugins.Exceptions;
-using PelneRex.Plugins.SharedSettings;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.LiveRamp.Api;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.QueryGenerator;
-using PelneRex.Resonance.Process.ConfigurationDataContext.Instances;
-using PelneRex.Resonance.Process.Constants;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.SelectionRules;
@@ -27,7 +22,6 @@ using System.Linq;
 using System.Xml.Linq;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DataSampler;
-using PelneRex.Resonance.QueryGenerator.Extensions;
 
 namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
 {

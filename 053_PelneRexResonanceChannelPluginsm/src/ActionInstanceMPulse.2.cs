@@ -1,7 +1,6 @@
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.ChannelPlugins.mPulse.Api.DataContracts.MembersEvent;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;

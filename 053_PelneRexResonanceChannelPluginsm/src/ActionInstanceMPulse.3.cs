@@ -1,14 +1,12 @@
 using MPulseLib;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.ChannelPlugins.Email;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Reverb.Webhook;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;

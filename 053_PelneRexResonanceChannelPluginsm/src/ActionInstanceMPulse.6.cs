@@ -9,7 +9,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using PelneRex.Resonance.ChannelPlugins.mPulse.Api.DataContracts.MembersEvent;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
@@ -20,7 +19,6 @@ using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Shared.Cache;
 using PelneRex.Shared;
 using PelneRex.Plugins.Exceptions;
-using PelneRex.Plugins.Exceptions.C;
 using PelneRex.Plugins.Extensions;
 
 public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTemplatingBase

@@ -1,13 +1,9 @@
 namespace PelneRex.Resonance.ChannelPlugins.mPulse
 {
-    using PelneRex.Plugins.ErrorCodes;
     using PelneRex.Plugins.Globalization;
     using PelneRex.Plugins.Validation;
-    using PelneRex.Resonance.Bootstrap;
     using PelneRex.Resonance.ChannelPlugins.mPulse.Api;
     using PelneRex.Resonance.ChannelPlugins.mPulse.Api.CallbackServiceData;
-    using PelneRex.Resonance.Common;
-    using PelneRex.Resonance.Common.Queries;
     using PelneRex.Resonance.DatabaseMapping;
     using PelneRex.Resonance.DatabaseObjects;
     using PelneRex.Resonance.Process.Base.ProcessInstance;

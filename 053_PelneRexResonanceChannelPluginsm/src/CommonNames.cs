@@ -1,4 +1,3 @@
-using PelneRex.Resonance.ChannelPlugins.mPulse.Handler;
 using System;
 using System.ComponentModel;
 

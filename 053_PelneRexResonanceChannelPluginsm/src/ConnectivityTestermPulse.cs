@@ -1,6 +1,4 @@
 using PelneRex.Plugins.Globalization;
-using PelneRex.Resonance.ChannelPlugins.mPulse.Api.DataContracts.MembersList;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Shared;

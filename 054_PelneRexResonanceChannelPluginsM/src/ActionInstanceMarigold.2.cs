@@ -17,7 +17,6 @@ using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared;
-using PelneRex.Shared.AppSettingsConfig.Plugins;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;

@@ -1,12 +1,9 @@
-using PelneRex.Plugin.Shared;
 using PelneRex.Plugins.Exceptions;
-using PelneRex.Plugins.Logging.TraceLoggingObjects.ProcessInstance;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.Marigold.Cache;
 using PelneRex.Resonance.ChannelPlugins.Marigold.Csv;
 using PelneRex.Resonance.ChannelPlugins.Marigold.Model;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Model;
 using PelneRex.Resonance.Planning;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Base;

@@ -1,4 +1,3 @@
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.Marigold.Api;
 using PelneRex.Resonance.ChannelPlugins.Marigold.Api.DataContracts;
@@ -9,7 +8,6 @@ using PelneRex.Resonance.ChannelPlugins.Marigold.Model;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Enums;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Shared;

@@ -1,12 +1,8 @@
 using Newtonsoft.Json;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.ChannelConnections.DataExport;
-using PelneRex.Resonance.Process.Base.ActionAttribute;
-using PelneRex.Resonance.Process.Base.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.Interactions.Process;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;

@@ -25,7 +25,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;

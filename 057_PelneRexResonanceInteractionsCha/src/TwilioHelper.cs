@@ -8,7 +8,6 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DataSampler;
-using PelneRex.Resonance.Process.Common;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Planning;

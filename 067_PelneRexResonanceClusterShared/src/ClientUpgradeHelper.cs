@@ -1,6 +1,7 @@
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers;
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
 using PelneRex.Resonance.ClusterShared.Deployment;
+using PelneRex.Resonance.ClusterShared.Database.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -189,12 +190,12 @@ namespace PelneRex.Resonance.ClusterShared
                     var connectionStringParameters = new ConnectionStringParameters();
                     opHelper.SetDatabaseSettingsFromConnectionString(connectionString, connectionStringParameters);
 
-                    result.OperationalDatabase.DatabaseName = connectionStringParameters.DatabaseName;
-                    result.OperationalDatabase.Server = connectionStringParameters.Server;
-                    result.OperationalDatabase.IsUsingCredentials = connectionStringParameters.IsUsingCredentials;
-                    result.OperationalDatabase.Username = connectionStringParameters.Username;
-                    result.OperationalDatabase.Password = connectionStringParameters.Password;
-                    result.OperationalDatabase.Port = connectionStringParameters.Port;
+                    result.OperationalDatabase.ConnectionParameters.DatabaseName = connectionStringParameters.DatabaseName;
+                    result.OperationalDatabase.ConnectionParameters.Server = connectionStringParameters.Server;
+                    result.OperationalDatabase.ConnectionParameters.IsUsingCredentials = connectionStringParameters.IsUsingCredentials;
+                    result.OperationalDatabase.ConnectionParameters.Username = connectionStringParameters.Username;
+                    result.OperationalDatabase.ConnectionParameters.Password = connectionStringParameters.Password;
+                    result.OperationalDatabase.ConnectionParameters.Port = connectionStringParameters.Port;
 
                     // Verify the database connectability.
                     var connection = opHelper.GetConnection(
@@ -234,7 +235,7 @@ namespace PelneRex.Resonance.ClusterShared
                             // kept out of the outer catch that would mark the node as not
                             // installed.
                             result.ClusterInstalledVersion =
-                                ClientAccessHelper.GetClusterVersion(connectionString).ToString();
+                                new ConnectionStrings { ClientAccess = connectionString }.GetClusterVersion().ToString();
                         }
                         catch (Exception)
                         {

@@ -1,9 +1,6 @@
 using System;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
-using PelneRex.Resonance.ClusterShared.DbObjects;
 using PelneRex.Shared.Configuration;
-using PelneRex.Shared.Configuration.Entities;
-using PelneRex.Shared.Database;
 using PelneRex.Shared.Exceptions;
 
 

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using PelneRex.Plugin.Shared;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Plugins.Validation;
@@ -14,7 +13,6 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Plugins;
-using PelneRex.Shared.SecureStorage;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.TaskManager;
 using System;

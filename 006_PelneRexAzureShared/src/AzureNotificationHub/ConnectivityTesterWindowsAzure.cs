@@ -3,7 +3,6 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Plugins;
-using PelneRex.Shared.SecureStorage;
 using System;
 using System.Collections.Generic;
 

@@ -7,7 +7,7 @@ using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Queues;
 using PelneRex.Shared.Serialization;
-using PelneRex.Plugins.Globalization.Shared;
+using static PelneRex.Plugins.Globalization.Shared;
 using PelneRex.Plugins.Validation;
 
 namespace PelneRex.Azure.Shared.AzureQueue
@@ -53,7 +53,7 @@ namespace PelneRex.Azure.Shared.AzureQueue
         public const int DefaultMaximumErrorWaitTime = 60;
         public const int DefaultMinimumErrorWaitTime = 5;
 
-        public override string DisplayName => AzureServiceBus.Value;
+        public override string DisplayName => AzureServiceBus;
 
         private AzureQueueType _selectedQueueType;
         [SerializorProperty("sQt")]

@@ -1,5 +1,4 @@
 using PelneRex.Azure.Shared.AzureStorage;
-using PelneRex.Azure.Shared.AzureStorage.Model;
 using System.Collections.Generic;
 using System.IO;
 

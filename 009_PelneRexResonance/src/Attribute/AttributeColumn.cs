@@ -53,9 +53,16 @@ namespace PelneRex.Resonance.Attribute
             return string.IsNullOrEmpty(alias) ? column : alias + "." + column;
         }
 
-        public override string DatabaseColumnName => _column?.ColumnName ?? base.DatabaseColumnName;
+        /// <summary>
+        /// True (the default) when the attribute's output column is named as its database column; false when it
+        /// is named after the attribute's own Name (a renamed output, or one column taken from two tables).
+        /// </summary>
+        [SerializorProperty("udn")]
+        public bool UseDBNaming { get; set; } = true;
 
-        public override bool IsDatabaseColumnNameDerivedFromName => false;
+        public override string DatabaseColumnName => UseDBNaming ? _column?.ColumnName ?? base.DatabaseColumnName : base.DatabaseColumnName;
+
+        public override bool IsDatabaseColumnNameDerivedFromName => !UseDBNaming;
 
         public override bool IsDatabaseColumn => true;
 

@@ -61,7 +61,28 @@ namespace PelneRex.Resonance.Attribute
         [SerializorProperty("cdc")]
         public bool CurrentDateConstant { get; set; }
 
+        /// <summary>When set, a constant with no value is written as NULL (as DatabaseName does for every constant with no value).</summary>
+        [SerializorProperty("ian")]
+        public bool InsertAsNull { get; set; }
+
         public override int Length => _value is string text ? text.Length : base.Length;
+
+        /// <summary>
+        /// The value as content shows it: a date in the given format, no value as "", anything
+        /// else as its text.
+        /// </summary>
+        public string GetDisplayValue(string dateFormat)
+        {
+            if (_value == null)
+            {
+                return string.Empty;
+            }
+            if (_value is DateTime date)
+            {
+                return string.IsNullOrEmpty(dateFormat) ? date.ToString(CultureInfo.CurrentCulture) : date.ToString(dateFormat, CultureInfo.CurrentCulture);
+            }
+            return Convert.ToString(_value, CultureInfo.CurrentCulture) ?? string.Empty;
+        }
 
         public override string DatabaseName(string alias, IQueryGenerator queryGenerator, List<string> preSamplerQueries, List<string> tidyUpQueries, SelectionRule? tempTableFilter)
         {

@@ -1,4 +1,5 @@
 using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
@@ -69,6 +70,32 @@ namespace PelneRex.Resonance.Attribute
                    OuterJoinTables.Any(t => string.Equals(t.TableName, attribute.DatabaseTable.TableName, StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>
+        /// True when reading the attributes at the group's resolution gives more than one row for a key: an
+        /// attribute's table joins to the resolution table with many rows to one of it (one to many or many to many).
+        /// </summary>
+        public bool AreDuplicateValuesCreated(TableJoinList joins)
+        {
+            if (ResolutionLevel?.DefaultTable == null || joins == null)
+            {
+                return false;
+            }
+            foreach (IAttribute attribute in _attributes)
+            {
+                ITableJoin? join = attribute.GetJoin(ResolutionLevel, joins);
+                if (join == null)
+                {
+                    continue;
+                }
+                JoinCardinality cardinality = join.GetRelativeCardinality(ResolutionLevel.DefaultTable);
+                if (cardinality == JoinCardinality.OneToMany || cardinality == JoinCardinality.ManyToMany)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         /// <summary>Whether Add takes an attribute the group already holds a second time.</summary>
         public bool AreDuplicateAttributesAllowed { get; set; }
 
@@ -90,6 +117,13 @@ namespace PelneRex.Resonance.Attribute
                 PropogateEditStatus("Attributes");
             }
             return removed;
+        }
+
+        /// <summary>Removes the attribute of that name (compared without case); false when there is none.</summary>
+        public bool Remove(string name)
+        {
+            var attribute = Item(name);
+            return attribute != null && Remove(attribute);
         }
 
         public void Clear()
@@ -118,6 +152,13 @@ namespace PelneRex.Resonance.Attribute
                 string.Equals(a.Column.ColumnName, columnName, StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>The column attribute on a column of that name, in any table (compared without case), or null.</summary>
+        public AttributeColumn? GetColumnAttribute(string columnName)
+        {
+            return _attributes.OfType<AttributeColumn>().FirstOrDefault(a =>
+                string.Equals(a.Column.ColumnName, columnName, StringComparison.OrdinalIgnoreCase));
+        }
+
         public bool ContainsAtrribute(IAttribute attribute, IQueryGenerator queryGenerator, bool enableDebugTrace)
         {
             return ContainsAtrribute(attribute, queryGenerator, out _, enableDebugTrace);
@@ -142,6 +183,34 @@ namespace PelneRex.Resonance.Attribute
                 LoggerHelper.Log($"AttributeGroup '{Name}': attribute '{attribute.Name}' {(found == null ? "not found" : "found as '" + found.Name + "'")}", TraceEventType.Verbose);
             }
             return found != null;
+        }
+
+        /// <summary>True when an attribute has that name or that database column name (compared without case).</summary>
+        public bool Exists(string name)
+        {
+            return _attributes.Any(a => string.Equals(a.Name, name, StringComparison.OrdinalIgnoreCase) ||
+                                        string.Equals(a.DatabaseColumnName, name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// True when an attribute of the group is written under the same database name as the given one,
+        /// so selecting both would give two columns of one name.
+        /// </summary>
+        public bool ContainsAttributeWithDatabaseName(IAttribute attribute, IQueryGenerator queryGenerator)
+        {
+            return _attributes.Any(a => string.Equals(a.DatabaseColumnName, attribute.DatabaseColumnName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>A new group at the same resolution level holding the same attributes and outer joins.</summary>
+        public AttributeGroup Copy()
+        {
+            return new AttributeGroup(Name, _resolutionLevel!)
+            {
+                _attributes = new List<IAttribute>(_attributes),
+                OuterJoinTables = new List<DatabaseTable>(OuterJoinTables),
+                ResolutionKeyOverride = ResolutionKeyOverride,
+                AreDuplicateAttributesAllowed = AreDuplicateAttributesAllowed,
+            };
         }
 
         public IEnumerator<IAttribute> GetEnumerator() => _attributes.GetEnumerator();

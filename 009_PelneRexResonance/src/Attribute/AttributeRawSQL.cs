@@ -1,3 +1,4 @@
+using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared.Serialization;
@@ -15,6 +16,20 @@ namespace PelneRex.Resonance.Attribute
     {
         [SerializorProperty("sql")]
         public string RawSQL { get; set; } = string.Empty;
+
+        /// <summary>The table the expression reads (the attribute's DatabaseTable).</summary>
+        public DatabaseTable AttributeTable
+        {
+            get { return DatabaseTable; }
+            set { DatabaseTable = value; }
+        }
+
+        /// <summary>The data type of the expression's value (the attribute's DataType).</summary>
+        public ColumnDataType SQLDataType
+        {
+            get { return DataType; }
+            set { DataType = value; }
+        }
 
         public override string DatabaseName(string alias, IQueryGenerator queryGenerator, List<string> preSamplerQueries, List<string> tidyUpQueries, SelectionRule? tempTableFilter)
         {

@@ -85,6 +85,13 @@ namespace PelneRex.Resonance.DataSampler
         [SerializorProperty("dob")]
         public bool DropOrderByColumns { get; set; }
 
+        /// <summary>The name the output table has in the database: legal characters only, made a temporary table's name when <see cref="CreateAsTemp"/> (as the generator creates it).</summary>
+        public string GetDBTableName(IQueryGenerator queryGenerator)
+        {
+            string name = queryGenerator.RemoveIllegalCharacters(TableName);
+            return CreateAsTemp ? queryGenerator.General_CovertToTempTableName(name) : name;
+        }
+
         /// <summary>The output table as the generator writes it: one column an attribute, in the write schema.</summary>
         public DatabaseTable GetDatabaseTable(IQueryGenerator queryGenerator)
         {

@@ -2,6 +2,7 @@ using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared.Serialization;
 using System;
+using System.Collections.Generic;
 
 namespace PelneRex.Resonance.DataSampler
 {
@@ -27,5 +28,11 @@ namespace PelneRex.Resonance.DataSampler
 
         [SerializorProperty("jo")]
         public ITableJoin? TableJoinOverride { get; set; }
+
+        /// <summary>
+        /// Rules on other databases (auxiliary or document) that the sample's rows must pass; they
+        /// are applied by the block that reads that database.
+        /// </summary>
+        public List<IDatabaseRule> AuxilliaryFilters { get; set; } = new List<IDatabaseRule>();
     }
 }

@@ -47,6 +47,15 @@ namespace PelneRex.Resonance.DatabaseMapping
             return objects;
         }
 
+        /// <summary>
+        /// The database objects of a database (see above) that join the caller's connection context
+        /// <paramref name="sqlContext"/> only when <paramref name="useSqlContext"/> is set; otherwise they open their own.
+        /// </summary>
+        public static DatabaseAdapterObjects CreateDatabaseObjects(ConnectionStrings connectionStrings, int? dataWarehouseTimeout, Guid? databaseID, bool useSqlContext, DatabaseConnectionContext? sqlContext)
+        {
+            return CreateDatabaseObjects(connectionStrings, dataWarehouseTimeout, databaseID, useSqlContext ? sqlContext : null);
+        }
+
         public static DatabaseAdapterObjects CreateDatabaseObjects(ConnectionStrings connectionStrings, int? dataWarehouseTimeout, AuxiliaryDatabase auxiliaryDatabase, DatabaseConnectionContext? connectionContext = null)
         {
             PluginInfo? plugin = auxiliaryDatabase.PluginID.HasValue ? PluginHelper.GetPlugin(connectionStrings.ClientAccess, auxiliaryDatabase.PluginID.Value) : null;
@@ -56,7 +65,8 @@ namespace PelneRex.Resonance.DatabaseMapping
             objects.Database = new Database
             {
                 DatabaseType = DatabaseProviderHelper.GetProviderForPluginID(auxiliaryDatabase.PluginID),
-                IsAnonymous = auxiliaryDatabase.IsAnonymous
+                IsAnonymous = auxiliaryDatabase.IsAnonymous,
+                IsPIIVault = auxiliaryDatabase.IsPIIVault
             };
             return objects;
         }

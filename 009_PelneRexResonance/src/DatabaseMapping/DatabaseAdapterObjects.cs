@@ -2,6 +2,8 @@ using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.QueryGenerator;
+using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.Commands;
 using PelneRex.Shared.DatabaseAccess;
 using System;
 
@@ -83,6 +85,55 @@ namespace PelneRex.Resonance.DatabaseMapping
                 Database = Database,
                 IsPIIVault = IsPIIVault
             };
+        }
+
+        /// <summary>
+        /// A request to run a data management project for the client (see
+        /// DataManagementCommandHelper.GetDMRunCommand): a generated project file when
+        /// <paramref name="isProjectFile"/> is set, else a repository project.
+        /// </summary>
+        public RunDataManagementJobCommand GetDataManagementCommand(ConnectionStrings connectionStrings, bool isProjectFile)
+        {
+            return DataManagementCommandHelper.GetDMRunCommand(connectionStrings.OperationDatabase, isProjectFile);
+        }
+
+        /// <summary>
+        /// Audits the queries of the database access and of the document connectors in
+        /// <paramref name="traceLog"/> (null stops the auditing).
+        /// </summary>
+        public void SetTraceLog(SQLTraceLog? traceLog)
+        {
+            if (DatabaseAccess != null)
+            {
+                DatabaseAccess.TraceLog = traceLog!;
+            }
+            if (DocumentDatabaseFactory != null)
+            {
+                DocumentDatabaseFactory.TraceLog = traceLog;
+            }
+        }
+
+        /// <summary>
+        /// Names what the following queries are run for, in their trace log entries.
+        /// </summary>
+        public void SetTraceLogContext(string context)
+        {
+            if (DatabaseAccess != null)
+            {
+                DatabaseAccess.Context = context;
+            }
+        }
+
+        /// <summary>
+        /// Writes the trace log entries held so far to the audit database.
+        /// </summary>
+        public void FlushTraceLog()
+        {
+            DatabaseAccess?.TraceLog?.Flush();
+            if (DocumentDatabaseFactory?.TraceLog != null && DocumentDatabaseFactory.TraceLog != DatabaseAccess?.TraceLog)
+            {
+                DocumentDatabaseFactory.TraceLog.Flush();
+            }
         }
 
         /// <summary>Releases what the database access and the document connectors hold open.</summary>

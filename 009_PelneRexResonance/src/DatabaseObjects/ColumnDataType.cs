@@ -24,6 +24,17 @@ namespace PelneRex.Resonance.DatabaseObjects
         GUID,
         Map,
         List,
-        Tuple
+        Tuple,
+        /// <summary>
+        /// Column kinds that content and channel code test for (binary data, references and table
+        /// keys, JSON documents, image columns of push notifications).
+        /// </summary>
+        Binary,
+        Reference,
+        TableKey,
+        JsonStore,
+        ImageCustomUrl,
+        ImageSharedPrimaryKey,
+        ImageOffer
     }
 }

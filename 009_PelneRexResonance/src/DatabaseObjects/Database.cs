@@ -9,10 +9,11 @@ namespace PelneRex.Resonance.DatabaseObjects
     /// attribute features are supported (see DatabaseProviderHelper).
     /// </summary>
     [Serializable]
-    public class Database : SerializorBase
+    public class Database : SerializationCollectionItem
     {
         private DatabaseProvider _databaseType;
         private bool _isAnonymous;
+        private DatabaseTableCollection _catalog;
 
         [SerializorProperty("dbt")]
         public DatabaseProvider DatabaseType
@@ -45,6 +46,48 @@ namespace PelneRex.Resonance.DatabaseObjects
                 _isAnonymous = value;
                 RaisePropertyChanged("IsAnonymous");
             }
+        }
+
+        /// <summary>A PII vault: the database that holds the personal data kept apart; its attributes are not exported.</summary>
+        [SerializorProperty("pii")]
+        public bool IsPIIVault { get; set; }
+
+        /// <summary>A database used only as an auxiliary source (filters, exports): no audience runs on it.</summary>
+        [SerializorProperty("aux")]
+        public bool IsAuxOnly { get; set; }
+
+        /// <summary>
+        /// The database's table catalog (the tables and columns visible to the application).
+        /// </summary>
+        [SerializorProperty("ctlg")]
+        public DatabaseTableCollection Catalog
+        {
+            get { return _catalog; }
+            set
+            {
+                if (_catalog == value)
+                {
+                    return;
+                }
+                _catalog = value;
+                RaisePropertyChanged("Catalog");
+            }
+        }
+
+        /// <summary>
+        /// Databases are held in the Databases collection.
+        /// </summary>
+        public override Type GetParentCollectionType()
+        {
+            return typeof(Databases);
+        }
+
+        /// <summary>
+        /// A database depends on no other collection item.
+        /// </summary>
+        public override bool HasDependentObject(ISerializationCollectionItem depObj)
+        {
+            return false;
         }
     }
 }

@@ -1,4 +1,6 @@
 using Microsoft.EntityFrameworkCore;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Exceptions;
@@ -100,6 +102,99 @@ namespace PelneRex.Resonance.DatabaseObjects
                 }
             }
             return table.AddColumn(row.ColumnName, (ColumnDataType)row.DataTypeInt, row.DatabaseDataType, row.Length ?? 0);
+        }
+
+        /// <summary>
+        /// The catalogued table of the main database, with its columns; see
+        /// <see cref="GetTable(ConnectionStrings, Guid, string, string, bool, bool)"/>.
+        /// </summary>
+        public DatabaseTable? GetTable(ConnectionStrings connectionStrings, string schema, string tableName, bool ignoreCase = false, bool throwNotExistsException = false)
+        {
+            return GetTable(connectionStrings, DatabaseAdapterFactory.MainDatabaseID, schema, tableName, ignoreCase, throwNotExistsException);
+        }
+
+        /// <summary>
+        /// The catalogued table of a database (schema and name; the schema is not compared when empty), with its
+        /// columns, as the database mappings last wrote it. Names are compared without case when
+        /// <paramref name="ignoreCase"/> is set (standardized names of offer history tables). A table not in the
+        /// catalog gives null, or an error when <paramref name="throwNotExistsException"/> is set.
+        /// </summary>
+        public DatabaseTable? GetTable(ConnectionStrings connectionStrings, Guid databaseID, string schema, string tableName, bool ignoreCase, bool throwNotExistsException)
+        {
+            IQueryable<DBDatabaseTable> rows = Context.DatabaseTables.AsNoTracking().Include(t => t.DatabaseColumns).Where(t => t.DatabaseID == databaseID);
+            if (ignoreCase)
+            {
+                rows = rows.Where(t => t.TableName.ToLower() == tableName.ToLower());
+                if (!string.IsNullOrEmpty(schema))
+                {
+                    rows = rows.Where(t => t.Schema.ToLower() == schema.ToLower());
+                }
+            }
+            else
+            {
+                rows = rows.Where(t => t.TableName == tableName);
+                if (!string.IsNullOrEmpty(schema))
+                {
+                    rows = rows.Where(t => t.Schema == schema);
+                }
+            }
+            var row = rows.FirstOrDefault();
+            if (row == null)
+            {
+                if (throwNotExistsException)
+                {
+                    throw PelneRexException.ArgumentException(string.IsNullOrEmpty(schema) ? tableName : $"{schema}.{tableName}");
+                }
+                return null;
+            }
+            return ToDatabaseTable(row);
+        }
+
+        /// <summary>The catalogued tables of a database, with their columns; LastUpdated is the newest table change.</summary>
+        public DatabaseTableCollection GetTableCollection(Guid databaseID)
+        {
+            var rows = Context.DatabaseTables.AsNoTracking().Include(t => t.DatabaseColumns).Where(t => t.DatabaseID == databaseID).ToList();
+            var collection = new DatabaseTableCollection { DatabaseID = databaseID };
+            collection.AddRange(rows.Select(ToDatabaseTable));
+            collection.LastUpdated = rows.Count == 0 ? DateTime.MinValue : rows.Max(r => r.ModifiedDate);
+            return collection;
+        }
+
+        /// <summary>The catalogued tables of a database (see <see cref="GetTableCollection(Guid)"/>), each pointing back to it.</summary>
+        public DatabaseTableCollection GetTableCollection(Database database)
+        {
+            var collection = GetTableCollection(database.ID);
+            foreach (var table in collection)
+            {
+                table.SourceDatabase = database;
+            }
+            return collection;
+        }
+
+        /// <summary>The newest change to the catalogued tables of the databases; null when they have none.</summary>
+        public DateTime? GetLatestUpdateDate(List<Guid> databaseIDs)
+        {
+            return Context.DatabaseTables.Where(t => databaseIDs.Contains(t.DatabaseID)).Max(t => (DateTime?)t.ModifiedDate);
+        }
+
+        private static DatabaseTable ToDatabaseTable(DBDatabaseTable row)
+        {
+            var table = new DatabaseTable
+            {
+                TableName = row.TableName,
+                Schema = row.Schema,
+                DatabaseID = row.DatabaseID,
+                PrimaryKey = row.PrimaryKey ?? string.Empty,
+            };
+            if (!string.IsNullOrEmpty(row.DisplayName))
+            {
+                table.DisplayName = row.DisplayName;
+            }
+            foreach (var column in row.DatabaseColumns ?? new List<DBDatabaseColumn>())
+            {
+                table.AddColumn(column.ColumnName, (ColumnDataType)column.DataTypeInt, column.DatabaseDataType, column.Length ?? 0);
+            }
+            return table;
         }
 
         /// <summary>

@@ -166,6 +166,12 @@ namespace PelneRex.Resonance.DatabaseObjects
             return AddColumn(columnName, dataType, string.Empty, length);
         }
 
+        /// <summary>As above, with no database type and the default length.</summary>
+        public DatabaseColumn AddColumn(string columnName, ColumnDataType dataType)
+        {
+            return AddColumn(columnName, dataType, string.Empty, 0);
+        }
+
         /// <summary>The column of that name (compared without case), or null.</summary>
         public DatabaseColumn? GetColumn(string columnName)
         {
@@ -206,6 +212,29 @@ namespace PelneRex.Resonance.DatabaseObjects
         {
             DatabaseColumn? key = string.IsNullOrEmpty(keyColumnName) ? PrimaryKeyColumn : GetColumn(keyColumnName);
             return new ResolutionLevel(_tableName, this, key);
+        }
+
+        /// <summary>
+        /// Every column of this table as a column attribute, grouped at this table's resolution level
+        /// keyed on the named column (the primary key when the name is empty).
+        /// </summary>
+        public PelneRex.Resonance.Attribute.AttributeGroup GetAsAttributeGroup(string? keyColumnName = null)
+        {
+            var group = new PelneRex.Resonance.Attribute.AttributeGroup(GetAsDefaultResolutionLevel(keyColumnName));
+            foreach (var column in _databaseColumns)
+            {
+                group.Add(new PelneRex.Resonance.Attribute.AttributeColumn(column));
+            }
+            return group;
+        }
+
+        /// <summary>
+        /// A selection rule of the given name over this table (at its primary key) holding no
+        /// criteria yet, so it selects every row until criteria are added.
+        /// </summary>
+        public PelneRex.Resonance.SelectionRules.SelectionRule GetAsEmptySelection(string name)
+        {
+            return new PelneRex.Resonance.SelectionRules.SelectionRule(name, GetAsDefaultResolutionLevel(null));
         }
 
         public override string ToString()

@@ -21,5 +21,15 @@ namespace PelneRex.Resonance.DatabaseObjects
         {
             return this.FirstOrDefault(t => string.Equals(t.TableName, tableName, StringComparison.OrdinalIgnoreCase));
         }
+
+        /// <summary>
+        /// The table of that name in that schema (both compared without case); an empty schema matches
+        /// a table of that name in any schema.
+        /// </summary>
+        public DatabaseTable? ItemByTableName(string schema, string tableName)
+        {
+            return this.FirstOrDefault(t => string.Equals(t.TableName, tableName, StringComparison.OrdinalIgnoreCase) &&
+                                            (string.IsNullOrEmpty(schema) || string.Equals(t.Schema, schema, StringComparison.OrdinalIgnoreCase)));
+        }
     }
 }

@@ -75,6 +75,10 @@ namespace PelneRex.Resonance.DatabaseObjects
             }
         }
 
+        /// <summary>The resolution level that new audiences and channels use when none is chosen.</summary>
+        [SerializorProperty("def")]
+        public bool IsDefault { get; set; }
+
         /// <summary>The key column's name, empty when there is no key.</summary>
         public string ResolutionDatabaseKey => _resolutionKey?.ColumnName ?? string.Empty;
 
@@ -82,6 +86,10 @@ namespace PelneRex.Resonance.DatabaseObjects
         public Guid? DatabaseID => _defaultTable?.DatabaseID;
 
         public Database SourceDatabase => _defaultTable?.SourceDatabase!;
+
+        /// <summary>True when the key names one row of the default table (it is the table's primary key), so a join on it is one to one.</summary>
+        public bool IsKeyUnique => _resolutionKey != null && _defaultTable != null &&
+            string.Equals(_defaultTable.PrimaryKey, _resolutionKey.ColumnName, StringComparison.OrdinalIgnoreCase);
 
         public ResolutionLevel Copy()
         {

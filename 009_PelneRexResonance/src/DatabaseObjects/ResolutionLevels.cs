@@ -1,4 +1,5 @@
 using PelneRex.Shared.Serialization;
+using System.Linq;
 
 namespace PelneRex.Resonance.DatabaseObjects
 {
@@ -7,5 +8,7 @@ namespace PelneRex.Resonance.DatabaseObjects
     /// </summary>
     public class ResolutionLevels : BaseSerializationCollection<ResolutionLevel>
     {
+        /// <summary>The level marked as the default; null when none is.</summary>
+        public ResolutionLevel? GetDefault() => this.FirstOrDefault(r => r.IsDefault);
     }
 }

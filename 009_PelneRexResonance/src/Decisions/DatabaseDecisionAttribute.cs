@@ -14,6 +14,10 @@ namespace PelneRex.Resonance.Decisions
         [SerializorProperty("attr")]
         public IAttribute Attribute { get; set; } = null!;
 
+        /// <summary>The days the realtime cache keeps the attribute's value before reading it again; null for the cache's default.</summary>
+        [SerializorProperty("dl")]
+        public int? DaysLifetime { get; set; }
+
         public override Type GetParentCollectionType() => typeof(ICachedAttributeContainer);
 
         public override bool HasDependentObject(ISerializationCollectionItem depObj) => ReferenceEquals(Attribute, depObj);

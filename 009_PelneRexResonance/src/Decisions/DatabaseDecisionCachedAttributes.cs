@@ -1,3 +1,4 @@
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
@@ -21,7 +22,7 @@ namespace PelneRex.Resonance.Decisions
         /// <summary>The list depends on the document definition it reads and on each listed attribute.</summary>
         public override bool HasDependentObject(ISerializationCollectionItem depObj)
         {
-            return ReferenceEquals(NoSQLDefinition, depObj) || _attributes.Any(a => a != null && a.HasDependentObject(depObj));
+            return ReferenceEquals(NoSQLDefinition, depObj) || ReferenceEquals(LookupKey, depObj) || _attributes.Any(a => a != null && a.HasDependentObject(depObj));
         }
 
         [SerializorProperty("src")]
@@ -40,6 +41,22 @@ namespace PelneRex.Resonance.Decisions
                 RaisePropertyChanged("Attributes");
             }
         }
+
+        /// <summary>The database the list is read from; null for the main database.</summary>
+        [SerializorProperty("dbID")]
+        public Guid? DatabaseID { get; set; }
+
+        /// <summary>The attribute whose value finds the visitor's record (its name is the list's lookup key in the realtime cache).</summary>
+        [SerializorProperty("lk")]
+        public IAttribute? LookupKey { get; set; }
+
+        /// <summary>True when the realtime cache keeps the list's records as a table (they are then never refreshed from the database on each read).</summary>
+        [SerializorProperty("iCT")]
+        public bool MaintainAsTableInCache { get; set; }
+
+        /// <summary>True when the realtime server reads the list's values from the database on every request.</summary>
+        [SerializorProperty("iAR")]
+        public bool AlwaysRefreshFromDatabase { get; set; }
 
         public OrderedCollection<DatabaseDecisionAttribute> GetAttributes() => Attributes;
     }

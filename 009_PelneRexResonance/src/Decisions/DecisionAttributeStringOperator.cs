@@ -46,6 +46,14 @@ namespace PelneRex.Resonance.Decisions
         /// <summary>
         /// Passes the rule if the string is less than or equal to the comparison value
         /// </summary>
-        IsLessThanOrEqualTo
+        IsLessThanOrEqualTo,
+        /// <summary>
+        /// For a smart asset's results: passes if the visitor has been served any of the values
+        /// </summary>
+        HasVisitorServedAny,
+        /// <summary>
+        /// For a smart asset's results: passes if the visitor has been served none of the values
+        /// </summary>
+        HasVisitorServedNone
     }
 }

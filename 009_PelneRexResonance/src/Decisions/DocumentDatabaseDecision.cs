@@ -20,10 +20,11 @@ namespace PelneRex.Resonance.Decisions
     [Serializable]
     public class DocumentDatabaseDecision : DecisionRuleBase, IDatabaseRule
     {
-        private DocumentDatabaseDefinition? _documentDefinition;
+        private IDocumentDefinition? _documentDefinition;
 
+        /// <summary>The document definition (a document database collection, or an offer history definition) the rule reads.</summary>
         [SerializorProperty("docDef")]
-        public DocumentDatabaseDefinition DocumentDefinition
+        public IDocumentDefinition DocumentDefinition
         {
             get { return _documentDefinition!; }
             set

@@ -1,7 +1,9 @@
 using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.Interactions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using System;
+using System.Collections.ObjectModel;
 
 namespace PelneRex.Resonance.Parameter
 {
@@ -81,6 +83,14 @@ namespace PelneRex.Resonance.Parameter
 
         [SerializorProperty("fo")]
         public bool IsFixedOrder { get; set; }
+
+        /// <summary>True when the value must be one of <see cref="ConstrainedValueList"/> (as a metadata item constrained by a list).</summary>
+        [SerializorProperty("iCL")]
+        public bool IsConstrainedByList { get; set; }
+
+        /// <summary>The values the parameter may take while <see cref="IsConstrainedByList"/> is set.</summary>
+        [SerializorProperty("cVL")]
+        public ObservableCollection<ContrainedValueItem> ConstrainedValueList { get; set; } = new ObservableCollection<ContrainedValueItem>();
 
         public IParameter Clone() => (IParameter)CopySerializorObject(true);
     }

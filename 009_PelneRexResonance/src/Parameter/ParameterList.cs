@@ -16,13 +16,31 @@ namespace PelneRex.Resonance.Parameter
     {
         private readonly List<T> _items = new List<T>();
 
+        /// <summary>
+        /// False for a detached list (a working copy or an overrides list): it holds the items
+        /// without becoming their ParentCollection.
+        /// </summary>
+        private readonly bool _trackItems = true;
+
         public ParameterList()
         {
         }
 
+        protected ParameterList(bool trackItems)
+        {
+            _trackItems = trackItems;
+        }
+
+        /// <summary>A detached list: it gathers parameters (for example those of other blocks) without becoming their ParentCollection.</summary>
+        public static ParameterList<T> CreateDetached()
+        {
+            return new ParameterList<T>(false);
+        }
+
         public event NotifyCollectionChangedEventHandler? CollectionChanged;
 
-        public event EventHandler<IParameter>? OnValueChange;
+        /// <summary>Raised with this list as the sender when a parameter's value is changed through it.</summary>
+        public event EventHandler<EventArgs>? OnValueChange;
 
         [SerializorProperty("items")]
         public List<T> Items
@@ -47,9 +65,50 @@ namespace PelneRex.Resonance.Parameter
 
         public void Add(T param)
         {
-            param.ParentCollection = this;
+            if (_trackItems)
+            {
+                param.ParentCollection = this;
+            }
             _items.Add(param);
+            if (_recordOnCollectionChanged)
+            {
+                AddUndoRedoAction<bool>("Add to " + _undoRedoName, present => SetPresent(param, present), false, true);
+            }
             RaiseCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, param));
+        }
+
+        private ISerializor? _undoRedoOwner;
+        private string _undoRedoName = string.Empty;
+        private bool _recordOnCollectionChanged;
+
+        /// <summary>
+        /// Records the list's changes on <paramref name="owner"/>'s undo manager (an activity's lists join the
+        /// interaction's undo history): the value changes of its parameters, and its adds and removes when
+        /// <paramref name="recordOnCollectionChanged"/> is set, named after <paramref name="name"/>. The list has no
+        /// move of its own (a parameter's place is its Order, recorded as a value change), so
+        /// <paramref name="recordMove"/> asks for nothing more.
+        /// </summary>
+        public void InitializeUndoRedo(ISerializor owner, string name, bool recordMove, bool recordOnCollectionChanged)
+        {
+            _undoRedoOwner = owner;
+            _undoRedoName = name ?? string.Empty;
+            _recordOnCollectionChanged = recordOnCollectionChanged;
+        }
+
+        /// <summary>The owner's manager once <see cref="InitializeUndoRedo"/> has named one, else the list's own.</summary>
+        public override UndoRedoManager UndoRedoManager => _undoRedoOwner?.UndoRedoManager ?? base.UndoRedoManager;
+
+        /// <summary>Puts a parameter back in, or takes it out again, when an add or remove is undone or redone.</summary>
+        private void SetPresent(T param, bool present)
+        {
+            if (present && !_items.Contains(param))
+            {
+                Add(param);
+            }
+            else if (!present)
+            {
+                Remove(param);
+            }
         }
 
         public void AddRange(IParameterList<T> list, bool allowDuplicateNames)
@@ -76,8 +135,19 @@ namespace PelneRex.Resonance.Parameter
         {
             if (_items.Remove(meta))
             {
+                if (_recordOnCollectionChanged)
+                {
+                    AddUndoRedoAction<bool>("Remove from " + _undoRedoName, present => SetPresent(meta, present), true, false);
+                }
                 RaiseCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, meta));
             }
+        }
+
+        /// <summary>Removes every parameter (one Reset notification).</summary>
+        public void Clear()
+        {
+            _items.Clear();
+            RaiseCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
         public T Item(string name)
@@ -116,7 +186,7 @@ namespace PelneRex.Resonance.Parameter
 
         public void RaiseOnValueChange(IParameter param)
         {
-            OnValueChange?.Invoke(this, param);
+            OnValueChange?.Invoke(this, EventArgs.Empty);
             PropogateEditStatus();
         }
 

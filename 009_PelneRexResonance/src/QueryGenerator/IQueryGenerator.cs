@@ -276,6 +276,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// </summary>
         /// <returns>String containing the database generators datatype for the associated ColumnDataType</returns>
         string GetDatabaseType(ColumnDataType dataType, int length);
+
+        /// <summary>The dialect's type for the data type at its default length.</summary>
+        string GetDatabaseType(ColumnDataType dataType) => GetDatabaseType(dataType, 0);
         /// <summary>
         /// Gets the query generators string representation for the database type
         /// based on the .NET data types
@@ -423,6 +426,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <param name="applyNoLock">Whether NOLOCK should be applied to the query used</param>
         /// <returns>A database query string containing a count query</returns>
         string GetCountQueryString(IDatabaseRule criteria, bool applyNoLock);
+
+        /// <summary>The count query of the rule, read without locks.</summary>
+        string GetCountQueryString(IDatabaseRule criteria) => GetCountQueryString(criteria, true);
 
         /// <summary>
         /// Returns a WHERE query by calling GetWhereQuery and then translates this into a count

@@ -29,10 +29,29 @@ namespace PelneRex.Resonance.QueryGenerator
             return new string((name ?? string.Empty).Where(c => char.IsLetterOrDigit(c) || c == '_').ToArray());
         }
 
+        /// <summary>As <see cref="RemoveIllegalCharacters(string)"/>, spaces kept when <paramref name="keepSpaces"/> is set.</summary>
+        public static string RemoveIllegalCharacters(string name, bool keepSpaces)
+        {
+            return keepSpaces ? RemoveIllegalCharactersExSpace(name) : RemoveIllegalCharacters(name);
+        }
+
+        /// <summary>The name cut to at most <paramref name="maxLength"/> characters (a database's limit on field names).</summary>
+        public static string GetDBLimitedFieldName(string name, int maxLength)
+        {
+            name ??= string.Empty;
+            return name.Length > maxLength ? name.Substring(0, maxLength) : name;
+        }
+
         /// <summary>True when the name holds a character that RemoveIllegalCharacters would drop.</summary>
         public static bool HasIllegalCharacters(string name)
         {
             return !string.Equals(name ?? string.Empty, RemoveIllegalCharacters(name), StringComparison.Ordinal);
+        }
+
+        /// <summary>True when the name begins with a digit (not allowed as the start of a database object name).</summary>
+        public static bool StartsWithNumeric(string name)
+        {
+            return !string.IsNullOrEmpty(name) && char.IsDigit(name[0]);
         }
 
         /// <summary>True when the name holds a character other than letters, digits, underscores and spaces.</summary>

@@ -44,6 +44,12 @@ namespace PelneRex.Resonance.SelectionRules
             _databaseTable = table;
         }
 
+        /// <summary>A criteria list over the default table of the resolution level.</summary>
+        public CriteriaList(string name, ResolutionLevel resolutionLevel)
+            : this(name, resolutionLevel?.DefaultTable!)
+        {
+        }
+
         public event NotifyCollectionChangedEventHandler? CollectionChanged;
 
         public event EventHandler? OnDynamicRuleEdited;
@@ -121,6 +127,33 @@ namespace PelneRex.Resonance.SelectionRules
         }
 
         public CriterionAssociation AddCriterion(ICriterion criterion) => Add(criterion);
+
+        /// <summary>
+        /// Adds a criterion And-ed into the and-group of the association <paramref name="andGroupID"/> (placed after
+        /// that group's last association, so an Or further on still starts its own group); an ID the list does not
+        /// hold adds it at the end, And-ed to what is before it.
+        /// </summary>
+        public CriterionAssociation AddCriterion(ICriterion criterion, Guid andGroupID)
+        {
+            var association = new CriterionAssociation(criterion) { AndOr = AndOr.And };
+            CriterionAssociation? groupStart = _items.FirstOrDefault(a => a.ID == andGroupID);
+            if (groupStart == null)
+            {
+                Add(association);
+                return association;
+            }
+            int group = groupStart.GroupID;
+            int lastOrder = _items.Where(a => a.GroupID == group).Max(a => a.Order);
+            if (lastOrder == _items.Max(a => a.Order))
+            {
+                Add(association);
+            }
+            else
+            {
+                InsertUsingOrder(lastOrder + 1, association);
+            }
+            return association;
+        }
 
         public CriterionAssociation AddCriteria(ICriteria criteria)
         {

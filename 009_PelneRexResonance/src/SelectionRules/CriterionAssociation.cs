@@ -91,6 +91,37 @@ namespace PelneRex.Resonance.SelectionRules
         /// <summary>The criteria list that holds this association.</summary>
         public ICriteria? Parent { get; set; }
 
+        /// <summary>
+        /// The and-group of this association inside its list: associations joined by And share a
+        /// group, and each Or after the first association starts the next one. Groups are numbered
+        /// on from the list's own GroupID; an association outside a list is in group 0.
+        /// </summary>
+        public int GroupID
+        {
+            get
+            {
+                if (Parent is not CriteriaList list)
+                {
+                    return 0;
+                }
+                int group = list.GroupID;
+                bool first = true;
+                foreach (CriterionAssociation association in list)
+                {
+                    if (!first && association.AndOr == AndOr.Or)
+                    {
+                        group++;
+                    }
+                    first = false;
+                    if (ReferenceEquals(association, this))
+                    {
+                        break;
+                    }
+                }
+                return group;
+            }
+        }
+
         public CriterionType CriterionType
         {
             get

@@ -1,3 +1,4 @@
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Shared.Serialization;
@@ -24,6 +25,15 @@ namespace PelneRex.Resonance.SelectionRules
             : base(name, resolutionLevel?.DefaultTable!)
         {
             _resolutionLevel = resolutionLevel;
+        }
+
+        /// <summary>
+        /// Adds the criterion "<paramref name="column"/> <paramref name="criterionOperator"/> <paramref name="value"/>"
+        /// (the value a constant of the column's type) and returns its association.
+        /// </summary>
+        public CriterionAssociation AddColumnComparison(DatabaseColumn column, object? value, CriterionOperator criterionOperator)
+        {
+            return AddCriterion(new CriterionAttributeComparison(new AttributeColumn(column), new AttributeConstant(value, column.DataType), criterionOperator));
         }
 
         /// <summary>

@@ -9,6 +9,13 @@ namespace PelneRex.Resonance.Shared
         Comma,
         Space,
         Pipe,
-        Other
+        Other,
+        Semicolon,
+
+        /// <summary>
+        /// A delimiter that is not known (for example one read from a file that could not be
+        /// analysed); written as a comma.
+        /// </summary>
+        Unknown
     }
 }

@@ -5,6 +5,9 @@ namespace PelneRex.Resonance.Shared
         /// <summary>
         /// Line ending written after each exported row.
         /// </summary>
-        CRLF, CR, LF
+        CRLF, CR, LF,
+
+        // Another name the callers use for CRLF.
+        CarriageReturnAndLineFeed = CRLF
     }
 }

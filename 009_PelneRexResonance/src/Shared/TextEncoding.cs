@@ -11,6 +11,10 @@ namespace PelneRex.Resonance.Shared
         /// <summary>
         /// CustomEncoding means an encoding chosen outside this enum.
         /// </summary>
-        CustomEncoding
+        CustomEncoding,
+
+        // Other names the callers use for the same encodings.
+        UTF_8 = UTF8,
+        Custom = CustomEncoding
     }
 }

@@ -8,6 +8,33 @@ namespace PelneRex.Resonance.Shared
         FTP,
         NetworkCopy,
         ExternalContentProvider,
-        Cache
+        Cache,
+
+        /// <summary>
+        /// Written as a file to a local or shared folder path (paths joined with '\').
+        /// </summary>
+        File,
+
+        /// <summary>
+        /// How an item was published when it was recorded: not published, published by an
+        /// execution, generated on request, published through the API, or not tracked.
+        /// </summary>
+        None,
+        Execution,
+        Generated,
+        Programmatic,
+        Untracked,
+
+        // Other names the callers use for the same methods.
+        ECP = ExternalContentProvider,
+        Connector = ExternalContentProvider,
+        ContentManagementSystem = ExternalContentProvider,
+        SFTP = FTP,
+        ExternalFile = ExternalContentProvider,
+        Local = NetworkCopy,
+        LocalFile = NetworkCopy,
+        PhysicalFolder = NetworkCopy,
+        SharedNetwork = NetworkCopy,
+        Database = Cache
     }
 }

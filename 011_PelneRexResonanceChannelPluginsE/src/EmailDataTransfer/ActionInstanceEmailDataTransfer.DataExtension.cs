@@ -5,7 +5,6 @@ using PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Resonance.Process.Dataflow.ProcessAction.Base;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;

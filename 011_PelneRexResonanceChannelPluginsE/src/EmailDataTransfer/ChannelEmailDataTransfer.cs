@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PelneRex.Plugin.Shared.Email;
 using PelneRex.Plugins.Validation;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.ExactTarget;
@@ -21,7 +20,6 @@ using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Order;
-using PelneRex.Shared.ProcessOperation;
 using PelneRex.Shared.Security;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.TaskManager;

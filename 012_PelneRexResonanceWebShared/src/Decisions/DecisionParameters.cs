@@ -100,6 +100,10 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
     {
         NoLookup,
         ValueList,
-        DatabaseTable
+        DatabaseTable,
+
+        // Other names the callers use: no lookup, and a lookup in the asset (database) table.
+        None = NoLookup,
+        Asset = DatabaseTable
     }
 }

@@ -10,6 +10,7 @@ namespace PelneRex.Shared.Configuration.Core
         public string EventsQueuePath { get; set; } = "NORTALIAWebEvents";
         public string CacheOutputQueuePath { get; set; } = "NORTALIAWebCacheData";
         public string ListenerQueuePath { get; set; } = "NORTALIAListenerQueue";
+        public string RecommendationsQueuePath { get; set; } = "NORTALIAWebRecommendations";
 
         /// <summary>
         /// Unlike the two settings below, this one has no default and stays null when not

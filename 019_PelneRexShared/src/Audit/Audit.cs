@@ -55,7 +55,8 @@ namespace PelneRex.Shared.Audit
         Decision,
         Recommendation,
         QueueListener,
-        WebForms
+        WebForms,
+        Event
     }
 
     /// <summary>

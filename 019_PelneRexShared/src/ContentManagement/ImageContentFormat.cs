@@ -1,3 +1,4 @@
+using System;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Shared.ContentManagement
@@ -37,5 +38,40 @@ namespace PelneRex.Shared.ContentManagement
 
         [SerializorProperty("iUrl")]
         public bool RenderURLOnly { get; set; }
+
+        /// <summary>
+        /// The language of the image's text (the img "lang").
+        /// </summary>
+        [SerializorProperty("iLng")]
+        public string Language { get; set; }
+
+        /// <summary>
+        /// True for a server-side image map (the img "ismap").
+        /// </summary>
+        [SerializorProperty("iMap")]
+        public bool IsMap { get; set; }
+
+        /// <summary>
+        /// True when the img names the client and file (data-clientid, data-fileid) and its address
+        /// is filled in later, rather than carrying its src.
+        /// </summary>
+        [SerializorProperty("iCMR")]
+        public bool UseClientMetaRef { get; set; }
+
+        [SerializorProperty("iCID")]
+        public Guid? ClientIDMeta { get; set; }
+
+        /// <summary>
+        /// For an image of a recommender smart asset: which recommendation (1 = the top one) it
+        /// shows; 0 when none.
+        /// </summary>
+        [SerializorProperty("iRR")]
+        public int RecommendationRank { get; set; }
+
+        /// <summary>
+        /// True when the image's address is a field of the recommendation rather than a file.
+        /// </summary>
+        [SerializorProperty("iRF")]
+        public bool IsRecommendationField { get; set; }
     }
 }

@@ -37,5 +37,24 @@ namespace PelneRex.Shared.ContentManagement
                 }
             }
         }
+
+        /// <summary>
+        /// Writes a copy of the image scaled to fit inside maxWidth x maxHeight (keeping its
+        /// proportions, never enlarged) in the given format, and reports the copy's width and
+        /// height. JPEG is written as JPEG; the other formats, which the encoder cannot write, as PNG.
+        /// </summary>
+        public static void Resize(SKBitmap source, Stream destination, int maxWidth, int maxHeight, out int outputWidth, out int outputHeight, ImageSaveFormat format)
+        {
+            double scale = Math.Min(1.0, Math.Min((double)maxWidth / source.Width, (double)maxHeight / source.Height));
+            var size = new SKImageInfo(Math.Max(1, (int)Math.Round(source.Width * scale)), Math.Max(1, (int)Math.Round(source.Height * scale)));
+            outputWidth = size.Width;
+            outputHeight = size.Height;
+            using (var resized = source.Resize(size, new SKSamplingOptions(SKFilterMode.Linear)))
+            using (var image = SKImage.FromBitmap(resized))
+            using (var data = image.Encode(format == ImageSaveFormat.jpeg ? SKEncodedImageFormat.Jpeg : SKEncodedImageFormat.Png, 100))
+            {
+                data.SaveTo(destination);
+            }
+        }
     }
 }

@@ -294,6 +294,23 @@ namespace PelneRex.Shared.NodeManager
         }
 
         /// <summary>
+        /// Sets the upgrade-pending flag on the LeadNode row (created when missing), which
+        /// IsLeadNodeManager reports so that no node takes the lead while it is set.
+        /// </summary>
+        public void SetUpgradePendingFlag(bool isUpgradePending)
+        {
+            var activeNodeRecord = this.Context.NortaliaActiveNodeManager.SingleOrDefault(aN => aN.ServiceController == "LeadNode");
+            if (activeNodeRecord == null)
+            {
+                activeNodeRecord = new NortaliaActiveNodeManager { ServiceController = "LeadNode" };
+                this.Context.NortaliaActiveNodeManager.Add(activeNodeRecord);
+            }
+
+            activeNodeRecord.IsUpgradePending = isUpgradePending;
+            this.Context.SaveChanges();
+        }
+
+        /// <summary>
         /// Reads the rules as JSON stored on the LeadNode row. A missing row, blank text, invalid
         /// JSON or any other error all yield empty default rules rather than an exception.
         /// </summary>

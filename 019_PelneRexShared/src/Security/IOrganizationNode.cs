@@ -1,9 +1,12 @@
 namespace PelneRex.Shared.Security;
 
+using PelneRex.Shared.Serialization;
+
 /// <summary>
-/// A node of an organization tree, as IOrganization.GetAllNodes returns them. No member of it is
-/// called in the tree.
+/// A node of an organization tree, as IOrganization.GetAllNodes returns them. Items linked to
+/// nodes (configuration collection items) keep them as serialized references and match them by
+/// ID, then by Name.
 /// </summary>
-public interface IOrganizationNode
+public interface IOrganizationNode : ISerializor
 {
 }

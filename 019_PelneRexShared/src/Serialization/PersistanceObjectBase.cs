@@ -18,6 +18,13 @@ namespace PelneRex.Shared.Serialization
         {
             RaisePropertyChanged(this, propertyName);
         }
+        /// <summary>
+        /// Raises the change of the property the expression reads, e.g. RaisePropertyChanged(() => Values).
+        /// </summary>
+        protected void RaisePropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> propertyExpression)
+        {
+            RaisePropertyChanged(((System.Linq.Expressions.MemberExpression)propertyExpression.Body).Member.Name);
+        }
         protected void RaisePropertyChanged(object sender, string propertyName)
         {
             RaisePropertyChanged(sender, propertyName, true);

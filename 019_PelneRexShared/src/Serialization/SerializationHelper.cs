@@ -1001,6 +1001,14 @@ namespace PelneRex.Shared.Serialization {
         }
 
         /// <summary>
+        /// Deserializes a scalar (non-collection) value from the outer XML element, dates as written
+        /// (no UTC conversion).
+        /// </summary>
+        public static object? DeserializeValue(XElement elemProp, Type propertyType, string tag) {
+            return DeserializeValue(elemProp, propertyType, tag, false);
+        }
+
+        /// <summary>
         /// Deserializes a scalar (non-collection) value from the outer XML element.
         /// </summary>
         /// <param name="elemProp">The xml element containing the value.</param>

@@ -1065,6 +1065,134 @@ namespace PelneRex.Shared.Storage
         }
 
         /// <summary>
+        /// The message lists the user may read: latest, not deleted outbound lists ("Message List")
+        /// and inbound lists (advanced "Smart Asset"s) whose name holds the search text (ignoring
+        /// case), each with its folder, the user's access level and the details of the list's
+        /// latest activation (null when it was never activated). typeFilter: 1 all, 2 inbound,
+        /// 3 outbound. sortColumn: 1 date modified, 2 name; sortDirection: 1 ascending, 2 descending.
+        /// </summary>
+        public List<SearchMessageListFile> op_Files_MessageListSearch(string nameSearch, string userName, int sortColumn, int sortDirection, int typeFilter)
+        {
+            var storage = userName == null || string.Equals(userName, _userName, StringComparison.InvariantCultureIgnoreCase) ? this : new StorageDataContext(_context, userName);
+            var folders = op_Folders_AllUserFoldersTable(userName);
+            var query = _context.Files.AsNoTracking().Include(f => f.Folder)
+                .Where(f => f.IsLatest && !f.IsDeleted && f.Folder != null && !f.Folder.IsDeleted && folders.Contains(f.FolderID));
+            query = typeFilter switch
+            {
+                2 => query.Where(f => f.Type == "Smart Asset" && f.SubType == "Advanced"),
+                3 => query.Where(f => f.Type == "Message List"),
+                _ => query.Where(f => f.Type == "Message List" || (f.Type == "Smart Asset" && f.SubType == "Advanced")),
+            };
+            if (!string.IsNullOrEmpty(nameSearch))
+            {
+                var lowerText = nameSearch.ToLower();
+                query = query.Where(f => f.Name.ToLower().Contains(lowerText));
+            }
+            query = (sortColumn, sortDirection) switch
+            {
+                (2, 2) => query.OrderByDescending(f => f.Name),
+                (2, _) => query.OrderBy(f => f.Name),
+                (_, 2) => query.OrderByDescending(f => f.DateModified),
+                _ => query.OrderBy(f => f.DateModified),
+            };
+            var fullControl = storage.HasFullControl;
+            var groups = storage.userGroupIDs;
+            var files = query.Select(f => new SearchMessageListFile
+            {
+                ID = f.ID,
+                FolderID = f.FolderID,
+                Name = f.Name,
+                Description = f.Description,
+                Type = f.Type,
+                SubType = f.SubType,
+                DateCreated = f.DateCreated,
+                CreatedBy = f.CreatedBy,
+                DateModified = f.DateModified,
+                ModifiedBy = f.ModifiedBy,
+                VersionMajor = f.VersionMajor,
+                VersionMinor = f.VersionMinor,
+                VersionControlID = f.VersionControlID,
+                WikiPageID = f.WikiPageID,
+                ExternalURL = f.ExternalURL,
+                FileMeta = f.FileMeta,
+                Comment = f.Comment,
+                Thumbnail = f.Thumbnail,
+                ApprovalState = f.ApprovalState,
+                FolderName = f.Folder.Name,
+                FolderDescription = f.Folder.Description,
+                FolderCreated = f.Folder.DateCreated,
+                FolderCreatedBy = f.Folder.CreatedBy,
+                FolderModifed = f.Folder.DateModified,
+                FolderModifiedBy = f.Folder.ModifiedBy,
+                FolderParentFolderID = f.Folder.ParentFolderID,
+                AccessLevel = fullControl ? 7 : f.Folder.Permissions.Where(p => groups.Contains(p.GroupID)).Max(p => (int?)p.Access) ?? 0,
+            }).ToList();
+            var vcIDs = files.Select(f => f.VersionControlID).ToList();
+            var activations = _context.MessageLists.AsNoTracking()
+                .Where(m => m.IsLatest && vcIDs.Contains(m.VersionControlID))
+                .ToList()
+                .GroupBy(m => m.VersionControlID)
+                .ToDictionary(g => g.Key, g => g.OrderByDescending(m => m.InstanceID).First());
+            foreach (var file in files)
+            {
+                if (activations.TryGetValue(file.VersionControlID, out var list))
+                {
+                    file.MasterID = list.MasterID;
+                    file.FileID = list.FileID;
+                    file.MessageListID = list.MessageListID;
+                    file.ActiveVersion = list.ActiveVersion;
+                    file.ActivationDate = list.ActivationDate;
+                    file.InstanceID = list.InstanceID;
+                    file.MessageStartDate = list.MessageStartDate;
+                    file.MessageEndDate = list.MessageEndDate;
+                    file.ActivatedBy = list.ActivatedBy;
+                    file.IsActive = list.IsActive;
+                    file.DeactivationDate = list.DeactivationDate;
+                    file.DeactivatedBy = list.DeactivatedBy;
+                    file.IsPublishing = list.IsPublishing;
+                    file.PublishJobDate = list.PublishJobDate;
+                }
+            }
+            return files;
+        }
+
+        /// <summary>
+        /// Saves a checked-out copy (a new row of the same VersionControlID) as the latest version,
+        /// provided the row it was checked out from is still the latest one: that row stops being
+        /// latest and the copy is stored as latest. Returns the saved copy; when another save came
+        /// first it saves nothing and returns the current latest row (nothing when there is none),
+        /// so the caller can report the conflict.
+        /// </summary>
+        public IEnumerable<File> op_Files_SaveFile(Guid latestFileID, File file)
+        {
+            var latest = _context.Files.FirstOrDefault(f => f.VersionControlID == file.VersionControlID && f.IsLatest);
+            if (latest == null)
+            {
+                return new List<File>();
+            }
+            if (latest.ID != latestFileID)
+            {
+                return new List<File> { latest };
+            }
+            latest.IsLatest = false;
+            file.IsLatest = true;
+            _context.Files.Add(file);
+            _context.SaveChanges();
+            return new List<File> { file };
+        }
+
+        /// <summary>
+        /// The files that depend on an item: latest, not deleted files (other than the item itself)
+        /// whose stored details refer to the item's version control ID.
+        /// </summary>
+        public IQueryable<File> op_Files_GetFilesWithDependancies(Guid versionControlID)
+        {
+            var idText = versionControlID.ToString();
+            return FileQuery(false, false)
+                .Where(f => f.IsLatest && !f.IsDeleted && f.VersionControlID != versionControlID && f.Details.Contains(idText));
+        }
+
+        /// <summary>
         /// Latest, not deleted files whose name or details hold the text, in folders the user may
         /// read.
         /// </summary>

@@ -1,7 +1,6 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.Acoustic.MailingList;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Shared.Threading;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using PelneRex.Resonance.Process.Interactions.Offers;

@@ -1,13 +1,7 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Utility;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Shared.ErrorCodes.Executor.UnknownException;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.RemoteProcedureCall;
-using PelneRex.Shared.Text;
-using PelneRex.Shared.Threading;
 using System.Collections.Concurrent;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.ChannelPlugins.Acoustic.Transport;

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Shared.Reformatting;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Newtonsoft.Json.Linq;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.MailMerge;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Personalization.v2;

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Polly;
 using Polly.Retry;
-using PelneRex.Plugin.Shared;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Plugins.Helpers;

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Configuration;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.ChannelPlugins.LuxSci.Model

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Api;
-using PelneRex.Resonance.Configuration;
 namespace PelneRex.Resonance.ChannelPlugins.LuxSci.Model
 {
     /// <summary>

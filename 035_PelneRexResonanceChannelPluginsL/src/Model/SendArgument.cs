@@ -1,8 +1,6 @@
 namespace PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
 
 using System;
-using PelneRex.Resonance.ChannelPlugins.Api;
-using PelneRex.Resonance.Common.Log;
 
 /// <summary>
 /// SendArgument

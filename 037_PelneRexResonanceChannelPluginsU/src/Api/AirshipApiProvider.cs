@@ -11,7 +11,6 @@ using PelneRex.Shared.Configuration;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Resonance.Process.Interactions.Channels;
 
 namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship.Api;

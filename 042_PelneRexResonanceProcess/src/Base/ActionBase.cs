@@ -118,7 +118,7 @@ public abstract class ActionBase : CommonObjectBase, IAction
                 string name = Name;
                 if (string.IsNullOrEmpty(Name))
                 {
-                    name = Shared.Globalization.Shared.UnnamedAction;
+                    name = PelneRex.Shared.Globalization.Shared.UnnamedAction;
                     issues.Add(ValidationIssue.NoNameProvidedForAction(name));
                 }
                 else if (Name.Length > 100)

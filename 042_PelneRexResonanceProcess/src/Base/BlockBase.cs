@@ -27,7 +27,7 @@ public abstract class BlockBase : CommonObjectBase, IBlock
             // Each block gets a fresh ID. Loading from XML is expected to overwrite it through the
             // base LoadXML.
             base.ID = System.Guid.NewGuid();
-            Children = new Shared.Order.OrderedCollection<IBlock>();
+            Children = new PelneRex.Shared.Order.OrderedCollection<IBlock>();
             // Any change to the child list re-raises the validation state.
             Children.CollectionChanged += new System.Collections.Specialized.NotifyCollectionChangedEventHandler(onChildrenChanged);
         }
@@ -268,7 +268,7 @@ public abstract class BlockBase : CommonObjectBase, IBlock
                 string name = Name;
                 if (string.IsNullOrEmpty(Name))
                 {
-                    name = Shared.Globalization.Shared.UnnamedBlock;
+                    name = PelneRex.Shared.Globalization.Shared.UnnamedBlock;
                     issues.Add(ValidationIssue.NoNameProvidedForBlock(name));
                 }
                 else if (Name.Length > 100)

@@ -592,7 +592,7 @@ namespace PelneRex.Resonance.Process.Base
         /// </summary>
         public PelneRex.Resonance.Interactions.MetaItems SystemParameters
         {
-            get { return Interactions.InteractionHelper.SystemParameters; }
+            get { return PelneRex.Resonance.Interactions.InteractionHelper.SystemParameters; }
         }
 
         /// <summary>

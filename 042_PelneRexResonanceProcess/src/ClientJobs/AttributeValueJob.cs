@@ -206,7 +206,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     // The connection context is cloned for the attribute's own database, so the
                     // lookup runs there and not on the job's default database.
                     DatabaseAdapterObjects currentDatabaseDetails = DatabaseAdapterFactory.CreateDatabaseObjects(connectionDetails.ConnectionStrings, timeout, this.Attribute.DatabaseID,
-                        createLink: true, connectionContext: connectionDetails?.ConnectionContext?.Clone(databaseID: this.Attribute.DatabaseID));
+                        useSqlContext: true, sqlContext: connectionDetails?.ConnectionContext?.Clone(databaseID: this.Attribute.DatabaseID));
                     var valueListSize = ConfigurationHelper.GetValue<int>(connectionDetails.ConnectionStrings.OperationDatabase, "AttributeValueListSize");
                     if (currentDatabaseDetails == null)
                     {

@@ -31,7 +31,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
     {
         private ConnectionStrings _connectionStrings;
         private DatabaseAdapterObjects _databaseAdapterObjects;
-        private DataImport _dataImport;
+        private Dataflow.DataImport _dataImport;
         private BlockingCollection<DataTable> _importQueue;
         private int _failedToImportCount = 0;
         private string _lastImportFailure;
@@ -79,7 +79,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             _importFilePath = OutputWriter.Combine(_importDirectory, SourceFileName);
             using (StorageDataContext dc = new StorageDataContext(_connectionStrings.OperationDatabase))
             {
-                _dataImport = dc.GetSerializationObject(DataImportFileID) as DataImport;
+                _dataImport = dc.GetSerializationObject(DataImportFileID) as Dataflow.DataImport;
             }
             // If no import definition is found for DataImportFileID, _dataImport stays null and
             // session values are not applied.
@@ -835,7 +835,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     }
 
                     break;
-                case ColumnDataType.Long:
+                case ColumnDataType.BigInteger:
                     column = new DataColumn(columnDef.Name, typeof(long));
                     break;
                 // Any other column type stops the load before the file is read, because the

@@ -1,12 +1,8 @@
 using System;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.Modeller;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Timer;
 using PelneRex.Shared.Validation;
-using PelneRex.Resonance.Modeller;
-using PelneRex.Resonance.Reporting;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.SelectionRules;

@@ -4,18 +4,12 @@ using PelneRex.Resonance.ClientJobs;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
-using PelneRex.Shared.Collections;
-using PelneRex.Shared.Workers;
-using PelneRex.Shared.Extensions;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
-using PelneRex.Shared.ClientProvisioning;
-using PelneRex.Shared.WebServiceAccess;
 using Newtonsoft.Json;
 using DocumentFormat.OpenXml.Drawing.Diagrams;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
 using PelneRex.Resonance.Process.Interactions.Web;
-using PelneRex.Shared.Utilities.Extensions;
 using PelneRex.Shared.DataModels.Client;
 
 namespace PelneRex.Resonance.Process.ClientJobs

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using PelneRex.Resonance.ClientJobs;
-using PelneRex.Resonance.Data;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.SelectionRules;

@@ -36,7 +36,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
 
                 string sourceClientName = string.Empty;
                 List<NortaliaClients> destinationClients = null;
-                using (var context = Shared.DataModels.ContextHelper.GetPulseContext(connectionDetails.ConnectionStrings.ClientAccess))
+                using (var context = global::PelneRex.Shared.DataModels.ContextHelper.GetPulseContext(connectionDetails.ConnectionStrings.ClientAccess))
                 {
                     var sourceClient = context.NortaliaClients.FirstOrDefault(client => client.ClientID == connectionDetails.ClientID);
                     if (sourceClient != null)

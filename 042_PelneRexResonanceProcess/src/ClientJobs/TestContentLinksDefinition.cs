@@ -88,7 +88,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             return null;
         }
 
-        public bool HasPermission(Shared.DataModels.Client.ClientOpsContext opsContext, Guid userID, out string informationalMessage)
+        public bool HasPermission(global::PelneRex.Shared.DataModels.Client.ClientOpsContext opsContext, Guid userID, out string informationalMessage)
         {
             informationalMessage = string.Empty;
             return true;

@@ -3,7 +3,6 @@ using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.NaturalLanguageProcessing;
-using PelneRex.Resonance.Web.Shared.ClientSiteTalker;
 using PelneRex.Resonance.Web.Shared.Plugins;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -42,7 +41,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                 {
                     // A failed initialise throws the provider's own failure message as a
                     // UserException.
-                    if(provider.Initialise(Shared.AppSettingsConfig.ClusterConfiguration.NLP, connectionDetails.ConnectionStrings.ClientID))
+                    if(provider.Initialise(global::PelneRex.Shared.AppSettingsConfig.ClusterConfiguration.NLP, connectionDetails.ConnectionStrings.ClientID))
                     {
                         // Get all the nessesary workflow objects
                         var toolboxObjectList = GetAllActivityObjects(dbStorage, userName);
@@ -181,7 +180,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                 TypeFilters = new List<string>() { fileType }
             };
 
-            var searchResults = Shared.Storage.FileSearchHelper.PerformSearch(dbStorage, searchRequest, 1000, userName, null);
+            var searchResults = global::PelneRex.Shared.Storage.FileSearchHelper.PerformSearch(dbStorage, searchRequest, 1000, userName, null);
             if (searchResults.Results.Count > 0)
             {
                 return searchResults.Results.ToList();

@@ -10,10 +10,7 @@ using PelneRex.Resonance.Process.Messages;
 using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Shared.Parameter;
-using PelneRex.Resonance.Shared.Storage;
 using PelneRex.Shared;
-using PelneRex.Shared.EntityFrameworkCore;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
@@ -687,7 +684,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                                     ColumnDataType.Date => DateTime.Now,
                                     ColumnDataType.DateTime => DateTime.Now,
                                     ColumnDataType.DateTimeOffset => DateTime.Now,
-                                    ColumnDataType.Boolean => false,
+                                    ColumnDataType.Bool => false,
                                     ColumnDataType.BigInteger => 0,
                                     ColumnDataType.Decimal => 0,
                                     _ => "Default",

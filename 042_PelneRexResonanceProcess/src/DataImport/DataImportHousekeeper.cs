@@ -1,5 +1,4 @@
 namespace PelneRex.Resonance.Process.DataImport;
-using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json.Linq;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;

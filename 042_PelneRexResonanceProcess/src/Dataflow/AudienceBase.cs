@@ -232,7 +232,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // An audience that was never saved has its save status propagated to its
                     // children, so they also read as not saved. Any other state is put back
                     // exactly as it was before the read.
-                    if (oldState == ePersistanceState.NotSaved)
+                    if (oldState == ePersistanceState.Added)
                     {
                         this.PropogateSaveStatus();
                     }
@@ -277,7 +277,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     block.BuildOutputHierarchy(parent, parent);
                     block.BuildOutputSummary(results);
                 }
-                if (oldState == ePersistanceState.NotSaved)
+                if (oldState == ePersistanceState.Added)
                 {
                     this.PropogateSaveStatus();
                 }
@@ -440,7 +440,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 // followed by its ProcessType.
                 if (String.IsNullOrEmpty(Name))
                 {
-                    name = Shared.Globalization.Shared.UnnamedString + this.ProcessType;
+                    name = PelneRex.Shared.Globalization.Shared.UnnamedString + this.ProcessType;
                 }
 
                 if (IntialProcessBlock != null)
@@ -485,7 +485,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 List<string> issues = base.ValidationIssues; string name = this.Name;
                 if (String.IsNullOrEmpty(name))
                 {
-                    name = Shared.Globalization.Shared.UnnamedString + this.ProcessType;
+                    name = PelneRex.Shared.Globalization.Shared.UnnamedString + this.ProcessType;
                 }
 
                 if (IntialProcessBlock != null)
@@ -545,7 +545,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     if (param is IMetaItem)
                     {
-                        items.Add(param as IMetaItem, true);
+                        items.Add(param as IMetaItem);
                     }
                 }
 
@@ -565,7 +565,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // are left out of the editable set.
                     if (param is IMetaItem && !(param is MetaItemWorkflowStartTime))
                     {
-                        items.Add(param as IMetaItem, true);
+                        items.Add(param as IMetaItem);
                     }
                 }
 

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace PelneRex.Resonance.Process.Dataflow
 {
-    public class AudienceBlockClipboardItem : Shared.Serialization.SerializorBase
+    public class AudienceBlockClipboardItem : global::PelneRex.Shared.Serialization.SerializorBase
     {
         List<IBlock> _blocks;
 

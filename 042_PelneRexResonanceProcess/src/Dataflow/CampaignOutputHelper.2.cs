@@ -73,7 +73,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     var join = new TableJoinSimple(outputDef.OfferTable, histTable);
                     join.AddJoinKeyPair(outputDef.OfferTable.GetColumn(outputDef.ContactIDField), histTable.GetColumn(outputDef.ContactIDField));
-                    join.Cardinality = JoinCardinality.OneMany;
+                    join.Cardinality = JoinCardinality.OneToMany;
                     joins.Add(join);
                     addedJoins = true;
                 }
@@ -83,10 +83,10 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // An existing one-to-one simple join between offer and history is upgraded to
                     // one-to-many and reported as a change. Joins of other types or cardinalities
                     // are left as they are.
-                    if (existing is TableJoinSimple && existing.Cardinality == JoinCardinality.OneOne)
+                    if (existing is TableJoinSimple && existing.Cardinality == JoinCardinality.OneToOne)
                     {
                         // old versions of the script failed to set the join, so just force it to be correct.
-                        existing.Cardinality = JoinCardinality.OneMany;
+                        existing.Cardinality = JoinCardinality.OneToMany;
                         addedJoins = true;
                     }
                 }
@@ -95,7 +95,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     var join = new TableJoinSimple(outputDef.OfferTable, offerDetailsTable);
                     join.AddJoinKeyPair(outputDef.OfferTable.GetColumn(outputDef.ChannelExecutionIDField), offerDetailsTable.GetColumn(outputDef.ChannelExecutionIDField));
-                    join.Cardinality = JoinCardinality.ZeroOrMany;
+                    join.Cardinality = JoinCardinality.OneToMany;
                     joins.Add(join);
                     addedJoins = true;
                 }
@@ -106,7 +106,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     var join = new TableJoinSimple(outputDef.OfferTable, instanceTable);
                     join.AddJoinKeyPair(outputDef.OfferTable.GetColumn(outputDef.ContactIDField), instanceTable.GetColumn(outputDef.ContactIDField));
-                    join.Cardinality = JoinCardinality.ZeroOrOne;
+                    join.Cardinality = JoinCardinality.ManyToOne;
                     joins.Add(join);
                     addedJoins = true;
                 }
@@ -118,7 +118,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     var join = new TableJoinSimple(instanceTable, metaTable);
                     join.AddJoinKeyPair(instanceTable.GetColumn(outputDef.ChannelExecutionIDField), metaTable.GetColumn(outputDef.ChannelExecutionIDField));
                     join.AddJoinKeyPair(instanceTable.GetColumn(outputDef.OfferCodeField), metaTable.GetColumn(outputDef.OfferCodeField));
-                    join.Cardinality = JoinCardinality.OneMany;
+                    join.Cardinality = JoinCardinality.OneToMany;
                     joins.Add(join);
                     addedJoins = true;
                 }
@@ -164,7 +164,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     {
                         var join = new TableJoinSimple(offerSandboxTable, offerDetailsSandboxTable);
                         join.AddJoinKeyPair(offerSandboxTable.GetColumn(outputDef.ChannelExecutionIDField), offerDetailsSandboxTable.GetColumn(outputDef.ChannelExecutionIDField));
-                        join.Cardinality = JoinCardinality.ZeroOrMany;
+                        join.Cardinality = JoinCardinality.OneToMany;
                         joins.Add(join);
                         addedJoins = true;
                     }
@@ -326,7 +326,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     {
                         join.AddJoinKeyPair(resTable.GetColumn(resTable.PrimaryKey), contactTable.GetColumn(resTable.PrimaryKey));
                     }
-                    join.Cardinality = JoinCardinality.OneMany;
+                    join.Cardinality = JoinCardinality.OneToMany;
                     joins.Add(join);
                 }
 
@@ -336,7 +336,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     var join = new TableJoinSimple(contactTable, outputDefinition.MetaDataTable);
                     // Contact to metadata is keyed on the sample ID field.
                     join.AddJoinKeyPair(contactTable.GetColumn(outputDefinition.SampleIDField), outputDefinition.MetaDataTable.GetColumn(outputDefinition.SampleIDField));
-                    join.Cardinality = JoinCardinality.OneMany;
+                    join.Cardinality = JoinCardinality.OneToMany;
                     joins.Add(join);
                 }
 
@@ -355,7 +355,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // Offer to contact also matches on process ID. This keeps offer rows from
                     // other processes out of the join.
                     join.AddJoinKeyPair(outputDefinition.OfferTable.GetColumn(outputDefinition.ProcessIDField), contactTable.GetColumn(outputDefinition.ProcessIDField));
-                    join.Cardinality = JoinCardinality.ZeroOrOne;
+                    join.Cardinality = JoinCardinality.ManyToOne;
                     joins.Add(join);
                 }
             }
@@ -530,7 +530,7 @@ namespace PelneRex.Resonance.Process.Dataflow
 
             // The new join is returned to the caller and never added to the list.
             var join = new TableJoinSimple(audienceResTable, contactTable);
-            join.Cardinality = JoinCardinality.OneMany;
+            join.Cardinality = JoinCardinality.OneToMany;
             join.AddJoinKeyPair(audienceCol, contactCol);
 
             return join;

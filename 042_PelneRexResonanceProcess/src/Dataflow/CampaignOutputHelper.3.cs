@@ -98,7 +98,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             join.AddJoinKeyPair(defaultTable.GetColumn(defaultTable.PrimaryKey),
                                 offerHistory.GetColumn(defaultTable.PrimaryKey));
                         }
-                        join.Cardinality = JoinCardinality.OnetoMany;
+                        join.Cardinality = JoinCardinality.OneToMany;
                         joins.Add(join);
                         modified = true;
                     }
@@ -107,9 +107,9 @@ namespace PelneRex.Resonance.Process.Dataflow
                         ITableJoin join = joins.GetJoin(defaultTable.TableName, offerHistory.TableName);
                         // Only simple joins with an undefined cardinality are changed; a
                         // cardinality already set by a user is left alone.
-                        if (join is TableJoinSimple && join.Cardinality == JoinCardinality.Undefined)
+                        if (join is TableJoinSimple && join.Cardinality == JoinCardinality.NotKnown)
                         {
-                            join.Cardinality = JoinCardinality.OnetoMany;
+                            join.Cardinality = JoinCardinality.OneToMany;
                             modified = true;
                         }
                     }
@@ -123,16 +123,16 @@ namespace PelneRex.Resonance.Process.Dataflow
                         join.AddJoinKeyPair(offerHistory.GetColumn(outputDef.SampleIDField),
                             metaHistory.GetColumn(outputDef.SampleIDField));
 
-                        join.Cardinality = JoinCardinality.OnetoMany;
+                        join.Cardinality = JoinCardinality.OneToMany;
                         joins.Add(join);
                         modified = true;
                     }
                     else
                     {
                         ITableJoin join = joins.GetJoin(offerHistory.TableName, metaHistory.TableName);
-                        if (join is TableJoinSimple && join.Cardinality == JoinCardinality.Undefined)
+                        if (join is TableJoinSimple && join.Cardinality == JoinCardinality.NotKnown)
                         {
-                            join.Cardinality = JoinCardinality.OnetoMany;
+                            join.Cardinality = JoinCardinality.OneToMany;
                             modified = true;
                         }
                     }
@@ -200,7 +200,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                 // If resolution level is stored in a KVP table, we didn't have previously exposed the resolution key as a column
                                 join.AddJoinKeyPair(sourceColumn, keyColumn);
 
-                                join.Cardinality = JoinCardinality.OnetoMany;
+                                join.Cardinality = JoinCardinality.OneToMany;
                                 joins.Add(join);
                                 modified = true;
                             }
@@ -212,9 +212,9 @@ namespace PelneRex.Resonance.Process.Dataflow
                                 offerHistory.DatabaseID, offerHistory.TableName);
                             // An existing join is kept as is, apart from giving an undefined
                             // cardinality of a simple join a one-to-many value.
-                            if (join is TableJoinSimple && join.Cardinality == JoinCardinality.Undefined)
+                            if (join is TableJoinSimple && join.Cardinality == JoinCardinality.NotKnown)
                             {
-                                join.Cardinality = JoinCardinality.OnetoMany;
+                                join.Cardinality = JoinCardinality.OneToMany;
                                 modified = true;
                             }
                         }
@@ -367,7 +367,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                                     // Cardinality is filled in only when undefined and
                                                     // only for this orientation, so a cardinality
                                                     // already chosen is never overwritten.
-                                                    if (existingSimple.Cardinality == JoinCardinality.Undefined)
+                                                    if (existingSimple.Cardinality == JoinCardinality.NotKnown)
                                                     {
                                                         existingSimple.Cardinality = JoinCardinality.OnlyAllowOneInstanceof2;
                                                         joinsModified = true;
@@ -416,7 +416,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         sql.AddRange(GetTableConstructionQueries(connectionStrings, table, databaseObjects, db, new PrimaryKeyIndex(databaseObjects.QueryGenerator.StandardizeOfferHistoryTableName("RPSubscriberID")), "RPSubscriberID", new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
                     }
                 }
-                catch (Shared.Exceptions.UserException uex)
+                catch (global::PelneRex.Shared.Exceptions.UserException uex)
                 {
                     // A user exception's own text is shown to the user, while any other exception
                     // gets a generic message pointing to the server logs.

@@ -57,7 +57,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     list.AddRange(GetTableConstructionQueries(connectionStrings, operationalResolutionTable, databaseObjects, dataContext, new PrimaryKeyIndex(DataflowTemplateDefinition.OperationalResolutionKeyName)
                     {
                         IsClustered = true,
-                    }, null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.ContactHistory, null));
+                    }, null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory, null));
                     // A repeater table is built only when repeater parameters exist. It has no
                     // primary key, only a clustered index on the operational resolution key, so
                     // several rows per key are allowed.
@@ -69,7 +69,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         {
                             IsClustered = true,
                         }
-                    }, new List<string>(), NORTALIATableType.ContactHistory, null));
+                    }, new List<string>(), NORTALIATableType.OfferHistory, null));
                     }
                 }
                 var offerHistoryTable = GetOfferHistoryTable(outputDefinition.OfferTableName, outputDefinition, offerHistorySchema, queryGenerator);
@@ -145,7 +145,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     outputDefinition.ProcessIDField,
                     outputDefinition.SampleNameField
-                }, NORTALIATableType.MetaData));
+                }, NORTALIATableType.OfferHistoryMeta));
                 // The state table is keyed on EventID, with single-column indexes for the common
                 // filters on contact, channel execution, fulfillment state and event name.
                 list.AddRange(GetTableConstructionQueries(connectionStrings, stateTable, databaseObjects, dataContext, new PrimaryKeyIndex("EventID"), "EventID", new List<DatabaseIndex>
@@ -154,8 +154,8 @@ namespace PelneRex.Resonance.Process.Dataflow
                     new DatabaseIndex(outputDefinition.ChannelExecutionIDField),
                     new DatabaseIndex("FulfillmentState"),
                     new DatabaseIndex("EventName")
-                }, new List<string>(), NORTALIATableType.ContactHistory));
-                list.AddRange(GetTableConstructionQueries(connectionStrings, offerInstanceTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ContactIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.ContactHistory));
+                }, new List<string>(), NORTALIATableType.OfferHistory));
+                list.AddRange(GetTableConstructionQueries(connectionStrings, offerInstanceTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ContactIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
                 // The content meta table has no primary key, so rows are only reached through the
                 // channel execution and offer code index.
                 list.AddRange(GetTableConstructionQueries(connectionStrings, offerContentMetaTable, databaseObjects, dataContext, null, null, new List<DatabaseIndex>
@@ -164,9 +164,9 @@ namespace PelneRex.Resonance.Process.Dataflow
                     outputDefinition.ChannelExecutionIDField,
                     outputDefinition.OfferCodeField
                     }),
-                }, new List<string>(), NORTALIATableType.ContactHistory));
-                list.AddRange(GetTableConstructionQueries(connectionStrings, offerDetailTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ChannelExecutionIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.ContactHistory));
-                list.AddRange(GetTableConstructionQueries(connectionStrings, offerHistoryRealtimeControlTable, databaseObjects, dataContext, new PrimaryKeyIndex("ProcessID"), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.ContactHistory));
+                }, new List<string>(), NORTALIATableType.OfferHistory));
+                list.AddRange(GetTableConstructionQueries(connectionStrings, offerDetailTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ChannelExecutionIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
+                list.AddRange(GetTableConstructionQueries(connectionStrings, offerHistoryRealtimeControlTable, databaseObjects, dataContext, new PrimaryKeyIndex("ProcessID"), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
 
                 // Sandbox copies are made after the live offer history table has been built and
                 // its operational key type has been fixed, so they inherit the same columns and
@@ -215,7 +215,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     outputDefinition.ProcessIDField,
                     outputDefinition.SampleNameField
-                }, NORTALIATableType.MetaData));
+                }, NORTALIATableType.OfferHistoryMeta));
                 // The sandbox detail table is optional. It takes its columns from the live offer
                 // detail table and keeps the same channel execution primary key.
                 if (createSandboxDetailsTable)
@@ -227,7 +227,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // Unlike the other sandbox names, this one is used as given and is not passed
                     // through StandardizeOfferHistoryTableName.
                     sandboxOfferDetailTable.TableName = outputDefinition.OfferDetailsSandboxTableName;
-                    list.AddRange(GetTableConstructionQueries(connectionStrings, sandboxOfferDetailTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ChannelExecutionIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.ContactHistory));
+                    list.AddRange(GetTableConstructionQueries(connectionStrings, sandboxOfferDetailTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ChannelExecutionIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
                 }
                 bool result = true;
                 // An empty batch skips both execution and the mapping refresh, and the result
@@ -265,21 +265,21 @@ namespace PelneRex.Resonance.Process.Dataflow
                 new ContactColumn
                 {
                     ColumnName = outputDefinition.ProcessIDField,
-                    Datatype = ColumnDataType.Int,
+                    Datatype = ColumnDataType.Integer,
                     Length = 0,
                     IsNullable = false
                 },
                 new ContactColumn
                 {
                     ColumnName = outputDefinition.SampleIDField,
-                    Datatype = ColumnDataType.Int,
+                    Datatype = ColumnDataType.Integer,
                     Length = 0,
                     IsNullable = false
                 },
                 new ContactColumn
                 {
                     ColumnName = outputDefinition.WorkflowIDField,
-                    Datatype = ColumnDataType.Int,
+                    Datatype = ColumnDataType.Integer,
                     Length = 0,
                     IsNullable = false
                 },
@@ -293,21 +293,21 @@ namespace PelneRex.Resonance.Process.Dataflow
                 new ContactColumn
                 {
                     ColumnName = outputDefinition.IterationNumberField,
-                    Datatype = ColumnDataType.Int,
+                    Datatype = ColumnDataType.Integer,
                     Length = 0,
                     IsNullable = true
                 },
                 new ContactColumn
                 {
                     ColumnName = outputDefinition.WaveNumberField,
-                    Datatype = ColumnDataType.Int,
+                    Datatype = ColumnDataType.Integer,
                     Length = 0,
                     IsNullable = true
                 },
                 new ContactColumn
                 {
                     ColumnName = outputDefinition.InstanceIterationField,
-                    Datatype = ColumnDataType.Int,
+                    Datatype = ColumnDataType.Integer,
                     Length = 0,
                     IsNullable = true
                 }
@@ -354,7 +354,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             }
             if (outputDefinition.IsOperationalDataflowDefinition)
             {
-                databaseTable.AddColumn(DataflowTemplateDefinition.OperationalResolutionKeyName, ColumnDataType.Long, queryGenerator.GetDatabaseType(ColumnDataType.Long, 0), 0);
+                databaseTable.AddColumn(DataflowTemplateDefinition.OperationalResolutionKeyName, ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0), 0);
             }
             foreach (IAttribute item2 in outputDefinition.OutputAttributeGroup)
             {
@@ -403,21 +403,21 @@ namespace PelneRex.Resonance.Process.Dataflow
             result.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.ProcessIDField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             });
             result.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.SampleIDField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             });
             result.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.WorkflowIDField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             });
@@ -431,7 +431,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             result.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.ChannelExecutionIDField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             });
@@ -477,7 +477,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 result.Add(new ContactColumn
                 {
                     ColumnName = outputDefinition.ContactIDField,
-                    Datatype = ColumnDataType.Long,
+                    Datatype = ColumnDataType.BigInteger,
                     Length = 0,
                     IsNullable = false
                 });
@@ -504,7 +504,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             result.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.SelectedField,
-                Datatype = ColumnDataType.Boolean,
+                Datatype = ColumnDataType.Bool,
                 Length = 0,
                 IsNullable = true
             });
@@ -512,7 +512,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             result.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.OfferTemplateInstanceField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             });
@@ -521,7 +521,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             result.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.IterationNumberField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             });
@@ -540,7 +540,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             result.Add(new ContactColumn
             {
                 ColumnName = "EventID",
-                Datatype = ColumnDataType.Long,
+                Datatype = ColumnDataType.BigInteger,
                 Length = 0,
                 IsNullable = false
             });
@@ -551,7 +551,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 result.Add(new ContactColumn
                 {
                     ColumnName = outputDefinition.ContactIDField,
-                    Datatype = ColumnDataType.Long,
+                    Datatype = ColumnDataType.BigInteger,
                     Length = 0,
                     IsNullable = false
                 });
@@ -570,7 +570,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             result.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.ChannelExecutionIDField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             });
@@ -594,7 +594,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             result.Add(new ContactColumn
             {
                 ColumnName = "MetricValue",
-                Datatype = ColumnDataType.Currency,
+                Datatype = ColumnDataType.Money,
                 Length = 0,
                 IsNullable = true
             });
@@ -624,7 +624,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 columns.Add(new ContactColumn
                 {
                     ColumnName = outputDefinition.ContactIDField,
-                    Datatype = ColumnDataType.Long,
+                    Datatype = ColumnDataType.BigInteger,
                     Length = 0,
                     IsNullable = false
                 });
@@ -643,7 +643,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             columns.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.ChannelExecutionIDField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             });
@@ -651,7 +651,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             columns.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.OfferTemplateInstanceField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             });
@@ -659,7 +659,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             columns.Add(new ContactColumn
             {
                 ColumnName = outputDefinition.OfferCodeField,
-                Datatype = ColumnDataType.Int,
+                Datatype = ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             });

@@ -20,41 +20,41 @@ public static partial class CampaignOutputHelper
             new ContactColumn
             {
                 ColumnName = outputDefinition.ChannelExecutionIDField,
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = outputDefinition.OfferCodeField,
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = outputDefinition.OfferTemplateInstanceField,
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "AssetName",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "ResultIndex",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "Metadata",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 10000,
                 IsNullable = false
             },
@@ -72,84 +72,84 @@ public static partial class CampaignOutputHelper
             new ContactColumn
             {
                 ColumnName = outputDefinition.ChannelExecutionIDField,
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "TriggerExecutionID",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "OfferExecutionID",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "FirstExecutionDate",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.DATETIME,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "LastExecutionDate",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.DATETIME,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "ExportFileName",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 1000,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "ChannelName",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "DeliveryMethod",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 50,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "ActivityName",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "ActivitySubName",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "InteractionName",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "OfferName",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = true
             },
@@ -158,63 +158,63 @@ public static partial class CampaignOutputHelper
             new ContactColumn
             {
                 ColumnName = "OfferVersionControlID",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 36,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "TargetCount",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.BIGINT,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.BigInteger,
                 Length = 0,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "SeedCount",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "IsRolledBack",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.BOOLEAN,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "RolledBackDate",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.DATETIME,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime,
                 Length = 0,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "MessageListInstanceID",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "MessageID",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "MessageListName",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = true
             },
             new ContactColumn
             {
                 ColumnName = "MessageName",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = true
             },
@@ -232,84 +232,84 @@ public static partial class CampaignOutputHelper
             new ContactColumn
             {
                 ColumnName = "ProcessID",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 50,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = outputDefinition.ChannelExecutionIDField,
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = outputDefinition.WorkflowIDField,
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = outputDefinition.TimestampField,
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.DATETIME,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "OfferHistorySchema",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "OfferHistoryTable",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "MetaTable",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "KeyField",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 100,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "Status",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 Length = 50,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "IsProcessed",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.BOOLEAN,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "RollbackRequested",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.BOOLEAN,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool,
                 Length = 0,
                 IsNullable = false
             },
             new ContactColumn
             {
                 ColumnName = "RollbackProcessed",
-                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.BOOLEAN,
+                Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool,
                 Length = 0,
                 IsNullable = false
             },
@@ -371,14 +371,14 @@ public static partial class CampaignOutputHelper
                 // For matching types, only STRING columns have their width checked. The existing
                 // column must be at least as wide as required, so a table column of 100 accepts a
                 // required length of 50 but not 200. Lengths of other types are never compared.
-                if (tblCol.DataType == PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING && tblCol.Length < col.Length)
+                if (tblCol.DataType == PelneRex.Resonance.DatabaseObjects.ColumnDataType.String && tblCol.Length < col.Length)
                     return false;
                 continue;
             }
 
             // A DECIMAL column in the table is accepted where an INTEGER is expected. Every other
             // type mismatch makes the table invalid.
-            if (tblCol.DataType == PelneRex.Resonance.DatabaseObjects.ColumnDataType.DECIMAL && col.Datatype == PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER)
+            if (tblCol.DataType == PelneRex.Resonance.DatabaseObjects.ColumnDataType.Decimal && col.Datatype == PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer)
                 // there is dirty data somewhere, only do this for now
                 continue;
 
@@ -525,8 +525,8 @@ public static partial class CampaignOutputHelper
         };
         // The key column is created with the generator's default nullability for BIGINT. Only the
         // timestamp asks for isNullable explicitly.
-        result.AddColumn(DataflowTemplateDefinition.OperationalResolutionKeyName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.BIGINT, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.BIGINT));
-        result.AddColumn(DataflowTemplateDefinition.OperationalResolutionTimestamp, PelneRex.Resonance.DatabaseObjects.ColumnDataType.DATETIME, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.DATETIME, isNullable: true));
+        result.AddColumn(DataflowTemplateDefinition.OperationalResolutionKeyName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.BigInteger, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.BigInteger));
+        result.AddColumn(DataflowTemplateDefinition.OperationalResolutionTimestamp, PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime, isNullable: true));
         result.PrimaryKey = DataflowTemplateDefinition.OperationalResolutionKeyName;
 
         foreach (var attr in outputDefinition.OperationalAttributes)
@@ -553,7 +553,7 @@ public static partial class CampaignOutputHelper
         };
         // The repeater table shares the BIGINT key column name with the resolution table but sets
         // no primary key.
-        result.AddColumn(DataflowTemplateDefinition.OperationalResolutionKeyName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.BIGINT, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.BIGINT));
+        result.AddColumn(DataflowTemplateDefinition.OperationalResolutionKeyName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.BigInteger, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.BigInteger));
         foreach (var attr in outputDefinition.ListenerRepeaterParameters)
         {
             // Repeater parameters with the same column name are added once; later duplicates are
@@ -685,9 +685,9 @@ public static partial class CampaignOutputHelper
             Schema = DefaultSchema,
             TableName = TableName,
         };
-        result.AddColumn("EmailAddress", PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING, 100));
-        result.AddColumn("DateUnsubscribed", PelneRex.Resonance.DatabaseObjects.ColumnDataType.DATETIME, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.DATETIME));
-        result.AddColumn("UnsubscribedMethod", PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING, 30));
+        result.AddColumn("EmailAddress", PelneRex.Resonance.DatabaseObjects.ColumnDataType.String, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.String, 100));
+        result.AddColumn("DateUnsubscribed", PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime));
+        result.AddColumn("UnsubscribedMethod", PelneRex.Resonance.DatabaseObjects.ColumnDataType.String, QG.GetDatabaseType(PelneRex.Resonance.DatabaseObjects.ColumnDataType.String, 30));
 
         return result;
     }
@@ -703,28 +703,28 @@ public static partial class CampaignOutputHelper
 
         col = new ContactColumn();
         col.ColumnName = outputDefinition.ProcessIDField;
-        col.Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER;
+        col.Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer;
         col.Length = 0;
         col.IsNullable = false;
         columns.Add(col);
 
         col = new ContactColumn();
         col.ColumnName = outputDefinition.SampleIDField;
-        col.Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER;
+        col.Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer;
         col.Length = 0;
         col.IsNullable = false;
         columns.Add(col);
 
         col = new ContactColumn();
         col.ColumnName = outputDefinition.WorkflowIDField;
-        col.Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.INTEGER;
+        col.Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer;
         col.Length = 0;
         col.IsNullable = false;
         columns.Add(col);
 
         col = new ContactColumn();
         col.ColumnName = outputDefinition.SampleNameField;
-        col.Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.STRING;
+        col.Datatype = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String;
         col.Length = 100;
         col.IsNullable = false;
         columns.Add(col);

@@ -352,7 +352,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         {
                             if (item.FulfillmentState is IChannelFulfillmentState && (item.FulfillmentState as IChannelFulfillmentState)!.IsExcludeState)
                             {
-                                var prePrepareCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, new AttributeConstant(item.FulfillmentState.DBFieldName), CriterionOperator.Equals);
+                                var prePrepareCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, new AttributeConstant(item.FulfillmentState.DBFieldName), CriterionOperator.EqualTo);
                                 // An exclude state whose previous state is a channel state other
                                 // than "Targeted" is matched as either in one of the earlier
                                 // states or in the exclude state itself. Otherwise only the
@@ -421,7 +421,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             // Sub-state items need a state and event-name match within the same
                             // row, so they get their own AND list instead of joining the bulk IN.
                             var andCriteria = new CriteriaList("", stateResolution);
-                            var eventCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, item.FulfillmentState!.DBFieldName, false, CriterionOperator.Equals);
+                            var eventCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, item.FulfillmentState!.DBFieldName, false, CriterionOperator.EqualTo);
                             var eventContentCriteria = new CriterionAttributeInList(eventNameCriteria);
                             if (channelExecutionIDFilter.HasValue)
                             {

@@ -22,6 +22,36 @@ namespace PelneRex.Resonance.Process.Dataflow
     public static partial class CampaignOutputHelper
     {
         /// <summary>
+        /// Backfill export for a running dataflow: the sandbox flag and output folder come from the
+        /// process instance, which also lends its command context and connection for the export.
+        /// </summary>
+        public static void ExportBackfill(FileOutputWriter outputWriter,
+            ExportTemplate backfillTemplate,
+            DataflowTemplateDefinition dflowDefinition,
+            PelneRex.Resonance.SelectionRules.SelectionRule filter,
+            ProcessInstance.IProcessInstanceDataflow processInstance,
+            IInstance? currentInstance,
+            bool isDelete = false,
+            string fileNameSeperator = "_")
+        {
+            var backfillProperties = new BackfillProperties
+            {
+                IsSandbox = processInstance.IsSandBox,
+                ProcessOwnerDirectory = processInstance.BaseProcessOwnerDirectory
+            };
+            var invoker = processInstance.GetCommandInvokerContext();
+            try
+            {
+                ExportBackfill(outputWriter, backfillTemplate, dflowDefinition, filter, backfillProperties, currentInstance,
+                    isDelete, invoker, processInstance.ConnectionDetails, null, null, false, fileNameSeperator);
+            }
+            finally
+            {
+                processInstance.ReleaseCommandInvokerContext(invoker);
+            }
+        }
+
+        /// <summary>
         /// Writes one backfill file for the source table, then delivers it to the chosen location.
         /// Any failure is logged and swallowed, so callers never see an exception from this method.
         /// Each delivery failure falls back to leaving the file on the local server.
@@ -405,6 +435,36 @@ namespace PelneRex.Resonance.Process.Dataflow
                 LoggerHelper.HandleException(ex, "Business Error");
             }
         }
+        /// <summary>
+        /// Where exported files go when neither the channel nor the activity names a location: the
+        /// default FTP location when one is configured, else the default external content export
+        /// location, else the Resonance server's output folder.
+        /// </summary>
+        public static AssetLocation GetDefaultAssetLocation(string opsConnection)
+        {
+            try
+            {
+                var ftpLocations = CollectionPersistence.GetObjectCollection<FTPLocations>(opsConnection, false);
+                if (ftpLocations?.DefaultFTPLocation != null)
+                {
+                    return AssetLocation.OtherSecureFTP;
+                }
+
+                var connectors = CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(opsConnection, false);
+                if (connectors?.DefaultExportLocation != null)
+                {
+                    return AssetLocation.ExternalContentLocation;
+                }
+
+                return AssetLocation.ResonanceServer;
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+                throw;
+            }
+        }
+
         /// <summary>
         /// Replaces each of | &lt; &gt; " ? * : / \ with a space and trims trailing spaces. For
         /// example, "A/B:" becomes "A B". Null or empty input returns "".

@@ -329,7 +329,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         {
                             var joinToEvents = new TableJoinSimple(outputDefinition.OfferTable, eventsTable);
                             joinToEvents.AddJoinKeyPair(outputDefinition.OfferTable.GetColumn(outputDefinition.ContactIDField), eventsTable.GetColumn(outputDefinition.ContactIDField));
-                            joinToEvents.Cardinality = DatabaseObjects.TableJoin.JoinCardinality.OneToZeroOrMany;
+                            joinToEvents.Cardinality = DatabaseObjects.TableJoin.JoinCardinality.OneToMany;
                             joins.Add(joinToEvents);
                             unsavedChangesFound = true;
                         }
@@ -342,7 +342,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             // and nothing is marked as changed.
                             if (eventsJoin is TableJoinSimple simpleJoin && simpleJoin.Cardinality == DatabaseObjects.TableJoin.JoinCardinality.OneToOne)
                             {
-                                simpleJoin.Cardinality = DatabaseObjects.TableJoin.JoinCardinality.OneToZeroOrMany;
+                                simpleJoin.Cardinality = DatabaseObjects.TableJoin.JoinCardinality.OneToMany;
                                 unsavedChangesFound = true;
                             }
                         }
@@ -364,7 +364,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         {
                             var joinToOfferInstance = new TableJoinSimple(outputDefinition.OfferTable, actualOfferInstanceTable);
                             joinToOfferInstance.AddJoinKeyPair(outputDefinition.OfferTable.GetColumn(outputDefinition.ContactIDField), actualOfferInstanceTable.GetColumn(outputDefinition.ContactIDField));
-                            joinToOfferInstance.Cardinality = DatabaseObjects.TableJoin.JoinCardinality.OneToZeroOrOne;
+                            joinToOfferInstance.Cardinality = DatabaseObjects.TableJoin.JoinCardinality.OneToOne;
                             joins.Add(joinToOfferInstance);
                             unsavedChangesFound = true;
                         }
@@ -377,7 +377,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             var joinToContentMeta = new TableJoinSimple(actualOfferInstanceTable, actualContentMetaTable);
                             joinToContentMeta.AddJoinKeyPair(actualOfferInstanceTable.GetColumn(outputDefinition.ChannelExecutionIDField), actualContentMetaTable.GetColumn(outputDefinition.ChannelExecutionIDField));
                             joinToContentMeta.AddJoinKeyPair(actualOfferInstanceTable.GetColumn(outputDefinition.OfferCodeField), actualContentMetaTable.GetColumn(outputDefinition.OfferCodeField));
-                            joinToContentMeta.Cardinality = DatabaseObjects.TableJoin.JoinCardinality.OneToZeroOrMany;
+                            joinToContentMeta.Cardinality = DatabaseObjects.TableJoin.JoinCardinality.OneToMany;
                             joins.Add(joinToContentMeta);
                             unsavedChangesFound = true;
                         }

@@ -101,17 +101,17 @@ namespace PelneRex.Resonance.Process.Dataflow
                 if (_attribute != null
                     && _attribute.DataType == DatabaseObjects.ColumnDataType.PatternSet)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.TheAttributeDoesNotExposeAnyValues(_attribute.Name));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.TheAttributeDoesNotExposeAnyValues(_attribute.Name));
                 }
                 else if (_attribute != null
                     && !_attribute.IsSupportedInCellLists)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.TheAttributeIsNotSupportedForUseInCellLists(_attribute.Name));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.TheAttributeIsNotSupportedForUseInCellLists(_attribute.Name));
                 }
                 else if (_attribute != null
                     && _attribute.IsAnonymousDB)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedWithCellListsWithFormat(_attribute.Name));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedWithCellListsWithFormat(_attribute.Name));
                 }
                 else if (_attribute?.IsPIIField == true)
                 {

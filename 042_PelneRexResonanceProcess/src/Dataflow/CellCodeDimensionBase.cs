@@ -28,7 +28,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         /// </summary>
         protected CellCodeDimensionBase()
         {
-            _defaultSelectedValue = new AttributeConstant("Any value", "Any");
+            _defaultSelectedValue = new AttributeConstant("Any value", "Any", ColumnDataType.String);
             _AvailableValues = new List<AttributeConstant>();
             SelectedValues = new ObservableCollection<AttributeConstant>();
             SelectedValuesIncludingDefault = new ObservableCollection<AttributeConstant>()
@@ -113,7 +113,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             get
             {
                 var attribute = GetAttribute();
-                    return attribute?.DataType ?? ColumnDataType.Text;
+                    return attribute?.DataType ?? ColumnDataType.String;
             }
         }
 

@@ -1,4 +1,5 @@
 using PelneRex.Resonance.Attribute;
+using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared.Serialization;
@@ -72,7 +73,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             {
                 return new AttributeConstant(
                     Filter.Name,
-                    "Y");
+                    "Y", ColumnDataType.String);
             }
             else
             {
@@ -98,8 +99,8 @@ namespace PelneRex.Resonance.Process.Dataflow
             _AvailableValues = new List<AttributeConstant>();
             if (_filter != null)
             {
-                _AvailableValues.Add(new AttributeConstant("Yes", "Y"));
-                _AvailableValues.Add(new AttributeConstant("No", "N"));
+                _AvailableValues.Add(new AttributeConstant("Yes", "Y", ColumnDataType.String));
+                _AvailableValues.Add(new AttributeConstant("No", "N", ColumnDataType.String));
             }
         }
 
@@ -113,7 +114,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     _filter.SourceDatabase != null &&
                     _filter.SourceDatabase.IsAnonymous)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.FilterIsFromAnAnonymousDatabaseAndCannotBeUsedWithCellListsWithFormat(_filter.Name));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.FilterIsFromAnAnonymousDatabaseAndCannotBeUsedWithCellListsWithFormat(_filter.Name));
                 }
                 return issues;
             }

@@ -36,7 +36,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             IsDefaultCellCodeGenerated = false;
             DefaultCellMetadataOverrides = new MetaItems();
             _DefaultCellID = Guid.NewGuid();
-            _DefaultCellCode = Shared.Globalization.Shared.Unassigned;
+            _DefaultCellCode = PelneRex.Shared.Globalization.Shared.Unassigned;
             this._disableAutoDupKeyUpdates = false;
             this._SamplingPrioritizationRule = CellCappingPrioritizationRule.Random;
             this.OrderAttributes = [];
@@ -262,7 +262,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             // HasWarningMessages check stops the warning being set again on every change.
             if (cellsCount > 100 && !HasWarningMessages)
             {
-                SetWarningMessages(new List<string>() { Shared.Globalization.Shared.OnlyTheFirst100CellsAreBeingValidated });
+                SetWarningMessages(new List<string>() { PelneRex.Shared.Globalization.Shared.OnlyTheFirst100CellsAreBeingValidated });
             }
             else if (cellsCount <= 100)
             {
@@ -419,9 +419,9 @@ namespace PelneRex.Resonance.Process.Dataflow
         /// Merges the output definition's lists into the base lists, skipping ones already present
         /// so each list is refreshed once.
         /// </summary>
-        public override List<Shared.Storage.ICustomList> GetManagedListsForRefresh()
+        public override List<global::PelneRex.Shared.Storage.ICustomList> GetManagedListsForRefresh()
         {
-            List<Shared.Storage.ICustomList> lists = base.GetManagedListsForRefresh();
+            List<global::PelneRex.Shared.Storage.ICustomList> lists = base.GetManagedListsForRefresh();
             if (_OutputDataflowDefinition != null)
             {
                 foreach (var refresh in _OutputDataflowDefinition.GetManagedListsForRefresh())
@@ -1475,7 +1475,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         if (this._InputDataflow != null)
                         {
                             existingId = _InputDataflow.ID;
-                            existingName = Shared.Globalization.Shared.AudienceSegment;
+                            existingName = PelneRex.Shared.Globalization.Shared.AudienceSegment;
                         }
                     }
                     if (existingId != Guid.Empty)

@@ -222,7 +222,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     issues.Add("Column name has not been set");
                 }
-                if (this.Name.HasIllegalCharacters())
+                if (QueryGeneratorHelper.HasIllegalCharacters(this.Name))
                 {
                     issues.Add("Column name should not include invalid characters");
                 }

@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 if (col.Length > 0)
                 {
                     // columns with a length are created as text columns of that length
-                    dt.AddColumn(col.Name, col.DataType, queryGenerator.GetDatabaseType(ColumnDataType.Text, col.Length), col.Length);
+                    dt.AddColumn(col.Name, col.DataType, queryGenerator.GetDatabaseType(ColumnDataType.String, col.Length), col.Length);
                 } 
                 else
                 {
@@ -292,7 +292,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             if (!string.IsNullOrEmpty(rawValue) && !rawValue.Equals("null", StringComparison.OrdinalIgnoreCase))
                             {
                                 column.DataType = GetDataType(rawValue);
-                                if (column.DataType == ColumnDataType.Text && rawValue.Length > column.Length)
+                                if (column.DataType == ColumnDataType.String && rawValue.Length > column.Length)
                                 {
                                     column.Length = rawValue.Length;
                                 }
@@ -318,7 +318,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                 if (lineNumber == 2 && hasHeaderRow)
                                 {
                                     column.DataType = GetDataType(rawValue);
-                                    if (column.DataType == ColumnDataType.Text && rawValue.Length > column.Length)
+                                    if (column.DataType == ColumnDataType.String && rawValue.Length > column.Length)
                                     {
                                         column.Length = rawValue.Length;
                                     }
@@ -331,10 +331,10 @@ namespace PelneRex.Resonance.Process.Dataflow
                                     // Types only widen: integer to decimal, and any number mixed
                                     // with a date to text. A text column with Length 0 has held no
                                     // real text yet, so it can still become a more specific type.
-                                    if (newType == ColumnDataType.Text && currType != ColumnDataType.Text)
+                                    if (newType == ColumnDataType.String && currType != ColumnDataType.String)
                                     {
                                         // a string value took the column as a text value
-                                        column.DataType = ColumnDataType.Text;
+                                        column.DataType = ColumnDataType.String;
                                     }
                                     else if (newType == ColumnDataType.Decimal && currType == ColumnDataType.Integer)
                                     {
@@ -345,27 +345,27 @@ namespace PelneRex.Resonance.Process.Dataflow
                                              newType == ColumnDataType.DateTime && currType == ColumnDataType.Decimal)
                                     {
                                         // a datetime value got in an integer or decimal column
-                                        column.DataType = ColumnDataType.Text;
+                                        column.DataType = ColumnDataType.String;
                                     }
-                                    else if (newType == ColumnDataType.DateTime && currType == ColumnDataType.Text && column.Length == 0)
+                                    else if (newType == ColumnDataType.DateTime && currType == ColumnDataType.String && column.Length == 0)
                                     {
                                         // if column.Length == 0 this means we dont have a single text value in that column so far
                                         // a datetime type value got in such a column
                                         // set the column to datetime type
                                         column.DataType = ColumnDataType.DateTime;
                                     }
-                                    else if (newType == ColumnDataType.Long && currType == ColumnDataType.Text && column.Length == 0)
+                                    else if (newType == ColumnDataType.BigInteger && currType == ColumnDataType.String && column.Length == 0)
                                     {
                                         // a long type value got in a text column without text values
                                         // set the column to long type
-                                        column.DataType = ColumnDataType.Long;
+                                        column.DataType = ColumnDataType.BigInteger;
                                     }
-                                    else if (newType == ColumnDataType.Integer && currType == ColumnDataType.Text && column.Length == 0)
+                                    else if (newType == ColumnDataType.Integer && currType == ColumnDataType.String && column.Length == 0)
                                     {
                                         // a integer value got in a text column without text values
                                         column.DataType = ColumnDataType.Integer;
                                     }
-                                    else if (newType == ColumnDataType.Decimal && currType == ColumnDataType.Text && column.Length == 0)
+                                    else if (newType == ColumnDataType.Decimal && currType == ColumnDataType.String && column.Length == 0)
                                     {
                                         // a decimal value got in a text column without text values
                                         column.DataType = ColumnDataType.Decimal;
@@ -374,7 +374,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                     // Length tracks the longest value seen only while the column
                                     // is text. Values read before the column became text are not
                                     // counted.
-                                    if (column.DataType == ColumnDataType.Text && rawValue.Length > column.Length)
+                                    if (column.DataType == ColumnDataType.String && rawValue.Length > column.Length)
                                     {
                                         column.Length = rawValue.Length;
                                     }
@@ -498,14 +498,14 @@ namespace PelneRex.Resonance.Process.Dataflow
                                 bool isNull = value.Equals("null", StringComparison.OrdinalIgnoreCase) || string.IsNullOrWhiteSpace(value);
                                 // Empty or "null" values pass for non-text columns. For a text
                                 // column they are still checked against the parsed type.
-                                if (currType != corresponding.DataType && !(isNull && corresponding.DataType != ColumnDataType.Text))
+                                if (currType != corresponding.DataType && !(isNull && corresponding.DataType != ColumnDataType.String))
                                 {
                                     rowValue.IsValid = false;
                                     rowValue.InvalidReason = "Incorrect data type";
                                 }
                                 // When both checks fail, the reasons are joined with a newline so
                                 // neither is lost.
-                                if (value.Length > corresponding.Length && corresponding.DataType == ColumnDataType.Text)
+                                if (value.Length > corresponding.Length && corresponding.DataType == ColumnDataType.String)
                                 {
                                     rowValue.IsValid = false;
                                     if (!string.IsNullOrEmpty(rowValue.InvalidReason))
@@ -554,12 +554,12 @@ namespace PelneRex.Resonance.Process.Dataflow
                             // Otherwise it keeps the default type.
                             column.DataType = corresponding.DataType;
                             bool isNull = value.Equals("null", StringComparison.OrdinalIgnoreCase) || string.IsNullOrWhiteSpace(value);
-                            if (currType != corresponding.DataType && !(isNull && corresponding.DataType != ColumnDataType.Text))
+                            if (currType != corresponding.DataType && !(isNull && corresponding.DataType != ColumnDataType.String))
                             {
                                 rowValue.IsValid = false;
                                 rowValue.InvalidReason = "Incorrect data type";
                             }
-                            if (value.Length > corresponding.Length && corresponding.DataType == ColumnDataType.Text)
+                            if (value.Length > corresponding.Length && corresponding.DataType == ColumnDataType.String)
                             {
                                 rowValue.IsValid = false;
                                 if (!string.IsNullOrEmpty(rowValue.InvalidReason))
@@ -685,7 +685,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             foreach (string name in columnNames)
             {
                 // if any of the values is not a valid column name do not treat as header row
-                if (name.Length > 50 || GetDataType(name) != ColumnDataType.Text)
+                if (name.Length > 50 || GetDataType(name) != ColumnDataType.String)
                 {
                     return false;
                 }
@@ -708,7 +708,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             }
             if (long.TryParse(value, out _))
             {
-                return ColumnDataType.Long;
+                return ColumnDataType.BigInteger;
             }
             if (decimal.TryParse(value, out _))
             {
@@ -718,7 +718,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             {
                 return ColumnDataType.DateTime;
             }
-            return ColumnDataType.Text;
+            return ColumnDataType.String;
         }
         #endregion
     }

@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         {
             try
             {
-                using (ClientAuditContext dbContext = Shared.DataModels.ContextHelper.GetClientAuditContext(LoggingDatabaseConnection))
+                using (ClientAuditContext dbContext = global::PelneRex.Shared.DataModels.ContextHelper.GetClientAuditContext(LoggingDatabaseConnection))
                 {
                     DataflowTempTableLookup rec = new DataflowTempTableLookup
                     {
@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         {
             try
             {
-                using (ClientAuditContext dbContext = Shared.DataModels.ContextHelper.GetClientAuditContext(LoggingDatabaseConnection))
+                using (ClientAuditContext dbContext = global::PelneRex.Shared.DataModels.ContextHelper.GetClientAuditContext(LoggingDatabaseConnection))
                 {
                     //get exsiting outputIDs
                     List<long> existingIDs = dbContext.DataflowAuditExecutionLookups.Where(oput => oput.DataflowInstanceID == dataflowInstanceID && oput.ChannelExecutionID == channelExecutionID).Select(oput => oput.OutputID).ToList();
@@ -112,7 +112,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     return;
                 }
                     
-                using (ClientAuditContext dbContext = Shared.DataModels.ContextHelper.GetClientAuditContext(LoggingDatabaseConnection))
+                using (ClientAuditContext dbContext = global::PelneRex.Shared.DataModels.ContextHelper.GetClientAuditContext(LoggingDatabaseConnection))
                 {
                     // Audit fields and execution lookups are loaded with each summary so the
                     // children can be removed together with it in one SaveChanges.
@@ -143,7 +143,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         {
             try
             {
-                using (ClientAuditContext dbContext = Shared.DataModels.ContextHelper.GetClientAuditContext(LoggingDatabaseConnection))
+                using (ClientAuditContext dbContext = global::PelneRex.Shared.DataModels.ContextHelper.GetClientAuditContext(LoggingDatabaseConnection))
                 {
                     foreach (var output in dataflowInstance.DataflowTemplate.ProcessOutputs)
                     {
@@ -578,13 +578,13 @@ namespace PelneRex.Resonance.Process.Dataflow
                     {
                         foreach (var selectAttribute in function.AttributeList)
                         {
-                            if (selectAttribute.Value != null)
+                            if (selectAttribute != null)
                             {
                                 // Constant function arguments are skipped; other arguments are
                                 // added with no values.
-                                if (!(selectAttribute.Value is Resonance.Attribute.AttributeConstant))
+                                if (!(selectAttribute is Resonance.Attribute.AttributeConstant))
                                 {
-                                    AddAttributeDetails(tableFieldAudit, selectAttribute.Value, "argument", new List<Attribute.AttributeConstant>(), outputID, dataflowInstanceID);
+                                    AddAttributeDetails(tableFieldAudit, selectAttribute, "argument", new List<Attribute.AttributeConstant>(), outputID, dataflowInstanceID);
                                 }
                             }
                         }

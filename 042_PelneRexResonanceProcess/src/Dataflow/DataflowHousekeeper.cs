@@ -282,7 +282,7 @@ namespace PelneRex.Resonance.Process.Dataflow
 
                                         dataflowDecision.AddDecisionItem(audienceDefinitionT.DocumentCatalog.GetAttributeParameter(audienceDefinitionT,
                                             DocumentDatabaseCatalogHelper.ElemAudienceID, ""),
-                                            dataflowID, DecisionAttributeNumericOperator.Equal);
+                                            dataflowID, DecisionAttributeNumericOperator.IsEqualTo);
                                         dataflowDecision.AddDecisionItem(audienceDefinitionT.DocumentCatalog.GetAttributeParameter(audienceDefinitionT,
                                             DocumentDatabaseCatalogHelper.ElemAudienceOutputDate, ""),
                                             DateTime.Now.AddDays(-1 * NoOfDaysSandBoxData), DecisionAttributeNumericOperator.LessThan);
@@ -328,7 +328,7 @@ namespace PelneRex.Resonance.Process.Dataflow
 
                                 dataflowDecision.AddDecisionItem(audienceDefinitionT.DocumentCatalog.GetAttributeParameter(audienceDefinitionT,
                                     DocumentDatabaseCatalogHelper.ElemAudienceID, ""), dataflowID,
-                                    DecisionAttributeNumericOperator.Equal);
+                                    DecisionAttributeNumericOperator.IsEqualTo);
                                 db.AddFilterRule(dataflowDecision);
                                 var docRemoved = db.DeleteManyDocuments();
 
@@ -476,7 +476,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                     db.Clear();
                                     var dataflowDecision2 = new DocumentDatabaseDecision { DocumentDefinition = docDef, ObjectID = DocumentDatabaseCatalogHelper.DocPelneRexAudienceSelection };
 
-                                    dataflowDecision2.AddDecisionItem(DocumentDatabaseCatalogHelper.ElemAudienceID_Name, DocumentDatabaseCatalogHelper.ElemAudienceID, dataflowID, DecisionAttributeNumericOperator.Equal);
+                                    dataflowDecision2.AddDecisionItem(DocumentDatabaseCatalogHelper.ElemAudienceID_Name, DocumentDatabaseCatalogHelper.ElemAudienceID, dataflowID, DecisionAttributeNumericOperator.IsEqualTo);
                                     // PullDocument removes only the matching array elements for
                                     // this id. Other audience selections in the same document are
                                     // kept.
@@ -597,7 +597,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                     // rows older than the sandbox window are deleted. Its meta
                                     // rows are kept.
                                     var activeDT = DateTime.Now.AddDays(-1 * NoOfDaysSandBoxData);
-                                    var lastActivityCQ = new AttributeConstant(activeDT, DatabaseObjects.ColumnDataType.DateAndTime);
+                                    var lastActivityCQ = new AttributeConstant(activeDT, DatabaseObjects.ColumnDataType.DateTime);
 
                                     if (tableOfferSB != null)
                                     {

@@ -14,16 +14,13 @@ namespace PelneRex.Resonance.Process.Dataflow
         {
             switch (dataType)
             {
-                case ColumnDataType.Int: return typeof(Int32);
-                case ColumnDataType.BigInt: return typeof(Int64);
+                case ColumnDataType.Integer: return typeof(Int32);
+                case ColumnDataType.BigInteger: return typeof(Int64);
                 case ColumnDataType.Date: return typeof(DateTime);
                 case ColumnDataType.Time: return typeof(DateTime);
-                case ColumnDataType.Timestamp: return typeof(DateTime);
-                case ColumnDataType.Text: return typeof(String);
-                case ColumnDataType.Float: return typeof(double);
-                case ColumnDataType.Double: return typeof(Double);
-                case ColumnDataType.MediumInt: return typeof(Int32);
-                case ColumnDataType.Blob: return typeof(String);
+                case ColumnDataType.DateTime: return typeof(DateTime);
+                case ColumnDataType.String: return typeof(String);
+                case ColumnDataType.Decimal: return typeof(double);
             }
             return typeof(String);
         }
@@ -37,7 +34,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             // if it's text type, always use empty string.
             // otherwise, try use DBNull for nullable fields, or empty string for non-nullable.
             if (!metaItem.AllowNullValues ||
-                metaItem.DataType == ColumnDataType.Text)
+                metaItem.DataType == ColumnDataType.String)
             {
                 return string.Empty;
             }

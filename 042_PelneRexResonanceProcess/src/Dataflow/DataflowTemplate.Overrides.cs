@@ -167,14 +167,14 @@ namespace PelneRex.Resonance.Process.Dataflow
 
                     // Only the two priority-field rules need a priority attribute. It must exist,
                     // be of a supported type, and differ from the resolution key column.
-                    if (this._deduplicationRule == eDeduplicationRule.PriorityField || _deduplicationRule == eDeduplicationRule.PriorityFieldOrderByLastActivity)
+                    if (this._deduplicationRule == eDeduplicationRule.AscendingPriorityField || _deduplicationRule == eDeduplicationRule.DescendingPriorityField)
                     {
                         if (this._deduplicationPriorityField == null)
                         {
                             list.Add(ValidationIssue.NoPriorityAttributeHasBeenConfiguredForDeduplication(name));
                         }
-                        else if (this._deduplicationPriorityField.DataType == ColumnDataType.Blob
-                            || this.DeduplicationPriorityField.DataType == ColumnDataType.MediumInt
+                        else if (this._deduplicationPriorityField.DataType == ColumnDataType.String
+                            || this.DeduplicationPriorityField.DataType == ColumnDataType.Integer
                             || !this.DeduplicationPriorityField.IsSupportedInDatabaseQueries
                             || !this.DeduplicationPriorityField.IsSupportedInDataSampler)
                         {

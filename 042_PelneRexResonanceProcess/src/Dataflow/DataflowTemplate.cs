@@ -31,7 +31,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         /// </summary>
         public DataflowTemplate()
         {
-            this.DeduplicationRule = eDeduplicationRule.None;
+            this.DeduplicationRule = eDeduplicationRule.NoDeduplication;
             IsValidOverride = false;
             _areWaterfallsRequiredProd = false;
             _areWaterfallsRequiredTest = false;
@@ -46,7 +46,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         {
             this.Name = sProcessName;
             this.OutputDefinition = outputDef;
-            this.DeduplicationRule = eDeduplicationRule.None;
+            this.DeduplicationRule = eDeduplicationRule.NoDeduplication;
             IsValidOverride = false;
             _areWaterfallsRequiredProd = false;
             _areWaterfallsRequiredTest = false;

@@ -54,13 +54,13 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         _operationalResolutionID = Guid.NewGuid();
         _CreateListenerAttributes = false;
         _ExecuteContentSelectionInTestMode = false;
-        _ValidationExtractLocation = Channels.eExtractLocation.UseDefault;
+        _ValidationExtractLocation = Interactions.Channels.eExtractLocation.UseDefault;
         this.ExportPathTextBuilder = new TextBuilder();
 
         _IsBackfillExportRequired = false;
         _IsBackfillAppliedToTestMode = false;
         _IsBackfillExportForChannelMetrics = false;
-        _BackfillExtractLocation = Channels.eExtractLocation.UseDefault;
+        _BackfillExtractLocation = Interactions.Channels.eExtractLocation.UseDefault;
         this.BackfillPathTextBuilder = new TextBuilder();
 
         this.PartFactory = new TextPartFactory();
@@ -106,7 +106,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         _IsBackfillExportRequired = false;
         _IsBackfillAppliedToTestMode = false;
         _IsBackfillExportForChannelMetrics = false;
-        _BackfillExtractLocation = Channels.eExtractLocation.UseDefault;
+        _BackfillExtractLocation = Interactions.Channels.eExtractLocation.UseDefault;
         this.BackfillPathTextBuilder = new TextBuilder();
 
         this.PartFactory = new TextPartFactory();
@@ -153,7 +153,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         _IsBackfillExportRequired = false;
         _IsBackfillAppliedToTestMode = false;
         _IsBackfillExportForChannelMetrics = false;
-        _BackfillExtractLocation = Channels.eExtractLocation.UseDefault;
+        _BackfillExtractLocation = Interactions.Channels.eExtractLocation.UseDefault;
         this.BackfillPathTextBuilder = new TextBuilder();
 
         this.PartFactory = new TextPartFactory();
@@ -322,7 +322,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                     TableName = tableName
                 };
 
-                var resKey = resTable.AddColumn(OperationalResolutionKeyName, DatabaseObjects.ColumnDataType.Int64, 0);
+                var resKey = resTable.AddColumn(OperationalResolutionKeyName, DatabaseObjects.ColumnDataType.BigInteger, 0);
                 resTable.PrimaryKey = OperationalResolutionKeyName;
 
                 this.SetListenerResolutionLevel(resTable, resKey);
@@ -874,7 +874,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             {
                 if (!_IsValidationExportRequired)
                 {
-                    _ValidationExtractLocation = Channels.eExtractLocation.UseDefault;
+                    _ValidationExtractLocation = Interactions.Channels.eExtractLocation.UseDefault;
                     _ValidationExtractFTPLocation = null;
                     _ValidationExtractContentProvider = null;
 
@@ -909,10 +909,10 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
     /// <summary>
     /// Where should the validation export be placed?
     /// </summary>
-    Channels.eExtractLocation _ValidationExtractLocation;
+    Interactions.Channels.eExtractLocation _ValidationExtractLocation;
 
     [SerializorProperty("vLT", Order = 10)]
-    public Channels.eExtractLocation ValidationExtractLocation
+    public Interactions.Channels.eExtractLocation ValidationExtractLocation
     {
         get
         {
@@ -934,18 +934,18 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             {
                 switch (_ValidationExtractLocation)
                 {
-                    case Channels.eExtractLocation.UseDefault:
-                    case Channels.eExtractLocation.NetworkPath:
+                    case Interactions.Channels.eExtractLocation.UseDefault:
+                    case Interactions.Channels.eExtractLocation.NetworkPath:
                         _ValidationExtractFTPLocation = null;
                         _ValidationExtractContentProvider = null;
                         base.RaisePropertyChanged(this, nameof(ValidationExtractFTPLocation), false);
                         base.RaisePropertyChanged(this, nameof(ValidationExtractContentProvider), false);
                         break;
-                    case Channels.eExtractLocation.FTPServer:
+                    case Interactions.Channels.eExtractLocation.FTPServer:
                         _ValidationExtractContentProvider = null;
                         base.RaisePropertyChanged(this, nameof(ValidationExtractContentProvider), false);
                         break;
-                    case Channels.eExtractLocation.ExternalContentProvider:
+                    case Interactions.Channels.eExtractLocation.ExternalContentProvider:
                         _ValidationExtractFTPLocation = null;
                         base.RaisePropertyChanged(this, nameof(ValidationExtractFTPLocation), false);
                         break;
@@ -1841,6 +1841,17 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         }
     }
 
+    /// <summary>
+    /// Table that links offer history rows to the web content published for them (its ContentID).
+    /// </summary>
+    public string WebContentTableName
+    {
+        get
+        {
+            return String.Format("{0}_WebContent", this._offerTableName);
+        }
+    }
+
     public string OfferRealtimeControlTableName
     {
         get
@@ -2197,7 +2208,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 "Audience output ID",
                 GetElementGuid("b85b5b40-71d4-4ff9-a74b-63718ee3d098", isTest),
                 table,
-                DatabaseObjects.ColumnDataType.Int);
+                DatabaseObjects.ColumnDataType.Integer);
 
             this.AddDocumentElement(
                 rootNode,
@@ -2206,7 +2217,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 "Workflow ID",
                 GetElementGuid("c505f901-cba9-47f7-8428-be1d3aa67e7d", isTest),
                 table,
-                DatabaseObjects.ColumnDataType.Int);
+                DatabaseObjects.ColumnDataType.Integer);
 
             this.AddDocumentElement(
                 rootNode,
@@ -2215,7 +2226,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 "Audience ID",
                 GetElementGuid("b95f1ff0-32ee-4664-9783-335129537fe8", isTest),
                 table,
-                DatabaseObjects.ColumnDataType.Int);
+                DatabaseObjects.ColumnDataType.Integer);
 
             this.AddDocumentElement(
                 rootNode,
@@ -2224,7 +2235,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 "Channel execution ID",
                 GetElementGuid("7b26cf4a-4ca2-4eb4-adcc-88f2de9f32ea", isTest),
                 table,
-                DatabaseObjects.ColumnDataType.Int);
+                DatabaseObjects.ColumnDataType.Integer);
 
             this.AddDocumentElement(
                 rootNode,
@@ -2233,7 +2244,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 "RP contact ID",
                 GetElementGuid("b0abb44e-7289-4a07-ac17-d9820a197469", isTest),
                 table,
-                DatabaseObjects.ColumnDataType.Int64);
+                DatabaseObjects.ColumnDataType.BigInteger);
 
             this.AddDocumentElement(
                 rootNode,
@@ -2242,7 +2253,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 "Iteration number",
                 GetElementGuid("7c1e5a02-9d34-4f18-9b6a-2f5c8e1d9a44", isTest),
                 table,
-                DatabaseObjects.ColumnDataType.Int);
+                DatabaseObjects.ColumnDataType.Integer);
 
             // Key attribute element IDs are derived rather than stored. The MD5 hash of the column
             // name is 16 bytes, which is exactly one Guid. The "x" prefix for the sandbox node
@@ -2419,7 +2430,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                     "Target count",
                     new Guid("18e7e083-e232-43af-8810-6bdaf75eae9c"),
                     offerDetailsTable,
-                    DatabaseObjects.ColumnDataType.Int64);
+                    DatabaseObjects.ColumnDataType.BigInteger);
 
                 this.AddDocumentElement(
                     rootNode,
@@ -2428,7 +2439,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                     "Seed count",
                     new Guid("9a273dfb-e2c1-44d1-b08d-40daf0808691"),
                     offerDetailsTable,
-                    DatabaseObjects.ColumnDataType.Int);
+                    DatabaseObjects.ColumnDataType.Integer);
 
                 var offerStatesTable = new DatabaseObjects.DatabaseTable
                 {
@@ -2565,7 +2576,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             {
                 DataType = item.DataType,
                 DisplayName = item.Name,
-                ElementType = PelneRex.Resonance.DatabaseMapping.DocumentDatabase.DocumentElementType.DocumentElementTypeValue,
+                ElementType = PelneRex.Resonance.DatabaseMapping.DocumentDatabase.DocumentElementType.Field,
                 Id = item.AttributeStaticID,
                 Length = item.Length,
                 Name = item.DatabaseColumnName,
@@ -2578,11 +2589,11 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
 
             // Floats are shown with 4 decimal places and currency with 2. A loaded value list on a
             // string attribute is only used when the caller supplied no values.
-            if (item.DataType == DatabaseObjects.ColumnDataType.Float)
+            if (item.DataType == DatabaseObjects.ColumnDataType.Decimal)
             {
                 element.NumberOfDecimalPlaces = 4;
             }
-            else if (item.DataType == DatabaseObjects.ColumnDataType.Currency)
+            else if (item.DataType == DatabaseObjects.ColumnDataType.Money)
             {
                 element.NumberOfDecimalPlaces = 2;
             }
@@ -2788,7 +2799,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             {
                 if (!_IsBackfillExportRequired)
                 {
-                    _BackfillExtractLocation = Channels.eExtractLocation.UseDefault;
+                    _BackfillExtractLocation = Interactions.Channels.eExtractLocation.UseDefault;
                     _BackfillExtractFTPLocation = null;
                     _BackfillExtractContentProvider = null;
 
@@ -2831,10 +2842,10 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
     /// <summary>
     /// Where should the backfilled export be placed?
     /// </summary>
-    Channels.eExtractLocation _BackfillExtractLocation;
+    Interactions.Channels.eExtractLocation _BackfillExtractLocation;
 
     [SerializorProperty("bELT", Order = 10)]
-    public Channels.eExtractLocation BackfillExtractLocation
+    public Interactions.Channels.eExtractLocation BackfillExtractLocation
     {
         get
         {
@@ -2855,18 +2866,18 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             {
                 switch (_BackfillExtractLocation)
                 {
-                    case Channels.eExtractLocation.UseDefault:
-                    case Channels.eExtractLocation.NetworkPath:
+                    case Interactions.Channels.eExtractLocation.UseDefault:
+                    case Interactions.Channels.eExtractLocation.NetworkPath:
                         _BackfillExtractFTPLocation = null;
                         _BackfillExtractContentProvider = null;
                         base.RaisePropertyChanged(this, nameof(BackfillExtractFTPLocation), false);
                         base.RaisePropertyChanged(this, nameof(BackfillExtractContentProvider), false);
                         break;
-                    case Channels.eExtractLocation.FTPServer:
+                    case Interactions.Channels.eExtractLocation.FTPServer:
                         _BackfillExtractContentProvider = null;
                         base.RaisePropertyChanged(this, nameof(BackfillExtractContentProvider), false);
                         break;
-                    case Channels.eExtractLocation.ExternalContentProvider:
+                    case Interactions.Channels.eExtractLocation.ExternalContentProvider:
                         _BackfillExtractFTPLocation = null;
                         base.RaisePropertyChanged(this, nameof(BackfillExtractFTPLocation), false);
                         break;
@@ -3708,16 +3719,16 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             }
             else if (sessionColumn.DataType != column.DataType)
             {
-                if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.Float &&
-                    (column.DataType == DatabaseObjects.ColumnDataType.Int ||
-                     column.DataType == DatabaseObjects.ColumnDataType.Int64 ||
-                     column.DataType == DatabaseObjects.ColumnDataType.Currency)))
+                if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.Decimal &&
+                    (column.DataType == DatabaseObjects.ColumnDataType.Integer ||
+                     column.DataType == DatabaseObjects.ColumnDataType.BigInteger ||
+                     column.DataType == DatabaseObjects.ColumnDataType.Money)))
                 {
-                    if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.Int64 &&
-                        column.DataType == DatabaseObjects.ColumnDataType.Int))
+                    if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.BigInteger &&
+                        column.DataType == DatabaseObjects.ColumnDataType.Integer))
                     {
-                        if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.Int &&
-                            column.DataType == DatabaseObjects.ColumnDataType.Int64))
+                        if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.Integer &&
+                            column.DataType == DatabaseObjects.ColumnDataType.BigInteger))
                         {
                             if (sessionColumn.DataType != DatabaseObjects.ColumnDataType.String)
                             {
@@ -3950,7 +3961,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 {
                     Filter = offerRoot
                 },
-                    new AttributeConstant(limit, DatabaseObjects.ColumnDataType.Int)
+                    new AttributeConstant(limit, DatabaseObjects.ColumnDataType.Integer)
                     );
                 if (contactOperator == DecisionAttributeContactCountOperator.LessThanOrEqualTo)
                 {

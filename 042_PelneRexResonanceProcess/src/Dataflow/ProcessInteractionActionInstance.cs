@@ -230,7 +230,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             }
 
             // If control groups are off, then we don't need to filter.
-            if (def.GlobalControlGroupMethod == ControlGroupMethod.None || template.DisableControlGroups)
+            if (def.GlobalControlGroupMethod == eControlGroupMethod.None || template.DisableControlGroups)
             {
                 return this.ParentProcessFilter;
             }

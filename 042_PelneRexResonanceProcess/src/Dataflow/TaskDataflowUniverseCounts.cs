@@ -4,6 +4,7 @@ using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;

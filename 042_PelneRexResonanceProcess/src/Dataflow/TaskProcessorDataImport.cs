@@ -9,6 +9,7 @@ using PelneRex.Shared.Audit;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.Tasks;

@@ -166,7 +166,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 new TextPartDatePart()
                 {
                     Name = $"Date part",
-                    DatePart = DatePartType.Year
+                    DatePart = DatePartType.Year4Digits
                 },
                 new TextPartContextValue()
                 {

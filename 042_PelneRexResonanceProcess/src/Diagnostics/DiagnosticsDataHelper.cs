@@ -1,16 +1,10 @@
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Resonance.Process.DataModels;
 using PelneRex.Resonance.Process.Helpers;
-using PelneRex.Resonance.Process.Queries;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.ClientAccess;
-using PelneRex.Shared.Data;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.EngineEvents;
-using PelneRex.Shared.LogServices;
-using PelneRex.Shared.WorkflowEvents;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -114,7 +108,7 @@ namespace PelneRex.Resonance.Process.Diagnostics
                 {
                     // Both bounds compare in UTC, matching the UTC session Start and End stored by
                     // the history helper.
-                    var startCriteria = new SearchCriteria { Field = new SearchField {FieldName = "AuditTimestamp", FieldDataType = FieldDataType.DateTime, PerformUTCDataConversion=true }, Operator = ExpressionOperator.GreaterThanOrIs, Value = startDate };
+                    var startCriteria = new SearchCriteria { Field = new SearchField {FieldName = "AuditTimestamp", FieldDataType = FieldDataType.DateTime, PerformUTCDataConversion=true }, Operator = ExpressionOperator.MoreThanOrEqualTo, Value = startDate };
                     var endCriteria = new SearchCriteria { Field = new SearchField { FieldName = "AuditTimestamp", FieldDataType = FieldDataType.DateTime, PerformUTCDataConversion=true }, Operator = ExpressionOperator.LessThan, Value = endDate };
                     var searchCriteria = new List<SearchCriteria> { startCriteria, endCriteria };
 

@@ -1,12 +1,10 @@
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Resonance.Process.DataModels;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.Configuration.Core;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.LogServices;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.TaskManager;
 using System;
@@ -24,7 +22,7 @@ namespace PelneRex.Resonance.Process.Diagnostics
     {
         internal const int MaxPackagingAttempts = 3;
 
-        public override void PerformTask(Guid? clientID, Shared.DataModels.Cluster.Task task, ConnectionStrings connectionStrings)
+        public override void PerformTask(Guid? clientID, PelneRex.Shared.DataModels.Cluster.Task task, ConnectionStrings connectionStrings)
         {
             try
             {
@@ -41,7 +39,7 @@ namespace PelneRex.Resonance.Process.Diagnostics
                         var diagnosticsPackaging = pulseContext.DiagnosticsPackaging.AsNoTracking().Where(dh => dh.ID == latestFinishedDiagnostics.ID).ToList();
                         // Grace of 180 seconds past the planned end, e.g. Start 10:00 with 600
                         // seconds expires at 10:13.
-                        var diagnosticsExpirationTime = latestFinishedDiagnostics.Start.AddSeconds(latestFinishedDiagnostics.DurationInSeconds + 180);
+                        var diagnosticsExpirationTime = latestFinishedDiagnostics.Start.GetValueOrDefault().AddSeconds(latestFinishedDiagnostics.DurationInSeconds + 180);
                         // Needs at least one packaging row, none packed yet, and every row either
                         // inactive or past the grace period.
                         if (diagnosticsPackaging.Count > 0
@@ -73,7 +71,7 @@ namespace PelneRex.Resonance.Process.Diagnostics
             try
             {
                 // A missing End becomes DateTime.MinValue, so the audit window would be empty.
-                zipFileCreated = dataHelper.CreateZipFile(archiveFileName, currentDiagnostics.Start, currentDiagnostics.End.GetValueOrDefault());
+                zipFileCreated = dataHelper.CreateZipFile(archiveFileName, currentDiagnostics.Start.GetValueOrDefault(), currentDiagnostics.End.GetValueOrDefault());
             }
             catch (Exception ex)
             {

@@ -26,7 +26,7 @@ public class DiagnosticsSessionMonitorTask : TaskProcessorBase
             {
                 // Start and UtcNow are compared directly, so Start must be stored in UTC; e.g. a
                 // 3600-second session started 09:00 ends at 10:00.
-                DateTime diagnosticsEndTime = activeDiagnostics.Start.AddSeconds(activeDiagnostics.DurationInSeconds);
+                DateTime diagnosticsEndTime = activeDiagnostics.Start.GetValueOrDefault().AddSeconds(activeDiagnostics.DurationInSeconds);
 
                 // Time's up; end the session automatically without requiring operator involvement.
                 if (DateTime.UtcNow >= diagnosticsEndTime)

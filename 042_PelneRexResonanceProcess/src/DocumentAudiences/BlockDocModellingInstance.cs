@@ -1,6 +1,5 @@
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.Process.Base.Results;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Attribute;
@@ -16,15 +15,9 @@ using System.Data.Common;
 using System.Diagnostics;
 using System.Linq;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.Shared.Modelling.ModelComponent;
-using PelneRex.ProgressMonitor;
 using Microsoft.Data.SqlClient;
-using PelneRex.Resonance.DatabaseMapping.RDBMS;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
-using PelneRex.Resonance.Decisions.Tokens;
-using PelneRex.Resonance.Process.Base.Instructions;
-using PelneRex.Resonance.ProcessExecutable.Instructions;
 
 namespace PelneRex.Resonance.Process.DocumentAudiences
 {

@@ -17,8 +17,6 @@ using PelneRex.Shared;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Shared.Modelling;
 using PelneRex.Resonance.DataSampler;
-using PelneRex.Resonance.Database;
-using PelneRex.Shared.DynamicQuery;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Shared.Validation;
@@ -555,11 +553,11 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                         {
                             emptyCappingAmount = true;
                         }
-                        else if (bodpTemp.Value != null && bodpTemp.SamplePercentVolume == ePercentVolume.Percentage && (bodpTemp.Value <= 0 || bodpTemp.Value > cappedPercentageThreshold))
+                        else if (bodpTemp.Value != null && bodpTemp.SamplePercentVolume == ePercentVolume.Percent && (bodpTemp.Value <= 0 || bodpTemp.Value > cappedPercentageThreshold))
                         {
                             emptyCappingAmount = true;
                         }
-                        else if (bodpTemp.Value != null && bodpTemp.SamplePercentVolume == ePercentVolume.Percentage && (bodpTemp.OutputBands == null || (!bodpTemp.OutputBands.Any())))
+                        else if (bodpTemp.Value != null && bodpTemp.SamplePercentVolume == ePercentVolume.Percent && (bodpTemp.OutputBands == null || (!bodpTemp.OutputBands.Any())))
                         {
                             suggestedPercentageCount = suggestedPercentageCount + Convert.ToDecimal(bodpTemp.Value);
                         }

@@ -5,8 +5,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml.Linq;
-using PelneRex.Resonance.AmyDatabase;
-using PelneRex.Resonance.AmyDatabase.Mapping;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DataSampler;
@@ -17,7 +15,6 @@ using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
-using PelneRex.Resonance.Process.ProcessBlockInstances;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Order;
@@ -279,7 +276,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 if (String.IsNullOrEmpty(this.Name))
                 {
-                    displayName = Shared.Globalization.Shared.UnnamedBlock;
+                    displayName = global::PelneRex.Shared.Globalization.Shared.UnnamedBlock;
                 }
 
                 // Sampling rules.
@@ -289,23 +286,23 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                     if (this.OrderAttributes == null ||
                         (!this.OrderAttributes.Any()))
                     {
-                        issues.Add(Shared.Validation.ValidationIssue.NoSamplingOrderAttributesHaveBeenConfiguredForTheSplitRule(displayName));
+                        issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.NoSamplingOrderAttributesHaveBeenConfiguredForTheSplitRule(displayName));
                     }
                     else
                     {
                         if (this.OrderAttributes.Where(attr => attr.Attribute == null).Any())
                         {
-                            issues.Add(Shared.Validation.ValidationIssue.MakeSureAllSamplingOrderAttributesHaveBeenConfigured(displayName));
+                            issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.MakeSureAllSamplingOrderAttributesHaveBeenConfigured(displayName));
                         }
                         if (this.OrderAttributes.Where(attr => attr.Attribute != null && (!attr.Attribute.IsSupportedInDataSampler || !attr.Attribute.IsSupportedInDatabaseQueries)).Any())
                         {
-                            issues.Add(Shared.Validation.ValidationIssue.MakeSureAllSamplingOrderAttributesAreAValidDataTypeForOrdering(displayName));
+                            issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.MakeSureAllSamplingOrderAttributesAreAValidDataTypeForOrdering(displayName));
                         }
                         // Duplicates are found by Attribute.ID. Entries with no attribute are left
                         // out here because the check above already reports them.
                         if (this.OrderAttributes.Where(attr => attr.Attribute != null).GroupBy(attr => attr.Attribute.ID).Where(attrG => attrG.Count() > 1).Select(attrG => attrG.Key).Any())
                         {
-                            issues.Add(Shared.Validation.ValidationIssue.SamplingOrderAttributesCannotContainTheSameAttributeMoreThanOnce(displayName));
+                            issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.SamplingOrderAttributesCannotContainTheSameAttributeMoreThanOnce(displayName));
                         }
                         // Each order attribute must be an AttributeParameter whose
                         // DocumentDefinitionID equals this block's definition. An attribute with a
@@ -318,7 +315,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                                 ((attr.Attribute as AttributeParameter).DocumentDefinitionID.HasValue ? (attr.Attribute as AttributeParameter).DocumentDefinitionID.Value != this.DocumentDefinition.ID : true) )
                             ).Any())
                         {
-                            issues.Add(Shared.Validation.ValidationIssue.MakeSureAllSamplingOrderAttributesAreSourcedFromTheSameNoSQLDatabase(displayName));
+                            issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.MakeSureAllSamplingOrderAttributesAreSourcedFromTheSameNoSQLDatabase(displayName));
                         }
                     }
                 }
@@ -326,7 +323,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 // Overall maximum cap
                 if (this.MaxVolumeCap != null && this.MaxVolumeCap <= 0)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.TheOverallVolumeCapMustBeAValueGreaterThanZero(displayName));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.TheOverallVolumeCapMustBeAValueGreaterThanZero(displayName));
                 }
 
                 bool valueInvalid = false;
@@ -350,12 +347,12 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                     // The 100 held in outputNameMaxLength is also the upper bound here, so a
                     // percentage must lie in (0, 100] and an actual count must be above 0. An
                     // output with no Value is never marked invalid by this check.
-                    if ((op.Value.HasValue && op.SamplePercentVolume == ePercentVolume.UseActualValue && op.Value <= 0) ||
-                        (op.Value.HasValue && op.SamplePercentVolume == ePercentVolume.UsePercentage && (op.Value <= 0 || op.Value > outputNameMaxLength)))
+                    if ((op.Value.HasValue && op.SamplePercentVolume == ePercentVolume.Volume && op.Value <= 0) ||
+                        (op.Value.HasValue && op.SamplePercentVolume == ePercentVolume.Percent && (op.Value <= 0 || op.Value > outputNameMaxLength)))
                     {
                         valueInvalid = true;
                     }
-                    else if ((op.Value.HasValue && op.SamplePercentVolume == ePercentVolume.UsePercentage && (op.Filter == null)))
+                    else if ((op.Value.HasValue && op.SamplePercentVolume == ePercentVolume.Percent && (op.Filter == null)))
                     {
                         // Only unfiltered percentage outputs are summed. Filtered outputs pick
                         // from their own matches and do not count toward the 100% total. For
@@ -363,7 +360,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                         // below.
                         totalPercentWithFilter += Convert.ToDecimal(op.Value);
                     }
-                    else if (op.Value.HasValue && op.SamplePercentVolume == ePercentVolume.UseActualValue && (op.Filter == null))
+                    else if (op.Value.HasValue && op.SamplePercentVolume == ePercentVolume.Volume && (op.Filter == null))
                     {
                         // Despite the variable name, this sums fixed counts of unfiltered outputs.
                         // It matters only when the unfiltered percentages already reach exactly
@@ -390,34 +387,34 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 if (nameBlank)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.OutputNameSCannotBeBlank(displayName));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.OutputNameSCannotBeBlank(displayName));
                 }
 
                 if (nameToLarge)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.OutputNameSMustBeAMaximumOf100Characters(displayName));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.OutputNameSMustBeAMaximumOf100Characters(displayName));
                 }
 
                 if (valueInvalid)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.CappingAmountSNotValid(displayName));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.CappingAmountSNotValid(displayName));
                 }
 
                 if (hasCutOffZero)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.CappingWillResultInLastOutputHavingACountOfZero(displayName));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.CappingWillResultInLastOutputHavingACountOfZero(displayName));
                 }
 
                 if (totalPercentWithFilter > 100)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.CappingValuesAreSelectingMoreThan100(displayName));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.CappingValuesAreSelectingMoreThan100(displayName));
                 }
 
                 // If unfiltered percentages reach 100, any fixed-count unfiltered output asks for
                 // more records than remain. For example, 100% plus a count of 5 raises this issue.
                 if (totalPercentWithFilter == 100 && percentWithoutFilter > 0)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.CappingValuesAreSelectingMoreThan100(displayName));
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.CappingValuesAreSelectingMoreThan100(displayName));
                 }
 
                 return issues;
@@ -462,7 +459,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 {
                     // Value is written only when present. On load a missing "val" leaves Value
                     // null, which means the output is uncapped.
-                    Shared.Serialization.SerializationHelper.SerializeValue(csd, op.Value, op.Value.GetType(), "val", false, false, "o", false);
+                    global::PelneRex.Shared.Serialization.SerializationHelper.SerializeValue(csd, op.Value, op.Value.GetType(), "val", false, false, "o", false);
                 }
                 csd.SetAttributeValue("spv", ((int)op.SamplePercentVolume).ToString());
                 if (op.Filter != null)
@@ -476,7 +473,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 {
                     XElement mdi = new XElement("mdi");
                     mdi.SetAttributeValue("name", meta.Name);
-                    Shared.Serialization.SerializationHelper.SerializeValue(mdi, meta.Value, DataflowTemplate.GetMetaPropertyType(meta.DataType), "v", false, false, "o", false);
+                    global::PelneRex.Shared.Serialization.SerializationHelper.SerializeValue(mdi, meta.Value, DataflowTemplate.GetMetaPropertyType(meta.DataType), "v", false, false, "o", false);
                     csd.Add(mdi);
                 }
                 elemRoot.Add(csd);
@@ -505,7 +502,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 }
                 if (csd.Attribute("val") != null)
                 {
-                    op.Value = (decimal?)Shared.Serialization.SerializationHelper.DeserializeValue(csd, typeof(decimal), "val", false);
+                    op.Value = (decimal?)global::PelneRex.Shared.Serialization.SerializationHelper.DeserializeValue(csd, typeof(decimal), "val", false);
                 }
                 if (csd.Attribute("spv") != null)
                 {

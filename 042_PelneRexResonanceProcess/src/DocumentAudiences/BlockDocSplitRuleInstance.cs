@@ -109,7 +109,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 AddParentFilters(execContext);
                 AddExclusionFilters(execContext, "");
 
-                LogCurrentActivity(Shared.Globalization.Shared.SplitExecutionAboutToBegin);
+                LogCurrentActivity(global::PelneRex.Shared.Globalization.Shared.SplitExecutionAboutToBegin);
 
                 List<DocDBSampleResult> results = execContext.ApplySampleDefinitions(sampleDef, preDocElementList);
                 // TidyUp runs only on success; if ApplySampleDefinitions throws, the catch below
@@ -129,7 +129,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                     _totalCount += result.Count;
                 }
 
-                LogCurrentActivity(Shared.Globalization.Shared.SplitExecutionComplete);
+                LogCurrentActivity(global::PelneRex.Shared.Globalization.Shared.SplitExecutionComplete);
 
                 CompleteExecution();
             }

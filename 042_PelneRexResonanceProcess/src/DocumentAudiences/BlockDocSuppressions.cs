@@ -177,7 +177,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 var blockName = Name;
                 if (string.IsNullOrEmpty(Name))
                 {
-                    blockName = Shared.Globalization.Shared.UnnamedBlock;
+                    blockName = global::PelneRex.Shared.Globalization.Shared.UnnamedBlock;
                 }
                 if (!_suppressions.Any())
                 {

@@ -6,7 +6,6 @@ using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Shared;
 using PelneRex.Shared.Globalization;
-using PelneRex.Shared.Localization;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;

@@ -11,9 +11,6 @@ using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Resonance.Process.Leaflet.ProcessInstance;
-using PelneRex.Resonance.Process.Leaflet.ProcessInstance.SubGraph;
-using PelneRex.Resonance.Process.Leaflet.ProcessInstance.SubGraph.Instance;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared;
@@ -21,7 +18,6 @@ using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
-using PelneRex.Shared.Configuration.Resource;
 
 namespace PelneRex.Resonance.Process.DocumentAudiences
 {
@@ -354,12 +350,12 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                                     Convert.ToDateTime(combinedParameter.GetValue(blkOutput,
                                         ProcessInstance)));
                                 break;
-                            case ColumnDataType.Boolean:
+                            case ColumnDataType.Bool:
                                 tempElement.Add(combinedParameter.DBFieldName,
                                     Convert.ToBoolean(combinedParameter.GetValue(blkOutput,
                                         ProcessInstance)));
                                 break;
-                            case ColumnDataType.Long:
+                            case ColumnDataType.BigInteger:
                                 tempElement.Add(combinedParameter.DBFieldName,
                                     Convert.ToInt64(combinedParameter.GetValue(blkOutput,
                                         ProcessInstance)));
@@ -392,7 +388,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             elementList);
                     executionContext.TidyUp();
                     // log it
-                    LogCurrentActivity(String.Format(Shared.Globalization.Shared.AddedRecordsForOutputWithFormat,
+                    LogCurrentActivity(String.Format(global::PelneRex.Shared.Globalization.Shared.AddedRecordsForOutputWithFormat,
                         added, blkOutput.SampleName));
                     //Continue looking for records that no longer exist
                     if (wf.IterationNumber > 1 || wf.Wave > 1)

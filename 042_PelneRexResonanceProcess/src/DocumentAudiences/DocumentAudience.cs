@@ -4,15 +4,9 @@ using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Resonance.Process.Dataflow.Interfaces;
-using PelneRex.Resonance.Process.Dataflow.Interfaces.StandardCommitment;
-using PelneRex.Resonance.Process.Dataflow.Shapes;
-using PelneRex.Resonance.Process.Output;
-using PelneRex.Resonance.Web.Shared.Controllers.CamelotPlan;
 using PelneRex.Shared;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Logging;
-using PelneRex.Shared.ScriptedProcess;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 
@@ -209,7 +203,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 {
                     // With no name, issues are labelled with the unnamed prefix followed by the
                     // process type, giving the unnamed prefix plus "Audience".
-                    name = Shared.Globalization.Shared.UnnamedString + this.ProcessType;
+                    name = global::PelneRex.Shared.Globalization.Shared.UnnamedString + this.ProcessType;
                 }
                 // Only the shared definition's own issues are forwarded, each tagged with the
                 // audience name; the embedded wrapper's issues are not collected here.
@@ -240,7 +234,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
             }
         }
 
-        public override List<string> RuntimeSessionIssues_Internal(SessionStorage.SessionObjects sessionObjects)
+        public override List<string> RuntimeSessionIssues_Internal(global::PelneRex.Shared.SessionStorage.SessionObjects sessionObjects)
         {
             var issues = base.RuntimeSessionIssues_Internal(sessionObjects);
 

@@ -4,7 +4,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 	using PelneRex.Shared;
 	using PelneRex.Shared.SessionStorage;
 	using System;
-    using Microsoft.Extensions.Configuration;
+    using global::Microsoft.Extensions.Configuration;
 
     /// <summary>
     /// Looks in the base definitions first, then falls back to the stored offer-history

@@ -2,17 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using PelneRex.Resonance.Database;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Dataflow.Sampling;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.ChangeTimeline;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
@@ -732,7 +729,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
             switch (mdi.DataType)
             {
                 case ColumnDataType.Short:
-                case ColumnDataType.Long:
+                case ColumnDataType.BigInteger:
                 case ColumnDataType.Byte:
                 case ColumnDataType.Double:
                 {
@@ -779,7 +776,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
                 }
                     break;
 
-                case ColumnDataType.Boolean:
+                case ColumnDataType.Bool:
                 {
                     // Boolean values go into a nested OR group, so a record matches when any of
                     // the given values matches.

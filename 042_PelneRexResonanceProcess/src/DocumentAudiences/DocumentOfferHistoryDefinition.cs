@@ -1,7 +1,4 @@
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Attribute.AttributeFolder;
-using PelneRex.Resonance.Attribute.List;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
@@ -10,9 +7,7 @@ using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.DocumentAudiences;
-using PelneRex.Resonance.Process.Dataflow.Elements.Listener;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Resonance.Service.Database;
 using PelneRex.Resonance.Shared.Lists;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
@@ -230,6 +225,15 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
         public void AddAdditionalDecisionItems(ISessionPropertyHelper session, List<DecisionAttributeFactoryItem> attributes, DecisionAttributeFactoryItem parent)
         {
             //not needed for doc db definitions, added in AddToDocumentCatalog
+        }
+
+        /// <summary>
+        /// Document offer history supports no contact rules (SupportsContactRules is false and no
+        /// contact count decision items are offered for it), so no contact count filter can be built.
+        /// </summary>
+        public IDatabaseRule GetContactCountFilter(DecisionAttributeContactCount decItem)
+        {
+            throw PelneRex.Shared.Exceptions.CustomerEngagementException.WithMessage(String.Format("The document offer history '{0}' does not support contact rules.", Name));
         }
 
         /// <summary>

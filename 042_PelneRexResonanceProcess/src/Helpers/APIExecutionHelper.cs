@@ -22,7 +22,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading;
 using System.Xml.Linq;
-using PelneRex.Resonance.Licensing;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Shared.Serialization;
@@ -163,7 +162,7 @@ namespace PelneRex.Resonance.Process.Helpers
             {
                 var connectionStrings = global::PelneRex.Shared.ClientAccess.ClientAccessHelper.GetConnectionStrings(apiContext.ClientID, apiContext.ClusterConnectionString);
 
-                var currentStatus = ClientJobStatus.Pending;
+                var currentStatus = ClientJobStatus.WaitingExecution;
                 var jobID = 0;
                 // This value is only a placeholder. The real deadline is set after submission.
                 var expireDateTime = global::System.DateTime.MinValue;
@@ -207,7 +206,7 @@ namespace PelneRex.Resonance.Process.Helpers
                 var jobHasBeenRemoved = false;
                 // The loop is only entered while the job is Pending or Executing. A job that is
                 // already terminal when submitted goes straight to reading results.
-                while ((currentStatus == ClientJobStatus.Executing || currentStatus == ClientJobStatus.Pending) && global::System.DateTime.Now < expireDateTime)
+                while ((currentStatus == ClientJobStatus.Executing || currentStatus == ClientJobStatus.WaitingExecution) && global::System.DateTime.Now < expireDateTime)
                 {
                     // The sleep comes before each reload, so every poll waits at least one second
                     // after the previous status read.
@@ -242,15 +241,15 @@ namespace PelneRex.Resonance.Process.Helpers
                     // passed.
                     switch (currentStatus)
                     {
-                        case ClientJobStatus.Pending:
+                        case ClientJobStatus.WaitingExecution:
                         case ClientJobStatus.Executing:
                             {
                                 throw new UserException("Job timed out");
                             }
 
-                        // Only page 1 is read. With HasResults, the results are deleted as they
+                        // Only page 1 is read. With Completed, the results are deleted as they
                         // are read.
-                        case ClientJobStatus.HasResults:
+                        case ClientJobStatus.Completed:
                             {
                                 var results = clientJobs.GetResults(
                                     connectionStrings.OperationDatabase,
@@ -503,13 +502,13 @@ namespace PelneRex.Resonance.Process.Helpers
                         if (file.Type == "Interaction" &&
                             storage.GetFileItem(file).IsFileTemplate)
                         {
-                            throw Shared.Exceptions.ProcessHelperUserException.InteractionIsATemplateAndCannotBeExecutedInProduction();
+                            throw PelneRex.Shared.Exceptions.ProcessHelperUserException.InteractionIsATemplateAndCannotBeExecutedInProduction();
                         }
                         var fileApprovers = CollectionPersistence.GetObjectCollection<FileTypeApprovers>(clientContext);
                         if (fileApprovers.IsApprovalEnabled(args.WorkflowType) &&
                             FileStorageItem.GetApprovalState(file.ApprovalState) != ApprovalState.Approved)
                         {
-                            throw Shared.Exceptions.ProcessHelperUserException.IsNotApprovedToExecuteInProductionMode(args.WorkflowType);
+                            throw PelneRex.Shared.Exceptions.ProcessHelperUserException.IsNotApprovedToExecuteInProductionMode(args.WorkflowType);
                         }
                     }
                 }
@@ -519,8 +518,8 @@ namespace PelneRex.Resonance.Process.Helpers
                 if (args.WorkflowType == "Interaction" &&
                     args.IsSandBox == false)
                 {
-                    var licenseDetails = PelneRex.Resonance.Licensing.LicenseHelper.GetLicenseDetails(connectionStrings.ClientAccess, connectionStrings.OperationDatabase);
-                    if (!licenseDetails.Licensed)
+                    var licenseDetails = PelneRex.Shared.Security.LicenseHelper.GetLicenseDetails(connectionStrings.ClientAccess, connectionStrings.OperationDatabase, false);
+                    if (!licenseDetails.IsValid)
                     {
                         throw new UserException("The current license does not permit production interactions");
                     }
@@ -583,9 +582,9 @@ namespace PelneRex.Resonance.Process.Helpers
                         apiContext.UserName,
                         args.WorkflowType,
                         triggerExecutionID,
-                        WorkflowInstanceStatus.Executing,
+                        WorkflowInstanceStatus.Playing,
                         plan.InstanceID,
-                        testCount: 111,
+                        hostID: 111,
                         useTestResults: args.UseTestResults);
 
                     // The plan starts at wave 1. Its test flag follows the sandbox flag.
@@ -620,7 +619,7 @@ namespace PelneRex.Resonance.Process.Helpers
                             string.Empty,
                             args.WorkflowAssociation.Trigger?.Name,
                             workflowAssociationInstanceID,
-                            AuditItemInteractionEventSubType.Activated,
+                            AuditItemInteractionEventSubType.WorkflowActivationRequest,
                             args.IsSandBox)
                         {
                             UserName = apiContext.UserName,
@@ -734,7 +733,7 @@ namespace PelneRex.Resonance.Process.Helpers
                                     return wi;
                                 }
                                 WorkflowHelper.RequestPause_Workflow(connectionStrings, clientOperations, workflowAssociationInstanceID, ClientAccessHelper.GetServerDateTimeSource());
-                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.Deactivated);
+                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.WorkflowPauseRequest);
                                 break;
                             }
                         case WorkflowAction.Play:
@@ -744,7 +743,7 @@ namespace PelneRex.Resonance.Process.Helpers
                                     return wi;
                                 }
                                 WorkflowHelper.RequestResume_Workflow(connectionStrings.ClientAccess, clientOperations, workflowAssociationInstanceID, ClientAccessHelper.GetServerDateTimeSource());
-                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.Resumed);
+                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.WorkflowResumeRequest);
                                 break;
                             }
                         case WorkflowAction.Stop:
@@ -768,7 +767,7 @@ namespace PelneRex.Resonance.Process.Helpers
                                 // Unlike pause and resume, stop is issued with the cluster
                                 // connection string.
                                 WorkflowHelper.RequestStop_Workflow(apiContext.ClusterConnectionString, clientOperations, workflowAssociationInstanceID, ClientAccessHelper.GetServerDateTimeSource());
-                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.Stopped);
+                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.WorkflowStopRequest);
                                 break;
                             }
 
@@ -777,12 +776,12 @@ namespace PelneRex.Resonance.Process.Helpers
                             // the other actions, a missing instance throws here.
                             if (!APIHelper.HasPermission(connectionStrings.OperationDatabase, "Interaction - Rollback", apiContext.UserID))
                             {
-                                throw Shared.Exceptions.ProcessHelperUserException.YouDoNotHavePermissionToPerformThisTask();
+                                throw PelneRex.Shared.Exceptions.ProcessHelperUserException.YouDoNotHavePermissionToPerformThisTask();
                             }
 
                             if (wi == null)
                             {
-                                throw Shared.Exceptions.ProcessHelperException.UnableToRollBackWorkflowAssociationInstanceNotFound();
+                                throw PelneRex.Shared.Exceptions.ProcessHelperException.UnableToRollBackWorkflowAssociationInstanceNotFound();
                             }
 
                             if (WorkflowHelper.CanRollbackWorkflow(wi.Status, false, workflowAssociationInstanceID) == false)
@@ -833,7 +832,7 @@ namespace PelneRex.Resonance.Process.Helpers
                             return wi;
 
                         default:
-                            throw Shared.Exceptions.ProcessHelperException.InvalidAction();
+                            throw PelneRex.Shared.Exceptions.ProcessHelperException.InvalidAction();
                     }
                 }
 
@@ -870,7 +869,7 @@ namespace PelneRex.Resonance.Process.Helpers
 
                     switch (action)
                     {
-                        case TriggerAction.FireNow:
+                        case TriggerAction.Fire:
                             {
                                 // Without an instance, the fire request is issued with no status
                                 // check.
@@ -900,7 +899,7 @@ namespace PelneRex.Resonance.Process.Helpers
                                         string.Empty,
                                         wi.AssociationName,
                                         wi.workflowAssociationInstanceID,
-                                        AuditItemInteractionEventSubType.DeactivatedTrigger,
+                                        AuditItemInteractionEventSubType.TriggerDeactivated,
                                         wi.IsSandBox)
                                     {
                                         UserName = apiContext.UserName,
@@ -917,7 +916,7 @@ namespace PelneRex.Resonance.Process.Helpers
                                 break;
                             }
                         default:
-                            throw Shared.Exceptions.ProcessHelperUserException.InvalidAction();
+                            throw PelneRex.Shared.Exceptions.ProcessHelperUserException.InvalidAction();
                     }
 
                     // Reloads the status so that the result reflects the requested trigger action.

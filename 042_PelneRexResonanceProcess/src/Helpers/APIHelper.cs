@@ -3,28 +3,20 @@ using System.Xml.Linq;
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.Licensing;
-using PelneRex.Resonance.Notifications;
 using PelneRex.Resonance.Process.Interactions.Lists;
 using PelneRex.Resonance.Planning;
 using PelneRex.Resonance.Web.Shared.Security;
-using PelneRex.Resonance.Workflow;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.Clustering;
 using PelneRex.Shared.ClientAccess;
-using PelneRex.Shared.DocumentProcessing;
 using PelneRex.Shared.Events;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Filters;
 using PelneRex.Shared.Security;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.Settings;
 using PelneRex.Shared.SessionStorage;
-using PelneRex.Shared.Storage.Connectors;
-using PelneRex.Shared.Storage.Configuration;
 using File = PelneRex.Shared.DataModels.Client.File;
 
 namespace PelneRex.Resonance.Process.Helpers;
@@ -221,7 +213,7 @@ public static class APIHelper
                 if (item.TypeName == "Attribute" && !saveAnyway && !overwriteFileWithSameName)
                 {
                     var attributeInfo = item.GetAttributeInfo();
-                    if (attributeInfo.AttributeType == AttributeSubtype.COLUMN)
+                    if (attributeInfo.AttributeType == AttributeSubtype.DatabaseColumn)
                     {
                         var attributeColumnFiles = FileSearchHelper.GetAttributeColumnFiles(
                             connectionStrings.OperationDatabase,
@@ -589,10 +581,12 @@ public static class APIHelper
 
             // Permissions come from group membership and are then filtered to what the licence
             // allows.
-            return LicenseHelper.RemoveUnlicensedPermissions(
+            LicenseHelper.RemoveUnlicensedPermissions(
                 apiContext.ClusterConnectionString,
-                opsConnectionString,
-                permissions);
+                permissions,
+                false,
+                apiContext.ClientID);
+            return permissions;
         }
         catch (Exception ex)
         {
@@ -619,12 +613,12 @@ public static class APIHelper
 
         var approvalState = FileStorageItem.GetApprovalState(objFile.ApprovalState);
 
-        // Editing an approved or expired-approved file cancels its approval request, but only when
+        // Editing an approved file cancels its approval request, but only when
         // approval is enabled for that file type. The cancelled state is saved to the old row
         // before the copy is made.
         if (!isClusterFile)
         {
-            if (approvalState == ApprovalState.Approved || approvalState == ApprovalState.ApprovedForUseExpired)
+            if (approvalState == ApprovalState.Approved)
             {
                 try
                 {
@@ -645,7 +639,7 @@ public static class APIHelper
 
                         AuditItemHelper.AddAuditItem(connectionStrings,
                             new AuditItemFileAccess(
-                                item, AuditItemFileAccessSubType.Approval_Request_Cancelled));
+                                item, AuditItemFileAccessSubType.CancelFileApprovalRequest));
                     }
                 }
                 catch (Exception e)
@@ -711,7 +705,7 @@ public static class APIHelper
                     if (elem.Attribute("n") != null)
                     {
                         var name = elem.Attribute("n")?.Value;
-                        var seed = opsStorage.GetNextSeedWithRetry("Pulse_Seed", "SeedType", "CurrentSeed", name);
+                        var seed = opsStorage.GetNextSeedWithRetry("Pulse_Seed", "SeedType", "CurrentSeed", name, 1);
                         // Reading NextSeedInt throws when the name has no seed row. This ends the
                         // whole seed loop through the catch below.
                         int seedInt = seed.NextSeedInt; //this will throw errors if name doesn't exist
@@ -816,7 +810,7 @@ public static class APIHelper
     {
         try
         {
-            var user = AppSettingsConfig.UserManagementService.GetUser(apiContext.UserID);
+            var user = AppSettingsConfig.UserManagementService.GetUser(apiContext.UserID, apiContext.IsExternalUser);
             if (user == null)
             {
                 throw ProcessHelperUserException.CurrentLoggedInUserAccountDetailsNoLongerExist();
@@ -836,7 +830,7 @@ public static class APIHelper
             };
 
 
-            List<UserGroup> groups;
+            List<PelneRex.Shared.DataModels.Client.UserGroup> groups;
             using var security = new SecurityCoreContext(opsConnection);
             {
                 groups = security.GetGroupObjectsForUserID(apiContext.UserID, true);

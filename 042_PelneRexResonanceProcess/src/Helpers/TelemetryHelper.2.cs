@@ -1,20 +1,17 @@
 using Newtonsoft.Json;
 using System;
-using PelneRex.Shared.Audit.Telemetry;
 using System.IO;
 using System.Collections.Generic;
-using PelneRex.Shared.Configuration.Interfaces;
 using System.Net.Http;
 using System.Linq;
 using System.Xml.Linq;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared.Exceptions;
+using PelneRex.Shared.Audit.Telemetry;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.DataModels.ClientAudit;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.ClientAccess;
-using PelneRex.Shared.DataModels.Core;
 using PelneRex.Shared.DataModels.Cluster;
 
 namespace PelneRex.Resonance.Process.Helpers

@@ -7,7 +7,6 @@ using PelneRex.Shared.Audit.Telemetry;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataProvider;
 using PelneRex.Shared.Storage;
 using File = PelneRex.Shared.DataModels.Client.File;
 

@@ -1,5 +1,5 @@
-using DocumentFormat.OpenXml.Spreadsheet;
 using PelneRex.Resonance.DatabaseMapping;
+using DocumentFormat.OpenXml.Spreadsheet;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.Shared.ExcelReporting;
@@ -9,7 +9,6 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.SessionStorage;
-using PelneRex.Shared.Telemetry;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -218,7 +217,7 @@ namespace PelneRex.Resonance.Process.Helpers
                     AddTableToWorksheet(currentWorksheet, tableRows, 1, italicKey: true);
 
                     // add a filler row
-                    AddFillerRow(currentWorksheet, columnCount: 3);
+                    AddFillerRow(currentWorksheet, rowSize: 3);
                 }
             }
             else

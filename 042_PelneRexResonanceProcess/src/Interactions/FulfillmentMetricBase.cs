@@ -151,11 +151,12 @@ namespace PelneRex.Resonance.Process.Interactions
         }
 
         /// <summary>
-        /// The report metric that stands for this node in channel reports, under the node's ID and name.
+        /// The report metric that stands for this node in channel reports, under the node's ID, name and
+        /// channel.
         /// </summary>
         public virtual ReportMetric ReportingMetric
         {
-            get { return new ReportMetric { ID = this.ID, Name = this.Name }; }
+            get { return new ReportMetric { ID = this.ID, Name = this.Name, ChannelID = this.ChannelID, IsFulfilmentMetric = true }; }
         }
 
         [SerializorProperty("o")]

@@ -8,7 +8,7 @@ namespace PelneRex.Resonance.Process.Interactions
     /// <summary>
     /// Represents IFulfillmentMetric.
     /// </summary>
-    public interface IFulfillmentMetric : IOrderedObject
+    public interface IFulfillmentMetric : global::PelneRex.Shared.Serialization.ISerializor, IOrderedObject
     {
         /// <summary>
         /// Gets or sets ParentFlow.

@@ -161,7 +161,6 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = this.Name,
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>()
             };
@@ -171,7 +170,6 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = "Smart Asset Result",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = decisionNode
@@ -195,7 +193,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     {
                         Name = "Context and most recent Content Index",
                         Description = "Base result on context and the most recent content index result",
-                        ItemType = FactoryItemType.DecisionAttributeContent,
+                        ItemType = FactoryItemType.DynamicContent,
                         CustomDetails = cancelKisno,
                         Parent = isAvailableRandomAttributes
                     };
@@ -210,7 +208,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     {
                         Name = "Context and most recent Content Text",
                         Description = "Base result on context and the most recent cached content text",
-                        ItemType = FactoryItemType.DecisionAttributeContent,
+                        ItemType = FactoryItemType.DynamicContent,
                         CustomDetails = cancelKisno,
                         PreDefinedValues = new List<string>(),
                         Parent = isAvailableRandomAttributes
@@ -226,7 +224,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     {
                         Name = "Context and impression count of Content Indexes",
                         Description = "Base result on context and the impression counts of content indexes",
-                        ItemType = FactoryItemType.DecisionAttributeContent,
+                        ItemType = FactoryItemType.DynamicContent,
                         CustomDetails = cancelKisno,
                         Parent = isAvailableRandomAttributes
                     });
@@ -239,7 +237,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     {
                         Name = "Context and impression count of Content Text",
                         Description = "Base result on context and the impression counts of cached content text",
-                        ItemType = FactoryItemType.DecisionAttributeContent,
+                        ItemType = FactoryItemType.DynamicContent,
                         PreDefinedValues = new List<string>(),
                         CustomDetails = cancelKisno,
                         Parent = isAvailableRandomAttributes
@@ -262,7 +260,7 @@ namespace PelneRex.Resonance.Process.Interactions
                         {
                             Name = "File and most recent Content Index",
                             Description = "Base result on specific digital asset and the most recent content index",
-                            ItemType = FactoryItemType.DecisionAttributeContent,
+                            ItemType = FactoryItemType.DynamicContent,
                             CustomDetails = cancelKisno,
                             Parent = isAvailableRandomAttributes
                         });
@@ -283,7 +281,7 @@ namespace PelneRex.Resonance.Process.Interactions
                         {
                             Name = "File and most recent Content Text",
                             Description = "Base result on specific digital asset and the most recent cached content text",
-                            ItemType = FactoryItemType.DecisionAttributeContent,
+                            ItemType = FactoryItemType.DynamicContent,
                             PreDefinedValues = cache.ToList(),
                             Parent = isAvailableRandomAttributes
                         });
@@ -296,7 +294,7 @@ namespace PelneRex.Resonance.Process.Interactions
                         {
                             Name = "File and impression count of Content Indexes",
                             Description = "Base result on specific digital asset and the impression counts of content indexes",
-                            ItemType = FactoryItemType.DecisionAttributeContent,
+                            ItemType = FactoryItemType.DynamicContent,
                             CustomDetails = cancelKisno,
                             Parent = isAvailableRandomAttributes
                         });
@@ -309,7 +307,7 @@ namespace PelneRex.Resonance.Process.Interactions
                         {
                             Name = "File and impression count of Content Text",
                             Description = "Base result on specific digital asset and the impression counts of cached content text",
-                            ItemType = FactoryItemType.DecisionAttributeContent,
+                            ItemType = FactoryItemType.DynamicContent,
                             PreDefinedValues = cache.ToList(),
                             CustomDetails = cancelKisno,
                             Parent = isAvailableRandomAttributes
@@ -326,7 +324,6 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = "Message History",
                     ParameterNameOverride = string.Empty,
                     ID = Guid.Empty,
-                    ItemType = FactoryItemType.Category,
                     IsCategory = true,
                     Children = new List<DecisionAttributeFactoryItem>(),
                     Parent = decisionNode
@@ -338,7 +335,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = "Message History",
                     Description = "Message history rule based on which messages have been viewed",
                     ID = new Guid("24bf7751-d5b0-49af-9706-13dcfac7a628"),
-                    ItemType = FactoryItemType.DecisionAttributeMessageHistory,
+                    ItemType = FactoryItemType.MessageHistory,
                     Parent = message
                 });
                 {
@@ -349,7 +346,7 @@ namespace PelneRex.Resonance.Process.Interactions
                         Name = "Message History with Impression Count",
                         Description = "Message history rule based on how many times messages has been viewed",
                         ID = new Guid("24bf7751-d5b0-49af-9706-13dcfac7a628"),
-                        ItemType = FactoryItemType.DecisionAttributeMessageHistory,
+                        ItemType = FactoryItemType.MessageHistory,
                         Parent = message,
                         CustomDetails = xmlDetails
                     });
@@ -361,7 +358,6 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = "Offer",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = decisionNode
@@ -386,7 +382,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.OfferName,
                     Description = Shared.NameOfTheOfferTemplateUsedToExecuteAnOfferActivityReceivedByAWebsiteVisitor,
                     ID = new Guid("3af5025d-00d4-4989-a253-964b748c0bbc"),
-                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
+                    ItemType = FactoryItemType.String,
                     Parent = offerNode
                 });
 
@@ -397,7 +393,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.ChannelName,
                     Description = Shared.NameOfTheChannelThroughWhichAnOfferDeliveredToAWebsiteVisitor,
                     ID = new Guid("e7e53585-c7a8-4a78-a911-b449b0ec800b"),
-                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
+                    ItemType = FactoryItemType.String,
                     Parent = offerNode,
                     PreDefinedValues = channelnames
                 });
@@ -409,7 +405,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.InteractionName,
                     Description = Shared.NameOfTheInteractionInWhichAnOfferReceivedByAWebsiteVisitorWasExecuted,
                     ID = new Guid("ffe6de99-5f18-4eab-89e1-ed450244709a"),
-                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
+                    ItemType = FactoryItemType.String,
                     Parent = offerNode
                 });
 
@@ -420,7 +416,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.OfferActivityName,
                     Description = Shared.NameOfTheInteractionWorkflowOfferActivityThatExecutedAnOfferReceivedByAWebsiteVisitor,
                     ID = new Guid("0638c250-60e7-4788-9212-f256cf90bf94"),
-                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
+                    ItemType = FactoryItemType.String,
                     Parent = offerNode
                 });
 
@@ -431,7 +427,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.DeliveryMethod,
                     Description = Shared.DeliveryMethodByWhichOfferReceivedByAWebsiteVisitorWasFulfilled,                    
                     ID = new Guid("3f9f9758-4d76-4baf-9a75-35a72b0406a9"),
-                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
+                    ItemType = FactoryItemType.String,
                     Parent = offerNode,
                     PreDefinedValues = deliveryMethods
                 });
@@ -442,7 +438,6 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = "Selection Rule",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = decisionNode
@@ -456,7 +451,7 @@ namespace PelneRex.Resonance.Process.Interactions
                    Name = Shared.SelectionRule,
                    Description = Shared.IsNotTargetedBySelectionRule,
                    ID = new Guid("D0BCFD3A-2F5B-4CEE-B3D6-A34501F4C7E7"),
-                   ItemType = FactoryItemType.DecisionAttributeSelectionRule,
+                   ItemType = FactoryItemType.SelectionRule,
                    Parent = vistorSegmentNode
                });
 
@@ -467,7 +462,7 @@ namespace PelneRex.Resonance.Process.Interactions
         {
             try
             {
-                if (factoryItem.ItemType == FactoryItemType.DecisionAttributeContent)
+                if (factoryItem.ItemType == FactoryItemType.DynamicContent)
                 {
                     var content = new DecisionAttributeContent()
                     {
@@ -506,7 +501,7 @@ namespace PelneRex.Resonance.Process.Interactions
                         content.DecisionCriterion = new DecisionAttributeNumeric()
                         {
                             Name = "served content index",
-                            Operator = DecisionAttributeNumericOperator.GreaterThanOrEqualTo,
+                            Operator = DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo,
                             Value = 1,
                             NumberOfDecimalPlaces = 0,
                             IsNestedDecisionAttribute = true,
@@ -522,7 +517,7 @@ namespace PelneRex.Resonance.Process.Interactions
                         content.DecisionCriterion = new DecisionAttributeString()
                         {
                             Name = "served content text",
-                            Operator = DecisionAttributeStringOperator.is_,
+                            Operator = DecisionAttributeStringOperator.IsEqualTo,
                             PredefinedValues = factoryItem.PreDefinedValues,
                             IsNestedDecisionAttribute = true,
                             MaxStringLimit = 30,
@@ -538,7 +533,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     }
                     return content;
                 }
-                else if (factoryItem.ItemType == FactoryItemType.DecisionAttributeMessageHistory)
+                else if (factoryItem.ItemType == FactoryItemType.MessageHistory)
                 {
                     // Message history attributes are always created as non-user-defined, whatever
                     // the factory item says.

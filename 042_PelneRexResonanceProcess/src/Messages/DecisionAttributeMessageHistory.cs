@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.DirectExecution;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared;
@@ -92,7 +91,7 @@ namespace PelneRex.Resonance.Process.Messages
         {
             // Defaults describe "received any message in the last 7 days", so a new criterion is
             // valid once a source list exists, without picking messages.
-            _received = InclusionRule.Received;
+            _received = InclusionRule.Include;
             _anyMessage = true;
             _inLastNDays = 7;
 
@@ -107,7 +106,7 @@ namespace PelneRex.Resonance.Process.Messages
             _isUsingCurrentList = false;
 
             // Only used when EnableImpressionsOperator is true, which starts false.
-            _impressionsOperator = DecisionAttributeNumericOperator.GreaterThan;
+            _impressionsOperator = DecisionAttributeNumericOperator.IsGreaterThan;
         }
 
         #endregion
@@ -117,7 +116,7 @@ namespace PelneRex.Resonance.Process.Messages
         /// <summary>
         /// Whether an inline message list is used
         /// </summary>
-        [Shared.Serialization.SerializorProperty("iILML")]
+        [PelneRex.Shared.Serialization.SerializorProperty("iILML")]
         public bool IsInlineMessageList
         {
             get { return _isInlineMessageList; }
@@ -133,7 +132,7 @@ namespace PelneRex.Resonance.Process.Messages
         /// <summary>
         /// Whether this decision uses the current message list
         /// </summary>
-        [Shared.Serialization.SerializorProperty("iCL", Order = 2)]
+        [PelneRex.Shared.Serialization.SerializorProperty("iCL", Order = 2)]
         public bool IsUsingCurrentList
         {
             get { return _isUsingCurrentList; }
@@ -325,7 +324,7 @@ namespace PelneRex.Resonance.Process.Messages
         /// <summary>
         /// Gets/sets the messages
         /// </summary>
-        [Shared.Serialization.SerializorProperty("sMsg", Order = 1)]
+        [PelneRex.Shared.Serialization.SerializorProperty("sMsg", Order = 1)]
         public List<Guid> SystemMessages
         {
             // The getter reports the live selection, not the stored _systemMessages, so
@@ -660,7 +659,7 @@ namespace PelneRex.Resonance.Process.Messages
                 var sb = new StringBuilder(128);
 
                 // "Received (any/1..n messages )( from Advanced Smart Asset X)( in the last X days) and( the impression count <operator> X)"
-                if (_received == InclusionRule.Received)
+                if (_received == InclusionRule.Include)
                 {
                     sb.Append("Received");
                 }
@@ -728,7 +727,7 @@ namespace PelneRex.Resonance.Process.Messages
                 var name = this.Name;
                 if (string.IsNullOrEmpty(name))
                 {
-                    name = Shared.Globalization.Shared.Unnamed;
+                    name = PelneRex.Shared.Globalization.Shared.Unnamed;
                 }
                 // Only one issue is reported at a time: a missing source list hides a missing
                 // message selection.
@@ -772,7 +771,7 @@ namespace PelneRex.Resonance.Process.Messages
             {
                 var objTypeDetails = new XElement("TypeDetails");
                 var objRNumeric = new XElement("impCount");
-                objRNumeric.SetAttributeValue("type", FactoryItemType.NumericAttribute.ToString());
+                objRNumeric.SetAttributeValue("type", FactoryItemType.Numeric.ToString());
                 objRNumeric.SetAttributeValue("op", _impressionsOperator.ToString());
                 objRNumeric.SetAttributeValue("value", _numberOfImpressions.ToString());
                 objTypeDetails.Add(objRNumeric);
@@ -822,7 +821,7 @@ namespace PelneRex.Resonance.Process.Messages
 
         public override FactoryItemType ItemType
         {
-            get { return FactoryItemType.MessageHistoryAttribute; }
+            get { return FactoryItemType.MessageHistory; }
         }
 
         #endregion

@@ -8,7 +8,6 @@ using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Resonance.SegmentationGenerator;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Shared.Order;

@@ -7,9 +7,9 @@ using System.Linq;
 
 namespace PelneRex.Resonance.Process.Messages
 {
-    public class InboundContentItem : Shared.Serialization.SerializorBase
+    public class InboundContentItem : PelneRex.Shared.Serialization.SerializorBase
     {
-        [Shared.Serialization.ParentSerializorObject]
+        [PelneRex.Shared.Serialization.ParentSerializorObject]
         public MessageInbound? Parent { get; set; }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace PelneRex.Resonance.Process.Messages
         /// <summary>
         /// Gets or sets the slotID
         /// </summary>
-        [Shared.Serialization.SerializorProperty("sltID")]
+        [PelneRex.Shared.Serialization.SerializorProperty("sltID")]
         public Guid SlotID
         {
             get { return _slotID; }
@@ -61,7 +61,7 @@ namespace PelneRex.Resonance.Process.Messages
         /// <summary>
         /// Gets/sets the Content
         /// </summary>
-        [Shared.Serialization.SerializorProperty("cnt", IsDynamic = true, PropogateSaveStatus = true)]
+        [PelneRex.Shared.Serialization.SerializorProperty("cnt", IsDynamic = true, PropogateSaveStatus = true)]
         public IDigitalContent Content
         {
             get { return _content; }

@@ -7,24 +7,14 @@ namespace PelneRex.Resonance.Process.Messages {
     using PelneRex.Resonance.DatabaseMapping;
     using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
     using PelneRex.Resonance.DatabaseObjects;
-    using PelneRex.Resonance.DatabaseObjects.Criteria;
-    using PelneRex.Resonance.DatabaseObjects.DDL;
-    using PelneRex.Resonance.DatabaseObjects.Table;
-    using PelneRex.Resonance.Definitions;
     using PelneRex.Resonance.Process.Dataflow;
-    using PelneRex.Resonance.Process.Ecommerce;
     using PelneRex.Resonance.Process.Interactions.Offers;
     using PelneRex.Resonance.Process.Interactions.Web;
-    using PelneRex.Resonance.Process.Validation;
-    using PelneRex.Resonance.PublishingMapping.WebSite;
-    using PelneRex.Resonance.PublishingMapping.WebSite.Pages;
-    using PelneRex.Resonance.PublishingMapping.WebSite.Pages.DynamicContent;
     using PelneRex.Resonance.Shared;
     using PelneRex.Shared;
     using PelneRex.Shared.ContentManagement;
     using PelneRex.Shared.DataModels;
     using PelneRex.Shared.DataModels.Client;
-    using PelneRex.Shared.Deployment;
     using PelneRex.Shared.Order;
     using PelneRex.Shared.Serialization;
 
@@ -787,7 +777,7 @@ namespace PelneRex.Resonance.Process.Messages {
                                         };
                                         // Boolean decision parameters from file references get a
                                         // preview value of false.
-                                        if (pp.Attribute.DataType == ColumnDataType.Boolean) {
+                                        if (pp.Attribute.DataType == ColumnDataType.Bool) {
                                             pp.PreviewValue = false;
                                         }
                                         // Keyed by attribute ID so the same attribute referenced

@@ -32,7 +32,7 @@ namespace PelneRex.Resonance.Process.Messages
             // the allocation limit is off with a preset value of 100.
             _activationDate = DateTime.Today;
             _expiryDate = DateTime.Today.AddYears(1);
-            _andOrMode = DecisionRuleAndOr.All;
+            _andOrMode = DecisionRuleAndOr.And;
             _isMessageAllocationLimitEnabled = false;
             _messageAllocationLimit = 100L;
         }

@@ -9,12 +9,8 @@ using System.Xml.Linq;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Resonance.API;
 using System.IO;
 using PelneRex.Shared.Storage;
-using PelneRex.Plugins.Handlers;
-using PelneRex.Resonance.Context;
-using PelneRex.Shared.DataTransferObjects;
 using PelneRex.Resonance.Process.Interactions.Web;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
@@ -38,26 +34,26 @@ namespace PelneRex.Resonance.Process.Messages
                 Schema = queryGenerator.WriteSchema,
                 TableName = queryGenerator.StandardizeOfferHistoryTableName("NORTALIA_MessageHistory")
             };
-            table.AddColumn("NORTALIA_INDIVIDUAL_ID", ColumnDataType.LongInteger, queryGenerator.GetDatabaseType(ColumnDataType.LongInteger, 0, false));
+            table.AddColumn("NORTALIA_INDIVIDUAL_ID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, false));
             table.AddColumn("LIST_MASTER_ID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false));
             table.AddColumn("LIST_INSTANCE_ID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false));
             table.AddColumn("MESSAGE_ID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false));
-            table.AddColumn("LIST_NAME", ColumnDataType.Text, queryGenerator.GetDatabaseType(ColumnDataType.Text, 100, true));
-            table.AddColumn("MESSAGE_NAME", ColumnDataType.Text, queryGenerator.GetDatabaseType(ColumnDataType.Text, 100, true));
-            table.AddColumn("DELIVERY_METHOD", ColumnDataType.Text, queryGenerator.GetDatabaseType(ColumnDataType.Text, 100, true));
+            table.AddColumn("LIST_NAME", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true));
+            table.AddColumn("MESSAGE_NAME", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true));
+            table.AddColumn("DELIVERY_METHOD", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true));
             table.AddColumn("IS_INBOUND", ColumnDataType.Bool, queryGenerator.GetDatabaseType(ColumnDataType.Bool, 0, false));
             table.AddColumn("MESSAGE_DATE", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false));
             // The contact ID is stored as a long where the database supports incrementing
             // integers, and as 30-character text otherwise.
             if (queryGenerator.IsIncrementingIntSupported)
             {
-                table.AddColumn("RPContactID", ColumnDataType.LongInteger, queryGenerator.GetDatabaseType(ColumnDataType.LongInteger, 0, true));
+                table.AddColumn("RPContactID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, true));
             }
             else
             {
-                table.AddColumn("RPContactID", ColumnDataType.Text, queryGenerator.GetDatabaseType(ColumnDataType.Text, 30, true));
+                table.AddColumn("RPContactID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 30, true));
             }
-            table.AddColumn("ChannelExecutionID", ColumnDataType.LongInteger, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, true));
+            table.AddColumn("ChannelExecutionID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, true));
 
             return table;
         }
@@ -107,9 +103,9 @@ namespace PelneRex.Resonance.Process.Messages
                 PrimaryKey = keyField.ColumnName
             };
             table.AddColumn(keyField.ColumnName, keyField.DataType, keyField.DatabaseDataType);
-            table.AddColumn("NORTALIA_KEY_ID", ColumnDataType.LongInteger, queryGenerator.GetDatabaseType(ColumnDataType.LongInteger, 0, false));
+            table.AddColumn("NORTALIA_KEY_ID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, false));
             table.AddColumn("DATE_ADDED", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false));
-            table.AddColumn("NORTALIA_INDIVIDUAL_ID", ColumnDataType.LongInteger, queryGenerator.GetDatabaseType(ColumnDataType.LongInteger, 0, false));
+            table.AddColumn("NORTALIA_INDIVIDUAL_ID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, false));
 
             return table;
         }
@@ -135,12 +131,12 @@ namespace PelneRex.Resonance.Process.Messages
                 attributeGroup.Add(keyField);
                 // A placeholder of 0 is inserted first and replaced by the generated key in the
                 // update below.
-                attributeGroup.Add(new PelneRex.Resonance.Attribute.AttributeConstant("NORTALIA_INDIVIDUAL_ID", 0, ColumnDataType.LongInteger));
+                attributeGroup.Add(new PelneRex.Resonance.Attribute.AttributeConstant("NORTALIA_INDIVIDUAL_ID", 0, ColumnDataType.BigInteger));
                 // This is flagged as the current date time, so the database's own time is written
                 // rather than this DateTime.Now value.
                 attributeGroup.Add(new PelneRex.Resonance.Attribute.AttributeConstant("DATE_ADDED", DateTime.Now, ColumnDataType.DateTime)
                 {
-                    IsCurrentDateTime = true
+                    CurrentDateConstant = true
                 });
 
                 var scripts = new List<string>();
@@ -177,13 +173,13 @@ namespace PelneRex.Resonance.Process.Messages
                     messageKeyIndex = ctx.GetKeyIndex(sourceTableKey.ColumnName);
                 }
                 SelectionRule rule = lookupTable.GetAsEmptySelection(string.Empty);
-                // The DontCare operator makes the update apply to every row, not only those still
-                // holding 0.
+                // Every row of the new lookup table still holds the placeholder 0, so the update
+                // reaches each of them.
                 rule.AddCriterion(
                     new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(
                         new PelneRex.Resonance.Attribute.AttributeColumn(individualIdColumn),
-                        new PelneRex.Resonance.Attribute.AttributeConstant(0, ColumnDataType.LongInteger),
-                        CriterionOperator.DontCare));
+                        new PelneRex.Resonance.Attribute.AttributeConstant(0, ColumnDataType.BigInteger),
+                        CriterionOperator.EqualTo));
                 queryGenerator.GetQueryStrings_UpdateColumn(
                     scripts,
                     lookupTable,
@@ -564,9 +560,9 @@ namespace PelneRex.Resonance.Process.Messages
                             {
                                 Name = "Type",
                                 FieldName = "ObjectType",
-                                FieldDataType = FieldDataType.Text
+                                FieldDataType = FieldDataType.String
                             },
-                            Operator = ExpressionOperator.IsEqualTo,
+                            Operator = ExpressionOperator.EqualTo,
                             Value = "Message List"
                         });
 
@@ -585,7 +581,7 @@ namespace PelneRex.Resonance.Process.Messages
                                         FieldName = "PublishID",
                                         FieldDataType = FieldDataType.Guid
                                     },
-                                    Operator = ExpressionOperator.IsEqualTo,
+                                    Operator = ExpressionOperator.EqualTo,
                                     Value = staticId.Value
                                 });
                         }
@@ -601,7 +597,7 @@ namespace PelneRex.Resonance.Process.Messages
                                         FieldName = "PublishID",
                                         FieldDataType = FieldDataType.Guid
                                     },
-                                    Operator = ExpressionOperator.IsAnyOf,
+                                    Operator = ExpressionOperator.IsInList,
                                     Value = codeContext.op_PublishedObjects.Where(pubObj => pubObj.ObjectType == "External Web Page" || listFolderIDs.Contains(pubObj.File.FolderID)).Select(pubObj => pubObj.PublishID).ToList()
                                 });
                         }
@@ -650,7 +646,7 @@ namespace PelneRex.Resonance.Process.Messages
                                         FieldName = "PublishID",
                                         FieldDataType = FieldDataType.Guid
                                     },
-                                    Operator = ExpressionOperator.IsAnyOf,
+                                    Operator = ExpressionOperator.IsInList,
                                     Value = filteredInstances.Select(inst => inst.PublishID).Distinct().ToList()
                                 });
                             }
@@ -801,9 +797,9 @@ namespace PelneRex.Resonance.Process.Messages
             try
             {
                 // Try to parse what kind of item this is
-                WebPublishMethod detectedPublishMethod = WebPublishMethod.Disk;
+                WebPublishMethod detectedPublishMethod = WebPublishMethod.NetworkCopy;
                 // If PublishType does not parse, TryParse sets the out value to the enum's
-                // default. The Disk value set earlier is not kept.
+                // default. The NetworkCopy value set earlier is not kept.
                 Enum.TryParse(historyObject.PublishType, out detectedPublishMethod);
 
                 // Par down to a collection of publish instances
@@ -959,7 +955,7 @@ namespace PelneRex.Resonance.Process.Messages
                         if (entryInstance == null)
                         {
                             // Par down to a collection of sub publish instances
-                            WebPublishMethod detectedPublishMethod = WebPublishMethod.Disk;
+                            WebPublishMethod detectedPublishMethod = WebPublishMethod.NetworkCopy;
 
                             entryInstance = new PublishedInstance
                             {
@@ -1014,7 +1010,7 @@ namespace PelneRex.Resonance.Process.Messages
                                         InstanceID = landingPageHistory.HistoryID,
                                         Name = landingPageHistory.Name,
                                         PublishedBy = landingPageHistory.PublishedBy,
-                                        PublishedMethod = WebPublishMethod.Disk,
+                                        PublishedMethod = WebPublishMethod.NetworkCopy,
                                         PublishedName = landingPageHistory.PublishedIdentifier,
                                         PublishedURL = landingPageHistory.PublishURL,
                                         PublishID = landingPageHistory.PublishID,
@@ -1193,7 +1189,7 @@ namespace PelneRex.Resonance.Process.Messages
                     searchCriteria.Add(new SearchCriteria()
                     {
                         Field = propertyId,
-                        Operator = ExpressionOperator.IsAnyOf,
+                        Operator = ExpressionOperator.IsInList,
                         Value = instancesByDateRange,
                     });
                 }

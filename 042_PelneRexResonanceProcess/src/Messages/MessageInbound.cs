@@ -1,11 +1,7 @@
-using PelneRex.Resonance.Assets;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Resonance.Services.ReffService.Objects;
-using PelneRex.Shared.Asset;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.Expressions;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
@@ -99,7 +95,7 @@ public class MessageInbound : MessageBase
         }
         catch (Exception ex)
         {
-            Shared.LoggerHelper.HandleException(ex, "Business Error");
+            PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
     }
@@ -125,7 +121,7 @@ public class MessageInbound : MessageBase
         }
         catch (Exception ex)
         {
-            Shared.LoggerHelper.HandleException(ex, "Business Error");
+            PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
     }
@@ -168,7 +164,7 @@ public class MessageInbound : MessageBase
         }
         catch (Exception ex)
         {
-            Shared.LoggerHelper.HandleException(ex, "Business Error");
+            PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
     }
@@ -317,7 +313,7 @@ public class MessageInbound : MessageBase
         }
         catch (Exception ex)
         {
-            Shared.LoggerHelper.HandleException(ex, "Business Error");
+            PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
     }
@@ -356,7 +352,7 @@ public class MessageInbound : MessageBase
         }
         catch (Exception ex)
         {
-            Shared.LoggerHelper.HandleException(ex, "Business Error");
+            PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
     }
@@ -391,7 +387,7 @@ public class MessageInbound : MessageBase
                     customRule!.DecisionItems!.Add(new DecisionRuleAssociation()
                     {
                         DecisionRule = r!,
-                        EvaluationMode = DecisionRuleEvaluation.Exclude
+                        EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed
                     });
                     return customRule;
                 }
@@ -403,7 +399,7 @@ public class MessageInbound : MessageBase
         }
         catch (Exception ex)
         {
-            Shared.LoggerHelper.HandleException(ex, "Business Error");
+            PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
     }
@@ -447,7 +443,7 @@ public class MessageInbound : MessageBase
                     customRule!.DecisionItems!.Add(new DecisionRuleAssociation()
                     {
                         DecisionRule = r2!,
-                        EvaluationMode = DecisionRuleEvaluation.Exclude
+                        EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed
                     });
                     return customRule;
                 }
@@ -462,7 +458,7 @@ public class MessageInbound : MessageBase
         }
         catch (Exception ex)
         {
-            Shared.LoggerHelper.HandleException(ex, "Business Error");
+            PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
     }
@@ -492,7 +488,7 @@ public class MessageInbound : MessageBase
         }
         catch (Exception ex)
         {
-            Shared.LoggerHelper.HandleException(ex, "Business Error");
+            PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
         }
 
         base.OnMessageListChange(list);
@@ -529,7 +525,7 @@ public class MessageInbound : MessageBase
         }
         catch (Exception ex)
         {
-            Shared.LoggerHelper.HandleException(ex, "Business Error");
+            PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
     }

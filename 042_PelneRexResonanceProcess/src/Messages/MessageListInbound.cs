@@ -12,7 +12,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Diagram;
 using PelneRex.Shared.Globalization;
-using PelneRex.Shared.Monitoring;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;

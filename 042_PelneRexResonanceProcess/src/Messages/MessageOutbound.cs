@@ -361,7 +361,7 @@ namespace PelneRex.Resonance.Process.Messages
                 string strLogName = _Name;
                 if (string.IsNullOrEmpty(_Name))
                 {
-                    strLogName = Shared.UnnamedMessage;
+                    strLogName = PelneRex.Shared.Globalization.Shared.UnnamedMessage;
                 }
                 else
                 {
@@ -412,7 +412,7 @@ namespace PelneRex.Resonance.Process.Messages
                             if (!channelNameBlank)
                             {
                                 validationIssues.Add(ValidationIssue.NotAllChannelsHaveAName(strLogName));
-                                strChannelLogName = Shared.UnnamedChannel;
+                                strChannelLogName = PelneRex.Shared.Globalization.Shared.UnnamedChannel;
                                 channelNameBlank = true;
                             }
                         }

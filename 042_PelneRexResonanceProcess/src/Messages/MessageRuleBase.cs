@@ -173,11 +173,11 @@ namespace PelneRex.Resonance.Process.Messages
                 {
                     if(Parent != null && !string.IsNullOrEmpty(Parent.Name))
                     {
-                        strLogName = Parent.Name + Shared.Rule;
+                        strLogName = Parent.Name + PelneRex.Shared.Globalization.Shared.Rule;
                     }
                     else
                     {
-                        strLogName = Shared.UnnamedRule;
+                        strLogName = PelneRex.Shared.Globalization.Shared.UnnamedRule;
                     }
                 }
                 else

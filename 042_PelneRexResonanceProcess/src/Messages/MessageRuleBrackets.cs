@@ -32,7 +32,7 @@ namespace PelneRex.Resonance.Process.Messages
             // Set through the property so CollectionChanged is hooked before any rule is added.
             // The default combination mode is AND.
             Rules = new OrderedCollection<IMessageRule>();
-            _andOrMode = DecisionRuleAndOr.AND;
+            _andOrMode = DecisionRuleAndOr.And;
         }
 
         /// <summary>
@@ -275,9 +275,9 @@ namespace PelneRex.Resonance.Process.Messages
                     var ca = selectionRuleCriteriaGroup.AddCriteria(selectionRuleGroup);
                     // The first criterion keeps its default AndOr. Each later one is set to OR
                     // only in OR mode, giving A OR B OR C; AND mode keeps the default.
-                    if (counter > 0 && _andOrMode == DecisionRuleAndOr.OR)
+                    if (counter > 0 && _andOrMode == DecisionRuleAndOr.Or)
                     {
-                        ca.AndOr = AndOr.OR;
+                        ca.AndOr = AndOr.Or;
                     }
                     counter++;
                 }
@@ -360,7 +360,7 @@ namespace PelneRex.Resonance.Process.Messages
                     }
                     else
                     {
-                        decisionRuleGroup.DecisionItems.Add(new DecisionRuleAssociation() { DecisionRule = decisionRule, EvaluationMode = DecisionRuleEvaluation.NotExists });
+                        decisionRuleGroup.DecisionItems.Add(new DecisionRuleAssociation() { DecisionRule = decisionRule, EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed });
                         return decisionRuleGroup;
                     }
                 }
@@ -374,7 +374,7 @@ namespace PelneRex.Resonance.Process.Messages
                     {
                         // Always use AND within decisions (we need them to be cumulative for the table stacking logic on the client 
                         // and on the server to work correctly)
-                        decisionRuleGroup.DecisionItems.Add(new DecisionRuleAssociation() { DecisionRule = decisionRule, EvaluationMode = DecisionRuleEvaluation.Exists });
+                        decisionRuleGroup.DecisionItems.Add(new DecisionRuleAssociation() { DecisionRule = decisionRule, EvaluationMode = DecisionRuleEvaluation.RuleIsPassed });
                     }
                 }
 
@@ -387,7 +387,7 @@ namespace PelneRex.Resonance.Process.Messages
                     // Exclusion makes a fresh wrapper holding the whole group as NotExists. The
                     // wrapper uses the default AndOrMode.
                     CustomDecisionRule finalWrapperRule = new CustomDecisionRule();
-                    finalWrapperRule.DecisionItems.Add(new DecisionRuleAssociation() { DecisionRule = decisionRuleGroup, EvaluationMode = DecisionRuleEvaluation.NotExists });
+                    finalWrapperRule.DecisionItems.Add(new DecisionRuleAssociation() { DecisionRule = decisionRuleGroup, EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed });
                     return finalWrapperRule;
                 }
             } catch (Exception ex) {
@@ -434,11 +434,11 @@ namespace PelneRex.Resonance.Process.Messages
                 {
                     if (Parent != null && !string.IsNullOrEmpty(Parent.Name))
                     {
-                        strLogName = Parent.Name + Shared.Rule;
+                        strLogName = Parent.Name + PelneRex.Shared.Globalization.Shared.Rule;
                     }
                     else
                     {
-                        strLogName = Shared.UnnamedRule;
+                        strLogName = PelneRex.Shared.Globalization.Shared.UnnamedRule;
                     }
                 }
                 else

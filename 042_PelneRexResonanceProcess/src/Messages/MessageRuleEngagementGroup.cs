@@ -222,7 +222,7 @@ namespace PelneRex.Resonance.Process.Messages
                     new DecisionRuleAssociation
                     {
                         DecisionRule = rule,
-                        EvaluationMode = DecisionRuleEvaluation.DecisionIsFalse
+                        EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed
                     });
 
                 return customRule;
@@ -311,11 +311,11 @@ namespace PelneRex.Resonance.Process.Messages
                 {
                     if (Parent != null && !String.IsNullOrEmpty(Parent.Name))
                     {
-                        ruleName = Parent.Name + Shared.Rule;
+                        ruleName = Parent.Name + PelneRex.Shared.Globalization.Shared.Rule;
                     }
                     else
                     {
-                        ruleName = Shared.UnnamedRule;
+                        ruleName = PelneRex.Shared.Globalization.Shared.UnnamedRule;
                     }
                 }
                 else if (_Name.Length > 30)

@@ -1,6 +1,5 @@
 namespace PelneRex.Resonance.Process.Messages
 {
-    using PelneRex.Resonance.Common.Data.BulkInsertProviders;
     using PelneRex.Resonance.DatabaseMapping;
     using PelneRex.Resonance.DatabaseObjects;
     using PelneRex.Resonance.Decisions;
@@ -338,10 +337,7 @@ namespace PelneRex.Resonance.Process.Messages
                         {
                             OperationDatabase = opsConnection
                         },
-                        DatabaseObjects = new DatabaseAdapterObjects
-                        {
-                            QueryGenerator = queryGenerator
-                        }
+                        DatabaseObjects = new DatabaseAdapterObjects(queryGenerator, null, null)
                     });
                     var instanceSelectRule = (SelectionRule)pi.GetOutputFilter(inputs, null, false, false);
                     // With a single instance its filter is used directly, even when that filter is
@@ -411,11 +407,11 @@ namespace PelneRex.Resonance.Process.Messages
                 {
                     if (Parent != null && !String.IsNullOrEmpty(Parent.Name))
                     {
-                        ruleName = Parent.Name + Shared.Rule;
+                        ruleName = Parent.Name + PelneRex.Shared.Globalization.Shared.Rule;
                     }
                     else
                     {
-                        ruleName = Shared.UnnamedRule;
+                        ruleName = PelneRex.Shared.Globalization.Shared.UnnamedRule;
                     }
                 }
                 else if (_Name.Length > 30)

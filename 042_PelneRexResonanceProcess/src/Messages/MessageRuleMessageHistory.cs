@@ -1,8 +1,4 @@
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Resonance.Actions.Attribute;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Data.Entities;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Process.Dataflow;
@@ -499,7 +495,7 @@ namespace PelneRex.Resonance.Process.Messages
                         var messageDetails = msg != null ? ContextHelper.ConvertStringtoXML(msg.MessageDetails) : null;
                         if (msg != null && messageDetails != null)
                         {
-                            var mListCommp = new CriterionAttributeComparison(new AttributeColumn(messageHistory.GetColumn("LIST_MASTER_ID")), new AttributeConstant(msg.MasterID, ColumnDataType.Numeric), CriterionOperator.EqualTo);
+                            var mListCommp = new CriterionAttributeComparison(new AttributeColumn(messageHistory.GetColumn("LIST_MASTER_ID")), new AttributeConstant(msg.MasterID, ColumnDataType.Integer), CriterionOperator.EqualTo);
                             top.Add(mListCommp);
                             if (!_AnyMessage)
                             {
@@ -525,7 +521,7 @@ namespace PelneRex.Resonance.Process.Messages
                                     var mIDCommp = new CriterionAttributeInList(new AttributeColumn(messageHistory.GetColumn("MESSAGE_ID")));
                                     foreach (var msgId in messageIds)
                                     {
-                                        mIDCommp.AddConstant(new AttributeConstant(msgId, ColumnDataType.Numeric));
+                                        mIDCommp.AddConstant(new AttributeConstant(msgId, ColumnDataType.Integer));
                                     }
                                     top.Add(mIDCommp);
                                 }
@@ -537,7 +533,7 @@ namespace PelneRex.Resonance.Process.Messages
                                 //got the message list, merge the condition as well
                                 var daysCriteria = new CriterionDateComparison(new AttributeColumn(messageHistory.GetColumn("MESSAGE_DATE")))
                                 {
-                                    Operator = CriterionOperator.LastNIntervals,
+                                    Operator = CriterionOperator.IsWithin,
                                     TimeInterval = DatePart.Days,
                                     NoOfIntervals = _InLastNDays
                                 };
@@ -559,7 +555,7 @@ namespace PelneRex.Resonance.Process.Messages
                                 {
                                     definition = Resonance.Process.Dataflow.CampaignOutputHelper.RevertFromSandBoxDefinition(dataflowDefinition);
                                 }
-                                CampaignOutputHelper.AddStatesFilter(definition, queryGenerator, defaultIndividualTable, filterCrit, _OutboundStates.ToList(), opsConnection);
+                                CampaignOutputHelper.AddStatesFilter(definition, queryGenerator, defaultIndividualTable, filterCrit, _OutboundStates.ToList(), opsConnection, null);
                             }
                         }
                         else

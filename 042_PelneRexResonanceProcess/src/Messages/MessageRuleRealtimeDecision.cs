@@ -139,7 +139,7 @@ namespace PelneRex.Resonance.Process.Messages
                 customDecision.DecisionItems.Add(new DecisionRuleAssociation()
                 {
                     DecisionRule = _decision,
-                    EvaluationMode = DecisionRuleEvaluation.DecisionIsFalse
+                    EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed
                 });
                 return customDecision;
             }

@@ -208,7 +208,7 @@ namespace PelneRex.Resonance.Process.Messages
                     customDecision.DecisionItems.Add(new DecisionRuleAssociation()
                     {
                         DecisionRule = _selection as IDecisionRule,
-                        EvaluationMode = DecisionRuleEvaluation.DecisionIsFalse
+                        EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed
                     });
                     return customDecision;
                 }

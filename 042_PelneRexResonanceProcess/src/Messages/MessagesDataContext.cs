@@ -74,8 +74,8 @@ namespace PelneRex.Resonance.Process.Messages
         }
         #endregion
 
-        public Microsoft.EntityFrameworkCore.DbSet<MessageList> op_MessageLists => Context.MessageLists;
-        public Microsoft.EntityFrameworkCore.DbSet<KeyIndexLookup> op_KeyIndexLookups => Context.KeyIndexLookups;
+        public global::Microsoft.EntityFrameworkCore.DbSet<MessageList> op_MessageLists => Context.MessageLists;
+        public global::Microsoft.EntityFrameworkCore.DbSet<KeyIndexLookup> op_KeyIndexLookups => Context.KeyIndexLookups;
 
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace PelneRex.Resonance.Process.Messages
                 if (list.StorageItem == null)
                     throw MessagesException.ListStorageItemIsMissing();
 
-                FileTypeApprovers approvalSettings = Context.GetObjectCollection<FileTypeApprovers>();
+                FileTypeApprovers approvalSettings = CollectionPersistence.GetObjectCollection<FileTypeApprovers>(Context);
                 // When approval is enabled for this file type, only an approved version may go
                 // live.
                 if (approvalSettings != null && approvalSettings.IsApprovalEnabled("Smart Asset") && list.StorageItem.ApprovalState != ApprovalState.Approved)
@@ -292,7 +292,7 @@ namespace PelneRex.Resonance.Process.Messages
                         {
                             // Reserves one seed per new association in a single call, so
                             // concurrent activations do not hand out overlapping ids.
-                            int nextBaseID = reallyUselessOpsContextHolderButIsNeedleForGetNextIDBecauseItDoesNotLikeGettingOtherConnectionsAsParameters.GetNextSeedWithRetry("Pulse_Seed","SeedType", "CurrentSeed", SeedType.Messages.ToString(), newMessageAssociations.Count).NextSeedInt;
+                            int nextBaseID = reallyUselessOpsContextHolderButIsNeedleForGetNextIDBecauseItDoesNotLikeGettingOtherConnectionsAsParameters.GetNextSeedWithRetry("Pulse_Seed","SeedType", "CurrentSeed", "Messages", newMessageAssociations.Count).NextSeedInt;
 
                             foreach (XElement elem in newMessageAssociations)
                             {
@@ -453,7 +453,7 @@ namespace PelneRex.Resonance.Process.Messages
 
                                     // Cached under the asset's PublishID, this replaces what the
                                     // interaction API serves for that asset.
-                                    XElement decisionXml = asset.GetCacheDecisionXML(opsContext, opsContext.GetObjectCollection<ContentManagementConnectors>(), 0, true, new Dictionary<string, object>());
+                                    XElement decisionXml = asset.GetCacheDecisionXML(opsContext, CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(opsContext), 0, true, new Dictionary<string, object>());
 
                                     PelneRex.Resonance.Process.Interactions.Web.InteractionAPIService.CacheAPI(opsConnectionString, clientID, asset.PublishID.ToString(), decisionXml.ToString(), null);
                                 }

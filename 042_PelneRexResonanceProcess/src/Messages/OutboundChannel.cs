@@ -272,7 +272,7 @@ namespace PelneRex.Resonance.Process.Messages
                     {
                         if (wa.FulfillmentStates != null)
                         {
-                            foreach (var state in wa.FulfillmentStates.GetAllStates())
+                            foreach (var state in wa.FulfillmentStates.GetAllStates().OfType<IFulfillmentState>())
                             {
                                 states.Add(new FulfillmentStateItem()
                                 {

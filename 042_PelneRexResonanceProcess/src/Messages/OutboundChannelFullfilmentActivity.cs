@@ -8,7 +8,6 @@ using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Metrics;
 using PelneRex.Resonance.DatabaseObjects;
 
 namespace PelneRex.Resonance.Process.Messages

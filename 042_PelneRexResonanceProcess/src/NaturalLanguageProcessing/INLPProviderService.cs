@@ -29,7 +29,7 @@ namespace PelneRex.Resonance.Process.NaturalLanguageProcessing
         Task<ChatCompletionResponse> RefineResponseJSONAsync(string feedback, string modelIndexName,
             List<ChatMessage> chatMessages);
 
-        Task<Azure.Response> BuildModelAsync(string modelName, string content);
+        Task<global::Azure.Response> BuildModelAsync(string modelName, string content);
 
         /// <summary>
         /// Returns whether the provider is ready; on false, InitialisationError may give the

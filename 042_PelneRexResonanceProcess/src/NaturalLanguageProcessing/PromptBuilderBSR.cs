@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using PelneRex.Resonance.Common.NaturalLanguageProcessing;
 using PelneRex.Resonance.Decisions;
 
 namespace PelneRex.Resonance.Process.NaturalLanguageProcessing;
@@ -52,7 +51,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "First Name",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsGreaterThanOrEqualTo",
                     Value = "J"
@@ -61,7 +60,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "First Name",
                     ParameterID = gender_attr_id,
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsLessThan",
                     Value = "K"
@@ -75,7 +74,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "City",
                     ParameterID = city_attr_id,
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "Boston" }
@@ -84,7 +83,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Gender",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "M", "F" }
@@ -93,7 +92,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number Cars Owned",
                     ParameterID = cars_owned_attr_id,
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsEqualTo",
                     Value = "1"
@@ -107,7 +106,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "City",
                     ParameterID = city_attr_id,
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "Boston", "Los Angeles" }
@@ -121,7 +120,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Average Monthly Spend",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsGreaterThanOrEqualTo",
                     Value =  "100"
@@ -133,7 +132,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number of Children",
                     ParameterID = children_attr_id,
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsLessThan",
                     Value =  "4"
@@ -146,7 +145,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Enjoy Cooking",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Boolean,
                     IsChecked =  true
                 }
@@ -159,7 +158,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Enjoy Camping",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Boolean,
                     IsChecked = false
                 }
@@ -171,7 +170,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Last Purchase Date",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Date,
                     Operator = "IsEqualTo",
                     Value = "2023-01-01T00:00:00"
@@ -185,7 +184,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Birth Date",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Date,
                     Operator = "IsAfter",
                     Value = "1996-12-31T23:59:59"
@@ -199,7 +198,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Marital Status",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "Married" }
@@ -208,7 +207,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number of Children",
                     ParameterID = children_attr_id,
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsGreaterThan",
                     Value = "0"
@@ -222,7 +221,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number Cars Owned",
                     ParameterID = cars_owned_attr_id,
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsGreaterThanOrEqualTo",
                     Value =  "3"
@@ -231,7 +230,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number Cars Owned",
                     ParameterID = cars_owned_attr_id,
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsLessThanOrEqualTo",
                     Value =  "5"
@@ -245,7 +244,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Country",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "France" }
@@ -254,7 +253,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Age Range",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "18-23", "24-29", "18-29" }
@@ -268,7 +267,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Full Date Alternate Key",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.Rule,
+                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
                     DecisionAttributeType = NLPDecisionAttributeType.Date,
                     Operator = "IsAfter",
                     Value =  "2023-08-02T00:00:00"

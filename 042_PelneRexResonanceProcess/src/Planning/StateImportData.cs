@@ -6,7 +6,6 @@ using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Process.DocumentAudiences;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.QueryGenerator;
-using PelneRex.Resonance.Web.Shared.Services.Data;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Exceptions;
@@ -333,14 +332,14 @@ namespace PelneRex.Resonance.Process.Planning
                     decision.DecisionItems.Add(new DecisionRuleAssociation
                     {
                         DecisionRule = nestedState,
-                        EvaluationMode = DecisionRuleEvaluation.ContainsElementMeetingCriteria,
+                        EvaluationMode = DecisionRuleEvaluation.RuleIsPassed,
                     });
                     nestedState.DecisionItems.Add(new DecisionAttributeString
                     {
                         Name = DocumentDatabaseCatalogHelper.Elem_State_Name_Name,
                         ParameterID = DocumentDatabaseCatalogHelper.Elem_State_Name_ID,
                         Values = new System.Collections.ObjectModel.ObservableCollection<DecisionStringValue> { new DecisionStringValue { Value = stateName } },
-                        Operator = DecisionAttributeStringOperator.Equal,
+                        Operator = DecisionAttributeStringOperator.IsEqualTo,
                     });
 
                     var docStates = new DocumentElementList
@@ -362,7 +361,7 @@ namespace PelneRex.Resonance.Process.Planning
                             Name = DocumentDatabaseCatalogHelper.Elem_State_Detail_Name,
                             ParameterID = DocumentDatabaseCatalogHelper.Elem_State_Detail_ID,
                             Values = new System.Collections.ObjectModel.ObservableCollection<DecisionStringValue> { new DecisionStringValue { Value = eventDetails } },
-                            Operator = DecisionAttributeStringOperator.Equal,
+                            Operator = DecisionAttributeStringOperator.IsEqualTo,
                         });
                     }
                     docStates.Add(DocumentDatabaseCatalogHelper.Elem_State_Timestamp_Name, eventDate);
@@ -541,14 +540,14 @@ namespace PelneRex.Resonance.Process.Planning
                 decision.DecisionItems.Add(new DecisionRuleAssociation
                 {
                     DecisionRule = nestedState,
-                    EvaluationMode = DecisionRuleEvaluation.ContainsElementMeetingCriteria,
+                    EvaluationMode = DecisionRuleEvaluation.RuleIsPassed,
                 });
                 nestedState.DecisionItems.Add(new DecisionAttributeString
                 {
                     Name = DocumentDatabaseCatalogHelper.Elem_Suppression_Name_Name,
                     ParameterID = DocumentDatabaseCatalogHelper.Elem_Suppression_Name_ID,
                     Values = new System.Collections.ObjectModel.ObservableCollection<DecisionStringValue> { new DecisionStringValue { Value = _suppressionTable } },
-                    Operator = DecisionAttributeStringOperator.Equal,
+                    Operator = DecisionAttributeStringOperator.IsEqualTo,
                 });
 
                 var docSuppressions = new DocumentElementList
@@ -676,7 +675,7 @@ namespace PelneRex.Resonance.Process.Planning
                             {
                                 foreach (var entry in item.PushItems)
                                 {
-                                    docEntry.Add(new DocumentUpdateElement(entry.ElementName, entry.Value));
+                                    docEntry.Add(new DocumentUpdateElement(entry.Name, entry.Value));
                                 }
                             }
                             docExecutionContext.InsertIntoCollection(_channel.StateImportDataTableName, [docEntry]);
@@ -951,7 +950,7 @@ namespace PelneRex.Resonance.Process.Planning
             {
                 // Column shapes here must match CreateResultsTable, or the bulk insert will not
                 // map the columns.
-                dt.AddColumn("RPContactID", ColumnDataType.Identifier, queryGenerator.GetDatabaseType(ColumnDataType.Identifier, 0));
+                dt.AddColumn("RPContactID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0));
             }
             else
             {

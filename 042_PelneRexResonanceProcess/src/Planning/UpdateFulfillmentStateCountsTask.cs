@@ -1,15 +1,12 @@
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Plugins.Configuration;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.DatabaseMapping.Interface;
 using PelneRex.Resonance.Planning;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Query.Holder;
-using PelneRex.Resonance.Query.RPMath;
 using PelneRex.Resonance.Tasks;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
@@ -29,7 +26,7 @@ namespace PelneRex.Resonance.Process.Planning
     /// </summary>
     public class UpdateFulfillmentStateCountsTask : TaskProcessorDataWarehouseBase
     {
-        public override void PerformTask(Guid? clientID, Task task, ConnectionStrings connectionStrings,  DatabaseAdapterObjects databaseObjects)
+        public override void PerformTask(Guid? clientID, PelneRex.Shared.DataModels.Cluster.Task task, ConnectionStrings connectionStrings,  DatabaseAdapterObjects databaseObjects)
         {
             try
             {

@@ -192,7 +192,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
                             }
                         }
 
-                        var queueBatch = await _queueInstance.ReadBatchAsync(batchSize);
+                        var queueBatch = await _queueInstance.ReadBatchAsync(batchSize, 0);
 
                         if (queueBatch.QueueException != null)
                         {
@@ -347,6 +347,13 @@ namespace PelneRex.Resonance.Process.QueueProcessing
         internal Guid _internalQueueChannelId;
         public abstract Task ExecuteAsync(CancellationToken cancellationToken);
         public abstract string ProcessName { get; }
+
+        protected MessageProcessorBase(T reader)
+        {
+            _reader = reader;
+            // The counter is named after the processor, as the drainer's is "Queue Drainer".
+            _processorEventCounter = reader.InitializeEventCounter(ProcessName);
+        }
 
         public QueueCounterStats GetStats()
         {

@@ -4,15 +4,11 @@ using PelneRex.Shared.Clustering;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Configuration.QueueService;
-using PelneRex.Shared.Data;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.DataModels.Operational;
 using PelneRex.Shared.Diagnostics;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.DataModels.Extensions;
-using PelneRex.Shared.Extensions;
 using PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue;
 using PelneRex.Resonance.Process.QueueProcessing.CallbackService;
 using PelneRex.Resonance.Process.QueueProcessing.Events;
@@ -28,6 +24,7 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Timers;
+using Task = System.Threading.Tasks.Task;
 
 namespace PelneRex.Resonance.Process.QueueProcessing
 {
@@ -114,7 +111,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
                     _heartbeattimer.Enabled = false;
                 }
 
-                _queueListenerService?.StopListener();
+                _queueListenerService?.StopListener(true);
 
                 foreach (var queueReader in _realtimeQueueReaders)
                 {
@@ -155,7 +152,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
                     }
 
                     // Get all active tenants
-                    var tenants = context.NortaliaClients.AsNoTracking().Where(c => c.Status == ClientStatus.Active.ToString()).Select(c => c.ClientID).ToList();
+                    var tenants = context.NortaliaClients.AsNoTracking().Where(c => c.Status == ClientStatus.Installed.ToString()).Select(c => c.ClientID).ToList();
 
                     // Validate that configured tenant IDs exist
                     if (_config.RealtimeConfiguration?.TenantIDs?.Count > 0)
@@ -321,7 +318,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
                         _lastConfigurationCheck = DateTime.UtcNow;
 
                         // Get all active tenants
-                        var availableTenants = context.NortaliaClients.AsNoTracking().Where(c => c.Status == ClientStatus.Active.ToString()).Select(t => t.ClientID).ToList();
+                        var availableTenants = context.NortaliaClients.AsNoTracking().Where(c => c.Status == ClientStatus.Installed.ToString()).Select(t => t.ClientID).ToList();
                         // An empty or null TenantIDs list means every active tenant is served; a
                         // non-empty list narrows the active tenants to those listed.
                         if (_config.RealtimeConfiguration.TenantIDs?.Any() == true)

@@ -1,30 +1,14 @@
 using PelneRex.Resonance.Analyze;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Datasets.Interrogator;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Datasets.Models.Interrogation.Persistence;
-using PelneRex.Resonance.Datasources;
-using PelneRex.Resonance.Datasources.Interogators;
-using PelneRex.Resonance.Datasources.Loaders;
-using PelneRex.Resonance.Datasources.Readers;
-using PelneRex.Resonance.Interactions.Datasets;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Resonance.Web.Shared.Security;
 using PelneRex.Shared;
-using PelneRex.Shared.Caching;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DateTimeHelper;
-using PelneRex.Shared.Datasets;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.NavigationVariableHelper;
 using PelneRex.Shared.Personalization;
 using PelneRex.Shared.SessionStorage;
-using PelneRex.Shared.SqlExpressionBuilder;
-using PelneRex.Shared.Utility;
-using PelneRex.Shared.Utility.NavDataObjects;
 
 using System;
 using System.Data;
@@ -34,8 +18,6 @@ using Microsoft.EntityFrameworkCore;
 using System.Net.Http.Headers;
 using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Shared.NavDataHelper;
 
 namespace PelneRex.Resonance.Process.Reporting
 {
@@ -54,7 +36,7 @@ namespace PelneRex.Resonance.Process.Reporting
             {
                 // The operations context is opened and disposed here but never used inside the
                 // loop, so widgets connect through tenentDBDetails themselves.
-                using var clientContext = Shared.DataModels.ContextHelper.GetClientOpsContext(tenentDBDetails.ConnectionStrings.OperationDatabase);
+                using var clientContext = PelneRex.Shared.DataModels.ContextHelper.GetClientOpsContext(tenentDBDetails.ConnectionStrings.OperationDatabase);
 
                 // A dashboard with no widget configuration has nothing to run and returns without
                 // error.
@@ -89,7 +71,7 @@ namespace PelneRex.Resonance.Process.Reporting
                     // The key ties dashboard, filter and widget together; with no filter,
                     // Guid.Empty takes the filter slot so the key keeps the same three-part shape.
                     var executionKey = EncryptionHelper.Encrypt($"{dashboard.ID}_{filter?.ID ?? Guid.Empty}_{widget.ID}", "EXECUTION_KEY_PLACEHOLDER");
-                    widgetServerExecute.ExecuteOnServer(tenentDBDetails, null, filter, executionKey, gatherData: false);
+                    widgetServerExecute.ExecuteOnServer(tenentDBDetails, null, filter, executionKey);
                 }
             }
             catch (Exception ex)

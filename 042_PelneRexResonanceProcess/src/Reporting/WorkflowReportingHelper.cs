@@ -1,11 +1,9 @@
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Reporting;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using System;
@@ -124,7 +122,7 @@ namespace PelneRex.Resonance.Process.Reporting
 
                 // The reporting context is opened only after the operations context is disposed,
                 // so the two connections are never held together.
-                using var connection = Shared.DataModels.ContextHelper.GetClientReportingContext(reportingConnectionString);
+                using var connection = PelneRex.Shared.DataModels.ContextHelper.GetClientReportingContext(reportingConnectionString);
 
                 var repWorkflowAssociation = new rep_WorkflowAssociation()
                 {

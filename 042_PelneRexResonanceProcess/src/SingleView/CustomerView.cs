@@ -1,7 +1,6 @@
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Utilities;
-using PelneRex.Resonance.Web.Shared.Process;
 using PelneRex.Resonance.Process.Dataflow;
 using System;
 using System.Collections.Generic;
@@ -16,7 +15,6 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Validation;
-using PelneRex.Shared.Authentication;
 
 namespace PelneRex.Resonance.Process.SingleView
 {
@@ -62,7 +60,7 @@ namespace PelneRex.Resonance.Process.SingleView
             this._attributeGroups.Add(new CustomerViewAttributeGroup()
             {
                 Name = PelneRex.Shared.Globalization.Shared.NewGroup,
-                GroupType = Attribute.AttributeGroupType.CustomerDetails,
+                GroupType = AttributeGroupType.CustomerDetails,
                 ViewType = AttributeGroupViewType.PropertiesView,
             });
         }

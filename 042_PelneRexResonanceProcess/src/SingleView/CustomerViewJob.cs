@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.Process.SingleView
         /// Throws when the view is missing, when the user may not see PII, or when the audience
         /// definition the timeline needs is absent. Any failure is logged and rethrown.
         /// </summary>
-        public override Shared.Serialization.ISerializor? Execute(DatabaseConnectionDetails connectionDetails, string userName, int jobID)
+        public override global::PelneRex.Shared.Serialization.ISerializor? Execute(DatabaseConnectionDetails connectionDetails, string userName, int jobID)
         {
             // This caps how many master keys the SQL realtime lookup may return. It does not limit
             // how many events are returned; NumberOfEvents does that.
@@ -208,8 +208,8 @@ namespace PelneRex.Resonance.Process.SingleView
                         // latest offers.
                         var readOptions = new DataReaderOptions
                         {
-                            SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
-                            SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.JustTakeTop,
+                            SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
+                            SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.Top,
                             Volume = NumberOfEvents
                         };
                         // The timestamp attribute is kept in its own variable because the same
@@ -293,8 +293,8 @@ namespace PelneRex.Resonance.Process.SingleView
                         // Get the states for this key
                         readOptions = new DataReaderOptions
                         {
-                            SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
-                            SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.JustTakeTop,
+                            SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
+                            SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.Top,
                             Volume = NumberOfEvents
                         };
                         // The offer history states array is added to this read so that the state
@@ -431,8 +431,8 @@ namespace PelneRex.Resonance.Process.SingleView
                                     // same lookup in the SQL path.
                                     readOptions = new DataReaderOptions
                                     {
-                                        SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
-                                        SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.JustTakeTop,
+                                        SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
+                                        SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.Top,
                                         Volume = 100
                                     };
                                     readOptions.Attributes.Add(masterParameter);
@@ -476,8 +476,8 @@ namespace PelneRex.Resonance.Process.SingleView
                                     ex = connectionDetails.DatabaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetRealtimeCollectionExecutionContext(realtimeHistoryDocumentDefinition);
                                     readOptions = new DataReaderOptions
                                     {
-                                        SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
-                                        SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.JustTakeTop,
+                                        SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
+                                        SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.Top,
                                         Volume = NumberOfEvents
                                     };
                                     timestampAttr = new AttributeParameter(
@@ -598,8 +598,8 @@ namespace PelneRex.Resonance.Process.SingleView
                                     ex = connectionDetails.DatabaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetRealtimeCollectionExecutionContext(realtimeHistoryDocumentDefinition);
                                     readOptions = new DataReaderOptions
                                     {
-                                        SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
-                                        SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.JustTakeTop,
+                                        SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
+                                        SamplingRule = PelneRex.Resonance.DataSampler.eSamplingRule.Top,
                                         Volume = NumberOfEvents
                                     };
                                     timestampAttr = new AttributeParameter(
@@ -790,11 +790,11 @@ namespace PelneRex.Resonance.Process.SingleView
                                 new SampleDefinition
                                 {
                                     SampleName = "A",
-                                    SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
+                                    SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
                                     Value = NumberOfEvents
                                 }
                             },
-                            SamplingRule = eSamplingRule.JustTakeTop,
+                            SamplingRule = eSamplingRule.Top,
                             ApplyNoLock = true
                         };
                         sampler.OrderByAttributes.Add(
@@ -907,11 +907,11 @@ namespace PelneRex.Resonance.Process.SingleView
                                 new SampleDefinition
                                 {
                                     SampleName = "A",
-                                    SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
+                                    SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
                                     Value = NumberOfEvents
                                 }
                             },
-                            SamplingRule = eSamplingRule.JustTakeTop,
+                            SamplingRule = eSamplingRule.Top,
                             ApplyNoLock = true
                         };
                         sampler.OrderByAttributes.Add(
@@ -1026,11 +1026,11 @@ namespace PelneRex.Resonance.Process.SingleView
                                                 // At most realTimeMaxEvents (100) master keys are
                                                 // read, and all of them go into the IN list below.
                                                 SampleName = "A",
-                                                SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
+                                                SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
                                                 Value = realTimeMaxEvents
                                             }
                                         },
-                                        SamplingRule = eSamplingRule.JustTakeTop,
+                                        SamplingRule = eSamplingRule.Top,
                                         ApplyNoLock = true
                                     };
                                     selectMasterKeys.Filters.Add(selectRule);
@@ -1065,12 +1065,12 @@ namespace PelneRex.Resonance.Process.SingleView
                                     // The realtime tables are described here by fixed table and
                                     // column names in the write schema rather than taken from a
                                     // catalog.
-                                    var realtimeHistoryVisitorID = new AttributeColumn(realtimeHistoryTable.AddColumn("VisitorID", ColumnDataType.VarChar, 0));
+                                    var realtimeHistoryVisitorID = new AttributeColumn(realtimeHistoryTable.AddColumn("VisitorID", ColumnDataType.String, 0));
                                     var realtimeHistoryResolutionLevel = new ResolutionLevel(realtimeHistoryTable, realtimeHistoryVisitorID.Column);
                                     var realtimeHistoryVisitDate = new AttributeColumn(realtimeHistoryTable.AddColumn("VisitDate", ColumnDataType.DateTime, 0));
                                     var realtimeHistoryColumns = new AttributeGroup(realtimeHistoryResolutionLevel)
                                     {
-                                        new AttributeColumn(realtimeHistoryTable.AddColumn("PageName", ColumnDataType.VarChar, 0)),
+                                        new AttributeColumn(realtimeHistoryTable.AddColumn("PageName", ColumnDataType.String, 0)),
                                         new AttributeColumn(realtimeHistoryTable.AddColumn("PageInstanceID", ColumnDataType.Int, 0)),
                                         realtimeHistoryVisitDate
                                     };
@@ -1096,11 +1096,11 @@ namespace PelneRex.Resonance.Process.SingleView
                                             new SampleDefinition
                                             {
                                                 SampleName = "A",
-                                                SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
+                                                SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
                                                 Value = NumberOfEvents
                                             }
                                         },
-                                        SamplingRule = eSamplingRule.JustTakeTop,
+                                        SamplingRule = eSamplingRule.Top,
                                         ApplyNoLock = true
                                     };
                                     sampler.OrderByAttributes.Add(
@@ -1176,16 +1176,16 @@ namespace PelneRex.Resonance.Process.SingleView
                                         TableName = "NORTALIA_WebVisitorsDecisions",
                                         PrimaryKey = "VisitorID"
                                     };
-                                    realtimeHistoryVisitorID = new AttributeColumn(realtimeHistoryTable.AddColumn("VisitorID", ColumnDataType.VarChar, 0));
+                                    realtimeHistoryVisitorID = new AttributeColumn(realtimeHistoryTable.AddColumn("VisitorID", ColumnDataType.String, 0));
                                     realtimeHistoryResolutionLevel = new ResolutionLevel(realtimeHistoryTable, realtimeHistoryVisitorID.Column);
                                     // The variable name is reused, but here it holds DecisionDate,
                                     // and decisions are ordered by that date.
                                     realtimeHistoryVisitDate = new AttributeColumn(realtimeHistoryTable.AddColumn("DecisionDate", ColumnDataType.DateTime, 0));
                                     realtimeHistoryColumns = new AttributeGroup(realtimeHistoryResolutionLevel)
                                     {
-                                        new AttributeColumn(realtimeHistoryTable.AddColumn("DecisionID", ColumnDataType.VarChar, 0)),
-                                        new AttributeColumn(realtimeHistoryTable.AddColumn("DecisionResult", ColumnDataType.VarChar, 0)),
-                                        new AttributeColumn(realtimeHistoryTable.AddColumn("DecisionContent", ColumnDataType.VarChar, 0)),
+                                        new AttributeColumn(realtimeHistoryTable.AddColumn("DecisionID", ColumnDataType.String, 0)),
+                                        new AttributeColumn(realtimeHistoryTable.AddColumn("DecisionResult", ColumnDataType.String, 0)),
+                                        new AttributeColumn(realtimeHistoryTable.AddColumn("DecisionContent", ColumnDataType.String, 0)),
                                         realtimeHistoryVisitDate
                                     };
 
@@ -1208,11 +1208,11 @@ namespace PelneRex.Resonance.Process.SingleView
                                             new SampleDefinition
                                             {
                                                 SampleName = "A",
-                                                SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Number,
+                                                SamplePercentVolume = PelneRex.Resonance.DataSampler.ePercentVolume.Volume,
                                                 Value = NumberOfEvents
                                             }
                                         },
-                                        SamplingRule = eSamplingRule.JustTakeTop,
+                                        SamplingRule = eSamplingRule.Top,
                                         ApplyNoLock = true
                                     };
                                     sampler.OrderByAttributes.Add(

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.ClientJobs;
-using PelneRex.Resonance.DashboardObjects;
 using PelneRex.Shared.Serialization;
 using System;
 

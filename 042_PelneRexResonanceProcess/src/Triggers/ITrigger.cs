@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Xml.Linq;
-using PelneRex.Resonance.DataAccess;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Parameter;

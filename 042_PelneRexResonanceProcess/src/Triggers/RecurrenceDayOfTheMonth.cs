@@ -59,8 +59,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                 x => this.ExecutionHour = x,
                 _executionHour, 
                 value,
-                ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID, 
-                ((ISerializor)this.Parent)?.InteractionActivityID));
+                this.Parent?.InteractionWorkflowAssociationID, 
+                this.Parent?.InteractionActivityID));
 
             _executionHour = value;
             RaisePropertyChanged(nameof(ExecutionHour));
@@ -121,8 +121,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                     x => this.ExecutionHour = x,
                     _executionHour,
                     null,
-                    ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID,
-                    ((ISerializor)this.Parent)?.InteractionActivityID));
+                    this.Parent?.InteractionWorkflowAssociationID,
+                    this.Parent?.InteractionActivityID));
                 // Clearing to null skips conversion. The first check guarantees the old value was
                 // non-null here, so an undo entry is always meaningful.
                 _executionHour = null;
@@ -140,8 +140,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                     x => this.ExecutionHour = x,
                     _executionHour,
                     value,
-                    ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID,
-                    ((ISerializor)this.Parent)?.InteractionActivityID));
+                    this.Parent?.InteractionWorkflowAssociationID,
+                    this.Parent?.InteractionActivityID));
 
                 _executionHour = value;
             }
@@ -169,8 +169,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                         x => this.ExecutionHour = x,
                         _executionHour,
                         targetTime,
-                        ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID,
-                        ((ISerializor)this.Parent)?.InteractionActivityID));
+                        this.Parent?.InteractionWorkflowAssociationID,
+                        this.Parent?.InteractionActivityID));
                     _executionHour = targetTime;
                 }
                 catch (Exception ex)
@@ -189,8 +189,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                         x => this.ExecutionHour = x,
                         _executionHour,
                         value,
-                        ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID,
-                        ((ISerializor)this.Parent)?.InteractionActivityID));
+                        this.Parent?.InteractionWorkflowAssociationID,
+                        this.Parent?.InteractionActivityID));
 
                     _executionHour = value;
                 }
@@ -221,8 +221,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                 x => this.ExecutionMinute = x,
                 _executionMinute, 
                 value,
-                ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID, 
-                ((ISerializor)this.Parent)?.InteractionActivityID));
+                this.Parent?.InteractionWorkflowAssociationID, 
+                this.Parent?.InteractionActivityID));
 
             _executionMinute = value;
             RaisePropertyChanged(nameof(ExecutionMinute));
@@ -251,8 +251,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                 x => this.EveryNMonths = x,
                 _everyNMonths, 
                 value,
-                ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID, 
-                ((ISerializor)this.Parent)?.InteractionActivityID));
+                this.Parent?.InteractionWorkflowAssociationID, 
+                this.Parent?.InteractionActivityID));
 
             _everyNMonths = value;
             RaisePropertyChanged(nameof(EveryNMonths));
@@ -281,8 +281,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                 x => this.DayOfMonthMode = x,
                 _dayOfMonthMode, 
                 value,
-                ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID, 
-                ((ISerializor)this.Parent)?.InteractionActivityID));
+                this.Parent?.InteractionWorkflowAssociationID, 
+                this.Parent?.InteractionActivityID));
 
             _dayOfMonthMode = value;
             RaisePropertyChanged(nameof(DayOfMonthMode));
@@ -311,8 +311,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                 x => this.DayOfTheMonth = x,
                 _dayOfTheMonth, 
                 value,
-                ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID, 
-                ((ISerializor)this.Parent)?.InteractionActivityID));
+                this.Parent?.InteractionWorkflowAssociationID, 
+                this.Parent?.InteractionActivityID));
 
             _dayOfTheMonth = value;
             RaisePropertyChanged(nameof(DayOfTheMonth));
@@ -341,8 +341,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                 x => this.DaysOffsetMode = x,
                 _daysOffsetMode, 
                 value,
-                ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID, 
-                ((ISerializor)this.Parent)?.InteractionActivityID));
+                this.Parent?.InteractionWorkflowAssociationID, 
+                this.Parent?.InteractionActivityID));
 
             _daysOffsetMode = value;
             RaisePropertyChanged(nameof(DaysOffsetMode));
@@ -375,8 +375,8 @@ public class RecurrenceDayOfTheMonth : RecurrencePatternBase, IRecurrenceDayOfTh
                     x => this.DaysOffSet = x,
                     _daysOffSet,
                     value,
-                    ((ISerializor)this.Parent)?.InteractionWorkflowAssociationID,
-                    ((ISerializor)this.Parent)?.InteractionActivityID));
+                    this.Parent?.InteractionWorkflowAssociationID,
+                    this.Parent?.InteractionActivityID));
             }
 
             _daysOffSet = value;

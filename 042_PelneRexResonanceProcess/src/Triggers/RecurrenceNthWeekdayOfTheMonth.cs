@@ -78,7 +78,7 @@ namespace PelneRex.Resonance.Process.Triggers
                     }
                     catch (Exception ex)
                     {
-                        Shared.LoggerHelper.HandleException(ex, "Business Error");
+                        global::PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                         // If the conversion fails, the raw stored hour is returned instead of
                         // throwing from a getter.
                         return this._executionHour;
@@ -130,7 +130,7 @@ namespace PelneRex.Resonance.Process.Triggers
                     }
                     catch (Exception ex)
                     {
-                        Shared.LoggerHelper.HandleException(ex, "Business Error");
+                        global::PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                         // If the conversion fails, the given hour is stored without conversion.
                         if (_executionHour == value)
                         {
@@ -301,11 +301,11 @@ namespace PelneRex.Resonance.Process.Triggers
             {
                 if (this.ExecutionHour == null)
                 {
-                    throw Shared.Exceptions.TriggerUserException.RecurrenceExecutionHourBeen();
+                    throw global::PelneRex.Shared.Exceptions.TriggerUserException.RecurrenceExecutionHourBeen();
                 }
                 if (this.ExecutionMinute == null)
                 {
-                    throw Shared.Exceptions.TriggerUserException.RecurrenceExecutionMinuteBeen();
+                    throw global::PelneRex.Shared.Exceptions.TriggerUserException.RecurrenceExecutionMinuteBeen();
                 }
 
                 DateTime baseDate;
@@ -398,7 +398,7 @@ namespace PelneRex.Resonance.Process.Triggers
             }
             catch (Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                global::PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }
@@ -654,29 +654,29 @@ namespace PelneRex.Resonance.Process.Triggers
                 // outside those ranges would throw in GetNextFiringTime_Internal.
                 if (this.ExecutionHour == null)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.PleaseProvideTheRecurrenceHourOfExecution());
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.PleaseProvideTheRecurrenceHourOfExecution());
                 }
                 else if (this.ExecutionHour < 0 || this.ExecutionHour > 23)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.RecurrenceHourOfExecutionShouldBeBetween0And23());
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.RecurrenceHourOfExecutionShouldBeBetween0And23());
                 }
                 if (this.ExecutionMinute == null)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.PleaseProvideTheRecurrenceMinuteOfExecution());
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.PleaseProvideTheRecurrenceMinuteOfExecution());
                 }
                 else if (this._executionMinute < 0 || this.ExecutionMinute > 59)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.RecurrenceMinuteOfExecutionShouldBeBetween0And59());
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.RecurrenceMinuteOfExecutionShouldBeBetween0And59());
                 }
                 // Interval values of null or 0 and below are reported here, although the scheduler
                 // falls back to 1 for them.
                 if (this.EveryNMonths == null)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.PleaseProvideTheNumberOfIntervalsBetweenRecurrenceEvents());
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.PleaseProvideTheNumberOfIntervalsBetweenRecurrenceEvents());
                 }
                 else if (this.EveryNMonths <= 0)
                 {
-                    issues.Add(Shared.Validation.ValidationIssue.NumberOfIntervalsBetweenRecurrenceEventsShouldBeANumberGreaterThanZero());
+                    issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.NumberOfIntervalsBetweenRecurrenceEventsShouldBeANumberGreaterThanZero());
                 }
                 // The offset is checked only when an offset mode is chosen. In that case it must
                 // be set and at most 999 days.
@@ -684,11 +684,11 @@ namespace PelneRex.Resonance.Process.Triggers
                 {
                     if (_daysOffSet == null)
                     {
-                        issues.Add(Shared.Validation.ValidationIssue.PleaseProvideNumberOfDaysToOffsetTheSchedule());
+                        issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.PleaseProvideNumberOfDaysToOffsetTheSchedule());
                     }
                     else if (_daysOffSet.Value > 999)
                     {
-                        issues.Add(Shared.Validation.ValidationIssue.MaximumDaysOffsetPermittedIs999());
+                        issues.Add(global::PelneRex.Shared.Validation.ValidationIssue.MaximumDaysOffsetPermittedIs999());
                     }
                 }
                 return issues;

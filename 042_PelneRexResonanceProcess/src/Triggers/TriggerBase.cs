@@ -18,7 +18,7 @@ using Timer = System.Timers.Timer;
 
 namespace PelneRex.Resonance.Process.Triggers
 {
-    public abstract class TriggerBase : SerializorBase, ITrigger
+    public abstract class TriggerBase : SerializorBase, ITrigger, IInteractionWorkflowProperty
     {
         #region Properties 
 

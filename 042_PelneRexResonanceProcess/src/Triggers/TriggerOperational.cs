@@ -690,7 +690,7 @@ namespace PelneRex.Resonance.Process.Triggers
                                     AddAttributeToParameters(queuePackage, new AttributeParameter()
                                     {
                                         Name = activationActivity.SendAddressParameterOverride,
-                                        ConstantDataType = ColumnDataType.NvarcharMax,
+                                        ConstantDataType = ColumnDataType.String,
                                         Value = "_SendAddress_"
                                     });
                                 }

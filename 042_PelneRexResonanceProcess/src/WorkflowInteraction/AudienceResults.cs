@@ -64,7 +64,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         /// Execution result of the workflow 
         /// </summary>
         [DataMember]
-        public ProcessInstance.ResultSet OutputCounts { get; set; }
+        public Base.ProcessInstance.ResultSet OutputCounts { get; set; }
 
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Personalization;
 using PelneRex.Shared.Serialization;
 using System.Xml.Linq;

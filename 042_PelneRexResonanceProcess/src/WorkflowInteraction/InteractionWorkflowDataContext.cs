@@ -18,7 +18,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         public InteractionWorkflowDataContext(string connectionString, bool isUncommittedReadContext = false)
         {
             // Despite the flag's name, the isolation is set to read committed.
-            this.Context = ContextHelper.GetClientOpsContext(connectionString, editable: false, forceReadContextOnly: false);
+            this.Context = ContextHelper.GetClientOpsContext(connectionString);
             if (isUncommittedReadContext)
             {
                 this.Context.SetIsolationLevelReadCommitted();
@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
 
         public void SubmitChanges()
         {
-            this.Context.SaveChangesWithConcurrencyHandling(RefreshMode.KeepCurrentValues);
+            this.Context.SaveChangesWithConcurrencyHandling();
         }
 
         /// <summary>

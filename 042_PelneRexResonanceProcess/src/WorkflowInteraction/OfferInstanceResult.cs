@@ -62,7 +62,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         /// Execution result of the offer instance
         /// </summary>
         [DataMember]
-        public ProcessInstance.ResultSet OfferCounts { get; set; }
+        public Base.ProcessInstance.ResultSet OfferCounts { get; set; }
 
 
         /// <summary>

@@ -4,7 +4,6 @@ using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.DataModels;
 using PelneRex.Resonance.QueryGenerator;
-using PelneRex.Shared.ExtensionMethods;
 
 namespace PelneRex.Resonance.Process.WorkflowInteraction
 {

@@ -24,7 +24,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     // UserException whose message shows the alias.
                     var ex = new System.IO.InvalidDataException(message);
                     LoggerHelper.LogException(message, ex);
-                    throw new Shared.Exceptions.UserException(new Shared.Exceptions.Message(ex.Message), ex);
+                    throw new global::PelneRex.Shared.Exceptions.UserException(new global::PelneRex.Shared.Exceptions.Message(ex.Message), ex);
                 }
             }
         }

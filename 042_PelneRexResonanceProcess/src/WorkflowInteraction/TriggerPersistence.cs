@@ -355,8 +355,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     LoggerHelper.HandleException(ex, "Business Error");
                 }
 
-                var persistableTrigger = dbContext.op_InteractionTriggers
-                    .Where(trig => trig.TriggerID == trigger.ID).GetLinqObject();
+                var persistableTrigger = LinqQueryHelper.GetLinqObject(dbContext.op_InteractionTriggers
+                    .Where(trig => trig.TriggerID == trigger.ID));
 
                 if (persistableTrigger == null)
                 {

@@ -1,10 +1,10 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using PelneRex.Resonance.Process.Triggers;
+using PelneRex.Shared;
 using PelneRex.Shared.Configuration.Core;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.Helpers;
 using System;
 using System.Collections.Generic;
 

@@ -595,8 +595,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                         true,
                                         null,
                                         "Workflow not ready to start",
-                                        forceSetNextTriggerTime: true,
-                                        resetNextPolling: true);
+                                        clearNextScheduleCheck: true);
                                 }
                                 else
                                 {
@@ -609,8 +608,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                         true,
                                         true,
                                         trigger.GetNextPollingCheck(),
-                                        "Workflow not ready to start",
-                                        forceSetNextTriggerTime: true);
+                                        "Workflow not ready to start");
                                 }
                             }
                         }
@@ -638,8 +636,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                     true,
                                     true,
                                     trigger.GetNextPollingCheck(),
-                                    "Waiting next polling check",
-                                    forceSetNextTriggerTime: true);
+                                    "Waiting next polling check");
                             }
                         }
                     }
@@ -664,8 +661,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                 true,
                                 null,
                                 "Cancelled trigger fire due to error",
-                                forceSetNextTriggerTime: true,
-                                resetNextPolling: true);
+                                clearNextScheduleCheck: true);
                         }
                         else
                         {
@@ -678,8 +674,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                 true,
                                 true,
                                 trigger.GetNextPollingCheck(),
-                                "Cancelled trigger fire due to error",
-                                forceSetNextTriggerTime: true);
+                                "Cancelled trigger fire due to error");
                         }
                     }
                 }
@@ -730,8 +725,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 true,
                 null,
                 "Waiting for trigger",
-                forceSetNextTriggerTime: true,
-                resetNextPolling: true);
+                clearNextScheduleCheck: true);
 
             return true;
         }
@@ -762,8 +756,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     true,
                     true,
                     trigger.NextScheduledTrigger,
-                    "Waiting for next trigger",
-                    forceSetNextTriggerTime: true);
+                    "Waiting for next trigger");
             }
             else if (trigger.IsManualSchedule)
             {
@@ -777,8 +770,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     true,
                     null,
                     "Waiting for next trigger",
-                    forceSetNextTriggerTime: true,
-                    resetNextPolling: true);
+                    clearNextScheduleCheck: true);
             }
             else
             {
@@ -792,8 +784,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     true,
                     true,
                     trigger.GetNextPollingCheck(),
-                    "Waiting next polling check",
-                    forceSetNextTriggerTime: true);
+                    "Waiting next polling check");
             }
         }
 
@@ -860,7 +851,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             if (triggerSchedule.IsListener && triggerSchedule.Trigger.ClientID != null)
             {
                 // Update "op_OperactionalActivity"
-                List<Shared.DataModels.Cluster.nortalia_OperactionalActivity> opsActivities;
+                List<global::PelneRex.Shared.DataModels.Cluster.nortalia_OperactionalActivity> opsActivities;
                 // Operational activity rows are kept in the service's client-access database.
                 // Listener events and workflow instances are kept in the client's operation
                 // database.
@@ -981,8 +972,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     true,
                     null,
                     null,
-                    "Deactivated",
-                    forceSetNextTriggerTime: true);
+                    "Deactivated");
                 LoggerHelper.Log(
                     $"Trigger {triggerSchedule.Trigger.ID} '{triggerSchedule.Trigger.Name}.{triggerSchedule.Trigger.InteractionName}' deactivated",
                     System.Diagnostics.TraceEventType.Information,
@@ -1084,10 +1074,9 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                                                                                   trigger.UserName,
                                                                                                   trigger.WorkflowType,
                                                                                                   trigger.TriggerExecutionID,
-                                                                                                  WorkflowInstanceStatus.Active,
+                                                                                                  WorkflowInstanceStatus.Activated,
                                                                                                   null,
-                                                                                                  111,
-                                                                                                  isApi: false);
+                                                                                                  111);
                         }
                     }
 
@@ -1110,7 +1099,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                 sendLockTimespanHours = trigger.SendLockTimeSpan.TotalHours;
                             }
 
-                            var eventListener = new EventListener
+                            var eventListener = new global::PelneRex.Resonance.Web.Shared.Events.EventListener
                             {
                                 Detail = trigger.EventDetail,
                                 ListenerProfile = trigger.RealtimeQueueProfile,

@@ -1,6 +1,5 @@
 namespace PelneRex.Resonance.Process.WorkflowInteraction
 {
-    using PelneRex.Resonance.Management;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

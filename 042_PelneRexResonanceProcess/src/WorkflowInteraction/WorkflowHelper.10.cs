@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                         if (getResultCounts && dataFlows != null)
                         {
                             statusWhiteboard.DataWorkflows = dataFlows.Where(df => df.WorkflowAssociationInstanceID == wflow.WorkflowAssociationInstanceID).ToList();
-                            var workflowInfoItem = GetInfoForWorkflow(nodeManagerConnectionString, dbContext, clientID, wflow, statusWhiteboard, getResultCounts: true);
+                            var workflowInfoItem = GetInfoForWorkflow(nodeManagerConnectionString, dbContext, clientID, wflow, statusWhiteboard, getActivityInfo: true);
 
                             // Only fulfilment interaction activities count towards the workflow's
                             // result total. Other activity kinds are ignored even when they have
@@ -140,7 +140,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         /// </summary>
         /// <param name="workflowInstanceStates">should be null if all states required.</param>
         /// <param name="triggerName">should be null or empty should it be required.</param>
-        public static Shared.Storage.SearchResults GetInteractionList(string opsConnection, SearchRequest request,
+        public static global::PelneRex.Shared.Storage.SearchResults GetInteractionList(string opsConnection, SearchRequest request,
             List<WorkflowInstanceStatus> workflowInstanceStates,
             string triggerName,
             int maxPageSize,
@@ -320,7 +320,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 }
                 else if (criteria.Field.Name == "Workflow Host")
                 {
-                    var newField = new SearchField() { Name = "HostID", FieldName = "HostID", FieldDataType = FieldDataType.Number };
+                    var newField = new SearchField() { Name = "HostID", FieldName = "HostID", FieldDataType = FieldDataType.Integer };
                     criteriaForTriggers.Add(new SearchCriteria() { Field = newField, Value = criteria.Value, Operator = criteria.Operator });
                 }
             }
@@ -418,8 +418,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             {
                 new SearchField() { Name = "Last Event", FieldName = "LastEventTimeStamp", FieldDataType = FieldDataType.DateTime },
                 new SearchField() { Name = "Status", FieldName = "DynamicStatus", FieldDataType = FieldDataType.String, ConstrainedValues = Enum.GetNames(typeof(WorkflowInstanceStatus)).ToList() },
-                new SearchField() { Name = "Workflow Host", FieldName = "HostID", FieldDataType = FieldDataType.Number },
-                new SearchField() { Name = "Interaction ID", FieldName = "InteractionID", FieldDataType = FieldDataType.GUID },
+                new SearchField() { Name = "Workflow Host", FieldName = "HostID", FieldDataType = FieldDataType.Integer },
+                new SearchField() { Name = "Interaction ID", FieldName = "InteractionID", FieldDataType = FieldDataType.Guid },
                 new SearchField() { Name = "Interaction Name", FieldName = "InteractionName", FieldDataType = FieldDataType.String }
             };
         }

@@ -680,7 +680,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                             WorkflowAssociationInstanceID = dbResult.WorkflowAssociationInstanceID
                         };
 
-                        var executionType = PelneRex.Resonance.Process.Base.ProcessInstance.AudienceExecutionType.AudienceTest;
+                        var executionType = AudienceExecutionType.AudienceTest;
                         // TryParse sets executionType to default(AudienceExecutionType) when the
                         // text doesn't parse, not to the AudienceTest value assigned above, so an
                         // unknown or null ExecutionType string ends up as the enum's zero member.
@@ -689,7 +689,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
 
                         // Audience tests don't carry interaction or activity details, so these
                         // fields stay unset for them.
-                        if (executionType != PelneRex.Resonance.Process.Base.ProcessInstance.AudienceExecutionType.AudienceTest)
+                        if (executionType != AudienceExecutionType.AudienceTest)
                         {
                             result.ActivityName = dbResult.ActivityName;
                             result.InteractionID = dbResult.InteractionID;

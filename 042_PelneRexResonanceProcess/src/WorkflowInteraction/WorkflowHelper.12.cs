@@ -223,6 +223,52 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         {
             dbContext.SaveChangesWithConcurrencyHandling();
         }
+
+        /// <summary>
+        /// Records an interaction event (a pause, resume or stop request) for a workflow association
+        /// instance in the audit database, described from the instance's row. An instance that is not
+        /// found records nothing; an audit failure is logged and never breaks the request.
+        /// </summary>
+        public static void AddAuditItem(ClientOpsContext dbContext, PelneRex.Shared.ClientAccess.ConnectionStrings connectionStrings, int workflowAssociationInstanceID, PelneRex.Shared.Audit.AuditItemInteractionEventSubType auditType)
+        {
+            try
+            {
+                var workflow = dbContext.InteractionWorkflows.FirstOrDefault(w => w.WorkflowAssociationInstanceID == workflowAssociationInstanceID);
+                if (workflow == null)
+                {
+                    return;
+                }
+                var auditItem = new PelneRex.Shared.Audit.AuditItemInteractionEvent(workflow.WorkflowAssociationID, workflow.InteractionID, null, string.Empty, workflow.AssociationName, workflowAssociationInstanceID, auditType, workflow.IsSandBox)
+                {
+                    UserName = workflow.UserName,
+                    ServerName = Environment.MachineName,
+                    InteractionName = workflow.InteractionName,
+                    WorkflowType = workflow.WorkflowType
+                };
+                PelneRex.Shared.Audit.AuditItemHelper.AddAuditItem(connectionStrings, auditItem);
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+            }
+        }
+
+        /// <summary>
+        /// Records an interaction event for the run of a workflow instance (an interaction workflow,
+        /// or a dataflow of one) found by its instance ID; as above, an unknown instance records nothing.
+        /// </summary>
+        public static void AddAuditItem(PelneRex.Shared.ClientAccess.ConnectionStrings connectionStrings, Guid workflowInstanceID, PelneRex.Shared.Audit.AuditItemInteractionEventSubType auditType)
+        {
+            using (var dbContext = ContextHelper.GetClientOpsContext(connectionStrings.OperationDatabase))
+            {
+                int? instanceID = dbContext.InteractionWorkflows.Where(w => w.WorkflowInstanceID == workflowInstanceID).Select(w => (int?)w.WorkflowAssociationInstanceID).FirstOrDefault()
+                    ?? dbContext.DataWorkflows.Where(d => d.WorkflowInstanceID == workflowInstanceID).Select(d => (int?)d.WorkflowAssociationInstanceID).FirstOrDefault();
+                if (instanceID.HasValue)
+                {
+                    AddAuditItem(dbContext, connectionStrings, instanceID.Value, auditType);
+                }
+            }
+        }
         
         
         /// <summary>

@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
@@ -8,7 +7,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.Errors;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
@@ -44,7 +42,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 List<nortalia_OperactionalActivity> trigs = null;
                 if (whiteBoard.OperationalActivities == null)
                 {
-                    using (var context = new TriggerPersistenceDataContext(clusterConnection, useStagingTables:false))
+                    using (var context = new TriggerPersistenceDataContext(clusterConnection, false))
                     {
                         // Loads every operational activity of the workflow association instance
                         // once and caches it on the whiteboard; later calls with the same

@@ -15,7 +15,6 @@ using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.DataModels.Webapp;
 using PelneRex.Shared.DataModels;
 
 namespace PelneRex.Resonance.Process.WorkflowInteraction

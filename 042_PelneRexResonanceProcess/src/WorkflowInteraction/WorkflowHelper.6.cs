@@ -3,27 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using PelneRex.Shared;
 using System.Data;
-using PelneRex.Resonance.Common.Utils;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Warehouse.Utils;
 using Microsoft.EntityFrameworkCore;
 using PelneRex.Resonance.Process.Interactions.Workflow;
-using PelneRex.Shared.Result_Messages.Workflow_Results;
-using PelneRex.Resonance.Exceptions;
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.Warehouse.ContextFactory;
-using PelneRex.Resonance.Interactions.Enums;
-using PelneRex.Resonance.Interactions.Utils;
-using PelneRex.Resonance.Process.Interactions.Common;
-using PelneRex.Resonance.Interactions.Common;
 using PelneRex.Shared.DataModels.Cluster;
-using PelneRex.Shared.ClientOptions.DataSource;
-using PelneRex.Resonance.Integration.IntegrationPoint;
-using PelneRex.Shared.ClientOptions.CommandSettings;
-using PelneRex.Shared.ClientOptions;
-using PelneRex.Shared.Remoting.Message;
-using IActivityInfo = PelneRex.Shared.Result_Messages.Workflow_Results.IActivityInfo;
 using PelneRex.Shared.DataModels;
 
 namespace PelneRex.Resonance.Process.WorkflowInteraction
@@ -38,7 +23,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             {
                 var resultList = new List<DataflowTestInstance>();
 
-                using (InteractionWorkflowDataContext context = new InteractionWorkflowDataContext(opsConnectionString, isCluster: false))
+                using (InteractionWorkflowDataContext context = new InteractionWorkflowDataContext(opsConnectionString, false))
                 {
                     // Only the 100 most recently triggered runs are listed, newest first.
                     var workflowInstances = (context.op_InteractionWorkflows
@@ -301,7 +286,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     };
 
                     // Each run is added in the order of qryWflows, after the trigger row.
-                    var workflowInfo = GetInfoForWorkflow(nodeManagerConnectionString, dbContext, clientID, wflow, workflowAccessor, isWorkflowOnly: true);
+                    var workflowInfo = GetInfoForWorkflow(nodeManagerConnectionString, dbContext, clientID, wflow, workflowAccessor, getActivityInfo: true);
 
                     wflowInfoList.Add(workflowInfo);
                 }
@@ -332,7 +317,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     .Where(df => df.WorkflowAssociationID == workflowAssociationID)
                     .ToList();
 
-                using (var triggerPersistenceDataContext = new TriggerPersistenceDataContext(nodeManagerConnectionString, isCluster: false))
+                using (var triggerPersistenceDataContext = new TriggerPersistenceDataContext(nodeManagerConnectionString, false))
                 {
                     // Only the first trigger found for the client and association is used. Null
                     // means there is no trigger row.
@@ -355,7 +340,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             // This overload builds a whiteboard holding only the run itself, with no data
             // workflows or activity lists.
             var workflowAccessor = new StatusWhiteBoard { WorkflowAssociationInstanceID = wflow.WorkflowAssociationInstanceID, WorkflowStatus = wflow };
-            var workflowInfo = GetInfoForWorkflow(nodeManagerConnectionString, dbContext, clientID, wflow, workflowAccessor, isWorkflowOnly: true);
+            var workflowInfo = GetInfoForWorkflow(nodeManagerConnectionString, dbContext, clientID, wflow, workflowAccessor, getActivityInfo: true);
             return workflowInfo;
         }
         #endregion

@@ -1,6 +1,4 @@
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.Interactions.Activity;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
@@ -62,9 +60,9 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             // status leaves IsEditable and IsDeletable at their defaults.
             switch (status)
             {
-                case WorkflowInstanceStatus.RollbackRequested:
-                case WorkflowInstanceStatus.Rollbacking:
-                case WorkflowInstanceStatus.RolledBackWithError:
+                case WorkflowInstanceStatus.RollBackRequested:
+                case WorkflowInstanceStatus.RollingBack:
+                case WorkflowInstanceStatus.RollBackFailed:
                     workflowInfo.IsEditable = true;
                     workflowInfo.IsDeletable = true;
                     if (workflowInfo.ActivitiesStatus != null)

@@ -4,28 +4,17 @@ using System.Linq;
 using System.Xml.Linq;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
-using PelneRex.Enumeration;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Commands;
 using PelneRex.Resonance.Process.Interactions.Workflow;
-using PelneRex.Resonance.Triggers;
-using PelneRex.Resonance.Storage;
 using PelneRex.Shared;
-using PelneRex.Shared.Authentication;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.Webapp;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Storage.Exceptions;
-using PelneRex.Shared.Client;
-using PelneRex.Shared.DataModels.Client.Entities;
-using PelneRex.Shared.DataModels.Client.Enum;
 using PelneRex.Resonance.Execution;
-using PelneRex.Shared.Interactions;
 
 namespace PelneRex.Resonance.Process.WorkflowInteraction
 {

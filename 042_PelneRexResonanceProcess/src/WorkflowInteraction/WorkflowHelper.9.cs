@@ -12,14 +12,8 @@ using TimeZoneConverter;
 using System.Net.Mime;
 using Microsoft.EntityFrameworkCore;
 using DocumentFormat.OpenXml.EMMA;
-using PelneRex.Resonance.Communication;
-using PelneRex.Resonance.Common;
 using System.Transactions;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Resonance.Common.ConnectionBehaviour;
-using PelneRex.Resonance.DataTypeConversion;
 using PelneRex.Resonance.Execution;
-using PelneRex.Shared.IO;
 using DocumentFormat.OpenXml.Vml;
 using Microsoft.EntityFrameworkCore.Metadata.Conventions;
 
@@ -69,7 +63,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                         if (ExecutionHelper.RequestActionOnCommandInstance(
                             nodeManagerConnectionString,
                             dflow.WorkflowInstanceID,
-                            ExecutionAction.STOP,
+                            ExecutionAction.Terminate,
                             out string errorMessage,
                             out bool actionCompleted))
                         {
@@ -507,7 +501,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 var results = TableSearchHelper.SearchAuditItems<op_DataWorkflow>(
                     dflows,
                     searchCriteria,
-                    new SearchField { Name = "Last Event", FieldName = "LastEventTimeStamp", FieldDataType = FieldDataType.DATETIME },
+                    new SearchField { Name = "Last Event", FieldName = "LastEventTimeStamp", FieldDataType = FieldDataType.DateTime },
                     false,
                     pageSize,
                     pageNumber,

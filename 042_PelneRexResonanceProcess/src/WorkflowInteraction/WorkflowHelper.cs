@@ -158,7 +158,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 // When this is non-null, a missing row is first looked for by association instance
                 // and process association before a new one is created. Each retryable SQL error
                 // replaces it. After the tenth failed attempt it is the exception thrown.
-                var activityNameException = WorkflowInteractionException.InitialiseDataWorkflowActivityName(activityName);
+                Exception activityNameException = WorkflowInteractionException.InitialiseDataWorkflowActivityName(activityName);
 
                 while (attempts < 10)
                 {
@@ -250,7 +250,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                             dwFlow.Status = WorkflowInstanceStatus.Playing.ToString();
                             dwFlow.DynamicStatus = WorkflowInstanceStatus.Playing.ToString();
                             dwFlow.WorkflowInstanceID = workflowInstanceID;
-                            dwFlow.ProcessInstanceStatus = ProcessInstance.ProcessState.NotStarted.ToString();
+                            dwFlow.ProcessInstanceStatus = Base.ProcessInstance.ProcessState.NotStarted.ToString();
                             dwFlow.IsInteractive = IsInteractive;
                             var now = DateTime.Now.ToUniversalTime();
                             dwFlow.LastEventTimestamp = now;
@@ -329,7 +329,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                             return dwFlow;
                         }
                     }
-                    catch (Microsoft.Data.SqlClient.SqlException ex)
+                    catch (global::Microsoft.Data.SqlClient.SqlException ex)
                     {
                         // Only these error numbers are retried; any other SQL error is rethrown at
                         // once.

@@ -1,19 +1,11 @@
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
-using PelneRex.Resonance.Automation;
-using PelneRex.Resonance.Automation.DataTransferObjects;
 using PelneRex.Resonance.Execution;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.Common;
-using PelneRex.Resonance.Process.Interactions.Factories;
-using PelneRex.Resonance.Process.Interactions.Workflow.Activities.Actions;
-using PelneRex.Resonance.Process.ProcessInstance;
 using PelneRex.Shared;
-using PelneRex.Shared.Caching;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.DataModels.Cluster.NodeManagerEntities;
 using PelneRex.Shared.Serialization;
 using System.Linq.Expressions;
 
@@ -89,7 +81,7 @@ public static partial class WorkflowHelper
                     // querying the node manager again.
                     if (whiteBoard.OperationalActivities == null)
                     {
-                        using (var context = new TriggerPersistenceDataContext(nodeManagerConnectionString, readOnly: false))
+                        using (var context = new TriggerPersistenceDataContext(nodeManagerConnectionString, false))
                         {
                             whiteBoard.OperationalActivities = context.nortalia_OperactionalActivities
                                 .Include(a => a.Results)
@@ -314,7 +306,7 @@ public static partial class WorkflowHelper
                 {
                     if (whiteBoard.OperationalActivities == null)
                     {
-                        using (var context = new TriggerPersistenceDataContext(nodeManagerConnectionString, readOnly: false))
+                        using (var context = new TriggerPersistenceDataContext(nodeManagerConnectionString, false))
                         {
                             whiteBoard.OperationalActivities = context.nortalia_OperactionalActivities
                                 .Include(a => a.Results)
@@ -704,7 +696,7 @@ public static partial class WorkflowHelper
         {
             if (whiteBoard.OperationalActivities == null)
             {
-                using (var context = new TriggerPersistenceDataContext(nodeManagerConnectionString, readOnly: false))
+                using (var context = new TriggerPersistenceDataContext(nodeManagerConnectionString, false))
                 {
                     whiteBoard.OperationalActivities = context.nortalia_OperactionalActivities
                         .Include(a => a.Results)

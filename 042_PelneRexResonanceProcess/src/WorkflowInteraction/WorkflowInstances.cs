@@ -1,4 +1,3 @@
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Shared.Configuration;
@@ -9,7 +8,7 @@ using PelneRex.Shared.Storage;
 
 namespace PelneRex.Resonance.Process.WorkflowInteraction
 {
-    using Microsoft.EntityFrameworkCore;
+    using global::Microsoft.EntityFrameworkCore;
     using PelneRex.Shared;
     using TimeZoneConverter;
 

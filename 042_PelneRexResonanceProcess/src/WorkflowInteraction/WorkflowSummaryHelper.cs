@@ -29,11 +29,11 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             {
                 new SearchField{Name="Workflow activation date", FieldName="Workflow activation date", FieldDataType=FieldDataType.DateTime},
                 new SearchField{Name="Last activity event date", FieldName="Last activity event date",  FieldDataType=FieldDataType.DateTime},
-                new SearchField{Name="Activity Status", FieldName="Activity Status",  FieldDataType=FieldDataType.Constrained, ConstrainedValues=Enum.GetNames(typeof(WorkflowInstanceStatus)).ToList()},
-                new SearchField{Name="Interaction Status", FieldName="Interaction Status",  FieldDataType=FieldDataType.Constrained, ConstrainedValues=new List<string> {"Paused", "WaitingForTrigger", "Playing", "Completed",
+                new SearchField{Name="Activity Status", FieldName="Activity Status",  FieldDataType=FieldDataType.String, ConstrainedValues=Enum.GetNames(typeof(WorkflowInstanceStatus)).ToList()},
+                new SearchField{Name="Interaction Status", FieldName="Interaction Status",  FieldDataType=FieldDataType.String, ConstrainedValues=new List<string> {"Paused", "WaitingForTrigger", "Playing", "Completed",
                     "Stopped", "Pausing", "Stopping", "PauseRequested", "StopRequested", "ResumePlayRequested", "Failed", "PlayRequested", "WaitingNextTrigger", "RollBackRequested", "RollingBack", "RolledBack", "RollBackFailed", "TriggerDeactivated"
                 }},
-                new SearchField{Name="File name", FieldName="File name",  FieldDataType=FieldDataType.Constrained}
+                new SearchField{Name="File name", FieldName="File name",  FieldDataType=FieldDataType.String}
             };
             return fields;
         }
@@ -187,9 +187,9 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
 
                         // Add LatestWfInstances Temp table
                         var fieldDefinitions = new List<OpsFieldDefinition> {
-                            new OpsFieldDefinition { Name = "VersionControlID", IsNullable = false, Type = FieldType.Identifier },
-                            new OpsFieldDefinition { Name = "WorkflowAssociationID", IsNullable = false, Type = FieldType.Identifier },
-                            new OpsFieldDefinition { Name = "WorkflowAssociationInstanceID", IsNullable = false, Type = FieldType.Number },
+                            new OpsFieldDefinition { Name = "VersionControlID", IsNullable = false, Type = FieldType.GUID },
+                            new OpsFieldDefinition { Name = "WorkflowAssociationID", IsNullable = false, Type = FieldType.GUID },
+                            new OpsFieldDefinition { Name = "WorkflowAssociationInstanceID", IsNullable = false, Type = FieldType.Integer },
                             new OpsFieldDefinition { Name = "TriggeredTimestamp", IsNullable = false, Type = FieldType.DateTime }
                         };
 
@@ -343,7 +343,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                         var getFileIDsEnd = ((pageNumber - 1) * pageSize) + pageSize;
 
                         fieldDefinitions = new List<OpsFieldDefinition> {
-                            new OpsFieldDefinition { Name = "ID", IsNullable = false, Type = FieldType.Identifier }
+                            new OpsFieldDefinition { Name = "ID", IsNullable = false, Type = FieldType.GUID }
                         };
                         // Add tmp flowFiles
                         // we need to create the table and take the list of files
@@ -372,8 +372,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
 
                         //Workflows queued activities count
                         fieldDefinitions = new List<OpsFieldDefinition> {
-                            new OpsFieldDefinition { Name = "WorkflowAssociationInstanceID", IsNullable = true, Type = FieldType.Number },
-                            new OpsFieldDefinition { Name = "NoQueued", IsNullable = true, Type = FieldType.Number }
+                            new OpsFieldDefinition { Name = "WorkflowAssociationInstanceID", IsNullable = true, Type = FieldType.Integer },
+                            new OpsFieldDefinition { Name = "NoQueued", IsNullable = true, Type = FieldType.Integer }
                         };
 
                         string tmpQueuedCount;
@@ -915,20 +915,20 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         }
 
         /// <summary>
-        /// Maps each operator to its mirror image. For example, GreaterThan gives "&lt;" and
-        /// LessThanEqualTo gives "&gt;=". NotEqualTo gives "&lt;&gt;". Anything else gives "=".
+        /// Maps each operator to its mirror image. For example, MoreThan gives "&lt;" and
+        /// LessThanOrEqualTo gives "&gt;=". NotEqualTo gives "&lt;&gt;". Anything else gives "=".
         /// </summary>
         private static string GetOperator(ExpressionOperator op)
         {
             switch (op)
             {
-                case ExpressionOperator.GreaterThan:
+                case ExpressionOperator.MoreThan:
                     return "<";
-                case ExpressionOperator.GreaterThanEqualTo:
+                case ExpressionOperator.MoreThanOrEqualTo:
                     return "<=";
                 case ExpressionOperator.LessThan:
                     return ">";
-                case ExpressionOperator.LessThanEqualTo:
+                case ExpressionOperator.LessThanOrEqualTo:
                     return ">=";
                 case ExpressionOperator.NotEqualTo:
                     return "<>";

@@ -67,7 +67,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
 
             // Only lower bounds are added to the activation filter: a row matches if the trigger,
             // its file, or any related data workflow was active after the date.
-            if (criteria.Operator is ExpressionOperator.GreaterThan or ExpressionOperator.GreaterThanOrEqual)
+            if (criteria.Operator is ExpressionOperator.MoreThan or ExpressionOperator.MoreThanOrEqualTo)
             {
                 if (filterWAD.Length > 0)
                 {
@@ -247,13 +247,13 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             {
                 case ExpressionOperator.LessThan:
                     return "<";
-                case ExpressionOperator.LessThanOrEqual:
+                case ExpressionOperator.LessThanOrEqualTo:
                     return "<=";
-                case ExpressionOperator.GreaterThan:
+                case ExpressionOperator.MoreThan:
                     return ">";
-                case ExpressionOperator.GreaterThanOrEqual:
+                case ExpressionOperator.MoreThanOrEqualTo:
                     return ">=";
-                case ExpressionOperator.NotEqual:
+                case ExpressionOperator.NotEqualTo:
                     return "<>";
             }
 

@@ -2,8 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Extensions;
-using PelneRex.Resonance.ChannelPlugins.mPulse.Api.DataContracts.MembersEvent;
-using PelneRex.Resonance.ChannelPlugins.mPulse.Api.DataContracts.MembersList;
 using PelneRex.Resonance.ChannelPlugins.mPulse.Api.MockService;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;

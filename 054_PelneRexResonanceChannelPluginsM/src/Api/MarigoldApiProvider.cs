@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using PelneRex.Plugin.Shared.Export;
 using PelneRex.Plugins;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Extensions;

@@ -1,5 +1,3 @@
-using PelneRex.Plugin.Shared;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Resonance.Process.Interactions.Channels;

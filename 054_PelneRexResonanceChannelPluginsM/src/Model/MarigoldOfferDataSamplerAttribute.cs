@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-using PelneRex.Shared.ContentProvider;
 using PelneRex.Shared.Serialization;
 using System;
 

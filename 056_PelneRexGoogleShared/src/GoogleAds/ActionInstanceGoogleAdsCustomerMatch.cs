@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PelneRex.Plugins.Exceptions;
-using PelneRex.Plugins.Field;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Plugins.Helpers;
 using PelneRex.Resonance.DatabaseMapping;
@@ -14,7 +13,6 @@ using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;

@@ -1,16 +1,12 @@
 using Newtonsoft.Json;
-using PelneRex.Plugin.Shared;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Plugins.Validation;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Web.Shared.Exceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.TaskManager;

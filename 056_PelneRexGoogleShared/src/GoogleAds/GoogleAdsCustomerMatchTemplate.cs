@@ -1,6 +1,5 @@
 using PelneRex.Google.Shared.GoogleAds;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.DatabaseMapping.Loader;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared.TextBuilder;
 using System;

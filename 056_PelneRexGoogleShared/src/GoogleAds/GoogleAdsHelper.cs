@@ -1,7 +1,5 @@
 using PelneRex.Plugins.Exceptions;
-using PelneRex.Resonance.DatabaseMapping.Loader;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DatabaseReading;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using System;

@@ -17,7 +17,6 @@ using System.Threading.Tasks;
 namespace PelneRex.Google.Shared.GoogleCloudStorage;
 
 using PelneRex.Plugins;
-using PelneRex.Plugins.Components;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Plugins.Helpers;

@@ -9,7 +9,6 @@ using System.Threading;
 using Fluid;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PelneRex.Plugin.Shared;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Helpers;
 using PelneRex.Resonance.Attribute;
@@ -25,7 +24,6 @@ using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.DataModels.Common.Entities;
 using PelneRex.Shared.Serialization;
 
 using ChannelExecution = PelneRex.Shared.DataModels.Client.ChannelExecution;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using PelneRex.Resonance.Process.Interactions.Channels;
 #else
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Web.Shared.Connectivity;
 using PelneRex.Shared.HealthCheck;
 #endif
 using PelneRex.Plugins.Globalization;

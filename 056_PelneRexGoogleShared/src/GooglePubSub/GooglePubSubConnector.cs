@@ -11,7 +11,6 @@ using System.Text.Json.Nodes;
 using PelneRex.Plugins.Globalization;
 using Googl = PelneRex.Plugins.Globalization.Shared;
 using PelneRex.Plugins.Validation;
-using PelneRex.Plugins.ErrorCodes;
 
 
 namespace PelneRex.Google.Shared.GooglePubSub

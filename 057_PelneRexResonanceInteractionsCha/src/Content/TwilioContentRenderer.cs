@@ -16,7 +16,6 @@ using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.Helpers;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.Content;

@@ -1,4 +1,5 @@
 using Microsoft.Extensions.Logging.Abstractions;
+using Microsoft.Extensions.Logging;
 using PelneRex.Shared;
 
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.Services;

@@ -53,7 +53,7 @@ public static class TwilioMessaging
     private static ITwilioEventStore? eventDatabaseStoreInstance;
     private static CancellationTokenSource? consumersCts;
     private static Task? projectionWorkerTask;
-    private static Amazon.SQS.IAmazonSQS? sharedSqsClient;
+    private static global::Amazon.SQS.IAmazonSQS? sharedSqsClient;
     private static readonly List<(IAsyncDisposable Consumer, Task Loop)> consumers = new();
     private static Func<ConnectionStrings, ISendProgressStore>? sendProgressStoreResolver;
 
@@ -419,7 +419,7 @@ public static class TwilioMessaging
         CancellationTokenSource? cts;
         List<(IAsyncDisposable Consumer, Task Loop)> consumersSnapshot;
         Task? worker;
-        Amazon.SQS.IAmazonSQS? sqsClient;
+        global::Amazon.SQS.IAmazonSQS? sqsClient;
 
         lock (Lock)
         {
@@ -581,7 +581,7 @@ public static class TwilioMessaging
     }
 
     private static SqsBatchInputConsumer<T> BuildSqsConsumer<T>(
-        Amazon.SQS.IAmazonSQS sqsClient,
+        global::Amazon.SQS.IAmazonSQS sqsClient,
         string? queueUrl,
         IEnvelopeCodec envelopeCodec)
     {
@@ -706,7 +706,7 @@ public static class TwilioMessaging
         }
     }
 
-    private static async Task ReportSqsPublishReadinessAsync(Amazon.SQS.IAmazonSQS sqs, string queueUrl, CancellationToken cancellationToken)
+    private static async Task ReportSqsPublishReadinessAsync(global::Amazon.SQS.IAmazonSQS sqs, string queueUrl, CancellationToken cancellationToken)
     {
         switch (await SqsReadiness.CheckPublishTargetAsync(sqs, queueUrl, cancellationToken))
         {

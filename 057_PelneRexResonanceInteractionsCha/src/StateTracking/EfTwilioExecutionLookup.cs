@@ -1,9 +1,8 @@
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking;
 
-using Microsoft.EntityFrameworkCore;
-using Microsoft.Extensions.Logging;
+using global::Microsoft.EntityFrameworkCore;
+using global::Microsoft.Extensions.Logging;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.Channels.Twilio;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels.Client;

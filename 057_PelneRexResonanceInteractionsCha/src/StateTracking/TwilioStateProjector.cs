@@ -83,7 +83,7 @@ public sealed class TwilioStateProjector : ITwilioStateProjector
     /// database is PostgreSQL, <see cref="SqlServerAdvisoryLockProvider"/> otherwise.
     /// </summary>
     public static Func<ConnectionStrings, IAdvisoryLockProvider> DefaultLockProviderResolver(
-        Microsoft.Extensions.Logging.ILoggerFactory loggerFactory)
+        global::Microsoft.Extensions.Logging.ILoggerFactory loggerFactory)
     {
         // The provider is picked per call from the tenant's operations database, so one projector
         // can serve tenants on different database engines.

@@ -9,7 +9,6 @@ using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.License.DataModels;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.SessionStorage;
 

@@ -1,5 +1,4 @@
 using PelneRex.Shared.Configuration.Security;
-using PelneRex.Shared.ErrorCodes;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -26,6 +26,12 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
         /// <summary>The name of the attribute read (its database column name).</summary>
         public string AttributeName => Attribute?.DatabaseColumnName ?? string.Empty;
 
+        /// <summary>The same as <see cref="AttributeName"/> (the name as a column of the rows read).</summary>
+        public string DatabaseColumnName => AttributeName;
+
+        /// <summary>The name of the document element read (the attribute's name, as the document catalog names its elements).</summary>
+        public string ElementName => Attribute?.Name ?? string.Empty;
+
         public ColumnDataType DataType => Attribute?.DataType ?? ColumnDataType.String;
 
         public object? Value { get; set; }

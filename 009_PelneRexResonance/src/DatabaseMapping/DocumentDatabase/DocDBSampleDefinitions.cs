@@ -1,4 +1,5 @@
 using PelneRex.Resonance.DataSampler;
+using PelneRex.Resonance.Decisions;
 using System;
 using System.Collections.Generic;
 
@@ -32,5 +33,24 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
         public string? EntryName { get; set; }
 
         public Guid EntryID { get; set; }
+
+        /// <summary>The samples, in the order they are drawn.</summary>
+        public List<DocDBSampleDefinition> SampleDefinitions { get; set; } = new List<DocDBSampleDefinition>();
+
+        /// <summary>
+        /// The decision that picks the documents of one split: those written under
+        /// <see cref="SampleIDName"/> with <paramref name="sampleID"/> and, when <paramref name="outputName"/> is given,
+        /// under <see cref="OutputIDName"/> with that output (one port of the block).
+        /// </summary>
+        public static DocumentDatabaseDecision GetSelectionFilter(string sampleID, string? outputName)
+        {
+            var decision = new DocumentDatabaseDecision();
+            decision.AddDecisionItem(SampleIDName, null, sampleID);
+            if (!string.IsNullOrEmpty(outputName))
+            {
+                decision.AddDecisionItem(OutputIDName, null, outputName);
+            }
+            return decision;
+        }
     }
 }

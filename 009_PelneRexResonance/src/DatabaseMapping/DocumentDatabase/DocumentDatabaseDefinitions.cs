@@ -1,4 +1,5 @@
 using PelneRex.Shared.Serialization;
+using System.Linq;
 
 namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
 {
@@ -7,5 +8,7 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
     /// </summary>
     public class DocumentDatabaseDefinitions : BaseSerializationCollection<DocumentDatabaseDefinition>
     {
+        /// <summary>The definition marked as the default; null when none is.</summary>
+        public DocumentDatabaseDefinition? GetDefault() => this.FirstOrDefault(d => d.IsDefault);
     }
 }

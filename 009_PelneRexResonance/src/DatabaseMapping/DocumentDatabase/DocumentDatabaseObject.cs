@@ -78,6 +78,31 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
             return null;
         }
 
+        /// <summary>The element of the given id, else of the given path name (searched as above); null when neither is found.</summary>
+        public DocumentElement? GetElement(Guid? id, string? pathName)
+        {
+            var element = id.HasValue ? GetElementOnID(id.Value) : null;
+            return element ?? (string.IsNullOrEmpty(pathName) ? null : GetElementOnPathName(pathName));
+        }
+
+        /// <summary>This document level or the embedded one (at any depth) of the given id; null when none has it.</summary>
+        public DocumentDatabaseObject? GetDocumentOnID(Guid id)
+        {
+            if (Id == id)
+            {
+                return this;
+            }
+            foreach (var embedded in EmbeddedObjects)
+            {
+                var found = embedded.GetDocumentOnID(id);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
         /// <summary>
         /// An attribute parameter on an element of this catalog, found by id when one is given,
         /// else by path name; null when the catalog has no such element.

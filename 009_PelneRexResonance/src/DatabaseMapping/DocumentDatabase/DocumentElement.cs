@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseObjects;
 using System;
 
@@ -29,5 +31,30 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
 
         /// <summary>The values offered for the field (a constrained list or a default).</summary>
         public object? Values { get; set; }
+
+        /// <summary>A plain value field or an aggregate.</summary>
+        public DocumentElementType ElementType { get; set; }
+
+        /// <summary>The declared length of a text field; 0 when not given.</summary>
+        public int Length { get; set; }
+
+        /// <summary>The decimal places shown for a number field.</summary>
+        public int NumberOfDecimalPlaces { get; set; }
+
+        /// <summary>The document level that holds the field.</summary>
+        [JsonIgnore]
+        public DocumentDatabaseObject? ParentObject { get; set; }
+
+        /// <summary>The root of the catalog the field belongs to.</summary>
+        [JsonIgnore]
+        public DocumentDatabaseObject? RootObject { get; set; }
+
+        /// <summary>The attribute the field was made from, when a catalog is built from database attributes.</summary>
+        [JsonIgnore]
+        public IAttribute? SourceAttribute { get; set; }
+
+        /// <summary>True for a field of the root document (not of a nested one).</summary>
+        [JsonIgnore]
+        public bool IsTopLevelElement => ParentObject == null || ReferenceEquals(ParentObject, RootObject);
     }
 }

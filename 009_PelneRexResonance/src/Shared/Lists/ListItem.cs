@@ -15,6 +15,12 @@ namespace PelneRex.Resonance.Shared.Lists
 
         public bool IsSelected { get; set; }
 
+        /// <summary>
+        /// For a list that supports filter values: the value of the other field this entry belongs
+        /// under (the entry is offered only while that field holds this value); null otherwise.
+        /// </summary>
+        public object? FilterValue { get; set; }
+
         public string Label => string.IsNullOrEmpty(Name) ? Value ?? string.Empty : Name;
     }
 }

@@ -1,9 +1,11 @@
+using System.Collections.Generic;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.Commands;
 
 namespace PelneRex.Resonance.Shared.Modelling
 {
@@ -26,6 +28,11 @@ namespace PelneRex.Resonance.Shared.Modelling
 
         public IExecutionContext? DocumentDBContext { get; set; }
 
+        /// <summary>
+        /// The context commands of the prediction (for example file transfers) are requested through.
+        /// </summary>
+        public CommandInvokerContext? Invoker { get; set; }
+
         public string Schema { get; set; } = string.Empty;
 
         public string TableName { get; set; } = string.Empty;
@@ -33,5 +40,10 @@ namespace PelneRex.Resonance.Shared.Modelling
         public DatabaseColumn? UniqueKey { get; set; }
 
         public IAttribute? UniqueKeyDoc { get; set; }
+
+        /// <summary>
+        /// For a recommender: the ranked columns the prediction writes, the score field first.
+        /// </summary>
+        public List<RecommenderAssetFieldWithRank> RecommenderAssetFields { get; set; } = new List<RecommenderAssetFieldWithRank>();
     }
 }

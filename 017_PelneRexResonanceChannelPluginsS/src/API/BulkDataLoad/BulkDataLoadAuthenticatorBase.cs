@@ -1,7 +1,4 @@
 using PelneRex.Plugins.Exceptions;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Contracts;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Exceptions;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Exceptions.SoapFaults;
 using System;
 using System.Net;
 

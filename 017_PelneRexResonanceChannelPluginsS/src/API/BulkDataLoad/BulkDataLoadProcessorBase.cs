@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using PelneRex.Plugins.Exceptions;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Contracts;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Exceptions;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Implementation;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 

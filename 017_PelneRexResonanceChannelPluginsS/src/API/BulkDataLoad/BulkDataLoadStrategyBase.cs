@@ -1,7 +1,6 @@
 using System;
 using System.Net.Http;
 using PelneRex.Plugins.Extensions;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Helpers;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
 {

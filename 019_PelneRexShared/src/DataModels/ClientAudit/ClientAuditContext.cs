@@ -21,6 +21,27 @@ namespace PelneRex.Shared.DataModels.ClientAudit
 
         public virtual DbSet<PulseMessages> PulseMessages { get; set; }
 
+        public virtual DbSet<ValidationDetail> ValidationDetail { get; set; }
+
+        public virtual DbSet<ValidationResult> ValidationResult { get; set; }
+
+        public virtual DbSet<DataImportTempTableLookup> DataImportTempTableLookups { get; set; }
+
+        public virtual DbSet<ExportTempTableLookup> ExportTempTableLookups { get; set; }
+
+        /// <summary>
+        /// The number of audit events between the two times (both inclusive), counted per event
+        /// (the audit sub type, e.g. "Activity Completed") and its detail text.
+        /// </summary>
+        public List<AuditTelemetry> GetTelemetryData(DateTime periodStart, DateTime periodEnd)
+        {
+            return AuditHistory.AsNoTracking()
+                .Where(a => a.AuditTimestamp >= periodStart && a.AuditTimestamp <= periodEnd)
+                .GroupBy(a => new { a.AuditSubType, a.Details })
+                .Select(g => new AuditTelemetry { EventType = g.Key.AuditSubType, Detail = g.Key.Details, Count = g.Count() })
+                .ToList();
+        }
+
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
             modelBuilder.Entity<AuditHistory>(entity =>
@@ -56,6 +77,31 @@ namespace PelneRex.Shared.DataModels.ClientAudit
                 entity.ToTable("PulseMessages");
                 entity.Property(e => e.MessageId).HasColumnName("MessageID");
                 entity.Property(e => e.MessageThreadId).HasColumnName("MessageThreadID");
+            });
+
+            // Written by the data management runs' validation step.
+            modelBuilder.Entity<ValidationDetail>(entity =>
+            {
+                entity.HasKey(e => e.ID);
+                entity.ToTable("ValidationDetail");
+            });
+
+            modelBuilder.Entity<ValidationResult>(entity =>
+            {
+                entity.HasKey(e => e.ValidationInstanceID);
+                entity.ToTable("ValidationResult");
+            });
+
+            modelBuilder.Entity<DataImportTempTableLookup>(entity =>
+            {
+                entity.HasKey(e => e.TempTableName);
+                entity.ToTable("DataImportTempTableLookup");
+            });
+
+            modelBuilder.Entity<ExportTempTableLookup>(entity =>
+            {
+                entity.HasKey(e => e.TempTableName);
+                entity.ToTable("ExportTempTableLookup");
             });
         }
     }

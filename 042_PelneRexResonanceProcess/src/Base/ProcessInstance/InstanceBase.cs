@@ -143,7 +143,7 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
         public InstanceResults Results { get; set; }
 
         [SerializorProperty("asts")]
-        public List<InstanceAsset> Assets { get; set; }
+        public virtual List<InstanceAsset> Assets { get; set; }
 
         /// <summary>
         /// The first asset of that name, or null.

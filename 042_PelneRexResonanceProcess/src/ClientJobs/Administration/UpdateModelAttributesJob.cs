@@ -6,7 +6,7 @@ using PelneRex.Resonance.Process.NaturalLanguageProcessing;
 using PelneRex.Resonance.Services;
 using PelneRex.Resonance.Web.Shared.Plugins;
 using PelneRex.Shared;
-using PelneRex.Shared.AppSettingsConfig;
+using static PelneRex.Shared.AppSettingsConfig;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.SessionStorage;
@@ -59,13 +59,13 @@ public class UpdateModelAttributesJobDefinition: SerializorBase, IClientJobDefin
     /// <summary>
     /// No permission check is made: every user is allowed.
     /// </summary>
-    public bool HasPermission(Shared.DataModels.Client.ClientOpsContext opsContext, Guid userID, out string informationalMessage)
+    public bool HasPermission(global::PelneRex.Shared.DataModels.Client.ClientOpsContext opsContext, Guid userID, out string informationalMessage)
     {
         informationalMessage = string.Empty;
         return true;
     }
 
-    public Shared.Audit.IAuditItem GetAuditItem()
+    public global::PelneRex.Shared.Audit.IAuditItem GetAuditItem()
     {
         return null;
     }
@@ -88,7 +88,7 @@ public class UpdateModelAttributesJob: ClientJobBase
         int jobID)
     {
         // Declared outside the try block so the finally block can dispose it.
-        Shared.Storage.StorageDataContext? storageContext = null;
+        global::PelneRex.Shared.Storage.StorageDataContext? storageContext = null;
         try
         {
             // Fails early when the definition ID is not set.
@@ -122,7 +122,7 @@ public class UpdateModelAttributesJob: ClientJobBase
                 // an error.
                 if (definition != null)
                 {
-                    storageContext = new Shared.Storage.StorageDataContext(connectionDetails.ConnectionStrings.OperationDatabase);
+                    storageContext = new global::PelneRex.Shared.Storage.StorageDataContext(connectionDetails.ConnectionStrings.OperationDatabase);
                     var attributeValueService = new AttributeValueService(storageContext.Context);
                     var nlpAttributes = BuildAttributesList(definition);
                     List<IAttribute> attributes = nlpAttributes.Select(a => a.Attribute).ToList();

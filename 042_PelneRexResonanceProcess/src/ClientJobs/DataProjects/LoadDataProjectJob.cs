@@ -7,22 +7,17 @@ namespace PelneRex.Resonance.Process.ClientJobs.DataProjects
     using System.Linq;
     using System.Text;
     using PelneRex.Resonance.ClientJobs;
-    using PelneRex.Resonance.Commands;
-    using PelneRex.Resonance.Commands.DataModels;
     using PelneRex.Resonance.DatabaseMapping;
     using PelneRex.Resonance.DatabaseObjects;
     using PelneRex.Resonance.DatabaseObjects.TableJoin;
-    using PelneRex.Resonance.DatabaseObjects.Tables;
     using PelneRex.Resonance.Process.DataIntake.Analysis;
     using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement;
     using PelneRex.Resonance.Process.DataIntake.Execution;
     using PelneRex.Resonance.Process.DataIntake.FileDefinition;
     using PelneRex.Resonance.Process.DataIntake.Project;
-    using PelneRex.Resonance.WebService;
     using PelneRex.Shared;
     using PelneRex.Shared.Audit;
     using PelneRex.Shared.Configuration;
-    using PelneRex.Shared.Database;
     using PelneRex.Shared.DataModels;
     using PelneRex.Shared.DataModels.ClientAudit;
     using PelneRex.Shared.Events;
@@ -160,7 +155,7 @@ namespace PelneRex.Resonance.Process.ClientJobs.DataProjects
 
                     var joinsToRegenerate = CollectionPersistence.GetObjectCollection<TableJoinList>(opsConnection, false);
                     var resolutionLevels = CollectionPersistence.GetObjectCollection<ResolutionLevels>(opsConnection, false);
-                    joinsToRegenerate = connectionDetails.DatabaseObjects.DatabaseMapping.BuildJoinCollection(defaultSchema, joinsToRegenerate, databaseContext.GetTableCollection(connectionDatabaseID, false), resolutionLevels);
+                    joinsToRegenerate = connectionDetails.DatabaseObjects.DatabaseMapping.BuildJoinCollection(defaultSchema, joinsToRegenerate, databaseContext.GetTableCollection(connectionDatabaseID), resolutionLevels);
 
                     CollectionPersistence.UpdateObjects(opsConnection, joinsToRegenerate, false);
                 }

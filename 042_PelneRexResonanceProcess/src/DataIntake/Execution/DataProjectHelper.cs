@@ -161,5 +161,35 @@ namespace PelneRex.Resonance.Process.DataIntake.Execution
                 throw;
             }
         }
+
+        /// <summary>
+        /// Deletes the rows of schema.tableName whose column equals value; the value is bound as a
+        /// parameter. Returns the number of rows deleted.
+        /// </summary>
+        public virtual int DeleteFromTable<TValue>(string schema, string tableName, string column, TValue value)
+        {
+            try
+            {
+                var queryHelper = _currentDataContextWithHelper.OpsDatabaseContextHelper;
+                var query = new StringBuilder(128);
+                query.AppendFormat("DELETE FROM {0}.{1}", queryHelper.WrapDatabaseObject(schema),
+                                   queryHelper.WrapDatabaseObject(tableName));
+                query.AppendFormat(" WHERE {0} = @value", queryHelper.WrapDatabaseObject(column));
+
+                if (_currentDataContextWithHelper is NORTALIAContext context)
+                {
+                    var valueParameter = queryHelper.GetParameter("@value", value);
+                    return context.Database.ExecuteSqlRaw(query.ToString(), valueParameter);
+                }
+
+                throw ProcessException.DataContextIs0But1IsExpected(_currentDataContextWithHelper.GetType().Name,
+                                                                    "ClientAuditContext");
+            }
+            catch (Exception exception)
+            {
+                LoggerHelper.HandleException(exception, "Business Exception Policy");
+                throw;
+            }
+        }
     }
 }

@@ -68,7 +68,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
         /// </summary>
         public static bool CanUploadDataForSubsequentInstance(DataProjectStatusSummary statusSummary, DataProject project)
         {
-            if (statusSummary != null && project != null && project.PersistanceState == ePersistanceState.New)
+            if (statusSummary != null && project != null && project.PersistanceState == ePersistanceState.Added)
             {
                 if (!statusSummary.IsFirstInstance && (statusSummary.Status == DataProjectStatus.FileLoaded || statusSummary.Status == DataProjectStatus.ValidateFailed || statusSummary.Status == DataProjectStatus.LoadFailed))
                 {
@@ -84,7 +84,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
         /// </summary>
         public static bool CanReanalyzeData(DataProjectStatusSummary statusSummary, DataProject project)
         {
-            if (statusSummary != null && project != null && statusSummary.IsFirstInstance && project.PersistanceState == ePersistanceState.New)
+            if (statusSummary != null && project != null && statusSummary.IsFirstInstance && project.PersistanceState == ePersistanceState.Added)
             {
                 if (statusSummary.Status == DataProjectStatus.FileAnalyzed ||
                     statusSummary.Status == DataProjectStatus.ValidateFailed ||

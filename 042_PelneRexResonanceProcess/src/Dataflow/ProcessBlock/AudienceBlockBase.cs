@@ -413,7 +413,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
 		/// Gets the end outputs for a given block.
 		/// </summary>
 		/// <param name="endSamples">End output definitions.</param>
-        public bool GetEndOutputs(ObservableCollection<IBlockOutput> endSamples, Guid? currentProcessID)
+        public bool GetEndOutputs(ObservableCollection<IBlockOutput> endSamples, Guid? currentProcessID = null)
         {
             try
             {

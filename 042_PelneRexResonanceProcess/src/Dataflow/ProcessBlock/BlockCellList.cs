@@ -228,7 +228,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                         {
                             OutputID = row.ID,
                             CellListTemplateOverrides = row.MetadataOverrides.Copy(),
-                            PersistanceState = ePersistanceState.Persistant
+                            PersistanceState = ePersistanceState.Unchanged
                         };
                         list.Add(thisOutput);
                     }
@@ -237,7 +237,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                         _BlockOutputs.RemoveOutput(thisOutput);
                         thisOutput.SampleName = row.CellCodeValue;
                         thisOutput.CellListTemplateOverrides = row.MetadataOverrides.Copy();
-                        thisOutput.PersistanceState = ePersistanceState.Persistant;
+                        thisOutput.PersistanceState = ePersistanceState.Unchanged;
                         list.Add(thisOutput);
                     }
                 }
@@ -256,7 +256,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                         {
                             thisOutput.CellListTemplateOverrides = _cellTemplate.DefaultCellMetadataOverrides.Copy();
                         }
-                        thisOutput.PersistanceState = ePersistanceState.Persistant;
+                        thisOutput.PersistanceState = ePersistanceState.Unchanged;
                         list.Add(thisOutput);
                     }
                     else
@@ -267,7 +267,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                         {
                             thisOutput.CellListTemplateOverrides = _cellTemplate.DefaultCellMetadataOverrides.Copy();
                         }
-                        thisOutput.PersistanceState = ePersistanceState.Persistant;
+                        thisOutput.PersistanceState = ePersistanceState.Unchanged;
                         list.Add(thisOutput);
                     }
                 }

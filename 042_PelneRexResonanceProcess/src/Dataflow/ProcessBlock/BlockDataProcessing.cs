@@ -636,7 +636,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                                 bandCriteriaList.Add(new CriterionAttributeComparison(
                                     attributeBands,
                                     new AttributeConstant(dataProcessingOutput.OutputBands.First().Name),
-                                    CriterionOperator.Equals));
+                                    CriterionOperator.EqualTo));
                             }
                             else
                             {
@@ -716,19 +716,19 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
 
                     // An actual count must be greater than 0. A percent must be greater than 0 and
                     // at most 100. An invalid value is not added to the totals below.
-                    if (output.Value != null && output.SamplePercentVolume == ePercentVolume.Actual &&
+                    if (output.Value != null && output.SamplePercentVolume == ePercentVolume.Volume &&
                         output.Value <= 0)
                     {
                         cappingAmountInvalid = true;
                     }
-                    else if (output.Value != null && output.SamplePercentVolume == ePercentVolume.PercentOfAvailable &&
+                    else if (output.Value != null && output.SamplePercentVolume == ePercentVolume.Percent &&
                         (output.Value <= 0 || output.Value > totalPercentLimit))
                     {
                         cappingAmountInvalid = true;
                     }
                     else
                     {
-                        if (output.Value != null && output.SamplePercentVolume == ePercentVolume.PercentOfAvailable)
+                        if (output.Value != null && output.SamplePercentVolume == ePercentVolume.Percent)
                         {
                             // Only outputs with no selected bands take from the shared pool, so
                             // only they add to the totals. For example, two such outputs at 60%
@@ -739,7 +739,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                             }
                         }
 
-                        if (output.Value != null && output.SamplePercentVolume == ePercentVolume.Actual)
+                        if (output.Value != null && output.SamplePercentVolume == ePercentVolume.Volume)
                         {
                             if (output.OutputBands == null || !output.OutputBands.Any())
                             {

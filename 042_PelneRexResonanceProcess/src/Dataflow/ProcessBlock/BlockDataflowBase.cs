@@ -81,7 +81,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             {
                 switch (DeduplicationRuleOverride)
                 {
-                    case eDeduplicationRule.None:
+                    case eDeduplicationRule.NoDeduplication:
                         // A 'None' override is never handed on: turning the override on without
                         // choosing a rule gives Random, the same rule the constructors set.
                         return eDeduplicationRule.Random;
@@ -397,7 +397,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             // when the value differs.
             if (csd.MetadataOverides.Item(CF.OutputDefinition.SampleNameField) == null)
             {
-                csd.SilentAddOverride(new MetaItemBasic(CF.OutputDefinition.SampleNameField, csd.SampleName, ColumnDataType.STRING) { DBFieldName = CF.OutputDefinition.SampleNameField });
+                csd.SilentAddOverride(new MetaItemBasic(CF.OutputDefinition.SampleNameField, csd.SampleName, ColumnDataType.String) { DBFieldName = CF.OutputDefinition.SampleNameField });
             }
             else if ((string)csd.MetadataOverides.Item(CF.OutputDefinition.SampleNameField).Value != csd.SampleName)
             {
@@ -578,7 +578,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                 string blockName = Name;
                 if (String.IsNullOrEmpty(Name))
                 {
-                    blockName = Globalization.Shared.UnnamedBlock;
+                    blockName = PelneRex.Shared.Globalization.Shared.UnnamedBlock;
                 }
 
                 if (OverrideDefaultDedupeSettings)
@@ -591,8 +591,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                             list.Add(ValidationIssue.NoSamplingOrderAttributeHasBeenConfiguredForDeduplication(blockName));
                         }
                         else if (!DeduplicationPriorityFieldOverride.IsSupportedInDataSampler ||
-                            DeduplicationPriorityFieldOverride.DataType == ColumnDataType.COUNT ||
-                            DeduplicationPriorityFieldOverride.DataType == ColumnDataType.DATETIME ||
+                            DeduplicationPriorityFieldOverride.DataType == ColumnDataType.Integer ||
+                            DeduplicationPriorityFieldOverride.DataType == ColumnDataType.DateTime ||
                             DeduplicationPriorityFieldOverride.IsSupportedInDatabaseQueries == false)
                         {
                             list.Add(ValidationIssue.TheSamplingOrderAttributeIsOfAnInvalidType(blockName));
@@ -708,7 +708,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                         // the column then succeed.
                         if (((DataflowTemplate)this.Process).SourceTable.GetColumn(this.ResolutionKeyOverride.DatabaseColumnName) == null)
                         {
-                            ((DataflowTemplate)this.Process).SourceTable.AddColumn(this.ResolutionKeyOverride.DatabaseColumnName, ColumnDataType.COUNT, 0);
+                            ((DataflowTemplate)this.Process).SourceTable.AddColumn(this.ResolutionKeyOverride.DatabaseColumnName, ColumnDataType.Integer, 0);
                         }
                     }
                 }

@@ -85,9 +85,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
 
                 RaisePropertyChanged(nameof(SamplePercentVolume));
 
-                // Switching to Whole rounds an existing fractional value, e.g. 12.5 becomes 12
+                // Switching to Volume (a whole number of records) rounds an existing fractional value, e.g. 12.5 becomes 12
                 // under Math.Round's default to-even rounding and 13.5 becomes 14.
-                if (_SamplePercentVolume == ePercentVolume.Whole && _Value.HasValue)
+                if (_SamplePercentVolume == ePercentVolume.Volume && _Value.HasValue)
                 {
                     var val = _Value.Value;
                     if (val != Math.Round(val))

@@ -398,7 +398,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             var newDef = new CascadeRuleDefinition()
             {
                 Name = name,
-                PersistanceState = ePersistanceState.RequiresSaving
+                PersistanceState = ePersistanceState.Edited
             };
             // Adds straight to the backing list, bypassing any add logic the collection base class
             // would run.

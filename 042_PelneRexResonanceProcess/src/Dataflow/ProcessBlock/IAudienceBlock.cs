@@ -31,7 +31,7 @@ public interface IAudienceBlock : IBlock
     /// </summary>
     /// <param name="endOutputs">Output collection to add Contact (end) nodes to</param>
     /// <returns>True if a child node ID equals the current process id, thus indicating a reference to the current process.</returns>
-    bool GetEndOutputs(ObservableCollection<IBlockOutput> endOutputs, Guid? CurrentProcessID);
+    bool GetEndOutputs(ObservableCollection<IBlockOutput> endOutputs, Guid? CurrentProcessID = null);
 
     /// <summary>
     /// Resets all output IDs to a new Guid when copying a Process to give it a unique identity.

@@ -122,7 +122,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
         if (this.ProcessInstance.OutputWriter.IsDirectoryCreationRequired &&
             !this.ProcessInstance.OutputWriter.RelativeDirectoryExists(this.RelativeExportFilePath))
         {
-            this.LogCurrentActivity(Shared.Globalization.Shared.CreatingActionExportDirectory);
+            this.LogCurrentActivity(PelneRex.Shared.Globalization.Shared.CreatingActionExportDirectory);
             try
             {
                 this.ProcessInstance.OutputWriter.CreateRelativeDirectory(this.RelativeExportFilePath);
@@ -149,7 +149,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     this.ProcessInstance.OutputWriter.CreateRelativeDirectory(backupFileDirectoryPath);
                 }
 
-                LogCurrentActivity(String.Format(Shared.Globalization.Shared.BackingUpPreviousExportFileToPathWithFormat, this.ExportFileName, backupFileDirectoryPath));
+                LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.BackingUpPreviousExportFileToPathWithFormat, this.ExportFileName, backupFileDirectoryPath));
                 this.ProcessInstance.OutputWriter.MoveFile(this.ExportFilePath,
                     this.ProcessInstance.OutputWriter.CombineWithBase(backupFileDirectoryPath, this.ExportFileName));
             }
@@ -235,7 +235,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
 
             this._rowCount = _dataExport.ExportSeedsOnly(this.ProcessInstance.OutputWriter, seeds);
 
-            LogCurrentActivity(string.Format(Shared.Globalization.Shared.ExportCompleteExportedRecordsWithFormat, this._rowCount.ToString()));
+            LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.ExportCompleteExportedRecordsWithFormat, this._rowCount.ToString()));
 
             return this._rowCount;
         }
@@ -265,7 +265,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             var action = this.ProcessAction as ActionChannelExecution;
             // Both folder segments go through CleanFolderName, so activity and action names are
             // never used as raw path parts.
-            return this.ProcessInstance.OutputWriter.Combine(CleanFolderName(action.ActivityName), CleanFolderName(action.Name));
+            return this.ProcessInstance.OutputWriter.Combine(CampaignOutputHelper.CleanFolderName(action.ActivityName), CampaignOutputHelper.CleanFolderName(action.Name));
         }
     }
 
@@ -407,8 +407,8 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                             {
                                 if (item.Result == eConnectivityResult.Error)
                                 {
-                                    LoggerHelper.Log(String.Format("{0} {1} {2}, {3}", Shared.Globalization.Shared.Channel, channel.Name, PelneRex.Shared.Globalization.Shared.AvailabilityError, item.Message), TraceEventType.Error);
-                                    LogCurrentActivity(String.Format("{0} {1} {2}, {3}", Shared.Globalization.Shared.Channel, channel.Name, PelneRex.Shared.Globalization.Shared.AvailabilityError, item.Message));
+                                    LoggerHelper.Log(String.Format("{0} {1} {2}, {3}", PelneRex.Shared.Globalization.Shared.Channel, channel.Name, PelneRex.Shared.Globalization.Shared.AvailabilityError, item.Message), TraceEventType.Error);
+                                    LogCurrentActivity(String.Format("{0} {1} {2}, {3}", PelneRex.Shared.Globalization.Shared.Channel, channel.Name, PelneRex.Shared.Globalization.Shared.AvailabilityError, item.Message));
                                 }
                             }
                             if (queueMessage != null)
@@ -594,13 +594,13 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
 
             if (UpdateFields.Any())
             {
-                this.LogCurrentActivity(Shared.Globalization.Shared.UpdatingMetadataFields);
+                this.LogCurrentActivity(PelneRex.Shared.Globalization.Shared.UpdatingMetadataFields);
                 processInstance.QueryGenerator.GetQueryStrings_UpdateColumns(queries, tblMetaData, UpdateFields, ValueList, filter);
                 processInstance.MainDatabase.Execute(queries);
             }
             else
             {
-                this.LogCurrentActivity(Shared.Globalization.Shared.UnableToUpdateMetadataFieldsNoMatchingColumnsFound);
+                this.LogCurrentActivity(PelneRex.Shared.Globalization.Shared.UnableToUpdateMetadataFieldsNoMatchingColumnsFound);
             }
         }
         catch (Exception ex)
@@ -643,17 +643,17 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                         {
                             // Create RealtimeControl records
                             new AttributeConstant("ProcessID", Guid.NewGuid().ToString(), ColumnDataType.String),
-                            new AttributeConstant(template.OutputDefinition.ChannelExecutionIDField, this._ChannelExecutionID, ColumnDataType.Int),
-                            new AttributeConstant(template.OutputDefinition.WorkflowIDField, this._ChannelExecutionID, ColumnDataType.Int),
+                            new AttributeConstant(template.OutputDefinition.ChannelExecutionIDField, this._ChannelExecutionID, ColumnDataType.Integer),
+                            new AttributeConstant(template.OutputDefinition.WorkflowIDField, this._ChannelExecutionID, ColumnDataType.Integer),
                             new AttributeConstant(template.OutputDefinition.TimestampField, this.ActionTimestamp, ColumnDataType.DateTime),
                             new AttributeConstant("OfferHistorySchema", processInstance.QueryGenerator.WriteSchema, ColumnDataType.String),
                             new AttributeConstant("OfferHistoryTable", template.OutputDefinition.OfferTable == null ? template.OutputDefinition.OfferTableName : template.OutputDefinition.OfferTable.TableName, ColumnDataType.String),
                             new AttributeConstant("MetaTable", template.OutputDefinition.MetaDataTable == null ? template.OutputDefinition.MetaTableName : template.OutputDefinition.MetaDataTable.TableName, ColumnDataType.String),
                             new AttributeConstant("KeyField", template.OutputDefinition.RealtimeKey == null ? template.OutputDefinition.ResolutionLevel.ResolutionKey.ColumnName : template.OutputDefinition.RealtimeKey.DatabaseColumnName, ColumnDataType.String),
                             new AttributeConstant("Status", "NEW", ColumnDataType.String),
-                            new AttributeConstant("IsProcessed", 0, ColumnDataType.Boolean),
-                            new AttributeConstant("RollbackRequested", 0, ColumnDataType.Boolean),
-                            new AttributeConstant("RollbackProcessed", 0, ColumnDataType.Boolean)
+                            new AttributeConstant("IsProcessed", 0, ColumnDataType.Bool),
+                            new AttributeConstant("RollbackRequested", 0, ColumnDataType.Bool),
+                            new AttributeConstant("RollbackProcessed", 0, ColumnDataType.Bool)
                         };
 
                         List<string> queries = new List<string>();

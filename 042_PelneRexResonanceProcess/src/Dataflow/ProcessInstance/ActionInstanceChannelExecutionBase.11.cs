@@ -93,7 +93,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 new AttributeConstant(DocumentDatabaseCatalogHelper.ElemWorkflowAssociationInstanceID_Name, this.ProcessInstance.WorkflowAssociationInstanceID, ColumnDataType.Integer),
                 new AttributeConstant(DocumentDatabaseCatalogHelper.ElemChannelExecutionActivityID_Name, channelExecution.ActivityID.ToString(), ColumnDataType.String),
                 new AttributeConstant(DocumentDatabaseCatalogHelper.ElemChannelExecutionDate_Name, this.ActionTimestamp, ColumnDataType.DateTime),
-                new AttributeConstant(DocumentDatabaseCatalogHelper.ElemChannelExecutionIsSelected_Name, true, ColumnDataType.Boolean),
+                new AttributeConstant(DocumentDatabaseCatalogHelper.ElemChannelExecutionIsSelected_Name, true, ColumnDataType.Bool),
                 new AttributeConstant(DocumentDatabaseCatalogHelper.ElemChannelExecutionSelID_Name, this._selectionID, ColumnDataType.String),
                 new AttributeConstant("OfferTemplateInstance", this.OfferTemplateInstanceID, ColumnDataType.Integer),                
                 new AttributeConstant("Offer", channelExecution.OfferName, ColumnDataType.String),
@@ -142,7 +142,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 Name = DocumentDatabaseCatalogHelper.ElemWorkflowAssociationInstanceID_Name,
                 ParameterID = DocumentDatabaseCatalogHelper.ElemChExWorkflowAssociationInstanceID,
                 Value = this.ProcessInstance.WorkflowAssociationInstanceID,
-                Operator = DecisionAttributeNumericOperator.Equal
+                Operator = DecisionAttributeNumericOperator.IsEqualTo
             });
 
             dedupeFilterDoc.DecisionItems.Add(new DecisionAttributeString()
@@ -156,7 +156,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                         Value = channelExecution.ActivityID.ToString()
                     }
                 },
-                Operator = DecisionAttributeStringOperator.Equal
+                Operator = DecisionAttributeStringOperator.IsEqualTo
             });
 
             dedupeExecutionContext.AddFilterRule(dedupeFilterInteraction);

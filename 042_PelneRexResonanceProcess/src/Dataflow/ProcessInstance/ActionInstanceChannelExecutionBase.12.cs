@@ -100,7 +100,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     Name = DocumentDatabaseCatalogHelper.ElemWorkflowAssociationInstanceID_Name,
                                     ParameterID = DocumentDatabaseCatalogHelper.ElemChExWorkflowAssociationInstanceID,
                                     Value = pi.WorkflowAssociationInstanceID,
-                                    Operator = DecisionAttributeNumericOperator.Equal,
+                                    Operator = DecisionAttributeNumericOperator.IsEqualTo,
                                 });
                             generalDecision.DecisionItems.Add(
                                 new DecisionAttributeString
@@ -115,7 +115,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                                 Value = action.ActivityID.ToString()
                                             }
                                         }),
-                                   Operator = DecisionAttributeStringOperator.Equal,
+                                   Operator = DecisionAttributeStringOperator.IsEqualTo,
                                 });
 
                             generalDecision.DecisionItems.Add(
@@ -131,7 +131,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                                 Value = action.Name
                                             }
                                     }),
-                                Operator = DecisionAttributeStringOperator.Equal,
+                                Operator = DecisionAttributeStringOperator.IsEqualTo,
                             });
                         }
                         else
@@ -142,7 +142,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     Name = DocumentDatabaseCatalogHelper.ElemChannelExecutionID_Name,
                                     ParameterID = DocumentDatabaseCatalogHelper.ElemChannelExecutionID,
                                     Value = _ChannelExecutionID,
-                                    Operator = DecisionAttributeNumericOperator.Equal,
+                                    Operator = DecisionAttributeNumericOperator.IsEqualTo,
                                 });
                         }
 
@@ -186,15 +186,15 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         var crit1 = new CriterionAttributeComparison(
                             offerChannel,
                             new AttributeConstant(this.OfferHistoryChannelSubName, ColumnDataType.String),
-                            CriterionOperator.Equal);
+                            CriterionOperator.EqualTo);
                         var crit2 = new CriterionAttributeComparison(
                             offerName,
                             new AttributeConstant(this.OfferHistoryActivityName, ColumnDataType.String),
-                            CriterionOperator.Equal);
+                            CriterionOperator.EqualTo);
                         var crit3 = new CriterionAttributeComparison(
                             processID,
-                            new AttributeConstant(pi.InstanceID, ColumnDataType.Guid),
-                            CriterionOperator.Equal);
+                            new AttributeConstant(pi.InstanceID, ColumnDataType.GUID),
+                            CriterionOperator.EqualTo);
 
                         rule.AddCriteria(totalCrit);
                         totalCrit.Add(crit1);
@@ -205,7 +205,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         var critOffers = new CriterionAttributeComparison(
                             (AttributeColumn)offersAttribute.Item(dataflowTemplate.OutputDefinition.SelectedField),
                             new AttributeConstant(1, ColumnDataType.Integer),
-                            CriterionOperator.Equal);
+                            CriterionOperator.EqualTo);
 
                         totalCrit.Add(critOffers);
 

@@ -257,7 +257,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var rule = table.GetAsEmptySelection(string.Empty);
                     var criterion = new SelectionRules.Criterion.CriterionAttributeComparison(
                         new PelneRex.Resonance.Attribute.AttributeColumn(table.GetColumn(definition.ChannelExecutionIDField!)),
-                        new PelneRex.Resonance.Attribute.AttributeConstant(definition.ChannelExecutionIDField!, this._ChannelExecutionID, ColumnDataType.NumericWhole));
+                        new PelneRex.Resonance.Attribute.AttributeConstant(definition.ChannelExecutionIDField!, this._ChannelExecutionID, ColumnDataType.Integer));
                     rule.AddCriterion(criterion);
 
                     var countString = this.ProcessInstance.QueryGenerator.GetCountQueryString(rule, appendSelectedCosmosIfSelectedIsntSetup: true);
@@ -314,9 +314,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         List<PelneRex.Resonance.Attribute.IAttribute> columnsValues = new List<PelneRex.Resonance.Attribute.IAttribute>()
                         {
                             new PelneRex.Resonance.Attribute.AttributeConstant("LastExecutionDate", this.ActionTimestamp, PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("OfferName", action.OfferName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("IsRolledBack", false, PelneRex.Resonance.DatabaseObjects.ColumnDataType.BooleanFlag),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("TargetCount", targetedCount, PelneRex.Resonance.DatabaseObjects.ColumnDataType.NumericLarge)                            
+                            new PelneRex.Resonance.Attribute.AttributeConstant("OfferName", action.OfferName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.String),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("IsRolledBack", false, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("TargetCount", targetedCount, PelneRex.Resonance.DatabaseObjects.ColumnDataType.BigInteger)                            
                         };
 
                         this.ProcessInstance.QueryGenerator.GetQueryStrings_UpdateColumns(queryStrings, table, columns, columnsValues, rule);
@@ -332,7 +332,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             PelneRex.Resonance.Attribute.AttributeConstant channelExecutionAtt = new PelneRex.Resonance.Attribute.AttributeConstant(
                                     definition.ChannelExecutionIDField!,
                                     this._ChannelExecutionID,
-                                    ColumnDataType.NumericWhole);
+                                    ColumnDataType.Integer);
                             backfillTemplate.AddAttribute(channelExecutionAtt, isVisibleOnlyFromChild: false);
                             backfillSeed.Values.Add(new SeedValue
                             {
@@ -387,17 +387,17 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // Create the new details record...
                         var columns = new List<PelneRex.Resonance.Attribute.AttributeConstant>()
                         {
-                            new PelneRex.Resonance.Attribute.AttributeConstant(definition.ChannelExecutionIDField!, this._ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.NumericWhole),
+                            new PelneRex.Resonance.Attribute.AttributeConstant(definition.ChannelExecutionIDField!, this._ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer),
                             new PelneRex.Resonance.Attribute.AttributeConstant("FirstExecutionDate", this.ActionTimestamp, PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime),
                             new PelneRex.Resonance.Attribute.AttributeConstant("LastExecutionDate", this.ActionTimestamp, PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("ActivityName", action.ActivityName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("ActivitySubName", action.Name, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("InteractionName", output.InteractionName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("OfferName", action.OfferName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("IsRolledBack", false, PelneRex.Resonance.DatabaseObjects.ColumnDataType.BooleanFlag),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("TargetCount", targetedCount, PelneRex.Resonance.DatabaseObjects.ColumnDataType.NumericLarge),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("SeedCount", this.SeedCount, PelneRex.Resonance.DatabaseObjects.ColumnDataType.NumericWhole),
-                            new PelneRex.Resonance.Attribute.AttributeConstant("TriggerExecutionID", output.TriggerExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.NumericWhole)
+                            new PelneRex.Resonance.Attribute.AttributeConstant("ActivityName", action.ActivityName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.String),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("ActivitySubName", action.Name, PelneRex.Resonance.DatabaseObjects.ColumnDataType.String),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("InteractionName", output.InteractionName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.String),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("OfferName", action.OfferName, PelneRex.Resonance.DatabaseObjects.ColumnDataType.String),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("IsRolledBack", false, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("TargetCount", targetedCount, PelneRex.Resonance.DatabaseObjects.ColumnDataType.BigInteger),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("SeedCount", this.SeedCount, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("TriggerExecutionID", output.TriggerExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer)
                         };
 
                         if (this.CheckOfferHistoryDetailsSchema(table.TableName))
@@ -409,13 +409,13 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     new PelneRex.Resonance.Attribute.AttributeConstant(
                                         "OfferVersionControlID",
                                         this.OfferVersionControlID,
-                                        ColumnDataType.Text));
+                                        ColumnDataType.String));
                             }
                         }
 
                         if (this.OfferExecutionID > 0)
                         {
-                            columns.Add(new PelneRex.Resonance.Attribute.AttributeConstant("OfferExecutionID", this.OfferExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.NumericWhole));
+                            columns.Add(new PelneRex.Resonance.Attribute.AttributeConstant("OfferExecutionID", this.OfferExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer));
                         }
 
                         if (!string.IsNullOrEmpty(this.ExportFilePath))
@@ -423,13 +423,13 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             // The export file name is set before it is read, so the details row
                             // records the final file name and not just the configured path.
                             this.SetExportFileName();
-                            columns.Add(new PelneRex.Resonance.Attribute.AttributeConstant("ExportFileName", Path.GetFileName(this.ExportFilePath), PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text));
+                            columns.Add(new PelneRex.Resonance.Attribute.AttributeConstant("ExportFileName", Path.GetFileName(this.ExportFilePath), PelneRex.Resonance.DatabaseObjects.ColumnDataType.String));
                         }
 
                         if (action.Channel != null)
                         {
-                            columns.Add(new PelneRex.Resonance.Attribute.AttributeConstant("ChannelName", action.Channel!.Name, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text));
-                            columns.Add(new PelneRex.Resonance.Attribute.AttributeConstant("DeliveryMethod", action.Channel.DeliveryMethod, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text));
+                            columns.Add(new PelneRex.Resonance.Attribute.AttributeConstant("ChannelName", action.Channel!.Name, PelneRex.Resonance.DatabaseObjects.ColumnDataType.String));
+                            columns.Add(new PelneRex.Resonance.Attribute.AttributeConstant("DeliveryMethod", action.Channel.DeliveryMethod, PelneRex.Resonance.DatabaseObjects.ColumnDataType.String));
                         }
 
                         queryStrings.Add(this.ProcessInstance.QueryGenerator.GetQueryString_InsertValueRow(table, columns));
@@ -567,14 +567,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // values are also copied into the backfill seed further below.
                 List<PelneRex.Resonance.Attribute.IAttribute> columnsValues = new List<PelneRex.Resonance.Attribute.IAttribute>()
                 {
-                    new PelneRex.Resonance.Attribute.AttributeConstant("IsRolledBack", 1, PelneRex.Resonance.DatabaseObjects.ColumnDataType.BooleanFlag),
+                    new PelneRex.Resonance.Attribute.AttributeConstant("IsRolledBack", 1, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool),
                     new PelneRex.Resonance.Attribute.AttributeConstant("RolledBackDate", DateTime.Now, PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime)
                 };
 
                 var rule = table.GetAsEmptySelection(string.Empty);
                 var criterion = new SelectionRules.Criterion.CriterionAttributeComparison(
                     new PelneRex.Resonance.Attribute.AttributeColumn(table.GetColumn(definition.ChannelExecutionIDField!)),
-                    new PelneRex.Resonance.Attribute.AttributeConstant(definition.ChannelExecutionIDField!, this._ChannelExecutionID, ColumnDataType.NumericWhole));
+                    new PelneRex.Resonance.Attribute.AttributeConstant(definition.ChannelExecutionIDField!, this._ChannelExecutionID, ColumnDataType.Integer));
                 rule.AddCriterion(criterion);
 
                 List<string> queryStrings = new List<string>();
@@ -600,13 +600,13 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                         List<PelneRex.Resonance.Attribute.IAttribute> rollbackColumnValues = new List<PelneRex.Resonance.Attribute.IAttribute>()
                         {
-                            new PelneRex.Resonance.Attribute.AttributeConstant("RollbackRequested", 1, ColumnDataType.BooleanFlag),
+                            new PelneRex.Resonance.Attribute.AttributeConstant("RollbackRequested", 1, ColumnDataType.Bool),
                         };
 
                         var rollbackRule = rollbackTable.GetAsEmptySelection(string.Empty);
                         var rollbackCriterion = new SelectionRules.Criterion.CriterionAttributeComparison(
                             new PelneRex.Resonance.Attribute.AttributeColumn(rollbackTable.GetColumn(definition.ChannelExecutionIDField!)),
-                            new PelneRex.Resonance.Attribute.AttributeConstant(definition.ChannelExecutionIDField!, this._ChannelExecutionID, ColumnDataType.NumericWhole));
+                            new PelneRex.Resonance.Attribute.AttributeConstant(definition.ChannelExecutionIDField!, this._ChannelExecutionID, ColumnDataType.Integer));
                         rollbackRule.AddCriterion(rollbackCriterion);
 
                         this.ProcessInstance.QueryGenerator.GetQueryStrings_UpdateColumns(queryStrings, rollbackTable, rollbackColumns, rollbackColumnValues, rollbackRule);
@@ -641,7 +641,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         PelneRex.Resonance.Attribute.AttributeConstant channelExecutionAtt = new PelneRex.Resonance.Attribute.AttributeConstant(
                                 definition.ChannelExecutionIDField!,
                                 this._ChannelExecutionID,
-                                ColumnDataType.NumericWhole);
+                                ColumnDataType.Integer);
                         backfillTemplate.AddAttribute(channelExecutionAtt, isVisibleOnlyFromChild: false);
                         backfillSeed.Values.Add(new SeedValue
                         {

@@ -364,7 +364,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // Returns true only when the column exists and is a 64-bit integer. Any other type
                 // returns false.
                 if (offerHistoryDetailsSchema.GetColumn("OfferVersionControlID") is DatabaseColumn offerVerCtrColumn
-                    && offerVerCtrColumn.DataType == DatabaseObjects.ColumnDataType.Integer64Bit)
+                    && offerVerCtrColumn.DataType == DatabaseObjects.ColumnDataType.BigInteger)
                 {
                     return true;
                 }

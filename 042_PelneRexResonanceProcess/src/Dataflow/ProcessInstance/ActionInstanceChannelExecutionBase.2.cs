@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     urlAttributes.Add(new URLAttribute
                     {
                         ParameterName = "exid",
-                        Attribute = new AttributeConstant(this.ChannelExecutionID, ColumnDataType.Number)
+                        Attribute = new AttributeConstant(this.ChannelExecutionID, ColumnDataType.Decimal)
                     });
                 }
                 if (!urlAttributes.Where(p => p.ParameterName?.Equals("publishID", StringComparison.InvariantCultureIgnoreCase) == true).Any())
@@ -82,7 +82,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     urlAttributes.Add(new URLAttribute
                     {
                         ParameterName = "publishID",
-                        Attribute = new AttributeConstant(this.RealtimePublishID, ColumnDataType.Number)
+                        Attribute = new AttributeConstant(this.RealtimePublishID, ColumnDataType.Decimal)
                     });
                 }
 
@@ -94,7 +94,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         urlAttributes.Add(new URLAttribute
                         {
                             ParameterName = "isgoal",
-                            Attribute = new AttributeConstant("True", ColumnDataType.Text)
+                            Attribute = new AttributeConstant("True", ColumnDataType.String)
                         });
                     }
                 }
@@ -121,7 +121,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         ParameterName = "idnt",
                         Attribute = new AttributeParameter()
                         {
-                            ConstantDataType = ColumnDataType.Text,
+                            ConstantDataType = ColumnDataType.String,
                             Name = "NORTALIAIdentity",
                         }
                     });
@@ -135,7 +135,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         urlAttributes.Add(new URLAttribute
                         {
                             ParameterName = "publishedContentID",
-                            Attribute = new AttributeConstant(linkGuid.ToString(), ColumnDataType.Text)
+                            Attribute = new AttributeConstant(linkGuid.ToString(), ColumnDataType.String)
                         });
                     }
                 }
@@ -147,7 +147,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     urlAttributes.Add(new URLAttribute
                     {
                         ParameterName = "rprdir",
-                        Attribute = new AttributeConstant(Convert.ToBase64String(Encoding.UTF8.GetBytes(link.OriginalAddress)), ColumnDataType.Text)
+                        Attribute = new AttributeConstant(Convert.ToBase64String(Encoding.UTF8.GetBytes(link.OriginalAddress)), ColumnDataType.String)
                     });
                 }
 
@@ -206,12 +206,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 urlAttributes.Add(new URLAttribute
                 {
                     ParameterName = "exid",
-                    Attribute = new AttributeConstant(this.ChannelExecutionID, ColumnDataType.Number)
+                    Attribute = new AttributeConstant(this.ChannelExecutionID, ColumnDataType.Decimal)
                 });
                 urlAttributes.Add(new URLAttribute
                 {
                     ParameterName = "publishID",
-                    Attribute = new AttributeConstant(this.RealtimePublishID, ColumnDataType.Number)
+                    Attribute = new AttributeConstant(this.RealtimePublishID, ColumnDataType.Decimal)
                 });
                 var resAttribute = (this.ProcessInstance as IProcessInstanceDataflow).Audience?.AudienceDefinition?.ResolutionAttribute;
                 if (resAttribute != null)
@@ -229,7 +229,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         ParameterName = "idnt",
                         Attribute = new AttributeParameter()
                         {
-                            ConstantDataType = ColumnDataType.Text,
+                            ConstantDataType = ColumnDataType.String,
                             Name = "NORTALIAIdentity",
                         }
                     });
@@ -242,7 +242,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         urlAttributes.Add(new URLAttribute
                         {
                             ParameterName = "apiContext",
-                            Attribute = new AttributeConstant(ace.Channel.DeliveryMethod.Replace(" ", ""), ColumnDataType.Text)
+                            Attribute = new AttributeConstant(ace.Channel.DeliveryMethod.Replace(" ", ""), ColumnDataType.String)
                         });
                     }
                 }
@@ -257,7 +257,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         urlAttributes.Add(new URLAttribute
                         {
                             ParameterName = "rank",
-                            Attribute = new AttributeConstant(icf.RecommendationRank.ToString(), ColumnDataType.Text)
+                            Attribute = new AttributeConstant(icf.RecommendationRank.ToString(), ColumnDataType.String)
                         });
                     }
                     else if (contentFormat is RecommenderFormatOptions rfo && rfo.RecommendationRank > 0)
@@ -265,7 +265,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         urlAttributes.Add(new URLAttribute
                         {
                             ParameterName = "rank",
-                            Attribute = new AttributeConstant(rfo.RecommendationRank.ToString(), ColumnDataType.Text)
+                            Attribute = new AttributeConstant(rfo.RecommendationRank.ToString(), ColumnDataType.String)
                         });
                     }
                 }
@@ -288,7 +288,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         urlAttributes.Add(new URLAttribute
                         {
                             ParameterName = "isMasterMessage",
-                            Attribute = new AttributeConstant("False", ColumnDataType.Text)
+                            Attribute = new AttributeConstant("False", ColumnDataType.String)
                         });
                     }
                     else

@@ -165,11 +165,11 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                         };
                         if (this.InstanceContactKey is AttributeParameter)
                         {
-                            sf.AddDecisionItem(this.InstanceContactKey as AttributeParameter, string.Empty, DecisionAttributeNumericOperator.NotEqual);
+                            sf.AddDecisionItem(this.InstanceContactKey as AttributeParameter, string.Empty, DecisionAttributeNumericOperator.IsNotEqualTo);
                         }
                         else
                         {
-                            sf.AddDecisionItem(this.InstanceContactKey.DatabaseColumnName, (Guid?)null, string.Empty, DecisionAttributeNumericOperator.NotEqual);
+                            sf.AddDecisionItem(this.InstanceContactKey.DatabaseColumnName, (Guid?)null, string.Empty, DecisionAttributeNumericOperator.IsNotEqualTo);
                         }
                     }
 
@@ -202,7 +202,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                             {
                                 new DecisionStringValue { Value = suppressionTable }
                             },
-                            Operator = DecisionAttributeStringOperator.Is
+                            Operator = DecisionAttributeStringOperator.IsEqualTo
                         });
                     }
                     return sf;
@@ -311,7 +311,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 // gets its own table of resolution keys and contact keys.
                 var sTable = new DataSamplerTable(selectAll, $"NORTALIA_OH_CK_{this._ChannelExecutionID}", false)
                 {
-                    SamplingRule = eSamplingRule.x_Take_all_rows,
+                    SamplingRule = eSamplingRule.NoSampling,
                     DeduplicationRule = eDeduplicationRule.do_not_deduplicate_data,
                 };
                 // The input filter is copied before it is added, so the sampler never shares the
@@ -498,7 +498,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 offerFilter.DecisionItems.Add(new DecisionRuleAssociation
                 {
                     DecisionRule = inputFilter,
-                    EvaluationMode = DecisionRuleEvaluation.Include
+                    EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                 });
             }
             if (action.OfferFilter != null || (action.Channel != null && action.Channel.DefaultFilter != null))
@@ -510,7 +510,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     offerFilter.DecisionItems.Add(new DecisionRuleAssociation
                     {
                         DecisionRule = (DocumentDatabaseDecision)action.OfferFilter,
-                        EvaluationMode = DecisionRuleEvaluation.Include
+                        EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                     });
                 }
                 if (action.Channel != null && action.Channel.DefaultFilter != null && action.Channel.DefaultFilter is DocumentDatabaseDecision)
@@ -518,7 +518,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     offerFilter.DecisionItems.Add(new DecisionRuleAssociation
                     {
                         DecisionRule = (DocumentDatabaseDecision)action.Channel.DefaultFilter,
-                        EvaluationMode = DecisionRuleEvaluation.Include
+                        EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                     });
                 }
             }
@@ -528,7 +528,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 offerFilter.DecisionItems.Add(new DecisionRuleAssociation
                 {
                     DecisionRule = (DocumentDatabaseDecision)defSupFilter,
-                    EvaluationMode = DecisionRuleEvaluation.Include
+                    EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                 });
             }
             return offerFilter;
@@ -547,7 +547,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             offerFilter.DecisionItems.Add(new DecisionRuleAssociation
             {
                 DecisionRule = channelFilter,
-                EvaluationMode = DecisionRuleEvaluation.Include
+                EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
             });
             channelFilter.DecisionItems.Add(new DecisionAttributeString
             {
@@ -557,7 +557,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 {
                     new DecisionStringValue { Value = this._selectionID }
                 },
-                Operator = DecisionAttributeStringOperator.Is
+                Operator = DecisionAttributeStringOperator.IsEqualTo
             });
             channelFilter.DecisionItems.Add(new DecisionAttributeBoolean
             {

@@ -155,7 +155,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 var selectedCriteria =
                    new CriterionAttributeComparison(
                        (AttributeColumn) historyGroup.Item(outputDefn.SelectedField),
-                       new AttributeConstant("", 1, ColumnDataType.Boolean),
+                       new AttributeConstant("", 1, ColumnDataType.Bool),
                        CriterionOperator.EqualTo);
 
                 historyCriteria.Add(selectedCriteria);
@@ -236,7 +236,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var dateInsertedCriteria = new CriterionAttributeComparison(
                         (AttributeColumn)historyGroup.Item(dataflow.OutputDefinition.TimestampField),
                         new AttributeConstant("", DateTime.Now.Subtract(recordLevelWait.Value), ColumnDataType.DateTime),
-                        CriterionOperator.MoreThan);
+                        CriterionOperator.GreaterThan);
 
                     historyCriteria.Add(dateInsertedCriteria);
                 }
@@ -250,7 +250,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 {
                     var selectedFieldCriteria = new CriterionAttributeComparison(
                         (AttributeColumn)historyGroup.Item(dataflow.OutputDefinition.SelectedField),
-                        new AttributeConstant("", 1, ColumnDataType.Boolean),
+                        new AttributeConstant("", 1, ColumnDataType.Bool),
                         CriterionOperator.EqualTo);
 
                     historyCriteria.Add(selectedFieldCriteria);
@@ -277,7 +277,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // As an optimisation, add criteria to find only Selected records to keep the load time lower
                     var stateCriteria = new CriterionAttributeComparison(
                         (AttributeColumn)historyGroup.Item(dataflow.OutputDefinition.SelectedField),
-                        new AttributeConstant("", 1, ColumnDataType.Boolean),
+                        new AttributeConstant("", 1, ColumnDataType.Bool),
                         CriterionOperator.EqualTo);
 
                     historyCriteria.Add(stateCriteria);

@@ -95,7 +95,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     Name = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemWorkflowAssociationInstanceID_Name,
                     ParameterID = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChExWorkflowAssociationInstanceID,
                     Value = instance.WorkflowAssociationInstanceID,
-                    Operator = DecisionAttributeNumericOperator.EqualTo
+                    Operator = DecisionAttributeNumericOperator.IsEqualTo
                 });
                 dRclause.DecisionItems.Add(new DecisionAttributeString()
                 {
@@ -108,7 +108,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                             Value = action.ActivityID.ToString()
                         }
                     },
-                    Operator = DecisionAttributeStringOperator.EqualToAValue
+                    Operator = DecisionAttributeStringOperator.IsEqualTo
                 });
                 dRclause.DecisionItems.Add(new DecisionAttributeString()
                 {
@@ -121,7 +121,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                             Value = action.Name
                         }
                     },
-                    Operator = DecisionAttributeStringOperator.EqualToAValue
+                    Operator = DecisionAttributeStringOperator.IsEqualTo
                 });
             }
             else
@@ -131,7 +131,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     Name = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionID_Name,
                     ParameterID = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionID,
                     Value = this._ChannelExecutionID,
-                    Operator = DecisionAttributeNumericOperator.EqualTo
+                    Operator = DecisionAttributeNumericOperator.IsEqualTo
                 });
             }
             if (recordLevelWait.HasValue)
@@ -210,7 +210,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             {
                 var dataflowTemplate = instance.Audience as DataflowTemplate;
                 // Contact history joins must be added before the insert rows are generated below.
-                base.AddContactHistoryJoins();
+                this.AddContactHistoryJoins();
                 fullyQualifiedTableName = dataflowTemplate.OutputDefinition.OfferTableName;
             }
 
@@ -303,7 +303,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 }
                 base.LogCurrentActivity(Shared.CommittingOfferHistoryData, true);
 
-                base.CommitOfferHistoryDocDBs();
+                this.CommitOfferHistoryDocDBs();
             }
         }
         catch (Exception ex)
@@ -373,7 +373,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     Name = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionID_Name,
                     ParameterID = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionID,
                     Value = this._ChannelExecutionID,
-                    Operator = DecisionAttributeNumericOperator.EqualTo
+                    Operator = DecisionAttributeNumericOperator.IsEqualTo
                 });
                 if (stopCurrentInstanceOnly)
                 {
@@ -388,7 +388,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                                 Value = this._selectionID
                             }
                         },
-                        Operator = DecisionAttributeStringOperator.EqualToAValue
+                        Operator = DecisionAttributeStringOperator.IsEqualTo
                     });
                 }
                 var context = instance.DatabaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext(documentAudience.OfferHistoryDefinition);
@@ -483,7 +483,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                             Name = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionID_Name,
                             ParameterID = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionID,
                             Value = this._ChannelExecutionID,
-                            Operator = DecisionAttributeNumericOperator.EqualTo,
+                            Operator = DecisionAttributeNumericOperator.IsEqualTo,
                             NumberOfDecimalPlaces = 0
                         });
                         if (stopCurrentInstanceOnly)
@@ -499,7 +499,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                                         Value = this._selectionID
                                     }
                                 },
-                                Operator = DecisionAttributeStringOperator.EqualToAValue
+                                Operator = DecisionAttributeStringOperator.IsEqualTo
                             });
                         }
                         var context = instance.GetDocumentDatabaseExecutionContext();

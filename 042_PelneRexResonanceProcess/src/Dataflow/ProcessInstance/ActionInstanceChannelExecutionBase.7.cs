@@ -505,8 +505,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 didRule.AddCriterion(new CriterionAttributeComparison(new AttributeColumn(table.GetColumn(template.ProcessIDField)), new AttributeConstant(template.ProcessIDField, instanceID, ColumnDataType.Integer)));
                                 var outputIDSelector = new DataSamplerSelect(new AttributeGroup(didRule.ResolutionLevel) { new AttributeColumn(table.GetColumn(template.SampleIDField)) })
                                 {
-                                    DeduplicationRule = eDeduplicationRule.AllowDuplicates,
-                                    SamplingRule = eSamplingRule.Everyone,
+                                    DeduplicationRule = eDeduplicationRule.NoDeduplication,
+                                    SamplingRule = eSamplingRule.NoSampling,
                                     Filters = new List<IDatabaseRule> { didRule }
                                 };
                                 queries.AddRange(databaseConnectionDetails.DatabaseObjects.QueryGenerator.GetDataSampleQueries(outputIDSelector));

@@ -309,7 +309,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     TestSendDefinition sendDef = message.SendDefinitions[channelExecutionArgs.ChannelExecutionID];
                                     List<AttributeConstant> resAttributes = new List<AttributeConstant>
                                     {
-                                        new AttributeConstant(DataflowTemplateDefinition.OperationalResolutionKeyName, message.RecordID, ColumnDataType.Unicode),
+                                        new AttributeConstant(DataflowTemplateDefinition.OperationalResolutionKeyName, message.RecordID, ColumnDataType.String),
                                     };
                                     if (hasResolutionTimestamp)
                                     {
@@ -409,7 +409,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                         {
                                             resAttributes = new List<AttributeConstant>
                                             {
-                                                new AttributeConstant(DataflowTemplateDefinition.OperationalResolutionKeyName, message.RecordID, ColumnDataType.Unicode),
+                                                new AttributeConstant(DataflowTemplateDefinition.OperationalResolutionKeyName, message.RecordID, ColumnDataType.String),
                                             };
                                             List<string> addedColumns = new List<string>();
                                             foreach (AttributeParameter attr in dataflowDefinition.ListenerRepeaterParameters)
@@ -535,7 +535,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         {
                             List<AttributeConstant> offerHisoryAttrs = new List<AttributeConstant>
                             {
-                                new AttributeConstant(DataflowTemplateDefinition.OperationalResolutionKeyName, message.RecordID, ColumnDataType.Unicode),
+                                new AttributeConstant(DataflowTemplateDefinition.OperationalResolutionKeyName, message.RecordID, ColumnDataType.String),
                                 new AttributeConstant(dataflowDefinition.ChannelExecutionIDField, channelExecutionArgs.ChannelExecutionID, ColumnDataType.Integer),
                                 new AttributeConstant(dataflowDefinition.OfferTemplateInstanceField, channelExecutionArgs.OfferTemplateInstanceID, ColumnDataType.Integer),
                                 new AttributeConstant(dataflowDefinition.WorkflowIDField, triggerMessages.WorkflowAssociationInstanceID, ColumnDataType.Integer),
@@ -547,7 +547,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 new AttributeConstant(dataflowDefinition.ChannelNameField, action.Channel.Name, ColumnDataType.String),
                                 new AttributeConstant(dataflowDefinition.ActivityNameField, action.ActivityName, ColumnDataType.String),
                                 new AttributeConstant(dataflowDefinition.TimestampField, this.ActionTimestamp, ColumnDataType.DateTime),
-                                new AttributeConstant(dataflowDefinition.SelectedField, 1, ColumnDataType.Bit),
+                                new AttributeConstant(dataflowDefinition.SelectedField, 1, ColumnDataType.Bool),
                             };
 
                             // Create sample attributes list

@@ -329,7 +329,7 @@ public abstract partial class ActionInstanceChannelExecutionBase
                 if (!exportTemplate.DataSampler.AreDuplicateValuesCreated(this.ProcessInstance.QueryGenerator.JoinList)
                     || channel.AllowDuplicatesInFileExports)
                 {
-                    exportTemplate.DeduplicationRule = Resonance.DataSampler.eDeduplicationRule.None;
+                    exportTemplate.DeduplicationRule = Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
                 }
                 else
                 {

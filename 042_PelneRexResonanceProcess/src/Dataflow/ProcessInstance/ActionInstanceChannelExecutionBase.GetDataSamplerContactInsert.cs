@@ -124,9 +124,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     }
 
                     // Add the fields defined by options in the interaction action to the attribute group
-                    attributes.Add(new AttributeConstant(outputDefinition.ChannelExecutionIDField, ChannelExecutionID, ColumnDataType.Number));
-                    attributes.Add(new AttributeConstant(outputDefinition.OfferTemplateInstanceField, OfferTemplateInstanceID, ColumnDataType.Number));
-                    attributes.Add(new AttributeConstant(outputDefinition.WorkflowIDField, ProcessInstance.WorkflowAssociationInstanceID, ColumnDataType.Number));
+                    attributes.Add(new AttributeConstant(outputDefinition.ChannelExecutionIDField, ChannelExecutionID, ColumnDataType.Decimal));
+                    attributes.Add(new AttributeConstant(outputDefinition.OfferTemplateInstanceField, OfferTemplateInstanceID, ColumnDataType.Decimal));
+                    attributes.Add(new AttributeConstant(outputDefinition.WorkflowIDField, ProcessInstance.WorkflowAssociationInstanceID, ColumnDataType.Decimal));
                     attributes.Add(new AttributeConstant(outputDefinition.OfferNameField, currentAction.OfferName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.OfferChannelSubNameField, OfferHistoryChannelSubName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.ChannelNameField, ((ISerializor)currentAction.Channel).Name, ColumnDataType.String));
@@ -186,8 +186,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         attributes.Remove(x);
                     }
 
-                    attributes.Add(new AttributeConstant(outputDefinition.ChannelExecutionIDField, ChannelExecutionID, ColumnDataType.Number));
-                    attributes.Add(new AttributeConstant(outputDefinition.OfferTemplateInstanceField, OfferTemplateInstanceID, ColumnDataType.Number));
+                    attributes.Add(new AttributeConstant(outputDefinition.ChannelExecutionIDField, ChannelExecutionID, ColumnDataType.Decimal));
+                    attributes.Add(new AttributeConstant(outputDefinition.OfferTemplateInstanceField, OfferTemplateInstanceID, ColumnDataType.Decimal));
                     attributes.Add(new AttributeConstant(outputDefinition.OfferNameField, currentAction.OfferName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.OfferChannelSubNameField, OfferHistoryChannelSubName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.ChannelNameField, ((ISerializor)currentAction.Channel).Name, ColumnDataType.String));
@@ -267,7 +267,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         Filters = { filters },
                         OutputMode = eOutputMode.Table
                     };
-                    sampler.DeduplicationRule = eDeduplicationRule.None;
+                    sampler.DeduplicationRule = eDeduplicationRule.NoDeduplication;
 
                     if (this.IsNotFirstWaveOrIteration)
                     {
@@ -278,7 +278,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         if (attribute == null)
                             throw DataflowException.ChannelExecutionFieldNotFoundInOfferHistoryTableObject(outputDefinition.ResolutionLevel.ResolutionKey.ColumnName);
                         var attrNew = new AttributeColumn(attribute);
-                        var excludeNew = new CriterionAttributeComparison(attrNew, new AttributeConstant("", _ChannelExecutionID, ColumnDataType.Number));
+                        var excludeNew = new CriterionAttributeComparison(attrNew, new AttributeConstant("", _ChannelExecutionID, ColumnDataType.Decimal));
                         alreadyFulfilledRule.Add(excludeNew);
 
                         if (isMultiIterationCampaign)
@@ -349,7 +349,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var resolutionLevel = new ResolutionLevel(sampleTable, resolutionKeyColumn);
                     dedupeAttributes.Add(new AttributeColumn(resolutionKeyColumn));
 
-                    LogCurrentActivity(Globalization.Shared.DeduplicatingOnContactKey);
+                    LogCurrentActivity(PelneRex.Shared.Globalization.Shared.DeduplicatingOnContactKey);
 
                     var sampledRecordCount = this.ProcessInstance.MainDatabase.GetCount(
                         this.ProcessInstance.QueryGenerator.GetCountQueryString(
@@ -357,7 +357,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             false,
                             true));
 
-                    LogCurrentActivity(string.Format(Globalization.Shared.CountBeforeDeduplicationWithFormat, sampledRecordCount.ToString()));
+                    LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.CountBeforeDeduplicationWithFormat, sampledRecordCount.ToString()));
 
                     if (sampledRecordCount == 0)
                     {
@@ -466,7 +466,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var subSelection2 = new CriterionAttributeComparison(
                         new AttributeColumn(sampleTable.GetColumn(outputDefinition.SelectedField)),
                         new AttributeConstant("", 1, ColumnDataType.Integer),
-                        CriterionOperator.Equal);
+                        CriterionOperator.EqualTo);
 
                     filters3.Add(subSelection2);
                     var resultRecordCount = this.ProcessInstance.MainDatabase.GetCount(
@@ -476,8 +476,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             true));
 
                     DedupeCount = sampledRecordCount - resultRecordCount;
-                    LogCurrentActivity(string.Format(Globalization.Shared.CountAfterDeduplicationWithFormat, resultRecordCount.ToString()));
-                    LogCurrentActivity(string.Format(Globalization.Shared.NumberOfDuplicatesWithFormat, DedupeCount.ToString()));
+                    LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.CountAfterDeduplicationWithFormat, resultRecordCount.ToString()));
+                    LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.NumberOfDuplicatesWithFormat, DedupeCount.ToString()));
 
                     UpdateProgress("Deduplicating contact complete", ProgressStatus.InProgress, "", 100);
 

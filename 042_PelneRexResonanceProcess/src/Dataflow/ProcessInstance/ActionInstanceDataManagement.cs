@@ -23,7 +23,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         /// counts" set.
         /// </summary>
         long? _InputCount = null;
-        [Shared.Serialization.SerializorProperty("inpCount")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("inpCount")]
         public long? InputCount
         {
             get

@@ -3,8 +3,12 @@ using System.Diagnostics;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.Shared.Seeds;
+using PelneRex.Shared;
 using PelneRex.Shared.Commands;
+using PelneRex.Shared.Exceptions;
+using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.TextBuilder;
 
@@ -41,7 +45,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                 if (chda!.IsExportTemplateRequired &&
                     chda.ExportTemplate != null)
                 {
-                    var ctx = new Shared.Storage.StorageDataContext(ProcessInstance.OperationalDatabase.ConnectionString);
+                    var ctx = new global::PelneRex.Shared.Storage.StorageDataContext(ProcessInstance.OperationalDatabase.ConnectionString);
 
                     if (ctx.Files.Where(file => file.ID == chda.ExportTemplate.ID).Any())
                     {
@@ -186,7 +190,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             if (channel.ExportTemplate != null)
                             {
                                 // retrieve the de-duplication rules on the export template
-                                if (channel.ExportTemplate.DeduplicationRule == DataSampler.eDeduplicationRule.None)
+                                if (channel.ExportTemplate.DeduplicationRule == DataSampler.eDeduplicationRule.NoDeduplication)
                                 {
                                     // but force at least one to be applied
                                     dst.DeduplicationRule = DataSampler.eDeduplicationRule.KeepTopAttribute;
@@ -507,14 +511,13 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                                 ac.Value = cbb;
                                             }
                                             break;
-                                        case Resonance.DatabaseObjects.ColumnDataType.Long:
+                                        case Resonance.DatabaseObjects.ColumnDataType.BigInteger:
                                             if (long.TryParse(msg, out long cdd))
                                             {
                                                 ac.Value = cdd;
                                             }
                                             break;
-                                        case Resonance.DatabaseObjects.ColumnDataType.Double:
-                                        case Resonance.DatabaseObjects.ColumnDataType.Numeric:
+                                        case Resonance.DatabaseObjects.ColumnDataType.Decimal:
                                             if (double.TryParse(msg, out double cee))
                                             {
                                                 ac.Value = cee;
@@ -545,7 +548,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             {
                                 switch (attr.Attribute.DataType)
                                 {
-                                    case Resonance.DatabaseObjects.ColumnDataType.Boolean:
+                                    case Resonance.DatabaseObjects.ColumnDataType.Bool:
                                         ver.DefaultValue = false;
                                         break;
                                     case Resonance.DatabaseObjects.ColumnDataType.Date:
@@ -553,9 +556,8 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                     case Resonance.DatabaseObjects.ColumnDataType.Time:
                                         ver.DefaultValue = new DateTime(1900, 1, 1);
                                         break;
-                                    case Resonance.DatabaseObjects.ColumnDataType.Double:
-                                    case Resonance.DatabaseObjects.ColumnDataType.Long:
-                                    case Resonance.DatabaseObjects.ColumnDataType.Numeric:
+                                    case Resonance.DatabaseObjects.ColumnDataType.Decimal:
+                                    case Resonance.DatabaseObjects.ColumnDataType.BigInteger:
                                     case Resonance.DatabaseObjects.ColumnDataType.Integer:
                                         ver.DefaultValue = 0;
                                         break;
@@ -704,7 +706,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                 string upZipFileName = Path.GetFileNameWithoutExtension(ExportFileName) + ".zip";
                 string upZipPath = ProcessInstance.OutputWriter.CombineWithBase(RelativeExportFilePath, upZipFileName);
 
-                LogCurrentActivity(string.Format(Globalization.Shared.CompressingFileToWithFormat, upZipFileName));
+                LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.CompressingFileToWithFormat, upZipFileName));
 
                 // ExportFilePath still points at the export here. If the file was encrypted, the
                 // encrypted content was moved back onto this same path.
@@ -739,7 +741,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                     throw zipEx;
                 }
 
-                LogCurrentActivity(Globalization.Shared.CompressionComplete);
+                LogCurrentActivity(PelneRex.Shared.Globalization.Shared.CompressionComplete);
 
                 // From here on the zip is the file that gets delivered and recorded as an asset.
                 upFilePath = upZipFileName;
@@ -750,7 +752,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
             // location may then turn out to be an FTP server or a content store. If that default
             // is not configured, the files stay in the local output folder.
             if (channel.TargetFileConfiguration == null ||
-                channel.TargetFileConfiguration.ExtractLocationType == Interactions.Channels.eExtractLocation.ResonanceServer)
+                channel.TargetFileConfiguration.ExtractLocationType == Interactions.Channels.eExtractLocation.UseDefault)
             {
                 locationType = CampaignOutputHelper.GetDefaultAssetLocation(ProcessInstance.OperationalDatabase.ConnectionString);
 
@@ -916,7 +918,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                 case Process.Base.ProcessInstance.AssetLocation.OtherSecureFTP:
                     {
                         // 2 - other SFTP (internal and external)
-                        LogCurrentActivity(Globalization.Shared.CopyingFilesToTheFTPServer);
+                        LogCurrentActivity(PelneRex.Shared.Globalization.Shared.CopyingFilesToTheFTPServer);
 
                         if (ftpLocation == null)
                         {
@@ -927,7 +929,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             throw DataflowUserException.NoSFTPHostHasBeenConfigured();
                         }
 
-                        LogCurrentActivity(String.Format(Globalization.Shared.AboutToMoveExportedDataToFTPServerAtWithFormat, ftpLocation.Host));
+                        LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.AboutToMoveExportedDataToFTPServerAtWithFormat, ftpLocation.Host));
 
                         // A user name and password are required only when a protocol is set. With
                         // protocol NONE, a host alone is enough.
@@ -1022,7 +1024,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                 // delivery failed. A failed sample or summary upload does not
                                 // trigger the fallback.
                                 ProcessInstance.RequestCommand(smplcommand, out ftpEx);
-                                LogCurrentActivity(String.Format(Globalization.Shared.MovedToPathWithFormat, samplePath, ftpLocation.AddRootFolder(exportPath)));
+                                LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.MovedToPathWithFormat, samplePath, ftpLocation.AddRootFolder(exportPath)));
                             }
 
                             // export summary file with alternative file name (but same path)
@@ -1046,7 +1048,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                     true);
 
                                 ProcessInstance.RequestCommand(sumcommand, out ftpEx);
-                                LogCurrentActivity(String.Format(Globalization.Shared.MovedToPathWithFormat, summaryPath, ftpLocation.AddRootFolder(exportPath)));
+                                LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.MovedToPathWithFormat, summaryPath, ftpLocation.AddRootFolder(exportPath)));
                             }
 
                             var command = ftpLocation.GetSendToSFTPCommand(
@@ -1060,12 +1062,12 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             ProcessInstance.RequestCommand(
                                 command,
                                 out ftpEx);
-                            LogCurrentActivity(String.Format(Globalization.Shared.MovedToPathWithFormat, upFilePath, ftpLocation.AddRootFolder(exportPath)));
+                            LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.MovedToPathWithFormat, upFilePath, ftpLocation.AddRootFolder(exportPath)));
 
                             if (ftpEx != null)
                             {
                                 LoggerHelper.HandleException(ftpEx, "Business Error");
-                                LogCurrentActivity(Globalization.Shared.AnIssueWasEncounteredCommunicatingWithTheFTPServerFilesAreAvailableInTheDefaultFileOutputFolder);
+                                LogCurrentActivity(PelneRex.Shared.Globalization.Shared.AnIssueWasEncounteredCommunicatingWithTheFTPServerFilesAreAvailableInTheDefaultFileOutputFolder);
                                 if (channel.TargetFileConfiguration!.FailOnCopyFailure)
                                 {
                                     throw ftpEx;
@@ -1081,7 +1083,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             }
                             else
                             {
-                                LogCurrentActivity(string.Format(Globalization.Shared.FilesAreAvailableOnTheFTPServerInTheFolderWithFormat, ftpLocation.AddRootFolder(exportPath)));
+                                LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.FilesAreAvailableOnTheFTPServerInTheFolderWithFormat, ftpLocation.AddRootFolder(exportPath)));
 
                                 // clear local files
                                 try
@@ -1101,13 +1103,13 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                     break;
                 case Process.Base.ProcessInstance.AssetLocation.ExternalContentLocation:
                     {
-                        LogCurrentActivity(Globalization.Shared.CopyingFilesToTheExternalContentLocation);
+                        LogCurrentActivity(PelneRex.Shared.Globalization.Shared.CopyingFilesToTheExternalContentLocation);
 
                         if (ecpService == null)
                         {
                             throw DataflowUserException.NoDefaultContentLocationHasBeenConfigured();
                         }
-                        LogCurrentActivity(String.Format(Globalization.Shared.AboutToMoveExportedDataToContentProviderWithFormat, ecpService.Name));
+                        LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.AboutToMoveExportedDataToContentProviderWithFormat, ecpService.Name));
 
                         // the ECP provider will create the directories specified, but not if they're above the base directory
                         // so create the directories explicitly first
@@ -1134,7 +1136,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                 ecpEx = ex;
                                 if (callCount < 10)
                                 {
-                                    LogCurrentActivity(Globalization.Shared.RetryingCallToECPIn30Seconds, true);
+                                    LogCurrentActivity(PelneRex.Shared.Globalization.Shared.RetryingCallToECPIn30Seconds, true);
                                     System.Threading.Thread.Sleep(30000);
                                 }
                             }
@@ -1142,7 +1144,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
 
                         if (exportPathFolder == null)
                         {
-                            LogCurrentActivity(Globalization.Shared.NoRootExportPathAvailableFilesWillRemainInTheDefaultFileOutputFolder);
+                            LogCurrentActivity(PelneRex.Shared.Globalization.Shared.NoRootExportPathAvailableFilesWillRemainInTheDefaultFileOutputFolder);
                             if (channel.TargetFileConfiguration!.FailOnCopyFailure)
                             {
                                 // The last provider error is rethrown when there is one. A null
@@ -1175,7 +1177,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             catch (Exception ex)
                             {
                                 LoggerHelper.HandleException(ex, "Business Error");
-                                LogCurrentActivity(Globalization.Shared.ECPErrorCheckingFileNameUniqueness);
+                                LogCurrentActivity(PelneRex.Shared.Globalization.Shared.ECPErrorCheckingFileNameUniqueness);
                             }
 
                             // export sample file with alternative file name (but same path)
@@ -1200,12 +1202,12 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                         samplePath,
                                         false);
 
-                                    LogCurrentActivity(String.Format(Globalization.Shared.MovedToPathWithFormat, samplePath, exportPath));
+                                    LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.MovedToPathWithFormat, samplePath, exportPath));
                                 }
                                 catch (Exception ex)
                                 {
                                     LoggerHelper.HandleException(ex, "Business Error");
-                                    LogCurrentActivity(Globalization.Shared.ECPErrorErrorTransferringSampleFile);
+                                    LogCurrentActivity(PelneRex.Shared.Globalization.Shared.ECPErrorErrorTransferringSampleFile);
                                 }
                             }
 
@@ -1227,12 +1229,12 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                         ExportDetails.ExportSummaryFilePath!,
                                         summaryPath,
                                         false);
-                                    LogCurrentActivity(String.Format(Globalization.Shared.MovedToPathWithFormat, summaryPath, exportPath));
+                                    LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.MovedToPathWithFormat, summaryPath, exportPath));
                                 }
                                 catch (Exception ex)
                                 {
                                     LoggerHelper.HandleException(ex, "Business Error");
-                                    LogCurrentActivity(Globalization.Shared.ECPErrorErrorTransferringSummaryFile);
+                                    LogCurrentActivity(PelneRex.Shared.Globalization.Shared.ECPErrorErrorTransferringSummaryFile);
                                 }
                             }
 
@@ -1243,7 +1245,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                     upFullExportPath,
                                     upFilePath,
                                     false);
-                                LogCurrentActivity(string.Format(Globalization.Shared.FilesAreAvailableInTheECPFolderWithFormat, exportPath));
+                                LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.FilesAreAvailableInTheECPFolderWithFormat, exportPath));
 
                                 // clear local files
                                 try
@@ -1258,7 +1260,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             catch (Exception ex)
                             {
                                 LoggerHelper.HandleException(ex, "Business Error");
-                                LogCurrentActivity(Globalization.Shared.AnIssueWasEncounteredCommunicatingWithTheECPServiceFilesAreAvailableInTheDefaultFileOutputFolder);
+                                LogCurrentActivity(PelneRex.Shared.Globalization.Shared.AnIssueWasEncounteredCommunicatingWithTheECPServiceFilesAreAvailableInTheDefaultFileOutputFolder);
                                 if (channel.TargetFileConfiguration!.FailOnCopyFailure)
                                 {
                                     // The bare throw keeps the original content-store stack trace
@@ -1274,7 +1276,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                 samplePath = samplePathBeforeChanges;
                                 summaryPath = summaryPathBeforeChanges;
                             }
-                            LogCurrentActivity(string.Format(Globalization.Shared.MovedToPathWithFormat, upFilePath, exportPath));
+                            LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.MovedToPathWithFormat, upFilePath, exportPath));
                         }
                     }
                     break;
@@ -1463,7 +1465,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                 lineSeparator
                 );
 
-            LogCurrentActivity(String.Format(Globalization.Shared.AppendedToExistFileInFolderWithFormat, fileName, outputPath));
+            LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.AppendedToExistFileInFolderWithFormat, fileName, outputPath));
         }
         catch (Exception ex)
         {
@@ -1494,14 +1496,14 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             outputPath,
                             fileName));
                     success = true;
-                    LogCurrentActivity(String.Format(Globalization.Shared.MovedToPathWithFormat, fileName, outputPath));
+                    LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.MovedToPathWithFormat, fileName, outputPath));
                 }
                 catch (Exception ex)
                 {
-                    LogCurrentActivity(String.Format(Globalization.Shared.ErrorMovingFileFromToPathWithFormat, fileName, outputPath, ex.Message, sourcePath));
+                    LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.ErrorMovingFileFromToPathWithFormat, fileName, outputPath, ex.Message, sourcePath));
                     if (attempts < 5)
                     {
-                        LogCurrentActivity(Globalization.Shared.WillRetryShortly, true);
+                        LogCurrentActivity(PelneRex.Shared.Globalization.Shared.WillRetryShortly, true);
                         if (attempts == 1)
                         {
                             System.Threading.Thread.Sleep(10000);
@@ -1659,7 +1661,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
             // Executing when the extract is complete and the file is ready to be sent to where it is 
             // has been configured
             if (channel.TargetFileConfiguration == null ||
-                channel.TargetFileConfiguration.ExtractLocationType == Interactions.Channels.eExtractLocation.ResonanceServer)
+                channel.TargetFileConfiguration.ExtractLocationType == Interactions.Channels.eExtractLocation.UseDefault)
             {
                 locationType = CampaignOutputHelper.GetDefaultAssetLocation(ProcessInstance.OperationalDatabase.ConnectionString);
 
@@ -2009,12 +2011,12 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
             var active = (ActionChannelExecution)ProcessAction;
 
             textBuilder.SetContext(ExportTargetFileConfiguration.GetTextContext(
-                CleanFolderName(workflowInstance.InteractionName),
-                CleanFolderName(workflowInstance.AssociationName),
-                CleanFolderName(active.ActivityName),
-                CleanFolderName(active.OfferName),
-                CleanFolderName(active.Channel!.Name),
-                CleanFolderName(active.Name),
+                CampaignOutputHelper.CleanFolderName(workflowInstance.InteractionName),
+                CampaignOutputHelper.CleanFolderName(workflowInstance.AssociationName),
+                CampaignOutputHelper.CleanFolderName(active.ActivityName),
+                CampaignOutputHelper.CleanFolderName(active.OfferName),
+                CampaignOutputHelper.CleanFolderName(active.Channel!.Name),
+                CampaignOutputHelper.CleanFolderName(active.Name),
                 ChannelExecutionID.ToString(),
                 ProcessInstance.WorkflowAssociationInstanceID.ToString(),
                 ProcessInstance.InstanceID.ToString(),
@@ -2047,7 +2049,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                 activityName = "Export files";
             }
 
-            string path = ProcessInstance.OutputWriter.Combine(CleanFolderName(activityName), CleanFolderName(active.Name));
+            string path = ProcessInstance.OutputWriter.Combine(CampaignOutputHelper.CleanFolderName(activityName), CampaignOutputHelper.CleanFolderName(active.Name));
             // Each listener thread writes into its own subfolder, so concurrent test sends do not
             // overwrite each other's files.
             if (!string.IsNullOrEmpty(_listenerFolder))

@@ -125,8 +125,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // message stay in the offer history only.
                 CriterionAttributeComparison isSelectedCriteria = new CriterionAttributeComparison(
                     (AttributeColumn)offerHistoryAttributes.Item(audience.SelectedField),
-                    new AttributeConstant("", 1),
-                    CriterionOperator.Equals);
+                    new AttributeConstant("", 1, ColumnDataType.Integer),
+                    CriterionOperator.EqualTo);
 
                 selectionFilters.Add(isSelectedCriteria);
 
@@ -159,7 +159,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     new AttributeColumn(offerDetailTable.GetColumn("MessageListName")),
                     new AttributeColumn(offerDetailTable.GetColumn("MessageName")),
                     new AttributeColumn(offerDetailTable.GetColumn("DeliveryMethod")),
-                    new AttributeConstant("IS_INBOUND", false),
+                    new AttributeConstant("IS_INBOUND", false, ColumnDataType.Bool),
                     new AttributeColumn(offerHistoryTable.GetColumn(audience.TimestampField)),
                     new AttributeColumn(offerHistoryTable.GetColumn(audience.ContactIDField)),
                     new AttributeColumn(offerHistoryTable.GetColumn(audience.ChannelExecutionIDField))

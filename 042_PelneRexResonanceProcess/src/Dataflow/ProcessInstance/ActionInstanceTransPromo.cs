@@ -72,7 +72,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 }
                 
                 ActionChannelExecution processAction = ProcessAction as ActionChannelExecution;
-                DataflowAction action = processAction.Channel;
+                Interactions.Channels.IChannelDataflow action = processAction.Channel;
 
                 // Both result sets are added before the template checks, so a step without a
                 // transpromo template still records empty count sets.

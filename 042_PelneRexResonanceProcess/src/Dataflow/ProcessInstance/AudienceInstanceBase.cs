@@ -4,6 +4,7 @@ using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
+using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Cluster;
@@ -256,7 +257,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         {
             try
             {
-                IBlockOutput output = new BlockOutput("TopNode");
+                IBlockOutput output = new BlockOutput("TopNode", null);
                 ((IAudienceBlock)this.Audience.IntialProcessBlock).BuildOutputHierarchy(output, output);
                 SampleTreeTopNode = output;
             }

@@ -70,7 +70,7 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
 
         if (table.GetColumn(template.OutputDefinition.SampleNameField) == null)
         {
-            table.AddColumn(template.OutputDefinition.SampleNameField, ColumnDataType.Text, 0);
+            table.AddColumn(template.OutputDefinition.SampleNameField, ColumnDataType.String, 0);
         }
         AttributeGroup group = table.GetAsAttributeGroup(ResolutionKey);
 
@@ -361,7 +361,7 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
 
                 }
 
-                LogCurrentActivity(String.Format(Shared.Globalization.Shared.EmbeddedAudienceLog, template.Name));
+                LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.EmbeddedAudienceLog, template.Name));
                 embeddedToExecute.OnCommandRequest += new WorkflowCommandHandler(EmbeddedInstance_OnCommandRequest);
                 try
                 {
@@ -383,22 +383,22 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
                 {
                     lock (this.Log)
                     {
-                        Log.Insert(0, embeddedToExecute.LogText);
+                        Log.Insert(0, embeddedToExecute.CurrentLog);
                     }
                     if (this.ProcessInstance.Log != null)
                     {
                         lock (this.ProcessInstance.Log)
                         {
-                            this.ProcessInstance.Log.Insert(0, embeddedToExecute.LogText);
+                            this.ProcessInstance.Log.Insert(0, embeddedToExecute.CurrentLog);
                         }
                     }
                 }
-                LogCurrentActivity(String.Format(Shared.Globalization.Shared.EndOfEmbeddedAudienceLogWithFormat, template.Name));
+                LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.EndOfEmbeddedAudienceLogWithFormat, template.Name));
 
                 // if the process being executed has paused, then we should also report as paused
                 if (embeddedToExecute.CurrentState == ProcessState.Paused)
                 {
-                    LogCurrentActivity(String.Format(Shared.Globalization.Shared.EmbeddedAudienceHasBeenPausedWithFormat, template.Name));
+                    LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.EmbeddedAudienceHasBeenPausedWithFormat, template.Name));
                     this.CurrentState = ProcessState.Paused;
                     this.ProcessInstance.CurrentState = ProcessState.Paused;
                     return;
@@ -407,7 +407,7 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
                 // if the process being executed has failed, then we should fail
                 if (embeddedToExecute.CurrentState == ProcessState.Failed)
                 {
-                    LogCurrentActivity(String.Format(Shared.Globalization.Shared.EmbeddedAudienceHasFailedWithFormat, template.Name));
+                    LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.EmbeddedAudienceHasFailedWithFormat, template.Name));
                     if (embeddedToExecute.Error != null)
                     {
                         LogCurrentActivity(embeddedToExecute.Error.Message);
@@ -651,9 +651,9 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
             }
 
             // Cell condition DataSampler
-            this.DataSampler.DeduplicationRule = eDeduplicationRule.None;
+            this.DataSampler.DeduplicationRule = eDeduplicationRule.NoDeduplication;
             this.DataSampler.AddUniqueID = false;
-            this.DataSampler.SamplingRule = eSamplingRule.None;
+            this.DataSampler.SamplingRule = eSamplingRule.NoSampling;
 
             if (cellList.HasDataflowDimensions && template != null)
             {
@@ -776,7 +776,7 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
             if (datasamplerTable.GetColumn(dataflowTemplate.OutputDefinition.SampleNameField) == null)
             {
                 queryGenerator.GetQueryStrings_AddColumn(queries, queryGenerator.WriteSchema, this.DataSampler.GetDBTableName(queryGenerator), dataflowTemplate.OutputDefinition.SampleNameField, "VARCHAR(100)", false);
-                datasamplerTable.AddColumn(dataflowTemplate.OutputDefinition.SampleNameField, ColumnDataType.Text, 0);
+                datasamplerTable.AddColumn(dataflowTemplate.OutputDefinition.SampleNameField, ColumnDataType.String, 0);
             }
             else
             {
@@ -874,7 +874,7 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
                 // A direct UPDATE is used only when the row takes all matches and there is no cap.
                 // A cap forces even "All" rows through the sampler so the cumulative limit can
                 // apply.
-                if (row.SamplingRule == eCellCodeSamplingRule.All && cellList.MaxVolumeCap == null)
+                if (row.SamplingRule == eCellCodeSamplingRule.TakeAll && cellList.MaxVolumeCap == null)
                 {
                     // If the row is All rows, we can simply update the column matching the definition of the condition criteria.
                     queryGenerator.GetQueryStrings_UpdateColumn(queries, datasamplerTable, dataflowTemplate.OutputDefinition.SampleNameField!, colValue, where);
@@ -898,15 +898,15 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
                             queryGenerator.WriteSchema));
 
                     var sampler = new DataSamplerSelect();
-                    // Prioritized sampling is used only when the rule is First and there are order
+                    // Prioritized sampling is used only when the rule is CapOnAttributeOrder and there are order
                     // attributes. In every other case the sample is simple random.
-                    if (cellList.SamplingPrioritizationRule != eCellCodeSamplingRule.First || cellList.OrderAttributes == null || !cellList.OrderAttributes.Any())
+                    if (cellList.SamplingPrioritizationRule != CellCappingPrioritizationRule.CapOnAttributeOrder || cellList.OrderAttributes == null || !cellList.OrderAttributes.Any())
                     {
-                        sampler.SamplingRule = eSamplingRule.SimpleRandom;
+                        sampler.SamplingRule = eSamplingRule.Random;
                     }
                     else
                     {
-                        sampler.SamplingRule = eSamplingRule.Prioritized;
+                        sampler.SamplingRule = eSamplingRule.CapOnAttributeOrder;
                         sampler.SamplingOrderAttributes = cellList.OrderAttributes;
                     }
 
@@ -942,14 +942,14 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
                         // decimal sample value.
                         percent = Math.Round(percent, 3);
                         sampleDefinition.SamplePercentVolume = ePercentVolume.Percent;
-                        sampleDefinition.Value = Convert.ToDecimal(percent);
+                        sampleDefinition.Value = Convert.ToDouble(percent);
                     }
                     else if (row.SamplingRule == eCellCodeSamplingRule.Volume)
                     {
                         sampleDefinition.SamplePercentVolume = ePercentVolume.Volume;
-                        sampleDefinition.Value = (decimal)row.VolumeSample;
+                        sampleDefinition.Value = (double)row.VolumeSample;
                     }
-                    else if (row.SamplingRule == eCellCodeSamplingRule.All)
+                    else if (row.SamplingRule == eCellCodeSamplingRule.TakeAll)
                     {
                         // A null value with Volume means no per-row limit; only the cumulative cap
                         // applies.

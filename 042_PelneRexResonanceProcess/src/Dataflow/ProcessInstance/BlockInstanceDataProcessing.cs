@@ -149,7 +149,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     }
                     // An unset rule falls back to sampling by sample, and the default is written
                     // back onto the block.
-                    if (PBlock.SamplingRule == eSamplingRule.NOT_SET)
+                    if (PBlock.SamplingRule == eSamplingRule.NoSampling)
                     {
                         PBlock.SamplingRule = eSamplingRule.BY_SAMPLE;
                     }
@@ -183,7 +183,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         this.DataSampler.Attributes.Remove(existingattribute);
                     }
                     // Every record is labelled with the same constant sample name.
-                    this.DataSampler.Attributes.Add(new AttributeConstant(PTemplate.OutputDefinition.SampleNameField, sampleName));
+                    this.DataSampler.Attributes.Add(new AttributeConstant(PTemplate.OutputDefinition.SampleNameField, sampleName, ColumnDataType.String));
                 }
                 this.ExecuteDataSampler();
 
@@ -212,7 +212,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // adjust columns size for the volume assignment output to be longer than 10
                     try
                     {
-                        var sql = this.ProcessInstance.QueryGenerator.GetQueryString_AlterColumn(this.ProcessInstance.QueryGenerator.WriteSchema, OutputTableName, ((DataflowTemplate)ProcInst.Process).OutputDefinition.SampleNameField, this.ProcessInstance.QueryGenerator.GetDatabaseType(ColumnDataType.STRING, 100));
+                        var sql = this.ProcessInstance.QueryGenerator.GetQueryString_AlterColumn(this.ProcessInstance.QueryGenerator.WriteSchema, OutputTableName, ((DataflowTemplate)ProcInst.Process).OutputDefinition.SampleNameField, this.ProcessInstance.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100));
                         this.ProcessInstance.MainDatabase.Execute(sql);
                     }
                     catch (Exception ex)

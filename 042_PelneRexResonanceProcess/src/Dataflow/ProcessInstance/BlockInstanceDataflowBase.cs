@@ -379,7 +379,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         protected bool AreDuplicatesAtResolutionLevel()
         {
             var bd = (IBlockDataflow)ProcessBlock;
-            if (bd.GetBlockDeduplicationRule() == eDeduplicationRule.None)
+            if (bd.GetBlockDeduplicationRule() == eDeduplicationRule.NoDeduplication)
                 return false;
             string deduplicationKeyName = bd.GetDeduplicationKeyName();
             // Deduplicating on the source primary key is needed only if no dedupe happened yet and
@@ -428,7 +428,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 var bd = (IBlockDataflow)ProcessBlock;
                 var resolutionKey = bd.GetBlockResolutionLevel();
                 var srIgnorePrior = new SelectionRule("Exclude previous interations", resolutionKey);
-                var criterionExcludePreviousIterations = new CriterionAssociation(new CriterionAttributeComparison(dataflowInstance.ContactTable.GetAsAttributeGroup().Item(dataflow.OutputDefinition.ProcessIDField), new AttributeConstant(dataflowInstance.InstanceID, ColumnDataType.Number), CriterionOperator.Equal))
+                var criterionExcludePreviousIterations = new CriterionAssociation(new CriterionAttributeComparison(dataflowInstance.ContactTable.GetAsAttributeGroup().Item(dataflow.OutputDefinition.ProcessIDField), new AttributeConstant(dataflowInstance.InstanceID, ColumnDataType.Decimal), CriterionOperator.EqualTo))
                 {
                     InclusionRule = InclusionRule.ExcludeMatching
                 };
@@ -629,7 +629,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     DatabaseTable = inputResolution.DefaultTable
                 };
                 var srInclusionRule = inputResolution.DefaultTable.GetAsEmptySelection("Input from parent block");
-                var crit = srInclusionRule.AddColumnComparison(colData, block.BlockInput.SampleName, CriterionOperator.Equal);
+                var crit = srInclusionRule.AddColumnComparison(colData, block.BlockInput.SampleName, CriterionOperator.EqualTo);
 
                 if (crit != null && crit.Criterion != null)
                 {
@@ -787,8 +787,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                 if (block.OverrideDefaultDedupeSettings)
                 {
-                    if (block.DeduplicationRuleOverride == eDeduplicationRule.KeepHighest ||
-                        block.DeduplicationRuleOverride == eDeduplicationRule.KeepLowest)
+                    if (block.DeduplicationRuleOverride == eDeduplicationRule.DescendingPriorityField ||
+                        block.DeduplicationRuleOverride == eDeduplicationRule.AscendingPriorityField)
                     {
                         if (block.DeduplicationPriorityFieldOverride != null)
                         {
@@ -1397,7 +1397,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     }
                 }
 
-                if (definition.TransactionalDeduplicationRule == eDeduplicationRule.KeepHighest || definition.TransactionalDeduplicationRule == eDeduplicationRule.KeepLowest)
+                if (definition.TransactionalDeduplicationRule == eDeduplicationRule.DescendingPriorityField || definition.TransactionalDeduplicationRule == eDeduplicationRule.AscendingPriorityField)
                 {
                     if (definition.TransactionalDeduplicationPriorityField != null)
                     {
@@ -1527,7 +1527,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // Create DataSampler
                 DataSamplerTable ds = new DataSamplerTable(agInput, string.Format("{0}_Trans", this.OutputTableName), false)
                 {
-                    DeduplicationRule = eDeduplicationRule.None
+                    DeduplicationRule = eDeduplicationRule.NoDeduplication
                 };
                 if (filterSampleData != null)
                 {

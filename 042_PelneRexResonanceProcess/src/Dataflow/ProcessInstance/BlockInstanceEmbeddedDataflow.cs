@@ -268,7 +268,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         {
                             // Same database and source table: the contact table is joined
                             // one-to-one on the parent's resolution key.
-                            this.AddTemporaryJoinToSampler(docSampler.Attributes, embeddedInstance.ContactTable, embeddedInstance.ContactTable.GetColumn(parentCampaign.DefaultResolutionLevel.ResolutionKey.ColumnName), JoinCardinality.ONE_TO_ONE);
+                            this.AddTemporaryJoinToSampler(docSampler.Attributes, embeddedInstance.ContactTable, embeddedInstance.ContactTable.GetColumn(parentCampaign.DefaultResolutionLevel.ResolutionKey.ColumnName), JoinCardinality.OneToOne);
                         }
                     }
                     else if (blockCamp.EmbeddedDataflow is DocumentAudience)

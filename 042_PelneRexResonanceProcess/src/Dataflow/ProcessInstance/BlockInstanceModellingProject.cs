@@ -184,7 +184,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // This is many-to-one on the unique key. The result table was created with the
                 // output key as its key column, so each input record matches at most one score
                 // row.
-                AddTemporaryJoinToSampler(DataSampler.Attributes, resultTable, uniqueKeyField, TableJoin.JoinCardinality.ManyToOne);
+                AddTemporaryJoinToSampler(DataSampler.Attributes, resultTable, uniqueKeyField, PelneRex.Resonance.DatabaseObjects.TableJoin.JoinCardinality.ManyToOne);
                 var scoreAttribute = new AttributeColumn(modelScoreField);
                 var scoreBands = new AttributeBands { Attribute = scoreAttribute };
                 foreach (var band in processBlock.Bands)
@@ -206,7 +206,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                 // NotSet is replaced with Sample. Because the block's own setting is changed,
                 // later reads of SamplingRule see Sample.
-                if(processBlock.SamplingRule == eSamplingRule.NotSet)
+                if(processBlock.SamplingRule == eSamplingRule.NoSampling)
                 {
                     //this feetaure is introduced on 7.5, until now sample was the default, for back compatibility need to assign it as default
                     processBlock.SamplingRule = eSamplingRule.Sample;

@@ -35,7 +35,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         {
             try
             {
-                LogCurrentActivity(string.Format(Shared.Globalization.Shared.BuildingCascadeRuleLookupTableWithFormat, ((BlockCascadeRule)ProcessBlock).Name));
+                LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.BuildingCascadeRuleLookupTableWithFormat, ((BlockCascadeRule)ProcessBlock).Name));
                 // The sampler must run before AddToSlots, because the slot updates work on the
                 // output table it fills.
                 DataSampler = GetDataSamplerBase();
@@ -62,7 +62,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             IDbConnection conn = null;
             try
             {
-                LogCurrentActivity(string.Format(Shared.Globalization.Shared.ApplyingQualifyingRecordsToSlotsForCascadeRuleBlockWithFormat, ((BlockCascadeRule)ProcessBlock).Name));
+                LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.ApplyingQualifyingRecordsToSlotsForCascadeRuleBlockWithFormat, ((BlockCascadeRule)ProcessBlock).Name));
 
                 BlockCascadeRule cascadeRuleBlock = (BlockCascadeRule)ProcessBlock;
 
@@ -159,7 +159,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     if (database.GetCount(String.Format("SELECT {4}(*) FROM {3}.{0} WHERE {2} <> {1}",
                         queryGenerator.GetDatabaseObjectIndentifier(OutputTableName), cascadeRuleBlock.Definition.Slots.Count.ToString(), queryGenerator.GetDatabaseObjectIndentifier("CurrentSlot"), queryGenerator.GetDatabaseObjectIndentifier(queryGenerator.WriteSchema), queryGenerator.StandardCountSyntax), conn) == 0)
                     {
-                        LogCurrentActivity(String.Format(Shared.Globalization.Shared.AllSlotsAllocatedAfterRulewithFormat, message.Value));
+                        LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.AllSlotsAllocatedAfterRulewithFormat, message.Value));
                         break;
                     }
                 }

@@ -160,7 +160,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 }
 
                                 var samplingDescriptor = string.Empty;
-                                if (definition.SamplePercentVolume == ePercentVolume.percentVolume)
+                                if (definition.SamplePercentVolume == ePercentVolume.Percent)
                                 {
                                     // Percentage
                                     if (definition.Value != null)
@@ -171,7 +171,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                             definition.Value.Value.ToString("0.##"));
                                     }
                                 }
-                                else if (definition.SamplePercentVolume == ePercentVolume.fixedVolume)
+                                else if (definition.SamplePercentVolume == ePercentVolume.Volume)
                                 {
                                     // Fixed volume.
                                     if (definition.Value != null)
@@ -426,7 +426,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // For each output, rows carrying its sample name that fail its filter get
                     // Deselect = 1. Every other row stays NULL.
                     var deselectRule = new SelectionRule("", new ResolutionLevel(samplerTable));
-                    deselectRule.Add(new CriterionAttributeComparison(sampleNameAttribute, transactionFilter.Key, false, CriterionOperator.Equal));
+                    deselectRule.Add(new CriterionAttributeComparison(sampleNameAttribute, transactionFilter.Key, false, CriterionOperator.EqualTo));
                     // IfAllAreFalse makes the nested filter match rows the filter rejects.
                     deselectRule.Add(transactionFilter.Value).InclusionRule = InclusionRule.IfAllAreFalse;
                     this.ProcessInstance.QueryGenerator.GetQueryStrings_UpdateColumn(queries, samplerTable, "Deselect", deselectValue, deselectRule, "NULL");

@@ -1,8 +1,10 @@
 using PelneRex.Resonance.Attribute;
+using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.SelectionRules;
+using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Shared;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.Exceptions;
@@ -133,11 +135,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                     CriterionAttributeComparison notSuppressed = new CriterionAttributeComparison(
                         flag,
-                        new AttributeConstant("Not Suppressed", "N"),
+                        new AttributeConstant("Not Suppressed", "N", ColumnDataType.String),
                         CriterionOperator.EqualTo);
                     CriterionAttributeComparison suppressed = new CriterionAttributeComparison(
                         flag,
-                        new AttributeConstant("Suppressed", "Y"),
+                        new AttributeConstant("Suppressed", "Y", ColumnDataType.String),
                         CriterionOperator.EqualTo);
 
                     CriteriaList criteriaList = new CriteriaList(suppression.DisplayName, rule.ResolutionLevel);
@@ -196,7 +198,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                                     suppressionAdd.TreatAsSubQueryKey = suppressionSelection.DatabaseTable.GetColumn(suppression.SuppressionKey.DatabaseColumnName);
                                                     if (suppressionAdd.TreatAsSubQueryKey == null)
                                                     {
-                                                        suppressionAdd.TreatAsSubQueryKey = suppressionSelection.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.INT32);
+                                                        suppressionAdd.TreatAsSubQueryKey = suppressionSelection.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.Integer);
                                                     }
                                                 }
                                             }
@@ -208,12 +210,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                                 var joinLeft = suppressionRule.ResolutionLevel.DefaultTable.GetColumn(suppression.SuppressionKey.DatabaseColumnName);
                                                 if (joinLeft == null)
                                                 {
-                                                    joinLeft = suppressionRule.ResolutionLevel.DefaultTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.INT32);
+                                                    joinLeft = suppressionRule.ResolutionLevel.DefaultTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.Integer);
                                                 }
                                                 var joinRight = suppressionSelection.DatabaseTable.GetColumn(suppression.SuppressionKey.DatabaseColumnName);
                                                 if (joinRight == null)
                                                 {
-                                                    joinRight = suppressionSelection.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.INT32);
+                                                    joinRight = suppressionSelection.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.Integer);
                                                 }
                                                 tableJoin.AddJoinKeyPair(joinLeft, joinRight);
                                                 suppressionAdd.TableJoinOverride = tableJoin;
@@ -260,9 +262,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 List<string> queries = new List<string>();
                 // Survivors are tagged with the block's sample name, and rows left untagged count
                 // as deleted. The column is added first because updating it requires it to exist.
-                var blockTag = this.ProcessBlock.BlockOutputs.First().SampleName;
-                this.ProcessInstance.QueryGenerator.GetQueryStrings_AddColumn(queries, this.ProcessInstance.QueryGenerator.WriteSchema, OutputTableName, process.OutputDefinition.SampleNameField, this.ProcessInstance.QueryGenerator.GetDatabaseType(Resonance.DatabaseObjects.ColumnDataType.STRING, 100));
-                this.ProcessInstance.QueryGenerator.GetQueryStrings_UpdateColumn(queries, level.DefaultTable, process.OutputDefinition.SampleNameField, new AttributeConstant("", blockTag), deleteRule, null);
+                var blockTag = ((IAudienceBlock)this.ProcessBlock).BlockOutputs.First().SampleName;
+                this.ProcessInstance.QueryGenerator.GetQueryStrings_AddColumn(queries, this.ProcessInstance.QueryGenerator.WriteSchema, OutputTableName, process.OutputDefinition.SampleNameField, this.ProcessInstance.QueryGenerator.GetDatabaseType(Resonance.DatabaseObjects.ColumnDataType.String, 100));
+                this.ProcessInstance.QueryGenerator.GetQueryStrings_UpdateColumn(queries, level.DefaultTable, process.OutputDefinition.SampleNameField, new AttributeConstant("", blockTag, ColumnDataType.String), deleteRule, null);
 
                 processInstance.MainDatabase.Execute(queries);
 
@@ -277,11 +279,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 var sampleNameColumn = dataTableRef.GetColumn(process.OutputDefinition.SampleNameField);
                 if (sampleNameColumn == null)
                 {
-                    sampleNameColumn = dataTableRef.AddColumn(process.OutputDefinition.SampleNameField, Resonance.DatabaseObjects.ColumnDataType.STRING);
+                    sampleNameColumn = dataTableRef.AddColumn(process.OutputDefinition.SampleNameField, Resonance.DatabaseObjects.ColumnDataType.String);
                 }
                 CriterionAttributeComparison notDeleted = new CriterionAttributeComparison(
                     new AttributeColumn(sampleNameColumn),
-                    new AttributeConstant("", blockTag),
+                    new AttributeConstant("", blockTag, ColumnDataType.String),
                     CriterionOperator.EqualTo);
                 rule.Add(notDeleted);
 
@@ -387,7 +389,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             }
         }
 
-        protected override void PopulateAdditionalReportingTables(Shared.DataModels.Reporting.rep_WorkflowActivity repActivity, Shared.DataModels.Reporting.rep_DataflowBlock repBlock)
+        protected override void PopulateAdditionalReportingTables(global::PelneRex.Shared.DataModels.Reporting.rep_WorkflowActivity repActivity, global::PelneRex.Shared.DataModels.Reporting.rep_DataflowBlock repBlock)
         {
             base.PopulateAdditionalReportingTables(repActivity, repBlock);
 
@@ -400,7 +402,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 {
                     foreach (var row in dropOffCounts.Rows)
                     {
-                        var record = new Shared.DataModels.Reporting.rep_DataflowBlockSuppression
+                        var record = new global::PelneRex.Shared.DataModels.Reporting.rep_DataflowBlockSuppression
                         {
                             BlockInstanceID = this.ID,
                             SuppressionName = row.Label,
@@ -482,7 +484,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 criterionAdd.TreatAsSubQueryKey = selectionRule.DatabaseTable.GetColumn(suppression.SuppressionKey.DatabaseColumnName);
                                 if (criterionAdd.TreatAsSubQueryKey == null)
                                 {
-                                    criterionAdd.TreatAsSubQueryKey = selectionRule.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.INT32);
+                                    criterionAdd.TreatAsSubQueryKey = selectionRule.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.Integer);
                                 }
                             }
                         }
@@ -494,12 +496,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             var joinLeft = resolutionLevel.DefaultTable.GetColumn(suppression.SuppressionKey.DatabaseColumnName);
                             if (joinLeft == null)
                             {
-                                joinLeft = resolutionLevel.DefaultTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.INT32);
+                                joinLeft = resolutionLevel.DefaultTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.Integer);
                             }
                             var joinRight = selectionRule.DatabaseTable.GetColumn(suppression.SuppressionKey.DatabaseColumnName);
                             if (joinRight == null)
                             {
-                                joinRight = selectionRule.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.INT32);
+                                joinRight = selectionRule.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.Integer);
                             }
                             tableJoin.AddJoinKeyPair(joinLeft, joinRight);
                             masterRuleAdd.TableJoinOverride = tableJoin;
@@ -527,7 +529,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 {
                                     // The join column is added to the output table model as a
                                     // STRING when missing, so the temporary join has a left side.
-                                    joinOld = queryOutput.Attributes.ResolutionLevel.DefaultTable.AddColumn(resolutionKeyName, Resonance.DatabaseObjects.ColumnDataType.STRING, 0);
+                                    joinOld = queryOutput.Attributes.ResolutionLevel.DefaultTable.AddColumn(resolutionKeyName, Resonance.DatabaseObjects.ColumnDataType.String, 0);
                                 }
                                 if (selectionRule.DatabaseTable.GetColumn(resolutionKeyName) != null)
                                 {
@@ -844,7 +846,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 filter.TreatAsSubQueryKey = selfilter.DatabaseTable.GetColumn(suppression.SuppressionKey.DatabaseColumnName);
                                 if (filter.TreatAsSubQueryKey == null)
                                 {
-                                    filter.TreatAsSubQueryKey = selfilter.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.INT32);
+                                    filter.TreatAsSubQueryKey = selfilter.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.Integer);
                                 }
                             }
                         }
@@ -856,12 +858,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             var joinLeft = sampler.Attributes.ResolutionLevel.DefaultTable.GetColumn(suppression.SuppressionKey.DatabaseColumnName);
                             if (joinLeft == null)
                             {
-                                joinLeft = sampler.Attributes.ResolutionLevel.DefaultTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.INT32);
+                                joinLeft = sampler.Attributes.ResolutionLevel.DefaultTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.Integer);
                             }
                             var joinRight = selfilter.DatabaseTable.GetColumn(suppression.SuppressionKey.DatabaseColumnName);
                             if (joinRight == null)
                             {
-                                joinRight = selfilter.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.INT32);
+                                joinRight = selfilter.DatabaseTable.AddColumn(suppression.SuppressionKey.DatabaseColumnName, Resonance.DatabaseObjects.ColumnDataType.Integer);
                             }
                             tableJoin.AddJoinKeyPair(joinLeft, joinRight);
                             filter.TableJoinOverride = tableJoin;

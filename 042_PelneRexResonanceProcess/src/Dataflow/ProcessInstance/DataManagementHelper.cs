@@ -31,7 +31,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             {
                 var values = ConfigurationHelper.GetValues(processInstance.OperationalDatabase.ConnectionString, new List<string>() { "DataManagementUploadDirectory", "DataManagementDataConnection" });
                 var command = processInstance.DatabaseObjects.GetDataManagementCommand(processInstance.ConnectionStrings, false);
-                command.Location = PelneRex.Shared.Commands.Location.Server;
+                command.Location = PelneRex.Shared.Commands.Location.ExecutionServer;
 
                 // The connection name is optional; the project runs without it if the setting is
                 // absent.

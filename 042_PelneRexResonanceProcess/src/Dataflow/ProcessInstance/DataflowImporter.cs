@@ -15,6 +15,7 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.Web.Shared;
+using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
 using System.Threading;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using System.Collections.Concurrent;
@@ -103,7 +104,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 {
                     if (((IProcessInstanceDataflow)_actionInstance.ProcessInstance).Audience is not DataflowTemplate)
                     {
-                        throw Shared.Exceptions.DataflowException.UnexpectedAudienceType();
+                        throw global::PelneRex.Shared.Exceptions.DataflowException.UnexpectedAudienceType();
                     }
 
                     ActionChannelExecution pAction = _actionInstance.ProcessAction as ActionChannelExecution;
@@ -360,14 +361,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         if (dbReader.PreDedupeCount != null && dbReader.PreDedupeCount == 0)
                         {
                             _preDedupeCount = 0L;
-                            _actionInstance.LogCurrentActivity(string.Format(Globalization.Shared.CountBeforeDeduplicationWithFormat, dbReader.PreDedupeCount.Value.ToString()));
+                            _actionInstance.LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.CountBeforeDeduplicationWithFormat, dbReader.PreDedupeCount.Value.ToString()));
                             return false;
                         }
                     }
                     if (dbReader.PreDedupeCount != null)
                     {
                         _preDedupeCount = dbReader.PreDedupeCount.Value;
-                        _actionInstance.LogCurrentActivity(string.Format(Globalization.Shared.CountBeforeDeduplicationWithFormat, dbReader.PreDedupeCount.Value.ToString()));
+                        _actionInstance.LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.CountBeforeDeduplicationWithFormat, dbReader.PreDedupeCount.Value.ToString()));
                     }
                 }
                 else if(returnObject.IsDocumentDatabaseMode == true && _dss is DataReaderOptions)
@@ -378,7 +379,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 }
                 else
                 {
-                    throw Shared.Exceptions.DataflowException.InvalidDataSamplerType();
+                    throw global::PelneRex.Shared.Exceptions.DataflowException.InvalidDataSamplerType();
                 }
 
                 // The SQL logging context is cleared on both success and failure, so later
@@ -491,9 +492,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     _actionInstance.DedupeCount = _preDedupeCount - _rowCounter;
                     if (this.IsExportAllRequired && _rowCounter < _preDedupeCount)
                     {
-                        _actionInstance.LogCurrentActivity(Globalization.Shared.RecordsWereLostAsAResultOfJoiningToAdditionalTablesForOfferAttributes);
-                        _actionInstance.LogCurrentActivity(string.Format(Globalization.Shared.ExpectedCountWithFormat, _preDedupeCount.ToString()));
-                        _actionInstance.LogCurrentActivity(string.Format(Globalization.Shared.ExportedCountWithFormat, _rowCounter.ToString()));
+                        _actionInstance.LogCurrentActivity(PelneRex.Shared.Globalization.Shared.RecordsWereLostAsAResultOfJoiningToAdditionalTablesForOfferAttributes);
+                        _actionInstance.LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.ExpectedCountWithFormat, _preDedupeCount.ToString()));
+                        _actionInstance.LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.ExportedCountWithFormat, _rowCounter.ToString()));
                     }
                 }
 

@@ -3,6 +3,8 @@ using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Shared;
+using ExcelReporting = PelneRex.Resonance.Shared.ExcelReporting;
+using PelneRex.Resonance.Shared.ExcelReporting;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.Globalization;
@@ -145,9 +147,9 @@ public partial class DataflowInstance : AudienceInstanceBase
 
 			var outputDef = DataflowTemplate?.OutputDefinition;
 			// Control group lines appear only when the output definition has a global method other
-			// than Disabled and the template has not switched control groups off. Both checks must
+			// than None and the template has not switched control groups off. Both checks must
 			// pass.
-			if (outputDef != null && outputDef.GlobalControlGroupMethod != eControlGroupMethod.Disabled && DataflowTemplate.DisableControlGroups == false)
+			if (outputDef != null && outputDef.GlobalControlGroupMethod != eControlGroupMethod.None && DataflowTemplate.DisableControlGroups == false)
 			{
 				row = sheet1.BuildExcelWorksheet_AddRow(7, defaultColumnWidth);
 				sheet1.BuildExcelWorksheet_AddInlineStr(row, 0, "Global control group:", ExcelReporting.ExcelHelper.StyleHeaderDarkBackgroundBoldWhite, true);

@@ -114,7 +114,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 else
                 {
                     var queries = new List<string>();
-                    QueryGenerator.GetQueryStrings_CreateTable(queries, ContactTable, pkIndex);
+                    QueryGenerator.GetQueryStrings_CreateTable(queries, ContactTable, pkIndex, null, false);
                     // The non-unique index is added only where the query generator supports
                     // indexing. The primary-key index goes into the create statement itself.
                     if (resolutionKeyIndex != null && QueryGenerator.IsIndexingSupported)
@@ -209,10 +209,10 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 var outputGroup = this.DataflowTemplate.OutputDefinition.ContactTable_UpgradeOnly.GetAsAttributeGroup(this.DataflowTemplate.DefaultResolutionLevel.ResolutionKey.ColumnName);
                 var sampler = new DataSamplerTable(outputGroup, CampaignOutputHelper.GetDataflowTableName(this.InstanceID), false)
                 {
-                    DeduplicationRule = eDeduplicationRule.None
+                    DeduplicationRule = eDeduplicationRule.NoDeduplication
                 };
                 var selectionRule = new SelectionRule("", outputGroup.ResolutionLevel);
-                var criterion = new CriterionAttributeComparison(outputGroup.Item(DataflowTemplate.OutputDefinition.ProcessIDField), new AttributeConstant("", InstanceID.ToString()));
+                var criterion = new CriterionAttributeComparison(outputGroup.Item(DataflowTemplate.OutputDefinition.ProcessIDField), new AttributeConstant("", InstanceID.ToString(), ColumnDataType.String));
                 selectionRule.AddCriterion(criterion);
                 sampler.Filters.Add(selectionRule);
                 var queries = this.QueryGenerator.GetDataSampleQueries(sampler);
@@ -355,15 +355,15 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         
 
                         SampleDefinition testSample = new SampleDefinition() { SamplePercentVolume = SampleParameters.SampleMode };
-                        // Percentage mode takes Percent. Every other mode takes Value, cast to
-                        // decimal.
-                        if(testSample.SamplePercentVolume == ePercentVolume.Percentage)
+                        // Percentage mode takes Percent. Every other mode takes Value, both cast to
+                        // double (the sample definition's type).
+                        if(testSample.SamplePercentVolume == ePercentVolume.Percent)
                         {
-                            testSample.Value = SampleParameters.Percent;
+                            testSample.Value = (double)SampleParameters.Percent;
                         }
                         else
                         {
-                            testSample.Value = (decimal)SampleParameters.Value;
+                            testSample.Value = (double)SampleParameters.Value;
                         }
                         testSample.SampleName = "Sampled Output";
                         testSample.Filter = outputCriteria;
@@ -497,13 +497,13 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         BlockSplitRule splitRule = new BlockSplitRule("Test Sample");
                         
                         SampleDefinition testSample = new SampleDefinition() { SamplePercentVolume = SampleParameters.SampleMode };
-                        if(testSample.SamplePercentVolume == ePercentVolume.Percentage)
+                        if(testSample.SamplePercentVolume == ePercentVolume.Percent)
                         {
-                            testSample.Value = SampleParameters.Percent;
+                            testSample.Value = (double)SampleParameters.Percent;
                         }
                         else
                         {
-                            testSample.Value = (decimal)SampleParameters.Value;
+                            testSample.Value = (double)SampleParameters.Value;
                         }
                         testSample.SampleName = "Sampled Output";
 

@@ -198,7 +198,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             CriteriaList listFilter = new CriteriaList(string.Empty, backfill.Resolution.DefaultTable);
                             listFilter.Add(filterCriterionInList);
                             // The export is also limited to rows written by this process instance.
-                            listFilter.Add(new CriterionAttributeComparison(new AttributeColumn(processIDColumn), new AttributeConstant(InstanceID, ColumnDataType.Numeric)));
+                            listFilter.Add(new CriterionAttributeComparison(new AttributeColumn(processIDColumn), new AttributeConstant(InstanceID, ColumnDataType.Decimal)));
                             exportFilter.AddCriteria(listFilter);
                             CampaignOutputHelper.ExportBackfill(OutputWriter, backfill, DataflowTemplate.OutputDefinition, exportFilter, this, this);
                         }
@@ -313,7 +313,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                         // The view is always deduplicated; when no rule is set it falls back to
                         // deduplication by key fields.
-                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.None)
+                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.NoDeduplication)
                         {
                             ((DataSamplerBase)transactionalDataSampler).DeduplicationRule = eDeduplicationRule.DedupeByKeyFields;
                         }
@@ -342,16 +342,16 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // Additional fields are always added as VarChar, whatever their real type.
                     foreach (string AdditionalField in Insert.Value.AdditionalFields)
                     {
-                        ohTable.AddColumn(AdditionalField, ColumnDataType.VarChar);
+                        ohTable.AddColumn(AdditionalField, ColumnDataType.String);
                         insertColumns.Add(AdditionalField);
                     }
 
                     AttributeGroup ohTableConstantKeys = ohTable.GetAsAttributeGroup(ohTable.PrimaryKey);
                     // Kept in a variable because the same constant is reused as part of the unique
                     // key and as the join constant to the metadata table.
-                    AttributeConstant ohTableProcessIDConstant = new AttributeConstant(DataflowTemplate.OutputDefinition.ProcessIDField, InstanceID.ToString(), ColumnDataType.Numeric);
+                    AttributeConstant ohTableProcessIDConstant = new AttributeConstant(DataflowTemplate.OutputDefinition.ProcessIDField, InstanceID.ToString(), ColumnDataType.Decimal);
                     ohTableConstantKeys.Add(ohTableProcessIDConstant);
-                    ohTableConstantKeys.Add(new AttributeConstant(DataflowTemplate.OutputDefinition.WorkflowIDField, WorkflowAssociationInstanceID.ToString(), ColumnDataType.Numeric));
+                    ohTableConstantKeys.Add(new AttributeConstant(DataflowTemplate.OutputDefinition.WorkflowIDField, WorkflowAssociationInstanceID.ToString(), ColumnDataType.Decimal));
                     insertColumns.Add(DataflowTemplate.OutputDefinition.ProcessIDField);
                     insertColumns.Add(DataflowTemplate.OutputDefinition.WorkflowIDField);
 
@@ -386,7 +386,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                         // Many-to-one join from the output table to the deduplicated view, so each
                         // output row gets a single transactional row.
-                        QueryGenerator.AddTemporaryJoin(ohTable, ohTable.GetColumn(ohTable.PrimaryKey), transactionalTable, transactionalTable.GetColumn(ohTable.PrimaryKey), TableJoin.JoinCardinality.ManyToOne);
+                        QueryGenerator.AddTemporaryJoin(ohTable, ohTable.GetColumn(ohTable.PrimaryKey), transactionalTable, transactionalTable.GetColumn(ohTable.PrimaryKey), PelneRex.Resonance.DatabaseObjects.TableJoin.JoinCardinality.ManyToOne);
                     }
 
                     DatabaseColumn ohTableSampleName = ohTable.AddColumn(DataflowTemplate.OutputDefinition.SampleNameField, ColumnDataType.String);
@@ -416,9 +416,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             }
                             CampaignCodeLanguageCode_ContactHistory = s_ContactHistoryTable.GetColumn(DataflowTemplate.OutputDefinition.SampleIDField);
                             DatabaseColumn sampleName_ContactHistory = s_ContactHistoryTable.GetColumn(DataflowTemplate.OutputDefinition.SampleNameField);
-                            TableJoin.TableJoinSimple campaignContactHistoryJoin = new TableJoin.TableJoinSimple(ohTable, s_ContactHistoryTable)
+                            PelneRex.Resonance.DatabaseObjects.TableJoin.TableJoinSimple campaignContactHistoryJoin = new PelneRex.Resonance.DatabaseObjects.TableJoin.TableJoinSimple(ohTable, s_ContactHistoryTable)
                             {
-                                Cardinality = TableJoin.JoinCardinality.OneToZeroOrOne
+                                Cardinality = PelneRex.Resonance.DatabaseObjects.TableJoin.JoinCardinality.OneToOne
                             };
                             campaignContactHistoryJoin.AddJoinKeyPair(ohTable.GetColumn(attributeForContacts), s_ContactHistoryTable.GetColumn(attributeForContacts));
                             QueryGenerator.AddTemporaryJoin(campaignContactHistoryJoin);
@@ -434,7 +434,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             // the sample ID lookup can be built.
                             if (CampaignCodeLanguageCode_Meta == null)
                             {
-                                CampaignCodeLanguageCode_Meta = DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(DataflowTemplate.OutputDefinition.SampleIDField, ColumnDataType.Numeric);
+                                CampaignCodeLanguageCode_Meta = DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(DataflowTemplate.OutputDefinition.SampleIDField, ColumnDataType.Decimal);
                             }
                             if (SampleName_Meta == null)
                             {
@@ -442,12 +442,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             }
                             if (ProcessID_Meta == null)
                             {
-                                ProcessID_Meta = DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(DataflowTemplate.OutputDefinition.ProcessIDField, ColumnDataType.Numeric);
+                                ProcessID_Meta = DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(DataflowTemplate.OutputDefinition.ProcessIDField, ColumnDataType.Decimal);
                             }
 
-                            TableJoin.TableJoinSimple campaignMetaJoin = new TableJoin.TableJoinSimple(ohTable, DataflowTemplate.OutputDefinition.MetaDataTable)
+                            PelneRex.Resonance.DatabaseObjects.TableJoin.TableJoinSimple campaignMetaJoin = new PelneRex.Resonance.DatabaseObjects.TableJoin.TableJoinSimple(ohTable, DataflowTemplate.OutputDefinition.MetaDataTable)
                             {
-                                Cardinality = TableJoin.JoinCardinality.OneToZeroOrOne
+                                Cardinality = PelneRex.Resonance.DatabaseObjects.TableJoin.JoinCardinality.OneToOne
                             };
                             // The metadata row is matched on both the sample name and this
                             // instance's process ID, so samples with the same name from other runs
@@ -475,15 +475,15 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // instead.
                     if (IsInRejoinChain || TargetContactsMoreThanOnce)
                     {
-                        ohTableConstantKeys.Add(new AttributeConstant(DataflowTemplate.OutputDefinition.IterationNumberField, 1, ColumnDataType.Numeric));
+                        ohTableConstantKeys.Add(new AttributeConstant(DataflowTemplate.OutputDefinition.IterationNumberField, 1, ColumnDataType.Decimal));
                         insertColumns.Add(DataflowTemplate.OutputDefinition.IterationNumberField);
                     }
                     // track meta wave tracking here too
                     if (IsContactTableRunTracked)
                     {
-                        ohTableConstantKeys.Add(new AttributeConstant(DataflowTemplate.OutputDefinition.WaveNumberField, Wave, ColumnDataType.Numeric));
+                        ohTableConstantKeys.Add(new AttributeConstant(DataflowTemplate.OutputDefinition.WaveNumberField, Wave, ColumnDataType.Decimal));
                         insertColumns.Add(DataflowTemplate.OutputDefinition.WaveNumberField);
-                        ohTableConstantKeys.Add(new AttributeConstant(DataflowTemplate.OutputDefinition.InstanceIterationField, IterationNumber, ColumnDataType.Numeric));
+                        ohTableConstantKeys.Add(new AttributeConstant(DataflowTemplate.OutputDefinition.InstanceIterationField, IterationNumber, ColumnDataType.Decimal));
                         insertColumns.Add(DataflowTemplate.OutputDefinition.InstanceIterationField);
                     }
 
@@ -562,7 +562,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             DatabaseColumn ohResolutionKeyColumn = ohTable.GetColumn(resolutionKeyColumnName)
                 ?? ohTable.AddColumn(resolutionKeyColumnName, postContactResolutionKey.DataType);
             ohIterationColumn = ohTable.GetColumn(iterationColumnName)
-                ?? ohTable.AddColumn(iterationColumnName, ColumnDataType.Numeric);
+                ?? ohTable.AddColumn(iterationColumnName, ColumnDataType.Decimal);
             // A resolution key is set only when the copied rule has none.
             parsedRule.ResolutionLevel.ResolutionKey ??= ohResolutionKeyColumn;
             return parsedRule;
@@ -601,7 +601,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             // pass, and a contact at iteration 3 is excluded.
             capRule.AddCriterion(new CriterionAttributeComparison(
                 new AttributeColumn(ohIterationColumn),
-                new AttributeConstant(MaximumIterationsPerContact.Value, ColumnDataType.Numeric),
+                new AttributeConstant(MaximumIterationsPerContact.Value, ColumnDataType.Decimal),
                 CriterionOperator.Less));
             return capRule;
         }

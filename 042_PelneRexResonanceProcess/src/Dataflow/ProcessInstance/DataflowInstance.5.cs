@@ -110,7 +110,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             // on the wrong key or carry the join into unrelated queries.
             var existingJoin = joinList.GetJoin(ContactTable.DatabaseID, ContactTable.TableName, sourceTable.TableName);
             if (existingJoin is not null) joinList.Remove(existingJoin);
-            var iterationJoin = new TableJoinSimple(ContactTable, sourceTable) { Cardinality = JoinCardinality.ToMany };
+            var iterationJoin = new TableJoinSimple(ContactTable, sourceTable) { Cardinality = JoinCardinality.OneToMany };
             iterationJoin.AddJoinKeyPair(contactKeyColumn, sourceJoinKeyColumn);
             this.QueryGenerator.AddTemporaryJoin(iterationJoin);
 
@@ -214,7 +214,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     PrimaryKey = keyColumnName,
                 };
                 var outputKeyColumn = outputTable.AddColumn(keyColumnName, contactKeyColumn.DataType, DatabaseColumnKeyType.None);
-                var outputSampleColumn = outputTable.AddColumn(sampleNameField, ColumnDataType.Text, DatabaseColumnKeyType.None);
+                var outputSampleColumn = outputTable.AddColumn(sampleNameField, ColumnDataType.String, DatabaseColumnKeyType.None);
 
                 // A new membership rule is built for each query, so filters lists never share a
                 // rule object.
@@ -224,7 +224,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var instanceFilter = outputTable.GetAsEmptySelection("Re-qualified output");
                     instanceFilter.AddCriterion(new CriterionAttributeComparison(
                         new AttributeColumn(outputSampleColumn),
-                        new AttributeConstant(endSample.SampleName, ColumnDataType.Text),
+                        new AttributeConstant(endSample.SampleName, ColumnDataType.String),
                         CriterionOperator.EqualsAny));
                     return instanceFilter;
                 }
@@ -238,7 +238,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     continue;
                 }
 
-                var iterationJoin = new TableJoinSimple(ContactTable, outputTable) { Cardinality = JoinCardinality.ToMany };
+                var iterationJoin = new TableJoinSimple(ContactTable, outputTable) { Cardinality = JoinCardinality.OneToMany };
                 iterationJoin.AddJoinKeyPair(contactKeyColumn, outputKeyColumn);
                 this.QueryGenerator.AddTemporaryJoin(iterationJoin);
                 try
@@ -265,7 +265,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // in the finally block, which leaves the shared join list as it was found.
                         var existingIterationJoin = joinList.GetJoin(ContactTable.DatabaseID, ContactTable.TableName, sourceTable.TableName);
                         if (existingIterationJoin is not null) joinList.Remove(existingIterationJoin);
-                        var sourceIterationJoin = new TableJoinSimple(ContactTable, sourceTable) { Cardinality = JoinCardinality.ToMany };
+                        var sourceIterationJoin = new TableJoinSimple(ContactTable, sourceTable) { Cardinality = JoinCardinality.OneToMany };
                         sourceIterationJoin.AddJoinKeyPair(contactKeyColumn, sourceIterationJoinKey);
                         this.QueryGenerator.AddTemporaryJoin(sourceIterationJoin);
                         try
@@ -293,7 +293,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             if (hasMetaIdentity)
                             {
                                 updateColumns.Add(sampleNameField);
-                                updateValues.Add(new AttributeConstant(sampleNameField, endSample.SampleName, ColumnDataType.Text));
+                                updateValues.Add(new AttributeConstant(sampleNameField, endSample.SampleName, ColumnDataType.String));
                                 updateColumns.Add(sampleIdField);
                                 updateValues.Add(new AttributeConstant(sampleIdField, sampleMetaId, ColumnDataType.Integer));
                             }

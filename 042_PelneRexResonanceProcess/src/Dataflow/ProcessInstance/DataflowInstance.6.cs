@@ -37,7 +37,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 List<string> ColumnNames = new List<string>();
                 AttributeGroup AttributeGroup = new AttributeGroup(this.SandboxImportTable.GetAsDefaultResolutionLevel(ResolutionColumnName));
                 // The Audience ID
-                AttributeConstant ProcessIDAttribute = new AttributeConstant(this.DataflowTemplate.OutputDefinition.ProcessIDField, this.InstanceID.ToString(), ColumnDataType.Int);
+                AttributeConstant ProcessIDAttribute = new AttributeConstant(this.DataflowTemplate.OutputDefinition.ProcessIDField, this.InstanceID.ToString(), ColumnDataType.Integer);
                 // Walk the history table's columns so only columns it actually has are written.
                 // Run-level fields get constants, sample fields are handled after the loop, and
                 // any other column is copied only when the sandbox has a column of the same name.
@@ -51,7 +51,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     else if (HistCol.ColumnName == this.DataflowTemplate.OutputDefinition.WorkflowIDField)
                     {
                         ColumnNames.Add(this.DataflowTemplate.OutputDefinition.WorkflowIDField);
-                        AttributeGroup.Add(new AttributeConstant(this.DataflowTemplate.OutputDefinition.WorkflowIDField, this.WorkflowAssociationInstanceID.ToString(), ColumnDataType.Int));
+                        AttributeGroup.Add(new AttributeConstant(this.DataflowTemplate.OutputDefinition.WorkflowIDField, this.WorkflowAssociationInstanceID.ToString(), ColumnDataType.Integer));
                     }
                     else if (HistCol.ColumnName == this.DataflowTemplate.OutputDefinition.SampleIDField)
                     {
@@ -68,12 +68,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     }
                     else if (HistCol.ColumnName == this.DataflowTemplate.OutputDefinition.WaveNumberField)
                     {
-                        AttributeGroup.Add(new AttributeConstant(this.DataflowTemplate.OutputDefinition.WaveNumberField, this.Wave, ColumnDataType.Int));
+                        AttributeGroup.Add(new AttributeConstant(this.DataflowTemplate.OutputDefinition.WaveNumberField, this.Wave, ColumnDataType.Integer));
                         ColumnNames.Add(this.DataflowTemplate.OutputDefinition.WaveNumberField);
                     }
                     else if (HistCol.ColumnName == this.DataflowTemplate.OutputDefinition.InstanceIterationField)
                     {
-                        AttributeGroup.Add(new AttributeConstant(this.DataflowTemplate.OutputDefinition.InstanceIterationField, this.IterationNumber, ColumnDataType.Int));
+                        AttributeGroup.Add(new AttributeConstant(this.DataflowTemplate.OutputDefinition.InstanceIterationField, this.IterationNumber, ColumnDataType.Integer));
                         ColumnNames.Add(this.DataflowTemplate.OutputDefinition.InstanceIterationField);
                     }
                     else
@@ -102,22 +102,22 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // to.
                 if (SampleIDMetaColumn == null)
                 {
-                    SampleIDMetaColumn = this.DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(this.DataflowTemplate.OutputDefinition.SampleIDField, ColumnDataType.Int);
+                    SampleIDMetaColumn = this.DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(this.DataflowTemplate.OutputDefinition.SampleIDField, ColumnDataType.Integer);
                 }
                 if(SampleNameMetaColumn == null)
                 {
-                    SampleNameMetaColumn = this.DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(this.DataflowTemplate.OutputDefinition.SampleNameField, ColumnDataType.VARCHAR);
+                    SampleNameMetaColumn = this.DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(this.DataflowTemplate.OutputDefinition.SampleNameField, ColumnDataType.String);
                 }
                 if (ProcessIDMetaColumn == null)
                 {
-                    ProcessIDMetaColumn = this.DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(this.DataflowTemplate.OutputDefinition.ProcessIDField, ColumnDataType.Int);
+                    ProcessIDMetaColumn = this.DataflowTemplate.OutputDefinition.MetaDataTable.AddColumn(this.DataflowTemplate.OutputDefinition.ProcessIDField, ColumnDataType.Integer);
                 }
 
                 // Sample IDs are not in the sandbox; they are looked up by joining each sandbox
                 // row to the meta row with the same sample name and this instance's process ID.
                 // The join is declared one to one, so two meta rows sharing a name and process ID
                 // would break that assumption.
-                TableJoinSimple TableJoinMetaTable = new TableJoinSimple(this.SandboxImportTable, this.DataflowTemplate.OutputDefinition.MetaDataTable){ Cardinality = JoinCardinality.ONE_TO_ONE};
+                TableJoinSimple TableJoinMetaTable = new TableJoinSimple(this.SandboxImportTable, this.DataflowTemplate.OutputDefinition.MetaDataTable){ Cardinality = JoinCardinality.OneToOne};
                 TableJoinMetaTable.AddJoinKeyPair(SandboxImportTable.GetColumn(this.DataflowTemplate.OutputDefinition.SampleNameField), SampleNameMetaColumn);
                 // The process ID constant limits the join to meta rows written by this instance;
                 // without it a sample name reused by another instance could supply that instance's
@@ -166,9 +166,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 MetaItems OutputMetaItems = this.DataflowTemplate.MetaData;
                 // These three items are added to the template's own MetaData collection, not a
                 // copy, so calling this twice on one template appends them again.
-                OutputMetaItems.Add(new MetaItemBasic(definition.ProcessIDField, this.InstanceID, ColumnDataType.Int) { DBFieldName = definition.ProcessIDField });
-                OutputMetaItems.Add(new MetaItemBasic(definition.WorkflowIDField, this.WorkflowAssociationInstanceID, ColumnDataType.Int) { DBFieldName = definition.WorkflowIDField });
-                OutputMetaItems.Add(new MetaItemBasic(definition.SampleNameField, "Default", ColumnDataType.VARCHAR) { DBFieldName = definition.SampleNameField });
+                OutputMetaItems.Add(new MetaItemBasic(definition.ProcessIDField, this.InstanceID, ColumnDataType.Integer) { DBFieldName = definition.ProcessIDField });
+                OutputMetaItems.Add(new MetaItemBasic(definition.WorkflowIDField, this.WorkflowAssociationInstanceID, ColumnDataType.Integer) { DBFieldName = definition.WorkflowIDField });
+                OutputMetaItems.Add(new MetaItemBasic(definition.SampleNameField, "Default", ColumnDataType.String) { DBFieldName = definition.SampleNameField });
                 // The old summary is kept as supplementalResultSet so rows for outputs already
                 // written can be carried into the rebuilt summary.
                 ResultSet SummaryResultSet = this.Results.GetResultSet("Metadata Summary");
@@ -200,7 +200,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     if (!this.QueryGenerator.IsIncrementingIntSupported || this.QueryGenerator.IsBulkImportForInsertValueRowSupported)
                     {
 
-                        SeedIdSupplier = this.CampaignOutputHelper.GetNextSeeds(this.ConnectionStrings, "OutputID", EndSamples.Count);
+                        SeedIdSupplier = CampaignOutputHelper.GetNextSeeds(this.ConnectionStrings, "OutputID", EndSamples.Count);
 
                         if (this.QueryGenerator.IsBulkImportForInsertValueRowSupported)
                         {
@@ -311,7 +311,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 }
                                 else
                                 {
-                                    SampleID = this.CampaignOutputHelper.GetNextSeed(this.ConnectionStrings,"OutputID");
+                                    SampleID = CampaignOutputHelper.GetNextSeed(this.ConnectionStrings,"OutputID");
                                 }
                             }
                             #endregion
@@ -402,7 +402,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // This resolution level is built but not used by the update below.
                 ResolutionLevel ResolutionLevel = ContactHistory.GetAsDefaultResolutionLevel("");
 
-                CriterionAttributeComparison CriterionCampaignID = new CriterionAttributeComparison(new AttributeColumn("ProcessID", ProcessIDHistory), new AttributeConstant("", this.InstanceID.ToString(), ColumnDataType.Int));
+                CriterionAttributeComparison CriterionCampaignID = new CriterionAttributeComparison(new AttributeColumn("ProcessID", ProcessIDHistory), new AttributeConstant("", this.InstanceID.ToString(), ColumnDataType.Integer));
                 CampaignIDFilters.Add(CriterionCampaignID);
 
                 CriterionNullSelection SampleIDCriterion = new CriterionNullSelection(new AttributeColumn("SampleID", SampleIDHistory));
@@ -579,7 +579,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 //Reset Attirbutes.
                 NonLocalAttributes = new List<NonLocalAttribute>();
 
-                if (this.DataflowTemplate.DeduplicationRule != eDeduplicationRule.None)
+                if (this.DataflowTemplate.DeduplicationRule != eDeduplicationRule.NoDeduplication)
                 {
                     if (this.DataflowTemplate.DeduplicationRule == eDeduplicationRule.InfluenceFirst ||
                         this.DataflowTemplate.DeduplicationRule == eDeduplicationRule.InfluenceLast)

@@ -48,7 +48,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                 try
                 {
-                    using (var sdc = new StorageDataContext(Resonance.Shared.ConnectionStrings.OperationDatabase))
+                    using (var sdc = new StorageDataContext(this.ConnectionStrings.OperationDatabase))
                     {
                         // Swaps in the stored copy with references resolved. The in-memory one
                         // stays when the load yields something other than a PagePartContainer.

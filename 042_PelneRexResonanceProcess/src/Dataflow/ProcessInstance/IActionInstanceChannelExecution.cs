@@ -2,7 +2,6 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 {
     using System;
     using System.Collections.Generic;
-    using global::PelneRex.Resonance.Common.Evaluation;
     using global::PelneRex.Resonance.Decisions;
     using global::PelneRex.Resonance.Process.Base.ProcessInstance;
     using global::PelneRex.Resonance.Process.Dataflow.ProcessAction;

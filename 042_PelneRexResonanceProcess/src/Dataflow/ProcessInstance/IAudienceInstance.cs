@@ -3,7 +3,6 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
-    using Interactions.Dataflow;
     using Interactions.Workflow;
 
     /// <summary>

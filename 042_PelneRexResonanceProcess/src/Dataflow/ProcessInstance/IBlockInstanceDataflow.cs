@@ -7,14 +7,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
     using DataSampler;
     using DatabaseObjects;
     using Interactions;
-    using Interactions.Dataflow;
     using Interactions.Workflow;
-    using Permanence.DataModels;
     using QueryGenerator;
     using Resonance;
     using SelectionRules;
     using Shared;
-    using SessionStorage;
+    using global::PelneRex.Shared.SessionStorage;
 
     /// <summary>
     /// Defines the <see cref="IBlockInstanceDataflow" />

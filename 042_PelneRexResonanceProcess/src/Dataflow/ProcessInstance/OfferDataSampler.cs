@@ -60,7 +60,7 @@ public class OfferDataSampler
                 // RPContactID, the order is silently left unchanged.
                 var c = _dss.AttributeList.FirstOrDefault(a => a.DatabaseColumnName != null && a.DatabaseColumnName.Equals("RPContactID", StringComparison.InvariantCultureIgnoreCase));
                 if (c != null)
-                    _dss.OrderByAttributes.Add(new OrderByAttribute { Attribute = c, OrderDirection = eOrderBy.Asc });
+                    _dss.OrderByAttributes.Add(new OrderByAttribute { Attribute = c, OrderDirection = eOrderBy.Ascending });
             }
 
             var dao = _dflowInstance.ConnectionDetails.DatabaseObjects;

@@ -15,6 +15,7 @@ using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.SelectionRules;
+using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
@@ -785,13 +786,13 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     {
                                         DocumentDefinition = ddSource.DocumentDefinition,
                                         ObjectID = ddSource.DocumentDefinition.DocumentCatalog.Id,
-                                        AndOrMode = DecisionRuleAndOr.OR
+                                        AndOrMode = DecisionRuleAndOr.Or
                                     };
                                 }
                                 docDBRule.DecisionItems.Add(new DecisionRuleAssociation
                                 {
                                     DecisionRule = ddSource,
-                                    EvaluationMode = DecisionRuleEvaluation.WhenBranchTaken
+                                    EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                                 });
                             }
                             else
@@ -808,7 +809,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 }
                                 else
                                 {
-                                    rule.AddCriteria(ruleSource).AndOr = AndOr.OR;
+                                    rule.AddCriteria(ruleSource).AndOr = AndOr.Or;
                                 }
                             }
                         }

@@ -1,46 +1,28 @@
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Shared.Audit.Telemetry;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DataSampler;
-using PelneRex.Resonance.DecisionAttributes;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.FixedAttributes;
-using PelneRex.Resonance.MachineLearning.Attributes;
-using PelneRex.Resonance.ODE;
 using PelneRex.Resonance.Process.Base;
-using PelneRex.Resonance.Process.DecisionEngine;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.Shared.Seeds;
-using PelneRex.Shared.CellishEngine.Evaluation;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.ContentManagement;
-using PelneRex.Shared.DataModels.Server;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Translation;
 using PelneRex.Shared.Utilities;
-using PelneRex.Resonance.MachineLearning;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.Process.DatabaseBuilder;
 using PelneRex.Resonance;
-using PelneRex.Resonance.StatisticsWorkerID;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using PelneRex.Resonance.Process.Utilities;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Shared;
-using PelneRex.Shared.Utilities.DataFilterOptimization;
-using PelneRex.Shared.Utilities.DataAccelerator;
-using PelneRex.Shared.CellishEngine;
-using PelneRex.Shared.Utilities.ClientPermissions;
-using PelneRex.Shared.Utilities.LPU;
 using PelneRex.Resonance.Process.General.ProcessBlock;
 
 namespace PelneRex.Resonance.Process.General.ProcessInstance
@@ -143,7 +125,7 @@ namespace PelneRex.Resonance.Process.General.ProcessInstance
 
                 // Only one sample definition is added. Its value comes from PercentSample or
                 // TotalSample, depending on the percent/volume mode.
-                if (dataExportBlock.SampleMode != eSamplingRule.None)
+                if (dataExportBlock.SampleMode != eSamplingRule.NoSampling)
                 {
                     switch (dataExportBlock.SamplePercentVolume)
                     {
@@ -153,7 +135,7 @@ namespace PelneRex.Resonance.Process.General.ProcessInstance
                                 new SampleDefinition
                                 {
                                     SamplePercentVolume = ePercentVolume.Percent,
-                                    Value = dataExportBlock.PercentSample
+                                    Value = (double)dataExportBlock.PercentSample
                                 });
                             break;
 
@@ -236,8 +218,8 @@ namespace PelneRex.Resonance.Process.General.ProcessInstance
                 string folderPath = outputWriter.CombineWithBase(dataExportBlock.RelativeExportPath);
                 switch (assetLocationType)
                 {
-                    case AssetLocation.Ftp:
-                    case AssetLocation.Sftp:
+                    case AssetLocation.NuvemSecureFTP:
+                    case AssetLocation.OtherSecureFTP:
                         FTPLocation defaultFTPLocation = CollectionPersistence.GetObjectCollection<FTPLocations>(this.ProcessInstance.OperationalDatabase.ConnectionString).DefaultFTPLocation;
 
                         // if we didn't see a default FTP location is set it and back down to the default option

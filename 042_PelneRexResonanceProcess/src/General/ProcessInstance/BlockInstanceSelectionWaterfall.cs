@@ -536,7 +536,7 @@ public class BlockInstanceSelectionWaterfall : BlockInstanceBase
                 }
                 else
                 {
-                    var newCriteria = criteriaAssociation.Copy(false, true);
+                    var newCriteria = criteriaAssociation.Copy();
                     parentCriteria.Add(newCriteria);
                     parentCriteria = (ICriteria)newCriteria.Criterion;
                     parentCriteria.Clear();
@@ -619,7 +619,7 @@ public class BlockInstanceSelectionWaterfall : BlockInstanceBase
                     Status = WaterfallCriterionStatus.Pending,
                     IsFirstInGroup = groupcriteria == criteria.First(),
                     AndOrLabel = (groupcriteria == criteria.First())
-                        ? AndOrLabel.First
+                        ? AndOrLabel.Blank
                         : (groupcriteria.AndOr == AndOr.And)
                             ? AndOrLabel.And
                             : AndOrLabel.Or,
@@ -642,7 +642,7 @@ public class BlockInstanceSelectionWaterfall : BlockInstanceBase
                 }
                 else if (BlockWaterfall.ResolutionCountsOnly)
                 {
-                    parentCriteria.Add(groupcriteria.Copy(false, true));
+                    parentCriteria.Add(groupcriteria.Copy());
                 }
 
                 if (!BlockWaterfall.ResolutionCountsOnly)

@@ -1,7 +1,6 @@
 using PelneRex.Shared;
 using System.Diagnostics;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.DatabaseMapping.RDBMS;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 

@@ -19,6 +19,6 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
         /// </summary>
         public Type[] CallbackServiceRecordType => CallbackServiceRecords.GroupBy(x => x.GetType()).Select(grpType => grpType.Key).ToArray();
 
-        public IEnumerable<ICallbackServiceData> CallbackServiceRecords { get; set; } = Enumerable.Empty<ICallbackServiceData>();
+        public IEnumerable<IChannelCallbackServiceData> CallbackServiceRecords { get; set; } = Enumerable.Empty<IChannelCallbackServiceData>();
     }
 }

@@ -18,6 +18,15 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
 
         protected override bool SupportsJsonRead => true;
 
+        /// <summary>
+        /// Callback messages are read from the connector flagged for the callback service (the web
+        /// queue connector when none is flagged).
+        /// </summary>
+        protected override PelneRex.Shared.Queues.IQueueConnector GetQueueConnector(PelneRex.Shared.Queues.QueueConnectors queues)
+        {
+            return queues?.GetCallBackServiceConnector();
+        }
+
         protected override System.Collections.Generic.List<string> InitializationConfigSettingsNames
         {
             get
@@ -95,7 +104,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             try
             {
                 this._callbackServicePackages = new System.Collections.Concurrent.ConcurrentQueue<CallbackServicePackage>();
-                var channels = PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<PelneRex.Resonance.Provisioning.Channels>(connectionStrings.OperationDatabase, false);
+                var channels = PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<Channels>(connectionStrings.OperationDatabase, false);
                 var channelsImportDefinitions = new System.Collections.Generic.List<CallbackServiceImportDefinition>();
                 foreach (var channel in channels)
                 {
@@ -178,7 +187,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                             var properties = cbsRecordType.GetProperties();
                             // Records are split by exact runtime type, so a subclass instance does
                             // not match its base type's entry.
-                            var cbsItems = callbackServicePackage?.CallbackServiceRecords?.Where(x => x.GetType() == cbsRecordType) ?? new System.Collections.Generic.List<Resonance.Interactions.Channels.ICallbackServiceData>();
+                            var cbsItems = callbackServicePackage?.CallbackServiceRecords?.Where(x => x.GetType() == cbsRecordType) ?? new System.Collections.Generic.List<IChannelCallbackServiceData>();
                             if (channelDefinition.IsDocumentDatabaseMode)
                             {
                                 var documentElementLists = new System.Collections.Generic.List<PelneRex.Resonance.DatabaseMapping.DocumentDatabase.DocumentElementList>();
@@ -209,13 +218,13 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                             documentElementList.Add(prop.Name, prop.GetValue(cbsItem));
                                             continue;
                                         }
-                                        var ignorePropertyAttr = prop.CustomAttributes.Any(x => x.AttributeType == typeof(Resonance.Interactions.Channels.CallbackServiceDataPropertyIgnoreAttribute));
+                                        var ignorePropertyAttr = prop.CustomAttributes.Any(x => x.AttributeType == typeof(CallbackServiceDataPropertyIgnoreAttribute));
                                         if (ignorePropertyAttr == false)
                                         {
                                             // Property names are compared ignoring case so two
                                             // properties differing only in case do not produce
                                             // duplicate document fields; the first one wins.
-                                            var existingProperty = documentElementList.Where(d => System.String.Equals(d.ElementName, prop.Name, System.StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
+                                            var existingProperty = documentElementList.Where(d => System.String.Equals(d.Name, prop.Name, System.StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
                                             if (existingProperty == null)
                                             {
                                                 documentElementList.Add(prop.Name, prop.GetValue(cbsItem));
@@ -279,7 +288,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                 }
                                 foreach (var prop in properties)
                                 {
-                                    var ignorePropertyAttr = prop.CustomAttributes.Any(x => x.AttributeType == typeof(Resonance.Interactions.Channels.CallbackServiceDataPropertyIgnoreAttribute));
+                                    var ignorePropertyAttr = prop.CustomAttributes.Any(x => x.AttributeType == typeof(CallbackServiceDataPropertyIgnoreAttribute));
                                     // Properties without a matching column in the import table are
                                     // silently left out rather than failing the row.
                                     if (ignorePropertyAttr == false && importDataTable.Columns.Contains(prop.Name))
@@ -408,7 +417,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
         /// Returns true with a null definition when the single-table setup fails; the caller
         /// therefore also checks the definition for null before using it.
         /// </summary>
-        private static bool TryConfigureCallbackService(PelneRex.Resonance.DatabaseMapping.DatabaseAdapterObjects databaseObjects, PelneRex.Shared.CommonData.IChannel channel, out CallbackServiceImportDefinition importDefinition)
+        private static bool TryConfigureCallbackService(PelneRex.Resonance.DatabaseMapping.DatabaseAdapterObjects databaseObjects, IChannel channel, out CallbackServiceImportDefinition importDefinition)
         {
             try
             {
@@ -519,7 +528,11 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             System.Collections.Generic.List<string> tidyQueries = null;
             try
             {
-                using (System.Data.IDataReader queryDataReader = databaseObjects.DatabaseAccess.OpenDataReader(queries, out tidyQueries, out connection))
+                // The connection and tidy-up queries are kept in the outer variables so the finally
+                // block can release them even after a failure.
+                connection = databaseObjects.DatabaseAccess.GetConnection();
+                tidyQueries = databaseObjects.DatabaseAccess.GetTidyUpQueries(queries);
+                using (System.Data.IDataReader queryDataReader = databaseObjects.DatabaseAccess.OpenDataReader(new PelneRex.Shared.DatabaseAccess.DatabaseReaderArguments(queries, connection)))
                 {
                     var schemaTable = databaseObjects.DatabaseAccess.GetSchemaTable(queryDataReader);
                     callbackServiceDataTable = new System.Data.DataTable(callbackServiceDatabaseTable.TableName);

@@ -206,7 +206,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
 
         public override bool IsConnectivityTestSupported => true;
 
-        public override HealthCheck.IConnectivityTester GetConnectivityTester()
+        public override PelneRex.Shared.HealthCheck.IConnectivityTester GetConnectivityTester()
         {
             return new ConnectivityTesterDataExtract(this);
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 {
                     retVal.Add(
                         string.Format(
-                            Globalization.Shared.ExportTemplateAssociatedWithTheChannelHasAValidationWarningWithFormat, this.Name, issue));
+                            PelneRex.Shared.Globalization.Shared.ExportTemplateAssociatedWithTheChannelHasAValidationWarningWithFormat, this.Name, issue));
                 }
             }
 
@@ -339,7 +339,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 {
                     if (this._ExportTemplate == null)
                     {
-                        retVal.Add(Shared.Validation.ValidationIssue.NoExportTemplateHasBeenConfigured());
+                        retVal.Add(PelneRex.Shared.Validation.ValidationIssue.NoExportTemplateHasBeenConfigured());
                     }
                     else
                     {
@@ -347,7 +347,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                         // has nothing to write.
                         if (this._ExportTemplate.Attributes.Count == 0)
                         {
-                            retVal.Add(Shared.Validation.ValidationIssue.NoAttributesHaveBeenAddedToTheExportTemplate());
+                            retVal.Add(PelneRex.Shared.Validation.ValidationIssue.NoAttributesHaveBeenAddedToTheExportTemplate());
                         }
 
                         // A relational template must resolve on the main database; a null
@@ -356,7 +356,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                             this._ExportTemplate.DatabaseID != null &&
                             this._ExportTemplate.DatabaseID != Resonance.DatabaseMapping.DatabaseAdapterFactory.MainDatabaseID)
                         {
-                            retVal.Add(Shared.Validation.ValidationIssue.TheExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel());
+                            retVal.Add(PelneRex.Shared.Validation.ValidationIssue.TheExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel());
                         }
                     }
                 }

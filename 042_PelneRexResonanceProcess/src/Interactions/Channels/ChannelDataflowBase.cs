@@ -429,9 +429,9 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 }
                 else if (!string.IsNullOrEmpty(this.SuppressionTableConfigName))
                 {
-                    if (ConfigurationHelper.ValueExists(operationalConnectionString, this.SuppressionTableConfigName))
+                    if (PelneRex.Shared.Configuration.ConfigurationHelper.ValueExists(operationalConnectionString, this.SuppressionTableConfigName))
                     {
-                        return ConfigurationHelper.GetValue<string>(operationalConnectionString, this.SuppressionTableConfigName);
+                        return PelneRex.Shared.Configuration.ConfigurationHelper.GetValue<string>(operationalConnectionString, this.SuppressionTableConfigName);
                     }
                     throw PelneRex.Shared.Exceptions.InteractionsUserException.SuppressionTableConfigurationParameterIsMissing(this.SuppressionTableConfigName);
                 }
@@ -439,7 +439,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             }
             catch (Exception e)
             {
-                LoggerHelper.HandleException(e, LogCategories.BusinessError);
+                LoggerHelper.HandleException(e, "Business Error");
                 throw;
             }
         }
@@ -507,13 +507,13 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     UnwindArrayElement =  DocumentDatabaseCatalogHelper.DocOfferHistoryStates_Name,
                     UnwindArrayElementID = DocumentDatabaseCatalogHelper.DocOfferHistoryStates_ID,
                     Limit = 100,
-                    OrderByDirection = AnalyzeOrderBy.CountDesc,
+                    OrderByDirection = AnalyzeOrderBy.AggregateDescending,
                     UnwoundFilters = new List<IDecisionAttribute>
                     {
                         new DecisionAttributeString
                         {
                             Name = DocumentDatabaseCatalogHelper.Elem_State_Name_Name,
-                            Operator = DecisionAttributeStringOperator.EqualTo,
+                            Operator = DecisionAttributeStringOperator.IsEqualTo,
                             Values = new ObservableCollection<DecisionStringValue>
                             {
                                 new DecisionStringValue
@@ -550,8 +550,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             catch (Exception e)
             {
                 LoggerHelper.Log("Error getting link click breakdown",
-                    System.Diagnostics.TraceEventType.Error, LogCategories.BusinessError);
-                LoggerHelper.HandleException(e, LogCategories.BusinessError);
+                    System.Diagnostics.TraceEventType.Error, "Business Error");
+                LoggerHelper.HandleException(e, "Business Error");
             }
 
             return linkElement;
@@ -576,14 +576,14 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     TableName = $"{channelExecution.ResultsTableName}_States"
                 };
 
-                AttributeColumn channelExecutionAttribute = new AttributeColumn(stateTable.AddColumn("ChannelExecutionID", ColumnDataType.Numeric));
+                AttributeColumn channelExecutionAttribute = new AttributeColumn(stateTable.AddColumn("ChannelExecutionID", ColumnDataType.Integer));
                 AttributeColumn stateAttribute = new AttributeColumn(stateTable.AddColumn("FulfillmentState", ColumnDataType.String));
                 AttributeColumn eventNameAttribute = new AttributeColumn(stateTable.AddColumn("EventName", ColumnDataType.String));
                 DatabaseColumn resolutionColumn = stateTable.AddColumn("RPContactID", ColumnDataType.BigInteger);
 
                 ResolutionLevel stateResolution = new ResolutionLevel(stateTable, resolutionColumn);
                 CriteriaList channelExecutionAndState = new CriteriaList(string.Empty, stateTable);
-                channelExecutionAndState.Add(new CriterionAttributeComparison(channelExecutionAttribute, new AttributeConstant(channelExecution.ChannelExecutionID, ColumnDataType.Numeric)));
+                channelExecutionAndState.Add(new CriterionAttributeComparison(channelExecutionAttribute, new AttributeConstant(channelExecution.ChannelExecutionID, ColumnDataType.Integer)));
                 channelExecutionAndState.Add(new CriterionAttributeComparison(stateAttribute, new AttributeConstant(stateName)));
                 SelectionRule linkClickRule = new SelectionRule(string.Empty, stateResolution);
                 linkClickRule.AddCriteria(channelExecutionAndState);
@@ -598,7 +598,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     Filter = linkClickRule,
                     SelectedAggregations = new ObservableCollection<string>() { "Count Distinct" },
                     IsForMapAnalysisPanel = false,
-                    OrderBy = AnalyzeOrderBy.CountDesc,
+                    OrderBy = AnalyzeOrderBy.AggregateDescending,
                     OrderByAggregation = "Count Distinct"
                 };
 
@@ -661,8 +661,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             catch (Exception e)
             {
                 LoggerHelper.Log("Error getting link click breakdown",
-                    System.Diagnostics.TraceEventType.Error, LogCategories.BusinessError);
-                LoggerHelper.HandleException(e, LogCategories.BusinessError);
+                    System.Diagnostics.TraceEventType.Error, "Business Error");
+                LoggerHelper.HandleException(e, "Business Error");
             }
 
             return linkElement;
@@ -959,8 +959,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                 var oChannelDataFlow = oChannel as ChannelDataflowBase;
                                 if (oChannelDataFlow != null && oChannelDataFlow.DataManagementImportFileEnabled)
                                 {
-                                    if (this.PersistanceState == ePersistanceState.Dirty ||
-                                        this.PersistanceState == ePersistanceState.Unsaved)
+                                    if (this.PersistanceState == ePersistanceState.Edited ||
+                                        this.PersistanceState == ePersistanceState.Added)
                                     {
                                         // The gate here is PersistStateImportData, not
                                         // DataManagementImportFileEnabled. A channel that imports
@@ -1026,8 +1026,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                 var oChannelDataFlow = oChannel as ChannelDataflowBase;
                                 if (oChannelDataFlow != null && oChannelDataFlow.DataManagementImportFileEnabled)
                                 {
-                                    if (this.PersistanceState == ePersistanceState.Dirty ||
-                                        this.PersistanceState == ePersistanceState.Unsaved)
+                                    if (this.PersistanceState == ePersistanceState.Edited ||
+                                        this.PersistanceState == ePersistanceState.Added)
                                     {
                                         if (this.DataManagementImportFileEnabled &&
                                             ((ISerializor)oChannel).ID != this.ID &&
@@ -1071,8 +1071,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                 var oChannelDataFlow = oChannel as ChannelDataflowBase;
                                 if (oChannelDataFlow != null && oChannelDataFlow.DataManagementImportFileEnabled)
                                 {
-                                    if (this.PersistanceState == ePersistanceState.Dirty ||
-                                        this.PersistanceState == ePersistanceState.Unsaved)
+                                    if (this.PersistanceState == ePersistanceState.Edited ||
+                                        this.PersistanceState == ePersistanceState.Added)
                                     {
                                         if (this.DataManagementImportFileEnabled &&
                                             ((ISerializor)oChannel).ID != this.ID && 
@@ -1136,8 +1136,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                             var oChannelDataFlow = oChannel as ChannelDataflowBase;
                             if (oChannelDataFlow != null && oChannelDataFlow.PersistStateImportData)
                             {
-                                if (this.PersistanceState == ePersistanceState.Dirty || 
-                                    this.PersistanceState == ePersistanceState.Unsaved)
+                                if (this.PersistanceState == ePersistanceState.Edited || 
+                                    this.PersistanceState == ePersistanceState.Added)
                                 {
                                     if (this.PersistStateImportData &&
                                         ((ISerializor)oChannel).ID != this.ID &&
@@ -1314,7 +1314,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             }
             catch (Exception e)
             {
-                LoggerHelper.HandleException(e, LogCategories.BusinessError);
+                LoggerHelper.HandleException(e, "Business Error");
                 throw;
             }
         }
@@ -1623,7 +1623,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                         // off.
                         if (!exportTemplate.DataSampler.AreDuplicateValuesCreated(joins))
                         {
-                            exportTemplate.DeduplicationRule = eDeduplicationRule.None;
+                            exportTemplate.DeduplicationRule = eDeduplicationRule.NoDeduplication;
                         }
                     }
                 }
@@ -1643,7 +1643,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             }
             catch (Exception e)
             {
-                LoggerHelper.HandleException(e, LogCategories.BusinessError);
+                LoggerHelper.HandleException(e, "Business Error");
                 throw;
             }
         }
@@ -1673,7 +1673,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     {
                         if (!dataflowDefinition.IsOperationalDataflowDefinition)
                         {
-                            LoggerHelper.HandleException(e, LogCategories.BusinessError);
+                            LoggerHelper.HandleException(e, "Business Error");
                         }
                     }
                 }
@@ -1682,7 +1682,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             {
                 if (!dataflowDefinition.IsOperationalDataflowDefinition)
                 {
-                    LoggerHelper.HandleException(e, LogCategories.BusinessError);
+                    LoggerHelper.HandleException(e, "Business Error");
                     throw;
                 }
             }
@@ -1787,7 +1787,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             {
                 if (!dataflowDefinition.IsOperationalDataflowDefinition)
                 {
-                    LoggerHelper.HandleException(e, LogCategories.BusinessError);
+                    LoggerHelper.HandleException(e, "Business Error");
                     throw;
                 }
             }
@@ -1859,7 +1859,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             }
             catch (Exception e)
             {
-                LoggerHelper.HandleException(e, LogCategories.BusinessError);
+                LoggerHelper.HandleException(e, "Business Error");
                 throw;
             }
         }
@@ -1885,12 +1885,12 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
         /// </param>
         protected virtual ExportTemplate DefaultExportSettings(IDatabaseResolution databaseResolution)
         {
-            // Defaults: the export deduplicates on RPContactID and writes tab-delimited text with
+            // Defaults: the export keeps one row per contact (RPContactID, any one of its rows) and writes tab-delimited text with
             // double-quote qualifiers and CRLF line endings, with no header row. A resolution of
             // any other type leaves both the resolution and the document definition unset.
             ExportTemplate exportTemplate = new ExportTemplate()
             {
-                DeduplicationRule = eDeduplicationRule.RPContactID,
+                DeduplicationRule = eDeduplicationRule.Random,
                 Description = PelneRex.Shared.Globalization.Shared.AudienceChannelExport,
                 ExportSettings = new ExportSettings()
                 {
@@ -1899,13 +1899,13 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     ColumnDelimiter = ColumnDelimiter.Tab,
                     DelimiterTextQualifier = TextQualifier.DoubleQuote,
                     HeaderRow = false,
-                    LineDelimiter = LineDelimiter.CarriageReturnAndLineFeed,
+                    LineDelimiter = LineDelimiter.CRLF,
                     SampleFileOptions = new SampleFile()
                     {
                         CreateSampleFile = false
                     }
                 },
-                OutputFormat = OutputFormat.Standard,
+                OutputFormat = OutputFormat.Delimited,
                 OverrideAttributeNaming = true
             };
 

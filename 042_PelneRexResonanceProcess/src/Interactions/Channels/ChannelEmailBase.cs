@@ -590,7 +590,7 @@ public abstract class ChannelEmailBase : ChannelDataflowBase, IChannelEmail
                     var destinationFilePath = Path.Combine(destinationBasePath, importFileName);
                     replacementDictionary.Add(kv.Key, destinationFilePath);
                     // An existing file with the same name is overwritten.
-                    File.Copy(sourceFile.FullName, destinationFilePath, true);
+                    System.IO.File.Copy(sourceFile.FullName, destinationFilePath, true);
                 }
             }
 
@@ -598,7 +598,7 @@ public abstract class ChannelEmailBase : ChannelDataflowBase, IChannelEmail
             var dmCommand = DataManagementCommandHelper.GetDMRunCommand(databaseObjects.DatabaseMapping.OperationsConnectionString);
             // Path with dm extension
             dmCommand.ProjectPath = dataProject;
-            dmCommand.Location = Location.Nas;
+            dmCommand.Location = Location.Remote;
 
             // The data connection is added only when configured; schema and table name are always
             // added.
@@ -917,7 +917,7 @@ public abstract class ChannelEmailBase : ChannelDataflowBase, IChannelEmail
                 string[] split = BCCEmail.Split(';');
                 foreach (string email in split)
                 {
-                    if (!string.IsNullOrWhiteSpace(email) && !ContentHelper.IsEmailAddressValid(email))
+                    if (!string.IsNullOrWhiteSpace(email) && !IsEmailAddressValid(email))
                     {
                         issues.Add(ValidationIssue.TheBCCEmailAddressIsInvalid(email));
                     }
@@ -960,7 +960,7 @@ public abstract class ChannelEmailBase : ChannelDataflowBase, IChannelEmail
                 {
                     IAudience? parentDataflow = activity.ParentDataflowTemplate;
 
-                    DynamicContent[]? dynamicContents= (template as EmailTemplate)?.GetEmbeddedObjects<DynamicContent>();
+                    List<DynamicContent>? dynamicContents = (template as EmailTemplate)?.GetEmbeddedObjects<DynamicContent>();
                     if(dynamicContents != null)
                     {
                         foreach (var dynamicContent in dynamicContents)

@@ -160,7 +160,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
 
 					if (this.Parent != null)
 					{
-						if (this.Parent.SelectionMode == ListAudienceSelectionMode.Segment && this.Parent.AudienceDefinition != null)
+						if (this.Parent.SelectionMode == ListAudienceSelectionMode.Audience && this.Parent.AudienceDefinition != null)
 						{
 							// the metadata is whatever is set in the audience definition
 							items = this.Parent.AudienceDefinition.DefaultMetadata;

@@ -43,7 +43,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
 				{
 					// The default filter's rule items are added with filtering allowed, next to
 					// the base rule parameters.
-					parameters.AddRange(this.DefaultFilter.RuleMetaItems, filterAllowed: true);
+					parameters.AddRange(this.DefaultFilter.RuleMetaItems, true);
 				}
 				return parameters;
 			}

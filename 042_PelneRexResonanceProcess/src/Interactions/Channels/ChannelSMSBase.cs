@@ -360,7 +360,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                         string message = mobileMessageContent!.GetTextPreview(previewParameters, template!.SystemDateFormat);
                         // Marketing messages get the help text appended before storing, so length
                         // checks include it.
-                        if (template.SMSMessageType == MessageTypeSMS.Marketing)
+                        if (template.SMSMessageType == MessageType.Marketing)
                         {
                             message += this.MarketingHelpMessage;
                         }
@@ -499,7 +499,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                 pp.PreviewValue = value;
                             }
                             string message = mobileMessageContent!.GetTextPreview(previewParameters, template!.SystemDateFormat);
-                            if (template.SMSMessageType == MessageTypeSMS.Marketing)
+                            if (template.SMSMessageType == MessageType.Marketing)
                             {
                                 message += this.MarketingHelpMessage;
                             }

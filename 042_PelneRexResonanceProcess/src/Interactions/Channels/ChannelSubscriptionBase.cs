@@ -115,7 +115,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 {
                     Name = "ChannelExecutionID",
                     DatabaseColumnName = "ChannelExecutionID",
-                    DataType = ColumnDataType.Int32,
+                    DataType = ColumnDataType.Integer,
                 });
                 allFields.AddRange(this.CustomSubscriberFields);
                 return allFields;
@@ -249,7 +249,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 Schema = defaultSchema,
                 TableName = this.SubscriberTableName,
             };
-            table.AddColumn("RPSubscriberID", ColumnDataType.Int32, queryGenerator.GetDatabaseType(ColumnDataType.Identity, 10, false), 0);
+            table.AddColumn("RPSubscriberID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 10, false), 0);
             foreach (var customField in this.AllSubscriberFields)
             {
                 table.AddColumn(customField.DatabaseColumnName, customField.DataType, queryGenerator.GetDatabaseType(customField.DataType, customField.FieldLength, true), 0);

@@ -9,6 +9,7 @@ using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.TaskManager;
+using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {
@@ -83,8 +84,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                             ScheduleMinute = channel.DataSynchronisationSchedule.ScheduledMinute,
                             IsRunning = false,
                             NextFireTime = new DateTime(2000, 1, 1),
-                            TaskAssemblyName = typeof(TaskProcessorDataImport).Assembly.GetName().Name,
-                            TaskClassName = typeof(TaskProcessorDataImport).FullName,
+                            TaskAssemblyName = typeof(PelneRex.Resonance.Process.Dataflow.TaskProcessorDataImport).Assembly.GetName().Name,
+                            TaskClassName = typeof(PelneRex.Resonance.Process.Dataflow.TaskProcessorDataImport).FullName,
                             TaskDetails = details.ToString(SaveOptions.None),
                             TaskName = taskName,
                             TaskDescription = PelneRex.Shared.Globalization.Shared.SynchronizesResultsDataBetweenChannelServiceProviderAndPelneRexInteraction,

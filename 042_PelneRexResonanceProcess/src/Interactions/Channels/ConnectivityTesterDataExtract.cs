@@ -62,10 +62,10 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 }
             }
 
-            // A missing configuration or ChannelDefault falls back to the system default asset
+            // A missing configuration or UseDefault falls back to the system default asset
             // location.
             if (channel.TargetFileConfiguration == null ||
-                channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.ChannelDefault)
+                channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.UseDefault)
             {
                 location = CampaignOutputHelper.GetDefaultAssetLocation(connectionStrings.OperationDatabase);
                 switch (location)
@@ -78,13 +78,13 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                         // below would have nothing to connect to.
                         if (ftpLocation == null)
                         {
-                            overallResult = eConnectivityResult.Fatal;
+                            overallResult = eConnectivityResult.Error;
 
                             var dbItem = new ConnectivityTestItem
                             {
                                 Name = "Use default FTP location",
                                 Message = "No default FTP location available",
-                                Result = eConnectivityResult.Fatal,
+                                Result = eConnectivityResult.Error,
                             };
                             retVal.Add(dbItem);
                             return retVal;
@@ -103,9 +103,9 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                             // connection is made to the provider.
                             if (CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(connectionStrings.OperationDatabase, false).DefaultExportLocation == null)
                             {
-                                overallResult = eConnectivityResult.Fatal;
+                                overallResult = eConnectivityResult.Error;
                                 dbItem.Message = "No default external content provider export location has been configured";
-                                dbItem.Result = eConnectivityResult.Fatal;
+                                dbItem.Result = eConnectivityResult.Error;
                             }
                             else
                             {
@@ -146,9 +146,9 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     // Only whether a provider is configured is checked; it is not contacted.
                     if (channel.TargetFileConfiguration.ExternalContentProvider == null)
                     {
-                        overallResult = eConnectivityResult.Fatal;
+                        overallResult = eConnectivityResult.Error;
                         dbItem.Message = "No external content provider has been configured";
-                        dbItem.Result = eConnectivityResult.Fatal;
+                        dbItem.Result = eConnectivityResult.Error;
                     }
                     else
                     {
@@ -194,8 +194,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                 }
                                 catch (Exception ex)
                                 {
-                                    overallResult = eConnectivityResult.Fatal;
-                                    createFolderCheck.Result = eConnectivityResult.Fatal;
+                                    overallResult = eConnectivityResult.Error;
+                                    createFolderCheck.Result = eConnectivityResult.Error;
                                     createFolderCheck.Message = $"Unable to create the directory '{path}'. {ex.Message}";
                                 }
                             }
@@ -217,8 +217,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                 }
                                 catch (Exception)
                                 {
-                                    overallResult = eConnectivityResult.Fatal;
-                                    createFolderCheck.Result = eConnectivityResult.Fatal;
+                                    overallResult = eConnectivityResult.Error;
+                                    createFolderCheck.Result = eConnectivityResult.Error;
                                     createFolderCheck.Message = $"Unable to write to the network path '{path}'";
                                 }
                             }
@@ -237,28 +237,26 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
 
                         if (ftpLocation == null)
                         {
-                            overallResult = eConnectivityResult.Fatal;
-                            checkItem.Result = eConnectivityResult.Fatal;
+                            overallResult = eConnectivityResult.Error;
+                            checkItem.Result = eConnectivityResult.Error;
                             checkItem.Message = "No FTP location has been configured";
                         }
                         else if (string.IsNullOrEmpty(ftpLocation.Host))
                         {
-                            overallResult = eConnectivityResult.Fatal;
-                            checkItem.Result = eConnectivityResult.Fatal;
+                            overallResult = eConnectivityResult.Error;
+                            checkItem.Result = eConnectivityResult.Error;
                             checkItem.Message = "No SFTP Host has been configured";
                         }
-                        else if (ftpLocation.FTPProtocol != FtpProtocolType.Filesystem &&
-                            string.IsNullOrEmpty(ftpLocation.UserName))
+                        else if (string.IsNullOrEmpty(ftpLocation.UserName))
                         {
-                            overallResult = eConnectivityResult.Fatal;
-                            checkItem.Result = eConnectivityResult.Fatal;
+                            overallResult = eConnectivityResult.Error;
+                            checkItem.Result = eConnectivityResult.Error;
                             checkItem.Message = "No SFTP user name has been configured";
                         }
-                        else if (ftpLocation.FTPProtocol != FtpProtocolType.Filesystem &&
-                            string.IsNullOrEmpty(ftpLocation.Password.EncryptedPassword))
+                        else if (string.IsNullOrEmpty(ftpLocation.Password.EncryptedPassword))
                         {
-                            overallResult = eConnectivityResult.Fatal;
-                            checkItem.Result = eConnectivityResult.Fatal;
+                            overallResult = eConnectivityResult.Error;
+                            checkItem.Result = eConnectivityResult.Error;
                             checkItem.Message = "No SFTP password has been configured";
                         }
                         else
@@ -269,8 +267,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                             base.RequestCommand(testCommand, out var ex);
                             if (ex != null) 
                             {
-                                overallResult = eConnectivityResult.Fatal;
-                                checkItem.Result = eConnectivityResult.Fatal;
+                                overallResult = eConnectivityResult.Error;
+                                checkItem.Result = eConnectivityResult.Error;
                                 checkItem.Message = ex.Message;
                             }
                             else

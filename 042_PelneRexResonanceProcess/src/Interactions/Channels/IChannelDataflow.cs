@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml.Linq;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.DatabaseObjects;

@@ -1628,7 +1628,7 @@ public class AudienceCommandObject : DataflowCommandBase
                         zselectGroup.Item(outputDef.ProcessIDField),
                         new Resonance.Attribute.AttributeConstant(
                             "", sourceInst.InstanceID,
-                            Resonance.DatabaseObjects.ColumnDataType.Int)));
+                            Resonance.DatabaseObjects.ColumnDataType.Integer)));
 
                     // The activity-name criterion is added only when a cached name exists. Without
                     // it, the filter matches on process ID and sub-name alone.
@@ -1659,7 +1659,7 @@ public class AudienceCommandObject : DataflowCommandBase
                     filterGroup.Add(new CriterionAttributeComparison(
                        zselectGroup.Item(outputDef.ChannelExecutionIDField),
                        new Resonance.Attribute.AttributeConstant("", anchorChannelExecutionId,
-                        Resonance.DatabaseObjects.ColumnDataType.Int)));
+                        Resonance.DatabaseObjects.ColumnDataType.Integer)));
                 }
 
                 // Only rows stamped at or after now minus the wait are kept. For example, a
@@ -1686,7 +1686,7 @@ public class AudienceCommandObject : DataflowCommandBase
                     filterGroup.Add(new CriterionAttributeComparison(
                         zselectGroup.Item(outputDef.SelectedField),
                         new Resonance.Attribute.AttributeConstant("", 1,
-                            Resonance.DatabaseObjects.ColumnDataType.Boolean)));
+                            Resonance.DatabaseObjects.ColumnDataType.Bool)));
                 }
                 else
                 {
@@ -1702,7 +1702,7 @@ public class AudienceCommandObject : DataflowCommandBase
                         filterGroup.Add(new CriterionAttributeComparison(
                             zselectGroup.Item(outputDef.SelectedField),
                             new Resonance.Attribute.AttributeConstant("", 1,
-                                Resonance.DatabaseObjects.ColumnDataType.Boolean)));
+                                Resonance.DatabaseObjects.ColumnDataType.Bool)));
                     }
                 }
 

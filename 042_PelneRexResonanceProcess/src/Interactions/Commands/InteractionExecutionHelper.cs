@@ -17,7 +17,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
     using PelneRex.Resonance.Process.Triggers;
     using PelneRex.Resonance.Process.WorkflowInteraction;
     using PelneRex.Resonance.Shared.ExcelReporting;
-    using Microsoft.EntityFrameworkCore;
+    using global::Microsoft.EntityFrameworkCore;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;

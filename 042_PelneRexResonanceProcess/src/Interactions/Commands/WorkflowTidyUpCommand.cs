@@ -157,7 +157,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
 
                     return new CommandResponse()
                     {
-                        ResponseStatus = ExecutionStatus.Complete,
+                        ResponseStatus = ExecutionStatus.Completed,
 
                     };
                 }
@@ -165,7 +165,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                 // Audit failure is ignored entirely and not logged.
                 try
                 {
-                    WorkflowHelper.AddAuditItem(args.Session.ConnectionStrings, PlanInstanceID, AuditItemInteractionEventSubType.End);
+                    WorkflowHelper.AddAuditItem(args.Session.ConnectionStrings, PlanInstanceID, AuditItemInteractionEventSubType.WorkflowCompleted);
                 }
                 catch (Exception)
                 {
@@ -259,7 +259,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
 
             return new CommandResponse()
             {
-                ResponseStatus = ExecutionStatus.Complete,
+                ResponseStatus = ExecutionStatus.Completed,
 
             };
         }

@@ -343,14 +343,14 @@ public static class ListSynchHelper
 
                 if (searchArgs.OrderByName)
                 {
-                    if (searchArgs.SortDirection == Sorting.SortDirection.Ascending)
+                    if (searchArgs.SortDirection == SearchSortDirection.Ascending)
                         query = query.OrderBy(l => l.Name);
                     else
                         query = query.OrderByDescending(l => l.Name);
                 }
                 else
                 {
-                    if (searchArgs.SortDirection == Sorting.SortDirection.Ascending)
+                    if (searchArgs.SortDirection == SearchSortDirection.Ascending)
                         query = query.OrderBy(l => l.DateLastModified);
                     else
                         query = query.OrderByDescending(l => l.DateLastModified);

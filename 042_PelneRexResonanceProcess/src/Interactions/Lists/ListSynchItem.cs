@@ -208,7 +208,7 @@ public class ListSynchItem
                 // another type returns an empty string.
                 if (Enum.TryParse<ActivityType>(ListDetails.ActivityType, out ActivityType type))
                 {
-                    if (type == ActivityType.ChannelActivity)
+                    if (type == ActivityType.Channel)
                     {
                         return channel;
                     }
@@ -238,7 +238,7 @@ public class ListSynchItem
             {
                 if (Enum.TryParse<ActivityType>(ListDetails.ActivityType, out ActivityType type))
                 {
-                    if (type == ActivityType.ChannelActivity)
+                    if (type == ActivityType.Channel)
                     {
                         result = ListDetails.ChannelName;
                     }

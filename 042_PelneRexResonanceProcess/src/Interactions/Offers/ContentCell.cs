@@ -221,7 +221,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             if (this.Layout != null)
             {
                 // Update the layout's "has dynamic content" flag.
-                if (e.PropertyName == nameof(IDigitalContent.HasDynamicContent))
+                if (e.PropertyName == nameof(IContentContainer.HasDynamicContent))
                 {
                     this.Layout.RaiseOnHasDynamicContentChange(sender);
                 }

@@ -10,6 +10,8 @@ using PelneRex.Resonance.Process.Interactions.Web;
 using HtmlAgilityPack;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared.Serialization;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.SessionStorage;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {
@@ -155,5 +157,320 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         public ISerializor EmbeddedObject { get; set; }
 
         public string TagOverride { get; set; }
+    }
+
+    /// <summary>
+    /// Helpers for content: image files and formats, external text, links, e-mail addresses and
+    /// the plain text of HTML.
+    /// </summary>
+    public static class ContentHelper
+    {
+        /// <summary>
+        /// The image format a file name's extension stands for, or null for other extensions.
+        /// </summary>
+        public static ImageAssetFormat? GetImageFormatFromExtension(string fileName)
+        {
+            if (string.IsNullOrWhiteSpace(fileName))
+            {
+                return null;
+            }
+            switch (System.IO.Path.GetExtension(fileName.Trim()).ToLowerInvariant())
+            {
+                case ".jpg":
+                case ".jpeg":
+                case ".jpe":
+                    return ImageAssetFormat.jpeg;
+                case ".bmp":
+                    return ImageAssetFormat.bmp;
+                case ".tif":
+                case ".tiff":
+                    return ImageAssetFormat.tiff;
+                case ".gif":
+                    return ImageAssetFormat.gif;
+                case ".png":
+                    return ImageAssetFormat.png;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// The file extension (with its dot) of an image format; defaultExtension when the format
+        /// is not known.
+        /// </summary>
+        public static string GetExtension(ImageAssetFormat? format, string defaultExtension)
+        {
+            switch (format)
+            {
+                case ImageAssetFormat.jpeg:
+                    return ".jpg";
+                case ImageAssetFormat.bmp:
+                    return ".bmp";
+                case ImageAssetFormat.tiff:
+                    return ".tiff";
+                case ImageAssetFormat.gif:
+                    return ".gif";
+                case ImageAssetFormat.png:
+                    return ".png";
+                default:
+                    return defaultExtension;
+            }
+        }
+
+        /// <summary>
+        /// The bytes of an embedded image: those of an image asset, or of an external file read
+        /// through its content connector. When there are none, generateFake gives the "file not
+        /// available" image instead of null. format is the format of the bytes (JPEG when unknown).
+        /// </summary>
+        public static byte[] GetImageStream(string opsConnectionString, EmbeddedImageURL image, bool generateFake, out ImageAssetFormat format)
+        {
+            return GetImageStream(image, generateFake, out format, () => CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(opsConnectionString));
+        }
+
+        public static byte[] GetImageStream(ClientOpsContext opsContext, EmbeddedImageURL image, bool generateFake, out ImageAssetFormat format)
+        {
+            return GetImageStream(image, generateFake, out format, () => CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(opsContext));
+        }
+
+        private static byte[] GetImageStream(EmbeddedImageURL image, bool generateFake, out ImageAssetFormat format, Func<ContentManagementConnectors> getConnectors)
+        {
+            format = ImageAssetFormat.jpeg;
+            byte[] bytes = null;
+            ContentManagementConnectors connectors = null;
+            var imageFile = image?.ImageFile;
+            if (imageFile is IImageContent imageContent)
+            {
+                bytes = imageContent.GetImageArray();
+                format = imageContent.ImageFormat ?? format;
+            }
+            else if (imageFile is ExternalFileObject externalFile)
+            {
+                connectors = getConnectors();
+                var connector = connectors?.FirstOrDefault(c => c.ID == externalFile.ConnectorID);
+                if (connector != null)
+                {
+                    using (var stream = connector.GetFileStream(externalFile))
+                    {
+                        bytes = ReadAll(stream);
+                    }
+                }
+                format = GetImageFormatFromExtension(externalFile.FilePath) ?? GetImageFormatFromExtension(externalFile.Name) ?? format;
+            }
+
+            if ((bytes == null || bytes.Length == 0) && generateFake)
+            {
+                connectors = connectors ?? new ContentManagementConnectors();
+                using (var stream = connectors.GetMissingImageStream())
+                {
+                    bytes = ReadAll(stream);
+                }
+                format = ImageAssetFormat.png;
+            }
+            return bytes;
+        }
+
+        private static byte[] ReadAll(System.IO.Stream stream)
+        {
+            if (stream == null)
+            {
+                return null;
+            }
+            using (var memory = new System.IO.MemoryStream())
+            {
+                stream.CopyTo(memory);
+                return memory.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Reads the text of the external text files the content embeds into their CachedContent,
+        /// through their content connectors, so the content can be rendered with it.
+        /// </summary>
+        public static void UpdateExternalTextContent(string opsConnectionString, IContentContainer content, List<DynamicContentInstanceAttribute> previewValues)
+        {
+            UpdateExternalTextContent(content, previewValues, () => CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(opsConnectionString));
+        }
+
+        public static void UpdateExternalTextContent(ClientOpsContext opsContext, IContentContainer content, List<DynamicContentInstanceAttribute> previewValues)
+        {
+            UpdateExternalTextContent(content, previewValues, () => CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(opsContext));
+        }
+
+        private static void UpdateExternalTextContent(IContentContainer content, List<DynamicContentInstanceAttribute> previewValues, Func<ContentManagementConnectors> getConnectors)
+        {
+            if (content == null)
+            {
+                return;
+            }
+            var files = content.GetEmbeddedExternalTextContent(previewValues ?? new List<DynamicContentInstanceAttribute>());
+            if (files == null || files.Count == 0)
+            {
+                return;
+            }
+            var connectors = getConnectors();
+            foreach (var file in files)
+            {
+                var connector = connectors?.FirstOrDefault(c => c.ID == file.ConnectorID);
+                if (connector == null)
+                {
+                    continue;
+                }
+                using (var stream = connector.GetFileStream(file))
+                {
+                    if (stream != null)
+                    {
+                        using (var reader = new System.IO.StreamReader(stream))
+                        {
+                            file.CachedContent = reader.ReadToEnd();
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Tests each link's address and sets its LinkStatus and StatusMessage: an address that is
+        /// not an absolute http(s) URL is invalid, one with personalisation tags cannot be
+        /// verified, otherwise the answer of the web server decides (success: active; redirect or
+        /// not found: redirected or missing; other: failed; no answer: error).
+        /// </summary>
+        public static void TestLinks(List<EmbeddedLink> links)
+        {
+            if (links == null || links.Count == 0)
+            {
+                return;
+            }
+            using (var handler = new HttpClientHandler() { AllowAutoRedirect = false })
+            using (var client = new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(30) })
+            {
+                foreach (var link in links)
+                {
+                    var address = link.Address?.Trim();
+                    if (!string.IsNullOrEmpty(address) && address.Contains("({"))
+                    {
+                        link.LinkStatus = eLinkTestStatus.UnableToVerify;
+                        link.StatusMessage = "The address is personalized";
+                        continue;
+                    }
+                    if (!Uri.TryCreate(address, UriKind.Absolute, out Uri uri) || (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps))
+                    {
+                        link.LinkStatus = eLinkTestStatus.InvalidURL;
+                        link.StatusMessage = "The address is not a valid web address";
+                        continue;
+                    }
+                    try
+                    {
+                        using (var response = client.Send(new HttpRequestMessage(HttpMethod.Get, uri), HttpCompletionOption.ResponseHeadersRead))
+                        {
+                            int code = (int)response.StatusCode;
+                            if (response.IsSuccessStatusCode)
+                            {
+                                link.LinkStatus = eLinkTestStatus.LinkActive;
+                            }
+                            else if ((code >= 300 && code < 400) || response.StatusCode == System.Net.HttpStatusCode.NotFound)
+                            {
+                                link.LinkStatus = eLinkTestStatus.RedirectedOrMissingPage;
+                            }
+                            else
+                            {
+                                link.LinkStatus = eLinkTestStatus.LinkFailed;
+                            }
+                            link.StatusMessage = string.Format("{0} {1}", code, response.ReasonPhrase);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        link.LinkStatus = eLinkTestStatus.TestReturnedError;
+                        link.StatusMessage = ex.Message;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The address with the characters a URL cannot hold (spaces, ...) escaped; an address that
+        /// is not an absolute URL only has its spaces escaped.
+        /// </summary>
+        public static string EncodeURL(string url)
+        {
+            if (string.IsNullOrWhiteSpace(url))
+            {
+                return url;
+            }
+            var trimmed = url.Trim();
+            if (Uri.TryCreate(trimmed, UriKind.Absolute, out Uri uri))
+            {
+                return uri.AbsoluteUri;
+            }
+            return trimmed.Replace(" ", "%20");
+        }
+
+        /// <summary>
+        /// True for a single address such as "name@example.com" (no display name, no list).
+        /// </summary>
+        public static bool IsEmailAddressValid(string emailAddress)
+        {
+            if (string.IsNullOrWhiteSpace(emailAddress))
+            {
+                return false;
+            }
+            var trimmed = emailAddress.Trim();
+            try
+            {
+                var address = new System.Net.Mail.MailAddress(trimmed);
+                return address.Address == trimmed && address.Host.Contains('.');
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The text of an HTML document: scripts and styles dropped, line breaks for br, p, div and
+        /// list items, entities decoded.
+        /// </summary>
+        public static string ConvertHtmlToText(string html)
+        {
+            if (string.IsNullOrEmpty(html))
+            {
+                return html;
+            }
+            var document = new HtmlDocument();
+            document.LoadHtml(html);
+            var text = new System.Text.StringBuilder();
+            AppendText(document.DocumentNode, text);
+            return System.Text.RegularExpressions.Regex.Replace(text.ToString(), "(\\r?\\n){3,}", Environment.NewLine + Environment.NewLine).Trim();
+        }
+
+        private static void AppendText(HtmlNode node, System.Text.StringBuilder text)
+        {
+            switch (node.NodeType)
+            {
+                case HtmlNodeType.Comment:
+                    return;
+                case HtmlNodeType.Text:
+                    text.Append(HtmlEntity.DeEntitize(node.InnerText));
+                    return;
+            }
+            var name = node.Name.ToLowerInvariant();
+            if (name == "script" || name == "style" || name == "head" || name == "title")
+            {
+                return;
+            }
+            if (name == "br")
+            {
+                text.AppendLine();
+                return;
+            }
+            foreach (var child in node.ChildNodes)
+            {
+                AppendText(child, text);
+            }
+            if (name == "p" || name == "div" || name == "li" || name == "tr" || name == "h1" || name == "h2" || name == "h3" || name == "h4" || name == "h5" || name == "h6")
+            {
+                text.AppendLine();
+            }
+        }
     }
 }

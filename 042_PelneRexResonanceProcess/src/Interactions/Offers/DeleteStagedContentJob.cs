@@ -218,11 +218,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                             {
                                                 var fullPath = Path.Combine(path, fileName);
 
-                                                if (File.Exists(fullPath))
+                                                if (System.IO.File.Exists(fullPath))
                                                 {
                                                     try
                                                     {
-                                                        File.Delete(fullPath);
+                                                        System.IO.File.Delete(fullPath);
                                                     }
                                                     catch (Exception ex)
                                                     {

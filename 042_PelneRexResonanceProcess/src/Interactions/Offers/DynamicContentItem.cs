@@ -653,9 +653,9 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         var ad = new DecisionAttributeContactCount
                         {
                             ParameterID = new Guid("c3580376-ca98-4894-9cf6-e37f86b0f952"),
-                            Operator = DecisionAttributeContactCountOperator.Equals,
+                            Operator = DecisionAttributeContactCountOperator.EqualTo,
                             IsAtAnytime = true,
-                            FieldType = OfferHistoryFieldType.Attribute
+                            FieldType = PelneRex.Resonance.Decisions.OfferHistoryFieldType.Metadata
                         };
                         foreach (var val in this._attributeValues)
                         {

@@ -877,7 +877,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                     if (row.ContainsKey(attr.Attribute.DatabaseColumnName))
                                     {
                                         value = row[attr.Attribute.DatabaseColumnName];
-                                        if (attr.Attribute.DataType == ColumnDataType.Numeric2Decimal)
+                                        if (attr.Attribute.DataType == ColumnDataType.Decimal)
                                         {
                                             double dvalue;
                                             if (double.TryParse(value, out dvalue))
@@ -887,23 +887,23 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                                 value = dvalue.ToString("#.00");
                                             }
                                         }
-                                        else if ((attr.Attribute.DataType == ColumnDataType.Timestamp24 ||
-                                            attr.Attribute.DataType == ColumnDataType.Timestamp) &&
+                                        else if ((attr.Attribute.DataType == ColumnDataType.DateTime ||
+                                            attr.Attribute.DataType == ColumnDataType.DateTime) &&
                                             DateTime.TryParse(value, out DateTime dtvalue))
                                         {
                                             value = dtvalue.ToString(dateFormat);
                                         }
                                     }
-                                    else if (attr.Attribute.DataType == ColumnDataType.Numeric ||
-                                        attr.Attribute.DataType == ColumnDataType.Numeric9)
+                                    else if (attr.Attribute.DataType == ColumnDataType.Decimal ||
+                                        attr.Attribute.DataType == ColumnDataType.Decimal)
                                     {
                                         value = "0";
                                     }
-                                    else if (attr.Attribute.DataType == ColumnDataType.Numeric4Decimal)
+                                    else if (attr.Attribute.DataType == ColumnDataType.Decimal)
                                     {
                                         value = "0.0000";
                                     }
-                                    else if (attr.Attribute.DataType == ColumnDataType.Numeric2Decimal)
+                                    else if (attr.Attribute.DataType == ColumnDataType.Decimal)
                                     {
                                         value = "0.00";
                                     }
@@ -911,8 +911,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                     {
                                         value = "Abc";
                                     }
-                                    else if (attr.Attribute.DataType == ColumnDataType.Timestamp24 ||
-                                        attr.Attribute.DataType == ColumnDataType.Timestamp)
+                                    else if (attr.Attribute.DataType == ColumnDataType.DateTime ||
+                                        attr.Attribute.DataType == ColumnDataType.DateTime)
                                     {
                                         value = DateTime.Now.ToString(dateFormat);
                                     }
@@ -1037,7 +1037,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                     else if (row.ContainsKey(attr.Attribute.DatabaseColumnName))
                                     {
                                         value = row[attr.Attribute.DatabaseColumnName];
-                                        if (attr.Attribute.DataType == ColumnDataType.Numeric2Decimal)
+                                        if (attr.Attribute.DataType == ColumnDataType.Decimal)
                                         {
                                             double dvalue;
                                             if (double.TryParse(value, out dvalue))
@@ -1045,23 +1045,23 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                                 value = dvalue.ToString("#.00");
                                             }
                                         }
-                                        else if ((attr.Attribute.DataType == ColumnDataType.Timestamp24 ||
-                                            attr.Attribute.DataType == ColumnDataType.Timestamp) && 
+                                        else if ((attr.Attribute.DataType == ColumnDataType.DateTime ||
+                                            attr.Attribute.DataType == ColumnDataType.DateTime) && 
                                             DateTime.TryParse(value, out DateTime dtvalue))
                                         {
                                             value = dtvalue.ToString(dateFormat);
                                         }
                                     }
-                                    else if (attr.Attribute.DataType == ColumnDataType.Numeric ||
-                                        attr.Attribute.DataType == ColumnDataType.Numeric9)
+                                    else if (attr.Attribute.DataType == ColumnDataType.Decimal ||
+                                        attr.Attribute.DataType == ColumnDataType.Decimal)
                                     {
                                         value = "0";
                                     }
-                                    else if (attr.Attribute.DataType == ColumnDataType.Numeric4Decimal)
+                                    else if (attr.Attribute.DataType == ColumnDataType.Decimal)
                                     {
                                         value = "0.0000";
                                     }
-                                    else if (attr.Attribute.DataType == ColumnDataType.Numeric2Decimal)
+                                    else if (attr.Attribute.DataType == ColumnDataType.Decimal)
                                     {
                                         value = "0.00";
                                     }
@@ -1069,8 +1069,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                     {
                                         value = "Abc";
                                     }
-                                    else if (attr.Attribute.DataType == ColumnDataType.Timestamp24 ||
-                                        attr.Attribute.DataType == ColumnDataType.Timestamp)
+                                    else if (attr.Attribute.DataType == ColumnDataType.DateTime ||
+                                        attr.Attribute.DataType == ColumnDataType.DateTime)
                                     {
                                         value = DateTime.Now.ToString(dateFormat);
                                     }
@@ -1098,10 +1098,10 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                 // while "Hello" becomes "Hell".
                                 if (value.Length > attr.TextColumnLength &&
                                     attr.Attribute != null &&
-                                    (attr.Attribute.DataType == ColumnDataType.Numeric ||
-                                     attr.Attribute.DataType == ColumnDataType.Numeric9 ||
-                                     attr.Attribute.DataType == ColumnDataType.Numeric4Decimal ||
-                                     attr.Attribute.DataType == ColumnDataType.Numeric2Decimal))
+                                    (attr.Attribute.DataType == ColumnDataType.Decimal ||
+                                     attr.Attribute.DataType == ColumnDataType.Decimal ||
+                                     attr.Attribute.DataType == ColumnDataType.Decimal ||
+                                     attr.Attribute.DataType == ColumnDataType.Decimal))
                                 {
                                     value = "X".PadRight(attr.TextColumnLength, 'X');
                                 }
@@ -1223,8 +1223,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                             // converted to double or DateTime so the content formats them by type.
                             // Strings that do not parse stay as strings.
                             object run = previewRow[pp.Attribute.DatabaseColumnName];
-                            if (pp.Attribute.DataType == ColumnDataType.Numeric2Decimal ||
-                                pp.Attribute.DataType == ColumnDataType.Numeric4Decimal)
+                            if (pp.Attribute.DataType == ColumnDataType.Decimal ||
+                                pp.Attribute.DataType == ColumnDataType.Decimal)
                             {
                                 double dvalue;
                                 if (double.TryParse((string)run, out dvalue))
@@ -1232,8 +1232,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                     run = dvalue;
                                 }
                             }
-                            else if (pp.Attribute.DataType == ColumnDataType.Timestamp24 ||
-                                pp.Attribute.DataType == ColumnDataType.Timestamp)
+                            else if (pp.Attribute.DataType == ColumnDataType.DateTime ||
+                                pp.Attribute.DataType == ColumnDataType.DateTime)
                             {
                                 DateTime dtvalue;
                                 if (DateTime.TryParse((string)run, out dtvalue))
@@ -1646,23 +1646,23 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                             foreach (var col in this._columns.Where(a => a.Attribute != null))
                             {
                                 PreviewParameter toAdd = new PreviewParameter(col.Attribute);
-                                if (toAdd.Attribute.DataType == ColumnDataType.Timestamp ||
-                                    toAdd.Attribute.DataType == ColumnDataType.Timestamp24||
-                                    toAdd.Attribute.DataType == ColumnDataType.Timestamp12)
+                                if (toAdd.Attribute.DataType == ColumnDataType.DateTime ||
+                                    toAdd.Attribute.DataType == ColumnDataType.DateTime||
+                                    toAdd.Attribute.DataType == ColumnDataType.DateTime)
                                 {
                                     toAdd.PreviewValue = DateTime.Now;
                                 }
-                                else if (toAdd.Attribute.DataType == ColumnDataType.Numeric ||
-                                    toAdd.Attribute.DataType == ColumnDataType.Numeric9)
+                                else if (toAdd.Attribute.DataType == ColumnDataType.Decimal ||
+                                    toAdd.Attribute.DataType == ColumnDataType.Decimal)
                                 {
                                     toAdd.PreviewValue = 0;
                                 }
-                                else if (toAdd.Attribute.DataType == ColumnDataType.Numeric4Decimal ||
-                                    toAdd.Attribute.DataType == ColumnDataType.Numeric2Decimal)
+                                else if (toAdd.Attribute.DataType == ColumnDataType.Decimal ||
+                                    toAdd.Attribute.DataType == ColumnDataType.Decimal)
                                 {
                                     toAdd.PreviewValue = 0.0;
                                 }
-                                else if (toAdd.Attribute.DataType == ColumnDataType.Boolean)
+                                else if (toAdd.Attribute.DataType == ColumnDataType.Bool)
                                 {
                                     toAdd.PreviewValue = false;
                                 }
@@ -2547,7 +2547,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                     // NoSQL sources take their lookup key from the NoSQL
                                     // definition, which may be null. Other sources use the
                                     // LookupKey name.
-                                    if (cachedInDatabase.Source == CALSource.NoSQLDocument)
+                                    if (cachedInDatabase.Source == CALSource.NoSQLDefinition)
                                     {
                                         check.SetAttributeValue("dbLkup", cachedInDatabase.NoSQLDefinition?.LookupKey);
                                     }
@@ -2591,7 +2591,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                             attrModel.OutputField == ModelOutputField.Recommendation)
                         {
                             // Ensure we go and get all live models.
-                            if (attrModel.Model.RecommendationLookupLocation == RecommendLookupSource.Asset &&
+                            if (attrModel.Model.RecommendationLookupLocation == RecommendLookupSource.DatabaseTable &&
                                 attrModel.Model.RecommendationSourceTable != null)
                             {
                                 // modelProjectIDs memoises refreshed models by ID. Each
@@ -2647,7 +2647,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 // column named Amount the row gets "{{Amount}}", which is filled per record later.
                 // So the cached row never holds a real value.
                 string replacementValue = "{{" + attr.Attribute?.DatabaseColumnName + "}}";
-                instance.AvailableValues.Add(new AttributeConstant(replacementValue, attr.Attribute.DataType));
+                instance.AvailableValues.Add(new AttributeConstant(string.Empty, replacementValue, attr.Attribute.DataType));
 
                 dpv.Add(instance);
                 // The same placeholder is stored by column name.
@@ -2667,8 +2667,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 if (connectors == null)
                 {
                     connectors = CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(
-                                    opsContext,
-                                    resetEditStates: false);
+                                    opsContext);
                 }
 
                 // Use the override of where to get the images from when we are in preview mode.

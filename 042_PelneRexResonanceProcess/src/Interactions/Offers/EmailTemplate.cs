@@ -32,6 +32,7 @@ using PelneRex.Shared.Exceptions;
 using PelneRex.Resonance.SelectionRules;
 using System.Runtime.Serialization;
 using PelneRex.Resonance.Shared;
+using DateTimeFormat = PelneRex.Resonance.Shared.DateTimeFormat;
 using PelneRex.Resonance.Shared.Seeds;
 using PelneRex.Shared.Order;
 
@@ -2310,12 +2311,12 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             }
         }
 
-        public List<Resonance.Process.Interactions.Web.EmbeddedImageURL> GetEmbeddedImageContent()
+        public List<EmbeddedImageURL> GetEmbeddedImageContent()
         {
             return GetEmbeddedImageContent(new List<DynamicContentInstanceAttribute>(), false, false);
         }
 
-        public List<Resonance.Process.Interactions.Web.EmbeddedImageURL> GetEmbeddedImageContent(List<DynamicContentInstanceAttribute> previewValues, bool isOutboundRuntime, bool isPreviewOnly)
+        public List<EmbeddedImageURL> GetEmbeddedImageContent(List<DynamicContentInstanceAttribute> previewValues, bool isOutboundRuntime, bool isPreviewOnly)
         {
             // Text-only mode or a missing HTML body yields an empty list.
             if (this.HTMLContent == null || _contentMode == MultiPartMode.TextOnly)
@@ -2485,8 +2486,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                     if (!hasMatchedPP)
                     {
-                        PreviewParameter pp = new PreviewParameter(new AttributeColumn(ContentInsertHelper.GenerateDatabaseColumn(pci, processInstance.QueryGenerator))
-                                                                                    { PreviewValue = pci.GeneratePersonalizeDataContent(0, processInstance.ConnectionStrings.OperationDatabase, pvMap) });
+                        PreviewParameter pp = new PreviewParameter(new AttributeColumn(ContentInsertHelper.GenerateDatabaseColumn(pci, processInstance.QueryGenerator)))
+                                                                                    { PreviewValue = pci.GeneratePersonalizeDataContent(0, processInstance.ConnectionStrings.OperationDatabase, pvMap) };
                         testSendDefinition.PreviewParameters.Parameters.Add(pp);
                     }
                 }
@@ -2613,12 +2614,12 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                 // Only a DataflowTemplate audience supplies the default resolution level that is
                 // used for the key and the join, so any other audience type throws.
-                if (actionInstance.ProcessInstance.Audience is DataflowTemplate == false)
+                if ((actionInstance.ProcessInstance as IProcessInstanceDataflow)?.Audience is DataflowTemplate == false)
                 {
                     throw InteractionsException.UnexpectedAudienceType();
                 }
 
-                DataflowTemplate flowchart = actionInstance.ProcessInstance.Audience as DataflowTemplate;
+                DataflowTemplate flowchart = (actionInstance.ProcessInstance as IProcessInstanceDataflow).Audience as DataflowTemplate;
                 IQueryGenerator QG = actionInstance.ProcessInstance.QueryGenerator;
                 var db = actionInstance.ProcessInstance.MainDatabase;
                 var resID = new AttributeColumn(flowchart.DefaultResolutionLevel.ResolutionKey);
@@ -2645,7 +2646,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                 DataSamplerSelect sampler = new DataSamplerSelect(groupAttr);
                 // No deduplication is applied, so every row the filter selects is sampled.
-                sampler.DeduplicationRule = eDeduplicationRule.None;
+                sampler.DeduplicationRule = eDeduplicationRule.NoDeduplication;
 
                 if (offerFilter != null)
                 {
@@ -2671,14 +2672,14 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     case ColumnDataType.Integer:
                         allCols.Columns.Add(new System.Data.DataColumn(resID.DatabaseColumnName, typeof(int))); break;
-                    case ColumnDataType.MonetaryAmount:
+                    case ColumnDataType.Money:
                     case ColumnDataType.Decimal:
                         allCols.Columns.Add(new System.Data.DataColumn(resID.DatabaseColumnName, typeof(decimal))); break;
-                    case ColumnDataType.DateOnly:
+                    case ColumnDataType.Date:
                     case ColumnDataType.DateTime:
                     case ColumnDataType.Time:
                         allCols.Columns.Add(new System.Data.DataColumn(resID.DatabaseColumnName, typeof(DateTime))); break;
-                    case ColumnDataType.LongInteger:
+                    case ColumnDataType.BigInteger:
                         allCols.Columns.Add(new System.Data.DataColumn(resID.DatabaseColumnName, typeof(Int64))); break;
                     default:
                         allCols.Columns.Add(new System.Data.DataColumn(resID.DatabaseColumnName, typeof(string))); break;
@@ -2700,7 +2701,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 }
 
                 List<string> createTableQueries = new List<string>();
-                QG.GetQueryStrings_CreateTable(createTableQueries, tempTable, new Resonance.DatabaseMapping.PrimaryKeyIndex(resID.DatabaseColumnName), null);
+                QG.GetQueryStrings_CreateTable(createTableQueries, tempTable, new Resonance.DatabaseMapping.PrimaryKeyIndex(resID.DatabaseColumnName), null, false);
                 db.Execute(createTableQueries);
 
                 // run the datawork - query strings

@@ -676,7 +676,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                                 pp.PreviewValue = DateTime.Now;
                                             }
 
-                                            if (pp.Attribute.DataType == ColumnDataType.Int || pp.Attribute.DataType == ColumnDataType.Long)
+                                            if (pp.Attribute.DataType == ColumnDataType.Integer || pp.Attribute.DataType == ColumnDataType.BigInteger)
                                             {
                                                 pp.PreviewValue = 0;
                                             }
@@ -686,7 +686,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                                 pp.PreviewValue = 0.0;
                                             }
 
-                                            if (pp.Attribute.DataType == ColumnDataType.Boolean)
+                                            if (pp.Attribute.DataType == ColumnDataType.Bool)
                                             {
                                                 pp.PreviewValue = false;
                                             }
@@ -767,7 +767,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                             pp.PreviewValue = DateTime.Now;
                                         }
 
-                                        if (pp.Attribute.DataType == ColumnDataType.Int || pp.Attribute.DataType == ColumnDataType.Long)
+                                        if (pp.Attribute.DataType == ColumnDataType.Integer || pp.Attribute.DataType == ColumnDataType.BigInteger)
                                         {
                                             pp.PreviewValue = 0;
                                         }
@@ -1644,7 +1644,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         p.PreviewValue = $"[{p.AttributeName}]";
                     }
 
-                    var content = this.GetTextPreview(parameters, format: "d");
+                    var content = this.GetTextPreview(parameters, dateFormat: "d");
 
                     var relativeLinks = ContentContainerHelper.GetAllEmbeddedObjects(this).Where(item => item is PersonalizedLink).Select(item => ((PersonalizedLink)item)).ToList();
                     Dictionary<string, PersonalizedLink> relativeLinkDictionary = new Dictionary<string, PersonalizedLink>();
@@ -1652,7 +1652,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     {
                         // Keyed by the lowercased rendered anchor, to match the lowercased anchors
                         // taken from the content below.
-                        relativeLinkDictionary[rel!.GenerateHTML().GetTextPreview(parameters, format: "d").ToLower()] = rel;
+                        relativeLinkDictionary[rel!.GenerateHTML().GetTextPreview(parameters, dateFormat: "d").ToLower()] = rel;
                     }
 
                     if (String.IsNullOrEmpty(content) == false)
@@ -1808,7 +1808,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 // is when there are none.
                 List<WebFormContent> webFormContentItems = ContentContainerHelper.GetAllEmbeddedObjects(this).Where(obj => (obj is WebFormContent)).Select(obj => (WebFormContent)obj).ToList();
 
-                var content = this.GetTextPreview(attributes, images, format: "s");
+                var content = this.GetTextPreview(attributes, images, dateFormat: "s");
                 if (webFormContentItems.Any())
                 {
                     string submissionProcessUrl = string.Empty;
@@ -1818,11 +1818,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     }
 
                     content = WebFormContent.ApplyRuntimeFormActionLink(
-                        content: content!,
-                        hostServerUrl: hostServer,
-                        submissionProcessUrl: submissionProcessUrl,
-                        formContents: webFormContentItems,
-                        forTestSend: false);
+                        bodyHTML: content!,
+                        processorServer: hostServer,
+                        formActionOverride: submissionProcessUrl,
+                        webForms: webFormContentItems,
+                        useRedirectURL: false);
                 }
 
                 return content!;
@@ -2053,7 +2053,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     }
                 };
 
-                string html = template.GetTextPreview(new TextPreviewParameters(new List<PreviewParameter>(), embeddedImages, format: "d"))!;
+                string html = template.GetTextPreview(new TextPreviewParameters(new List<PreviewParameter>(), embeddedImages, dateFormat: "d"))!;
                 return html;
             }
             catch (Exception ex)

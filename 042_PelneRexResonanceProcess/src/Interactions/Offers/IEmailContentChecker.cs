@@ -3,6 +3,7 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
+using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Shared.Configuration;
 using System;
 

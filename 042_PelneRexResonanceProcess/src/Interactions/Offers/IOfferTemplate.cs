@@ -17,6 +17,7 @@ using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
+using PelneRex.Resonance.QueryGenerator;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {

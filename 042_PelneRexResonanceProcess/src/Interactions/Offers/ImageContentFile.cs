@@ -231,7 +231,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     using (MemoryStream ms = new MemoryStream())
                     {
-                        ImageHelper.Resize(image, ms, 100, 100, out int outputWidth, out int outputHeight, ImageSaveFormat.Png);
+                        ImageHelper.Resize(image, ms, 100, 100, out int outputWidth, out int outputHeight, ImageSaveFormat.png);
 
                         ms.Position = 0;
                         // Writes the field directly, so no ImageThumbnailStream change

@@ -191,7 +191,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                 // persistance state often flows from parent to child -- if a child's persistance becomes edited, but the parent is currently in a new state
                 // the original design doesnt fire the edit state
-                if (this.PersistanceState == ePersistanceState.New && tempContent.PersistanceState != ePersistanceState.New)
+                if (this.PersistanceState == ePersistanceState.Added && tempContent.PersistanceState != ePersistanceState.Added)
                 {
 
                     // A copy of a new parent would otherwise keep a saved state and never be
@@ -423,7 +423,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     {
                         var newAsset = new AssetAttachment
                         {
-                            ID = asset.ID,
+                            ID = asset.ID.ToString(),
                             Key = asset.Key
                         };
                         if (asset.Variants != null)
@@ -490,7 +490,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                 {
                                     var newAsset = new LocalisationAsset()
                                     {
-                                        ID = a.ID,
+                                        ID = Guid.Parse(a.ID),
                                         Key = a.Key
                                     };
 
@@ -515,7 +515,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                                 // Loading into a new item pushes its save status down to the
                                 // rebuilt assets and variants instead of leaving them as edited.
-                                if (state == ePersistanceState.New)
+                                if (state == ePersistanceState.Added)
                                 {
                                     this.PropogateSaveStatus();
                                 }

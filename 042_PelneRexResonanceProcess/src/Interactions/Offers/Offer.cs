@@ -370,7 +370,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// Reloads the offer while keeping the existing template instances: loaded templates whose
         /// ID matches an old one are merged into the old object, others are added as new.
         /// </summary>
-        public override void UpdateObject(ISerializor updateObject, SessionStorage.SessionObjects cloud)
+        public override void UpdateObject(ISerializor updateObject, PelneRex.Shared.SessionStorage.SessionObjects cloud)
         {
             // Create a duplicate list before loading interaction
             List<IOfferTemplate> duplicatedOfferTemplateList = new List<IOfferTemplate>();
@@ -406,7 +406,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             }
 
             // We reset back to normal persistance mode when we are done, so if the item was not edited after load, allow it to save again.
-            if (storedOperationMode == ePersistanceState.Load)
+            if (storedOperationMode == ePersistanceState.Unloaded)
             {
                 // Only when the offer was loading, so a load alone does not leave it flagged as
                 // edited.

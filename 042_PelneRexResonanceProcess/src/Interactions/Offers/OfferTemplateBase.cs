@@ -73,7 +73,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// <summary>
         /// TRUE if this offer template is active; set via the serialization process
         /// </summary>
-        [SerializorPropertyAttribute("iA")]
+        [SerializorProperty("iA")]
         public bool IsActive
         {
             get
@@ -102,7 +102,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// <summary>
         /// TRUE if this offer is allowed to use data connector mode.
         /// </summary>
-        [SerializorPropertyAttribute("iDC")]
+        [SerializorProperty("iDC")]
         public bool IsDataConnectorOffer
         {
             get

@@ -250,7 +250,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     preview.PreviewValue = _attribute.Value;
                     // At design time a non-empty PreviewValue wins and is shown in brackets; at
                     // run time this branch is always skipped.
-                    if (!isRunTime && !String.IsNullOrEmpty(_attribute.PreviewValue))
+                    if (!isRunTime && !String.IsNullOrEmpty(_attribute.PreviewValue?.ToString()))
                     {
                         preview.PreviewValue = String.Format("[{0}]", _attribute.PreviewValue);
                     }

@@ -56,6 +56,14 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             get { return false; }
         }
 
+        /// <summary>
+        /// A link carries no content format of its own.
+        /// </summary>
+        public IContentFormat GetContentFormatOptions()
+        {
+            return null;
+        }
+
         public bool IsImageContent
         {
             get { return false; }
@@ -1096,15 +1104,15 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                         // Date, numeric and floating types get a typed preview value. Any other
                         // type is left without one.
-                        if (param.Attribute.DataType == ColumnDataType.DateAndTime || param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.Time)
+                        if (param.Attribute.DataType == ColumnDataType.DateTime || param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.Time)
                         {
                             param.PreviewValue = DateTime.Now;
                         }
-                        else if (param.Attribute.DataType == ColumnDataType.Numeric || param.Attribute.DataType == ColumnDataType.Currency)
+                        else if (param.Attribute.DataType == ColumnDataType.Decimal || param.Attribute.DataType == ColumnDataType.Money)
                         {
                             param.PreviewValue = 0;
                         }
-                        else if (param.Attribute.DataType == ColumnDataType.Float || param.Attribute.DataType == ColumnDataType.Double)
+                        else if (param.Attribute.DataType == ColumnDataType.Decimal || param.Attribute.DataType == ColumnDataType.Decimal)
                         {
                             param.PreviewValue = 0.0;
                         }

@@ -87,14 +87,14 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 // to null makes this getter throw.
                 if (string.IsNullOrWhiteSpace(Message.Content))
                 {
-                    issueList.Add(Validation.ValidationIssue.NoPushNotificationMessageHasBeenProvided());
+                    issueList.Add(ValidationIssue.NoPushNotificationMessageHasBeenProvided());
                 }
 
                 if (OverrideIos)
                 {
                     if (string.IsNullOrWhiteSpace(IosMessage?.Content))
                     {
-                        issueList.Add(Validation.ValidationIssue.NoAppleNotificationBodyHasBeenProvided());
+                        issueList.Add(ValidationIssue.NoAppleNotificationBodyHasBeenProvided());
                     }
                 }
 
@@ -102,8 +102,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     if (string.IsNullOrWhiteSpace(AndroidMessage?.Content))
                     {
-                        issueList.Add(Validation.ValidationIssue
-                            .NoAndroidFcmNotificationBodyHasBeenProvided());
+                        issueList.Add(PelneRex.Shared.Validation.Globalization.ValidationIssue
+                            .NoAndroidFcmNotificationBodyHasBeenProvided);
                     }
                 }
 
@@ -111,8 +111,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     if (string.IsNullOrWhiteSpace(SmsMessage?.Content))
                     {
-                        issueList.Add(Validation.ValidationIssue
-                            .NoSMSNotificationBodyHasBeenProvided());
+                        issueList.Add(PelneRex.Shared.Validation.Globalization.ValidationIssue
+                            .NoSMSNotificationBodyHasBeenProvided);
                     }
                 }
 
@@ -120,7 +120,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     if (string.IsNullOrWhiteSpace(FacebookMessengerMessage?.Content))
                     {
-                        issueList.Add(Validation.ValidationIssue.NoFacebookMessengerNotificationBodyHasBeenProvided());
+                        issueList.Add(ValidationIssue.NoFacebookMessengerNotificationBodyHasBeenProvided());
                     }
                 }
 

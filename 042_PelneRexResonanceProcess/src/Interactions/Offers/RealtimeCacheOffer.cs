@@ -1,4 +1,5 @@
 using PelneRex.Resonance.Decisions;
+using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions.Offers;
@@ -205,7 +206,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         // are still added after that.
                         if (attribute.Attribute != null && attribute.Attribute.IsAnonymousDB)
                         {
-                            issueList.Add(Validation.ValidationIssue
+                            issueList.Add(ValidationIssue
                                 .AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedInARealtimeCacheOfferWithFormat(name,
                                     attribute.Attribute.Name));
                         }

@@ -11,7 +11,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
     {
         private bool _isLocalisedAsset = false;
 
-        [SerializorPropertyAttribute("iLA")]
+        [SerializorProperty("iLA")]
         public bool IsLocalisedAsset
         {
             get

@@ -2,6 +2,7 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.Validation;
+using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -745,11 +745,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     IAttribute attr = embObj.LinkedObject as IAttribute;
                     var param = new PreviewParameter(attr);
-                    if (param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.DateTime || param.Attribute.DataType == ColumnDataType.Timestamp)
+                    if (param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.DateTime || param.Attribute.DataType == ColumnDataType.DateTime)
                     {
                         param.PreviewValue = DateTime.Now;
                     }
-                    else if (param.Attribute.DataType == ColumnDataType.Int || param.Attribute.DataType == ColumnDataType.Long)
+                    else if (param.Attribute.DataType == ColumnDataType.Integer || param.Attribute.DataType == ColumnDataType.BigInteger)
                     {
                         param.PreviewValue = 0;
                     }
@@ -787,11 +787,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                 {
                                     IAttribute attr = o as IAttribute;
                                     var param = new PreviewParameter(attr);
-                                    if (param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.DateTime || param.Attribute.DataType == ColumnDataType.Timestamp)
+                                    if (param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.DateTime || param.Attribute.DataType == ColumnDataType.DateTime)
                                     {
                                         param.PreviewValue = DateTime.Now;
                                     }
-                                    else if (param.Attribute.DataType == ColumnDataType.Int || param.Attribute.DataType == ColumnDataType.Long)
+                                    else if (param.Attribute.DataType == ColumnDataType.Integer || param.Attribute.DataType == ColumnDataType.BigInteger)
                                     {
                                         param.PreviewValue = 0;
                                     }
@@ -831,7 +831,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             if (dataflowDefinition == null && !isRunTime && returnedRegions.Any())
             {
                 // The default attribute does not have any editable values, it is used by the preview emails to trigger region language code resolution if no region codes are entered.
-                AttributeConstant attr = new AttributeConstant("Region", ColumnDataType.Text) { ID = new Guid("f1cb07fb-9f09-4458-8902-4dc00e2d42f3") };
+                AttributeConstant attr = new AttributeConstant("Region", null, ColumnDataType.String) { ID = new Guid("f1cb07fb-9f09-4458-8902-4dc00e2d42f3") };
                 attr.ValueList.Add(new ValueAttribute(attr, RegionLanguageCodeDefault));
                 foreach (var language in returnedRegions)
                 {
@@ -860,11 +860,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     // Preview values start by data type: dates at the current time, whole numbers
                     // at 0, decimal and money at 0.0, booleans at false. Other types start with no
                     // value.
-                    if (param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.DateTime || param.Attribute.DataType == ColumnDataType.Timestamp)
+                    if (param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.DateTime || param.Attribute.DataType == ColumnDataType.DateTime)
                     {
                         param.PreviewValue = DateTime.Now;
                     }
-                    else if (param.Attribute.DataType == ColumnDataType.Int || param.Attribute.DataType == ColumnDataType.Long)
+                    else if (param.Attribute.DataType == ColumnDataType.Integer || param.Attribute.DataType == ColumnDataType.BigInteger)
                     {
                         param.PreviewValue = 0;
                     }
@@ -872,7 +872,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     {
                         param.PreviewValue = 0.0;
                     }
-                    else if (param.Attribute.DataType == ColumnDataType.Boolean)
+                    else if (param.Attribute.DataType == ColumnDataType.Bool)
                     {
                         param.PreviewValue = false;
                     }
@@ -914,11 +914,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                         continue;
                                     }
                                     var param = new PreviewParameter(attr);
-                                    if (param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.DateTime || param.Attribute.DataType == ColumnDataType.Timestamp)
+                                    if (param.Attribute.DataType == ColumnDataType.Date || param.Attribute.DataType == ColumnDataType.DateTime || param.Attribute.DataType == ColumnDataType.DateTime)
                                     {
                                         param.PreviewValue = DateTime.Now;
                                     }
-                                    else if (param.Attribute.DataType == ColumnDataType.Int || param.Attribute.DataType == ColumnDataType.Long)
+                                    else if (param.Attribute.DataType == ColumnDataType.Integer || param.Attribute.DataType == ColumnDataType.BigInteger)
                                     {
                                         param.PreviewValue = 0;
                                     }
@@ -926,7 +926,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                     {
                                         param.PreviewValue = 0.0;
                                     }
-                                    else if (param.Attribute.DataType == ColumnDataType.Boolean)
+                                    else if (param.Attribute.DataType == ColumnDataType.Bool)
                                     {
                                         param.PreviewValue = false;
                                     }
@@ -1735,7 +1735,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                             elemimg.SetAttributeValue("lang", imageContentFormat.Language);
                                         }
 
-                                        if (imageContentFormat != null && imageContentFormat.ImageSizeMode == PelneRex.Shared.ContentManagement.ImageSizeOptions.Fixed)
+                                        if (imageContentFormat != null && imageContentFormat.ImageSizeMode == PelneRex.Shared.ContentManagement.ImageSizeOptions.Override)
                                         {
                                             if (imageContentFormat.Width.HasValue)
                                             {
@@ -1967,11 +1967,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                             // Re-adjust the size if necessary
                                             if (embeddedContent is IImageContent img)
                                             {
-                                                // Fixed mode uses only the format's width and
-                                                // height. Auto mode sets no size. Any other mode, or
+                                                // Override mode uses only the format's width and
+                                                // height. DoNotSpecify mode sets no size. Any other mode, or
                                                 // no format at all, uses the image's pixel size when
                                                 // both dimensions are known.
-                                                if (imageContentFormat != null && imageContentFormat.ImageSizeMode == PelneRex.Shared.ContentManagement.ImageSizeOptions.Fixed)
+                                                if (imageContentFormat != null && imageContentFormat.ImageSizeMode == PelneRex.Shared.ContentManagement.ImageSizeOptions.Override)
                                                 {
                                                     if (imageContentFormat.Width.HasValue)
                                                     {
@@ -1982,7 +1982,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                                         elemimg.SetAttributeValue("height", imageContentFormat.Height.ToString());
                                                     }
                                                 }
-                                                else if (imageContentFormat == null || imageContentFormat.ImageSizeMode != PelneRex.Shared.ContentManagement.ImageSizeOptions.Auto)
+                                                else if (imageContentFormat == null || imageContentFormat.ImageSizeMode != PelneRex.Shared.ContentManagement.ImageSizeOptions.DoNotSpecify)
                                                 {
                                                     if (img.PixelWidth.HasValue &&
                                                         img.PixelHeight.HasValue)
@@ -2722,8 +2722,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                 if (_RegionCodeConfigConfig != null && _RegionCodeConfigConfig.List != null)
                 {
-                    if (_RegionCodeConfigConfig.List.LoadStatus == ListState.ListLoaded ||
-                        _RegionCodeConfigConfig.List.LoadStatus == ListState.ListLoadedCached)
+                    if (_RegionCodeConfigConfig.List.LoadStatus == ListState.Loaded ||
+                        _RegionCodeConfigConfig.List.LoadStatus == ListState.LoadedAndApplied)
                     {
                         foreach (var item in _RegionCodeConfigConfig.List.LatestList.OrderBy(l => l.Name))
                         {
@@ -2810,7 +2810,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         Decisions.DecisionAttributeString attr = new Decisions.DecisionAttributeString()
                         {
                             ParameterID = new Guid("f1cb07fb-9f09-4458-8902-4dc00e2d42f3"),
-                            Operator = Decisions.DecisionAttributeStringOperator.Equals
+                            Operator = Decisions.DecisionAttributeStringOperator.IsEqualTo
                         };
                         attr.Values.Add(new Decisions.DecisionStringValue()
                         {

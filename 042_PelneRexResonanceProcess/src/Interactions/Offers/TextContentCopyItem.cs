@@ -364,7 +364,7 @@ public class TextContentCopyItem : SerializorBase
                         if (Uri.TryCreate(url, UriKind.RelativeOrAbsolute, out var urlToCheck))
                         {
                             var parameterRemainingList = new Dictionary<string, string>();
-                            var queryString = Microsoft.AspNetCore.WebUtilities.QueryHelpers.ParseQuery(urlToCheck.Query);
+                            var queryString = global::Microsoft.AspNetCore.WebUtilities.QueryHelpers.ParseQuery(urlToCheck.Query);
                             foreach (var query in queryString)
                             {
                                 // try and extract the object ID from this parameter value

@@ -154,7 +154,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             var retVal = new AttributeParameter
             {
                 Name = this.FieldName,
-                ConstantDataType = Resonance.DatabaseObjects.ColumnDataType.Text,
+                ConstantDataType = Resonance.DatabaseObjects.ColumnDataType.String,
                 FieldLength = 100,
                 Value = string.Empty,
                 PreviewValue = this.FieldName

@@ -1,6 +1,5 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared.Serialization;
-using Web;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {
@@ -139,7 +138,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         {
             var retVal = new AttributeParameter{
                 Name = this.FieldName,
-                ConstantDataType = Resonance.DatabaseObjects.ColumnDataType.Text,          
+                ConstantDataType = Resonance.DatabaseObjects.ColumnDataType.String,          
                 FieldLength = 100,
                 Value = string.Empty,
                 PreviewValue = this.FieldName

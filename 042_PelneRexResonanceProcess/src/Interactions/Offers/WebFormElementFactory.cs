@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             // date picker.
             switch (attribute.DataType)
             {                
-                case ColumnDataType.Bit:
+                case ColumnDataType.Bool:
                     return new WebFormElementCheckBox
                     {
                         Name = attribute.Name,
@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         Name = attribute.Name,
                         FieldName = attribute.DatabaseColumnName
                     };
-                case ColumnDataType.Text:
+                case ColumnDataType.String:
                     // Text columns whose display name contains "email" in any case become email
                     // fields; all other types fall back to a text box.
                     if (attribute.Name.ToLower().Contains("email"))

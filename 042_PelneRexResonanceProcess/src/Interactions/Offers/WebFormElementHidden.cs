@@ -60,7 +60,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             var retVal = new AttributeParameter
             {
                 Name = this.FieldName,
-                ConstantDataType = Resonance.DatabaseObjects.ColumnDataType.Text,
+                ConstantDataType = Resonance.DatabaseObjects.ColumnDataType.String,
                 FieldLength = 100,
                 Value = _value,
                 PreviewValue = this.FieldName

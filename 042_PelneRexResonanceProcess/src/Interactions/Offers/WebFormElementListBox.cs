@@ -229,7 +229,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             AttributeParameter output = new AttributeParameter()
             {
                 Name = this.FieldName,
-                ConstantDataType = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text,
+                ConstantDataType = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 FieldLength = 100,
                 Value = string.Empty,
                 PreviewValue = this.FieldName

@@ -286,7 +286,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             AttributeParameter parameter = new AttributeParameter
             {
                 Name = this.FieldName,
-                ConstantDataType = PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text,
+                ConstantDataType = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String,
                 FieldLength = this.MaximumLength,
                 Value = string.Empty,
                 PreviewValue = this.FieldName

@@ -13,7 +13,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
     /// <summary>
     /// Represents a slot on a web page.
     /// </summary>
-    public class WebSlot : DigitalContentBase, IContentContainer
+    public class WebSlot : DigitalContentBase, IContentContainer, PelneRex.Shared.Order.IOrderedObject
     {
         #region Fields
 

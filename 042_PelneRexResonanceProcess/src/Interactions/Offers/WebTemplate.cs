@@ -786,7 +786,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 // Issues are labelled with a placeholder name when the template has no name.
                 var effectiveName = this.Name;
                 if (String.IsNullOrEmpty(this.Name))
-                    effectiveName = Shared.UnnamedWebTemplate;
+                    effectiveName = PelneRex.Shared.Globalization.Shared.UnnamedWebTemplate;
 
                 if (this._PublishSiteMap == null)
                 {

@@ -93,9 +93,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     case ColumnDataType.Integer:
                     case ColumnDataType.Decimal:
-                    case ColumnDataType.Boolean:
+                    case ColumnDataType.Bool:
                     case ColumnDataType.BigInteger:
-                    case ColumnDataType.Float:
                         defaultValue = "0";
                         break;
                     case ColumnDataType.DateTime:
@@ -145,7 +144,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     case ColumnDataType.Integer:
                         displayValue = int.TryParse(text, out int intValue) ? intValue.ToString() : "0";
                         break;
-                    case ColumnDataType.Boolean:
+                    case ColumnDataType.Bool:
                         // A number is tried first, so "0" becomes False and any other integer,
                         // such as "5" or "-1", becomes True. Only then is "true" or "false" tried,
                         // and anything else previews as False.
@@ -163,7 +162,6 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         }
                         break;
                     case ColumnDataType.Decimal:
-                    case ColumnDataType.Float:
                         // Parsing and formatting use the current culture, so "1.5" can read
                         // differently by locale. The fallback "0.0" differs from the "0" used when
                         // there is no value at all.
@@ -326,7 +324,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 // Landing pages for direct sends take no personalisation, so preview parameters or
                 // dynamic content there are reported. LandingPage must be non-null when the action
                 // is LandingPage.
-                if (this.NotifyAction == global::PelneRex.Resonance.Process.Interactions.MessageActionEnum.LandingPage &&
+                if (this.NotifyAction == global::PelneRex.Resonance.Process.Interactions.Offers.MessageActionEnum.LandingPage &&
                     (this.LandingPage.GetPreviewParameters().Any() || this.LandingPage.HasDynamicContent))
                 {
                     issues.Add((string)global::PelneRex.Shared.Validation.ValidationIssue.PersonalizationIsNotSupportedInLandingPage());

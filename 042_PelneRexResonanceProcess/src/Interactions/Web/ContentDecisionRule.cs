@@ -120,7 +120,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "Context and Asset Index",
                     Description = "Base result on context and list asset index",
-                    ItemType = FactoryItemType.CachedTextExpression,
+                    ItemType = FactoryItemType.DynamicContent,
                     CustomDetails = detail
                 };
                 results.Add(item);
@@ -131,7 +131,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "Context and Asset Text",
                     Description = "Base result on context and cached list asset text",
-                    ItemType = FactoryItemType.CachedTextExpression,
+                    ItemType = FactoryItemType.DynamicContent,
                     CustomDetails = detail,
                     PreDefinedValues = new List<string>()
                 };
@@ -145,7 +145,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "File and Asset Index",
                     Description = "Base result on specific digital asset and list asset index",
-                    ItemType = FactoryItemType.CachedTextExpression,
+                    ItemType = FactoryItemType.DynamicContent,
                     CustomDetails = detail
                 };
                 results.Add(item);
@@ -159,7 +159,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     {
                         Name = "File and Asset Text",
                         Description = "Base result on specific digital asset and cached list asset text",
-                        ItemType = FactoryItemType.CachedTextExpression,
+                        ItemType = FactoryItemType.DynamicContent,
                         PreDefinedValues = predefine.ToList()
                     };
                     results.Add(item);
@@ -177,7 +177,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         {
             try
             {
-                if (factoryItem.ItemType == FactoryItemType.CachedTextExpression)
+                if (factoryItem.ItemType == FactoryItemType.DynamicContent)
                 {
                     var attrib = new DecisionAttributeContent()
                     {
@@ -213,7 +213,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         attrib.DecisionCriterion = new DecisionAttributeNumeric()
                         {
                             Name = "Index",
-                            Operator = DecisionAttributeNumericOperator.Equals,
+                            Operator = DecisionAttributeNumericOperator.IsEqualTo,
                             Value = 1,
                             NumberOfDecimalPlaces = 0,
                             IsNestedDecisionAttribute = true,

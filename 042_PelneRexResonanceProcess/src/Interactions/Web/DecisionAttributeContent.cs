@@ -320,7 +320,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
         public override FactoryItemType ItemType
         {
-            get { return FactoryItemType.AttributeContent; }
+            get { return FactoryItemType.DynamicContent; }
         }
 
         #endregion
@@ -366,7 +366,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
             if (_isSelectingOnImpressionCount)
             {
                 var impElement = new XElement("impCount");
-                impElement.SetAttributeValue("type", FactoryItemType.AttributeNumericValue.ToString());
+                impElement.SetAttributeValue("type", FactoryItemType.Numeric.ToString());
                 impElement.SetAttributeValue("op", _impressionsOperator.ToString());
                 // The impression rule is written as a numeric-value entry with operator and value,
                 // e.g. op "GreaterThan", value "1".

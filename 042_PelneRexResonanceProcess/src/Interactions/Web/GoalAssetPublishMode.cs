@@ -7,6 +7,10 @@ namespace PelneRex.Resonance.Process.Interactions.Web
     {
         LinkedLandingPageGoal,
         LinkedExternalPageGoal,
-        GlobalGoal
+        GlobalGoal,
+        /// <summary>
+        /// No goal is tracked for the asset.
+        /// </summary>
+        Disabled
     }
 }

@@ -695,7 +695,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                     // The item's Order is what GetSelectedContent and the search instance later
                     // match on, so both places must use the same Int32 Order value.
-                    attr.AvailableValues.Add(new AttributeConstant(item.Order, ColumnDataType.Int32));
+                    attr.AvailableValues.Add(new AttributeConstant(item.Order, ColumnDataType.Integer));
 
                     if (instance != null)
                     {
@@ -808,7 +808,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     {
                         instanceAttr.AvailableValues.Add(new AttributeConstant(
                             item.Order, 
-                            ColumnDataType.Int32));
+                            ColumnDataType.Integer));
                     }
                 }
             }
@@ -1193,8 +1193,8 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                     if (hasNonMessageOrWebContent == true)
                     {
-                        results.Add(ValidationIssue.
-                                    OnlyDigitalAssetsThatCanBeRenderedInTextAndOrHtmlContentCanBeUsed());
+                        results.Add(PelneRex.Shared.Validation.Globalization.ValidationIssue.
+                                    OnlyDigitalAssetsThatCanBeRenderedInTextAndOrHtmlContentCanBeUsed);
                     }
 
                     if (hasEmptyOrMissingElements == true)
@@ -1230,13 +1230,13 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 // The accepted range is 1 to 999999 hours. The default of 24 falls inside it.
                 if (this._HoursInTestMode <= 0)
                 {
-                    results.Add(ValidationIssue
-                        .TheValueForNumberOfHoursInTestModeMustBeGreaterThanZero());
+                    results.Add(PelneRex.Shared.Validation.Globalization.ValidationIssue
+                        .TheValueForNumberOfHoursInTestModeMustBeGreaterThanZero);
                 }
                 else if (this._HoursInTestMode > 999999)
                 {
-                    results.Add(ValidationIssue
-                        .TheValueForNumberOfHoursInTestModeMustBeLessThan999999());
+                    results.Add(PelneRex.Shared.Validation.Globalization.ValidationIssue
+                        .TheValueForNumberOfHoursInTestModeMustBeLessThan999999);
                 }
 
                 if (this._DaysMonitoringDuration <= 0)
@@ -1266,8 +1266,8 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     }
                     else if (this._GoalName.Length > 100)
                     {
-                        results.Add(ValidationIssue
-                            .TheGoalNameMustNotExceed100CharactersInLength());
+                        results.Add(PelneRex.Shared.Validation.Globalization.ValidationIssue
+                            .TheGoalNameMustNotExceed100CharactersInLength);
                     }
                 }
 
@@ -1293,18 +1293,18 @@ namespace PelneRex.Resonance.Process.Interactions.Web
             // VisitorID and ContentID are 36-character strings.
             resultsTable.AddColumn("VisitorID", ColumnDataType.String,
                 queryGenerator.GetDatabaseType(ColumnDataType.String, 36, false), 0);
-            resultsTable.AddColumn("PageInstanceID", ColumnDataType.Int32,
-                queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, false), 0);
+            resultsTable.AddColumn("PageInstanceID", ColumnDataType.Integer,
+                queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
             resultsTable.AddColumn("ContentID", ColumnDataType.String,
                 queryGenerator.GetDatabaseType(ColumnDataType.String, 36, false), 0);
-            resultsTable.AddColumn("VisitDate", ColumnDataType.DateTimeWithTimeZone,
-                queryGenerator.GetDatabaseType(ColumnDataType.DateTimeWithTimeZone, 0, false), 0);
-            resultsTable.AddColumn("ContentIndex", ColumnDataType.Int32,
-                queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, false), 0);
-            resultsTable.AddColumn("GoalSuccess", ColumnDataType.Int32,
-                queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, false), 0);
-            resultsTable.AddColumn("IsTest", ColumnDataType.Int32,
-                queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, false), 0);
+            resultsTable.AddColumn("VisitDate", ColumnDataType.DateTime,
+                queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false), 0);
+            resultsTable.AddColumn("ContentIndex", ColumnDataType.Integer,
+                queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
+            resultsTable.AddColumn("GoalSuccess", ColumnDataType.Integer,
+                queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
+            resultsTable.AddColumn("IsTest", ColumnDataType.Integer,
+                queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
             resultsTable.AddColumn("Mode", ColumnDataType.String,
                 queryGenerator.GetDatabaseType(ColumnDataType.String, 50, false), 0);
             // Profile is the only nullable column, and its length is 10000.

@@ -26,7 +26,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         /// </summary>
         public PublishRequestDefinition()
         {
-            Description = Shared.Globalization.Shared.PublishesLandingPageToSelectedLocation;
+            Description = PelneRex.Shared.Globalization.Shared.PublishesLandingPageToSelectedLocation;
             ObjectToPublishType = PublishObjectType.WebPage;
             _previewParameters = new List<PreviewParameter>();
         }
@@ -231,11 +231,11 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     if (String.IsNullOrWhiteSpace(_webPageName))
                     {
-                        issues.Add(Shared.Validation.ValidationIssue.PleaseProvideAFileName());
+                        issues.Add(PelneRex.Shared.Validation.ValidationIssue.PleaseProvideAFileName());
                     }
                     if (HasIllegalCharacters(_webPageName))
                     {
-                        issues.Add(Shared.Validation.ValidationIssue.TheFileNameContainsIllegalCharacters());
+                        issues.Add(PelneRex.Shared.Validation.ValidationIssue.TheFileNameContainsIllegalCharacters());
                     }
                 }
                 else if (_objectToPublishType != PublishObjectType.RealtimeContent
@@ -245,11 +245,11 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     if (!_webSiteMapID.HasValue)
                     {
-                        issues.Add(Shared.Validation.ValidationIssue.PleaseProvideAWebPublishSiteOrFolder());
+                        issues.Add(PelneRex.Shared.Validation.ValidationIssue.PleaseProvideAWebPublishSiteOrFolder());
                     }
                     else if (!_publishFolderID.HasValue)
                     {
-                        issues.Add(Shared.Validation.ValidationIssue.PleaseProvideAWebPublishFolder());
+                        issues.Add(PelneRex.Shared.Validation.ValidationIssue.PleaseProvideAWebPublishFolder());
                     }
                 }
                 else if (_objectToPublishType == PublishObjectType.EngagementGroup &&
@@ -258,11 +258,11 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     if ((_publishableObject as CustomerEngagement.EngagementGroup).InboundMembershipFilter == null)
                     {
-                        issues.Add(Shared.Validation.ValidationIssue.NoInboundMembershipFilterHasBeenConfigured());
+                        issues.Add(PelneRex.Shared.Validation.ValidationIssue.NoInboundMembershipFilterHasBeenConfigured());
                     }
                     else if (!(_publishableObject as CustomerEngagement.EngagementGroup).InboundMembershipFilter.IsValid)
                     {
-                        issues.Add(Shared.Validation.ValidationIssue.TheInboundMembershipFilterIsInvalid());
+                        issues.Add(PelneRex.Shared.Validation.ValidationIssue.TheInboundMembershipFilterIsInvalid());
                     }
                 }
                 return issues;

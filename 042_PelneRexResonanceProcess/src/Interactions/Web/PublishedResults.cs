@@ -144,7 +144,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     switch (objectType)
                     {
-                        case PublishedObjectType.Email:
+                        case PublishedObjectType.OutboundOffer:
                             // determine Email Content Sent goal breakdown total
                             var resultsForEmail = this.Results.Where(resSummary => resSummary.ResultTypeID == new Guid("FDAB2F6B-8C79-4E68-9CFC-24C33704C029")).FirstOrDefault();
                             if (resultsForEmail != null)
@@ -212,7 +212,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     };
                     breakdownItem.SetUpdateDate(dateUpdated);
 
-                    if (isGoal && goalBrkdown != null && goalBrkdown.IsNotNull())
+                    if (isGoal && goalBrkdown != null)
                     {
                         // The breakdown universe is taken only when the breakdown is first
                         // created. Later calls change only the daily universe values.

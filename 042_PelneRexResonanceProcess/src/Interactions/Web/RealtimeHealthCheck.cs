@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     HealthMonitor subSystem = new HealthMonitor(name, description)
                     {
-                        Type = eMonitorType.Performance,
+                        Type = eMonitorType.Realtime,
                         LastRefresh = DateTime.Now
                     };
 
@@ -38,7 +38,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     if (!statusItem.Status)
                     {
                         // unhealthy
-                        subSystem.SystemHealth = eSystemHealth.Unhealthy;
+                        subSystem.SystemHealth = eSystemHealth.Critical;
                         // A failed status always gets at least one issue, falling back to a
                         // generic prompt when the service sent no usable message.
                         if (!string.IsNullOrWhiteSpace(statusItem.Message))
@@ -77,7 +77,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     HealthMonitor subSystem = new HealthMonitor(name, description)
                     {
-                        Type = eMonitorType.Performance,
+                        Type = eMonitorType.Realtime,
                         LastRefresh = DateTime.Now
                     };
 
@@ -85,7 +85,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     if (!statusItem.Status)
                     {
                         // unhealthy
-                        subSystem.SystemHealth = eSystemHealth.Unhealthy;
+                        subSystem.SystemHealth = eSystemHealth.Critical;
                         if (!string.IsNullOrWhiteSpace(statusItem.Message))
                         {
                             subSystem.AddIssue(statusItem.Message);
@@ -136,7 +136,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     {
                         new HealthMonitor("No Service", "Realtime Services are not configured in this environment")
                         {
-                            Type = eMonitorType.Performance,
+                            Type = eMonitorType.Realtime,
                             LastRefresh = DateTime.Now
                         }
                     };
@@ -147,14 +147,14 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     // caught just below and the name replaced.
                     var mainMonitor = new HealthMonitor(addresses.ServiceAddress?.ToLower(), this.CategoryDescription)
                     {
-                        Type = eMonitorType.Performance,
+                        Type = eMonitorType.Realtime,
                         LastRefresh = DateTime.Now
                     };
 
                     if (string.IsNullOrWhiteSpace(addresses.ServiceAddress))
                     {
                         mainMonitor.Name = "Not Configured";
-                        mainMonitor.SystemHealth = eSystemHealth.Unhealthy;
+                        mainMonitor.SystemHealth = eSystemHealth.Critical;
                         mainMonitor.AddIssue("Please provide a value for the 'RealtimeAPIAddress' configuration setting");
 
                         return new List<HealthMonitor>
@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                             var mainVersion = new HealthMonitor("Realtime Version " + rtStatus.Version, "Checks the version of the service")
                             {
-                                Type = eMonitorType.Performance,
+                                Type = eMonitorType.Realtime,
                                 LastRefresh = DateTime.Now
                             };
                             mainMonitor.ChildSystems.Add(mainVersion);
@@ -197,19 +197,19 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                     {
                                         // Without a cluster version the realtime version cannot be
                                         // checked, so it is at risk rather than unhealthy.
-                                        mainVersion.SystemHealth = eSystemHealth.AtRisk;
+                                        mainVersion.SystemHealth = eSystemHealth.Warning;
                                         mainVersion.AddIssue("Unable to validate the realtime version as cannot detect current cluster version");
                                     }
                                     // ensure the versions are the same
                                     else if (!clusterVersion.Equals(realtimeVersion))
                                     {
-                                        mainVersion.SystemHealth = eSystemHealth.AtRisk;
+                                        mainVersion.SystemHealth = eSystemHealth.Warning;
                                         mainVersion.AddIssue($"The realtime version '{rtStatus.Version}' is different to the NORTALIA version '{clusterVersion}'");
 
                                         // if the version difference spans major or minor versions, then make unhealthy
                                         if (clusterVersion.Major != realtimeVersion.Major || clusterVersion.Minor != realtimeVersion.Minor)
                                         {
-                                            mainVersion.SystemHealth = eSystemHealth.Unhealthy;
+                                            mainVersion.SystemHealth = eSystemHealth.Critical;
                                         }
                                     }
                                 }
@@ -217,7 +217,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             }
                             else
                             {
-                                mainVersion.SystemHealth = eSystemHealth.AtRisk;
+                                mainVersion.SystemHealth = eSystemHealth.Warning;
                                 mainVersion.AddIssue("Unable to validate version");
                             }
 
@@ -226,7 +226,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             {
                                 var cachesMonitor = new HealthMonitor("Caches", "Checks the status of each realtime cache")
                                 {
-                                    Type = eMonitorType.Performance,
+                                    Type = eMonitorType.Realtime,
                                     LastRefresh = DateTime.Now
                                 };
                                 mainMonitor.ChildSystems.Add(cachesMonitor);
@@ -244,7 +244,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             {
                                 var queueMonitor = new HealthMonitor("Queues", "Checks the status of each realtime queue")
                                 {
-                                    Type = eMonitorType.Performance,
+                                    Type = eMonitorType.Realtime,
                                     LastRefresh = DateTime.Now
                                 };
                                 mainMonitor.ChildSystems.Add(queueMonitor);
@@ -259,7 +259,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             {
                                 var realtimeMonitor = new HealthMonitor("Agent", "Checks the status of the realtime agent")
                                 {
-                                    Type = eMonitorType.Performance,
+                                    Type = eMonitorType.Realtime,
                                     LastRefresh = DateTime.Now
                                 };
                                 mainMonitor.ChildSystems.Add(realtimeMonitor);
@@ -290,7 +290,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                                 var agentMonitor = new HealthMonitor("Realtime Agent Version " + rtStatus.RealtimeAgent.Version, "Checks the version of the service")
                                 {
-                                    Type = eMonitorType.Performance,
+                                    Type = eMonitorType.Realtime,
                                     LastRefresh = DateTime.Now
                                 };
                                 realtimeMonitor.ChildSystems.Add(agentMonitor);
@@ -303,13 +303,13 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                     {
                                         if (!clusterVersion.Equals(agentVersion))
                                         {
-                                            agentMonitor.SystemHealth = eSystemHealth.AtRisk;
+                                            agentMonitor.SystemHealth = eSystemHealth.Warning;
                                             agentMonitor.AddIssue($"The realtime agent version '{rtStatus.RealtimeAgent.Version}' is different to the NORTALIA version '{clusterVersion}'");
 
                                             // if the version difference spans major or minor versions, then make unhealthy
                                             if (clusterVersion.Major != agentVersion.Major || clusterVersion.Minor != agentVersion.Minor)
                                             {
-                                                agentMonitor.SystemHealth = eSystemHealth.Unhealthy;
+                                                agentMonitor.SystemHealth = eSystemHealth.Critical;
                                             }
                                         }
                                     }
@@ -317,7 +317,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 }
                                 else
                                 {
-                                    agentMonitor.SystemHealth = eSystemHealth.AtRisk;
+                                    agentMonitor.SystemHealth = eSystemHealth.Warning;
                                     agentMonitor.AddIssue("Unable to validate version");
                                 }
 
@@ -327,7 +327,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 {
                                     var agentDBMonitor = new HealthMonitor("Databases", "Client databases")
                                     {
-                                        Type = eMonitorType.Performance,
+                                        Type = eMonitorType.Realtime,
                                         LastRefresh = DateTime.Now
                                     };
                                     realtimeMonitor.ChildSystems.Add(agentDBMonitor);
@@ -353,7 +353,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         {
                             global::PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
 
-                            mainMonitor.SystemHealth = eSystemHealth.Unhealthy;
+                            mainMonitor.SystemHealth = eSystemHealth.Critical;
                             mainMonitor.AddIssue("Error retrieving realtime system health, " + ex.Message);
                         }
 

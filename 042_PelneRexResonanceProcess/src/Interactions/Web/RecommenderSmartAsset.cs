@@ -260,7 +260,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 return new ImageContentFormat
                 {
                     AltText = this.Name,
-                    ImageSizeMode = ImageSizeOptions.Unspecified,
+                    ImageSizeMode = ImageSizeOptions.DoNotSpecify,
                     Alignment = HTMLAlign.Left,
                     IsRecommendationField = true,
                     RecommendationRank = this._recommendationRank
@@ -434,7 +434,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
             this._availableFields.Clear();
 
             //if the selected model project is not compatible, we can't provide it with any fields
-            if (this._modelProject == null || this._modelProject.ModelType != ModelProjectType.Recommender || this._modelProject.RecommendationLookupLocation == RecommendLookupSource.None)
+            if (this._modelProject == null || this._modelProject.ModelType != ModelProjectType.Recommender || this._modelProject.RecommendationLookupLocation == RecommendLookupSource.NoLookup)
             {
                 return;
             }
@@ -470,7 +470,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 // back to HTML.
                 case AssetType.Text:
                 case AssetType.LinkURL:
-                    element.SetAttributeValue("ResultType", DecisionContentFormat.Text.ToString());
+                    element.SetAttributeValue("ResultType", DecisionContentFormat.TEXT.ToString());
                     break;
                 case AssetType.JSON:
                     element.SetAttributeValue("ResultType", DecisionContentFormat.JSON.ToString());
@@ -626,7 +626,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     issues.Add("Only recommender model projects are supported with this asset");
                 }
-                else if (this._modelProject.RecommendationLookupLocation == RecommendLookupSource.None)
+                else if (this._modelProject.RecommendationLookupLocation == RecommendLookupSource.NoLookup)
                 {
                     issues.Add("The selected model project has no lookup configured");
                 }

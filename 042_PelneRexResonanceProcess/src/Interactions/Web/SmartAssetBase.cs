@@ -961,7 +961,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             Value = "<Use default>",
                         });
                     }
-                    if (this._contentPluginConfig.List.LoadStatus == ListState.Loaded || this._contentPluginConfig.List.LoadStatus == ListState.Refreshing)
+                    if (this._contentPluginConfig.List.LoadStatus == ListState.Loaded || this._contentPluginConfig.List.LoadStatus == ListState.LoadRequested)
                     {
                         foreach (var item in this._contentPluginConfig.List.LatestList.OrderBy(l => l.Name))
                         {

@@ -220,7 +220,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     return conversions;
                 }
-                PublishedInstance dsInstance = WebPublishingHelper.GetPublishedInstance(datacontext, dsHistory);
+                PublishedInstance dsInstance = WebPublishingHelper.GetPublishedInstance(datacontext, dsHistory, new PublishedResults(), new PublishedResults(), null, null, null);
 
                 // Called before reading the summaries so the result totals are freshly computed.
                 dsInstance.ResultSummary.ResetTotalCounts();

@@ -139,7 +139,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 try
                 {
                     var res = new RequestAuditUpdate();
-                    res.Endpoint = RequestAuditHelper.GetAvailableEndpoints(RequestType.WebForm).First();
+                    res.Endpoint = RequestAuditHelper.GetAvailableEndpoints(RequestType.WebForms).First();
                     res.RequestCount = 0;
                     res.ResultCount = 0;
                     res.RequestDate = DateTime.Now;
@@ -181,7 +181,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 // empty runs on the same day can find it.
                 if (BlockChecks)
                 {
-                    RequestAuditHelper.AuditRequest(connectionStrings, auditResult, RequestType.WebForm);
+                    RequestAuditHelper.AuditRequest(connectionStrings, auditResult, RequestType.WebForms);
                     // The "s" sortable format round-trips through DateTime.TryParse above.
                     details.SetAttributeValue("lastAudit", DateTime.Now.ToString("s"));
                     task.TaskDetails = ContextHelper.ConvertXMLtoString(details);
@@ -281,8 +281,8 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         Schema = queryGenerator.WriteSchema,
                         TableName = "NORTALIA_WebForm"
                     };
-                    webFormTable.AddColumn("FormID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, false), 0);
-                    webFormTable.AddColumn("FormName", ColumnDataType.NVarchar, queryGenerator.GetDatabaseType(ColumnDataType.NVarchar, 100, true), 0);
+                    webFormTable.AddColumn("FormID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
+                    webFormTable.AddColumn("FormName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true), 0);
                     queryGenerator.GetQueryStrings_CreateTable(
                         queries,
                         webFormTable,
@@ -297,34 +297,35 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         Schema = queryGenerator.WriteSchema,
                         TableName = "NORTALIA_WebFormSubmission"
                     };
-                    webFormSubmission.AddColumn("FormSubmissionID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, false), 0);
-                    webFormSubmission.AddColumn("FormID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, false), 0);
+                    webFormSubmission.AddColumn("FormSubmissionID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
+                    webFormSubmission.AddColumn("FormID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
                     webFormSubmission.AddColumn("SubmissionDate", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false), 0);
-                    webFormSubmission.AddColumn("EmailAddress", ColumnDataType.NVarchar, queryGenerator.GetDatabaseType(ColumnDataType.NVarchar, 256, true), 0);
-                    webFormSubmission.AddColumn("VisitorID", ColumnDataType.NVarchar, queryGenerator.GetDatabaseType(ColumnDataType.NVarchar, 36, true), 0);
-                    webFormSubmission.AddColumn("ChannelExecutionID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, true), 0);
+                    webFormSubmission.AddColumn("EmailAddress", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 256, true), 0);
+                    webFormSubmission.AddColumn("VisitorID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, true), 0);
+                    webFormSubmission.AddColumn("ChannelExecutionID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, true), 0);
                     // The RPContactID column type depends on IsIncrementingIntSupported. The
                     // insert code below chooses the value type with the same test, so the two
                     // places must be changed together.
                     if (queryGenerator.IsIncrementingIntSupported == false)
                     {
-                        webFormSubmission.AddColumn("RPContactID", ColumnDataType.NVarchar, queryGenerator.GetDatabaseType(ColumnDataType.NVarchar, 30, true), 0);
+                        webFormSubmission.AddColumn("RPContactID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 30, true), 0);
                     }
                     else
                     {
-                        webFormSubmission.AddColumn("RPContactID", ColumnDataType.Bigint, queryGenerator.GetDatabaseType(ColumnDataType.Bigint, 0, true), 0);
+                        webFormSubmission.AddColumn("RPContactID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, true), 0);
                     }
-                    webFormSubmission.AddColumn("PublishHistoryID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, true), 0);
+                    webFormSubmission.AddColumn("PublishHistoryID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, true), 0);
 
                     // The Fields column only exists in JSON mode. In the other mode, field values
                     // go to NORTALIA_WebFormFieldSubmission instead, so exactly one of the two storage
                     // layouts is created.
                     if (writeFieldsAsJSON)
                     {
-                        webFormSubmission.AddColumn("Fields", ColumnDataType.NVarchar, queryGenerator.GetDatabaseType(ColumnDataType.NVarchar, 10000, true), 0);
+                        webFormSubmission.AddColumn("Fields", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 10000, true), 0);
                     }
 
                     queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
+                        connectionStrings,
                         webFormSubmission,
                         databaseObjects,
                         databaseObjecsContext,
@@ -332,7 +333,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         null,
                         new List<DatabaseIndex>(),
                         new List<string>(),
-                        NORTALIATableType.Normal,
+                        NORTALIATableType.Other,
                         null));
 
                     var webFormFieldSubmission = new DatabaseTable
@@ -346,11 +347,11 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     // insert-from-source below can leave it out.
                     if (writeFieldsAsJSON == false)
                     {
-                        webFormFieldSubmission.AddColumn("FormFieldSubmissionID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, false), 0);
-                        webFormFieldSubmission.AddColumn("FormSubmissionID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, false), 0);
-                        webFormFieldSubmission.AddColumn("FormID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, false), 0);
-                        webFormFieldSubmission.AddColumn("FieldName", ColumnDataType.NVarchar, queryGenerator.GetDatabaseType(ColumnDataType.NVarchar, 100, true), 0);
-                        webFormFieldSubmission.AddColumn("FieldValue", ColumnDataType.NVarchar, queryGenerator.GetDatabaseType(ColumnDataType.NVarchar, 4000, true), 0);
+                        webFormFieldSubmission.AddColumn("FormFieldSubmissionID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
+                        webFormFieldSubmission.AddColumn("FormSubmissionID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
+                        webFormFieldSubmission.AddColumn("FormID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
+                        webFormFieldSubmission.AddColumn("FieldName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true), 0);
+                        webFormFieldSubmission.AddColumn("FieldValue", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 4000, true), 0);
                         queryGenerator.GetQueryStrings_CreateTable(
                             queries,
                             webFormFieldSubmission,
@@ -405,8 +406,8 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                         webFormTable,
                                         new List<AttributeConstant>
                                     {
-                                        new AttributeConstant("FormID", nextFormEntryID, ColumnDataType.Int),
-                                        new AttributeConstant("FormName", form.WebForm.FormIdentifier, ColumnDataType.NVarchar)
+                                        new AttributeConstant("FormID", nextFormEntryID, ColumnDataType.Integer),
+                                        new AttributeConstant("FormName", form.WebForm.FormIdentifier, ColumnDataType.String)
                                     }));
                                 }
                                 else
@@ -422,15 +423,15 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 {
                                     var subqueries = new List<AttributeConstant>
                                     {
-                                        new AttributeConstant("FormSubmissionID", formSubIdStart, ColumnDataType.Int),
-                                        new AttributeConstant("FormID", nextFormEntryID, ColumnDataType.Int),
+                                        new AttributeConstant("FormSubmissionID", formSubIdStart, ColumnDataType.Integer),
+                                        new AttributeConstant("FormID", nextFormEntryID, ColumnDataType.Integer),
                                         new AttributeConstant("SubmissionDate", DateTime.Now, ColumnDataType.DateTime),
-                                        new AttributeConstant("EmailAddress", submission.EmailAddress, ColumnDataType.NVarchar),
-                                        new AttributeConstant("VisitorID", submission.VisitorID, ColumnDataType.NVarchar),
+                                        new AttributeConstant("EmailAddress", submission.EmailAddress, ColumnDataType.String),
+                                        new AttributeConstant("VisitorID", submission.VisitorID, ColumnDataType.String),
                                     };
                                     if (submission.ChannelExecutionID.HasValue)
                                     {
-                                        subqueries.Add(new AttributeConstant("ChannelExecutionID", submission.ChannelExecutionID.Value, ColumnDataType.Int));
+                                        subqueries.Add(new AttributeConstant("ChannelExecutionID", submission.ChannelExecutionID.Value, ColumnDataType.Integer));
                                     }
                                     if (!string.IsNullOrEmpty(submission.RPContactID))
                                     {
@@ -441,16 +442,16 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                         // column created when incrementing ints are not supported.
                                         if (queryGenerator.IsIncrementingIntSupported && long.TryParse(submission.RPContactID, out parsedContactIdAsInt))
                                         {
-                                            subqueries.Add(new AttributeConstant("RPContactID", parsedContactIdAsInt, ColumnDataType.Bigint));
+                                            subqueries.Add(new AttributeConstant("RPContactID", parsedContactIdAsInt, ColumnDataType.BigInteger));
                                         }
                                         else
                                         {
-                                            subqueries.Add(new AttributeConstant("RPContactID", submission.RPContactID, ColumnDataType.NVarchar));
+                                            subqueries.Add(new AttributeConstant("RPContactID", submission.RPContactID, ColumnDataType.String));
                                         }
                                     }
                                     if (submission.PublishHistoryID.HasValue)
                                     {
-                                        subqueries.Add(new AttributeConstant("PublishHistoryID", submission.PublishHistoryID.Value, ColumnDataType.Int));
+                                        subqueries.Add(new AttributeConstant("PublishHistoryID", submission.PublishHistoryID.Value, ColumnDataType.Integer));
                                     }
                                     if (writeFieldsAsJSON)
                                     {
@@ -487,7 +488,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                             }
                                         }
 
-                                        subqueries.Add(new AttributeConstant("Fields", json.ToString(), ColumnDataType.NVarchar));
+                                        subqueries.Add(new AttributeConstant("Fields", json.ToString(), ColumnDataType.String));
                                     }
                                     queries.Add(queryGenerator.GetQueryString_InsertValueRow(webFormSubmission,
                                             subqueries));
@@ -539,10 +540,10 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             Schema = queryGenerator.WriteSchema,
                             TableName = "NORTALIAFormImport"
                         };
-                        importTable.AddColumn("FormSubmissionID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, false), 0);
-                        importTable.AddColumn("FormID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0, false), 0);
-                        importTable.AddColumn("FieldName", ColumnDataType.NVarchar, queryGenerator.GetDatabaseType(ColumnDataType.NVarchar, 100, true), 0);
-                        importTable.AddColumn("FieldValue", ColumnDataType.NVarchar, queryGenerator.GetDatabaseType(ColumnDataType.NVarchar, 4000, true), 0);
+                        importTable.AddColumn("FormSubmissionID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
+                        importTable.AddColumn("FormID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
+                        importTable.AddColumn("FieldName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true), 0);
+                        importTable.AddColumn("FieldValue", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 4000, true), 0);
                         queryGenerator.GetQueryStrings_CreateTable(
                             queries,
                             importTable,
@@ -694,7 +695,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         {
                             QueueConnectors queueConnectors = CollectionPersistence.GetObjectCollection<QueueConnectors>(args.ConnectionStrings.ClientAccess, false);
                             IQueueConnector webQueueConnector = queueConnectors.GetWebQueueConnector();
-                            args.OpsQueueInstance = webQueueConnector.GetInstance(args.OpsWflowQueuePath, QueueFunction.Write, 5);
+                            args.OpsQueueInstance = webQueueConnector.GetInstance(args.OpsWflowQueuePath, QueueFunction.Send, 5);
                         }
                         args.OpsQueueInstance.SendMessage(xmpWfParams.ToString(), 7, "");
                     }
@@ -962,7 +963,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         {
             try
             {
-                using (var helper = new SMTPHelper(clusterConnection))
+                using (var helper = new SMTPHelper())
                 {
                     foreach (var form in forms)
                     {

@@ -192,7 +192,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Name,
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>()
             };
@@ -202,7 +201,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Date and Time",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = parentItem
@@ -215,7 +213,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Events",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = parentItem
@@ -228,7 +225,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Geolocation",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = parentItem
@@ -241,7 +237,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Weather",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = geolocationGroup,
@@ -256,7 +251,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Current observations",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = weatherGroup,
@@ -269,7 +263,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Latest daily forecast",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = weatherGroup,
@@ -282,7 +275,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Latest daily forecast (+1 day)",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = weatherGroup,
@@ -295,7 +287,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Tracking",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
-                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = parentItem
@@ -308,7 +299,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.DayPeriod,
                 Description = Shared.PeriodWithinTheDay,
                 ID = new Guid("a9276b2a-c027-450d-91e6-f7304813d731"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 ApplyDefinedValueListOrder = true,
                 Parent = dateTime,
                 PreDefinedValues = new List<string> { Shared.Morning, Shared.Afternoon, Shared.Evening, Shared.Night }
@@ -319,7 +310,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.TimeOfDay,
                 Description = Shared.TheTimeOfDay,
                 ID = new Guid("2fbd85de-9b23-4397-b26d-02baa62f79fd"),
-                ItemType = FactoryItemType.DateValue,
+                ItemType = FactoryItemType.Date,
                 IsTimeOnly = true,
                 IsDateTime = false,
                 Parent = dateTime
@@ -330,7 +321,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.DayOfTheWeek,
                 Description = Shared.TheDayOfTheWeek,
                 ID = new Guid("d14bd4bc-d6e6-483d-a20a-bccf96e469d1"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 ApplyDefinedValueListOrder = true,
                 Parent = dateTime,
                 PreDefinedValues = new List<string> { Shared.Monday, Shared.Tuesday, Shared.Wednesday, Shared.Thursday, Shared.Friday, Shared.Saturday, Shared.Sunday }
@@ -341,7 +332,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Date,
                 Description = Shared.TheCurrentDate,
                 ID = new Guid("183cba98-8e2a-4e5b-bce6-540622e7f75e"),
-                ItemType = FactoryItemType.DateValue,
+                ItemType = FactoryItemType.Date,
                 IsDateTime = false,
                 Parent = dateTime
             });
@@ -351,7 +342,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.DayOfTheMonth,
                 Description = Shared.TheDayOfTheMonth,
                 ID = new Guid("fe84c94a-490a-415c-a73c-2fd52f41cf6b"),
-                ItemType = FactoryItemType.NumericValue,
+                ItemType = FactoryItemType.Numeric,
                 NumberOfDecimalPlaces = 0,
                 DefaultValue = 1,
                 Minimum = 1d,
@@ -365,7 +356,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Month,
                 Description = Shared.TheMonthOfTheYear,
                 ID = new Guid("38c04bec-278b-4990-85a3-0d824a41cca3"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 ApplyDefinedValueListOrder = true,
                 Parent = dateTime,
                 PreDefinedValues = new List<string> { Shared.January, Shared.February, Shared.March, Shared.April, Shared.May, Shared.June, Shared.July, Shared.August, Shared.September, Shared.October, Shared.November, Shared.December }
@@ -432,7 +423,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Description = description,
                     ParameterNameOverride = parameterName,
                     ID = new Guid("a5a71132-0176-4e9c-802c-552fd5637841"),
-                    ItemType = FactoryItemType.TextValueWithList,
+                    ItemType = FactoryItemType.String,
                     Parent = eventsGroup
                 };
 
@@ -495,7 +486,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         Description = description,
                         ParameterNameOverride = parameterName,
                         ID = new Guid("2e30727d-35d3-4419-922e-06ba01a7804e"),
-                        ItemType = FactoryItemType.NumericValue,
+                        ItemType = FactoryItemType.Numeric,
                         IsUserDefined = false,
                         NumberOfDecimalPlaces = 2,
                         Parent = eventsGroup
@@ -517,7 +508,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Country,
                 Description = Shared.CountryVisitorIsIn,
                 ID = new Guid("c09126cb-9cfd-4a1e-be2a-a9390db9caf5"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 DefaultValue = "United States",
                 Parent = geolocationGroup,
                 PreDefinedValues = new List<string> { "United States" }
@@ -528,7 +519,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Locality,
                 Description = Shared.TownCityOrAdministrativeRegionOfVisitor,
                 ID = new Guid("76cad3c3-0be5-429b-9a86-0fed89f1f59f"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 Parent = geolocationGroup,
             });
 
@@ -537,7 +528,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Country Code",
                 Description = "Alpha-2 ISO country code",
                 ID = new Guid("3ff54dac-eced-4131-bbcd-440fe855f461"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 Parent = geolocationGroup,
                 PreDefinedValues = CountryCodes
             });
@@ -547,7 +538,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Drivetime,
                 Description = Shared.IsWithinDrivingTimeOrDistanceOfALocation,
                 ID = new Guid("6126d9c6-02ca-40e9-9a50-e643a3eef457"),
-                ItemType = FactoryItemType.RulesDrivetime,
+                ItemType = FactoryItemType.DriveTime,
                 Parent = geolocationGroup,
             });
 
@@ -566,7 +557,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.PagesVisited,
                 Description = Shared.LandingPagesVisitedByTheVisitor,
                 ID = new Guid("9b262234-8900-4de1-b7a5-387bddc062cc"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 Parent = trackingGroup,
                 PreDefinedValues = pageList
             });
@@ -576,7 +567,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.NumberOfVisitsToPage,
                 Description = Shared.NumberOfTimesAPageHasBeenVisitedByTheVisitor,
                 ID = new Guid("046f5b1f-1c37-45d9-9e26-f6355544b986"),
-                ItemType = FactoryItemType.NumericSubRange,
+                ItemType = FactoryItemType.Numeric,
                 PreDefinedValues = pageList
             });
 
@@ -585,7 +576,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.NumberOfVisits,
                 Description = Shared.NumberOfVisitsToTheCurrentSiteRecordedForTheVisitor,
                 ID = new Guid("fe7e61b1-dfc8-492a-a452-ed727a3f0c22"),
-                ItemType = FactoryItemType.NumericValue,
+                ItemType = FactoryItemType.Numeric,
                 NumberOfDecimalPlaces = 0,
                 Parent = trackingGroup,
             });
@@ -595,7 +586,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Referrer,
                 Description = Shared.VisitorSReferringWebPage,
                 ID = new Guid("eb68e02a-2f63-4191-8e51-c9dd56defedd"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 Parent = trackingGroup,
             });
 
@@ -604,7 +595,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.SocialReferrer,
                 Description = Shared.SocialNetworkThatReferredTheVisitor,
                 ID = new Guid("eb68e02a-2f63-4191-8e51-c9dd56defedd"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 PreDefinedValues = new List<string> { "Facebook", "Twitter", "LinkedIn" },
                 Parent = trackingGroup,
             });
@@ -614,7 +605,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Goal,
                 Description = Shared.GoalsAttainedByTheVisitor,
                 ID = new Guid("25eeb411-8e6c-4b1f-ab0f-3aa505a9392e"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 Parent = trackingGroup,
             });
 
@@ -623,7 +614,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Browser,
                 Description = Shared.VisitorSBrowser,
                 ID = new Guid("f4d359fd-0933-4eae-a276-3d2492a05b54"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 PreDefinedValues = new List<string> { "InternetExplorer", "Chrome", "Firefox", "Safari", "Opera", "Edge" },
                 Parent = trackingGroup,
             });
@@ -633,7 +624,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.BrowserVersion,
                 Description = Shared.VisitorSBrowserVersion,
                 ID = new Guid("6882f14d-c643-413c-9881-2da0b55e2480"),
-                ItemType = FactoryItemType.NumericValue,
+                ItemType = FactoryItemType.Numeric,
                 Parent = trackingGroup,
             });
 
@@ -642,7 +633,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Platform,
                 Description = Shared.VisitorSOperatingSystemPlatform,
                 ID = new Guid("fcefc329-b2c0-410d-826e-3501d5e3a7d0"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 PreDefinedValues = new List<string> { "Windows", "Mac", "iOS", "Android", "Windows Phone", "Chrome OS" },
                 Parent = trackingGroup,
             });
@@ -652,7 +643,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Is known",
                 Description = "Indicates if the the visitor is known by the master or any alternative key",
                 ID = new Guid("168deb98-c77f-4fec-a6a3-2a0ba3cc5def"),
-                ItemType = FactoryItemType.BooleanValue,
+                ItemType = FactoryItemType.Boolean,
                 Parent = trackingGroup,
             });
 
@@ -661,7 +652,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Has master key",
                 Description = "Indicates if the the visitor has been identified by the master key",
                 ID = new Guid("85850935-3754-405c-9bb2-04b5eec22ab0"),
-                ItemType = FactoryItemType.BooleanValue,
+                ItemType = FactoryItemType.Boolean,
                 Parent = trackingGroup,
             });
 
@@ -670,7 +661,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Alternative key",
                 Description = "Alternative keys assigned to the visitor profile",
                 ID = new Guid("4fb66db0-07e0-4381-8cdc-2bd32d31632b"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 Parent = trackingGroup,
             });
 
@@ -679,7 +670,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Region,
                 Description = Shared.VisitorSCultureRegionSettings,
                 ID = new Guid("1945768d-7970-4e6c-aa4c-91c336f784df"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 PreDefinedValues = new List<string>
                 {
                   "United States", "Afghanistan", "Albania", "Algeria", "Argentina", "Armenia", "Australia", "Austria", "Azerbaijan", "Bahrain",
@@ -704,7 +695,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.Language,
                 Description = Shared.VisitorSLanguage,
                 ID = new Guid("6930beb7-ce98-4b8a-a00b-2bfd8fe0757d"),
-                ItemType = FactoryItemType.TextValue,
+                ItemType = FactoryItemType.String,
                 PreDefinedValues = new List<string> 
                 {
                   "English", "French", "Portuguese", "Spanish", "Afrikaans", "Albanian", "Alsatian", "Amharic", "Arabic", "Armenian", "Assamese", "Azeri",
@@ -758,46 +749,46 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         // only in their time flags. Any other type falls back to text.
                         switch (metaItem.DataType)
                         {
-                            case ColumnDataType.Int32:
-                            case ColumnDataType.Int64:
-                                decisionAttribute.ItemType = FactoryItemType.NumericValue;
+                            case ColumnDataType.Integer:
+                            case ColumnDataType.BigInteger:
+                                decisionAttribute.ItemType = FactoryItemType.Numeric;
                                 decisionAttribute.NumberOfDecimalPlaces = 0;
                                 break;
 
-                            case ColumnDataType.Double:
-                                decisionAttribute.ItemType = FactoryItemType.NumericValue;
+                            case ColumnDataType.Decimal:
+                                decisionAttribute.ItemType = FactoryItemType.Numeric;
                                 decisionAttribute.NumberOfDecimalPlaces = 4;
                                 break;
 
                             case ColumnDataType.Date:
-                                decisionAttribute.ItemType = FactoryItemType.DateValue;
+                                decisionAttribute.ItemType = FactoryItemType.Date;
                                 decisionAttribute.IsDateTime = false;
                                 decisionAttribute.IsTimeOnly = false;
                                 break;
 
                             case ColumnDataType.Time:
-                                decisionAttribute.ItemType = FactoryItemType.DateValue;
+                                decisionAttribute.ItemType = FactoryItemType.Date;
                                 decisionAttribute.IsDateTime = false;
                                 decisionAttribute.IsTimeOnly = true;
                                 break;
 
                             case ColumnDataType.DateTime:
-                                decisionAttribute.ItemType = FactoryItemType.DateValue;
+                                decisionAttribute.ItemType = FactoryItemType.Date;
                                 decisionAttribute.IsDateTime = true;
                                 decisionAttribute.IsTimeOnly = false;
                                 break;
 
-                            case ColumnDataType.Boolean:
-                                decisionAttribute.ItemType = FactoryItemType.BooleanValue;
+                            case ColumnDataType.Bool:
+                                decisionAttribute.ItemType = FactoryItemType.Boolean;
                                 break;
 
                             case ColumnDataType.Money:
-                                decisionAttribute.ItemType = FactoryItemType.NumericValue;
+                                decisionAttribute.ItemType = FactoryItemType.Numeric;
                                 decisionAttribute.NumberOfDecimalPlaces = 2;
                                 break;
 
                             default:
-                                decisionAttribute.ItemType = FactoryItemType.TextValue;
+                                decisionAttribute.ItemType = FactoryItemType.String;
                                 break;
                         }
 
@@ -846,7 +837,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Name = "Custom String",
                     Description = "User defined event metadata (string)",
                     ID = new Guid("a5a71132-0176-4e9c-802c-552fd5637841"),
-                    ItemType = FactoryItemType.TextValue,
+                    ItemType = FactoryItemType.String,
                     IsUserDefined = true
                 });
 
@@ -855,7 +846,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Name = "Custom Integer",
                     Description = "User defined event metadata (integer)",
                     ID = new Guid("a5a71132-0176-4e9c-802c-552fd5637841"),
-                    ItemType = FactoryItemType.NumericValue,
+                    ItemType = FactoryItemType.Numeric,
                     NumberOfDecimalPlaces = 0,
                     IsUserDefined = true
                 });
@@ -865,7 +856,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Name = "Custom Decimal",
                     Description = "User defined event metadata (decimal)",
                     ID = new Guid("a5a71132-0176-4e9c-802c-552fd5637841"),
-                    ItemType = FactoryItemType.NumericValue,
+                    ItemType = FactoryItemType.Numeric,
                     NumberOfDecimalPlaces = 4,
                     IsUserDefined = true
                 });
@@ -875,7 +866,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Name = "Custom Date",
                     Description = "User defined event metadata (date)",
                     ID = new Guid("a5a71132-0176-4e9c-802c-552fd5637841"),
-                    ItemType = FactoryItemType.DateValue,
+                    ItemType = FactoryItemType.Date,
                     IsDateTime = true,
                     IsUserDefined = true
                 });
@@ -885,7 +876,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Name = "Custom Boolean",
                     Description = "User defined event metadata (boolean)",
                     ID = new Guid("a5a71132-0176-4e9c-802c-552fd5637841"),
-                    ItemType = FactoryItemType.BooleanValue,
+                    ItemType = FactoryItemType.Boolean,
                     IsUserDefined = true
                 });
 
@@ -926,7 +917,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     ParameterNameOverride = "Summary",
                     Description = "Summary of current weather",
                     ID = parameterID,
-                    ItemType = FactoryItemType.TextValue,
+                    ItemType = FactoryItemType.String,
                     PreDefinedValues = WeatherSummaryList,
                     Parent = weatherGroup
                 });
@@ -941,7 +932,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         ParameterNameOverride = "IsDaytime",
                         Description = "Is it currently daytime",
                         ID = parameterID,
-                        ItemType = FactoryItemType.BooleanValue,
+                        ItemType = FactoryItemType.Boolean,
                         Parent = weatherGroup
                     });
                 }
@@ -953,7 +944,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         ParameterNameOverride = "SunHours",
                         Description = "Hours of sun",
                         ID = parameterID,
-                        ItemType = FactoryItemType.NumericValue,
+                        ItemType = FactoryItemType.Numeric,
                         NumberOfDecimalPlaces = 1,
                         Minimum = 0,
                         Maximum = 24,
@@ -966,7 +957,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         ParameterNameOverride = "PrecipHours",
                         Description = "Hours of precipitation",
                         ID = parameterID,
-                        ItemType = FactoryItemType.NumericValue,
+                        ItemType = FactoryItemType.Numeric,
                         NumberOfDecimalPlaces = 1,
                         Minimum = 0,
                         Maximum = 24,
@@ -979,7 +970,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         ParameterNameOverride = "ProbRain",
                         Description = "Probability of rain",
                         ID = parameterID,
-                        ItemType = FactoryItemType.NumericValue,
+                        ItemType = FactoryItemType.Numeric,
                         NumberOfDecimalPlaces = 0,
                         Minimum = 0,
                         Maximum = 100,
@@ -992,7 +983,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         ParameterNameOverride = "ProbSnow",
                         Description = "Probability of snow",
                         ID = parameterID,
-                        ItemType = FactoryItemType.NumericValue,
+                        ItemType = FactoryItemType.Numeric,
                         NumberOfDecimalPlaces = 0,
                         Minimum = 0,
                         Maximum = 100,
@@ -1005,7 +996,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         ParameterNameOverride = "ProbIce",
                         Description = "Probability of ice",
                         ID = parameterID,
-                        ItemType = FactoryItemType.NumericValue,
+                        ItemType = FactoryItemType.Numeric,
                         NumberOfDecimalPlaces = 0,
                         Minimum = 0,
                         Maximum = 100,
@@ -1019,7 +1010,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Description = "Has precipitation",
                     ParameterNameOverride = "HasPrecipitation",
                     ID = parameterID,
-                    ItemType = FactoryItemType.BooleanValue,
+                    ItemType = FactoryItemType.Boolean,
                     Parent = weatherGroup
                 });
 
@@ -1029,7 +1020,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     ParameterNameOverride = "Temperature",
                     Description = forecastIndex > 1 ? "Daily maximum" : "Current temperature",
                     ID = parameterID,
-                    ItemType = FactoryItemType.NumericValue,
+                    ItemType = FactoryItemType.Numeric,
                     NumberOfDecimalPlaces = 1,
                     Parent = weatherGroup
                 });
@@ -1039,7 +1030,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Name = prefix + " wind speed",
                     ParameterNameOverride = "WindSpeed",
                     ID = parameterID,
-                    ItemType = FactoryItemType.NumericValue,
+                    ItemType = FactoryItemType.Numeric,
                     NumberOfDecimalPlaces = 1,
                     Parent = weatherGroup
                 });
@@ -1049,7 +1040,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Name = prefix + " UV index",
                     ParameterNameOverride = "UVIndex",
                     ID = parameterID,
-                    ItemType = FactoryItemType.NumericValue,
+                    ItemType = FactoryItemType.Numeric,
                     NumberOfDecimalPlaces = 0,
                     Parent = weatherGroup
                 });

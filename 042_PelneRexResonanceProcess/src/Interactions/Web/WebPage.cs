@@ -521,7 +521,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 // Get a clone of the page and content.
 
                 WebPage clonedPage = (WebPage)this.CopySerializorObject(false, false, false);
-                List<ISerializor> allEmbeddedObjects = clonedPage.HTMLBody.GetAllEmbeddedObjects();
+                List<ISerializor> allEmbeddedObjects = ContentContainerHelper.GetAllEmbeddedObjects(clonedPage.HTMLBody);
                 List<DynamicContent> dynamicContentForThumbnail = new List<DynamicContent>();
                 foreach (ISerializor obj in allEmbeddedObjects)
                 {
@@ -536,12 +536,12 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 dynamicContentLookup = new Dictionary<int, Guid>();
                 for (int i = 0; i < dynamicContentForThumbnail.Count; i++)
                 {
-                    HTMLContent adornment = new HTMLContent() { IsRawHTML = true, Name = dynamicContentForThumbnail[i].Name, Content = "<div style=\"background-color: #000; opacity:.6; filter:alpha(opacity=70); position:absolute; z-index:10; color:white; font-size:32px; font-family:arial; text-align:center;\"><p style=\"margin:4px\">{0}</p></div>".F(i + 1) };
+                    HTMLContent adornment = new HTMLContent() { IsRawHTML = true, Name = dynamicContentForThumbnail[i].Name, Content = string.Format("<div style=\"background-color: #000; opacity:.6; filter:alpha(opacity=70); position:absolute; z-index:10; color:white; font-size:32px; font-family:arial; text-align:center;\"><p style=\"margin:4px\">{0}</p></div>", i + 1) };
                     // Make sure the default is replaced
                     var defaultAsset = dynamicContentForThumbnail[i].ContentList.Where(cL => cL.IsDefault).FirstOrDefault();
                     if (defaultAsset != null)
                     {
-                        adornment.Content += "{0}".F(adornment.EmbedObject(defaultAsset.Content, false));
+                        adornment.Content += string.Format("{0}", adornment.EmbedObject(defaultAsset.Content, false));
                         // The default item's content is replaced by the numbered overlay with the
                         // original content embedded after it, so the thumbnail shows both.
                         defaultAsset.Content = adornment;
@@ -565,7 +565,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 scriptInsert.AppendLine(" }");
                 scriptInsert.AppendLine("</style>");
 
-                string scriptInserts = clonedPage.GetHTML(new TextPreviewParameters(new List<DynamicContentInstanceAttribute>(), imageReferences), new WebAnalyticsAdaptors(), previewFormStyleLocation, localStyleSheets, new Dictionary<string, object>(), null, 0, null, false);
+                string scriptInserts = clonedPage.GetHTML(new TextPreviewParameters(new List<DynamicContentInstanceAttribute>(), imageReferences, "d"), new WebAnalyticsAdaptors(), previewFormStyleLocation, localStyleSheets, new Dictionary<string, object>(), null, 0, null, false);
                 // The faded style is inserted before the first generated style tag. Pages without
                 // one, for example those with no layout width, get no fading.
                 int headIndex = scriptInserts.IndexOf("<style>");
@@ -587,7 +587,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         /// </summary>
         public string GetHTML(List<EmbeddedImageURL> imageReferences, string previewFormStyleLocation, List<string> localStyleSheets, Dictionary<string, object> configSettings, bool showPreviewOverlays, List<PreviewParameter> previewValues)
         {
-            TextPreviewParameters previewArgs = new TextPreviewParameters(previewValues, imageReferences);
+            TextPreviewParameters previewArgs = new TextPreviewParameters(previewValues, imageReferences, "d");
             return this.GetHTML(previewArgs, new WebAnalyticsAdaptors(), previewFormStyleLocation, localStyleSheets, configSettings, null, 0, null, showPreviewOverlays);
         }
 
@@ -611,20 +611,20 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     return GetHTMLNoTags(previewArgs, webAdaptors, previewFormStyleLocation, localStyleSheets, configSettings, clientID, webTemplateDefaultContentID, pagePublishID, showPreviewOverlays);
                 }
 
-                List<ISerializor> allEmbeddedObjects = this._HTMLBody.GetAllEmbeddedObjects();
+                List<ISerializor> allEmbeddedObjects = ContentContainerHelper.GetAllEmbeddedObjects(this._HTMLBody);
 
                 StringBuilder body = new StringBuilder(128);
 
                 if (string.IsNullOrEmpty(this._HTMLDocumentType) == false)
                 {
-                    body.AppendLine("<!DOCTYPE {0}>".F(_HTMLDocumentType));
+                    body.AppendLine(string.Format("<!DOCTYPE {0}>", _HTMLDocumentType));
                 }
                 body.AppendLine("<html>");
 
                 body.AppendLine("<head>");
                 if (!string.IsNullOrEmpty(this._PageTitle))
                 {
-                    body.AppendLine("<title>{0}</title>".F(this._PageTitle));
+                    body.AppendLine(string.Format("<title>{0}</title>", this._PageTitle));
                 }
                 if (allEmbeddedObjects.Where(obj => obj is IWebDynamicContent).Any())
                 {
@@ -654,7 +654,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     if (this._HTMLBody.ContentLayout.Width != null && !this._HTMLBody.ContentLayout.IsUsingHTMLTemplate)
                     {
-                        body.AppendLine("<style>#rpipage{{top: 0px; right: 0px; bottom: 0px; left: 0px; width:{0}px; height: 100%; margin: auto;}}</style>".F(this._HTMLBody.ContentLayout.Width.Value.ToString()));
+                        body.AppendLine(string.Format("<style>#rpipage{{top: 0px; right: 0px; bottom: 0px; left: 0px; width:{0}px; height: 100%; margin: auto;}}</style>", this._HTMLBody.ContentLayout.Width.Value.ToString()));
                     }
                 }
                 foreach (var kvp in headerScripts)
@@ -667,7 +667,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     {
                         if (File.Exists(styleSheet))
                         {
-                            body.AppendLine("<link href=\"{0}\" rel=\"stylesheet\" type=\"text/css\"/>".F(styleSheet));
+                            body.AppendLine(string.Format("<link href=\"{0}\" rel=\"stylesheet\" type=\"text/css\"/>", styleSheet));
                         }
                     }
                 }
@@ -804,7 +804,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         {
             try
             {
-                List<ISerializor> allEmbeddedObjects = this._HTMLBody.GetAllEmbeddedObjects();
+                List<ISerializor> allEmbeddedObjects = ContentContainerHelper.GetAllEmbeddedObjects(this._HTMLBody);
                 List<WebFormContent> webForms = allEmbeddedObjects.Where(obj => obj is WebFormContent).Select(obj => (WebFormContent)obj).ToList();
                 string processorServer = string.Empty;
                 if (configSettings.ContainsKey("RealtimeAPIAddress"))
@@ -1109,13 +1109,13 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             if (isDynamicContentTrackingEnabled)
                             {
                                 string formName = QueryGeneratorHelper.RemoveIllegalCharacters(webForm.Name);
-                                js.AppendLine("if (form == '{0}') {{".F(webForm.FormIdentifier));
-                                js.AppendLine("var val = document.forms[\"{0}\"][\"{1}\"].value;".F(formName, editableField.FieldName));
+                                js.AppendLine(string.Format("if (form == '{0}') {{", webForm.FormIdentifier));
+                                js.AppendLine(string.Format("var val = document.forms[\"{0}\"][\"{1}\"].value;", formName, editableField.FieldName));
                                 js.AppendLine("if (val != undefined && val != null && val != \"\") {");
                                 // A function is emitted for every form with a database-mapped
                                 // field, but the caching line is written only when dynamic content
                                 // tracking is enabled. Otherwise formRequest just returns true.
-                                js.AppendLine("nortaliaWebClient._cacheDBData('{0}', val);".F(editableField.MapsToDatabaseLookup.ID));
+                                js.AppendLine(string.Format("nortaliaWebClient._cacheDBData('{0}', val);", editableField.MapsToDatabaseLookup.ID));
                                 js.AppendLine("}");
                                 js.AppendLine("}");
                             }
@@ -1275,7 +1275,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             string defaultValue = string.Empty;
                             if (addDefaultValue)
                             {
-                                defaultValue = "[{0}]".F(pp.Attribute.Name);
+                                defaultValue = string.Format("[{0}]", pp.Attribute.Name);
                             }
                             AttributeParameter attribute = pp.Attribute as AttributeParameter;
                             if (attribute != null)
@@ -1317,11 +1317,11 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                         defaultValue = attribute.Value.ToString();
                                     }
                                 }
-                                dynamicInstance.AvailableValues.Add(new AttributeConstant(GetPersonalizedAttributeSpan(attribute, defaultValue), ColumnDataType.String));
+                                dynamicInstance.AvailableValues.Add(new AttributeConstant(string.Empty, GetPersonalizedAttributeSpan(attribute, defaultValue), ColumnDataType.String));
                             }
                             else
                             {
-                                dynamicInstance.AvailableValues.Add(new AttributeConstant(GetPersonalizedAttributeSpan(pp.Attribute.ID, defaultValue), ColumnDataType.String));
+                                dynamicInstance.AvailableValues.Add(new AttributeConstant(string.Empty, GetPersonalizedAttributeSpan(pp.Attribute.ID, defaultValue), ColumnDataType.String));
                             }
                         }
                     }
@@ -1431,7 +1431,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                         XElement calNode = new XElement("Cal");
                                         calArray.Add(calNode);
                                         calNode.SetAttributeValue("id", calID);
-                                        if (cal.Source == CALSource.JSON && cal.NoSQLDefinition != null)
+                                        if (cal.Source == CALSource.NoSQLDefinition && cal.NoSQLDefinition != null)
                                         {
                                             calNode.SetAttributeValue("lk", cal.NoSQLDefinition.LookupKey);
                                         }
@@ -1539,7 +1539,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         {
             // The RPIEMBA comment marks the span contents as a replaceable personalised value.
             // Both overloads keep it immediately after the opening tag.
-            return "<span name=\"{0}\"><!--RPIEMBA-->{1}</span>".F(attributeID, attributeValue);
+            return string.Format("<span name=\"{0}\"><!--RPIEMBA-->{1}</span>", attributeID, attributeValue);
         }
 
         public static string GetPersonalizedAttributeSpan(AttributeParameter attribute, string attributeValue)
@@ -1555,7 +1555,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
             // The function text and default value are inserted into attributes without HTML
             // encoding, so quotes in them end the attribute early.
-            return "<span name=\"{0}\" af=\"{1}\" f=\"{2}\" dv=\"{3}\"><!--RPIEMBA-->{4}</span>".F(attribute.ID, attribute.ApplyFunction, replacementString, defaultValue, attributeValue);
+            return string.Format("<span name=\"{0}\" af=\"{1}\" f=\"{2}\" dv=\"{3}\"><!--RPIEMBA-->{4}</span>", attribute.ID, attribute.ApplyFunction, replacementString, defaultValue, attributeValue);
         }
 
         public XElement GetPagePublishMetaDetails()
@@ -1567,7 +1567,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     XElement goal = new XElement("goal");
 
-                    var assets = this._HTMLBody.GetAllEmbeddedObjects().Where(obj => obj is GoalDrivenAsset).Select(obj => (GoalDrivenAsset)obj).ToList();
+                    var assets = ContentContainerHelper.GetAllEmbeddedObjects(this._HTMLBody).Where(obj => obj is GoalDrivenAsset).Select(obj => (GoalDrivenAsset)obj).ToList();
                     foreach (var asset in assets)
                     {
                         goal.Add(new XElement("GoalAsset", asset.PublishID));
@@ -1814,7 +1814,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     else
                     {
                         // Check if there is at least one html tag.
-                        string bodyStr = this._HTMLBody.GetTextPreview(new List<DynamicContentInstanceAttribute>(), new List<EmbeddedImageURL>());
+                        string bodyStr = this._HTMLBody.GetTextPreview(new List<DynamicContentInstanceAttribute>(), new List<EmbeddedImageURL>(), "d");
                         HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
                         doc.LoadHtml(bodyStr);
                         if (doc.DocumentNode == null)
@@ -1849,7 +1849,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 issues.AddRange(variantHtml.ValidationIssues);
                                 if (HTMLBody.IsEmptyContentAllowed == false && String.IsNullOrEmpty(variantHtml.Content))
                                 {
-                                    issues.Add(ValidationIssue.PleaseProvideSomeTextContent() + " for {0} variant".F(variant.Name));
+                                    issues.Add(ValidationIssue.PleaseProvideSomeTextContent() + string.Format(" for {0} variant", variant.Name));
                                 }
                             }
                         }
@@ -1901,7 +1901,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     issues.AddRange(this._HTMLBody.ValidationIssues);
 
-                    var contentInstances = this._HTMLBody.GetAllEmbeddedObjects();
+                    var contentInstances = ContentContainerHelper.GetAllEmbeddedObjects(this._HTMLBody);
                     if (contentInstances.Where(item => item is PersonalizedLink && (item as PersonalizedLink).URLAttributes.Any()).Any())
                     {
                         issues.Add(ValidationIssue.LandingPageContentCannotContainLinksThatContainDatabaseAttributes());
@@ -2053,7 +2053,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                 if (this._HTMLBody != null)
                 {
-                    var contentInstances = this._HTMLBody.GetAllEmbeddedObjects();
+                    var contentInstances = ContentContainerHelper.GetAllEmbeddedObjects(this._HTMLBody);
 
                     var customMetaInstances = new List<ISerializor>();
                     foreach (ISerializor obj in contentInstances)
@@ -2121,7 +2121,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         {
             get
             {
-                return this._HTMLBody.GetAllEmbeddedObjects().Where(obj => obj is DynamicContent && (obj as DynamicContent).IsRealtimeDynamicEnabled == false).Select(obj => (DynamicContent)obj).Any();
+                return ContentContainerHelper.GetAllEmbeddedObjects(this._HTMLBody).Where(obj => obj is DynamicContent && (obj as DynamicContent).IsRealtimeDynamicEnabled == false).Select(obj => (DynamicContent)obj).Any();
             }
         }
 

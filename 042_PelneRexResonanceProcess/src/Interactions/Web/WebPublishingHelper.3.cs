@@ -52,7 +52,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 // when "External Web Page" is among the selected types, and OnlyWP becomes true
                 // when any other type is selected. So ["External Web Page"] gives ExcludeWP=true,
                 // OnlyWP=false: only external web pages, which are never found in folders.
-                if (typeSearch?.Value is List<string> selectedTypes && typeSearch.Operator == ExpressionOperator.In && selectedTypes.Any())
+                if (typeSearch?.Value is List<string> selectedTypes && typeSearch.Operator == ExpressionOperator.IsInList && selectedTypes.Any())
                 {
                     pubKinds_optimzisationExcludeWP = selectedTypes.Contains("External Web Page");
                     pubKinds_optimzisationOnlyWP = selectedTypes.Where(v => v != "External Web Page").Any();                    
@@ -228,7 +228,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                 if (typeSearch != null)
                 {                    
-                    if (typeSearch.Value is List<string> searchedTypes && typeSearch.Operator == ExpressionOperator.In)
+                    if (typeSearch.Value is List<string> searchedTypes && typeSearch.Operator == ExpressionOperator.IsInList)
                     {
                         if (!searchedTypes.Any())
                         {
@@ -320,9 +320,9 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                     {
                                         Name = "PublishID",
                                         FieldName = "PublishID",
-                                        FieldDataType = FieldDataType.WebDatabaseGUID
+                                        FieldDataType = FieldDataType.Guid
                                     },
-                                    Operator = ExpressionOperator.In,
+                                    Operator = ExpressionOperator.IsInList,
                                     Value = matchingPublishIDsMatchingFolderIDs
                                 });
                             }
@@ -339,7 +339,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                     {
                                         Name = "VersionControlID",
                                         FieldName = "VersionControlID",
-                                        FieldDataType = FieldDataType.WebDatabaseGUID
+                                        FieldDataType = FieldDataType.Guid
                                     },
                                     Operator = ExpressionOperator.Equals,
                                     Value = listVCIDs.First()
@@ -353,9 +353,9 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                     {
                                         Name = "VersionControlID",
                                         FieldName = "VersionControlID",
-                                        FieldDataType = FieldDataType.WebDatabaseGUID
+                                        FieldDataType = FieldDataType.Guid
                                     },
-                                    Operator = ExpressionOperator.In,
+                                    Operator = ExpressionOperator.IsInList,
                                     Value = listVCIDs
                                 });
                             }
@@ -387,13 +387,13 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 {
                                     Name = "PublishID",
                                     FieldName = "PublishID",
-                                    FieldDataType = FieldDataType.WebDatabaseGUID
+                                    FieldDataType = FieldDataType.Guid
                                 };
 
                                 searchCriteria.Add(new SearchCriteria()
                                 {
                                     Field = matchingInteractionCrit,
-                                    Operator = ExpressionOperator.In,
+                                    Operator = ExpressionOperator.IsInList,
                                     Value = interactionsForPublishHistory.Select(inst => inst.PublishID).Distinct().ToList()
                                 });
                             }
@@ -433,7 +433,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                     {
                                         Name = "Last Published",
                                         FieldName = "LatestPublishedDate",
-                                        FieldDataType = FieldDataType.WebDatabaseDateTimeOffset,
+                                        FieldDataType = FieldDataType.DateTime,
                                         PerformUTCDataConversion = true
                                     },
                                     false,

@@ -232,7 +232,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                     // Plain dynamic content and simple-mode goal assets keep no
                                     // goal rows. The same rule is applied again at each nesting
                                     // level below.
-                                    if (dynContent is DynamicContent || (dynContent is GoalDrivenAsset && (dynContent as GoalDrivenAsset).GoalPublishingMode == GoalPublishingMode.simple))
+                                    if (dynContent is DynamicContent || (dynContent is GoalDrivenAsset && (dynContent as GoalDrivenAsset).GoalPublishingMode == GoalAssetPublishMode.Disabled))
                                     {
                                         instance.ResultSummary.RemoveGoals();
                                     }
@@ -252,7 +252,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                     // and renaming. Deeper levels are left as they are.
                                     foreach (PublishedInstance embInstance in instance.EmbeddedInstances)
                                     {
-                                        if (dynContent is DynamicContent || (dynContent is GoalDrivenAsset && (dynContent as GoalDrivenAsset).GoalPublishingMode == GoalPublishingMode.simple))
+                                        if (dynContent is DynamicContent || (dynContent is GoalDrivenAsset && (dynContent as GoalDrivenAsset).GoalPublishingMode == GoalAssetPublishMode.Disabled))
                                         {
                                             embInstance.ResultSummary.RemoveGoals();
                                         }
@@ -269,7 +269,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                         foreach (PublishedInstance embInstance2 in embInstance.EmbeddedInstances)
                                         {
 
-                                            if (dynContent is DynamicContent || (dynContent is GoalDrivenAsset && (dynContent as GoalDrivenAsset).GoalPublishingMode == GoalPublishingMode.simple))
+                                            if (dynContent is DynamicContent || (dynContent is GoalDrivenAsset && (dynContent as GoalDrivenAsset).GoalPublishingMode == GoalAssetPublishMode.Disabled))
                                             {
                                                 embInstance2.ResultSummary.RemoveGoals();
                                             }
@@ -317,7 +317,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                                         foreach (var lpInstance in slotInstance.EmbeddedInstances)
                                         {
-                                            if (lpInstance.Type == PublishedObjectType.Unknown || lpInstance.Type == PublishedObjectType.OutboundOffer)
+                                            if (lpInstance.Type == PublishedObjectType.LandingPage || lpInstance.Type == PublishedObjectType.OutboundOffer)
                                             {
                                                 if (lpInstance.ResultSummary != null && lpInstance.ResultSummary.Results != null && lpInstance.ResultSummary.Results.Count > 0)
                                                 {

@@ -63,7 +63,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 						// A row counts as UnPublished only when UnPublishedDate is set.
 						// IsPublished is read but not used here.
 						psInfo.Status = psInfo.UnPublishedDate != null
-											? PublishedStatus.UnPublished
+											? PublishedStatus.Unpublished
 											: PublishedStatus.Published;
 					}
 				}
@@ -128,7 +128,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             psInfo.IsManualPublish = publishHistoryItem.IsManualPublish;
                             psInfo.HistoryInstanceID = publishHistoryItem.HistoryID;
 							psInfo.Status = psInfo.UnPublishedDate != null
-												? PublishedStatus.UnPublished
+												? PublishedStatus.Unpublished
 												: PublishedStatus.Published;
 						}
 
@@ -193,7 +193,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 		/// before their parent is merged.
 		/// </summary>
 		private static List<PublishedInstance> AggregateInstances(List<PublishedInstance> instances,
-																  bool useFileVersion)
+																  bool useFileVersion = false)
         {
             try
             {

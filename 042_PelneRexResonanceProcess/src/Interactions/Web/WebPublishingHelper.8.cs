@@ -26,8 +26,8 @@ namespace PelneRex.Resonance.Process.Interactions.Web
             DateTime? minResultRange,
             DateTime? maxResultRange,
             PublishedResults topResults,
-            Boolean getLinkedObjects,
-            Boolean getResults,
+            Boolean getLinkedObjects = true,
+            Boolean getResults = true,
             Boolean getLatestResultOnly = false)
         {
             try
@@ -54,7 +54,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     foreach (var pubConxt in pubObj.op_PublishContexts)
                     {
-                        objToReturn.PublishedContexts.Add(new Clients.PublishedContextInfo()
+                        objToReturn.PublishedContexts.Add(new PublishedContextInfo()
                         {
                             Context = pubConxt.ContextName,
                             ContextSlot = pubConxt.SlotName

@@ -27,10 +27,10 @@ namespace PelneRex.Resonance.Process.Interactions.Web
             PublishedInstance parentInstance,
             DateTime? minResultRange,
             DateTime? maxResultRange,
-            bool getResults,
-            Int32? pageHistoryIDFilter,
-            bool getLinkedObjects,
-            PublishedInstance? contentFilter)
+            bool getResults = true,
+            Int32? pageHistoryIDFilter = null,
+            bool getLinkedObjects = true,
+            PublishedInstance? contentFilter = null)
         {
             try
             {

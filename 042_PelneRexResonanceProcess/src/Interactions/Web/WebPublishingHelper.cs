@@ -228,6 +228,15 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         }
 
         /// <summary>
+        /// Saves the publishing context's changes. A failed save (for example a parallel publish
+        /// that inserted the same row first) is left to the caller.
+        /// </summary>
+        public static void SubmitChanges(WebPublishingDataContext dataContext)
+        {
+            dataContext.SubmitChanges();
+        }
+
+        /// <summary>
         /// Records an item embedded in an already saved parent publish. Date, type, publisher, URL,
         /// site and folder are copied from the parent. The parent's HistoryID must already be
         /// assigned, so the parent has to be saved first.
@@ -498,33 +507,33 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "Published Date",
                     FieldName = "PublishedDate",
-                    FieldDataType = FieldDataType.Date,
+                    FieldDataType = FieldDataType.DateTime,
                     PerformUTCDataConversion = true
                 },
                 new SearchField()
                 {
                     Name = "Publish Site ID",
                     FieldName = "PublishSiteID",
-                    FieldDataType = FieldDataType.Key
+                    FieldDataType = FieldDataType.Guid
                 },
                 new SearchField()
                 {
                     Name = "Publish Folder ID",
                     FieldName = "PublishFolderID",
-                    FieldDataType = FieldDataType.Key
+                    FieldDataType = FieldDataType.Guid
                 },
                 new SearchField()
                 {
                     Name = "Event Date",
                     FieldName = "EventDate",
-                    FieldDataType = FieldDataType.Date,
+                    FieldDataType = FieldDataType.DateTime,
                     PerformUTCDataConversion = true
                 },
                 new SearchField()
                 {
                     Name = "File Folder ID",
                     FieldName = "FolderID",
-                    FieldDataType = FieldDataType.Key
+                    FieldDataType = FieldDataType.Guid
                 },
                 new SearchField()
                 {
@@ -536,13 +545,13 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "Version Control ID",
                     FieldName = "VersionControlID",
-                    FieldDataType = FieldDataType.Key
+                    FieldDataType = FieldDataType.Guid
                 },
                 new SearchField()
                     {
                         Name = "Journey ID",
                         FieldName = "JourneyID",
-                        FieldDataType = FieldDataType.Key
+                        FieldDataType = FieldDataType.Guid
                     }
             };
         }
@@ -612,7 +621,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                     switch (eventCriteria.Operator)
                     {
-                        case ExpressionOperator.Equal:
+                        case ExpressionOperator.EqualTo:
                             if (dateSearchMin == null || dateSearchMin.Value < eventDate)
                             {
                                 dateSearchMin = eventDate;
@@ -624,14 +633,14 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             }
                             break;
                         case ExpressionOperator.LessThan:
-                        case ExpressionOperator.LessThanOrEqual:
+                        case ExpressionOperator.LessThanOrEqualTo:
                             if (dateSearchMax == null || dateSearchMax.Value > eventDate)
                             {
                                 dateSearchMax = eventDate;
                             }
                             break;
-                        case ExpressionOperator.GreaterThanOrEqual:
-                        case ExpressionOperator.GreaterThan:
+                        case ExpressionOperator.MoreThanOrEqualTo:
+                        case ExpressionOperator.MoreThan:
                             if (dateSearchMin == null || dateSearchMin.Value < eventDate)
                             {
                                 dateSearchMin = eventDate;
@@ -709,7 +718,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     searchCriteria.Add(new SearchCriteria()
                     {
                         Field = searchField,
-                        Operator = ExpressionOperator.In,
+                        Operator = ExpressionOperator.IsInList,
                         Value = historyIDs
                     });
                 }
@@ -724,7 +733,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                                                            {
                                                                                Name = "Published",
                                                                                FieldName = "PublishedDate",
-                                                                               FieldDataType = FieldDataType.Date,
+                                                                               FieldDataType = FieldDataType.DateTime,
                                                                                PerformUTCDataConversion = true
                                                                            },
                                                                            false,

@@ -86,7 +86,7 @@ namespace PelneRex.Resonance.Process.Interactions.WebAnalytics
                 {
                     if (urlAttribute.Attribute != null)
                     {
-                        result.AddRange(urlAttribute.Attribute.Parameters, filterDuplicates: true);
+                        result.AddRange(urlAttribute.Attribute.Parameters, allowDuplicateNames: false);
                     }
                 }
                 return result;

@@ -142,10 +142,10 @@ namespace PelneRex.Resonance.Process.Interactions.WebAnalytics
             {
                 var issues = base.ValidationIssues;
 
-                // Adaptors marked Removed are ignored, and each type name with more than one
+                // Adaptors marked Deleted are ignored, and each type name with more than one
                 // remaining default tracker is reported once.
                 var webAdaptors = from adapter in _Objects
-                                  where adapter is IWebAdaptor && ((IWebAdaptor)adapter).IsDefaultWebTracker && adapter.PersistanceState != ePersistanceState.Removed
+                                  where adapter is IWebAdaptor && ((IWebAdaptor)adapter).IsDefaultWebTracker && adapter.PersistanceState != ePersistanceState.Deleted
                                   group adapter by adapter.TypeName into adapterG
                                   where adapterG.Count() > 1
                                   select adapterG.Key;

@@ -127,7 +127,7 @@ namespace PelneRex.Resonance.Process.Interactions.WebAnalytics
                     Description = description,
                     ParameterNameOverride = paramName,
                     ID = new Guid("a5a71132-0176-4e9c-802c-552fd5637841"),
-                    ItemType = FactoryItemType.TextAttribute,
+                    ItemType = FactoryItemType.String,
                 });
             }
             if (this._adaptor != null)
@@ -156,7 +156,7 @@ namespace PelneRex.Resonance.Process.Interactions.WebAnalytics
                         Description = description,
                         ParameterNameOverride = paramName,
                         ID = new Guid("2e30727d-35d3-4419-922e-06ba01a7804e"),
-                        ItemType = FactoryItemType.SimpleAttribute,
+                        ItemType = FactoryItemType.String,
                         IsUserDefined = false,
                         NumberOfDecimalPlaces = 2
                     });

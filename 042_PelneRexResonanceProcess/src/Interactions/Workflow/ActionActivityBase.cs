@@ -72,7 +72,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             }
 
             var dftDefn = dataflowTemplate.OutputDefinition;
-            if (dftDefn == null || dftDefn.GlobalControlGroupMethod == GlobalControlGroupMethod.DoNotUse)
+            if (dftDefn == null || dftDefn.GlobalControlGroupMethod == eControlGroupMethod.None)
             {
                 return originals;
             }
@@ -134,7 +134,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             }
 
             var dftDefn = dataflowTemplate.OutputDefinition;
-            if (dftDefn == null || dftDefn.GlobalControlGroupMethod == GlobalControlGroupMethod.DoNotUse)
+            if (dftDefn == null || dftDefn.GlobalControlGroupMethod == eControlGroupMethod.None)
             {
                 return;
             }
@@ -238,7 +238,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 foreach (var a in BuildActions())
                 {
                     // Null actions are skipped. Parameters keep a reference to their master.
-                    if (a != null) parms.AddRange(a.Parameters, keepMasterReference: true);
+                    if (a != null) parms.AddRange(a.Parameters, true);
                 }
 
                 return parms;
@@ -708,7 +708,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 if (_MetadataOverides != null)
                 {
                     // Undo/redo tracking is set up before the handlers are attached.
-                    _MetadataOverides.InitializeUndoRedo(this, "metadata", trackModifications: true, undoable: true);
+                    _MetadataOverides.InitializeUndoRedo(this, "metadata", true, true);
                     _MetadataOverides.OnValueChange += _MetadataOverides_OnValueChange;
                     _MetadataOverides.CollectionChanged += MetadataOverides_CollectionChanged;
                 }

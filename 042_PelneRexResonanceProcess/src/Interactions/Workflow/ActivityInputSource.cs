@@ -188,7 +188,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             // activity feeds Audience data.
             fulfillmentSourceType = (interactionActivity is IFulfillmentActivity || interactionActivity is IFulfillmentActivityContainer)
                 ? DataflowInputType.Fulfillment
-                : DataflowInputType.Audience;
+                : DataflowInputType.Dataflow;
 
             this.ApplySource(sourceType, interactionActivity.ID, workflowAssociationId, fulfillmentSourceType);
         }

@@ -17,6 +17,7 @@ using PelneRex.Resonance.Execution;
 using PelneRex.Resonance.Process.Interactions.Commands;
 using PelneRex.Resonance.Parameter;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
+using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Shared;
 using PelneRex.Resonance.Shared.Seeds;
 using PelneRex.Resonance.DatabaseObjects;
@@ -47,7 +48,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
         private OutputSeedGroupDistributionMode _seedGroupDistributionMode;
         private UndoRedoCollection<SeedGroup> _globalOutputSeedGroups;
         private DataflowSampleParameters _sampleParameters;
-        private List<ProcessInstance.VizMeta> _visualizationMeta;
+        private List<VizMeta> _visualizationMeta;
         private bool _inheritDataflowOutputFromAncestor;
         private IDataFlowActivity _dataflowOutputInheritActivity;
         private Guid? _systemDataflowOutputAncestorID;
@@ -81,7 +82,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             // Rule overrides match on ID rather than name, which fits the ID-based placeholder
             // matching below.
             RuleMetadataOverrides = new MetaItems() { MatchOverridesOnID = true };
-            VisualizationMeta = new List<ProcessInstance.VizMeta>();
+            VisualizationMeta = new List<VizMeta>();
             MissingOutputOverrides = new ObservableCollection<ActivityOutputOverrides>();
         }
 
@@ -344,7 +345,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
         /// The list of offsets and source IDs for visualization
         /// </summary>
         [SerializorProperty("vM")]
-        public List<ProcessInstance.VizMeta> VisualizationMeta
+        public List<VizMeta> VisualizationMeta
         {
             get { return _visualizationMeta; }
             set
@@ -1050,7 +1051,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 // activity ID, then dataflow inputs, then fulfilment inputs, and otherwise none.
                 // Guid.Empty stands for "no parent" in both fields.
                 if(ActivityInput != null
-                    && ActivityInput.ActivityInputSourceType != InputSourceType.NoInput
+                    && ActivityInput.ActivityInputSourceType != InputSourceType.None
                     && ActivityInput.InputActivityID.HasValue)
                 {
                     retval.ParentActivityID = ActivityInput.InputActivityID.Value;
@@ -1428,7 +1429,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
         /// without them.
         /// </summary>
         protected virtual bool IsDataflowOptional => ActivityInput != null
-                    && ActivityInput.ActivityInputSourceType != InputSourceType.NoInput;
+                    && ActivityInput.ActivityInputSourceType != InputSourceType.None;
 
         /// <inherit/>
         public override List<string> ActivityOnlyValidationIssues
@@ -1661,7 +1662,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
         /// <summary>
         /// Populates process instance info into the reporting tables.
         /// </summary>
-        protected override void PopulateAdditionalReportingTables(Shared.DataModels.Reporting.rep_WorkflowAssociation repWflow, Shared.DataModels.Reporting.rep_WorkflowActivity repActivity, string operationalConnectionString)
+        protected override void PopulateAdditionalReportingTables(global::PelneRex.Shared.DataModels.Reporting.rep_WorkflowAssociation repWflow, global::PelneRex.Shared.DataModels.Reporting.rep_WorkflowActivity repActivity, string operationalConnectionString)
         {
             // Nothing is written when either reporting row is null.
             if (repActivity == null)
@@ -2073,7 +2074,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                         // NoValue items are kept with an empty string value. Other items are kept
                         // only when their text is not blank. Values are de-duplicated per name in
                         // first-seen order.
-                        if (metaItem.DataType == ColumnDataType.NoValue || !string.IsNullOrWhiteSpace(val))
+                        if (metaItem.DataType == ColumnDataType.None || !string.IsNullOrWhiteSpace(val))
                         {
                             if (metaHash.ContainsKey(metaItem.Name))
                             {
@@ -2527,11 +2528,11 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 {
                     return null;
                 }
-                var items = MetaItems.CreateDetached(mapWithOriginalParameterID: true);
+                var items = MetaItems.CreateDetached(true);
                 var fromTemplate = _dataflowTemplate.RuleMetaData;
                 if (fromTemplate != null)
                 {
-                    items.AddRange(fromTemplate, cloneItems: true);
+                    items.AddRange(fromTemplate.Copy(), true);
                 }
                 // Action placeholders are added only when the template does not already define one
                 // matching them, so the template's version wins.
@@ -2539,7 +2540,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 {
                     if (!ContainsPlaceholder(items, item))
                     {
-                        items.Add(item, cloneItems: true);
+                        items.Add(item.Copy(true));
                     }
                 }
                 return items;
@@ -2558,7 +2559,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 {
                     return null;
                 }
-                var items = MetaItems.CreateDetached(mapWithOriginalParameterID: true);
+                var items = MetaItems.CreateDetached(true);
                 if (_dataflowTemplate.RuleMetaData != null)
                 {
                     foreach (var item in _dataflowTemplate.RuleMetaData)
@@ -2570,7 +2571,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                             // items, they are not de-duplicated against each other.
                             if (IsEditablePlaceholder(baseItem))
                             {
-                                items.Add(baseItem, cloneItems: true);
+                                items.Add(baseItem.Copy(true));
                             }
                         }
                     }
@@ -2579,7 +2580,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 {
                     if (IsEditablePlaceholder(item) && !ContainsPlaceholder(items, item))
                     {
-                        items.Add(item, cloneItems: true);
+                        items.Add(item.Copy(true));
                     }
                 }
                 return items;

@@ -21,7 +21,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
-using FulfillmentStates = PelneRex.Resonance.Common.ProcessInstance.FulfillmentStates;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow
 {
@@ -754,7 +753,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                                 distributor = new SeedGroupDistributor
                                 {
                                     SeedGroups = dataflow.GlobalSeedGroups.ToList(),
-                                    SeedGroupDistribution = Shared.Seeds.SeedGroupDistributionMode.ApplySeedGroupsToEachOutput,
+                                    SeedGroupDistribution = Shared.Seeds.SeedGroupDistributionMode.ApplySeedGroupsToEachOverride,
                                 };
                                 seedGroups.Add(distributor);
                                 break;
@@ -766,7 +765,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                                 distributor = new SeedGroupDistributor
                                 {
                                     SeedGroups = dataflow.GlobalSeedGroups.ToList(),
-                                    SeedGroupDistribution = Shared.Seeds.SeedGroupDistributionMode.DistributeSeedsBetweenOutputs,
+                                    SeedGroupDistribution = Shared.Seeds.SeedGroupDistributionMode.DistributeSeedsBetweenOverrides,
                                 };
                                 seedGroups.Add(distributor);
                                 break;
@@ -955,7 +954,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 if (undoabletask != null)
                 {
                     undoabletask.NewInputSamples = newSamples;
-                    Shared.Serialization.UndoRedoManager.AddAction(undoabletask);
+                    this.UndoRedoManager.AddAction(undoabletask);
                 }
                 this.InputSamples = newSamples;
                 // Pass-through activities tell their children, whose own inputs depend on these
@@ -1053,7 +1052,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 if (undoabletask != null)
                 {
                     undoabletask.NewInputMeta = newMetaList;
-                    Shared.Serialization.UndoRedoManager.AddAction(undoabletask);
+                    this.UndoRedoManager.AddAction(undoabletask);
                 }
                 this.InputMeta = newMetaList;
             }
@@ -1217,7 +1216,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 if (undoabletask != null)
                 {
                     undoabletask.NewFulfillmentInputs = selectedfulfillmentInputs;
-                    Shared.Serialization.UndoRedoManager.AddAction(undoabletask);
+                    this.UndoRedoManager.AddAction(undoabletask);
                 }
                 this.FulfillmentInputs = selectedfulfillmentInputs;
                 if (IsPassInputActivity)
@@ -2002,7 +2001,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             try
             {
                 base.UpdateFromSessionObjects(cloud);
-                Channels channels = (Channels)cloud.GetSerializationCollection(typeof(Channels));
+                Channels.Channels channels = (Channels.Channels)cloud.GetSerializationCollection(typeof(Channels.Channels));
                 WebAnalyticsAdaptors adaptors = (WebAnalyticsAdaptors)cloud.GetSerializationCollection(typeof(WebAnalyticsAdaptors));
                 FulfillmentStateFlows flowstates = (FulfillmentStateFlows)cloud.GetSerializationCollection(typeof(FulfillmentStateFlows));
                 if (HasFulfillmentInputs)

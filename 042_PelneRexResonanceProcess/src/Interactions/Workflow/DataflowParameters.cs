@@ -113,7 +113,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
 
                 // A NoInput source is omitted. On read a missing "inpSrc" yields a fresh
                 // ActivityInputSource, so the default state is assumed to be equivalent.
-                if (InputSource != null && InputSource.ActivityInputSourceType != ActivityInputSourceType.NoInput)
+                if (InputSource != null && InputSource.ActivityInputSourceType != InputSourceType.None)
                 {
                     parent.Add(InputSource.SerializeInputSource());
                 }

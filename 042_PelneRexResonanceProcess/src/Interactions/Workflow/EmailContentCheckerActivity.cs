@@ -1,6 +1,7 @@
 using DocumentFormat.OpenXml.Wordprocessing;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Interactions.Channels;
+using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Security;
 using PelneRex.Resonance.Services;
 using PelneRex.Resonance.Web.Shared;

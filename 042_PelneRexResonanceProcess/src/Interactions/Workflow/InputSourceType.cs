@@ -6,6 +6,10 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
     public enum InputSourceType
     {
         /// <summary>
+        /// No input source is chosen: the activity takes no activity input.
+        /// </summary>
+        None = -1,
+        /// <summary>
         /// The input is from an upstream step in this workflow.
         /// </summary>
         UpstreamActivity = 0,

@@ -693,7 +693,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
 
             var input = dataflowInputs.ActivityInput;
             if (input == null
-                || input.ActivityInputSourceType == InputSourceType.Unknown
+                || input.ActivityInputSourceType == InputSourceType.None
                 || input.InputActivityID == null)
             {
                 return null;

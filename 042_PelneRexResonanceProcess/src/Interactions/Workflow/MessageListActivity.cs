@@ -278,7 +278,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             }
         }
 
-        public override List<string> RuntimeSessionIssues_Internal(SessionStorage.SessionObjects sessionObjects)
+        public override List<string> RuntimeSessionIssues_Internal(PelneRex.Shared.SessionStorage.SessionObjects sessionObjects)
         {
             var issues = base.RuntimeSessionIssues_Internal(sessionObjects);
             if (_messageList != null)

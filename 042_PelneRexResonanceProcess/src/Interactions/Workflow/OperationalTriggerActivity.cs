@@ -21,7 +21,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.Process.Interactions.Workflow
 {
-    public class OperationalTriggerActivity : InteractionActivityBase, IFulfillmentActivityContainer
+    public class OperationalTriggerActivity : InteractionActivityBase, IFulfillmentActivityContainer, IFulfillmentActivity
     {
         #region Constructor
 
@@ -513,7 +513,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                     {
                         if (wa.FulfillmentStates != null)
                         {
-                            foreach (var ws in wa.FulfillmentStates.GetAllStates())
+                            foreach (IFulfillmentState ws in wa.FulfillmentStates.GetAllStates())
                             {
                                 bla.Add(new FulfillmentStateItem
                                 {

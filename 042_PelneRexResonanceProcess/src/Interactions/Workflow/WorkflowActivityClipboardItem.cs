@@ -31,7 +31,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             {
                 // A shallow serializer copy is kept here; the deep copy with new IDs is made only
                 // in GetCopiedActivities, so the stored items keep their original IDs.
-                var serializorAct = (IInteractionActivity)act.CopySerializorObject(deepCopy: false, includeUnsavedCopiedDefinitions: true);
+                var serializorAct = (IInteractionActivity)act.CopySerializorObject(resetIDs: false, maintainDependantObjects: true);
                 var added = false;
                 // Iterates over a snapshot because the list is inserted into inside the loop.
                 foreach (var insertedAct in _activities.ToList())
@@ -78,13 +78,13 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             // Clear out of any inputs that refers to items that should not be copied.
             foreach (var act in _activities)
             {
-                // An input that names a source activity is kept unless its source type is
-                // Int32Factor; every other input has its samples, meta and fulfillment inputs
-                // cleared.
+                // An input that names a source activity elsewhere (not the upstream parent, which
+                // the pasted copy no longer has) is kept; every other input has its samples, meta
+                // and fulfillment inputs cleared.
                 if (act is IDataflowInputs df)
                 {
                     if (df.ActivityInput != null 
-                        && df.ActivityInput.ActivityInputSourceType != DataflowActionActivityInputType.Int32Factor)
+                        && df.ActivityInput.ActivityInputSourceType != InputSourceType.UpstreamActivity)
                     {
                         if (df.ActivityInput.InputActivityID != null)
                         {
@@ -239,7 +239,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                     var activityMappings = new Dictionary<Guid, Guid>();
                     foreach (var act in _activities)
                     {
-                        var actCopy = (IInteractionActivity)act.CopySerializorObject(deepCopy: true, includeUnsavedCopiedDefinitions: true);
+                        var actCopy = (IInteractionActivity)act.CopySerializorObject(resetIDs: true, maintainDependantObjects: true);
                         actCopy.UpdateFromSessionObjects(currentSession);
                         activityMappings.Add(act.ID, actCopy.ID);
                         var actSubItems = act.GetActivities<ISerializor>();

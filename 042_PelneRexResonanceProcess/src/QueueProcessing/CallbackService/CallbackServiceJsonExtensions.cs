@@ -2,13 +2,13 @@ using System.Text.Json.Serialization.Metadata;
 
 namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
 {
-    public class CallbackServiceJsonExtensions
+    public static class CallbackServiceJsonExtensions
     {
         /// <summary>
         /// Builds a contract modifier that applies the given polymorphism settings to every type
         /// assignable to baseType, not just to baseType itself.
         /// </summary>
-        public static Action<JsonTypeInfo> AddPolymorphismOptions(Type baseType, JsonPolymorphismOptions options)
+        public static Action<JsonTypeInfo> AddPolymorphismOptions(this Type baseType, JsonPolymorphismOptions options)
         {
             return typeInfo =>
             {

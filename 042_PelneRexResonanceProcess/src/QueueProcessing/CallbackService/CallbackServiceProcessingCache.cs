@@ -48,7 +48,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
                 {
                     // The queue is declared auto-delete, non-exclusive and non-durable, so
                     // messages do not survive a broker restart and several consumers can share it.
-                    await AppSettingsConfig.InternalQueueService.IntializeQueue(queueChannelId, CallbackServiceEventDataKey, autoDelete: true, exclusive: false, durability: false);
+                    await AppSettingsConfig.InternalQueueService.IntializeQueue(queueChannelId, CallbackServiceEventDataKey, isAutoDelete: true, isExclusive: false, isDurable: false);
                 }
             }
             catch (Exception ex)
@@ -103,7 +103,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
                     {
                         return false;
                     }
-                    results.AddRange(await _serviceCache.DequeueBatchAsync<CallbackServicePackage<Interactions.Channels.IChannelCallbackServiceData>>(CallbackServiceEventDataKey, batchSize: 100, deserializeMethod: DeserializeCallbackServiceMessage));
+                    results.AddRange(await _serviceCache.DequeueBatchAsync<CallbackServicePackage<Interactions.Channels.IChannelCallbackServiceData>>(CallbackServiceEventDataKey, batchSize: 100, deserializeFunc: DeserializeCallbackServiceMessage));
                 }
                 else
                 {

@@ -36,7 +36,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
         {
             try
             {
-                await AppSettingsConfig.InternalQueueService.AddQueueConsumerAsync(_internalQueueChannelId, _reader.Cache.CallbackServiceEventDataKey, this, autoDelete: true, exclusive: false, durability: false);
+                await AppSettingsConfig.InternalQueueService.AddQueueConsumerAsync(_internalQueueChannelId, _reader.Cache.CallbackServiceEventDataKey, this, isAutoDelete: true, isExclusive: false, isDurable: false);
             }
             catch (Exception ex)
             {

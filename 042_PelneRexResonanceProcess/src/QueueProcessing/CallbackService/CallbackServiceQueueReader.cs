@@ -25,7 +25,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
         public CallbackServiceQueueReader(
             Guid serviceID,
             QueueReaderConfiguration serviceConfiguration,
-            Shared.ClientAccess.ConnectionStrings connectionStrings,
+            global::PelneRex.Shared.ClientAccess.ConnectionStrings connectionStrings,
             DatabaseMapping.DatabaseAdapterObjects databaseObjects,
             IQueueServiceCache serviceCache,
             QueueServiceStatus serviceStatus,
@@ -60,7 +60,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
             {
                 LoggerHelper.Log($"[{_databaseObjects.ClientID}][{QueueType}] [{nameof(PerformPreInitialization)}] Initializing channel connectors supported Callback service", TraceEventType.Information);
 
-                var channels = Shared.SessionStorage.CollectionPersistence.GetObjectCollection<Interactions.Channels.Channels>(_connectionStrings.OperationDatabase, false);
+                var channels = global::PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<Interactions.Channels.Channels>(_connectionStrings.OperationDatabase, false);
                 var importDefinitions = new List<CallbackServiceImportDefinition>();
 
                 // Channels sharing a label are configured once; only the first one seen with that
@@ -234,7 +234,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
 
                 var dataSampler = new DataSampler.DataSamplerSelect(channelAttributeGroup)
                 {
-                    DeduplicationRule = DataSampler.eDeduplicationRule.NONE,
+                    DeduplicationRule = DataSampler.eDeduplicationRule.NoDeduplication,
                     ApplyNoLock = true
                 };
 
@@ -260,7 +260,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
                     // reports. All other columns take the provider's DataType. Name matching
                     // ignores case.
                     var type = callbackServiceDatabaseTable.DatabaseColumns.Where(c => string.Equals(c.ColumnName, columnName, StringComparison.InvariantCultureIgnoreCase)
-                        && c.DataType == DatabaseObjects.ColumnDataType.BIT).FirstOrDefault() is not null ? typeof(bool) : (Type?)schemaRow["DataType"];
+                        && c.DataType == global::PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool).FirstOrDefault() is not null ? typeof(bool) : (Type?)schemaRow["DataType"];
 
                     callbackServiceDataTable.Columns.Add(columnName!, type!);
                 }

@@ -56,9 +56,9 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
                     this._internalQueueChannelId,
                     this._reader.Cache.AuditKey,
                     this,
-                    requeueOnNack: true,
-                    requeueOnReject: false,
-                    exclusive: false);
+                    true,
+                    false,
+                    false);
             }
             catch (Exception ex)
             {

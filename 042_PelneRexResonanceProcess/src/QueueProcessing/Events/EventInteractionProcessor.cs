@@ -74,9 +74,9 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
                     this._internalQueueChannelId,
                     this._reader.Cache.InteractionEventKey,
                     this,
-                    requeueOnNack: true,
-                    requeueOnReject: false,
-                    exclusive: false);
+                    true,
+                    false,
+                    false);
             }
             catch (Exception ex)
             {

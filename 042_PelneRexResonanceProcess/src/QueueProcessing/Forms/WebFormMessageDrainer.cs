@@ -6,7 +6,6 @@ using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
-using PelneRex.Shared.Encoding;
 using PelneRex.Shared.Queues;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;

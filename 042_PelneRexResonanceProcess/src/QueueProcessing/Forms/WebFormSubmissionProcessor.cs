@@ -1,17 +1,13 @@
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PelneRex.IO;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Pulse.LinqToQueryTest.Adhoc.ComplexSelectionRules;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Resonance.Process.ProcessorLogic;
 using PelneRex.Resonance.QueryGenerator;
-using PelneRex.Resonance.RuleEngine;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.Web.Shared.Queues;
@@ -22,7 +18,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using DbType = PelneRex.Resonance.QueryGenerator.DbType;
 using RequestAuditUpdate = PelneRex.Resonance.Web.Shared.RequestAuditUpdate;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
@@ -113,7 +108,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
             try
             {
                 this.Initialize();
-                await Shared.AppSettingsConfig.InternalQueueService.AddQueueConsumerAsync(_internalQueueChannelId, _reader.Cache.FormSubmissonKey, this);
+                await global::PelneRex.Shared.AppSettingsConfig.InternalQueueService.AddQueueConsumerAsync(_internalQueueChannelId, _reader.Cache.FormSubmissonKey, this);
             }
             catch (Exception e)
             {
@@ -126,7 +121,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
         {
             try
             {
-                await Shared.AppSettingsConfig.InternalQueueService.CancelConsumer(_internalQueueChannelId, this.ConsumerTag);
+                await global::PelneRex.Shared.AppSettingsConfig.InternalQueueService.CancelConsumer(_internalQueueChannelId, this.ConsumerTag);
             }
             catch (Exception e)
             {
@@ -146,7 +141,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                 // Create the ops context on demand if we're going to process any messages.
                 if (_opsContext == null)
                 {
-                    _opsContext = Shared.DataModels.ContextHelper.GetClientOpsContext(_reader.ConnectionStrings.OperationDatabase, false);
+                    _opsContext = global::PelneRex.Shared.DataModels.ContextHelper.GetClientOpsContext(_reader.ConnectionStrings.OperationDatabase, false);
                 }
 
                 // Get a new ID for the submission.
@@ -247,7 +242,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                         {
                             _currentImportTimestamp = DateTime.UtcNow;
                             int nextSubmissionSeedBase = 0;
-                            using (var dbContext = Shared.DataModels.ContextHelper.GetClientOpsContext(_reader.ConnectionStrings.OperationDatabase, false))
+                            using (var dbContext = global::PelneRex.Shared.DataModels.ContextHelper.GetClientOpsContext(_reader.ConnectionStrings.OperationDatabase, false))
                             {
                                 // The seed call reserves Count IDs in one step and returns the
                                 // last one, so the first ID is last - Count + 1. Example: with 5
@@ -378,7 +373,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                                     new AttributeConstant(
                                         "FormID",
                                         nextFormID,
-                                        DatabaseObjects.ColumnDataType.Int32),
+                                        DatabaseObjects.ColumnDataType.Integer),
                                     new AttributeConstant(
                                         "FormName",
                                         nextSubmission.FormIdentifier,
@@ -397,15 +392,15 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                     var tableAttributes = new List<AttributeConstant>
                     {
                         // Meta.
-                        new AttributeConstant("FormSubmissionID", nextSubmissionSeed, DatabaseObjects.ColumnDataType.Int32),
-                        new AttributeConstant("FormID", nextFormID, DatabaseObjects.ColumnDataType.Int32),
+                        new AttributeConstant("FormSubmissionID", nextSubmissionSeed, DatabaseObjects.ColumnDataType.Integer),
+                        new AttributeConstant("FormID", nextFormID, DatabaseObjects.ColumnDataType.Integer),
                         new AttributeConstant("SubmissionDate", DateTime.Now, DatabaseObjects.ColumnDataType.DateTime),
                         new AttributeConstant("EmailAddress", nextSubmission.EmailAddress, DatabaseObjects.ColumnDataType.String),
                         new AttributeConstant("VisitorID", nextSubmission.VisitorID, DatabaseObjects.ColumnDataType.String),
                     };
                     if (nextSubmission.ChannelExecutionID != null)
                     {
-                        tableAttributes.Add(new AttributeConstant("ChannelExecutionID", nextSubmission.ChannelExecutionID.Value, DatabaseObjects.ColumnDataType.Int32));
+                        tableAttributes.Add(new AttributeConstant("ChannelExecutionID", nextSubmission.ChannelExecutionID.Value, DatabaseObjects.ColumnDataType.Integer));
                     }
                     // When the generator supports incrementing ints, a numeric contact ID is
                     // stored as Int64 to match the column created for that case. Non-numeric
@@ -415,7 +410,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                         if (_reader.DatabaseObjects.QueryGenerator.IsIncrementingIntSupported
                             && long.TryParse(nextSubmission.RPContactID, out var parsedContactID))
                         {
-                            tableAttributes.Add(new AttributeConstant("RPContactID", parsedContactID, DatabaseObjects.ColumnDataType.Int64)); // supports legacy
+                            tableAttributes.Add(new AttributeConstant("RPContactID", parsedContactID, DatabaseObjects.ColumnDataType.BigInteger)); // supports legacy
                         }
                         else
                         {
@@ -424,7 +419,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                     }
                     if (nextSubmission.PublishHistoryID != null)
                     {
-                        tableAttributes.Add(new AttributeConstant("PublishHistoryID", nextSubmission.PublishHistoryID.Value, DatabaseObjects.ColumnDataType.Int32));
+                        tableAttributes.Add(new AttributeConstant("PublishHistoryID", nextSubmission.PublishHistoryID.Value, DatabaseObjects.ColumnDataType.Integer));
                     }
                     if (_reader.PersistFieldsAsJSON)
                     {
@@ -540,7 +535,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                 TableName = "NORTALIA_WebForm",
                 Schema = queryGenerator.WriteSchema
             };
-            tableWebForms.AddColumn("FormID", DatabaseObjects.ColumnDataType.Int32, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, false), 0);
+            tableWebForms.AddColumn("FormID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, false), 0);
             tableWebForms.AddColumn("FormName", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100, true), 0);
             queryGenerator.GetQueryStrings_CreateTable(queries, tableWebForms, new PrimaryKeyIndex("FormID"), null, true);
 
@@ -551,13 +546,13 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                 TableName = "NORTALIA_WebFormSubmission",
                 Schema = queryGenerator.WriteSchema
             };
-            tableWebFormSubmissions.AddColumn("FormSubmissionID", DatabaseObjects.ColumnDataType.Int32, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, false), 0);
-            tableWebFormSubmissions.AddColumn("FormID", DatabaseObjects.ColumnDataType.Int32, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, false), 0);
+            tableWebFormSubmissions.AddColumn("FormSubmissionID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, false), 0);
+            tableWebFormSubmissions.AddColumn("FormID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, false), 0);
             tableWebFormSubmissions.AddColumn("SubmissionDate", DatabaseObjects.ColumnDataType.DateTime, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.DateTime, 0, false), 0);
             tableWebFormSubmissions.AddColumn("EmailAddress", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 256, true), 0);
             tableWebFormSubmissions.AddColumn("VisitorID", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 36, true), 0);
             tableWebFormSubmissions.AddColumn("SessionID", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 36, true), 0);
-            tableWebFormSubmissions.AddColumn("ChannelExecutionID", DatabaseObjects.ColumnDataType.Int32, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, true), 0);
+            tableWebFormSubmissions.AddColumn("ChannelExecutionID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, true), 0);
             // The RPContactID column type depends on IsIncrementingIntSupported. This must match
             // the branch in ProcessSubmission that picks Int64 or String.
             if (queryGenerator.IsIncrementingIntSupported == false)
@@ -566,9 +561,9 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
             }
             else
             {
-                tableWebFormSubmissions.AddColumn("RPContactID", DatabaseObjects.ColumnDataType.Int64, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int64, 0, true), 0);
+                tableWebFormSubmissions.AddColumn("RPContactID", DatabaseObjects.ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.BigInteger, 0, true), 0);
             }
-            tableWebFormSubmissions.AddColumn("PublishHistoryID", DatabaseObjects.ColumnDataType.Int32, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, true), 0);
+            tableWebFormSubmissions.AddColumn("PublishHistoryID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, true), 0);
             if (_reader.PersistFieldsAsJSON)
             {
                 tableWebFormSubmissions.AddColumn("Fields", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 10000, true), 0);
@@ -596,9 +591,9 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
             // In JSON mode the field table is defined without columns and is not created.
             if (!_reader.PersistFieldsAsJSON)
             {
-                tableWebFormFieldSubmissions.AddColumn("FormFieldSubmissionID", DatabaseObjects.ColumnDataType.Int32, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, false), 0);
-                tableWebFormFieldSubmissions.AddColumn("FormSubmissionID", DatabaseObjects.ColumnDataType.Int32, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, false), 0);
-                tableWebFormFieldSubmissions.AddColumn("FormID", DatabaseObjects.ColumnDataType.Int32, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, false), 0);
+                tableWebFormFieldSubmissions.AddColumn("FormFieldSubmissionID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, false), 0);
+                tableWebFormFieldSubmissions.AddColumn("FormSubmissionID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, false), 0);
+                tableWebFormFieldSubmissions.AddColumn("FormID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, false), 0);
                 tableWebFormFieldSubmissions.AddColumn("FieldName", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100, true), 0);
                 tableWebFormFieldSubmissions.AddColumn("FieldValue", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 4000, true), 0);
                 // FormFieldSubmissionID is passed as the identity column, so the insert in Flush
@@ -671,8 +666,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                             Schema = qg.WriteSchema
                         };
 
-                        tableWebFormFields.AddColumn("FormSubmissionID", DatabaseObjects.ColumnDataType.Int32, qg.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, false), 0);
-                        tableWebFormFields.AddColumn("FormID", DatabaseObjects.ColumnDataType.Int32, qg.GetDatabaseType(DatabaseObjects.ColumnDataType.Int32, 0, false), 0);
+                        tableWebFormFields.AddColumn("FormSubmissionID", DatabaseObjects.ColumnDataType.Integer, qg.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, false), 0);
+                        tableWebFormFields.AddColumn("FormID", DatabaseObjects.ColumnDataType.Integer, qg.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0, false), 0);
                         tableWebFormFields.AddColumn("FieldName", DatabaseObjects.ColumnDataType.String, qg.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100, true), 0);
                         tableWebFormFields.AddColumn("FieldValue", DatabaseObjects.ColumnDataType.String, qg.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 4000, true), 0);
                         if (qg.MaintainImportTables)

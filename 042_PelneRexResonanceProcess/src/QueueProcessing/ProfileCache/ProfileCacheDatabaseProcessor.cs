@@ -125,13 +125,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
 
                 // Register the queue consumer that will receive messages from the queue server
                 // for us to do work on.
-                await AppSettingsConfig.InternalQueueService.AddQueueConsumerAsync<CacheVisitor>(
-                    channelId: _internalQueueChannelId,
-                    queueName: _reader.Cache.CacheVisitorKey,
-                    consumer: this,
-                    exclusive: true,
-                    noLocal: false,
-                    noAck: false);
+                await AppSettingsConfig.InternalQueueService.AddQueueConsumerAsync<CacheVisitor>(_internalQueueChannelId, _reader.Cache.CacheVisitorKey, this, true, false, false);
             }
             catch (Exception ex)
             {
@@ -182,7 +176,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                 // fallback therefore always measures from the most recent message, not the first.
                 _backgroundFlushTimer = null;
 
-                _processorEventCounter.Register(eventCount: 1);
+                _processorEventCounter.Register(1);
                 // Merges by VisitorID into the pending batch. Repeated messages for one visitor
                 // collapse into a single entry but each still raises _flushCount.
                 AddNextVisitorRecord(_resultsToFlush, message);
@@ -293,7 +287,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                             foreach (var nextVisitor in nextResults)
                             {
                                 // Counter for any kind of processed attempt.
-                                _processorEventCounter.Register(eventCount: 1);
+                                _processorEventCounter.Register(1);
 
                                 this.AddNextVisitorRecord(_resultsToFlush, nextVisitor);
 
@@ -887,7 +881,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         tableWebVisitors.AddColumn("SessionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, true));
                         tableWebVisitors.AddColumn("FirstVisitDate", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, isNullable: false));
                         tableWebVisitors.AddColumn("LastVisitDate", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, isNullable: false));
-                        tableWebVisitors.AddColumn("IsNoTrack", ColumnDataType.Boolean, queryGenerator.GetDatabaseType(ColumnDataType.Boolean, 0, isNullable: true));
+                        tableWebVisitors.AddColumn("IsNoTrack", ColumnDataType.Bool, queryGenerator.GetDatabaseType(ColumnDataType.Bool, 0, isNullable: true));
                         DatabaseTable tableWebDevices = new DatabaseTable
                         {
                             DatabaseID = DatabaseAdapterFactory.MainDatabaseID,
@@ -912,12 +906,12 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         tableWebDecisions.AddColumn("SessionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebDecisions.AddColumn("ImpressionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebDecisions.AddColumn("DecisionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: false));
-                        tableWebDecisions.AddColumn("PublishHistoryID", ColumnDataType.Int32, queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, isNullable: true));
+                        tableWebDecisions.AddColumn("PublishHistoryID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, isNullable: true));
                         tableWebDecisions.AddColumn("ContentName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, isNullable: true));
                         // 255 characters, matching the truncation applied to DecisionValue when
                         // rows are built.
                         tableWebDecisions.AddColumn("DecisionResult", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 255, isNullable: true));
-                        tableWebDecisions.AddColumn("PageInstanceID", ColumnDataType.Int32, queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, isNullable: true));
+                        tableWebDecisions.AddColumn("PageInstanceID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, isNullable: true));
                         tableWebDecisions.AddColumn("DecisionDate", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, isNullable: false));
                         tableWebDecisions.AddColumn("ResultID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebDecisions.AddColumn("DecisionContent", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, isNullable: true));
@@ -925,10 +919,10 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         tableWebDecisions.AddColumn("ContentFormat", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 10, isNullable: true));
                         tableWebDecisions.AddColumn("ContextName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, isNullable: true));
                         tableWebDecisions.AddColumn("ContextSlotName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, isNullable: true));
-                        tableWebDecisions.AddColumn("DefaultResult", ColumnDataType.Int32, queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, isNullable: true));
+                        tableWebDecisions.AddColumn("DefaultResult", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, isNullable: true));
                         tableWebDecisions.AddColumn("Source", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 255, isNullable: true));
-                        tableWebDecisions.AddColumn("ChannelExecutionID", ColumnDataType.Int32, queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, isNullable: true));
-                        tableWebDecisions.AddColumn("RPContactID", ColumnDataType.Int64, queryGenerator.GetDatabaseType(ColumnDataType.Int64, 0, isNullable: true));
+                        tableWebDecisions.AddColumn("ChannelExecutionID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, isNullable: true));
+                        tableWebDecisions.AddColumn("RPContactID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, isNullable: true));
                         DatabaseTable tableWebParameters = new DatabaseTable
                         {
                             DatabaseID = DatabaseAdapterFactory.MainDatabaseID,
@@ -954,7 +948,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         tableWebScores.AddColumn("SessionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebScores.AddColumn("ScorecardIdentifier", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, isNullable: false));
                         tableWebScores.AddColumn("PublishID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
-                        tableWebScores.AddColumn("Score", ColumnDataType.Double, queryGenerator.GetDatabaseType(ColumnDataType.Double, 0, isNullable: false));
+                        tableWebScores.AddColumn("Score", ColumnDataType.Decimal, queryGenerator.GetDatabaseType(ColumnDataType.Decimal, 0, isNullable: false));
                         tableWebScores.AddColumn("UpdateDate", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, isNullable: false));
                         DatabaseTable tableWebPages = new DatabaseTable
                         {
@@ -970,7 +964,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         // which keeps their last 500 characters.
                         tableWebPages.AddColumn("PageName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500, isNullable: false));
                         tableWebPages.AddColumn("HostDomain", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 255, isNullable: true));
-                        tableWebPages.AddColumn("PageInstanceID", ColumnDataType.Int32, queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, isNullable: true));
+                        tableWebPages.AddColumn("PageInstanceID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, isNullable: true));
                         tableWebPages.AddColumn("VisitDate", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, isNullable: false));
                         DatabaseTable tableWebOffers = new DatabaseTable
                         {
@@ -981,7 +975,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         tableWebOffers.AddColumn("VisitorID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 200, isNullable: false));
                         tableWebOffers.AddColumn("DeviceID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebOffers.AddColumn("SessionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
-                        tableWebOffers.AddColumn("ChannelExecutionID", ColumnDataType.Int32, queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, isNullable: false));
+                        tableWebOffers.AddColumn("ChannelExecutionID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, isNullable: false));
                         // RPContactID is a 30-character string column when the generator lacks
                         // incrementing integers, and Int64 otherwise. The data table column type
                         // at the offers data table and the value parsing when offer rows are
@@ -993,7 +987,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         }
                         else
                         {
-                            tableWebOffers.AddColumn("RPContactID", ColumnDataType.Int64, queryGenerator.GetDatabaseType(ColumnDataType.Int64, 0, isNullable: true));
+                            tableWebOffers.AddColumn("RPContactID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, isNullable: true));
                         }
                         tableWebOffers.AddColumn("ChannelType", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, isNullable: true));
                         tableWebOffers.AddColumn("ActivityName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, isNullable: true));
@@ -1008,46 +1002,46 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         tableWebGoals.AddColumn("DeviceID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebGoals.AddColumn("SessionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebGoals.AddColumn("GoalName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 255, isNullable: false));
-                        tableWebGoals.AddColumn("PageInstanceID", ColumnDataType.Int32, queryGenerator.GetDatabaseType(ColumnDataType.Int32, 0, isNullable: true));
+                        tableWebGoals.AddColumn("PageInstanceID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, isNullable: true));
                         tableWebGoals.AddColumn("AttainedDate", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, isNullable: false));
 
                         // Clone definitions into temporary tables.
-                        var tableWebVisitorsTemp = (DatabaseTable)tableWebVisitors.CopySerializorObject(parentObject: false, contextHistory: false, serializationOptions: new Dictionary<String, Object>
+                        var tableWebVisitorsTemp = (DatabaseTable)tableWebVisitors.CopySerializorObject(resetIDs: false, maintainDependantObjects: false, serializationParam: new Dictionary<String, Object>
                         {
                             { "SerializeColumns", true },
                         });
                         tableWebVisitorsTemp.TableName = GetTempImportTableName("NORTALIA_WebVisitors");
-                        var tableWebDevicesTemp = (DatabaseTable)tableWebDevices.CopySerializorObject(parentObject: false, contextHistory: false, serializationOptions: new Dictionary<String, Object>
+                        var tableWebDevicesTemp = (DatabaseTable)tableWebDevices.CopySerializorObject(resetIDs: false, maintainDependantObjects: false, serializationParam: new Dictionary<String, Object>
                         {
                             { "SerializeColumns", true },
                         });
                         tableWebDevicesTemp.TableName = GetTempImportTableName("NORTALIA_WebDevices");
-                        var tableWebDecisionsTemp = (DatabaseTable)tableWebDecisions.CopySerializorObject(parentObject: false, contextHistory: false, serializationOptions: new Dictionary<String, Object>
+                        var tableWebDecisionsTemp = (DatabaseTable)tableWebDecisions.CopySerializorObject(resetIDs: false, maintainDependantObjects: false, serializationParam: new Dictionary<String, Object>
                         {
                             { "SerializeColumns", true },
                         });
                         tableWebDecisionsTemp.TableName = GetTempImportTableName("NORTALIA_WebVisitorsDecisions");
-                        var tableWebParametersTemp = (DatabaseTable)tableWebParameters.CopySerializorObject(parentObject: false, contextHistory: false, serializationOptions: new Dictionary<String, Object>
+                        var tableWebParametersTemp = (DatabaseTable)tableWebParameters.CopySerializorObject(resetIDs: false, maintainDependantObjects: false, serializationParam: new Dictionary<String, Object>
                         {
                             { "SerializeColumns", true },
                         });
                         tableWebParametersTemp.TableName = GetTempImportTableName("NORTALIA_WebVisitorsParameters");
-                        var tableWebScoresTemp = (DatabaseTable)tableWebScores.CopySerializorObject(parentObject: false, contextHistory: false, serializationOptions: new Dictionary<String, Object>
+                        var tableWebScoresTemp = (DatabaseTable)tableWebScores.CopySerializorObject(resetIDs: false, maintainDependantObjects: false, serializationParam: new Dictionary<String, Object>
                         {
                             { "SerializeColumns", true },
                         });
                         tableWebScoresTemp.TableName = GetTempImportTableName("NORTALIA_WebVisitorsScores");
-                        var tableWebPagesTemp = (DatabaseTable)tableWebPages.CopySerializorObject(parentObject: false, contextHistory: false, serializationOptions: new Dictionary<String, Object>
+                        var tableWebPagesTemp = (DatabaseTable)tableWebPages.CopySerializorObject(resetIDs: false, maintainDependantObjects: false, serializationParam: new Dictionary<String, Object>
                         {
                             { "SerializeColumns", true },
                         });
                         tableWebPagesTemp.TableName = GetTempImportTableName("NORTALIA_WebPages");
-                        var tableWebOffersTemp = (DatabaseTable)tableWebOffers.CopySerializorObject(parentObject: false, contextHistory: false, serializationOptions: new Dictionary<String, Object>
+                        var tableWebOffersTemp = (DatabaseTable)tableWebOffers.CopySerializorObject(resetIDs: false, maintainDependantObjects: false, serializationParam: new Dictionary<String, Object>
                         {
                             { "SerializeColumns", true },
                         });
                         tableWebOffersTemp.TableName = GetTempImportTableName("NORTALIA_WebOffers");
-                        var tableWebGoalsTemp = (DatabaseTable)tableWebGoals.CopySerializorObject(parentObject: false, contextHistory: false, serializationOptions: new Dictionary<String, Object>
+                        var tableWebGoalsTemp = (DatabaseTable)tableWebGoals.CopySerializorObject(resetIDs: false, maintainDependantObjects: false, serializationParam: new Dictionary<String, Object>
                         {
                             { "SerializeColumns", true },
                         });

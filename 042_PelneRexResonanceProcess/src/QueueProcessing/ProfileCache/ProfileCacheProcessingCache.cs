@@ -87,12 +87,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
             {
                 if (AppSettingsConfig.IsInternalQueueServiceEnabled)
                 {
-                    await AppSettingsConfig.InternalQueueService.IntializeQueue(
-                        queueChannelId,
-                        CacheVisitorKey,
-                        useTag: true,
-                        isTransient: false,
-                        purgeOnBind: false);
+                    await AppSettingsConfig.InternalQueueService.IntializeQueue(queueChannelId, CacheVisitorKey, true, false, false);
                 }
             }
             catch (Exception ex)

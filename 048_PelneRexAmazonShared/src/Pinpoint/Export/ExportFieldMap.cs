@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Domain.DomainTable;
 using System;
 
 namespace PelneRex.Amazon.Shared.Pinpoint.Export

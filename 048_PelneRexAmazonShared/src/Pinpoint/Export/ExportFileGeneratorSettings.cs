@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.Domain.DomainTable;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared.ContentManagement;
 

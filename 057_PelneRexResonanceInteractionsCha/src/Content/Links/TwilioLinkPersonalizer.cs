@@ -5,7 +5,6 @@ using PelneRex.Plugins.Extensions;
 using PelneRex.Plugins.Helpers;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Interactions.WebAdaptor;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared;

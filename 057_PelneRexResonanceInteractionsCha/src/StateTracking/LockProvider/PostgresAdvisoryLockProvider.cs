@@ -1,5 +1,6 @@
 using System.Data.Common;
 using Npgsql;
+using Microsoft.Extensions.Logging;
 using PelneRex.Shared.DataModels;
 
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.LockProvider;

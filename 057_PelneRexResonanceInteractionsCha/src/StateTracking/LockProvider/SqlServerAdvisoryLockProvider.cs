@@ -1,5 +1,6 @@
 using System.Data;
 using Microsoft.Data.SqlClient;
+using Microsoft.Extensions.Logging;
 
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.LockProvider;
 

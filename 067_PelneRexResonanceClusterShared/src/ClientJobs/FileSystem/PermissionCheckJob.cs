@@ -6,7 +6,6 @@ using System.Linq;
 using System.Security.AccessControl;
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Processes;
 using System.Xml.Linq;
 
 
@@ -195,7 +194,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
                                                     PropagationFlags.None,
                                                     AccessControlType.Allow
                                                     ));
-                Directory.SetAccessControl(folderName, directorySecurity);
+                new DirectoryInfo(folderName).SetAccessControl(directorySecurity);
                 LogInfoMessage("Read/write/delete access has been granted to '{0}' folder for user '{1}'", folderName, serviceCredentialsUsername);
             }
             catch (Exception ex)

@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
-using PelneRex.Resonance.ClusterJobs.Common;
-using PelneRex.Resonance.ClusterJobs.Common.Messages;
-using PelneRex.Resonance.ClusterShared.NodeManager.Model;
 using PelneRex.Shared.Globalization;
 
 namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites

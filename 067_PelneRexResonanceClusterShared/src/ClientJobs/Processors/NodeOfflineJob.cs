@@ -5,7 +5,6 @@ using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.NodeManager;
-using PelneRex.Shared.StoredProcedures;
 using System;
 using System.ComponentModel;
 using System.Data.Common;

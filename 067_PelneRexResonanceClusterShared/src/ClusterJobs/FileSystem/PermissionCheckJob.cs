@@ -63,7 +63,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
 
                     if (string.IsNullOrEmpty(folderName))
                     {
-                        LogMessage("The name of folder to check is blank", DeploymentLogModel.DeploymentLogStatus.Error);
+                        LogMessage("The name of folder to check is blank", DeploymentLogStatus.Error);
                     }
                     else if ((new DirectoryInfo(folderName)).Exists)
                     {
@@ -200,7 +200,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
                     PropagationFlags.None,
                     AccessControlType.Allow));
 
-                Directory.SetAccessControl(folderName, directoryAcl);
+                new DirectoryInfo(folderName).SetAccessControl(directoryAcl);
 
                 LogInfoMessage(
                     "Read/write/delete access has been granted to '{0}' folder for user '{1}'",

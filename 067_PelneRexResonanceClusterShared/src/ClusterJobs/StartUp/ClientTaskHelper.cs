@@ -35,7 +35,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
         /// clientID and databaseMode may both be null. A null databaseMode matches no enum value in
         /// the comparisons below, so every mode-dependent task comes out enabled.
         /// </summary>
-        public static List<Shared.DataModels.Cluster.Task> GetTasks(Guid? clientID, ClientDatabaseMode? databaseMode)
+        public static List<global::PelneRex.Shared.DataModels.Cluster.Task> GetTasks(Guid? clientID, ClientDatabaseMode? databaseMode)
         {
 
             // Every task starts with IsScheduled false, RequestRunNow false and IsRunning false.
@@ -43,9 +43,9 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
             // moving a task class leaves any stored row pointing at a type that no longer
             // resolves.
             var tasks =
-                new List<Shared.DataModels.Cluster.Task>
+                new List<global::PelneRex.Shared.DataModels.Cluster.Task>
                 {
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         // TaskName and TaskDescription come from localized resources for most
                         // tasks, while the disabled and newer tasks below use literal English
@@ -54,8 +54,8 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         IsScheduled = false,
                         PollingIntervalSeconds = 60*10, // Run every 10 minutes
                         TaskID = Guid.NewGuid(),
-                        TaskName = Shared.Globalization.Shared.FulfillmentStateFlowCountUpdates,
-                        TaskDescription = Shared.Globalization.Shared.UpdatesFulfillmentStateFlowCountsForFulfillmentActivities,
+                        TaskName = global::PelneRex.Shared.Globalization.Shared.FulfillmentStateFlowCountUpdates,
+                        TaskDescription = global::PelneRex.Shared.Globalization.Shared.UpdatesFulfillmentStateFlowCountsForFulfillmentActivities,
                         RequestRunNow = false,
                         IsRunning = false,
                         NextFireTime = DefaultStartDate,
@@ -63,14 +63,14 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (UpdateFulfillmentStateCountsTask).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = true,
                         IsScheduled = false,
                         PollingIntervalSeconds = 60*60*24 /* 24 hours */,
                         TaskID = Guid.NewGuid(),
-                        TaskName = Shared.Globalization.Shared.ContactUniverseCounts,
-                        TaskDescription = Shared.Globalization.Shared.UpdatesCachedValuesForTheAudienceContactUniverseCounts,
+                        TaskName = global::PelneRex.Shared.Globalization.Shared.ContactUniverseCounts,
+                        TaskDescription = global::PelneRex.Shared.Globalization.Shared.UpdatesCachedValuesForTheAudienceContactUniverseCounts,
                         RequestRunNow = false,
                         IsRunning = false,
                         NextFireTime = DefaultStartDate,
@@ -78,14 +78,14 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (TaskDataflowUniverseCounts).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = true,
                         IsScheduled = false,
                         PollingIntervalSeconds = 60, // 1 minute
                         TaskID = Guid.NewGuid(),
-                        TaskName = Shared.Globalization.Shared.EventAlerting,
-                        TaskDescription = Shared.Globalization.Shared.SendsAlertsToUsersWhoHaveRegisteredToReceiveThem,
+                        TaskName = global::PelneRex.Shared.Globalization.Shared.EventAlerting,
+                        TaskDescription = global::PelneRex.Shared.Globalization.Shared.SendsAlertsToUsersWhoHaveRegisteredToReceiveThem,
                         RequestRunNow = false,
                         IsRunning = false,
                         NextFireTime = DefaultStartDate,
@@ -93,14 +93,14 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (EventAlertingTask).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = true,
                         IsScheduled = false,
                         PollingIntervalSeconds = 60*60 /* Every hour */,
                         TaskID = Guid.NewGuid(),
-                        TaskName = Shared.Globalization.Shared.ClientHealthMonitor,
-                        TaskDescription = Shared.Globalization.Shared.RunsTheClientHealthChecks,
+                        TaskName = global::PelneRex.Shared.Globalization.Shared.ClientHealthMonitor,
+                        TaskDescription = global::PelneRex.Shared.Globalization.Shared.RunsTheClientHealthChecks,
                         RequestRunNow = false,
                         IsRunning = false,
                         NextFireTime = DefaultStartDate,
@@ -108,14 +108,14 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (ClientHealthCheckTask).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = (databaseMode == ClientDatabaseMode.LegacyPulse) ? false : true,
                         IsScheduled = false,
                         PollingIntervalSeconds = 60*10, // Every 10 minutes
                         TaskID = Guid.NewGuid(),
-                        TaskName = Shared.Globalization.Shared.AttributeValueCatalog,
-                        TaskDescription = Shared.Globalization.Shared.CalculatesAttributeValueCounts,
+                        TaskName = global::PelneRex.Shared.Globalization.Shared.AttributeValueCatalog,
+                        TaskDescription = global::PelneRex.Shared.Globalization.Shared.CalculatesAttributeValueCounts,
                         RequestRunNow = false,
                         IsRunning = false,
                         NextFireTime = DefaultStartDate,
@@ -123,14 +123,14 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (TaskUpdateAttributeValueLists).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = (databaseMode == ClientDatabaseMode.LegacyPulse || databaseMode == ClientDatabaseMode.SplitMode) ? false : true,
                         IsScheduled = false,
                         PollingIntervalSeconds = 60*10, // Every 10 minutes
                         TaskID = Guid.NewGuid(),
-                        TaskName = Shared.Globalization.Shared.AudienceSnapshotRequests,
-                        TaskDescription = Shared.Globalization.Shared.MonitorsForExternalRequestsToRefreshAudienceSnapshots,
+                        TaskName = global::PelneRex.Shared.Globalization.Shared.AudienceSnapshotRequests,
+                        TaskDescription = global::PelneRex.Shared.Globalization.Shared.MonitorsForExternalRequestsToRefreshAudienceSnapshots,
                         RequestRunNow = false,
                         IsRunning = false,
                         NextFireTime = DefaultStartDate,
@@ -138,7 +138,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (TaskDataflowSnapshot).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = false,
                         IsScheduled = false,
@@ -155,7 +155,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (global::PelneRex.Resonance.Process.Interactions.Web.TaskGoalDrivenAssetAssessment).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = true,
                         IsScheduled = false,
@@ -163,8 +163,8 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         ScheduleHour = 1, // 1 AM
                         ScheduleMinute = 0,
                         TaskID = Guid.NewGuid(),
-                        TaskName = Shared.Globalization.Shared.CalculateCountResultWidgetCounts,
-                        TaskDescription = Shared.Globalization.Shared.UpdatesCountsForCountResultsWidgets,
+                        TaskName = global::PelneRex.Shared.Globalization.Shared.CalculateCountResultWidgetCounts,
+                        TaskDescription = global::PelneRex.Shared.Globalization.Shared.UpdatesCountsForCountResultsWidgets,
                         RequestRunNow = false,
                         IsRunning = false,
                         NextFireTime = DefaultStartDate,
@@ -172,7 +172,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (global::PelneRex.Resonance.SelectionRules.Execution.TaskSelectionResultsCache).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = false,
                         IsScheduled = false,
@@ -189,7 +189,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (global::PelneRex.Resonance.Process.Interactions.Channels.TaskProcessorBackfillStateExport).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = false,
                         IsScheduled = false,
@@ -206,7 +206,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         TaskClassName = typeof (global::PelneRex.Resonance.Process.ContentUpdates.QueueActivityContentMonitorTask).FullName,
                         ClientID = clientID
                     },
-                    new Shared.DataModels.Cluster.Task
+                    new global::PelneRex.Shared.DataModels.Cluster.Task
                     {
                         IsEnabled = true,
                         IsScheduled = false,

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Contracts;
-using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Helpers;
 using PelneRex.Shared.Exceptions;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad.Strategies

@@ -59,7 +59,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels.Execution
             this.MaxChartPoints = 14;
             this.IsLegendVisible = true;
             this.AreLegendsCumulative = false;
-            this.WidgetSize = WidgetSize.HalfWidth;
+            this.WidgetSize = WidgetSize.Normal;
             // The date range defaults to the 28 days before construction but stays off until
             // UseDateRange is set. For example, built at noon on day 29, the start is noon on day
             // 1.
@@ -437,7 +437,6 @@ namespace PelneRex.Resonance.Process.Interactions.Channels.Execution
             if (mailstatus != null)
             {
                 this.UseDefaultTitle = mailstatus.UseDefaultTitle;
-                this.DefaultTitle = mailstatus.DefaultTitle;
                 this.Title = mailstatus.Title;
                 this.WidgetSize = mailstatus.WidgetSize;
                 this.IsTitleVisible = mailstatus.IsTitleVisible;

@@ -10,6 +10,7 @@ using PelneRex.Resonance.Process.DocumentAudiences;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Web;
+using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Resonance.Web.Shared.RealtimeService;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;

@@ -51,6 +51,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
     using Newtonsoft.Json.Linq;
     using PelneRex.Resonance.Web.Shared.Queues;
     using PelneRex.Shared.HealthCheck;
+    using Task = System.Threading.Tasks.Task;
 
     public class WorkflowQueueManager
     {
@@ -752,7 +753,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
             string currentQueuePath = this.QueuePath;
             try
             {
-                receiveInstance = await instanceFactory(this.QueuePath, QueueFunction.Receive, this.UseMessageLocks);
+                receiveInstance = await instanceFactory(this.QueuePath, QueueFunction.QueueListenerRead, this.UseMessageLocks);
 
                 // The inactive and error send queues are optional. When a path is blank, that
                 // instance stays null in the completor.
@@ -1159,7 +1160,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                         try
                         {
                             ConnectionStrings connectionStrings = ClientAccessHelper.GetConnectionStrings(clientId, _clusterConnectionString);
-                            RequestAuditHelper.AuditRequest(connectionStrings, audits.Where(a => a.ClientID == clientId).Select(a => a.AuditItem).ToList(), RequestType.QueueReceive);
+                            RequestAuditHelper.AuditRequest(connectionStrings, audits.Where(a => a.ClientID == clientId).Select(a => a.AuditItem).ToList(), RequestType.QueueListener);
                         }
                         catch (Exception ex)
                         {
@@ -1287,7 +1288,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                 {
                     foreach (var queueMsg in batch.Messages)
                     {
-                        if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.Unknown || queueMsg.MessageBodyXML == null)
+                        if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.String || queueMsg.MessageBodyXML == null)
                         {
                             LoggerHelper.Log("Error parsing queue message. " + queueMsg.ParseError, TraceEventType.Information, "Business Error");
                             _listenerMessagesErrorCounter.Register(1);
@@ -1428,7 +1429,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                 while (!queueMsg.IsQueueEmpty && triggerDetails == null && queueMsg.QueueException == null)
                 {
                     // Parsing not ok
-                    if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.Unknown || queueMsg.MessageBodyXML == null)
+                    if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.String || queueMsg.MessageBodyXML == null)
                     {
                         LoggerHelper.Log("Error parsing queue message. " + queueMsg.ParseError, TraceEventType.Information, "Business Error");
                         await messageCompletor.RemoveMessageAsync(queueMsg, QLCompletionReason.Error).ConfigureAwait(false);
@@ -1655,7 +1656,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                                     // all of them beat activity metadata.
                                     if (!previewParameters.Where(pp => pp.AttributeName != null && pp.AttributeName.Equals(paramName, StringComparison.InvariantCultureIgnoreCase)).Any())
                                     {
-                                        PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, param.Value))
+                                        PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, param.Value, ColumnDataType.String))
                                         {
                                             PreviewValue = param.Value,
                                         };
@@ -1740,7 +1741,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
 
                                             if (!previewParameters.Where(pp => pp.AttributeName != null && pp.AttributeName.Equals(paramName, StringComparison.InvariantCultureIgnoreCase)).Any())
                                             {
-                                                PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, value.ToString()))
+                                                PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, value.ToString(), ColumnDataType.String))
                                                 {
                                                     PreviewValue = value.ToString(),
                                                 };
@@ -1817,7 +1818,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
 
                                                         if (!previewParameters.Where(pp => pp.AttributeName != null && pp.AttributeName.Equals(paramName, StringComparison.InvariantCultureIgnoreCase)).Any())
                                                         {
-                                                            PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, attrBasicValue.Value?.ToString()))
+                                                            PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, attrBasicValue.Value?.ToString(), ColumnDataType.String))
                                                             {
                                                                 PreviewValue = attrBasicValue.Value?.ToString(),
                                                             };
@@ -2393,7 +2394,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                                         // Load the catalog
                                         foreach (DatabaseObjects.Database database in databasesCollection)
                                         {
-                                            DatabaseTableCollection dbTables = (DatabaseTableCollection)connection.GetTableCollection(database).CopySerializorObject();
+                                            DatabaseTableCollection dbTables = connection.GetTableCollection(database);
                                             foreach (var t in dbTables)
                                             {
                                                 t.SourceDatabase = database;
@@ -2488,7 +2489,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                         {
                             foreach (DatabaseObjects.Database database in databasesCollection)
                             {
-                                DatabaseTableCollection dbTables = (DatabaseTableCollection)connection.GetTableCollection(database).CopySerializorObject();
+                                DatabaseTableCollection dbTables = connection.GetTableCollection(database);
 
                                 /*
                                  * Set the source database here to avoid serializing it with the db col

@@ -104,39 +104,32 @@ namespace PelneRex.Resonance.Interactions
                         ParameterNameOverride = metaItem.DBFieldName
                     };
 
-                    // Types not listed here, such as VarChar, SmallInt or Bit, fall to the default
+                    // Types not listed here, such as String or Bool, fall to the default
                     // and become free-text fields.
                     switch (metaItem.DataType)
                     {
                         //Int, Bigint
-                        case DatabaseObjects.ColumnDataType.Int:
-                        case DatabaseObjects.ColumnDataType.BigInt:
-                            item.ItemType = FactoryItemType.NumberField;
-                            // Whole-number columns take 0 decimal places; Decimal and Float below
+                        case DatabaseObjects.ColumnDataType.Integer:
+                        case DatabaseObjects.ColumnDataType.BigInteger:
+                            item.ItemType = FactoryItemType.Numeric;
+                            // Whole-number columns take 0 decimal places; Decimal and Money below
                             // are fixed at 2.
                             item.NumberOfDecimalPlaces = 0;
                             break;
-                        //Decimal, Float
+                        //Decimal, Money
                         case DatabaseObjects.ColumnDataType.Decimal:
-                        case DatabaseObjects.ColumnDataType.Float:
-                            item.ItemType = FactoryItemType.NumberField;
+                        case DatabaseObjects.ColumnDataType.Money:
+                            item.ItemType = FactoryItemType.Numeric;
                             item.NumberOfDecimalPlaces = 2;
                             break;
                         //Date, DateTime
                         case DatabaseObjects.ColumnDataType.Date:
                         case DatabaseObjects.ColumnDataType.DateTime:
-                            item.ItemType = FactoryItemType.StringField;
+                            item.ItemType = FactoryItemType.String;
                             item.IsDateTime = true;
                             break;
-                        case DatabaseObjects.ColumnDataType.Text:
-                            item.ItemType = FactoryItemType.StringField;
-                            item.IsDateTime = false;
-                            break;
-                        case DatabaseObjects.ColumnDataType.ReferenceList:
-                            item.ItemType = FactoryItemType.ListField;
-                            break;
                         default:
-                            item.ItemType = FactoryItemType.TextField;
+                            item.ItemType = FactoryItemType.String;
                             if (metaItem is MetaItemBasic)
                             {
                                 // Constrained values take priority; the break here means a managed
@@ -207,7 +200,7 @@ namespace PelneRex.Resonance.Interactions
                             var list = (parameter as MetaItemManagedList).List;
                             // Adds only lists that are idle and not already present, so a list
                             // that is loading or shared is requested once at most.
-                            if (list != null && !lists.Contains(list) && list.LoadStatus == ListState.Idle)
+                            if (list != null && !lists.Contains(list) && list.LoadStatus == ListState.NotLoaded)
                             {
                                 lists.Add(list);
                             }

@@ -1,18 +1,14 @@
 using Newtonsoft.Json;
 using PelneRex.Resonance.Designer;
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.Nodes;
 using PelneRex.Resonance.Planning;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.Shared.Seeds;
 using PelneRex.Shared;
-using PelneRex.Shared.Db.Conversion;
-using PelneRex.Shared.DbUtilities;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Globalization;
-using PelneRex.Shared.Linq;
 using PelneRex.Shared.Reporting;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
@@ -47,7 +43,7 @@ namespace PelneRex.Resonance.Interactions
             this.OrphanedActivities = new ObservableCollection<IInteractionActivity>();
             this.LinkedNodes = new UndoRedoCollection<OrganisationHierarchyNode>();
             this.StaticID = Guid.NewGuid();
-            this.PersistanceState = ePersistanceState.InNewState;
+            this.PersistanceState = ePersistanceState.Added;
         }
 
         public Interaction(string name)
@@ -57,7 +53,7 @@ namespace PelneRex.Resonance.Interactions
             this.OrphanedActivities = new ObservableCollection<IInteractionActivity>();
             this.LinkedNodes = new UndoRedoCollection<OrganisationHierarchyNode>();
             this.StaticID = Guid.NewGuid();
-            this.PersistanceState = ePersistanceState.InNewState;
+            this.PersistanceState = ePersistanceState.Added;
         }
 
         /// <summary>
@@ -141,7 +137,7 @@ namespace PelneRex.Resonance.Interactions
                 // Inputs that are already Upstream, or that have no InputActivityID, are left as
                 // they are.
                 if (inputBearing.ActivityInput != null &&
-                    inputBearing.ActivityInput.ActivityInputSourceType != ActivityInputSourceType.Upstream &&
+                    inputBearing.ActivityInput.ActivityInputSourceType != InputSourceType.UpstreamActivity &&
                     inputBearing.ActivityInput.InputActivityID.HasValue &&
                     removedActivityIds.Contains(inputBearing.ActivityInput.InputActivityID.Value))
                 {
@@ -1013,7 +1009,7 @@ namespace PelneRex.Resonance.Interactions
 
                     var source = inputBearing.ActivityInput;
                     if (source == null ||
-                        source.ActivityInputSourceType == ActivityInputSourceType.Upstream ||
+                        source.ActivityInputSourceType == InputSourceType.UpstreamActivity ||
                         !source.InputActivityID.HasValue ||
                         source.InputActivityID.Value == Guid.Empty)
                     {

@@ -2,7 +2,6 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Parameter;
-using PelneRex.Shared.Extensions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Validation;
@@ -69,7 +68,7 @@ namespace PelneRex.Resonance.Interactions
         }
 
         /// <summary>
-        /// Creates a new instance of a MetaItemBasic.  Sets the data type to CString.
+        /// Creates a new instance of a MetaItemBasic.  Sets the data type to String.
         /// </summary>
         /// <param name="sName">The name of the new meta item.</param>
         /// <param name="sDefault">The default value.</param>
@@ -100,7 +99,7 @@ namespace PelneRex.Resonance.Interactions
 
         /// <summary>
         /// Called after the data type has changed, this clears the list of valid constrained values if the DataType
-        /// is anything except CString, as you can only use valid constrained values with strings.
+        /// is anything except String, as you can only use valid constrained values with strings.
         /// </summary>
         protected override void OnDataTypeChange()
         {
@@ -108,7 +107,7 @@ namespace PelneRex.Resonance.Interactions
 
             // Value lists apply only to strings, so any other data type drops the constraint and
             // its entries.
-            if (this.DataType != ColumnDataType.CString && this.IsConstrainedByList)
+            if (this.DataType != ColumnDataType.String && this.IsConstrainedByList)
             {
                 this.IsConstrainedByList = false;
                 this.ConstrainedValueList.Clear();
@@ -211,7 +210,7 @@ namespace PelneRex.Resonance.Interactions
         /// <returns>The new constrained item.</returns>
         public ContrainedValueItem AddConstrainedItemString(string name)
         {
-            if (this.DataType != ColumnDataType.CString)
+            if (this.DataType != ColumnDataType.String)
             {
                 throw InteractionsUserException.ValueListsCanOnlyBeUsedWithStringDataType();
             }
@@ -289,7 +288,7 @@ namespace PelneRex.Resonance.Interactions
         /// </summary>
         public override object GetValue(IBlockOutput Output, IProcessInstance procInstance)
         {
-            if (this.DataType == ColumnDataType.CString &&
+            if (this.DataType == ColumnDataType.String &&
                 this.Value is String)
             {
                 var valueToPopulate = (this.Value as String)!;

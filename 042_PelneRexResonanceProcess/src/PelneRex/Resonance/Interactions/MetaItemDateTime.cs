@@ -26,7 +26,7 @@ namespace PelneRex.Resonance.Interactions
         /// </summary>
         /// <param name="sName">The name of the new meta item.</param>
         public MetaItemDateTime(string sName)
-            : base(sName, "", ColumnDataType.CString)
+            : base(sName, "", ColumnDataType.String)
         {
             IsUserDefined = false;
             // With this constructor the format is numeric month unless it is changed later.
@@ -46,7 +46,7 @@ namespace PelneRex.Resonance.Interactions
         /// <param name="sName">The name of the new meta item.</param>
         /// <param name="dateFormat">The date format of the meta item.</param>
         public MetaItemDateTime(string sName, eDateFormat dateFormat)
-            : base(sName, "", ColumnDataType.CString)
+            : base(sName, "", ColumnDataType.String)
         {
             DateFormat = dateFormat;
             IsUserDefined = false;

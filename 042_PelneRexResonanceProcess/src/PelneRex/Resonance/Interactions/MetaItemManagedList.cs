@@ -24,7 +24,7 @@ namespace PelneRex.Resonance.Interactions
         public MetaItemManagedList(string sName, string sDefault) : 
             base(sName, sDefault)
         {
-            DataType = ColumnDataType.ManagedList;
+            DataType = ColumnDataType.List;
         }
 
         public MetaItemManagedList()
@@ -51,7 +51,7 @@ namespace PelneRex.Resonance.Interactions
                 // no list is chosen; HasLoadedList is false in that case.
                 if (_List == null)
                     return true;
-                return _List.LoadStatus == ListState.Loaded || _List.LoadStatus == ListState.LoadedFallback;
+                return _List.LoadStatus == ListState.Loaded || _List.LoadStatus == ListState.LoadedAndApplied;
             }
         }
 
@@ -59,7 +59,7 @@ namespace PelneRex.Resonance.Interactions
         {
             get
             {
-                return (_List != null) && (_List.LoadStatus == ListState.Loaded || _List.LoadStatus == ListState.LoadedFallback);
+                return (_List != null) && (_List.LoadStatus == ListState.Loaded || _List.LoadStatus == ListState.LoadedAndApplied);
             }
         }
 
@@ -79,7 +79,7 @@ namespace PelneRex.Resonance.Interactions
                 return new List<ListItem>();
 
             // Without a filter ID, or when the list cannot filter, the full list is returned.
-            if ((FilterMetaItemID?.IsEmpty() ?? true) || !_List.IsFilterValuesSupported)
+            if ((FilterMetaItemID == null || FilterMetaItemID == Guid.Empty) || !_List.IsFilterValuesSupported)
                 return _List.LatestList;
 
             IMetaItem filterItem = null;
@@ -130,7 +130,7 @@ namespace PelneRex.Resonance.Interactions
         {
             // Nothing is cleared while the list is missing or still loading, since an incomplete
             // list would make every selection look filtered out.
-            if (overrides == null || _List?.LatestList == null || (_List!.LoadStatus != ListState.Loaded && _List!.LoadStatus != ListState.LoadedFallback))
+            if (overrides == null || _List?.LatestList == null || (_List!.LoadStatus != ListState.Loaded && _List!.LoadStatus != ListState.LoadedAndApplied))
                 return;
             // Because the filters dont update until the filter item having a value selected then the timer clears the selection as a followup
             // This is a fix to pass to the visible list to the UI/front-end so that the item is cleared in a single update
@@ -152,7 +152,7 @@ namespace PelneRex.Resonance.Interactions
 
         public bool IsFilterMeta(IMetaItem metaItem)
         {
-            if (metaItem == null || (_FilterMetaItemID?.IsEmpty() ?? true))
+            if (metaItem == null || (_FilterMetaItemID == null || _FilterMetaItemID == Guid.Empty))
                 return false;
             if (metaItem.ID == _FilterMetaItemID)
                 return true;
@@ -203,8 +203,7 @@ namespace PelneRex.Resonance.Interactions
                         switch (_List.ExpectedDataType)
                         {
                             case ColumnDataType.Integer:
-                            case ColumnDataType.IntegerIndexed:
-                            case ColumnDataType.Integer64:
+                            case ColumnDataType.BigInteger:
                                 if (DefaultValue is string)
                                 {
                                     if (!long.TryParse((string)DefaultValue, out _))
@@ -222,7 +221,7 @@ namespace PelneRex.Resonance.Interactions
                                 }
                                 break;
                             case ColumnDataType.Decimal:
-                            case ColumnDataType.DecimalNullable:
+                            case ColumnDataType.Money:
                                 if (DefaultValue is string)
                                 {
                                     if (!double.TryParse((string)DefaultValue, out _))
@@ -304,7 +303,7 @@ namespace PelneRex.Resonance.Interactions
             {
                 // Until the list has loaded, the last known selection is returned unchanged so a
                 // pending load does not wipe it.
-                if (_List == null || (_List.LoadStatus != ListState.Loaded && _List.LoadStatus != ListState.LoadedFallback) || (_List.LatestList == null))
+                if (_List == null || (_List.LoadStatus != ListState.Loaded && _List.LoadStatus != ListState.LoadedAndApplied) || (_List.LatestList == null))
                 {
                     return _SelectedItem;
                 }
@@ -313,7 +312,7 @@ namespace PelneRex.Resonance.Interactions
                     if (IsDefault)
                     {
                         // if this is a default unclassified list, just use whatever the last index is.
-                        if (DefaultValue == null || (DataType == ColumnDataType.Boolean && (DefaultValue.ToString() == String.Empty)))
+                        if (DefaultValue == null || (DataType == ColumnDataType.Bool && (DefaultValue.ToString() == String.Empty)))
                         {
                              _SelectedItem = null;
                             return _SelectedItem;
@@ -394,7 +393,7 @@ namespace PelneRex.Resonance.Interactions
         {
             // With no filter ID set this returns the "No filter" placeholder instead of null,
             // which callers check for by reference.
-            if (_FilterMetaItemID?.IsEmpty() ?? true)
+            if (_FilterMetaItemID == null || _FilterMetaItemID == Guid.Empty)
                 return _nonItem;
             var filterItem = items.FirstOrDefault(m => m.ID == _FilterMetaItemID);
             if (filterItem == null)
@@ -437,10 +436,10 @@ namespace PelneRex.Resonance.Interactions
         {
             get
             {
-                // Data type and length follow the list; without one they fall back to ManagedList
+                // Data type and length follow the list; without one they fall back to List
                 // and 100, and the setters ignore assigned values.
                 if (_List == null)
-                    return ColumnDataType.ManagedList;
+                    return ColumnDataType.List;
                 return _List.ExpectedDataType;
             }
             set

@@ -86,7 +86,7 @@ namespace PelneRex.Resonance.Interactions
                 // or modified; an unchanged or unsaved-folder list never reports one.
                 return _isRuleParameterListOnly
                     && _attributeFolderID != null
-                    && (PersistanceState == ePersistanceState.Modified || PersistanceState == ePersistanceState.New);
+                    && (PersistanceState == ePersistanceState.Edited || PersistanceState == ePersistanceState.Added);
             }
         }
 
@@ -483,7 +483,7 @@ namespace PelneRex.Resonance.Interactions
                 {
                     IManagedList list = (mdi as MetaItemManagedList).List;
                     if (list != null && !output.Contains(list)
-                        && list.LoadStatus == ListState.Unloaded)
+                        && list.LoadStatus == ListState.NotLoaded)
                     {
                         output.Add(list);
                     }
@@ -526,11 +526,11 @@ namespace PelneRex.Resonance.Interactions
                         FieldName = item.DBFieldName,
                         FieldDataType = item.DataType switch
                         {
-                            ColumnDataType.Integer or ColumnDataType.AutoIncrement => FieldDataType.Integer,
-                            ColumnDataType.Decimal or ColumnDataType.MoneyAmount => FieldDataType.Decimal,
+                            ColumnDataType.Integer or ColumnDataType.BigInteger => FieldDataType.Integer,
+                            ColumnDataType.Decimal or ColumnDataType.Money => FieldDataType.Decimal,
                             ColumnDataType.DateTime or ColumnDataType.Date => FieldDataType.DateTime,
-                            ColumnDataType.Boolean => FieldDataType.Boolean,
-                            ColumnDataType.URN => FieldDataType.GUID,
+                            ColumnDataType.Bool => FieldDataType.Boolean,
+                            ColumnDataType.GUID => FieldDataType.Guid,
                             _ => FieldDataType.String
                         },
                         PerformUTCDataConversion = false
@@ -607,7 +607,7 @@ namespace PelneRex.Resonance.Interactions
                                         break;
                                     }
                                 case ColumnDataType.Decimal:
-                                case ColumnDataType.MoneyAmount:
+                                case ColumnDataType.Money:
                                     {
                                         double doubleVal;
                                         if (!double.TryParse(valStr, out doubleVal))
@@ -617,7 +617,7 @@ namespace PelneRex.Resonance.Interactions
                                         val = doubleVal;
                                         break;
                                     }
-                                case ColumnDataType.Boolean:
+                                case ColumnDataType.Bool:
                                     {
                                         bool boolVal;
                                         if (!bool.TryParse(valStr, out boolVal))
@@ -627,7 +627,7 @@ namespace PelneRex.Resonance.Interactions
                                         val = boolVal;
                                         break;
                                     }
-                                case ColumnDataType.AutoIncrement:
+                                case ColumnDataType.BigInteger:
                                     {
                                         long intVal;
                                         if (long.TryParse(valStr, out intVal))
@@ -711,6 +711,93 @@ namespace PelneRex.Resonance.Interactions
                 return strs;
             }
         }
+
+        #region Collection item
+        // A metadata list is one item (a folder of attributes) of the MetadataListsCollection.
+
+        private Guid? _wikiPageID;
+        private int _order;
+
+        /// <summary>The collection holding this list; null for a list not held by one (for example an overrides list).</summary>
+        public object SerializationCollection { get; set; }
+
+        public event AfterSessionUpdateEventHandler AfterSessionUpdate;
+
+        public void FireAfterSessionUpdateEvent(SessionObjects session)
+        {
+            AfterSessionUpdate?.Invoke(this, new AfterSessionUpdateEventArgs() { Session = session });
+        }
+
+        public bool IsNameRequired => true;
+
+        /// <summary>Metadata lists carry no attachment.</summary>
+        public CollectionAttachment GetAttachment()
+        {
+            return null;
+        }
+
+        public void ApplyAttachment(CollectionAttachment attachment)
+        {
+        }
+
+        public Type GetParentCollectionType()
+        {
+            return typeof(MetadataListsCollection);
+        }
+
+        /// <summary>
+        /// A list depends on the managed lists its managed-list attributes draw their values from.
+        /// </summary>
+        public bool HasDependentObject(ISerializationCollectionItem depObj)
+        {
+            return depObj != null && this.OfType<MetaItemManagedList>().Any(item => item.List != null && item.List.ID == depObj.ID);
+        }
+
+        public List<ConfigurationDependency> GetConfigCollectionDependencies()
+        {
+            var result = new List<ConfigurationDependency>();
+            foreach (var list in this.OfType<MetaItemManagedList>().Select(item => item.List).Where(list => list != null).Distinct())
+            {
+                result.Add(new ConfigurationDependency() { CollectionType = list.GetParentCollectionType(), Item = list });
+            }
+            return result;
+        }
+
+        [SerializorProperty("wP")]
+        public Guid? WikiPageID
+        {
+            get { return _wikiPageID; }
+            set
+            {
+                if (_wikiPageID != value)
+                {
+                    _wikiPageID = value;
+                    RaisePropertyChanged("WikiPageID");
+                }
+            }
+        }
+
+        public int Order
+        {
+            get { return _order; }
+            set
+            {
+                if (_order != value)
+                {
+                    _order = value;
+                    RaisePropertyChanged("Order");
+                }
+            }
+        }
+
+        /// <summary>Lists are always ordered; assignments are ignored.</summary>
+        public bool IsFixedOrder
+        {
+            get { return false; }
+            set { }
+        }
+
+        #endregion
 
         event EventHandler<EventArgs> IMetadataList.OnValueChange
         {

@@ -43,46 +43,30 @@ namespace PelneRex.Resonance.Interactions
                         {
                             FieldName = metaItem.DBFieldName,
                             Name = metaItem.DBFieldName,
-                            FieldDataType = FieldDataType.Text
+                            FieldDataType = FieldDataType.String
                         };
-                        // Text is the default, so character types and unknown types stay Text.
+                        // String is the default, so character types and unknown types stay String.
                         switch (metaItem.DataType)
                         {
-                            //Bit, Tinyint, Smallint, Bigint, Int
-                            case DatabaseObjects.ColumnDataType.BigInt:
-                            case DatabaseObjects.ColumnDataType.Int:
-                            case DatabaseObjects.ColumnDataType.SmallInt:
-                                searchField.FieldDataType = FieldDataType.Number;
+                            //Bigint, Int
+                            case DatabaseObjects.ColumnDataType.BigInteger:
+                            case DatabaseObjects.ColumnDataType.Integer:
+                                searchField.FieldDataType = FieldDataType.Integer;
                                 break;
-                            //Float, Decimal
+                            //Money, Decimal
                             case DatabaseObjects.ColumnDataType.Decimal:
-                            case DatabaseObjects.ColumnDataType.Float:
-                                searchField.FieldDataType = FieldDataType.NumberDecimal;
+                            case DatabaseObjects.ColumnDataType.Money:
+                                searchField.FieldDataType = FieldDataType.Decimal;
                                 break;
                             //Date, DateTime
                             case DatabaseObjects.ColumnDataType.Date:
                             case DatabaseObjects.ColumnDataType.DateTime:
                                 searchField.FieldDataType = FieldDataType.DateTime;
                                 break;
-                            // Bit and TinyInt both map to Bit, even though TinyInt can hold values
-                            // above 1.
-                            case DatabaseObjects.ColumnDataType.Bit:
-                            case DatabaseObjects.ColumnDataType.TinyInt:
-                                searchField.FieldDataType = FieldDataType.Bit;
+                            case DatabaseObjects.ColumnDataType.Bool:
+                                searchField.FieldDataType = FieldDataType.Boolean;
                                 break;
-                            //Char, nChar, Varchar, nVarchar, Text, nText
-                            case DatabaseObjects.ColumnDataType.Char:
-                            case DatabaseObjects.ColumnDataType.nChar:
-                            case DatabaseObjects.ColumnDataType.VarChar:
-                            case DatabaseObjects.ColumnDataType.nVarChar:
-                            case DatabaseObjects.ColumnDataType.Text:
-                            case DatabaseObjects.ColumnDataType.nText:
-                                break;
-                            case DatabaseObjects.ColumnDataType.ReferenceList:
-                                searchField.FieldDataType = FieldDataType.List;
-                                break;
-                            case DatabaseObjects.ColumnDataType.ListReference:
-                                searchField.FieldDataType = FieldDataType.ListReference;
+                            case DatabaseObjects.ColumnDataType.String:
                                 break;
                             default:
                                 break;

@@ -37,7 +37,7 @@ namespace PelneRex.Resonance.Interactions
                     if (parameter is MetaItemManagedList)
                     {
                         var list = (parameter as MetaItemManagedList).List;
-                        if (list != null && !lists.Contains(list) && list.LoadStatus == ListState.Idle)
+                        if (list != null && !lists.Contains(list) && list.LoadStatus == ListState.NotLoaded)
                         {
                             lists.Add(list);
                         }
@@ -78,11 +78,11 @@ namespace PelneRex.Resonance.Interactions
                 List<string> issues = base.ValidationIssues;
                 foreach (MetaItems list in this)
                 {
-                    // Only check non-hidden lists
-                    if (list.PersistanceState != ePersistanceState.Hidden)
+                    // Only check lists not marked for deletion
+                    if (list.PersistanceState != ePersistanceState.Deleted)
                     {
-                        // An empty visible list is a validation issue; a hidden empty list is
-                        // allowed.
+                        // An empty list is a validation issue; an empty list marked for deletion
+                        // is allowed.
                         if (list.Count == 0)
                         {
                             issues.Add(ValidationIssue.ListDoesNotContainAnyAttributes(list.Name));
@@ -111,9 +111,8 @@ namespace PelneRex.Resonance.Interactions
                         ConstantDataType = parameter.DataType,
                         Description = parameter.Description
                     };
-                    // Length is kept only for VarChar; other types, nVarChar included, get no
-                    // field length.
-                    if (parameter.DataType == ColumnDataType.VarChar)
+                    // Length is kept only for strings; other types get no field length.
+                    if (parameter.DataType == ColumnDataType.String)
                     {
                         constant.FieldLength = parameter.Length;
                     }

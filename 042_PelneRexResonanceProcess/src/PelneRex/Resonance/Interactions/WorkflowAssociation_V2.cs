@@ -34,7 +34,7 @@ namespace PelneRex.Resonance.Interactions
         public WorkflowAssociation()
         {
             // New objects need to be setup in a Add / New object state
-            PersistanceState = ePersistanceState.Add;
+            PersistanceState = ePersistanceState.Added;
 
             // The Workflow and Trigger setters copy this association, the interaction and the
             // input association onto the child, so children are assigned through the properties,
@@ -54,7 +54,7 @@ namespace PelneRex.Resonance.Interactions
             Interaction = interaction;
 
             // New objects need to be setup in a Add / New object state
-            PersistanceState = ePersistanceState.Add;
+            PersistanceState = ePersistanceState.Added;
 
             Workflow = new InteractionWorkflow();
             IsTest = false;
@@ -72,7 +72,7 @@ namespace PelneRex.Resonance.Interactions
             Interaction = interaction;
 
             // New objects need to be setup in a Add / New object state
-            PersistanceState = ePersistanceState.Add;
+            PersistanceState = ePersistanceState.Added;
 
             Workflow = new InteractionWorkflow();
             IsTest = false;
@@ -371,7 +371,7 @@ namespace PelneRex.Resonance.Interactions
                 new TextPartDatePart()
                 {
                     Name = "Date part",
-                    DatePart =  DatePartType.Day
+                    DatePart =  DatePartType.DayOfTheMonth
                 },
                 new TextPartContextValue()
                 {

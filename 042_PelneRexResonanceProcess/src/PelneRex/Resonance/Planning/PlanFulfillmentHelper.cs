@@ -25,7 +25,6 @@ using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.Process.DocumentAudiences;
 using System.Text;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
-using PelneRex.Plugins.ErrorCodes;
 
 namespace PelneRex.Resonance.Planning
 {
@@ -578,7 +577,7 @@ namespace PelneRex.Resonance.Planning
                                         Name = DocumentDatabaseCatalogHelper.ElemChannelExecutionID_Name,
                                         ParameterID = DocumentDatabaseCatalogHelper.ElemChannelExecutionID,
                                         ValueList = chExNums,
-                                        Operator = DecisionAttributeNumericOperator.IN,
+                                        Operator = DecisionAttributeNumericOperator.IsInList,
                                         NumberOfDecimalPlaces = 0
                                     });
 
@@ -592,7 +591,7 @@ namespace PelneRex.Resonance.Planning
                                     Decision2.DecisionItems.Add(new DecisionRuleAssociation()
                                     {
                                         DecisionRule = notExistsRule,
-                                        EvaluationMode = DecisionRuleEvaluation.NOT_EXISTS
+                                        EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed
                                     });
                                     notExistsRule.DecisionItems.Add(
                                         new DecisionAttributeString()
@@ -600,7 +599,7 @@ namespace PelneRex.Resonance.Planning
                                             Name = DocumentDatabaseCatalogHelper.Elem_State_Name_Name,
                                             ParameterID = DocumentDatabaseCatalogHelper.Elem_State_Name_ID,
                                             Values = new ObservableCollection<DecisionStringValue>() { new DecisionStringValue() { Value = salesState.DBFieldName } },
-                                            Operator = DecisionAttributeStringOperator.EQUALS
+                                            Operator = DecisionAttributeStringOperator.IsEqualTo
                                         }
                                         );
 
@@ -616,7 +615,7 @@ namespace PelneRex.Resonance.Planning
                                         Decision2.DecisionItems.Add(new DecisionRuleAssociation()
                                         {
                                             DecisionRule = existsRule,
-                                            EvaluationMode = DecisionRuleEvaluation.EXISTS
+                                            EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                                         });
                                         existsRule.DecisionItems.Add(
                                         new DecisionAttributeString()
@@ -624,7 +623,7 @@ namespace PelneRex.Resonance.Planning
                                             Name = DocumentDatabaseCatalogHelper.Elem_State_Name_Name,
                                             ParameterID = DocumentDatabaseCatalogHelper.Elem_State_Name_ID,
                                             Values = new ObservableCollection<DecisionStringValue>() { new DecisionStringValue() { Value = previousStateName } },
-                                            Operator = DecisionAttributeStringOperator.EQUALS
+                                            Operator = DecisionAttributeStringOperator.IsEqualTo
                                         }
                                         );
                                     }
@@ -657,7 +656,7 @@ namespace PelneRex.Resonance.Planning
                                         Name = DocumentDatabaseCatalogHelper.ElemChannelExecutionID_Name,
                                         ParameterID = DocumentDatabaseCatalogHelper.ElemChannelExecutionID,
                                         ValueList = chExNums,
-                                        Operator = DecisionAttributeNumericOperator.IN,
+                                        Operator = DecisionAttributeNumericOperator.IsInList,
                                         NumberOfDecimalPlaces = 0
                                     });
                                     // need to filter out all offers that the previous state does not
@@ -670,7 +669,7 @@ namespace PelneRex.Resonance.Planning
                                     Decision2.DecisionItems.Add(new DecisionRuleAssociation()
                                     {
                                         DecisionRule = notExistsRule,
-                                        EvaluationMode = DecisionRuleEvaluation.EXISTS
+                                        EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                                     });
                                     notExistsRule.DecisionItems.Add(
                                         new DecisionAttributeString()
@@ -678,7 +677,7 @@ namespace PelneRex.Resonance.Planning
                                             Name = DocumentDatabaseCatalogHelper.Elem_State_Name_Name,
                                             ParameterID = DocumentDatabaseCatalogHelper.Elem_State_Name_ID,
                                             Values = new ObservableCollection<DecisionStringValue>() { new DecisionStringValue() { Value = salesState.DBFieldName } },
-                                            Operator = DecisionAttributeStringOperator.EQUALS
+                                            Operator = DecisionAttributeStringOperator.IsEqualTo
                                         }
                                         );
                                     // The same execution context is cleared and reused, so the
@@ -962,7 +961,7 @@ namespace PelneRex.Resonance.Planning
                                 {
                                     // get the state count within the offer history instance
                                     // associate by sales channel execution id
-                                    var salesStateCount = databaseAdapterObjects.DatabaseAccess.GetCount(databaseAdapterObjects.QueryGenerator.GetCountQueryString(filterAndParentRule));
+                                    var salesStateCount = databaseAdapterObjects.DatabaseAccess.GetCount(databaseAdapterObjects.QueryGenerator.GetCountQueryString(filterAndParentRule, false));
                                     foreach (var chEx in saleschannelExecs)
                                     {
                                         UpdateStateResults(dataContext, chEx, salesState.ID, salesState.Name, stateFlowName, salesStateCount);

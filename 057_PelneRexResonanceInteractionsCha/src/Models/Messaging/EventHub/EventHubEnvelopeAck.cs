@@ -1,6 +1,6 @@
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.Models.Messaging.EventHub;
 
-using Azure.Messaging.EventHubs.Processor;
+using global::Azure.Messaging.EventHubs.Processor;
 
 /// <summary>
 /// Tracks completion of an Event Hub envelope across all its JSON-lines events.

@@ -4,7 +4,7 @@ using PelneRex.Resonance.Interactions.Channels.Twilio.Models.Validation;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using System.Text.Json.Serialization;
-using ValidationResult = PelneRex.Resonance.Interactions.Channels.Twilio.Models.Validation.ValidationResult;
+using ValidationResult = PelneRex.Resonance.Interactions.Channels.Twilio.Models.ValidationResult;
 
 /// <summary>
 /// Event representing an individual outbound SMS to send via Twilio.

@@ -1,7 +1,6 @@
 using System;
 using System.Buffers.Binary;
 using System.Collections.Generic;
-using PelneRex.Resonance.Interactions.Channels.Twilio.Interfaces;
 using PelneRex.Resonance.Interactions.Channels.Twilio.Models;
 
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.Services.Messaging.Codec;

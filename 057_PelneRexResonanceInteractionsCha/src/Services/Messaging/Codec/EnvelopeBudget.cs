@@ -1,5 +1,4 @@
 using System;
-using PelneRex.Resonance.Interactions.Channels.Twilio.Interfaces;
 
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.Services.Messaging.Codec;
 

@@ -159,7 +159,7 @@ internal sealed class EventHubReadinessProbe
         {
             EventHubsException { Reason: EventHubsException.FailureReason.ResourceNotFound }
                 => new EventHubReadiness.HubMissing(FullyQualifiedNamespace, hubName, ex),
-            UnauthorizedAccessException or Azure.Identity.AuthenticationFailedException
+            UnauthorizedAccessException or global::Azure.Identity.AuthenticationFailedException
                 => new EventHubReadiness.AccessDenied(new EventHubAccessTarget.HubProperties(hubName), ex),
             _ when IsUnreachable(root) => new EventHubReadiness.NamespaceUnreachable(FullyQualifiedNamespace, ex),
             _ => new EventHubReadiness.Unclassified($"reading event hub '{hubName}'", ex),
@@ -180,7 +180,7 @@ internal sealed class EventHubReadinessProbe
         return root switch
         {
             EventHubsException { Reason: EventHubsException.FailureReason.ResourceNotFound } => missing(),
-            UnauthorizedAccessException or Azure.Identity.AuthenticationFailedException
+            UnauthorizedAccessException or global::Azure.Identity.AuthenticationFailedException
                 => new EventHubReadiness.AccessDenied(target, ex),
             _ when IsUnreachable(root) => new EventHubReadiness.NamespaceUnreachable(FullyQualifiedNamespace, ex),
             _ => new EventHubReadiness.Unclassified(step, ex),
@@ -192,11 +192,11 @@ internal sealed class EventHubReadinessProbe
         Exception root = Innermost(ex);
         return root switch
         {
-            Azure.RequestFailedException { Status: 404 }
+            global::Azure.RequestFailedException { Status: 404 }
                 => new EventHubReadiness.CheckpointContainerMissing(containerUri, ex),
-            Azure.RequestFailedException { Status: 401 or 403 }
+            global::Azure.RequestFailedException { Status: 401 or 403 }
                 => new EventHubReadiness.AccessDenied(new EventHubAccessTarget.CheckpointContainer(containerUri), ex),
-            Azure.Identity.AuthenticationFailedException
+            global::Azure.Identity.AuthenticationFailedException
                 => new EventHubReadiness.AccessDenied(new EventHubAccessTarget.CheckpointContainer(containerUri), ex),
             _ when IsUnreachable(root) => new EventHubReadiness.CheckpointStoreUnreachable(containerUri, ex),
             _ => new EventHubReadiness.Unclassified($"listing checkpoint container '{containerUri}'", ex),
@@ -219,7 +219,7 @@ internal sealed class EventHubReadinessProbe
     private static bool IsUnreachable(Exception ex) => ex switch
     {
         EventHubsException { Reason: EventHubsException.FailureReason.ServiceTimeout } => true,
-        Azure.RequestFailedException { Status: 0 } => true,
+        global::Azure.RequestFailedException { Status: 0 } => true,
         System.Net.Sockets.SocketException
         or System.IO.IOException
         or TimeoutException

@@ -1,7 +1,7 @@
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.Services.Messaging.PubSub;
 
-using Google.Api.Gax;
-using Google.Cloud.PubSub.V1;
+using global::Google.Api.Gax;
+using global::Google.Cloud.PubSub.V1;
 using Grpc.Core;
 
 /// <summary>

@@ -4,8 +4,6 @@ using System.Threading.Channels;
 using Amazon.SQS;
 using Amazon.SQS.Model;
 using Microsoft.Extensions.Logging;
-using PelneRex.Plugin.Shared;
-using PelneRex.Plugins.ErrorCodes.Attributes;
 using PelneRex.Resonance.Interactions.Channels.Twilio.Models;
 using PelneRex.Resonance.Interactions.Channels.Twilio.Models.Messaging.Sqs;
 using PelneRex.Resonance.Interactions.Channels.Twilio.Services.Messaging.Codec;

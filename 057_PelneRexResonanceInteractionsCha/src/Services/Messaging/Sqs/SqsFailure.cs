@@ -3,8 +3,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.Services.Messaging.Sqs
 using System;
 using System.Net;
 using System.Net.Http;
-using Amazon.Runtime;
-using Amazon.SQS.Model;
+using global::Amazon.Runtime;
+using global::Amazon.SQS.Model;
 
 /// <summary>
 /// Why an SQS operation failed, classified well enough to tell someone what to do about

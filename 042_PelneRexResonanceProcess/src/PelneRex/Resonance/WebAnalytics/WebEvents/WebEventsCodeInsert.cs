@@ -2,7 +2,6 @@ using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Shared;
-using PelneRex.Shared.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Text;

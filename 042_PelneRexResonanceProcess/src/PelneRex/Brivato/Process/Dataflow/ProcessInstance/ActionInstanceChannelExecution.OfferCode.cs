@@ -229,7 +229,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 int maxNoContentInstances = ConfigurationHelper.GetValue<int>(ProcessInstance.OperationalDatabase.ConnectionString, "MaxNoDynamicContentInstances");
                 outputSampler.SampleDefinitions.Add(new SampleDefinition() {
                     Value = maxNoContentInstances,
-                    SamplePercentVolume = ePercentVolume.Records
+                    SamplePercentVolume = ePercentVolume.Volume
                 });
 
                 // Create dynamic content instances from the dynamic content instance builder.
@@ -255,7 +255,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // The offer code column is queued as an int column on the temp table, and is also
                 // added to the in-memory table so that later query generation can reference it.
                 ProcessInstance.QueryGenerator.GetQueryStrings_AddColumn(sql, ProcessInstance.QueryGenerator.WriteSchema, rawDataTable.TableName, def.OfferCodeField, "int", false);
-                AttributeColumn attributeCode = new AttributeColumn(rawDataTable.AddColumn(def.OfferCodeField, ColumnDataType.Long, "int"));
+                AttributeColumn attributeCode = new AttributeColumn(rawDataTable.AddColumn(def.OfferCodeField, ColumnDataType.Integer, "int"));
 
                 // Load up meta table for asset.
                 DatabaseTable? metaTable = null;
@@ -363,8 +363,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     {
                         // Contact ID must be the same.
                         tempTableContactIdColumn,
-                        new AttributeConstant(def.ChannelExecutionIDField, _ChannelExecutionID, ColumnDataType.Long),
-                        new AttributeConstant(def.OfferTemplateInstanceField, _OfferTemplateInstanceID, ColumnDataType.Long),
+                        new AttributeConstant(def.ChannelExecutionIDField, _ChannelExecutionID, ColumnDataType.BigInteger),
+                        new AttributeConstant(def.OfferTemplateInstanceField, _OfferTemplateInstanceID, ColumnDataType.BigInteger),
                         // Offer code must belong to this dynamic content item.
                         attributeCode,
                     };

@@ -1,0 +1,39 @@
+using System;
+using PelneRex.Shared.Order;
+using PelneRex.Shared.Serialization;
+
+namespace PelneRex.Resonance.SelectionRules.Execution
+{
+    /// <summary>
+    /// One series of a count results widget: the selection rule (file) whose count it shows, in
+    /// the widget's order.
+    /// </summary>
+    public class CountResultSeries : SerializorBase, IOrderedObject
+    {
+        private Guid? _fileStorageItemID;
+
+        /// <summary>
+        /// The file of the selection rule counted; a dependency of the widget's file.
+        /// </summary>
+        [SerializorProperty("fsID")]
+        public Guid? FileStorageItemID
+        {
+            get { return _fileStorageItemID; }
+            set
+            {
+                if (_fileStorageItemID == value)
+                {
+                    return;
+                }
+                _fileStorageItemID = value;
+                RaisePropertyChanged("FileStorageItemID");
+            }
+        }
+
+        [SerializorProperty("o")]
+        public int Order { get; set; }
+
+        [SerializorProperty("fo")]
+        public bool IsFixedOrder { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+using PelneRex.Shared.Serialization;
+using System.Linq;
+
+namespace PelneRex.Resonance.Shared
+{
+    /// <summary>
+    /// The collection of FTP locations, kept in the operational database.
+    /// </summary>
+    public class FTPLocations : BaseSerializationCollection<FTPLocation>
+    {
+        /// <summary>
+        /// The location marked as default, else the first one; null when there is none.
+        /// </summary>
+        public FTPLocation DefaultFTPLocation
+        {
+            get
+            {
+                return this.FirstOrDefault(l => l != null && l.IsDefault) ?? this.FirstOrDefault(l => l != null);
+            }
+        }
+
+        /// <summary>
+        /// The stored version of a location: the one with its ID, else the one with its name;
+        /// null when the location is no longer stored.
+        /// </summary>
+        public FTPLocation GetCurrent(FTPLocation location)
+        {
+            if (location == null)
+            {
+                return null;
+            }
+            return GetObject(location.ID) ?? GetObject(location);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System.Xml.Linq;
+using PelneRex.Resonance.Web.Shared;
+using Xunit;
+
+namespace PelneRex.Tests.Web;
+
+public class GeofenceDecisionTests
+{
+    private const string Square = "<Geofence><Point lat='0' lon='0'/><Point lat='0' lon='1'/><Point lat='1' lon='1'/><Point lat='1' lon='0'/></Geofence>";
+
+    private static async Task<bool> Passes(string op, string buffer, string latitude, string longitude)
+    {
+        var visitor = new WebVisitor { CurrentLocation = new WebGeolocation { Latitude = latitude, Longitude = longitude } };
+        var rule = XElement.Parse($"<Rule id='g'><Attr t='Geofence' op='{op}' v='{buffer}'>{Square}</Attr></Rule>");
+        return await new WebDecision(rule).IsPassedAsync(visitor, null, null, DateTime.Now, new Dictionary<string, bool>());
+    }
+
+    [Fact]
+    public async Task Geofence_rule_tests_the_visitor_location_against_the_area_and_its_buffer()
+    {
+        Assert.True(await Passes("Inside", "", "0.5", "0.5"));
+        Assert.False(await Passes("Inside", "", "0.5", "1.0005"));
+        // 1.0005 lies about 56 m east of the area's edge.
+        Assert.True(await Passes("OutsideWithin", "100", "0.5", "1.0005"));
+        Assert.False(await Passes("OutsideWithin", "10", "0.5", "1.0005"));
+        Assert.False(await Passes("OutsideWithin", "100", "0.5", "0.5"));
+        Assert.True(await Passes("Outside", "100", "0.5", "1.0005"));
+    }
+}

@@ -1,0 +1,76 @@
+using System.Xml.Linq;
+using Microsoft.Extensions.Caching.Memory;
+using Microsoft.Extensions.Internal;
+using PelneRex.Resonance.Web.Shared;
+using PelneRex.Resonance.Web.Shared.ConfigurationModels;
+using PelneRex.Shared.Configuration.Core;
+using Xunit;
+
+namespace PelneRex.Tests.Web;
+
+// The realtime memory caches take their lifetimes from the AppSettings (seconds) and their time from the
+// MemoryCache's clock, so the test moves that clock instead of waiting.
+public class RealtimeCacheTests
+{
+    private sealed class TestClock : ISystemClock
+    {
+        public DateTimeOffset UtcNow { get; set; } = DateTimeOffset.UtcNow;
+    }
+
+    // The shared web cache the decision service falls back to (a plug-in the host loads by name).
+    private sealed class WebCache : IWebCache
+    {
+        public Dictionary<string, string> Values { get; } = new();
+        public Task InitializeAsync(List<KeyValueConfig> settings) => Task.CompletedTask;
+        public Task PutAsync(string key, string value, int duration) { Values[key] = value; return Task.CompletedTask; }
+        public Task<string> GetAsync(string key) => Task.FromResult(Values.GetValueOrDefault(key)!);
+        public bool SupportsMGET => false;
+        public Task<Dictionary<string, string>> MGetAsync(List<string> keys) => throw new NotSupportedException();
+        public Task<long> GetIncrementAsync(string key) => throw new NotSupportedException();
+        public Task<long> InitializeIncrementAsync(string key, long value, int duration) => throw new NotSupportedException();
+        public Task<long> IncrementAsync(string key, int increment, int duration) => throw new NotSupportedException();
+        public Task DeleteAsync(string key) { Values.Remove(key); return Task.CompletedTask; }
+        public Task<string> GetStatusStatsAsync() => Task.FromResult("");
+    }
+
+    [Fact]
+    public async Task Decision_is_served_from_memory_until_its_lifetime_has_passed()
+    {
+        var lifetime = TimeSpan.FromSeconds(WebConfigurationHelper.Configuration.AppSettings.DecisionCacheDuration);
+        var clock = new TestClock();
+        DecisionService.Cache = new MemoryCache(new MemoryCacheOptions { Clock = clock });
+        WebConfigurationHelper.Configuration.AppSettings.RealtimeAgentAddress ??= "http://agent"; // never called: the web cache holds the decision
+        var webCache = new WebCache();
+        webCache.Values["d1"] = "<Decision v='1'/>";
+        var service = new DecisionService(Guid.NewGuid(), new CacheAccess { CacheSettings = new CacheSettings { WebCache = webCache } });
+
+        Assert.Equal("1", (string)(await service.GetDecisionAsync("D1"))!.Attribute("v")!);
+        webCache.Values["d1"] = "<Decision v='2'/>";
+
+        clock.UtcNow += lifetime - TimeSpan.FromSeconds(1);
+        Assert.Equal("1", (string)(await service.GetDecisionAsync("d1"))!.Attribute("v")!);
+
+        clock.UtcNow += TimeSpan.FromSeconds(2);
+        Assert.Equal("2", (string)(await service.GetDecisionAsync("d1"))!.Attribute("v")!);
+    }
+
+    [Fact]
+    public async Task Visitor_profile_stays_in_memory_while_it_is_read_within_its_lifetime()
+    {
+        var lifetime = TimeSpan.FromSeconds(WebConfigurationHelper.Configuration.AppSettings.WebVisitorCacheDuration);
+        var clock = new TestClock();
+        WebVisitorService.Cache = new MemoryCache(new MemoryCacheOptions { Clock = clock });
+        var service = new WebVisitorService();
+        var visitor = new WebVisitor();
+        service.SetWebVisitor(visitor, "v1");
+
+        clock.UtcNow += lifetime - TimeSpan.FromSeconds(1);
+        Assert.Same(visitor, await service.GetWebVisitorAsync(new CacheHelper(), "v1"));
+        clock.UtcNow += lifetime - TimeSpan.FromSeconds(1);
+        Assert.Same(visitor, await service.GetWebVisitorAsync(new CacheHelper(), "v1"));
+
+        // Unread for longer than its lifetime: the profile is looked up in the web cache again (none here).
+        clock.UtcNow += lifetime + TimeSpan.FromSeconds(1);
+        await Assert.ThrowsAsync<InteractionException>(() => service.GetWebVisitorAsync(new CacheHelper(), "v1"));
+    }
+}
