@@ -127,7 +127,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 if ((channel.IsCustomAudienceAction && offerAction == FacebookAudienceActionType.CustomAudience) ||
                     (channel.IsOfflineEventAction && offerAction == FacebookAudienceActionType.OfflineEvent))
                 {
-                    if (offerAction == FacebookAudienceActionType.CustomAudience && fAudienceTemplate.CustomAudienceTemplate.CustomAudienceOperation != CustomAudienceMode.Create)
+                    if (offerAction == FacebookAudienceActionType.CustomAudience && fAudienceTemplate.CustomAudienceTemplate.CustomAudienceOperation != CustomAudienceMode.New)
                     {
                         if (!fAudienceTemplate.CustomAudienceTemplate.SelectedChannelId.Equals(channel.ID))
                         {
@@ -505,7 +505,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 if (SelectedCount == 0)
                 {
                     LogCurrentActivity(Plugins.Globalization.Shared.NoAvailableCampaignRecordsFoundExecutionWillBeTerminated);
-                    UpdateChannelExecutionStatus(ChannelExecutionStatus.CompleteManuallyTerminated);
+                    UpdateChannelExecutionStatus(ChannelExecutionStatus.Cancelled);
                     return true;
                 }
 
@@ -687,7 +687,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                         }
                                         else
                                         {
-                                            if (value_def.DataType == ColumnDataType.DateTime || value_def.DataType == ColumnDataType.SmallDateTime)
+                                            if (value_def.DataType == ColumnDataType.DateTime || value_def.DataType == ColumnDataType.DateTime)
                                             {
                                                 var dateVal = string.Empty;
                                                 if (convertedValue is not null)
@@ -1030,7 +1030,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                             usState = channel.LimitedDataUseUsStates.FirstOrDefault(rec => rec.UsState.Equals(value_def.Value.ToString(), StringComparison.InvariantCultureIgnoreCase));
                                         }
                                         var dateVal = string.Empty;
-                                        if (value_def.DataType == ColumnDataType.DateTime || value_def.DataType == ColumnDataType.SmallDateTime)
+                                        if (value_def.DataType == ColumnDataType.DateTime || value_def.DataType == ColumnDataType.DateTime)
                                         {
                                             var dt = (DateTime)value_def.Value;
                                             if (String.Equals(userData_def.FieldHeader, "doby", StringComparison.InvariantCulture))
@@ -1493,7 +1493,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 if (SelectedCount == 0)
                 {
                     LogCurrentActivity(Plugins.Globalization.Shared.NoAvailableCampaignRecordsFoundExecutionWillBeTerminated);
-                    UpdateChannelExecutionStatus(ChannelExecutionStatus.CompleteManuallyTerminated);
+                    UpdateChannelExecutionStatus(ChannelExecutionStatus.Cancelled);
                     return true;
                 }
 
@@ -1750,7 +1750,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 var configFile = new XElement("r");
                 configFile.Save(configFilePath);
                 template.SetTextContext(ageRange);
-                if (template.CustomAudienceOperation == CustomAudienceMode.Create)
+                if (template.CustomAudienceOperation == CustomAudienceMode.New)
                 {
                     LogCurrentActivity(Plugins.Globalization.Shared.CreatingCustomAudienceWithColon + template.CustomAudienceFormattedName);
                     audienceId = facebookConnection.CreateCustomAudience(channel.AdAccountId, template.CustomAudienceFormattedName, channel.CustomAudienceFileSource);
@@ -1903,7 +1903,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                             if (row.Value is not DBNull && row.Value is not null)
                             {
-                                if (row.DataType == ColumnDataType.DateTime || row.DataType == ColumnDataType.SmallDateTime)
+                                if (row.DataType == ColumnDataType.DateTime || row.DataType == ColumnDataType.DateTime)
                                 {
                                     var dt = (DateTime)row.Value;
 

@@ -92,7 +92,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 if (SelectedCount == 0)
                 {
                     LogCurrentActivity(Plugins.Globalization.Shared.NoAvailableCampaignRecordsFoundExecutionWillBeTerminated);
-                    UpdateChannelExecutionStatus(Process.WorkflowInteraction.ChannelExecutionStatus.NoContent);
+                    UpdateChannelExecutionStatus(Process.WorkflowInteraction.ChannelExecutionStatus.NoContacts);
                     return true;
                 }
 
@@ -322,7 +322,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         if (recordIndex.Value != null)
                         {
                             // special value formatting
-                            if (recordIndex.DataType == ColumnDataType.Date || recordIndex.DataType == ColumnDataType.SmallDateTime)
+                            if (recordIndex.DataType == ColumnDataType.Date || recordIndex.DataType == ColumnDataType.DateTime)
                             {
                                 var datePart = (DateTime)recordIndex.Value;
 
@@ -878,7 +878,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             if (recordIndex.PreviewValue != null)
                             {
                                 // special value formatting
-                                if (recordIndex.DataType == ColumnDataType.Date || recordIndex.DataType == ColumnDataType.SmallDateTime)
+                                if (recordIndex.DataType == ColumnDataType.Date || recordIndex.DataType == ColumnDataType.DateTime)
                                 {
                                     var datePart = (DateTime)recordIndex.PreviewValue;
 

@@ -91,7 +91,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 if (SelectedCount == 0)
                 {
                     LogCurrentActivity(Plugins.Globalization.Shared.NoAvailableCampaignRecordsFoundExecutionWillBeTerminated);
-                    UpdateChannelExecutionStatus(ChannelExecutionStatus.Complete);
+                    UpdateChannelExecutionStatus(ChannelExecutionStatus.Completed);
                     return true;
                 }
 

@@ -684,9 +684,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     }
                     if (UserId != null && 
                         UserId.DataType != ColumnDataType.String &&
-                        UserId.DataType != ColumnDataType.Number &&
-                        UserId.DataType != ColumnDataType.Guid &&
-                        UserId.DataType != ColumnDataType.Text)
+                        UserId.DataType != ColumnDataType.Decimal &&
+                        UserId.DataType != ColumnDataType.GUID &&
+                        UserId.DataType != ColumnDataType.String)
                     {
                         issues.Add("User ID must be a string, number or GUID type attribute");
                     }
@@ -1127,7 +1127,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 Name = PelneRex.Plugins.Globalization.Shared.InvalidEvent,
                 DBFieldName = "InvalidEvent",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = Guid.Parse("6CAA89DC-42AF-433D-88DD-7645FB1421FD")
             };
 

@@ -899,7 +899,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     // already persisted. New or disposed channels, and any non-offline channel,
                     // need a page once a token exists.
                     if (
-                        (!this.IsOfflineAuthentication || this.PersistanceState == ePersistanceState.New || this.PersistanceState == ePersistanceState.Disposed)
+                        (!this.IsOfflineAuthentication || this.PersistanceState == ePersistanceState.Added || this.PersistanceState == ePersistanceState.Deleted)
                         && this.IsAuthorized && string.IsNullOrWhiteSpace(this._pageName))
                     {
                         baseValidation.Add(PluginValidationIssue.NoFacebookPageHasBeenSelectedWithoutParameter());
@@ -908,7 +908,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 if (this.IsMarketingAction || this.IsLookalikeAction)
                 {
                     if (this.IsAuthorized
-                        && this.PersistanceState != ePersistanceState.Disposed && !this.IsOfflineAuthentication)
+                        && this.PersistanceState != ePersistanceState.Deleted && !this.IsOfflineAuthentication)
                     {
                         if (string.IsNullOrWhiteSpace(this._adAccountId) || this._adAccount == null)
                         {

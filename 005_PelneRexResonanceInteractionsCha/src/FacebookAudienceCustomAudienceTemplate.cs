@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 var templates = new List<ITextPart>
                 {
                     new TextPartString { Name = "String", StringValue = string.Empty },
-                    new TextPartDatePart { Name = "Date part", DatePart = DatePartType.Day },
+                    new TextPartDatePart { Name = "Date part", DatePart = DatePartType.DayOfTheMonth },
                     new TextPartContextValue { Name = "Age range", ContextKey = "agerange" }
                 };
 
@@ -528,7 +528,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     issues.Add(PluginValidationIssue.PleaseProvideAtLeastOneAttributeWithSpace());
                 }
 
-                if(CustomAudienceOperation != CustomAudienceMode.NewAudience)
+                if(CustomAudienceOperation != CustomAudienceMode.New)
                 {
                     // The audience must match one in the loaded list by exact, case-sensitive
                     // name. A null list, or no match, yields an issue; an entry with a null
@@ -563,7 +563,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 // Append and other reuse modes stop here, so the name format and length rules
                 // below apply only when a new audience is created.
-                if (CustomAudienceOperation != CustomAudienceMode.NewAudience)
+                if (CustomAudienceOperation != CustomAudienceMode.New)
                 {
                     return issues;
                 }

@@ -17,6 +17,7 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared.Order;
 using PelneRex.Plugins.Validation;
 using PelneRex.Plugins.Globalization;
+using PelneRex.Resonance.Process.Interactions.Offers;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {
@@ -226,7 +227,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
                 // event_time accepts only DateTime or ShortDateTime attributes. An unmapped
                 // event_time is reported by the check above, not here.
-                if (CustomerData?.Any(rec => rec.FieldHeader == "event_time" && rec.FieldAttribute != null && rec.FieldAttribute.DataType != ColumnDataType.DateTime && rec.FieldAttribute.DataType != ColumnDataType.ShortDateTime) == true)
+                if (CustomerData?.Any(rec => rec.FieldHeader == "event_time" && rec.FieldAttribute != null && rec.FieldAttribute.DataType != ColumnDataType.DateTime && rec.FieldAttribute.DataType != ColumnDataType.DateTime) == true)
                 {
                     baseList.Add(PluginValidationIssue.PleaseProvideADatetimeAttributeToEventTimeField());
                 }
@@ -280,7 +281,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         }
                         // limitedDataUse.FieldAttribute is known to be non-null here because of
                         // the enclosing check.
-                        if (limitedDataUse.FieldAttribute.DataType != ColumnDataType.Boolean)
+                        if (limitedDataUse.FieldAttribute.DataType != ColumnDataType.Bool)
                         {
                             baseList.Add(PluginValidationIssue.PleaseProvideABooleanAttributeForLimitedDataUseField());
                         }
@@ -459,7 +460,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return DeliveryTypes.CSVOrFilesystem;
+                return DeliveryTypes.Direct;
             }
         }
 

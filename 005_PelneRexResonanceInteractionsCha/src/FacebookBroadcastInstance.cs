@@ -329,7 +329,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // Only personal posts and business offers are published. Any other type returns a
                 // bare element with no msgID, which response reading and metric updates then
                 // ignore.
-                if (template.Type == PostType.Personal)
+                if (template.Type == PostType.StandardPost)
                 {
                     // Personalization runs before sending, so the message, link and action link
                     // all carry the per-recipient values.
@@ -441,7 +441,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
             var template = (FacebookPostTemplate)this.Template;
 
-            if (template.Type == PostType.Personal)
+            if (template.Type == PostType.StandardPost)
             {
                 // Grab up to the first 50 characters of the text.
                 var substr = template.Message;

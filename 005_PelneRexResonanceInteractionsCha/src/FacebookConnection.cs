@@ -740,7 +740,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 {
                     fields.AppendFormat("&redemption_code={0}", template.OfferForBusiness.RedemptionCode);
                 }
-                if (template.PictureSource != PictureSource.None)
+                if (template.PictureSource != PictureSource.NoPicture)
                 {
                     fields.AppendFormat("&image_url={0}", template.PictureURL);
                 }
@@ -751,7 +751,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             fields.Append("&coupon_type=in_store_only");
                             //Barcode Value
-                            if (template.OfferForBusiness.BarcodeType != OfferOption.BarcodeType.None)
+                            if (template.OfferForBusiness.BarcodeType != OfferOption.BarcodeType.NoCode)
                             {
                                 // Upper-cased enum names go out as they are, except the two UPC
                                 // forms, which need an underscore (UPCA becomes UPC_A).
@@ -893,7 +893,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 {
                     fields.AppendFormat("&redemption_code={0}", template.OfferForBusiness.RedemptionCode);
                 }
-                if (template.PictureSource != PictureSource.None)
+                if (template.PictureSource != PictureSource.NoPicture)
                 {
                     fields.AppendFormat("&image_url={0}", template.PictureURL);
                 }
@@ -904,7 +904,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             fields.Append("&coupon_type=in_store_only");
                             //Barcode Value
-                            if (template.OfferForBusiness.BarcodeType != OfferOption.BarcodeType.None)
+                            if (template.OfferForBusiness.BarcodeType != OfferOption.BarcodeType.NoCode)
                             {
                                 var barcodeType = template.OfferForBusiness.BarcodeType.ToString().ToUpper(CultureInfo.InvariantCulture);
                                 if (string.Equals(barcodeType, "upca", StringComparison.InvariantCultureIgnoreCase))

@@ -92,7 +92,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             new Attribute.AttributeConstant("ChannelExecutionID", channelExecutionId,
                                 DatabaseObjects.ColumnDataType.Integer),
                             new Attribute.AttributeConstant("DateSent", lastExecuted,
-                                DatabaseObjects.ColumnDataType.Datetime),
+                                DatabaseObjects.ColumnDataType.DateTime),
                             new Attribute.AttributeConstant("ChannelID", channelId.ToString(),
                                 DatabaseObjects.ColumnDataType.String)
                         }));
@@ -116,7 +116,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 var table = new DatabaseTable { TableName = "OfferHistory_FBOfflineEventsTracking", Schema = dbObjects.QueryGenerator.WriteSchema };
                 table.AddColumn("OfflineEventID", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
                 table.AddColumn("ChannelExecutionID", ColumnDataType.Integer, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
-                table.AddColumn("DateSent", ColumnDataType.Datetime, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Datetime, 0, false), 0);
+                table.AddColumn("DateSent", ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false), 0);
                 table.AddColumn("ChannelID", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
                 return table;
             }
@@ -208,7 +208,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 {
                     DisplayName = "DateSent",
                     Name = "DateSent",
-                    DataType = ColumnDataType.Datetime,
+                    DataType = ColumnDataType.DateTime,
                     PathName = "DateSent"
                 });
                 rootObject.Elements.Add(new DocumentElement()
@@ -272,7 +272,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                     new Attribute.AttributeConstant("ChannelExecutionID", channelExecutionID,
                                         DatabaseObjects.ColumnDataType.Integer),
                                     new Attribute.AttributeConstant("DateSent", lastExecuted,
-                                        DatabaseObjects.ColumnDataType.Datetime),
+                                        DatabaseObjects.ColumnDataType.DateTime),
                                     new Attribute.AttributeConstant("ChannelID", channelID.ToString(),
                                         DatabaseObjects.ColumnDataType.String)
                                 }));
@@ -292,7 +292,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 table.AddColumn("RPContactID", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
                 table.AddColumn("EventName", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
                 table.AddColumn("ChannelExecutionID", ColumnDataType.Integer, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
-                table.AddColumn("DateSent", ColumnDataType.Datetime, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Datetime, 0, false), 0);
+                table.AddColumn("DateSent", ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false), 0);
                 table.AddColumn("ChannelID", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
                 return table;
             }
@@ -388,7 +388,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 {
                     DisplayName = "DateSent",
                     Name = "DateSent",
-                    DataType = ColumnDataType.Datetime,
+                    DataType = ColumnDataType.DateTime,
                     PathName = "DateSent"
                 });
                 rootObject.Elements.Add(new DocumentElement()
@@ -472,7 +472,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     // The boolean passed to StateImportData is true only while the activity is
                     // still executing; every other status gets false.
-                    if (currentActivity.ExecutionStatus == ChannelExecutionStatus.Executing.ToString())
+                    if (currentActivity.ExecutionStatus == ChannelExecutionStatus.ContactsSent.ToString())
                     {
                         stateImportData = new StateImportData(databaseObjects, opsConnection, activeFulfillmentActivities, true, channel, string.Empty, suppressionTable, false);
                     }
@@ -488,14 +488,14 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             var documentDefinition = GetOfflineInvalidEventLookupDocumentDefinition();
                             var documentDecision = new DocumentDatabaseDecision() { DocumentDefinition = documentDefinition };
-                            documentDecision.AddDecisionItem("ChannelExecutionID", null, currentActivity.ChannelExecutionID, DecisionAttributeNumericOperator.Equal);
-                            documentDecision.AddDecisionItem("ChannelID", null, channel.ID.ToString(), DecisionAttributeNumericOperator.Equal);
+                            documentDecision.AddDecisionItem("ChannelExecutionID", null, currentActivity.ChannelExecutionID, DecisionAttributeNumericOperator.IsEqualTo);
+                            documentDecision.AddDecisionItem("ChannelID", null, channel.ID.ToString(), DecisionAttributeNumericOperator.IsEqualTo);
 
                             // The document path compares against UtcNow and uses a strict
                             // GreaterThan, while the relational path uses local Now with
                             // GreaterThanOrEqual, so the two stores can differ at the 30-day edge
                             // by the time zone offset.
-                            documentDecision.AddDecisionItem("DateSent", null, DateTime.UtcNow.AddDays(-30), DecisionAttributeNumericOperator.GreaterThan);
+                            documentDecision.AddDecisionItem("DateSent", null, DateTime.UtcNow.AddDays(-30), DecisionAttributeNumericOperator.IsGreaterThan);
 
                             var context =
                                 databaseObjects
@@ -556,7 +556,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // Only rejected events sent within the last 30 days of local time are read
                         // back, so older rows are never re-imported.
                         excludeConsumerCriteria.Add(new CriterionAttributeComparison(dateSentColumn,
-                            new Attribute.AttributeConstant(DateTime.Now.AddDays(-30), DatabaseObjects.ColumnDataType.Datetime), CriterionOperator.GreaterThanOrEqual));
+                            new Attribute.AttributeConstant(DateTime.Now.AddDays(-30), DatabaseObjects.ColumnDataType.DateTime), CriterionOperator.GreaterThanEqualTo));
 
                         var sampler = new DataSamplerSelect(uniqueConsumerExecutionIdExport);
                         sampler.DeduplicationRule = DataSampler.eDeduplicationRule.DesiredCountMaintainOrder;
@@ -587,10 +587,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             var documentDefinition = GetOfflineEventLookupDocumentDefinition();
                             var documentDecision = new DocumentDatabaseDecision() { DocumentDefinition = documentDefinition };
-                            documentDecision.AddDecisionItem("ChannelExecutionID", null, currentActivity.ChannelExecutionID, DecisionAttributeNumericOperator.Equal);
-                            documentDecision.AddDecisionItem("ChannelID", null, channel.ID.ToString(), DecisionAttributeNumericOperator.Equal);
+                            documentDecision.AddDecisionItem("ChannelExecutionID", null, currentActivity.ChannelExecutionID, DecisionAttributeNumericOperator.IsEqualTo);
+                            documentDecision.AddDecisionItem("ChannelID", null, channel.ID.ToString(), DecisionAttributeNumericOperator.IsEqualTo);
 
-                            documentDecision.AddDecisionItem("DateSent", null, DateTime.UtcNow.AddDays(-30), DecisionAttributeNumericOperator.GreaterThan);
+                            documentDecision.AddDecisionItem("DateSent", null, DateTime.UtcNow.AddDays(-30), DecisionAttributeNumericOperator.IsGreaterThan);
 
                             var context =
                                 databaseObjects
@@ -640,7 +640,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         excludeConsumerCriteria.Add(new CriterionAttributeComparison(channelId,
                             new Attribute.AttributeConstant(channel.ID.ToString(), DatabaseObjects.ColumnDataType.String)));
                         excludeConsumerCriteria.Add(new CriterionAttributeComparison(dateSentColumn,
-                            new Attribute.AttributeConstant(DateTime.Now.AddDays(-30), DatabaseObjects.ColumnDataType.Datetime), CriterionOperator.GreaterThanOrEqual));
+                            new Attribute.AttributeConstant(DateTime.Now.AddDays(-30), DatabaseObjects.ColumnDataType.DateTime), CriterionOperator.GreaterThanEqualTo));
 
                         var sampler = new DataSamplerSelect(uniqueConsumerExecutionIdExport);
                         sampler.DeduplicationRule = DataSampler.eDeduplicationRule.DesiredCountMaintainOrder;

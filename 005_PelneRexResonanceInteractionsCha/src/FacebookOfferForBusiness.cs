@@ -7,7 +7,7 @@ using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Resonance.Shared;
 using System;
 using System.Collections.Generic;
-using static PelneRex.Resonance.Interactions.Channels.Facebook.OfferOption;
+using PelneRex.Resonance.Interactions.Channels.Facebook.OfferOption;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {

@@ -285,7 +285,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             ValidationStateChanged();
         }
 
-        public override DeliveryTypes DeliveryType => DeliveryTypes.Api;
+        public override DeliveryTypes DeliveryType => DeliveryTypes.Direct;
 
         public override string DeliveryMethod => "Facebook Offline Event";
 
@@ -330,7 +330,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // already reported above.
                 if (this.CustomerData?.Any(rec => rec.FieldHeader == "event_time"
                     && rec.FieldAttribute != null
-                    && rec.FieldAttribute.DataType != ColumnDataType.Datetime
+                    && rec.FieldAttribute.DataType != ColumnDataType.DateTime
                     && rec.FieldAttribute.DataType != ColumnDataType.Date) == true)
                 {
                     collection.Add(PluginValidationIssue.PleaseProvideADatetimeAttributeToEventTimeField());

@@ -406,7 +406,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return DeliveryTypes.SocialMedia;
+                return DeliveryTypes.Broadcast;
             }
         }
 

@@ -291,8 +291,8 @@ public class RebrandlyAdaptor : WebAdaptorBase
             // In the Deleted, CreatedAndDeleted and Dirty states only the base issues are
             // returned, and the workspace and domain checks are skipped.
             if(PersistanceState == ePersistanceState.Deleted ||
-                PersistanceState == ePersistanceState.CreatedAndDeleted ||
-                PersistanceState == ePersistanceState.Dirty)
+                PersistanceState == ePersistanceState.Deleted ||
+                PersistanceState == ePersistanceState.Edited)
             {
                 return issues;
             }

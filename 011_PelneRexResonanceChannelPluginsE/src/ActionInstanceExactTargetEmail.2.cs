@@ -102,7 +102,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     var dateFormat = attributeFormat.GetSystemFormat(template?.SystemDateFormat);
                     return $"%%=Format({tag},\"{dateFormat}\")=%%";
                 }
-                else if (attribute.DataType == ColumnDataType.DateOnly || attribute.DataType == ColumnDataType.DateTime)
+                else if (attribute.DataType == ColumnDataType.Date || attribute.DataType == ColumnDataType.DateTime)
                 {
                     // Dates without an explicit format use the template's system date format.
                     return $"%%=Format({tag},\"{template?.SystemDateFormat}\")=%%";
@@ -111,7 +111,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     return $"%%=Format({tag},\"HH:mm:ss\")=%%";
                 }
-                else if (attribute.DataType == ColumnDataType.Float || attribute.DataType == ColumnDataType.Money)
+                else if (attribute.DataType == ColumnDataType.Double || attribute.DataType == ColumnDataType.Money)
                 {
                     // Float and Money default to two decimals with a mandatory integer digit here.
                     // The repeater branches use "#.00" instead, which has no mandatory integer
@@ -260,8 +260,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     dynamicTable.GetHTMLTableDefinition(tableDeclaration);
                 }
 
-                if (dynamicTable.DisplayMode == RepeaterDisplayMode.RepeatRow ||
-                    dynamicTable.DisplayMode == RepeaterDisplayMode.SeperateRows)
+                if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML ||
+                    dynamicTable.DisplayMode == RepeaterDisplayMode.CustomText)
                 {
                     // Reuses the cached channel execution object when present, otherwise it is
                     // fetched.
@@ -274,11 +274,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         // In RepeatRow mode the header is wrapped by the table's header string. In
                         // SeperateRows mode the header is appended as-is, and only if it is not
                         // empty.
-                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.RepeatRow)
+                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             tableDeclaration.Append(dynamicTable.GetHeaderString(customHeaderContent));
                         }
-                        else if (dynamicTable.DisplayMode == RepeaterDisplayMode.SeperateRows)
+                        else if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomText)
                         {
                             if (!string.IsNullOrEmpty(customHeaderContent))
                                 tableDeclaration.AppendLine(customHeaderContent);
@@ -292,7 +292,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     if (isTestFulfillment)
                     {
                         // if this is table style repeater row
-                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.Table)
+                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             // A test send renders a single sample row with no loop. Each format
                             // string with an attribute gets that attribute's test tag substituted
@@ -322,12 +322,12 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 
                                 var textLine = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel,
                                     rowContent, true, channelExecution1);
-                                if (dynamicTable.DisplayMode != RepeaterDisplayMode.SeperateRows)
+                                if (dynamicTable.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     tableDeclaration.Append(dynamicTable.GetCustomRowOpeningString());
                                 }
                                 tableDeclaration.Append(dynamicTable.GetCustomRowString(textLine));
-                                if (dynamicTable.DisplayMode != RepeaterDisplayMode.SeperateRows)
+                                if (dynamicTable.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     tableDeclaration.Append(dynamicTable.GetCustomRowClosingString());
                                 }
@@ -342,7 +342,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         var repeaterName = string.Format("{0}RS", dynamicTable.AttributeXMLName);
 
                         tableDeclaration.AppendLine("%%[");
-                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.RepeatRow)
+                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             // @RepColCount counts cells placed in the current HTML row for
                             // RepeatRow layouts. It is declared and zeroed once, before the loop.
@@ -354,7 +354,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         tableDeclaration.AppendLine("]%%");
 
                         // if this is table style repeater
-                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.Table)
+                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             foreach (var textLine in dynamicTable.GetHTMLTableContentFormatStrings())
                             {
@@ -363,7 +363,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     tableDeclaration.AppendLine(textLine.Text);
                                 }
                                 else if (textLine.Attribute.DataType == ColumnDataType.DateTime ||
-                                         textLine.Attribute.DataType == ColumnDataType.DateOnly)
+                                         textLine.Attribute.DataType == ColumnDataType.Date)
                                 {
                                     // Each column reads the current row's "<name>_att" field.
                                     // Dates use the template's system date format, times
@@ -380,7 +380,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                             repeaterName, ReformatAttributeName(textLine.Attribute),
                                             "HH:mm:ss")).AppendLine();
                                 }
-                                else if (textLine.Attribute.DataType == ColumnDataType.Float ||
+                                else if (textLine.Attribute.DataType == ColumnDataType.Double ||
                                          textLine.Attribute.DataType == ColumnDataType.Money)
                                 {
                                     tableDeclaration.AppendFormat(textLine.Text,
@@ -403,7 +403,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             {
                                 var channelExecution1 = this._channelExecutionObject ?? GetChannelExecutionObject();
 
-                                if (dynamicTable.DisplayMode == RepeaterDisplayMode.RepeatRow)
+                                if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     // The row-opening markup is written only when the counter
                                     // reaches 1. The closing block below closes the row once the
@@ -532,7 +532,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 }
                                     
                                 tableDeclaration.AppendLine(dynamicTable.GetCustomRowString(textLine));
-                                if (dynamicTable.DisplayMode == RepeaterDisplayMode.RepeatRow)
+                                if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     // Closes the HTML row once it holds CustomHTMLNumberColumns
                                     // cells. A final row holding fewer cells is not closed inside
@@ -563,7 +563,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     if (isTestFulfillment)
                     {
                         // if this is table style repeater
-                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.Table)
+                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             var dynamicRow = new StringBuilder(128);
                             foreach (var column in dynamicTable.Columns)
@@ -571,7 +571,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 string customDate;
 
                                 if (column.Attribute.DataType == ColumnDataType.DateTime ||
-                                    column.Attribute.DataType == ColumnDataType.DateOnly)
+                                    column.Attribute.DataType == ColumnDataType.Date)
                                 {
                                     customDate = string.Format("Format(v(@{0}),\"{1}\")",
                                         ReformatAttributeName(column.Attribute), template.SystemDateFormat);
@@ -581,7 +581,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     customDate = string.Format("Format(v(@{0}),\"{1}\")",
                                         ReformatAttributeName(column.Attribute), "HH:mm:ss");
                                 }
-                                else if (column.Attribute.DataType == ColumnDataType.Float ||
+                                else if (column.Attribute.DataType == ColumnDataType.Double ||
                                          column.Attribute.DataType == ColumnDataType.Money)
                                 {
                                     customDate = string.Format("Format(v(@{0}),\"{1}\")",
@@ -638,7 +638,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         tableDeclaration.Append("]%%");
 
                         // if this is a table style repeater
-                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.Table)
+                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             var dynamicRow = new StringBuilder(128);
                             foreach (var column in dynamicTable.Columns)
@@ -703,8 +703,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // Custom footers follow the same rules as headers. HTML Table mode closes the
                 // table with an empty footer string instead, and text Table mode adds no footer.
-                if (dynamicTable.DisplayMode == RepeaterDisplayMode.RepeatRow ||
-                    dynamicTable.DisplayMode == RepeaterDisplayMode.SeperateRows)
+                if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML ||
+                    dynamicTable.DisplayMode == RepeaterDisplayMode.CustomText)
                 {
                     var channelExecution1 = this._channelExecutionObject ?? GetChannelExecutionObject();
                     if (dynamicTable.IsCustomFooterRequired)
@@ -712,11 +712,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         var customFooterContent = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel,
                             dynamicTable.GetCurrentCustomFooter(), isTestFulfillment, channelExecution1);
 
-                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.RepeatRow)
+                        if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             tableDeclaration.Append(dynamicTable.GetFooterString(customFooterContent));
                         }
-                        else if (dynamicTable.DisplayMode == RepeaterDisplayMode.SeperateRows)
+                        else if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomText)
                         {
                             if (!string.IsNullOrEmpty(customFooterContent))
                                 tableDeclaration.AppendLine(customFooterContent);
@@ -754,9 +754,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     // when the item has values (or bands in ModelBand mode). Otherwise the item's
                     // attribute flag decides.
                     if (!dynamicContent.IsFilterBasedDynamicContent && 
-                        ((dynamicContent.ContentSelectionMode != DynamicContentMode.ModelBand &&
+                        ((dynamicContent.ContentSelectionMode != DynamicContentMode.ModelProject &&
                           item.AttributeValues.Count > 0) ||
-                         (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelBand &&
+                         (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject &&
                           item.ModelBands.Count > 0)))
                     {
                         var fieldName = string.Empty;
@@ -764,19 +764,19 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         switch (dynamicContent.ContentSelectionMode)
                         {
                             //Built In attributes
-                            case DynamicContentMode.AttributeValues:
+                            case DynamicContentMode.Attribute:
                                 fieldName = ReformatAttributeName(dynamicContent.AttributeSwitch);
                                 dataType = dynamicContent.AttributeSwitch.DataType;
                                 break;
                             //Model band
-                            case DynamicContentMode.ModelBand:
+                            case DynamicContentMode.ModelProject:
                                 fieldName = ReformatAttributeName(new AttributeModelProject()
                                 {
                                     Name = dynamicContent.ModelSwitch.Name
                                 });
                                 dataType = 0;
                                 break;
-                            case DynamicContentMode.Scoring:
+                            case DynamicContentMode.DataflowTemplate:
                                 fieldName = "OutputName";
                                 dataType = 0;
                                 break;
@@ -793,7 +793,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         }
 
                         var tempString = string.Empty;
-                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelBand)
+                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                         {
                             foreach (var band in item.ModelBands)
                             {
@@ -819,7 +819,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 switch (dataType)
                                 {
                                     // if this is a Date Time
-                                    case ColumnDataType.DateOnly:
+                                    case ColumnDataType.Date:
                                     case ColumnDataType.DateTime:
                                     case ColumnDataType.Time:
                                         // Convert the value to ISO 8601 style
@@ -835,8 +835,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                         break;
                                     //numeric values should not be enclosed in double quotes
                                     case ColumnDataType.Integer:
-                                    case ColumnDataType.Float:
-                                    case ColumnDataType.NumericId:
+                                    case ColumnDataType.Double:
                                     case ColumnDataType.Money:
                                         if (attValue.Value != null)
                                         {
@@ -931,7 +930,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         socialTypeid = "2";
                         imageName = "social_default_delicious_icon";
                         break;
-                    case eSocialChannel.DiggIt:
+                    case eSocialChannel.Diggit:
                         socialTypeid = "3";
                         imageName = "social_default_diggit_icon";
                         break;
@@ -951,7 +950,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         socialTypeid = "7";
                         imageName = "social_default_microsoft_icon";
                         break;
-                    case eSocialChannel.Myspace:
+                    case eSocialChannel.MySpace:
                         socialTypeid = "4";
                         imageName = "social_default_myspace_icon";
                         break;

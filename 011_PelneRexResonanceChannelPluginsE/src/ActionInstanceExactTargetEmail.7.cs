@@ -288,7 +288,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                             switch (a.DataType)
                             {
-                                case ColumnDataType.Integer64:
+                                case ColumnDataType.BigInteger:
                                     // Integer columns default to "0" when the seed value does not
                                     // parse, e.g. "abc" is sent as "0".
                                     prop.Value = "0";
@@ -298,7 +298,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                         prop.Value = long_val.ToString();
                                     }
                                     break;
-                                case ColumnDataType.Integer32:
+                                case ColumnDataType.Integer:
                                     prop.Value = "0";
                                     if (int.TryParse(strVal, out int int_val))
                                     {
@@ -321,7 +321,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     }
                                     break;
                                 case ColumnDataType.Decimal:
-                                case ColumnDataType.ApproxNumeric:
+                                case ColumnDataType.Double:
                                     // Numeric columns default to "0.00". Boxed decimal and double
                                     // values are formatted directly, and otherwise the text is
                                     // parsed first as decimal, then as double.
@@ -344,14 +344,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     }
                                     break;
                                 case ColumnDataType.Bool:
-                                case ColumnDataType.Char:
-                                case ColumnDataType.CharMax:
-                                case ColumnDataType.Guid:
-                                case ColumnDataType.NChar:
-                                case ColumnDataType.NCharMax:
-                                case ColumnDataType.NText:
-                                case ColumnDataType.NVarChar:
-                                case ColumnDataType.NVarCharMax:
+                                case ColumnDataType.String:
+                                case ColumnDataType.GUID:
                                     prop.Value = strVal;
                                     break;
                                 default:
@@ -514,7 +508,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     LogCurrentActivity("No exported attributes");
                 }
-                if (!string.IsNullOrEmpty(template.HTMLContent?.Content) && template.ContentMode != MultiPartMode.TextVersionOnly)
+                if (!string.IsNullOrEmpty(template.HTMLContent?.Content) && template.ContentMode != MultiPartMode.TextOnly)
                 {
                     htmlBody = BuildMessageContent(chExecution,
                                                  channel,
@@ -566,7 +560,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         htmlBody = htmlBody.Insert(htmlBody.Length, "<custom name=" + '"' + "opencounter" + '"' + " type=" + '"' + "tracking" + '"' + "/>");
                     }
                 }
-                if (template.TextContent != null && template.ContentMode != MultiPartMode.HTMLVersionOnly)
+                if (template.TextContent != null && template.ContentMode != MultiPartMode.HTMLOnly)
                 {
                     textBody = BuildMessageContent(chExecution,
                                                  channel,
@@ -661,7 +655,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // Text-only content, and templates with channel HTML formatting disabled, are sent
                 // as pasted HTML.
-                if (template.HTMLContent == null || template.ContentMode == MultiPartMode.TextVersionOnly)
+                if (template.HTMLContent == null || template.ContentMode == MultiPartMode.TextOnly)
                 {
                     _email.EmailType = "Text Only";
                     _email.IsHTMLPaste = true;

@@ -612,7 +612,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     // The recipient number checks are applied in turn, and only the first failing
                     // one is reported. The field must be text, then an attribute that is a
                     // database column, then from the main database.
-                    if (TelephoneNumberField.DataType != ColumnDataType.ColText)
+                    if (TelephoneNumberField.DataType != ColumnDataType.String)
                         issues.Add(PluginValidationIssue.RecipientNumberShouldBeStringAttribute());
                     else if (!(TelephoneNumberField is AttributeColumn))
                         issues.Add(PluginValidationIssue.RecipientNumberFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn());
@@ -789,7 +789,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             {
                 Name = Plugins.Globalization.Shared.Unsubscribed,
                 DBFieldName = "Unsubscribed",
-                StateType = eFulfillmentStateType.Opt_Out,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("a7aa269f-d76f-4439-b897-f01e35162170")
             };
             targetedState.FollowingStates.Add(unsubscribed);
@@ -947,7 +947,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             // Only Promotion messages get the help/opt-out text, and it is
                             // appended after shortening so that it is never altered by the link
                             // replacement.
-                            if (template.SMSMessageType == Resonance.Process.Interactions.Offers.MessageType.Promotion)
+                            if (template.SMSMessageType == Resonance.Process.Interactions.Offers.MessageType.Marketing)
                             {
                                 fullMessage += MarketingHelpMessage;
                             }
@@ -1079,7 +1079,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 }
                             }
 
-                            if (template.SMSMessageType == Resonance.Process.Interactions.Offers.MessageType.Promotion)
+                            if (template.SMSMessageType == Resonance.Process.Interactions.Offers.MessageType.Marketing)
                             {
                                 fullMessage += MarketingHelpMessage;
                             }

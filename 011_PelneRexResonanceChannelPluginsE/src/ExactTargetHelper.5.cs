@@ -56,7 +56,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     // Fulfilled executions look up their email names in the data transfer tracking
                     // table. All other executions read them from the workflow details XML.
-                    if (execution.ExecutionStatus == ChannelExecutionStatus.Fulfilled.ToString())
+                    if (execution.ExecutionStatus == ChannelExecutionStatus.Completed.ToString())
                     {
                         try
                         {
@@ -74,9 +74,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             criteriaList.Add(new CriterionAttributeComparison(channelExecutionIDColumn, new AttributeConstant(execution.ChannelExecutionID, ColumnDataType.Integer)));
                             // Only sends dated within 30 days of local now are matched. Older
                             // fulfilled sends produce no send IDs and no events.
-                            criteriaList.Add(new CriterionAttributeComparison(dateSent, new AttributeConstant(DateTime.Now.AddDays(-30), ColumnDataType.DateTime), CriterionOperator.GreaterThanOrEqual));
+                            criteriaList.Add(new CriterionAttributeComparison(dateSent, new AttributeConstant(DateTime.Now.AddDays(-30), ColumnDataType.DateTime), CriterionOperator.GreaterThanEqualTo));
 
-                            var dataSampler = new DataSamplerSelect(attributeGroup) { DeduplicationRule = eDeduplicationRule.UseAllData };
+                            var dataSampler = new DataSamplerSelect(attributeGroup) { DeduplicationRule = eDeduplicationRule.NoDeduplication };
                             dataSampler.Filters.Add(rule);
                             var queries = queryGenerator.GetDataSampleQueries(dataSampler);
 

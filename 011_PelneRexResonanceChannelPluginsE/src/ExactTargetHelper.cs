@@ -358,9 +358,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     // than Processing or Finished.
                                     if (!emailElement.HasElements || emailElement.Attribute("status") == null
                                                                   || emailElement.Attribute("status").Value !=
-                                                                  ChannelExecutionStatus.Processing.ToString()
+                                                                  "Processing"
                                                                   && emailElement.Attribute("status").Value !=
-                                                                  ChannelExecutionStatus.Finished.ToString())
+                                                                  "Finished")
                                         continue;
                                     // Only the first child batch is examined, and it must carry a
                                     // sendDate.
@@ -435,9 +435,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     }
                                     // When sends are found, a Finished execution is returned to
                                     // Processing.
-                                    if (channelExecution.ExecutionStatus == (ChannelExecutionStatus.Finished).ToString())
+                                    if (channelExecution.ExecutionStatus == (ChannelExecutionStatus.Completed).ToString())
                                     {
-                                        channelExecution.ExecutionStatus = (ChannelExecutionStatus.Processing).ToString();
+                                        channelExecution.ExecutionStatus = (ChannelExecutionStatus.ContactsSent).ToString();
                                     }
                                 }
 

@@ -226,7 +226,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 {
                     ExportTemplate.AddNewExportAttribute(
                         exportTemplate.Attributes,
-                        new AttributeConstant(ChannelExecutionID, ColumnDataType.Int) { Name = ChannelExecutionIdName },
+                        new AttributeConstant(ChannelExecutionID, ColumnDataType.Integer) { Name = ChannelExecutionIdName },
                         2);
                 }
             }
@@ -516,7 +516,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     var decimalFormat = contentFormat as DecimalAttributeFormat;
                     if (decimalFormat != null)
                     {
-                        if (decimalFormat.DecimalDisplay == DecimalStyle.CurrencyMask)
+                        if (decimalFormat.DecimalDisplay == DecimalStyle.Currency)
                         {
                             return string.Format(
                                 "{{{{xml_attribute({0},'{1}','currency','{2}')}}}}",
@@ -565,7 +565,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 var decimalFormat2 = contentFormat as DecimalAttributeFormat;
                 if (decimalFormat2 != null)
                 {
-                    if (decimalFormat2.DecimalDisplay == DecimalStyle.CurrencyMask)
+                    if (decimalFormat2.DecimalDisplay == DecimalStyle.Currency)
                     {
                         return $"Custom_FormatCurrency({qualifiedName},{decimalFormat2.GetSystemFormat(offerTemplate.SystemDateFormat)})";
                     }
@@ -681,7 +681,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                             "alt", !string.IsNullOrWhiteSpace(imageFormat.AltText) ? imageFormat.AltText : embeddedObject.Name);
 
                         // Fixed width and height are applied only to external file images.
-                        if (imageFormat.ImageSizeMode == ImageSizeOptions.FixedSize && embeddedObject is ExternalFileObject)
+                        if (imageFormat.ImageSizeMode == ImageSizeOptions.Override && embeddedObject is ExternalFileObject)
                         {
                             imageElement.SetAttributeValue("width", imageFormat.Width);
                             imageElement.SetAttributeValue("height", imageFormat.Height);
@@ -736,7 +736,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     tableContent.GetHTMLTableDefinition(sb);
                 }
 
-                if (tableContent.DisplayMode == RepeaterDisplayMode.CustomRows || tableContent.DisplayMode == RepeaterDisplayMode.ContinuousText)
+                if (tableContent.DisplayMode == RepeaterDisplayMode.CustomHTML || tableContent.DisplayMode == RepeaterDisplayMode.CustomText)
                 {
                     var channelExec = _channelExecutionObject ?? GetChannelExecutionObject();
                     if (tableContent.IsCustomHeaderRequired)
@@ -747,11 +747,11 @@ namespace PelneRex.Resonance.OutboundDelivery
                             isTestFulfillment,
                             channelExec);
 
-                        if (tableContent.DisplayMode == RepeaterDisplayMode.CustomRows)
+                        if (tableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             sb.Append(tableContent.GetHeaderString(textHeader));
                         }
-                        else if (tableContent.DisplayMode == RepeaterDisplayMode.ContinuousText)
+                        else if (tableContent.DisplayMode == RepeaterDisplayMode.CustomText)
                         {
                             if (!string.IsNullOrEmpty(textHeader))
                             {
@@ -768,7 +768,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         // Test output renders the table once with sample values. Live output
                         // instead emits a Liquid for-loop over the table's XML attribute, with the
                         // loop variable named attribute name + "RS".
-                        if (tableContent.DisplayMode == RepeaterDisplayMode.DefaultRows)
+                        if (tableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             foreach (DynamicTableContent.TableRowFormatString example in tableContent.GetHTMLTableContentFormatStrings())
                             {
@@ -789,14 +789,14 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                                 var text = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel, textContent, true, channelExec);
 
-                                if (tableContent.DisplayMode != RepeaterDisplayMode.ContinuousText)
+                                if (tableContent.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     sb.Append(tableContent.GetCustomRowOpeningString());
                                 }
 
                                 sb.Append(tableContent.GetCustomRowString(text));
 
-                                if (tableContent.DisplayMode != RepeaterDisplayMode.ContinuousText)
+                                if (tableContent.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     sb.Append(tableContent.GetCustomRowClosingString());
                                 }
@@ -809,7 +809,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         // Example: attribute "Orders" gives "{% for OrdersRS in Orders %}".
                         sb.AppendLine($"{{% for {rowSetVar} in {tableContent.AttributeXMLName} %}}");
 
-                        if (tableContent.DisplayMode == RepeaterDisplayMode.DefaultRows)
+                        if (tableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             foreach (
                                 DynamicTableContent.TableRowFormatString example in
@@ -854,7 +854,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                             {
                                 var channelExec = _channelExecutionObject ?? GetChannelExecutionObject();
 
-                                if (tableContent.DisplayMode == RepeaterDisplayMode.CustomRows)
+                                if (tableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     sb.AppendLine(tableContent.GetCustomRowOpeningString());
                                 }
@@ -888,7 +888,7 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                                 sb.AppendLine(tableContent.GetCustomRowString(text));
 
-                                if (tableContent.DisplayMode == RepeaterDisplayMode.CustomRows)
+                                if (tableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     sb.AppendLine(tableContent.GetCustomRowClosingString());
                                 }
@@ -905,7 +905,7 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                     if (isTestFulfillment)
                     {
-                        if (tableContent.DisplayMode == RepeaterDisplayMode.DefaultRows)
+                        if (tableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             // This is at the default repeater setting, output as a column-based table.
                             var line = new StringBuilder(128);
@@ -941,7 +941,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         string rowSetVar = tableContent.AttributeXMLName + "RS";
                         sb.AppendLine($"{{% for {rowSetVar} in {tableContent.AttributeXMLName} %}}");
 
-                        if (tableContent.DisplayMode == RepeaterDisplayMode.DefaultRows)
+                        if (tableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             // This is at the default repeater setting, output as a column-based table.
                             var line = new StringBuilder(128);
@@ -1002,7 +1002,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     }
                 }
 
-                if (tableContent.DisplayMode == RepeaterDisplayMode.CustomRows || tableContent.DisplayMode == RepeaterDisplayMode.ContinuousText)
+                if (tableContent.DisplayMode == RepeaterDisplayMode.CustomHTML || tableContent.DisplayMode == RepeaterDisplayMode.CustomText)
                 {
                     var channelExec = _channelExecutionObject ?? GetChannelExecutionObject();
                     if (tableContent.IsCustomFooterRequired)
@@ -1013,11 +1013,11 @@ namespace PelneRex.Resonance.OutboundDelivery
                             isTestFulfillment,
                             channelExec);
 
-                        if (tableContent.DisplayMode == RepeaterDisplayMode.CustomRows)
+                        if (tableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             sb.Append(tableContent.GetFooterString(textFooter));
                         }
-                        else if (tableContent.DisplayMode == RepeaterDisplayMode.ContinuousText)
+                        else if (tableContent.DisplayMode == RepeaterDisplayMode.CustomText)
                         {
                             if (!string.IsNullOrEmpty(textFooter))
                             {
@@ -1061,7 +1061,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         string outputFormat = string.Empty;
                         ColumnDataType attrDataType = ColumnDataType.String;
 
-                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.ContentFromAttribute)
+                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.Attribute)
                         {
                             attributeNameTag = ReformatAttributeName(dynamicContent.AttributeSwitch);
                             attrDataType = dynamicContent.AttributeSwitch.DataType;
@@ -1072,12 +1072,12 @@ namespace PelneRex.Resonance.OutboundDelivery
                                 outputFormat = format.GetSystemFormat(offerTemplate.SystemDateFormat);
                             }
                         }
-                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ContentFromModelProject)
+                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                         {
                             attributeNameTag = ReformatAttributeName(new AttributeModelProject { Name = dynamicContent.ModelSwitch.Name });
                             attrDataType = ColumnDataType.String;
                         }
-                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ContentFromContactList)
+                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.DataflowTemplate)
                         {
                             // The contact list switch is read from the export alias "OutputName".
                             attributeNameTag = "OutputName"; // Export alias configured on Channel Activity
@@ -1093,7 +1093,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                             : attributeNameTag;
 
                         var strExpr = string.Empty;
-                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.ContentFromModelProject)
+                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                         {
                             foreach (IAttributeBand attributeBand in contentItem.ModelBands)
                             {
@@ -1308,7 +1308,7 @@ namespace PelneRex.Resonance.OutboundDelivery
             {
                 var channel = ((ActionChannelExecution)ProcessAction)?.Channel as ChannelOutboundDelivery;
                 if (channel != null && channel.TargetFileConfiguration != null
-                    && channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.TempTable)
+                    && channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.DatabaseTable)
                 {
                     dataExport.DisableFileGeneration = true;
                     dataExport.IsPersistTempTableEnabled = true;
@@ -1579,7 +1579,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 var channel = (IChannelDataExtract)((ActionChannelExecution)ProcessAction).Channel;
                 var outputWriter = ProcessInstance.OutputWriter;
 
-                var locationType = AssetLocation.Local;
+                var locationType = AssetLocation.ResonanceServer;
                 FTPLocation ftpLocation = null;
                 string outputExportFolderPath = null;
 
@@ -1707,19 +1707,19 @@ namespace PelneRex.Resonance.OutboundDelivery
                 }
 
                 if (channel.TargetFileConfiguration == null
-                    || channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.DefaultFileOutput)
+                    || channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.UseDefault)
                 {
                     // Default output uses the system-wide asset location. Remote defaults go under
                     // "/Export Files/WFAI<instance>/" plus the relative export path with forward
                     // slashes.
                     locationType = CampaignOutputHelper.GetDefaultAssetLocation(ProcessInstance.OperationalDatabase.ConnectionString);
-                    if (locationType == AssetLocation.FTP || locationType == AssetLocation.SFTP)
+                    if (locationType == AssetLocation.NuvemSecureFTP || locationType == AssetLocation.OtherSecureFTP)
                     {
                         ftpLocation = CollectionPersistence.GetObjectCollection<FTPLocations>(ProcessInstance.OperationalDatabase.ConnectionString).DefaultFTPLocation;
                         if (ftpLocation == null)
                         {
                             LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.NoDefaultFTPLocationHasBeenConfigured);
-                            locationType = AssetLocation.Local;
+                            locationType = AssetLocation.ResonanceServer;
                         }
                         else
                         {
@@ -1727,13 +1727,13 @@ namespace PelneRex.Resonance.OutboundDelivery
                             outputExportFolderPath = "/Export Files/" + instancePath + "/" + RelativeExportFilePath.Replace("\\", "/");
                         }
                     }
-                    else if (locationType == AssetLocation.ECP)
+                    else if (locationType == AssetLocation.ExternalContentLocation)
                     {
                         eCPContentManagementConnector = CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(ProcessInstance.OperationalDatabase.ConnectionString).DefaultExportLocation;
                         if (eCPContentManagementConnector == null)
                         {
                             LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.NoDefaultExternalContentProviderHasBeenConfigured);
-                            locationType = AssetLocation.Local;
+                            locationType = AssetLocation.ResonanceServer;
                         }
                         else
                         {
@@ -1742,22 +1742,22 @@ namespace PelneRex.Resonance.OutboundDelivery
                         }
                     }
                 }
-                else if (channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.FTP)
+                else if (channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.FTPServer)
                 {
                     // A channel-level FTP target is always treated as SFTP.
-                    locationType = AssetLocation.SFTP;
+                    locationType = AssetLocation.OtherSecureFTP;
                     ftpLocation = channel.TargetFileConfiguration.FTPLocation;
                     outputExportFolderPath = OutputRelativeExportFilePath.Replace("\\", "/");
                 }
                 else if (channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.ExternalContentProvider)
                 {
-                    locationType = AssetLocation.ECP;
+                    locationType = AssetLocation.ExternalContentLocation;
                     eCPContentManagementConnector = channel.TargetFileConfiguration.ExternalContentProvider;
                     outputExportFolderPath = OutputRelativeExportFilePath.Replace("\\", "/");
                 }
-                else if (channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.AbsolutePath)
+                else if (channel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.NetworkPath)
                 {
-                    locationType = AssetLocation.Local;
+                    locationType = AssetLocation.ResonanceServer;
                     var path = OutputRelativeExportFilePath;
                     string absoluteExportFilePath;
                     // Absolute paths are used only when server configuration permits them.
@@ -1775,7 +1775,7 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                 switch (locationType)
                 {
-                    case AssetLocation.Local:
+                    case AssetLocation.ResonanceServer:
                         // Write file locally to output structure.
 
                         if (!string.IsNullOrEmpty(outputExportFolderPath))
@@ -1811,8 +1811,8 @@ namespace PelneRex.Resonance.OutboundDelivery
                             outputExportFolderPath = outputWriter.CombineWithBase(RelativeExportFilePath);
                         }
                         break;
-                    case AssetLocation.FTP:
-                    case AssetLocation.SFTP:
+                    case AssetLocation.NuvemSecureFTP:
+                    case AssetLocation.OtherSecureFTP:
                         LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.CopyingFilesToTheSFTPServer);
 
                         if (ftpLocation == null)
@@ -1866,7 +1866,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         {
                             LoggerHelper.HandleException(createSFTPDirectoryEx);
                             LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.AnIssueWasEncounteredCommunicatingWithTheSFTPService);
-                            locationType = AssetLocation.Local;
+                            locationType = AssetLocation.ResonanceServer;
                         }
                         else
                         {
@@ -1895,7 +1895,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                             {
                                 LoggerHelper.HandleException(createSFTPDirectoryEx);
                                 LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.AnIssueWasEncounteredCommunicatingWithTheSFTPService);
-                                locationType = AssetLocation.Local;
+                                locationType = AssetLocation.ResonanceServer;
                                 outputExportFolderPath = outputWriter.CombineWithBase(RelativeExportFilePath);
 
                                 sourceFileName = sourceFileType;
@@ -1916,7 +1916,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                             }
                         }
                         break;
-                    case AssetLocation.ECP:
+                    case AssetLocation.ExternalContentLocation:
 
                         LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.CopyingFilesToTheExternalContentLocation);
 
@@ -1959,7 +1959,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         {
                             LogCurrentActivity(
                                 PelneRex.Plugins.Globalization.Shared.NoRootExportPathAvailableFilesWillRemainInTheDefaultFileOutputFolder);
-                            locationType = AssetLocation.Local;
+                            locationType = AssetLocation.ResonanceServer;
                             // Fallback keeps the files where they were written, in the source
                             // file's directory.
                             outputExportFolderPath = new FileInfo(sourcePath).Directory?.FullName;
@@ -2010,7 +2010,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                             {
                                 LoggerHelper.HandleException(ex);
                                 LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.AnIssueWasEncounteredCommunicating);
-                                locationType = AssetLocation.Local;
+                                locationType = AssetLocation.ResonanceServer;
                                 outputExportFolderPath = outputWriter.CombineWithBase(RelativeExportFilePath);
 
                                 sourceFileName = sourceFileName1;
@@ -2035,7 +2035,7 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                 if (ftpLocation != null)
                 {
-                    if (locationType == AssetLocation.FTP || locationType == AssetLocation.SFTP)
+                    if (locationType == AssetLocation.NuvemSecureFTP || locationType == AssetLocation.OtherSecureFTP)
                     {
                         ftpHost = ftpLocation.Host;
                         ftpUsername = ftpLocation.UserName;
@@ -2305,7 +2305,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     return true;
                 }
 
-                UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportOutboundDeliveryContactList, ProgressStatus.Executing, PelneRex.Plugins.Globalization.Shared.PreparingToExtractData, decimal.Zero);
+                UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportOutboundDeliveryContactList, ProgressStatus.InProgress, PelneRex.Plugins.Globalization.Shared.PreparingToExtractData, decimal.Zero);
 
                 if (ProcessInstance.QueryGenerator != null)
                 {
@@ -2439,7 +2439,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         && (!exportTemplate.DataSampler.AreDuplicateValuesCreated(ProcessInstance.QueryGenerator.JoinList)
                             || channel.AllowDuplicatesInFileExports))
                     {
-                        exportTemplate.DeduplicationRule = eDeduplicationRule.KeepAll;
+                        exportTemplate.DeduplicationRule = eDeduplicationRule.NoDeduplication;
                     }
                     else if (audienceLevelDataflow != null)
                     {
@@ -2512,7 +2512,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 _rowCount = _expectedCount.GetValueOrDefault();
                 if (_expectedCount == 0)
                 {
-                    UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportContactList, ProgressStatus.Complete, PelneRex.Plugins.Globalization.Shared.NoDataToExport, 100.0M);
+                    UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportContactList, ProgressStatus.Completed, PelneRex.Plugins.Globalization.Shared.NoDataToExport, 100.0M);
 
                     if (IsNotFirstWaveOrIteration)
                     {
@@ -2630,14 +2630,14 @@ namespace PelneRex.Resonance.OutboundDelivery
                     PelneRex.Plugins.Globalization.Shared.ExportResults, PelneRex.Plugins.Globalization.Shared.Count);
                 contentResult.AddRow(PelneRex.Plugins.Globalization.Shared.NumberOfRows, _rowCount);
 
-                UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportContactList, ProgressStatus.Complete, string.Format(PelneRex.Plugins.Globalization.Shared.ExportCompleteExported0Records, _rowCount), 100.0M);
+                UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportContactList, ProgressStatus.Completed, string.Format(PelneRex.Plugins.Globalization.Shared.ExportCompleteExported0Records, _rowCount), 100.0M);
                 return true;
 
             }
             catch (Exception ex)
             {
                 LoggerHelper.HandleException(ex);
-                UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportContactList, ProgressStatus.Error, PelneRex.Plugins.Globalization.Shared.ExportFailed + ex.Message, decimal.Zero);
+                UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportContactList, ProgressStatus.Failed, PelneRex.Plugins.Globalization.Shared.ExportFailed + ex.Message, decimal.Zero);
                 throw;
             }
             finally
@@ -2651,7 +2651,7 @@ namespace PelneRex.Resonance.OutboundDelivery
             // Progress is measured against _rowCount, which holds the expected count during the
             // export.
             var progress = (decimal)args.ExportedRows / _rowCount;
-            UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportOutboundDeliveryContactList, ProgressStatus.Executing, string.Format(PelneRex.Plugins.Globalization.Shared.Exported0RecordsOf1, args.ExportedRows, _rowCount.ToString()), progress);
+            UpdateProgress(PelneRex.Plugins.Globalization.Shared.ExportOutboundDeliveryContactList, ProgressStatus.InProgress, string.Format(PelneRex.Plugins.Globalization.Shared.Exported0RecordsOf1, args.ExportedRows, _rowCount.ToString()), progress);
             if (!PerformProgressCheck())
             {
                 args.Cancel = true;
@@ -3571,7 +3571,7 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                 var sampler = new DataSamplerSelect(attributeGroup)
                 {
-                    DeduplicationRule = eDeduplicationRule.KeepAll,
+                    DeduplicationRule = eDeduplicationRule.NoDeduplication,
                     ApplyNoLock = true,
                 };
                 sampler.Filters.Add(rule);
@@ -3636,7 +3636,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 DisplayName = ContentTemplateGroupIdName,
                 Name = ContentTemplateGroupIdName,
                 PathName = ContentTemplateGroupIdName,
-                DataType = ColumnDataType.Guid
+                DataType = ColumnDataType.GUID
             });
 
             asdf.Elements.Add(new DocumentElement
@@ -3644,7 +3644,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 DisplayName = ContentTemplateIdName,
                 Name = ContentTemplateIdName,
                 PathName = ContentTemplateIdName,
-                DataType = ColumnDataType.Guid
+                DataType = ColumnDataType.GUID
             });
 
             asdf.Elements.Add(new DocumentElement
@@ -3660,7 +3660,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 DisplayName = ChannelExecutionIdName,
                 Name = ChannelExecutionIdName,
                 PathName = ChannelExecutionIdName,
-                DataType = ColumnDataType.Int
+                DataType = ColumnDataType.Integer
             });
 
             asdf.Elements.Add(new DocumentElement
@@ -3717,8 +3717,8 @@ namespace PelneRex.Resonance.OutboundDelivery
                 queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
             table.AddColumn(ChannelIdName, ColumnDataType.String,
                 queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
-            table.AddColumn(ChannelExecutionIdName, ColumnDataType.Int,
-                queryGenerator.GetDatabaseType(ColumnDataType.Int));
+            table.AddColumn(ChannelExecutionIdName, ColumnDataType.Integer,
+                queryGenerator.GetDatabaseType(ColumnDataType.Integer));
             table.AddColumn(ContentTypeName, ColumnDataType.String,
                 queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
             table.AddColumn(ContentName, ColumnDataType.String,
@@ -3892,7 +3892,7 @@ namespace PelneRex.Resonance.OutboundDelivery
             DynamicTableContent tableObject,
             StringBuilder textBuilder)
         {
-            if (tableObject.DisplayMode != RepeaterDisplayMode.DefaultRows)
+            if (tableObject.DisplayMode != RepeaterDisplayMode.DefaultTable)
             {
                 return;
             }

@@ -773,7 +773,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         // Only rows whose CHANNELID equals this channel's ID are copied, so events
                         // from other channels that share the callback table stay out of this
                         // channel's import table.
-                        filterRule.AddCriterion(new CriterionAttributeComparison(channelIDAttribute, new AttributeConstant(this.ID.ToString(), ColumnDataType.TextString), CriterionOperator.Equals));
+                        filterRule.AddCriterion(new CriterionAttributeComparison(channelIDAttribute, new AttributeConstant(this.ID.ToString(), ColumnDataType.String), CriterionOperator.Equals));
 
                         // The destination column names drive the insert, so the destination must
                         // be created with the same event layout as the source. Both tables come
@@ -816,7 +816,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                                 Name = "ChannelExecutionId",
                                                 PathName = "ChannelExecutionId",
                                                 Id = DocumentDatabaseCatalogHelper.ElemChannelExecutionID,
-                                                DataType = ColumnDataType.Int32
+                                                DataType = ColumnDataType.Integer
                                             },
                                             new DocumentElement()
                                             {
@@ -824,7 +824,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                                 Name = "StateName",
                                                 PathName = "StateName",
                                                 Id = DocumentDatabaseCatalogHelper.Elem_State_Name_ID,
-                                                DataType = ColumnDataType.TextString
+                                                DataType = ColumnDataType.String
                                             },
                                             new DocumentElement()
                                             {
@@ -832,7 +832,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                                 Name = "EntryDate",
                                                 PathName = "EntryDate",
                                                 Id = Guid.Parse("50CEA3CD-F22C-4035-B020-16B45E713DDF"),
-                                                DataType = ColumnDataType.DateAndTime
+                                                DataType = ColumnDataType.DateTime
                                             },
                                             new DocumentElement()
                                             {
@@ -840,7 +840,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                                 Name = "RpContactId",
                                                 PathName = "RpContactId",
                                                 Id = DocumentDatabaseCatalogHelper.ElemChannelExecutionRPContactID,
-                                                DataType = ColumnDataType.TextString
+                                                DataType = ColumnDataType.String
                                             }
                                         }
                         };
@@ -894,8 +894,8 @@ namespace PelneRex.Resonance.OutboundDelivery
                                     DocumentDefinition = documentDefinitions
                                 };
 
-                                decision.AddDecisionItem("ChannelExecutionId", DocumentDatabaseCatalogHelper.ElemChannelExecutionID, channelExecutionIds, DecisionAttributeNumericOperator.In);
-                                decision.AddDecisionItem("EntryDate", null, calcDate, DecisionAttributeNumericOperator.GreaterThanOrEquals);
+                                decision.AddDecisionItem("ChannelExecutionId", DocumentDatabaseCatalogHelper.ElemChannelExecutionID, channelExecutionIds, DecisionAttributeNumericOperator.IsInList);
+                                decision.AddDecisionItem("EntryDate", null, calcDate, DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo);
 
                                 // Add criteria
                                 // set the db object for the offer for database that offer is stored

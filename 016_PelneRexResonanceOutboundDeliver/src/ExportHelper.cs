@@ -64,7 +64,7 @@ namespace PelneRex.Resonance.OutboundDelivery
             try
             {
                 this._outputWriter = outputWriter;
-                if (this.Status == ExportStatus.Pending)
+                if (this.Status == ExportStatus.NotDone)
                 {
                     var filedirectory = outputWriter.GetDirectoryPath(filePath);
                     if (outputWriter.IsDirectoryCreationRequired)
@@ -451,7 +451,7 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                 foreach (var att in this._template.Attributes)
                 {
-                    var dataType = ColumnDataType.Unknown;
+                    var dataType = ColumnDataType.None;
                     if (att.Attribute != null)
                         dataType = att.Attribute.DataType;
                     ret.Add(dataType);
@@ -484,7 +484,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     else
                         first = false;
 
-                    var dataType = ColumnDataType.Unknown;
+                    var dataType = ColumnDataType.None;
                     if (dataTypes.Count > i)
                     {
                         tw.Write(GetValueString(val.FieldValueAsText, dataTypes[i], culture, removeNonPrintables, this._template.Attributes[i].FormatString));
@@ -541,7 +541,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         Attribute = new AttributeConstant(item.FieldName),
                         Length = item.FieldValueAsText.Length
                     };
-                    var attType = ColumnDataType.Unknown;
+                    var attType = ColumnDataType.None;
                     if(searchedAttribute?.Attribute != null)
                     {
                         attType = searchedAttribute.Attribute.DataType;
@@ -616,7 +616,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     { 
 
 
-                        var attType = ColumnDataType.Unknown;
+                        var attType = ColumnDataType.None;
                         if (searchedAttribute.Attribute != null)
                             attType = searchedAttribute.Attribute.DataType;
 
@@ -918,7 +918,7 @@ namespace PelneRex.Resonance.OutboundDelivery
             // integers. Otherwise it is a 100-character string.
             if (queryGenerator.IsIncrementingIntSupported)
             {
-                table.AddColumn("RPCONTACTID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0));
+                table.AddColumn("RPCONTACTID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0));
             }
             else
             {
@@ -928,7 +928,7 @@ namespace PelneRex.Resonance.OutboundDelivery
             // EVENTID is the primary key.
             table.PrimaryKey = "EVENTID";
             table.AddColumn("EVENTID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, false));
-            table.AddColumn("CHANNELEXECUTIONID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0));
+            table.AddColumn("CHANNELEXECUTIONID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0));
             table.AddColumn("STATENAME", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
             table.AddColumn("STATEDETAILS", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 1000));
             table.AddColumn("EVENTDATE", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0));

@@ -213,7 +213,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     if (Template.ReplaceSpacesInHeader)
                         fieldName = fieldName?.Replace(' ', '_');
 
-                    ColumnDataType fieldType = ColumnDataType.BasicEditText;
+                    ColumnDataType fieldType = ColumnDataType.String;
                     if (Template.Attributes.Any(rec => rec.Attribute.DatabaseColumnName == fieldName))
                     {
                         var exportAttribute = Template.Attributes.FirstOrDefault(rec => rec.Attribute.DatabaseColumnName == fieldName);
@@ -249,7 +249,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 List<ContentData> fieldData = [];
                 foreach (var attribute in Template.Attributes)
                 {
-                    ColumnDataType fieldType = ColumnDataType.BasicEditText;
+                    ColumnDataType fieldType = ColumnDataType.String;
                     string fieldName = attribute.Attribute.DatabaseColumnName;
 
                     if (Template.ReplaceSpacesInHeader)

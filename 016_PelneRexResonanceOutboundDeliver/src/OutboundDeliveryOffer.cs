@@ -441,7 +441,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 DataSamplerSelect ds = new DataSamplerSelect(pciAttributes);
                 // No deduplication is applied, so every matching row is read. Rows are not merged
                 // per contact.
-                ds.DeduplicationRule = eDeduplicationRule.isRemoveNone;
+                ds.DeduplicationRule = eDeduplicationRule.NoDeduplication;
 
                 if (offerFilter != null)
                     ds.Filters.Add(offerFilter);
@@ -459,19 +459,18 @@ namespace PelneRex.Resonance.OutboundDelivery
                 // insert. Types not listed fall back to string.
                 switch (contactKeyAttr.DataType)
                 {
-                    case ColumnDataType.Int:
+                    case ColumnDataType.Integer:
                         tempToBulk.Columns.Add(new DataColumn(contactKeyAttr.DatabaseColumnName, typeof(int)));
                         break;
-                    case ColumnDataType.Float:
-                    case ColumnDataType.FloatCurrencyFromEnvironment:
+                    case ColumnDataType.Double:
+                    case ColumnDataType.Money:
                         tempToBulk.Columns.Add(new DataColumn(contactKeyAttr.DatabaseColumnName, typeof(Decimal)));
                         break;
                     case ColumnDataType.DateTime:
-                    case ColumnDataType.DateFromEnvironment:
-                    case ColumnDataType.DateTimeFromEnvironment:
+                    case ColumnDataType.Date:
                         tempToBulk.Columns.Add(new DataColumn(contactKeyAttr.DatabaseColumnName, typeof(DateTime)));
                         break;
-                    case ColumnDataType.LongInt:
+                    case ColumnDataType.BigInteger:
                         tempToBulk.Columns.Add(new DataColumn(contactKeyAttr.DatabaseColumnName, typeof(long)));
                         break;
                     default:

@@ -41,6 +41,17 @@ namespace PelneRex.Shared
 
         public static PelneRexPluginConfiguration Plugins { get; set; } = new PelneRexPluginConfiguration();
 
+        /// <summary>
+        /// An address this server uses for every client's realtime API instead of the client's
+        /// own (RealtimeAPIAddressOverride); empty when there is none.
+        /// </summary>
+        public static string RealtimeApiAddressOverride { get; set; } = string.Empty;
+
+        /// <summary>
+        /// Realtime API addresses this server uses for the listed clients (RealtimeAPIClientOverrides).
+        /// </summary>
+        public static System.Collections.Generic.List<RealtimeApiClientOverride> RealtimeApiClientOverrides { get; set; } = new();
+
         public static string ProcessName { get; set; } = Process.GetCurrentProcess().ProcessName;
 
         public static ILogger Logger { get; set; }
@@ -74,6 +85,8 @@ namespace PelneRex.Shared
             CloudIdentity = configuration.GetCloudIdentitySettings();
             MercurySettings = configuration.GetMercuryConfig();
             Plugins = configuration.GetPelneRexPluginConfiguration();
+            RealtimeApiAddressOverride = configuration.GetRealtimeApiAddressOverride() ?? string.Empty;
+            RealtimeApiClientOverrides = configuration.GetRealtimeApiClientOverrides();
             UserManagementService = new UserManagementService(ClusterConfiguration.UserManagement ?? new UserManagementSettings(), OperationalDatabase);
         }
     }

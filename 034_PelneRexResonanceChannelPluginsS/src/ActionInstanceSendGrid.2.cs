@@ -330,7 +330,7 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
                 var mergeFields = dfMergeFields.Select(item =>
                     new EmailData(
                         SendGridHelper.ReformatAttributeName(item.Key),
-                        ColumnDataType.Default,
+                        ColumnDataType.None,
                         item.Value));
                 fields.AddRange(mergeFields);
 
@@ -586,11 +586,11 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
                 if (itemSeed.Value is DateTime)
                 {
                     if (itemSeed.DataType == ColumnDataType.DateTime ||
-                        itemSeed.DataType == ColumnDataType.InternalDate)
+                        itemSeed.DataType == ColumnDataType.Date)
                     {
                         emailData.SetDefaultFormatting(emailTemplate.SystemDateFormat);
                     }
-                    else if (itemSeed.DataType == ColumnDataType.InternalTime)
+                    else if (itemSeed.DataType == ColumnDataType.Time)
                     {
                         emailData.SetDefaultFormatting("HH:mm:ss");
                     }
@@ -627,7 +627,7 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
                     // add
                     var emailData = new EmailData(
                         key,
-                        ColumnDataType.Default,
+                        ColumnDataType.None,
                         value,
                         false,
                         false,

@@ -49,7 +49,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                         // SendAddress is always the first column of every row. A send args with
                         // three addresses yields three rows that share the same preview
                         // parameters.
-                        var emailData = new List<EmailData> { new EmailData("SendAddress", ColumnDataType.ShortText, sendAddress, false, false, true, new List<string>(), false, false) };
+                        var emailData = new List<EmailData> { new EmailData("SendAddress", ColumnDataType.String, sendAddress, false, false, true, new List<string>(), false, false) };
 
                         foreach (var par in sendArgs.PreviewParameters)
                         {
@@ -89,7 +89,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                     {
                                         emailDataField.SetDefaultFormatting("HH:mm:ss");
                                     }
-                                    else if (par.PreviewValue is double && (par.DataType == ColumnDataType.Currency || par.DataType == ColumnDataType.Decimal))
+                                    else if (par.PreviewValue is double && (par.DataType == ColumnDataType.Money || par.DataType == ColumnDataType.Decimal))
                                     {
                                         // The custom format "#.00" gives 3.5 as "3.50" and 0.5 as
                                         // ".50", because "#" drops a leading zero.
@@ -183,7 +183,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
         [Localizable(false)]
         private static void DoGetTextTableDefinition(DynamicTableContent tableObject, StringBuilder textBuilder)
         {
-            if (tableObject.DisplayMode != RepeaterDisplayMode.Force) return;
+            if (tableObject.DisplayMode != RepeaterDisplayMode.CustomText) return;
             if (!tableObject.ShowHeaders) return;//no headers for the text checked no header checkbox 
 
             var titleBuilder = new StringBuilder(64);

@@ -124,7 +124,7 @@ public class ConnectivityTesterSendGrid : ConnectivityTesterBase
             IQueueInstance queueInstance = null;
             try
             {
-                queueInstance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, QueueFunction.Write);
+                queueInstance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, QueueFunction.Send);
                 queueInstance.SendMessage("test", 0, "Personalize content queue");
             }
             catch (Exception exception)

@@ -117,14 +117,14 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 					// addressKey, whatever execution holds it.
 					if (_isAddressKeyMatch)
 					{
-						dbDecision.AddDecisionItem(_addressKeyName, null, addressKey, DecisionAttributeNumericOperator.EqualTo);
-						dbDecision.AddDecisionItem(DocumentDatabaseCatalogHelper.ElemChannelExecutionID_Name, DocumentDatabaseCatalogHelper.ElemChannelExecutionID, channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.EqualTo);
+						dbDecision.AddDecisionItem(_addressKeyName, null, addressKey, DecisionAttributeNumericOperator.IsEqualTo);
+						dbDecision.AddDecisionItem(DocumentDatabaseCatalogHelper.ElemChannelExecutionID_Name, DocumentDatabaseCatalogHelper.ElemChannelExecutionID, channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.IsEqualTo);
 
 					}
 					else
 					{
 						dbDecision.AddDecisionItem(DocumentDatabaseCatalogHelper.ElemChannelExecutionRPContactID_Name,
-							DocumentDatabaseCatalogHelper.ElemChannelExecutionRPContactID, addressKey, DecisionAttributeNumericOperator.EqualTo);
+							DocumentDatabaseCatalogHelper.ElemChannelExecutionRPContactID, addressKey, DecisionAttributeNumericOperator.IsEqualTo);
 					}
 
 					// Add State Update Information
@@ -138,7 +138,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 					dbDecision.DecisionItems.Add(new DecisionRuleAssociation
 					{
 						DecisionRule = stateDecision,
-						EvaluationMode = DecisionRuleEvaluation.Request
+						EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
 					});
 
 					stateDecision.DecisionItems.Add(new DecisionAttributeString
@@ -146,7 +146,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 						Name = DocumentDatabaseCatalogHelper.Elem_State_Name_Name,
 						ParameterID = DocumentDatabaseCatalogHelper.Elem_State_Name_ID,
 						Values = new ObservableCollection<DecisionStringValue> { new DecisionStringValue { Value = stateName } },
-						Operator = DecisionAttributeStringOperator.EqualTo
+						Operator = DecisionAttributeStringOperator.IsEqualTo
 					});
 					var setItems = new DocumentElementList();
 					setItems.Add(DocumentDatabaseCatalogHelper.Elem_State_Name_Name, stateName);
@@ -344,7 +344,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 				};				
 				if (_channel?.ContactKey is AttributeParameter attrParam)
 				{
-					dbDecision.AddDecisionItem(attrParam, addressKey, DecisionAttributeNumericOperator.EqualTo);
+					dbDecision.AddDecisionItem(attrParam, addressKey, DecisionAttributeNumericOperator.IsEqualTo);
 				}
 				// Add State Update Information
 				var suppressDecision = new DocumentDatabaseDecision
@@ -355,7 +355,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 				dbDecision.DecisionItems.Add(new DecisionRuleAssociation
 				{
 					DecisionRule = suppressDecision,
-					EvaluationMode = DecisionRuleEvaluation.Request
+					EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
 				});
 
 				// Nests a filter on suppression entries named after the configured suppression
@@ -365,7 +365,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 					Name = DocumentDatabaseCatalogHelper.Elem_Suppression_Name_Name,
 					ParameterID = DocumentDatabaseCatalogHelper.Elem_Suppression_Name_ID,
 					Values = new ObservableCollection<DecisionStringValue> { new DecisionStringValue { Value = _suppressionTable } },
-					Operator = DecisionAttributeStringOperator.EqualTo
+					Operator = DecisionAttributeStringOperator.IsEqualTo
 				});
 				var setItems = new DocumentElementList();
 				setItems.Add(DocumentDatabaseCatalogHelper.Elem_Suppression_Name_Name, _suppressionTable);

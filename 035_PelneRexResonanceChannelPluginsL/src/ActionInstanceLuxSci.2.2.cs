@@ -103,7 +103,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         return $"{{{{xml_attribute({_customTableRowSetVar},'{attributeName}','time','HH:mm:ss','','{CultureInfo.CurrentCulture.Name}')}}}}";
                     }
 
-                    if (attribute.DataType == ColumnDataType.Decimal || attribute.DataType == ColumnDataType.GlobalCurrency)
+                    if (attribute.DataType == ColumnDataType.Decimal || attribute.DataType == ColumnDataType.Money)
                     {
                         return $"{{{{xml_attribute({_customTableRowSetVar},'{attributeName}','currency','#.00','','{CultureInfo.CurrentCulture.Name}')}}}}";
                     }
@@ -163,7 +163,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     }
                     // GlobalCurrency always uses plain 'C', replacing any decimal format chosen
                     // above.
-                    if (attribute.DataType == ColumnDataType.GlobalCurrency)
+                    if (attribute.DataType == ColumnDataType.Money)
                     {
                         dateFormat = "| format_number:'C'";
                     }
@@ -265,7 +265,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                     img.SetAttributeValue("alt", !String.IsNullOrWhiteSpace(imageFormat.AltText) ? imageFormat.AltText : embeddedObject.Name);
 
-                    if (imageFormat.ImageSizeMode == ImageSizeOptions.UseCustomSize && embeddedObject is ExternalFileObject) // Height and width only need to be applied to external image assets in the Outbound message. 
+                    if (imageFormat.ImageSizeMode == ImageSizeOptions.Override && embeddedObject is ExternalFileObject) // Height and width only need to be applied to external image assets in the Outbound message. 
                     {
                         img.SetAttributeValue("width", imageFormat.Width);
                         img.SetAttributeValue("height", imageFormat.Height);
@@ -332,18 +332,18 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                 // Custom headers apply only to HTMLString and Text modes. In Text mode an empty
                 // header is skipped.
-                if (content.DisplayMode == RepeaterDisplayMode.HTMLString || content.DisplayMode == RepeaterDisplayMode.Text)
+                if (content.DisplayMode == RepeaterDisplayMode.CustomHTML || content.DisplayMode == RepeaterDisplayMode.CustomText)
                 {
                     var emailAction = _channelExecutionObject ?? GetChannelExecutionObject();
 
                     if (content.IsCustomHeaderRequired)
                     {
                         var customHeader = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel, content.GetCurrentCustomHeader(), isTestFulfillment, emailAction);
-                        if (content.DisplayMode == RepeaterDisplayMode.HTMLString)
+                        if (content.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             builder.Append(content.GetHeaderString(customHeader));
                         }
-                        else if (content.DisplayMode == RepeaterDisplayMode.Text && !string.IsNullOrEmpty(customHeader))
+                        else if (content.DisplayMode == RepeaterDisplayMode.CustomText && !string.IsNullOrEmpty(customHeader))
                         {
                             builder.AppendLine(customHeader);
                         }
@@ -355,7 +355,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     // Test sends render the sample content directly, with no loop over row data.
                     if (isTestFulfillment)
                     {
-                        if (content.DisplayMode == RepeaterDisplayMode.Columns)
+                        if (content.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             foreach (var formatString in content.GetHTMLTableContentFormatStrings())
                             {
@@ -372,12 +372,12 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             {
                                 var emailAction = _channelExecutionObject ?? GetChannelExecutionObject();
                                 var customContent = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel, cc, true, emailAction);
-                                if (content.DisplayMode != RepeaterDisplayMode.Text)
+                                if (content.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     builder.Append(content.GetCustomRowOpeningString());
                                 }
                                 builder.Append(content.GetCustomRowString(customContent));
-                                if (content.DisplayMode != RepeaterDisplayMode.Text)
+                                if (content.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     builder.Append(content.GetCustomRowClosingString());
                                 }
@@ -390,7 +390,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         // "{% for OrdersRS in Orders %}".
                         var assetName = content.AttributeXMLName + "RS";
                         builder.AppendLine($"{{% for {assetName} in {content.AttributeXMLName} %}}");
-                        if (content.DisplayMode == RepeaterDisplayMode.Columns)
+                        if (content.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             foreach (var formatString in content.GetHTMLTableContentFormatStrings())
                             {
@@ -411,7 +411,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     {
                                         datePlaceHolder = $"{{{{xml_attribute({assetName}, '{atributeName}', 'time', 'HH:mm:ss','','{CultureInfo.CurrentCulture.Name}')}}}}";
                                     }
-                                    else if (formatString.Attribute.DataType == ColumnDataType.Decimal || formatString.Attribute.DataType == ColumnDataType.GlobalCurrency)
+                                    else if (formatString.Attribute.DataType == ColumnDataType.Decimal || formatString.Attribute.DataType == ColumnDataType.Money)
                                     {
                                         datePlaceHolder = $"{{{{xml_attribute({assetName}, '{atributeName}', 'currency', '#.00','','{CultureInfo.CurrentCulture.Name}')}}}}";
                                     }
@@ -431,7 +431,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             if (cc != null)
                             {
                                 var emailAction = _channelExecutionObject ?? GetChannelExecutionObject();
-                                if (content.DisplayMode == RepeaterDisplayMode.HTMLString)
+                                if (content.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     builder.AppendLine(content.GetCustomRowOpeningString());
                                 }
@@ -459,7 +459,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     throw;
                                 }
                                 builder.AppendLine(content.GetCustomRowString(customContent));
-                                if (content.DisplayMode == RepeaterDisplayMode.HTMLString)
+                                if (content.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     builder.AppendLine(content.GetCustomRowClosingString());
                                 }
@@ -474,7 +474,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                     if (isTestFulfillment)
                     {
-                        if (content.DisplayMode == RepeaterDisplayMode.Columns)
+                        if (content.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             var tableRow = new StringBuilder(MergeChannelCapacity);
 
@@ -565,7 +565,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     {
                         var assetName = content.AttributeXMLName + "RS";
                         builder.AppendLine($"{{% for {assetName} in {content.AttributeXMLName} %}}");
-                        if (content.DisplayMode == RepeaterDisplayMode.Columns)
+                        if (content.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             var attributeFormatting = new StringBuilder(MergeChannelCapacity);
                             foreach (var column in content.Columns)
@@ -580,7 +580,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 {
                                     attributeString = $"{{{{xml_attribute({assetName}, '{atributeName}', 'time', 'HH:mm:ss','','{CultureInfo.CurrentCulture.Name}', {column.TextColumnLength})}}}}";
                                 }
-                                else if (column.Attribute.DataType == ColumnDataType.Decimal || column.Attribute.DataType == ColumnDataType.GlobalCurrency)
+                                else if (column.Attribute.DataType == ColumnDataType.Decimal || column.Attribute.DataType == ColumnDataType.Money)
                                 {
                                     attributeString = $"{{{{xml_attribute({assetName}, '{atributeName}', 'currency', '#.00','','{CultureInfo.CurrentCulture.Name}', {column.TextColumnLength})}}}}";
                                 }
@@ -636,17 +636,17 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     }
                 }
 
-                if (content.DisplayMode == RepeaterDisplayMode.HTMLString || content.DisplayMode == RepeaterDisplayMode.Text)
+                if (content.DisplayMode == RepeaterDisplayMode.CustomHTML || content.DisplayMode == RepeaterDisplayMode.CustomText)
                 {
                     var emailAction = _channelExecutionObject ?? GetChannelExecutionObject();
                     if (content.IsCustomFooterRequired)
                     {
                         var customFooter = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel, content.GetCurrentCustomFooter(), isTestFulfillment, emailAction);
-                        if (content.DisplayMode == RepeaterDisplayMode.HTMLString)
+                        if (content.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             builder.Append(content.GetFooterString(customFooter));
                         }
-                        else if (content.DisplayMode == RepeaterDisplayMode.Text &&
+                        else if (content.DisplayMode == RepeaterDisplayMode.CustomText &&
                                  !string.IsNullOrEmpty(customFooter))
                         {
                             builder.AppendLine(customFooter);
@@ -720,7 +720,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         {
                             var attributeColumn = string.Empty;
                             var attributeDateFormat = String.Empty;
-                            var attributeColumnType = ColumnDataType.UndefinedDefaultValue;
+                            var attributeColumnType = ColumnDataType.None;
                             if (dc.ContentSelectionMode == DynamicContentMode.Attribute)
                             {
                                 attributeColumn = this.ReformatAttributeName(dc.AttributeSwitch);
@@ -736,12 +736,12 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     attributeDateFormat = dtFormat.GetSystemFormat(emailTemplate.SystemDateFormat);
                                 }
                             }
-                            else if (dc.ContentSelectionMode == DynamicContentMode.Model)
+                            else if (dc.ContentSelectionMode == DynamicContentMode.ModelProject)
                             {
                                 attributeColumn = this.ReformatAttributeName(new AttributeModelProject { Name = dc.ModelSwitch.Name });
-                                attributeColumnType = ColumnDataType.UndefinedDefaultValue;
+                                attributeColumnType = ColumnDataType.None;
                             }
-                            else if (dc.ContentSelectionMode == DynamicContentMode.Channel)
+                            else if (dc.ContentSelectionMode == DynamicContentMode.DataflowTemplate)
                             {
                                 attributeColumn = "OutputName";
                             }
@@ -753,7 +753,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                             var attributeCondition = String.Empty;
 
-                            if (dc.ContentSelectionMode == DynamicContentMode.Model)
+                            if (dc.ContentSelectionMode == DynamicContentMode.ModelProject)
                             {
                                 foreach (var band in content.ModelBands)
                                 {
@@ -799,7 +799,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                             }
                                             break;
                                         case ColumnDataType.Decimal:
-                                        case ColumnDataType.GlobalCurrency:
+                                        case ColumnDataType.Money:
                                             if (value?.Value != null)
                                             {
                                                 var convertedDecimal = Convert.ToDecimal(value.Value);

@@ -91,7 +91,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         return $"{{{{xml_attribute({_customTableRowSetVar},'{atrributeName}','','{attributeContentFormat.GetSystemFormat(offerTemplate.SystemDateFormat)}')}}}}";
                     }
                     else if (attribute.DataType == ColumnDataType.DateTime ||
-                             attribute.DataType == ColumnDataType.DateTimeWithoutTimeZone)
+                             attribute.DataType == ColumnDataType.DateTime)
                     {
                         return $"{{{{xml_attribute({_customTableRowSetVar},'{atrributeName}','date','{offerTemplate.SystemDateFormat}','','{CultureInfo.CurrentCulture.Name}')}}}}";
                     }
@@ -99,8 +99,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     {
                         return $"{{{{xml_attribute({_customTableRowSetVar},'{atrributeName}','time','HH:mm:ss','','{CultureInfo.CurrentCulture.Name}')}}}}";
                     }
-                    else if (attribute.DataType == ColumnDataType.Float ||
-                             attribute.DataType == ColumnDataType.Currency)
+                    else if (attribute.DataType == ColumnDataType.Double ||
+                             attribute.DataType == ColumnDataType.Money)
                     {
                         return $"{{{{xml_attribute({_customTableRowSetVar},'{atrributeName}','currency','#.00','','{CultureInfo.CurrentCulture.Name}')}}}}";
                     }
@@ -114,7 +114,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 string formatFilter = string.Empty;
                 // Output format
                 if (attribute.DataType == ColumnDataType.DateTime
-                    || attribute.DataType == ColumnDataType.DateTimeWithoutTimeZone
+                    || attribute.DataType == ColumnDataType.DateTime
                     || attribute.DataType == ColumnDataType.Time)
                 {
                     // The template's date format is the default. A custom format wins over an
@@ -159,7 +159,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                 // A Currency data type always forces 'C', replacing any decimal places chosen in
                 // the content format.
-                if (attribute.DataType == ColumnDataType.Currency)
+                if (attribute.DataType == ColumnDataType.Money)
                 {
                     formatFilter = "| format_number:'C'";
                 }
@@ -290,7 +290,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         // name.
                         element.SetAttributeValue("alt", !string.IsNullOrWhiteSpace(imageFormat.AltText) ? imageFormat.AltText : embeddedObject.Name);
                         // The custom width and height are applied only to external files.
-                        if (imageFormat.ImageSizeMode == ImageSizeOptions.Custom &&
+                        if (imageFormat.ImageSizeMode == ImageSizeOptions.Override &&
                             embeddedObject is ExternalFileObject)
                         {
                             // Render the width and height.
@@ -367,7 +367,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                 // Headers apply only to Custom and FormattedList. Custom wraps the header through
                 // GetHeaderString. FormattedList appends it only when it is not empty.
-                if (dynamicTableContent.DisplayMode is RepeaterDisplayMode.Custom or RepeaterDisplayMode.FormattedList)
+                if (dynamicTableContent.DisplayMode is RepeaterDisplayMode.CustomHTML or RepeaterDisplayMode.CustomText)
                 {
                     // The cached channel execution object is used when present, otherwise it is
                     // fetched.
@@ -376,11 +376,11 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     {
                         var headerText = this.GetTextContentForChannel(this.ProcessAction.Channel, dynamicTableContent.GetCurrentCustomHeader(), isTestFulfillment, channelExecObj);
 
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.Custom)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             outputMsg.Append(dynamicTableContent.GetHeaderString(headerText));
                         }
-                        else if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.FormattedList && !String.IsNullOrEmpty(headerText))
+                        else if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomText && !String.IsNullOrEmpty(headerText))
                         {
                             outputMsg.AppendLine(headerText);
                         }
@@ -394,7 +394,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     {
                         // A test grid fills each row's {0} with the attribute rendered for a test
                         // HTML send. Rows without an attribute are output as literal text.
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.Grid)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             foreach (var tableRowFormatString in dynamicTableContent.GetHTMLTableContentFormatStrings())
                             {
@@ -416,12 +416,12 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                         targetRow,
                                         true,
                                         channelExecObj);
-                                if (dynamicTableContent.DisplayMode != RepeaterDisplayMode.FormattedList)
+                                if (dynamicTableContent.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     outputMsg.Append(dynamicTableContent.GetCustomRowOpeningString());
                                 }
                                 outputMsg.Append(dynamicTableContent.GetCustomRowString(rowText));
-                                if (dynamicTableContent.DisplayMode != RepeaterDisplayMode.FormattedList)
+                                if (dynamicTableContent.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     outputMsg.Append(dynamicTableContent.GetCustomRowClosingString());
                                 }
@@ -439,7 +439,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         outputMsg.AppendLine("{% for " + rowSetVariable + " in " +
                                              dynamicTableContent.AttributeXMLName + " %}");
 
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.Grid)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             foreach (var tableRowFormatString in dynamicTableContent.GetHTMLTableContentFormatStrings())
                             {
@@ -459,7 +459,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     // other types use no type.
                                     if (tableRowFormatString.Attribute.DataType == ColumnDataType.DateTime
                                         || tableRowFormatString.Attribute.DataType ==
-                                        ColumnDataType.DateTimeWithoutTimeZone)
+                                        ColumnDataType.DateTime)
                                     {
                                         formatString =
                                             $"{{{{xml_attribute({rowSetVariable}, '{attributeName}', 'date', '{offerTemplate.SystemDateFormat}','','{CultureInfo.CurrentCulture.Name}')}}}}";
@@ -470,9 +470,9 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                             $"{{{{xml_attribute({rowSetVariable}, '{attributeName}', 'time', 'HH:mm:ss','','{CultureInfo.CurrentCulture.Name}')}}}}";
                                     }
                                     else if (tableRowFormatString.Attribute.DataType ==
-                                             ColumnDataType.Float ||
+                                             ColumnDataType.Double ||
                                              tableRowFormatString.Attribute.DataType ==
-                                             ColumnDataType.Currency)
+                                             ColumnDataType.Money)
                                     {
                                         formatString =
                                             $"{{{{xml_attribute({rowSetVariable}, '{attributeName}', 'currency', '#.00','','{CultureInfo.CurrentCulture.Name}')}}}}";
@@ -497,7 +497,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             if (targetRow != null)
                             {
                                 var channelExecObj = this._channelExecutionObject ?? this.GetChannelExecutionObject();
-                                if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.Custom)
+                                if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     outputMsg.AppendLine(dynamicTableContent.GetCustomRowOpeningString());
                                 }
@@ -529,7 +529,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                                 outputMsg.AppendLine(dynamicTableContent.GetCustomRowString(rowText));
 
-                                if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.Custom)
+                                if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     outputMsg.AppendLine(dynamicTableContent.GetCustomRowClosingString());
                                 }
@@ -547,7 +547,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     if (isTestFulfillment)
                     {
                         // Grid View
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.Grid)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             // A test text grid writes all columns on one line, separated by tabs.
                             StringBuilder gridString = new StringBuilder(MergeChannelCapacity);
@@ -669,7 +669,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                              dynamicTableContent.AttributeXMLName + " %}");
 
                         // Grid View
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.Grid)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             // A text grid repeater passes the column width as the last
                             // xml_attribute argument and separates columns with two tabs.
@@ -681,7 +681,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 var textContent = string.Empty;
                                 if (column.Attribute.DataType == ColumnDataType.DateTime
                                     || column.Attribute.DataType ==
-                                    ColumnDataType.DateTimeWithoutTimeZone)
+                                    ColumnDataType.DateTime)
                                 {
                                     textContent =
                                         $"{{{{xml_attribute({rowSetVariable}, '{attributeName}', 'date', '{offerTemplate.SystemDateFormat}','','{CultureInfo.CurrentCulture.Name}', {column.TextColumnLength})}}}}";
@@ -692,9 +692,9 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                         $"{{{{xml_attribute({rowSetVariable}, '{attributeName}', 'time', 'HH:mm:ss','','{CultureInfo.CurrentCulture.Name}', {column.TextColumnLength})}}}}";
                                 }
                                 else if (column.Attribute.DataType ==
-                                         ColumnDataType.Float ||
+                                         ColumnDataType.Double ||
                                          column.Attribute.DataType ==
-                                         ColumnDataType.Currency)
+                                         ColumnDataType.Money)
                                 {
                                     textContent =
                                         $"{{{{xml_attribute({rowSetVariable}, '{attributeName}', 'currency', '#.00','','{CultureInfo.CurrentCulture.Name}', {column.TextColumnLength})}}}}";
@@ -765,7 +765,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 // Custom footers go through GetFooterString, and FormattedList footers are written
                 // only when not empty. An HTML grid gets GetFooterString with empty text, while a
                 // text grid gets no footer.
-                if (dynamicTableContent.DisplayMode is RepeaterDisplayMode.Custom or RepeaterDisplayMode.FormattedList)
+                if (dynamicTableContent.DisplayMode is RepeaterDisplayMode.CustomHTML or RepeaterDisplayMode.CustomText)
                 {
                     var channelExecObj = this._channelExecutionObject ?? this.GetChannelExecutionObject();
                     if (dynamicTableContent.IsCustomFooterRequired)
@@ -773,10 +773,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         var footerText = this.GetTextContentForChannel(this.ProcessAction.Channel, dynamicTableContent.GetCurrentCustomFooter(), isTestFulfillment, channelExecObj);
                         switch (dynamicTableContent.DisplayMode)
                         {
-                            case RepeaterDisplayMode.Custom:
+                            case RepeaterDisplayMode.CustomHTML:
                                 outputMsg.Append(dynamicTableContent.GetFooterString(footerText));
                                 break;
-                            case RepeaterDisplayMode.FormattedList when !String.IsNullOrEmpty(footerText):
+                            case RepeaterDisplayMode.CustomText when !String.IsNullOrEmpty(footerText):
                                 outputMsg.AppendLine(footerText);
                                 break;
                         }
@@ -859,7 +859,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         {
                             string attributeName = string.Empty;
                             string dateFormat = string.Empty;
-                            var attributeSwitchDataType = ColumnDataType.Unknown;
+                            var attributeSwitchDataType = ColumnDataType.None;
                             if (dynamicContent.ContentSelectionMode == DynamicContentMode.Attribute)
                             {
                                 attributeName = this.ReformatAttributeName(dynamicContent.AttributeSwitch);
@@ -876,15 +876,15 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     dateFormat = attributeContentFormat.GetSystemFormat(offerTemplate.SystemDateFormat);
                                 }
                             }
-                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.Model)
+                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                             {
                                 attributeName = this.ReformatAttributeName(new AttributeModelProject
                                 {
                                     Name = dynamicContent.ModelSwitch.Name
                                 });
-                                attributeSwitchDataType = ColumnDataType.Unknown;
+                                attributeSwitchDataType = ColumnDataType.None;
                             }
-                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.OutputTag)
+                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.DataflowTemplate)
                             {
                                 attributeName = "OutputName";
                             }
@@ -895,7 +895,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             string unqualifiedAttributeName = _isCustomTableTaggingEnabled && !string.IsNullOrWhiteSpace(_customTableRowSetVar) ? outputTag : attributeName;                           
 
                             string lastOutput = string.Empty;
-                            if (dynamicContent.ContentSelectionMode == DynamicContentMode.Model)
+                            if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                             {
                                 // A band or value is held in lastOutput until the next one
                                 // arrives, so only the final clause gets " %}" appended. For
@@ -933,7 +933,6 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     {
                                         case ColumnDataType.DateTime:
                                         case ColumnDataType.Time:
-                                        case ColumnDataType.DateTimeWithoutTimeZone:
                                             // A value that is not a DateTime leaves an empty
                                             // string, so the comparison is against ''.
                                             if (attributeValue?.Value is DateTime dateTimeValue)
@@ -943,8 +942,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                                     offerTemplate.SystemDateFormat : dateFormat);
                                             }
                                             break;
-                                        case ColumnDataType.Float:
-                                        case ColumnDataType.Currency:
+                                        case ColumnDataType.Double:
+                                        case ColumnDataType.Money:
                                             
                                             if (attributeValue?.Value != null)
                                             {

@@ -375,7 +375,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     {
                         throw LuxSciPelneRexException.NoMailMergeHasBeenGeneratedSendingWillBeTerminated();
                     }
-                    base.UpdateChannelExecutionStatus(ChannelExecutionStatus.Terminated);
+                    base.UpdateChannelExecutionStatus(ChannelExecutionStatus.Cancelled);
 
                     return true;
                 }

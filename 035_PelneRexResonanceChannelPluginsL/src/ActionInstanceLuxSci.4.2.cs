@@ -47,13 +47,13 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 // HTML wins when Both is set but the text body is null, so a Both template with
                 // both bodies null is sent as "html", not "text". "both" remains only when both
                 // bodies exist or the mode is none of the three values.
-                if (etOfferTemplate.ContentMode == MultiPartMode.HTML
-                    || (etOfferTemplate.ContentMode == MultiPartMode.Both && etOfferTemplate.TextContent == null))
+                if (etOfferTemplate.ContentMode == MultiPartMode.HTMLOnly
+                    || (etOfferTemplate.ContentMode == MultiPartMode.MultiPart && etOfferTemplate.TextContent == null))
                 {
                     format = "html";
                 }
-                else if (etOfferTemplate.ContentMode == MultiPartMode.Text
-                    || (etOfferTemplate.ContentMode == MultiPartMode.Both && etOfferTemplate.HTMLContent == null))
+                else if (etOfferTemplate.ContentMode == MultiPartMode.TextOnly
+                    || (etOfferTemplate.ContentMode == MultiPartMode.MultiPart && etOfferTemplate.HTMLContent == null))
                 {
                     format = "text";
                 }

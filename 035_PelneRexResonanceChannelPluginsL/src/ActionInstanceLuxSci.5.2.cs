@@ -78,7 +78,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     {
                         var fieldName = attribute.DatabaseColumnName;
 
-                        if (attribute.DataType == ColumnDataType.Xml && !attributeChannelExportedFields.Contains(fieldName))
+                        if (attribute.DataType == ColumnDataType.XML && !attributeChannelExportedFields.Contains(fieldName))
                         {
                             attributeChannelExportedFields.Add(fieldName);
                         }
@@ -392,7 +392,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                                     offerPreviewValue = dec;
                                                 }
                                                 break;
-                                            case ColumnDataType.Long:
+                                            case ColumnDataType.BigInteger:
                                                 if (long.TryParse(param.PreviewValue.ToString(), out var lng))
                                                 {
                                                     offerPreviewValue = lng;
@@ -404,10 +404,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                                     offerPreviewValue = integer;
                                                 }
                                                 break;
-                                            case ColumnDataType.Xml:
+                                            case ColumnDataType.XML:
                                                 offerPreviewValue = XDocument.Parse(param.PreviewValue.ToString());
                                                 break;
-                                            case ColumnDataType.Bit:
+                                            case ColumnDataType.Bool:
                                                 // Bit accepts "0" or "1" style numbers first, then
                                                 // "true" or "false". Anything else becomes false.
                                                 // For example, "2" parses as a short and gives true.
@@ -434,7 +434,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 // Bit columns are stored as a real bool. The short-to-bool result
                                 // above turns into "True" or "False" text, which bool.TryParse
                                 // reads back. Non-bit columns keep the converted value as it is.
-                                if (param.Attribute.DataType == ColumnDataType.Bit)
+                                if (param.Attribute.DataType == ColumnDataType.Bool)
                                 {
                                     if (offerPreviewValue != null
                                         && bool.TryParse(offerPreviewValue.ToString(), out var bitResult))
@@ -502,7 +502,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                                         switch (attribute.DataType)
                                         {
-                                            case ColumnDataType.Xml:
+                                            case ColumnDataType.XML:
                                                 contactData[attribute.DatabaseColumnName] = null;
                                                 break;
                                             case ColumnDataType.Date:
@@ -515,11 +515,11 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                             case ColumnDataType.Money:
                                             case ColumnDataType.Decimal:
                                             case ColumnDataType.Integer:
-                                            case ColumnDataType.Long:
+                                            case ColumnDataType.BigInteger:
                                                 contactData[attribute.DatabaseColumnName] = 0;
                                                 break;
 
-                                            case ColumnDataType.Bit:
+                                            case ColumnDataType.Bool:
                                                 contactData[attribute.DatabaseColumnName] = false;
                                                 break;
 
@@ -551,7 +551,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                             case ColumnDataType.Money:
                                             case ColumnDataType.Decimal:
                                             case ColumnDataType.Integer:
-                                            case ColumnDataType.Long:
+                                            case ColumnDataType.BigInteger:
                                                 contactData[attribute.DatabaseColumnName] = 0;
                                                 break;
 
@@ -604,7 +604,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 foreach (var attribute in _exportedAttributes)
                                 {
                                     string columnName = attribute.DatabaseColumnName;
-                                    if (attribute.DataType == ColumnDataType.Xml && contactData.ContainsKey(columnName))
+                                    if (attribute.DataType == ColumnDataType.XML && contactData.ContainsKey(columnName))
                                     {
                                         contactData.Remove(columnName);
                                     }
@@ -614,7 +614,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             foreach (var param in sendArg.PreviewParameters)
                             {
                                 string paramName = param.Attribute.DatabaseColumnName;
-                                if (param.Attribute.DataType == ColumnDataType.Xml && contactData.ContainsKey(paramName))
+                                if (param.Attribute.DataType == ColumnDataType.XML && contactData.ContainsKey(paramName))
                                 {
                                     contactData.Remove(paramName);
                                 }
@@ -643,7 +643,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             args.EmailAddress = new OfferDataSamplerAttribute
                             {
                                 DatabaseColumnName = "EmailAddress",
-                                DataType = ColumnDataType.Unknown,
+                                DataType = ColumnDataType.None,
                                 Value = toAddress
                             };
 
@@ -741,7 +741,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                                 switch (attribute.DataType)
                                 {
-                                    case ColumnDataType.Xml:
+                                    case ColumnDataType.XML:
                                         contactData[fieldName] = null;
                                         break;
                                     case ColumnDataType.Date:
@@ -754,12 +754,12 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     case ColumnDataType.Money:
                                     case ColumnDataType.Decimal:
                                     case ColumnDataType.Integer:
-                                    case ColumnDataType.Long:
+                                    case ColumnDataType.BigInteger:
                                         previewValue = 0;
                                         contactData[fieldName] = previewValue;
                                         break;
 
-                                    case ColumnDataType.Bit:
+                                    case ColumnDataType.Bool:
                                         previewValue = false;
                                         contactData[fieldName] = previewValue;
                                         break;
@@ -813,7 +813,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     }
                                 }
 
-                                if (attribute.DataType != ColumnDataType.Bit)
+                                if (attribute.DataType != ColumnDataType.Bool)
                                 {
                                     contactData[fieldName] = previewValue;
                                 }
@@ -912,7 +912,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 foreach (var attribute in _exportedAttributes)
                                 {
                                     string columnName = attribute.DatabaseColumnName;
-                                    if (attribute.DataType == ColumnDataType.Xml && contactData.ContainsKey(columnName))
+                                    if (attribute.DataType == ColumnDataType.XML && contactData.ContainsKey(columnName))
                                     {
                                         contactData.Remove(columnName);
                                     }

@@ -86,7 +86,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     foreach (var attr in _exportedAttributes!)
                     {
                         var name = attr.DatabaseColumnName;
-                        if (attr.DataType == ColumnDataType.TableAssets && !assetNames.Contains(name))
+                        if (attr.DataType == ColumnDataType.XML && !assetNames.Contains(name))
                         {
                             assetNames.Add(name);
                         }
@@ -385,7 +385,6 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                         {
                                             case ColumnDataType.Date:
                                             case ColumnDataType.DateTime:
-                                            case ColumnDataType.DateTime2:
                                                 if (DateTime.TryParse(param.PreviewValue.ToString(), out var tempDateTime))
                                                 {
                                                     valueOfParam = tempDateTime;
@@ -398,7 +397,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                                     valueOfParam = tempDecimal;
                                                 }
                                                 break;
-                                            case ColumnDataType.Long:
+                                            case ColumnDataType.BigInteger:
                                                 if (long.TryParse(param.PreviewValue.ToString(), out var tempLong))
                                                 {
                                                     valueOfParam = tempLong;
@@ -410,10 +409,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                                     valueOfParam = tempInt;
                                                 }
                                                 break;
-                                            case ColumnDataType.TableAssets:
+                                            case ColumnDataType.XML:
                                                 valueOfParam = XDocument.Parse(param.PreviewValue.ToString()!);
                                                 break;
-                                            case ColumnDataType.Boolean:
+                                            case ColumnDataType.Bool:
                                                 // A numeric string counts as true when it is nonzero
                                                 // ("2" gives true, "0" gives false). Next, "true" or
                                                 // "false" is tried. Anything else gives false.
@@ -441,7 +440,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 // parses as true or false survives. For example, "1" on a column
                                 // that is not a dynamic-content parameter is never converted, so
                                 // it becomes false.
-                                if (param.Attribute.DataType == ColumnDataType.Boolean)
+                                if (param.Attribute.DataType == ColumnDataType.Bool)
                                 {
                                     if (valueOfParam is not null && bool.TryParse(valueOfParam.ToString(), out var valueOfParamBool))
                                     {
@@ -499,21 +498,20 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                         var param = new PreviewParameter(attr);
                                         switch (attr.DataType)
                                         {
-                                            case ColumnDataType.TableAssets:
+                                            case ColumnDataType.XML:
                                                 data[attr.DatabaseColumnName] = null;
                                                 break;
                                             case ColumnDataType.Date:
                                             case ColumnDataType.DateTime:
-                                            case ColumnDataType.DateTime2:
                                                 data[attr.DatabaseColumnName] = DateTime.Now;
                                                 break;
                                             case ColumnDataType.Integer:
                                             case ColumnDataType.Decimal:
-                                            case ColumnDataType.Long:
+                                            case ColumnDataType.BigInteger:
                                             case ColumnDataType.Double:
                                                 data[attr.DatabaseColumnName] = 0;
                                                 break;
-                                            case ColumnDataType.Boolean:
+                                            case ColumnDataType.Bool:
                                                 data[attr.DatabaseColumnName] = false;
                                                 break;
                                             default:
@@ -536,8 +534,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     {
                                         data[attr.DatabaseColumnName] = attr.DataType switch
                                         {
-                                            ColumnDataType.Date or ColumnDataType.DateTime or ColumnDataType.DateTime2 => DateTime.Now,
-                                            ColumnDataType.Integer or ColumnDataType.Decimal or ColumnDataType.Long or ColumnDataType.Double => 0,
+                                            ColumnDataType.Date or ColumnDataType.DateTime or ColumnDataType.DateTime => DateTime.Now,
+                                            ColumnDataType.Integer or ColumnDataType.Decimal or ColumnDataType.BigInteger or ColumnDataType.Double => 0,
                                             _ => null,
                                         };
                                         data[attr.DatabaseColumnName] = null;
@@ -583,7 +581,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 foreach (var attr in _exportedAttributes!)
                                 {
                                     var fieldName = attr.DatabaseColumnName;
-                                    if (attr.DataType == ColumnDataType.TableAssets && data.ContainsKey(fieldName))
+                                    if (attr.DataType == ColumnDataType.XML && data.ContainsKey(fieldName))
                                     {
                                         data.Remove(fieldName);
                                     }
@@ -593,7 +591,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             foreach (var para in send.PreviewParameters)
                             {
                                 var fieldName = para.Attribute.DatabaseColumnName;
-                                if (para.Attribute.DataType == ColumnDataType.TableAssets && data.ContainsKey(fieldName))
+                                if (para.Attribute.DataType == ColumnDataType.XML && data.ContainsKey(fieldName))
                                 {
                                     data.Remove(fieldName);
                                 }
@@ -626,7 +624,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             mailMergeArgs.EmailAddress = new OfferDataSamplerAttribute
                             {
                                 DatabaseColumnName = "EmailAddress",
-                                DataType = ColumnDataType.NvarcharMax,
+                                DataType = ColumnDataType.String,
                                 Value = emailAddress
                             };
                             mailMergeArgs.BccAddress = bccAddress;
@@ -750,7 +748,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     }
                                 }
 
-                                if (para.DataType != ColumnDataType.Boolean)
+                                if (para.DataType != ColumnDataType.Bool)
                                 {
                                     data[fieldName] = seededValue;
                                 }
@@ -771,23 +769,22 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 var param = new PreviewParameter(para);
                                 switch (para.DataType)
                                 {
-                                    case ColumnDataType.TableAssets:
+                                    case ColumnDataType.XML:
                                         data[fieldName] = null;
                                         break;
                                     case ColumnDataType.Date:
                                     case ColumnDataType.DateTime:
-                                    case ColumnDataType.DateTime2:
                                         seededValue = DateTime.Now;
                                         data[fieldName] = seededValue;
                                         break;
                                     case ColumnDataType.Integer:
                                     case ColumnDataType.Decimal:
-                                    case ColumnDataType.Long:
+                                    case ColumnDataType.BigInteger:
                                     case ColumnDataType.Double:
                                         seededValue = 0;
                                         data[fieldName] = seededValue;
                                         break;
-                                    case ColumnDataType.Boolean:
+                                    case ColumnDataType.Bool:
                                         seededValue = false;
                                         data[fieldName] = seededValue;
                                         break;
@@ -885,7 +882,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 foreach (var attr in _exportedAttributes!)
                                 {
                                     var fieldName = attr.DatabaseColumnName;
-                                    if (attr.DataType == ColumnDataType.TableAssets && data.ContainsKey(fieldName))
+                                    if (attr.DataType == ColumnDataType.XML && data.ContainsKey(fieldName))
                                     {
                                         data.Remove(fieldName);
                                     }

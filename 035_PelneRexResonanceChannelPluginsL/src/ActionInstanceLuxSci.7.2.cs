@@ -525,7 +525,7 @@ public partial class ActionInstanceLuxSci : ActionInstanceChannelExecutionBase
                     result.Add(attribute);
                     // XML child attributes are added only when includeXMLAttributes is set, and
                     // only if their column is not already present.
-                    if (includeXMLAttributes && attribute.DataType == ColumnDataType.Xml && attribute is AttributeXML xmlAttribute)
+                    if (includeXMLAttributes && attribute.DataType == ColumnDataType.XML && attribute is AttributeXML xmlAttribute)
                     {
                         if (xmlAttribute.Attributes.Any())
                         {

@@ -60,7 +60,7 @@ using PelneRex.Resonance.DatabaseObjects;
                         isTest);
                 }
                 if (template.TextContent != null
-                    && template.ContentMode != MultiPartMode.HtmlOnly)
+                    && template.ContentMode != MultiPartMode.HTMLOnly)
                 {
                     textBody = BuildMessageContent(
                         ec,
@@ -231,7 +231,7 @@ using PelneRex.Resonance.DatabaseObjects;
                                 var fieldName = $"rootAssetContent_{assetIdCount++}";
                                 EmailData rootAssetData = new(
                                     fieldName,
-                                    ColumnDataType.Text, 
+                                    ColumnDataType.String, 
                                     asset.Value
                                 );
                                 // Each asset is also added to the cached row as a Text field.
@@ -837,7 +837,7 @@ using PelneRex.Resonance.DatabaseObjects;
             StringBuilder textBuilder)
         {
             //This is required for text mode
-            if (tableObject.DisplayMode != RepeaterDisplayMode.RowPerSender)
+            if (tableObject.DisplayMode != RepeaterDisplayMode.CustomText)
             {
                 return;
             }

@@ -277,14 +277,14 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         step = 7;
 
                         // Ensure the value is to act as string and not break some liquid stringOps that interpret the data type to string
-                        if (columnDataType == ColumnDataType.XmlType)
+                        if (columnDataType == ColumnDataType.XML)
                         {
                             if (rowValue.Value is not null)
                                 rowData[fieldName] = XDocument.Parse(rowValue.Value.ToString()!);
                             else
                                 rowData[fieldName] = null;
                         }
-                        else if (columnDataType == ColumnDataType.Guid)
+                        else if (columnDataType == ColumnDataType.GUID)
                         {
                             rowData[fieldName] = rowValue.Value?.ToString() ?? string.Empty;
                         }

@@ -210,11 +210,11 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         }
 
                         step = 7;
-                        if (dataType == ColumnDataType.ContactXML) {
+                        if (dataType == ColumnDataType.XML) {
                             // Malformed XML throws and ends the read through the catch below.
                             rowData[fieldName] = item.Value == null ? null : XDocument.Parse(item.Value.ToString());
                         }
-                        else if (dataType == ColumnDataType.ContactTextEncoded) {
+                        else if (dataType == ColumnDataType.String) {
                             rowData[fieldName] = item.Value == null ? string.Empty : item.Value.ToString();
                         }
                         else {

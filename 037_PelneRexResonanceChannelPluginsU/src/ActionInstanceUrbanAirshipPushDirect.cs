@@ -81,7 +81,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     var additionalFilterString = string.Empty;
                     switch (attribute.DataType)
                     {
-                        case ColumnDataType.Boolean:
+                        case ColumnDataType.Bool:
                         case ColumnDataType.DateTime:
                         case ColumnDataType.Date:
                             var format = "d";
@@ -114,7 +114,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                         {
                             systemFormat = "P";
                         }
-                        else if (decimalFormat.DecimalDisplay == DecimalStyle.FormatCurrency)
+                        else if (decimalFormat.DecimalDisplay == DecimalStyle.Currency)
                         {
                             systemFormat = "C";
                         }
@@ -127,7 +127,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     }
 
                     // Currency attributes with no explicit format still render as currency.
-                    if (string.IsNullOrEmpty(additionalFilterString) && attribute.DataType == ColumnDataType.Currency)
+                    if (string.IsNullOrEmpty(additionalFilterString) && attribute.DataType == ColumnDataType.Money)
                     {
                         additionalFilterString = @"| format_number:'C'";
                     }
@@ -746,9 +746,9 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                         var generatedConditional = string.Empty;
                         var chosenAttributeColumnName = string.Empty;
                         var chosenAttributeDateFormat = string.Empty;
-                        var chosenAttributeDataType = ColumnDataType.Unknown;
+                        var chosenAttributeDataType = ColumnDataType.None;
 
-                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.Attributie)
+                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.Attribute)
                         {
                             chosenAttributeColumnName = dynamicContent.AttributeSwitch.DatabaseColumnName;
 
@@ -763,7 +763,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                                 chosenAttributeDateFormat = dynamicTextFormat.GetSystemFormat("d");
                             }
                         }
-                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.Model)
+                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                         {
                             chosenAttributeColumnName = dynamicContent.AttributeSwitch.DatabaseColumnName;
 
@@ -775,9 +775,9 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                                 chosenAttributeColumnName = ReformatAttributeName(new AttributeModelProject { Name = dynamicContent.ModelSwitch.Name });
                             }
 
-                            chosenAttributeDataType = ColumnDataType.Unknown;
+                            chosenAttributeDataType = ColumnDataType.None;
                         }
-                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ManualSectionSelection)
+                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.DataflowTemplate)
                         {
                             chosenAttributeColumnName = "OutputName";
                         }
@@ -785,7 +785,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                         var attributeFilter = chosenAttributeColumnName;
                         var conditionExpression = string.Empty;
 
-                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.Model)
+                        if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                         {
                             foreach (var attributeBand in item.ModelBands)
                             {
@@ -824,7 +824,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                                 var val = string.Empty;
                                 switch (chosenAttributeDataType)
                                 {
-                                    case ColumnDataType.Boolean:
+                                    case ColumnDataType.Bool:
                                     case ColumnDataType.Date:
                                     case ColumnDataType.DateTime:
                                         var dateValue = constant?.Value;
@@ -835,7 +835,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                                             val = date.ToString(string.IsNullOrWhiteSpace(chosenAttributeDateFormat) ? @"d" : chosenAttributeDateFormat);
                                         }
                                         break;
-                                    case ColumnDataType.Currency:
+                                    case ColumnDataType.Money:
                                     case ColumnDataType.Decimal:
                                         if (constant?.Value != null)
                                         {
@@ -1100,7 +1100,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                         var colName = attr.DatabaseColumnName;
                         // Multi-select column names are gathered into their own list, but only the
                         // type map is used further on.
-                        if (attr.DataType == ColumnDataType.MultiSelectOption && !attributeList.Contains(colName))
+                        if (attr.DataType == ColumnDataType.List && !attributeList.Contains(colName))
                         {
                             attributeList.Add(colName);
                         }

@@ -96,9 +96,9 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     Schema = dbObjects.QueryGenerator.WriteSchema
                 };
 
-                trackingTable.AddColumn(_pushIdColumnName, ColumnDataType.Text, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Text, 100));
-                trackingTable.AddColumn(_channelIdColumnName, ColumnDataType.Text, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Text, 100));
-                trackingTable.AddColumn(_channelExecutionIDColumnName, ColumnDataType.Int, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Int));
+                trackingTable.AddColumn(_pushIdColumnName, ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100));
+                trackingTable.AddColumn(_channelIdColumnName, ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100));
+                trackingTable.AddColumn(_channelExecutionIDColumnName, ColumnDataType.Integer, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Integer));
                 trackingTable.AddColumn(_dateSentColumnName, ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.DateTime));
 
                 return trackingTable;
@@ -135,21 +135,21 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 {
                     DisplayName = _pushIdColumnName,
                     Name = _pushIdColumnName,
-                    DataType = ColumnDataType.Text,
+                    DataType = ColumnDataType.String,
                     PathName = _pushIdColumnName
                 });
                 obj.Elements.Add(new DocumentElement()
                 {
                     DisplayName = _channelIdColumnName,
                     Name = _channelIdColumnName,
-                    DataType = ColumnDataType.Text,
+                    DataType = ColumnDataType.String,
                     PathName = _channelIdColumnName
                 });
                 obj.Elements.Add(new DocumentElement()
                 {
                     DisplayName = _channelExecutionIDColumnName,
                     Name = _channelExecutionIDColumnName,
-                    DataType = ColumnDataType.Int,
+                    DataType = ColumnDataType.Integer,
                     PathName = _channelExecutionIDColumnName
                 });
                 obj.Elements.Add(new DocumentElement()
@@ -238,7 +238,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                             // Filter documents by current Channel and where date sent is in the last 30 days - ureqa 6856
                             channelExecutionFilter.AddDecisionItem(_channelExecutionIDColumnName, attributeID: null, channelExec.ChannelExecutionID);
                             channelExecutionFilter.AddDecisionItem(_channelIdColumnName, attributeID: null, channel.ID.ToString());
-                            channelExecutionFilter.AddDecisionItem(_dateSentColumnName, null, DateTime.UtcNow.AddDays(-30), DecisionAttributeNumericOperator.GreaterThanNumeric);
+                            channelExecutionFilter.AddDecisionItem(_dateSentColumnName, null, DateTime.UtcNow.AddDays(-30), DecisionAttributeNumericOperator.IsGreaterThan);
                             var context = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext(definition);
                             context.AddFilterRule(channelExecutionFilter);
 
@@ -280,12 +280,12 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                         var rule = new SelectionRule(string.Empty, group.ResolutionLevel);
                         var criteriaRoot = new CriteriaList(string.Empty, trackingTable);
                         rule.AddCriteria(criteriaRoot);
-                        criteriaRoot.Add(new CriterionAttributeComparison(offerExecutionIdAttribute, new AttributeConstant(channelExec.ChannelExecutionID, ColumnDataType.Int)));
-                        criteriaRoot.Add(new CriterionAttributeComparison(channelIdAttribute, new AttributeConstant(channel.ID.ToString(), ColumnDataType.Text)));
-                        criteriaRoot.Add(new CriterionAttributeComparison(dateSentAttribute, new AttributeConstant(DateTime.Now.AddDays(-30), ColumnDataType.DateTime), CriterionOperator.GreaterThanOrEqualToDateTime));
+                        criteriaRoot.Add(new CriterionAttributeComparison(offerExecutionIdAttribute, new AttributeConstant(channelExec.ChannelExecutionID, ColumnDataType.Integer)));
+                        criteriaRoot.Add(new CriterionAttributeComparison(channelIdAttribute, new AttributeConstant(channel.ID.ToString(), ColumnDataType.String)));
+                        criteriaRoot.Add(new CriterionAttributeComparison(dateSentAttribute, new AttributeConstant(DateTime.Now.AddDays(-30), ColumnDataType.DateTime), CriterionOperator.GreaterThanEqualTo));
                         var dataSampler = new DataSamplerSelect(group)
                         {
-                            DeduplicationRule = eDeduplicationRule.NoneValue
+                            DeduplicationRule = eDeduplicationRule.NoDeduplication
                         };
                         dataSampler.Filters.Add(rule);
                         var selectedRows = qg.GetDataSampleQueries(dataSampler);
@@ -381,9 +381,9 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
 
                         var values = new List<AttributeConstant>
                         {
-                            new AttributeConstant(_pushIdColumnName, pushID, ColumnDataType.Text),
-                            new AttributeConstant(_channelIdColumnName, channelID.ToString(), ColumnDataType.Text),
-                            new AttributeConstant(_channelExecutionIDColumnName, channelExecutionID, ColumnDataType.Int),
+                            new AttributeConstant(_pushIdColumnName, pushID, ColumnDataType.String),
+                            new AttributeConstant(_channelIdColumnName, channelID.ToString(), ColumnDataType.String),
+                            new AttributeConstant(_channelExecutionIDColumnName, channelExecutionID, ColumnDataType.Integer),
                             new AttributeConstant(_dateSentColumnName, DateTime.Now, ColumnDataType.DateTime)
                         };
                         var insertValue = qg.GetQueryString_InsertValueRow(trackingTable, values);
@@ -597,11 +597,11 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     JObject content = new();
                     switch (template.NotifyAction)
                     {
-                        case MessageActionEnum.Deeplink:
+                        case MessageActionEnum.DeepLink:
                             content.Add("type", "deep_link");
                             content.Add("content", template.DeepLink);
                             break;
-                        case MessageActionEnum.HtmlLandingPage:
+                        case MessageActionEnum.LandingPage:
                             content.Add("type", "landing_page");
                             content.Add("content", new JObject()
                             {
@@ -610,7 +610,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                                 ["content_encoding"] = "utf-8"
                             });
                             break;
-                        case MessageActionEnum.WebsiteURL:
+                        case MessageActionEnum.WebPage:
                             content.Add("type", "url");
                             content.Add("content", template.WebpageUrl);
                             break;
@@ -622,7 +622,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     {
                         action.Add("share", template.ShareText);
                     }
-                    else if (template.NotifyAction != MessageActionEnum.AppOpen)
+                    else if (template.NotifyAction != MessageActionEnum.Home)
                     {
                         action.Add("open", content);
                     }
@@ -729,7 +729,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
 
             switch (template.NotifyAction)
             {
-                case MessageActionEnum.HtmlLandingPage:
+                case MessageActionEnum.LandingPage:
                     totalSize += 144; // additional json property length that is added to the html landing page (144)
                     break;
             }

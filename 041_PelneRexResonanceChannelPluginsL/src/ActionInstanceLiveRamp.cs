@@ -265,8 +265,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
             // Network file appends are honoured only for locations other than Amazon S3 and Azure
             // Blob Storage. This runs after the iteration and wave check, so it can turn Append on
             // but never off.
-            if (channelLiveRamp.TargetFileConfiguration.ExtractLocationType != eExtractLocation.AmazonS3 &&
-                channelLiveRamp.TargetFileConfiguration.ExtractLocationType != eExtractLocation.AzureBlobStorage &&
+            if (channelLiveRamp.TargetFileConfiguration.ExtractLocationType != eExtractLocation.ExternalContentProvider &&
+                channelLiveRamp.TargetFileConfiguration.ExtractLocationType != eExtractLocation.ExternalContentProvider &&
                 channelLiveRamp.TargetFileConfiguration.AppendToExistingNetworkFiles)
             {
                 exportTemplate.ExportSettings.Append = true;

@@ -196,7 +196,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
         /// </summary>
         public ChannelLiveRamp() : base()
         {
-            TargetFileConfiguration.ExtractLocationType = eExtractLocation.Ftp;
+            TargetFileConfiguration.ExtractLocationType = eExtractLocation.FTPServer;
             TargetFileConfiguration.IsFileNameMaskRequired = true;
             ApiBaseUrl = LiveRampSettings.ApiBaseUrl.ToString();
             DirectoryPath = "pelnerex_onboarding_pii_us";

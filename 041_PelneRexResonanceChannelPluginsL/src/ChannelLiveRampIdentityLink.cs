@@ -46,7 +46,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
         {
             // The default export goes to SFTP, needs a file-name mask and skips sample and summary
             // files. The upload folder starts as a single text part holding DirectoryPath.
-            this.TargetFileConfiguration.ExtractLocationType = eExtractLocation.ToFTPLocation;
+            this.TargetFileConfiguration.ExtractLocationType = eExtractLocation.FTPServer;
             this.TargetFileConfiguration.IsFileNameMaskRequired = true;
             this.ApiBaseUrl = PelneRex.Shared.Configuration.Plugins.LiveRampSettings.ApiBaseUrl.ToString();
 

@@ -67,12 +67,12 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                     // Column names and types here must match GetTrackingTable. DistributeDetails
                     // has to fit the 2000-character column declared there.
                     string queryString = dbObjects.QueryGenerator.GetQueryString_InsertValueRow(trackingTable, new List<AttributeConstant>() {
-                                    new AttributeConstant("NORTALIAExecutionID", nortaliaExecutionId, ColumnDataType.StringFixedLength),
+                                    new AttributeConstant("NORTALIAExecutionID", nortaliaExecutionId, ColumnDataType.String),
                                     new AttributeConstant("ChannelExecutionID", channelExecutionId, ColumnDataType.Integer),
                                     new AttributeConstant("DateSent", lastExecuted, ColumnDataType.DateTime),
-                                    new AttributeConstant("ChannelID", channelId.ToString(), ColumnDataType.StringFixedLength),
-                                    new AttributeConstant("DistributeDetails", distributeDetails, ColumnDataType.StringFixedLength),
-                                    new AttributeConstant("IsDistributed", false, ColumnDataType.Boolean)
+                                    new AttributeConstant("ChannelID", channelId.ToString(), ColumnDataType.String),
+                                    new AttributeConstant("DistributeDetails", distributeDetails, ColumnDataType.String),
+                                    new AttributeConstant("IsDistributed", false, ColumnDataType.Bool)
                             });
                     dbObjects.DatabaseAccess.Execute(queryString);
                 }
@@ -123,14 +123,14 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                     var nortaliaExecutionIdField = new AttributeColumn(table.GetColumn("NORTALIAExecutionID"));
                     List<string> queryStrings = new List<string>();
                     List<string> columnsToUpdate = new List<string> { "IsDistributed" };
-                    List<IAttribute> updateAttributes = new List<IAttribute> { new AttributeConstant("IsDistributed", true, ColumnDataType.Boolean) };
+                    List<IAttribute> updateAttributes = new List<IAttribute> { new AttributeConstant("IsDistributed", true, ColumnDataType.Bool) };
 
                     // Relational counterpart of the document filter: it updates IsDistributed on
                     // every row whose NORTALIAExecutionID equals the given value.
                     var selRule = new SelectionRule(string.Empty, table.GetAsDefaultResolutionLevel("NORTALIAExecutionID"));
                     var ruleBase = new CriteriaList(string.Empty, table);
                     selRule.AddCriteria(ruleBase);
-                    ruleBase.Add(new CriterionAttributeComparison(nortaliaExecutionIdField, new AttributeConstant(nortaliaExecutionId, ColumnDataType.StringFixedLength)));
+                    ruleBase.Add(new CriterionAttributeComparison(nortaliaExecutionIdField, new AttributeConstant(nortaliaExecutionId, ColumnDataType.String)));
 
                     databaseObjects.QueryGenerator.GetQueryStrings_UpdateColumns(queryStrings, table, columnsToUpdate, updateAttributes, selRule, string.Empty);
 
@@ -159,14 +159,14 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                     TableName = "LiveRampUploadTracking",
                     Schema = dbObjects.QueryGenerator.WriteSchema
                 };
-                tbl.AddColumn("NORTALIAExecutionID", ColumnDataType.StringFixedLength, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.StringFixedLength, 100, false), 0);
+                tbl.AddColumn("NORTALIAExecutionID", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
                 tbl.AddColumn("ChannelExecutionID", ColumnDataType.Integer, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
                 tbl.AddColumn("DateSent", ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false), 0);
-                tbl.AddColumn("ChannelID", ColumnDataType.StringFixedLength, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.StringFixedLength, 100, false), 0);
+                tbl.AddColumn("ChannelID", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
                 // DistributeDetails holds the serialized DistributeSegmentDetail JSON. A longer
                 // payload does not fit this 2000-character column.
-                tbl.AddColumn("DistributeDetails", ColumnDataType.StringFixedLength, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.StringFixedLength, 2000, false), 0);
-                tbl.AddColumn("IsDistributed", ColumnDataType.Boolean, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Boolean, 0, false), 0);
+                tbl.AddColumn("DistributeDetails", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 2000, false), 0);
+                tbl.AddColumn("IsDistributed", ColumnDataType.Bool, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Bool, 0, false), 0);
                 return tbl;
             }
             catch (Exception ex)
@@ -362,7 +362,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                             "DateSent",
                             null,
                             DateTime.UtcNow.AddDays(-30),
-                            DecisionAttributeNumericOperator.GreaterThanEquals);
+                            DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo);
                         rule.AddDecisionItem(
                             "IsDistributed",
                             null,
@@ -455,16 +455,16 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                     var ruleBase = new CriteriaList(string.Empty, table);
                     selRule.AddCriteria(ruleBase);
                     ruleBase.Add(new CriterionAttributeComparison(channelExecutionIdField, new AttributeConstant(channelExecution.ChannelExecutionID, ColumnDataType.Integer)));
-                    ruleBase.Add(new CriterionAttributeComparison(channelIdField, new AttributeConstant(channel.ChannelId, ColumnDataType.StringFixedLength)));
+                    ruleBase.Add(new CriterionAttributeComparison(channelIdField, new AttributeConstant(channel.ChannelId, ColumnDataType.String)));
                     // The 30-day cutoff here uses local time, unlike the UTC cutoff in the
                     // document branch.
-                    ruleBase.Add(new CriterionAttributeComparison(dateSentField, new AttributeConstant(DateTime.Now.AddDays(-30), ColumnDataType.DateTime), CriterionOperator.GreaterThanEquals));
-                    ruleBase.Add(new CriterionAttributeComparison(isDistributedField, new AttributeConstant(false, ColumnDataType.Boolean)));
+                    ruleBase.Add(new CriterionAttributeComparison(dateSentField, new AttributeConstant(DateTime.Now.AddDays(-30), ColumnDataType.DateTime), CriterionOperator.GreaterThanEqualTo));
+                    ruleBase.Add(new CriterionAttributeComparison(isDistributedField, new AttributeConstant(false, ColumnDataType.Bool)));
 
                     var sampler = new DataSamplerSelect(group);
                     // No deduplication is applied, so each tracking row for an NORTALIA execution comes
                     // back separately.
-                    sampler.DeduplicationRule = eDeduplicationRule.None;
+                    sampler.DeduplicationRule = eDeduplicationRule.NoDeduplication;
                     sampler.Filters.Add(selRule);
 
                     var queries = databaseObjects.QueryGenerator.GetDataSampleQueries(sampler);
@@ -537,7 +537,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                     {
                         DisplayName = "NORTALIAExecutionID",
                         Name = "NORTALIAExecutionID",
-                        DataType = ColumnDataType.StringFixedLength,
+                        DataType = ColumnDataType.String,
                         PathName = "NORTALIAExecutionID",
                     });
                 rootObject.Elements.Add(
@@ -561,7 +561,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                     {
                         DisplayName = "ChannelID",
                         Name = "ChannelID",
-                        DataType = ColumnDataType.StringFixedLength,
+                        DataType = ColumnDataType.String,
                         PathName = "ChannelID",
                     });
                 rootObject.Elements.Add(
@@ -569,7 +569,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                     {
                         DisplayName = "DistributeDetails",
                         Name = "DistributeDetails",
-                        DataType = ColumnDataType.StringFixedLength,
+                        DataType = ColumnDataType.String,
                         PathName = "DistributeDetails",
                     });
                 rootObject.Elements.Add(
@@ -577,7 +577,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                     {
                         DisplayName = "IsDistributed",
                         Name = "IsDistributed",
-                        DataType = ColumnDataType.Boolean,
+                        DataType = ColumnDataType.Bool,
                         PathName = "IsDistributed",
                     });
 

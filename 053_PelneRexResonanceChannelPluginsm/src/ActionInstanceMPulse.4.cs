@@ -286,7 +286,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                                         personalizeValue = personalizeDateValue.ToString(initialOffer.SystemDateFormat);
                                     }
                                     break;
-                                case ColumnDataType.ExtendedPrice:
+                                case ColumnDataType.Money:
                                     if (decimal.TryParse(value?.ToString(), out var personalizeDecimalValue))
                                     {
                                         // Extended prices use the current culture's currency

@@ -672,7 +672,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
             var failedQueueService = MPulseHelper.GetEventUploadFailedQueue(
                 webChannel,
                 this.ChannelExecutionID,
-                QueueFunction.EventUpload,
+                QueueFunction.Send,
                 ccServer,
                 uploadFailedDatabaseConversion: 1,
                 out string failedQueuePath);
@@ -826,7 +826,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                 this.LogCurrentActivity("Attempt to cleanup Event upload queue:- " + queuePath);
                 // The queue is removed only when the run was not stopped, so a later run can
                 // continue from the messages that are left.
-                webChannel.ActiveReceiverQueueInstance?.DeleteQueue(queuePath, QueueFunction.Normal);
+                webChannel.ActiveReceiverQueueInstance?.DeleteQueue(queuePath, QueueFunction.Read);
                 this.LogCurrentActivity("Event upload queue '" + queuePath + "' deleted:- Success");
             }
             catch (Exception)

@@ -710,28 +710,28 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
             {
                 Name = StandardStrings.Unsubscribed,
                 DBFieldName = StandardStrings.Unsubscribed,
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("EF3273B2-3B8D-4CF8-A7A8-EFF446E76E97")
             });
             targetedState.FollowingStates.Add(new ChannelFulfillmentState()
             {
                 Name = "Help",
                 DBFieldName = "Help",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("432A8ABE-0644-43F0-A75B-02428F000891")
             });
             targetedState.FollowingStates.Add(new ChannelFulfillmentState()
             {
                 Name = "Start",
                 DBFieldName = "Start",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("716E0C15-5443-4CEA-A6E3-054864B1052C")
             });
             targetedState.FollowingStates.Add(new ChannelFulfillmentState()
             {
                 Name = "Mobile Originated",
                 DBFieldName = "MobileOriginated",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("716E0C15-5443-4CEA-A6E3-054864B1052C")
             });
         }
@@ -962,7 +962,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 // passes.
                 if (TelephoneNumberField != null)
                 {
-                    if (TelephoneNumberField.DataType != ColumnDataType.Text)
+                    if (TelephoneNumberField.DataType != ColumnDataType.String)
                     {
                         issues.Add(PluginValidationIssue.RecipientNumberShouldBeStringAttribute());
                     }
@@ -1123,14 +1123,14 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     // Activities are split by execution status. The import with the true flag runs
                     // only when at least one activity is Failed. The import with the false flag
                     // runs only when at least one activity is not Failed.
-                    var failedActivities = activeFulfillmentActivities.Where(q => string.Equals(q.ExecutionStatus, ChannelExecutionStatus.Failed.ToString())).ToList();
+                    var failedActivities = activeFulfillmentActivities.Where(q => string.Equals(q.ExecutionStatus, ChannelExecutionStatus.FailedToSend.ToString())).ToList();
 
                     if (failedActivities.Any())
                     {
                         MPulseHelper.ImportSmsTrackingData(this, dataContext, databaseObjects, suppressionTable, activeFulfillmentActivities, connectionStrings.OperationDatabase, true);
                     }
 
-                    var processingActivities = activeFulfillmentActivities.Where(q => !string.Equals(q.ExecutionStatus, ChannelExecutionStatus.Failed.ToString())).ToList();
+                    var processingActivities = activeFulfillmentActivities.Where(q => !string.Equals(q.ExecutionStatus, ChannelExecutionStatus.FailedToSend.ToString())).ToList();
 
                     if (processingActivities.Any())
                     {

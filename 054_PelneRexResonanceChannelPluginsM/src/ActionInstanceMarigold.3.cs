@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                             // Only triggered campaigns get a queue instance. For file exports
                             // QueueInstance stays null, which is why the finally block uses
                             // null-conditional calls.
-                            batchWriteExportArgs.QueueInstance = GetQueueInstance(QueueFunction.QueueContents_Write, out string primaryQueuePath, out string providerName);
+                            batchWriteExportArgs.QueueInstance = GetQueueInstance(QueueFunction.Send, out string primaryQueuePath, out string providerName);
                             batchWriteExportArgs.QueuePath = primaryQueuePath;
 
                             LogCurrentActivity($"Personalize content queue provider found:- '{providerName}'", true);
@@ -289,7 +289,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                     // never replaces the export's own outcome.
                                     try
                                     {
-                                        batchWriteExportArgs.QueueInstance?.DeleteQueue(batchWriteExportArgs.QueuePath!, QueueFunction.QueueContents_Write);
+                                        batchWriteExportArgs.QueueInstance?.DeleteQueue(batchWriteExportArgs.QueuePath!, QueueFunction.Send);
                                     }
                                     catch (Exception ex)
                                     {
@@ -473,7 +473,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     {
                         // Add personalized content/fields
                         var dataFieldName = MarigoldHelper.ReformatAttributeName(param.Key);
-                        createdCsvRow.AddDataFieldValue(dataFieldName, ColumnDataType.Longtext, param.Value);
+                        createdCsvRow.AddDataFieldValue(dataFieldName, ColumnDataType.String, param.Value);
                     }
 
                     // Seed create has no RPContactID column, so a fresh unique id is generated.
@@ -482,7 +482,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                         // This keeps every seed row with a non-empty identifier, which the seed
                         // data itself never supplies.
                         long randomId = MarigoldHelper.GenerateRandomId("RPContactID");
-                        createdCsvRow.AddDataFieldValue("RPContactID", ColumnDataType.Longtext, randomId.ToString());
+                        createdCsvRow.AddDataFieldValue("RPContactID", ColumnDataType.String, randomId.ToString());
                     }
 
                     if (IsTestFulfillmentInstance)
@@ -531,7 +531,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     {
                         // Seeds use their own queue instance and are sent right after enqueueing,
                         // separately from the audience send above.
-                        var queueInstance = GetQueueInstance(QueueFunction.QueueContents_Write, out string primaryQueuePath, out _);
+                        var queueInstance = GetQueueInstance(QueueFunction.Send, out string primaryQueuePath, out _);
                         QueueCampaignTrigger(
                                     channel,
                                     queueInstance,

@@ -190,7 +190,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 // This flag decides whether RetrieveTemplateVariables collects any names and which
                 // renderer runs below. The finally block resets it, so it holds only for the
                 // length of this call.
-                this._isTriggeredCampaignExecution = channel.GetEffectiveOfferPurpose(template) == MessageType.Triggered || isOpsWorkflowEnabled || isOpsWorkflowCreateAsset;
+                this._isTriggeredCampaignExecution = channel.GetEffectiveOfferPurpose(template) == MessageType.Operational || isOpsWorkflowEnabled || isOpsWorkflowCreateAsset;
 
                 var chExecution = this.GetChannelExecutionObject();
 

@@ -656,7 +656,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 {
                    // HTML parameters are included only in Multipart or Html mode, even when HTML
                    // content is present.
-                   if (template.ContentMode == MultiPartMode.Multipart || template.ContentMode == MultiPartMode.Html)
+                   if (template.ContentMode == MultiPartMode.MultiPart || template.ContentMode == MultiPartMode.HTMLOnly)
                     {
                         Resonance.Process.Interactions.Offers.HTMLContent.CombinePreviewParameters(parameters, template.HTMLContent.GetPreviewParameters());
                     }
@@ -665,7 +665,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 if (template.TextContent != null)
                 {
                     // Text parameters are included only in Multipart or Text mode.
-                    if (template.ContentMode == MultiPartMode.Multipart || template.ContentMode == MultiPartMode.Text)
+                    if (template.ContentMode == MultiPartMode.MultiPart || template.ContentMode == MultiPartMode.TextOnly)
                     {
                         Resonance.Process.Interactions.Offers.HTMLContent.CombinePreviewParameters(parameters, template.TextContent.GetPreviewParameters());
                     }

@@ -204,7 +204,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                         // The cutoff uses local time and is strictly greater, while the relational
                         // branch below uses greater-or-equal. Rows exactly at the boundary are
                         // treated differently by the two storage modes.
-                        rule.AddDecisionItem("DateSent", null, DateTime.Now.AddDays(-30), DecisionAttributeNumericOperator.Greater);
+                        rule.AddDecisionItem("DateSent", null, DateTime.Now.AddDays(-30), DecisionAttributeNumericOperator.IsGreaterThan);
 
                         var context = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector()
                             .GetNewExecutionContext(def);
@@ -269,18 +269,18 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     rule.AddCriteria(criteria);
 
                     criteria.Add(new Resonance.SelectionRules.Criterion.CriterionAttributeComparison(channelExecutionIdCol,
-                           new Resonance.Attribute.AttributeConstant(activity.ChannelExecutionID, Resonance.DatabaseObjects.ColumnDataType.Number)));
+                           new Resonance.Attribute.AttributeConstant(activity.ChannelExecutionID, Resonance.DatabaseObjects.ColumnDataType.Integer)));
 
                     criteria.Add(new Resonance.SelectionRules.Criterion.CriterionAttributeComparison(channelIdCol,
-                          new Resonance.Attribute.AttributeConstant(channelId, Resonance.DatabaseObjects.ColumnDataType.Text)));
+                          new Resonance.Attribute.AttributeConstant(channelId, Resonance.DatabaseObjects.ColumnDataType.String)));
 
                     criteria.Add(new Resonance.SelectionRules.Criterion.CriterionAttributeComparison(dateSendCol,
                         new Resonance.Attribute.AttributeConstant(DateTime.Now.AddDays(-30), Resonance.DatabaseObjects.ColumnDataType.DateTime),
-                        Resonance.SelectionRules.CriterionOperator.GreaterThanOrEqual));
+                        Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
 
                     var sample = new PelneRex.Resonance.DataSampler.DataSamplerSelect(campaignIdGroup)
                     {
-                        DeduplicationRule = DataSampler.eDeduplicationRule.None
+                        DeduplicationRule = DataSampler.eDeduplicationRule.NoDeduplication
                     };
                     sample.Filters.Add(rule);
                     var queries = databaseObjects.QueryGenerator.GetDataSampleQueries(sample);

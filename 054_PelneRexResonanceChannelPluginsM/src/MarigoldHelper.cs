@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Extensions;
-using PelneRex.Resonance.Client;
+
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
@@ -156,9 +156,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 // returns with seedFilterId still null.
                 if (!seedInstance.RaiseStartProgressCheckPoint())
                 {
-                    if (actionInstance.ProcessInstance.CurrentState == PelneRex.Resonance.Process.Base.ProcessInstance.ProcessState.Cancelled)
+                    if (actionInstance.ProcessInstance.CurrentState == PelneRex.Resonance.Process.Base.ProcessInstance.ProcessState.Stopped)
                     {
-                        actionInstance.CurrentState = PelneRex.Resonance.Process.Base.ProcessInstance.ProcessState.Cancelled;
+                        actionInstance.CurrentState = PelneRex.Resonance.Process.Base.ProcessInstance.ProcessState.Stopped;
                     }
                     LoggerHelper.Log(Shared.ExecutionCancellingOnUserRequest, TraceEventType.Information, "Business Error");
                     return;
@@ -370,9 +370,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     // is noticed without waiting another 5 seconds.
                     if (!processInstanceState.RaiseStartProgressCheckPoint())
                     {
-                        if (actionInstanceChannel.ProcessInstance.CurrentState == Resonance.Process.Base.ProcessInstance.ProcessState.Cancelled)
+                        if (actionInstanceChannel.ProcessInstance.CurrentState == Resonance.Process.Base.ProcessInstance.ProcessState.Stopped)
                         {
-                            actionInstanceChannel.CurrentState = Resonance.Process.Base.ProcessInstance.ProcessState.Cancelled;
+                            actionInstanceChannel.CurrentState = Resonance.Process.Base.ProcessInstance.ProcessState.Stopped;
                         }
                         LoggerHelper.Log(Shared.ExecutionCancellingOnUserRequest, TraceEventType.Information, "Business Error");
                         // After a cancel, error stays null, so the caller does not report this

@@ -11,6 +11,7 @@ using PelneRex.Shared.TaskManager;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using PelneRex.Resonance.DatabaseMapping;
 
 namespace PelneRex.Resonance.Interactions.Channels.Twilio
 {
@@ -325,7 +326,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
             {
                 return new List<PelneRex.Resonance.Process.Interactions.Channels.SubscriberField>
                 {
-                    new PelneRex.Resonance.Process.Interactions.Channels.SubscriberField {Name = "twilioInboundSMS", DatabaseColumnName = "twilioInboundSMS", DataType = ColumnDataType.Smallint, FieldLength = 50}
+                    new PelneRex.Resonance.Process.Interactions.Channels.SubscriberField {Name = "twilioInboundSMS", DatabaseColumnName = "twilioInboundSMS", DataType = ColumnDataType.Integer, FieldLength = 50}
                 };
             }
         }

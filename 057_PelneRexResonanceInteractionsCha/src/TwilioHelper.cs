@@ -263,7 +263,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                             decision.AddDecisionItem("ChannelID", null, channel.ID.ToString(), Resonance.Decisions.DecisionAttributeNumericOperator.IsEqualTo);
                             // The document path uses UTC for the 30-day cutoff, while the
                             // relational path uses local time.
-                            decision.AddDecisionItem("DateSent", null, DateTime.UtcNow.AddDays(-30), Resonance.Decisions.DecisionAttributeNumericOperator.GreaterThanOrEqualTo);
+                            decision.AddDecisionItem("DateSent", null, DateTime.UtcNow.AddDays(-30), Resonance.Decisions.DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo);
 
                             var messageIdLookupContext = databaseObjects
                                                             .DocumentDatabaseFactory
@@ -307,11 +307,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                             var ruleWithMessageID = new SelectionRule(string.Empty, state.ResolutionLevel);
                             var filterWithMessageID = new CriteriaList(string.Empty, tblMessageIds);
                             ruleWithMessageID.AddCriteria(filterWithMessageID);
-                            filterWithMessageID.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(columnFilterOnState, new AttributeConstant(channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Int32)));
-                            filterWithMessageID.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(columnDateTime, new AttributeConstant(DateTime.Now.AddDays(-30), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanOrEqual));
+                            filterWithMessageID.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(columnFilterOnState, new AttributeConstant(channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer)));
+                            filterWithMessageID.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(columnDateTime, new AttributeConstant(DateTime.Now.AddDays(-30), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
 
                             var queryStates = new DataSamplerSelect(state);
-                            queryStates.DeduplicationRule = Resonance.DataSampler.eDeduplicationRule.None;
+                            queryStates.DeduplicationRule = Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
 
                             queryStates.Filters.Add(ruleWithMessageID);
 

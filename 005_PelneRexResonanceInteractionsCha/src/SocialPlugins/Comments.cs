@@ -8,24 +8,6 @@ using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
 {
-    public enum ColorScheme
-    {
-        [System.ComponentModel.Description("Light")]
-        Light,
-        [System.ComponentModel.Description("Dark")]
-        Dark,
-    }
-
-    public enum CommentsOrderBy
-    {
-        [System.ComponentModel.Description("Social")]
-        Social,
-        [System.ComponentModel.Description("Reverse Time")]
-        ReverseTime,
-        [System.ComponentModel.Description("Time")]
-        Time,
-    }
-    
     /// <summary>
     /// Comments plugin. Choice values such as ColorScheme and OrderBy are held as enum Description
     /// text, not enum names, and GenerateHtml converts that text into attribute values.
@@ -264,7 +246,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                 ResourcePath = "PelneRex.Resonance.Interactions.Channels.Facebook.images",
                 ResourceName = "social_facebook_comments_wm.png",
                 ResourceAssembly = this.GetType().Assembly.GetName().Name,
-                ImageFormat = ImageAssetFormat.PNG
+                ImageFormat = ImageAssetFormat.png
             };
         }
     }

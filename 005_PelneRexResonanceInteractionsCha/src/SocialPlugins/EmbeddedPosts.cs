@@ -112,7 +112,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                 ResourcePath = "PelneRex.Resonance.Interactions.Channels.Facebook.images",
                 ResourceName = "social_facebook_embedded_posts_wm.png",
                 ResourceAssembly = this.GetType().Assembly.GetName().Name,
-                ImageFormat = ImageAssetFormat.PNG
+                ImageFormat = ImageAssetFormat.png
             };
         }
     }

@@ -8,18 +8,6 @@ using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
 {
-    public enum FollowButtonLayout
-    {
-        [System.ComponentModel.Description("Standard")]
-        Standard,
-        [System.ComponentModel.Description("Box Count")]
-        BoxCount,
-        [System.ComponentModel.Description("Button Count")]
-        ButtonCount,
-        [System.ComponentModel.Description("Button")]
-        Button,
-    }
-    
     /// <summary>
     /// Follow-button plugin. ColorScheme and Layout hold enum Description text, which drives both
     /// the HTML attributes and the choice of preview image.
@@ -271,7 +259,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                             ResourcePath = "PelneRex.Resonance.Interactions.Channels.Facebook.images",
                             ResourceName = "social_facebook_follow_button_standard.png",
                             ResourceAssembly = this.GetType().Assembly.GetName().Name,
-                            ImageFormat = ImageAssetFormat.PNG
+                            ImageFormat = ImageAssetFormat.png
                         };
                     }
                 case "Box Count":
@@ -282,7 +270,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                             ResourcePath = "PelneRex.Resonance.Interactions.Channels.Facebook.images",
                             ResourceName = "social_facebook_follow_button_box.png",
                             ResourceAssembly = this.GetType().Assembly.GetName().Name,
-                            ImageFormat = ImageAssetFormat.PNG
+                            ImageFormat = ImageAssetFormat.png
                         };
                     }
                 case "Button Count":
@@ -293,7 +281,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                             ResourcePath = "PelneRex.Resonance.Interactions.Channels.Facebook.images",
                             ResourceName = "social_facebook_follow_button_button_count.png",
                             ResourceAssembly = this.GetType().Assembly.GetName().Name,
-                            ImageFormat = ImageAssetFormat.PNG
+                            ImageFormat = ImageAssetFormat.png
                         };
                     }
                 case "Button":
@@ -304,7 +292,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                             ResourcePath = "PelneRex.Resonance.Interactions.Channels.Facebook.images",
                             ResourceName = "social_facebook_follow_button_button.png",
                             ResourceAssembly = this.GetType().Assembly.GetName().Name,
-                            ImageFormat = ImageAssetFormat.PNG
+                            ImageFormat = ImageAssetFormat.png
                         };
                     }
             }

@@ -398,13 +398,13 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                 case "Standard":
                     // The ID and ResourceName identify the embedded image inside this assembly.
                     // Changing either can detach existing references to the preview.
-                    return new ImageContentResource { ID = new Guid(@"8c7e8185-c1d3-4c78-88b0-65f33bf3eabb"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_like_button.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"8c7e8185-c1d3-4c78-88b0-65f33bf3eabb"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_like_button.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 case "Box Count":
-                    return new ImageContentResource { ID = new Guid(@"f2a2ca8c-905d-47f4-979e-b3b044802d07"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_like_button_box_count.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"f2a2ca8c-905d-47f4-979e-b3b044802d07"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_like_button_box_count.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 case "Button Count":
-                    return new ImageContentResource { ID = new Guid(@"e001559d-be2f-432e-a39e-963948afdf8f"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_like_button_button_count.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"e001559d-be2f-432e-a39e-963948afdf8f"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_like_button_button_count.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 case "Button":
-                    return new ImageContentResource { ID = new Guid(@"43d6360a-cd8a-4d01-bed3-3c3c513ebfcf"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_like_button_button.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"43d6360a-cd8a-4d01-bed3-3c3c513ebfcf"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_like_button_button.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 default:
                     return null;
             }

@@ -278,7 +278,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
 
         public override ImageContentResource CreateContentResource()
         {
-            return new ImageContentResource { ID = new Guid(@"c4823108-60f6-4777-8978-368b72a775f4"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_page_plugin_wm.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+            return new ImageContentResource { ID = new Guid(@"c4823108-60f6-4777-8978-368b72a775f4"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_page_plugin_wm.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
         }
 
         #endregion //Private

@@ -262,7 +262,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
         /// </summary>
         public override ImageContentResource CreateContentResource()
         {
-            return new ImageContentResource { ID = new Guid(@"694548b5-8c90-4656-a206-64d1aeb439ce"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_send_button.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+            return new ImageContentResource { ID = new Guid(@"694548b5-8c90-4656-a206-64d1aeb439ce"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_send_button.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
         }
 
         #endregion //Methods

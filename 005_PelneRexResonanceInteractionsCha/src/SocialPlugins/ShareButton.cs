@@ -192,17 +192,17 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
             switch (_layout)
             {
                 case "Box Count":
-                    return new ImageContentResource { ID = new Guid(@"b9446f8c-a14d-47d3-8e6a-8a2a08cfb81e"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_box_count.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"b9446f8c-a14d-47d3-8e6a-8a2a08cfb81e"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_box_count.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 case "Button Count":
-                    return new ImageContentResource { ID = new Guid(@"afc21284-9a09-4d9b-8f71-59cd60baaef2"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_button_count.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"afc21284-9a09-4d9b-8f71-59cd60baaef2"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_button_count.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 case "Button":
-                    return new ImageContentResource { ID = new Guid(@"53119955-1e1b-4edc-972c-e832b1fcccf3"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_button.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"53119955-1e1b-4edc-972c-e832b1fcccf3"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_button.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 case "Icon Link":
-                    return new ImageContentResource { ID = new Guid(@"46aaf725-5898-42a9-847b-bd2e8e961156"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_icon_link.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"46aaf725-5898-42a9-847b-bd2e8e961156"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_icon_link.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 case "Icon":
-                    return new ImageContentResource { ID = new Guid(@"d0cd1a50-7399-477f-b2d9-da44769f3ea3"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_icon.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"d0cd1a50-7399-477f-b2d9-da44769f3ea3"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_icon.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 case "Link":
-                    return new ImageContentResource { ID = new Guid(@"7d81ea03-dd81-45ea-b44a-ab32f20d1f1b"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_link.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.PNG, };
+                    return new ImageContentResource { ID = new Guid(@"7d81ea03-dd81-45ea-b44a-ab32f20d1f1b"), ResourcePath = @"PelneRex.Resonance.Interactions.Channels.Facebook.images", ResourceName = @"social_facebook_share_button_link.png", ResourceAssembly = this.GetType().Assembly.GetName().Name, ImageFormat = ImageAssetFormat.png, };
                 default:
                     return null;
             }

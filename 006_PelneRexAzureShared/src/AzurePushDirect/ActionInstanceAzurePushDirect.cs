@@ -139,7 +139,7 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
                 }
                 else if (contentFormat is DecimalAttributeFormat decimalAttributeFormat)
                 {
-                    if (decimalAttributeFormat.DecimalDisplay == DecimalStyle.Number)
+                    if (decimalAttributeFormat.DecimalDisplay == DecimalStyle.None)
                     {
                         // The filter is appended inside the tag. With two decimal places and
                         // currency display, an attribute renders as "{{Amount| format_number: 'N2'
@@ -198,7 +198,7 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
 
                                 columnDataType = dynamicContent.AttributeSwitch.DataType;
                             }
-                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.Model)
+                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                             {
                                 IAttribute modelProject = new AttributeModelProject()
                                 {
@@ -208,7 +208,7 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
                                 attributeName = ReformatAttributeName(modelProject);
                                 columnDataType = ColumnDataType.String;
                             }
-                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ContentRule)
+                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.Rule)
                             {
                                 // Content-rule selection always compares against the fixed name
                                 // OutputName.
@@ -217,7 +217,7 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
 
                             string connectedValues = string.Empty;
 
-                            if (dynamicContent.ContentSelectionMode == DynamicContentMode.Model)
+                            if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                             {
                                 foreach (var dynamicBand in dynamicContentItem.ModelBands)
                                 {
@@ -258,7 +258,6 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
                                     {
                                         case ColumnDataType.DateTime:
                                         case ColumnDataType.DateTimeOffset:
-                                        case ColumnDataType.SmallDateTime:
                                             if (dynamicValue?.Value is DateTime dateTimeValue)
                                             {
                                                 // dateTimeFormat stays empty in this method, so

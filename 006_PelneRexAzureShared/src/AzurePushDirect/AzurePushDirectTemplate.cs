@@ -34,7 +34,7 @@ public class AzurePushDirectTemplate : OfferTemplateBase
 
     public override string DeliveryMethod => PelneRex.Plugins.Globalization.Shared.AzurePushDirectNotification;
 
-    public override DeliveryTypes DeliveryType => DeliveryTypes.PushNotification;
+    public override DeliveryTypes DeliveryType => DeliveryTypes.Direct;
 
     [SerializorProperty("apMC", PropogateSaveStatus = true, IsDynamic = true)]
     public TextContent MessageContent
@@ -190,7 +190,7 @@ public class AzurePushDirectTemplate : OfferTemplateBase
         // Attributes of these types cannot be embedded. The issue names the attribute and its
         // type.
         if (attributeColumn.DataType == ColumnDataType.DateTimeOffset
-            || attributeColumn.DataType == ColumnDataType.Boolean
+            || attributeColumn.DataType == ColumnDataType.Bool
             || attributeColumn.DataType == ColumnDataType.DateTimeOffset
             || attributeColumn.DataType == ColumnDataType.Decimal)
         {

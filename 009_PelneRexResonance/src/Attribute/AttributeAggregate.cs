@@ -45,6 +45,12 @@ namespace PelneRex.Resonance.Attribute
             AggregateByKey = new AttributeColumn(keyColumn);
         }
 
+        /// <summary>The same, grouped by the column of the database key (a resolution level's key).</summary>
+        public AttributeAggregate(DatabaseTable table, string name, DatabaseTable tableToAggregate, DatabaseKey? aggregateByKey)
+            : this(table, name, tableToAggregate, aggregateByKey?.DatabaseColumnName ?? string.Empty)
+        {
+        }
+
         [SerializorProperty("f")]
         public AggregateFunction Function
         {

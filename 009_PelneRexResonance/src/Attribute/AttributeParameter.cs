@@ -1,3 +1,4 @@
+using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.Function;
@@ -26,6 +27,16 @@ namespace PelneRex.Resonance.Attribute
         public AttributeParameter(string name, ColumnDataType dataType)
             : base(name, null, dataType)
         {
+        }
+
+        /// <summary>A parameter that reads an element of a document definition's catalog (named and typed as the element).</summary>
+        public AttributeParameter(DocumentElement element, IDocumentDefinition definition)
+            : base(element.DisplayName ?? element.Name ?? string.Empty, null, element.DataType)
+        {
+            DocumentAttributeID = element.Id;
+            DocumentPath = element.PathName;
+            DocumentDefinitionID = definition.ID;
+            DatabaseID = definition.DatabaseID;
         }
 
         /// <summary>The id of the document catalog element the parameter reads, in document mode.</summary>

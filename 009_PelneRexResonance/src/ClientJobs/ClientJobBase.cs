@@ -3,7 +3,9 @@ using PelneRex.Shared.Commands;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
+using Microsoft.EntityFrameworkCore;
 using System;
+using System.Linq;
 using System.Text;
 
 namespace PelneRex.Resonance.ClientJobs
@@ -25,9 +27,29 @@ namespace PelneRex.Resonance.ClientJobs
 
         public event EventHandler<ClientJobResultsUpdateEventArgs>? OnClientJobResultsUpdate;
 
+        /// <summary>
+        /// Reports the job's results so far to the listeners of OnClientJobResultsUpdate; partialResults
+        /// is true while the job still runs, false for its final results.
+        /// </summary>
+        protected void RaiseResultsUpdateEvent(IClientJobResults results, bool partialResults)
+        {
+            OnClientJobResultsUpdate?.Invoke(this, new ClientJobResultsUpdateEventArgs(results, partialResults));
+        }
+
         public virtual byte[]? FileAttachment { get; protected set; }
 
-        public string? Log => _log.Length == 0 ? null : _log.ToString();
+        /// <summary>
+        /// The job's log; a job that keeps its log elsewhere (e.g. a process instance's) sets it whole.
+        /// </summary>
+        public string? Log
+        {
+            get => _log.Length == 0 ? null : _log.ToString();
+            protected set
+            {
+                _log.Clear();
+                _log.Append(value);
+            }
+        }
 
         public string? LastStatusMessage { get; set; }
 
@@ -36,6 +58,25 @@ namespace PelneRex.Resonance.ClientJobs
         public bool IsDemoLicense { get; set; }
 
         public SessionObjects Session { get; set; } = null!;
+
+        /// <summary>
+        /// Whether the user may see personal (PII) data: one of the user's groups is granted the
+        /// "View PII Data" permission (administrators always are). An unknown user may not.
+        /// </summary>
+        protected static bool HasPIIPermission(PelneRex.Shared.DataModels.Client.ClientOpsContext context, string userName)
+        {
+            var user = context.OpUsers.AsNoTracking().SingleOrDefault(u => u.UserName == userName);
+            if (user == null)
+            {
+                return false;
+            }
+            var allowedGroups = context.UserPermissionsInGroups.AsNoTracking()
+                .Where(p => p.PermissionName == PelneRex.Resonance.Security.ResonancePermissions.ViewPIIData)
+                .Select(p => p.GroupID)
+                .ToList();
+            allowedGroups.Add(PelneRex.Shared.Security.PulsePermissions.AdministratorsGroupID);
+            return context.UsersInGroups.AsNoTracking().Any(g => g.UserID == user.UserID && allowedGroups.Contains(g.GroupID));
+        }
 
         public FileOutputWriter OutputWriter { get; set; } = null!;
 

@@ -7,10 +7,14 @@ namespace PelneRex.Resonance.ClientJobs
     /// </summary>
     public class ClientJobResultsUpdateEventArgs : EventArgs
     {
-        public ClientJobResultsUpdateEventArgs(IClientJobResults results)
+        public ClientJobResultsUpdateEventArgs(IClientJobResults results, bool isPartialResults = false)
         {
             Results = results;
+            IsPartialResults = isPartialResults;
         }
+
+        /// <summary>True while the job still runs (more results follow).</summary>
+        public bool IsPartialResults { get; }
 
         public IClientJobResults Results { get; }
     }

@@ -71,5 +71,8 @@ namespace PelneRex.Resonance.DataSampler
         CapOnAttributeOrder,
 
         Nthing,
+
+        /// <summary>A percentage sample (document audience modelling blocks); without a set percentage the block falls back to Top.</summary>
+        Percent,
     }
 }

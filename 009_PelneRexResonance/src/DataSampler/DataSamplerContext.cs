@@ -1,11 +1,16 @@
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.SelectionRules;
+using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DatabaseAccess;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace PelneRex.Resonance.DataSampler
 {
@@ -30,7 +35,32 @@ namespace PelneRex.Resonance.DataSampler
             Invoker = invoker;
         }
 
+        /// <summary>As above, for the rows of the given key (the audience's resolution key, which the rows are told apart by).</summary>
+        public DataSamplerContext(ConnectionStrings connectionStrings, DatabaseAdapterObjects databaseObjects, IDataSampler dataSampler, IDocumentDefinitionLoader documentDefinitionLoader, DatabaseColumn? resolutionKey, CommandInvokerContext invoker)
+            : this(connectionStrings, databaseObjects, dataSampler, documentDefinitionLoader, invoker)
+        {
+            ResolutionKey = resolutionKey;
+        }
+
+        /// <summary>Raised with each step of <see cref="Execute"/>.</summary>
+        public event EventHandler<AuxFilterLogMessageArgs>? OnLoggingMessage;
+
         public ConnectionStrings ConnectionStrings { get; }
+
+        /// <summary>The key of the rows the sampler selects; null when not given.</summary>
+        public DatabaseColumn? ResolutionKey { get; }
+
+        /// <summary>Queries run by <see cref="Execute"/> after the sampler's own (before its temporary tables are dropped).</summary>
+        public List<string> PostExecutionQueries { get; set; } = new List<string>();
+
+        /// <summary>Attributes whose rows must carry a value: rows where one is NULL are not taken (as an inner join to its table).</summary>
+        public List<IAttribute> InnerJoinAttributes { get; } = new List<IAttribute>();
+
+        /// <summary>When set, <see cref="Execute"/> records the column each attribute was written to (<see cref="AttributeOverrideColumns"/>).</summary>
+        public bool PersistAttributeOverrideColumns { get; set; }
+
+        /// <summary>After <see cref="Execute"/> with <see cref="PersistAttributeOverrideColumns"/>: the output table's column of each attribute, by attribute ID.</summary>
+        public Dictionary<Guid, DatabaseColumn> AttributeOverrideColumns { get; private set; } = new Dictionary<Guid, DatabaseColumn>();
 
         public DatabaseAdapterObjects DatabaseObjects { get; }
 
@@ -62,6 +92,61 @@ namespace PelneRex.Resonance.DataSampler
             _reader = databaseAccess.GetSQLDataReader(readerArgs);
             _tidyUpQueries = readerArgs.TidyUpQueries ?? new List<string>();
             return _reader;
+        }
+
+        /// <summary>
+        /// Runs the sampler on the database (a table sampler writes its output table): the sampler's queries, then
+        /// <see cref="PostExecutionQueries"/>, then the dropping of its temporary tables (the "*tidyup*" queries).
+        /// </summary>
+        public void Execute()
+        {
+            CloseDataReader();
+            var innerJoinFilters = new List<IDatabaseRule>();
+            foreach (IAttribute attribute in InnerJoinAttributes)
+            {
+                var rule = new SelectionRule("Rows with " + attribute.Name, DataSampler.Attributes.ResolutionLevel);
+                rule.Add(new CriterionAssociation(new CriterionNullSelection(attribute), AndOr.And, InclusionRule.Exclude));
+                DataSampler.Filters.Add(rule);
+                innerJoinFilters.Add(rule);
+            }
+            try
+            {
+                RaiseLoggingMessage("Building the data sampler queries");
+                List<string> queries = DatabaseObjects.QueryGenerator.GetDataSampleQueries(DataSampler);
+                const string tidyUpPrefix = "*tidyup*";
+                List<string> run = queries.Where(q => !q.StartsWith(tidyUpPrefix, StringComparison.Ordinal)).ToList();
+                run.AddRange(PostExecutionQueries ?? new List<string>());
+                run.AddRange(queries.Where(q => q.StartsWith(tidyUpPrefix, StringComparison.Ordinal)).Select(q => q.Substring(tidyUpPrefix.Length)));
+                RaiseLoggingMessage("Running " + run.Count + " data sampler queries");
+                DatabaseObjects.DatabaseAccess.Execute(run);
+
+                if (PersistAttributeOverrideColumns && DataSampler is DataSamplerTable table)
+                {
+                    DatabaseTable output = table.GetDatabaseTable(DatabaseObjects.QueryGenerator);
+                    AttributeOverrideColumns = new Dictionary<Guid, DatabaseColumn>();
+                    foreach (IAttribute attribute in DataSampler.Attributes)
+                    {
+                        DatabaseColumn? column = output.GetColumn(attribute.DatabaseColumnName);
+                        if (column != null)
+                        {
+                            AttributeOverrideColumns[attribute.ID] = column;
+                        }
+                    }
+                }
+                RaiseLoggingMessage("Data sampler complete");
+            }
+            finally
+            {
+                foreach (IDatabaseRule rule in innerJoinFilters)
+                {
+                    DataSampler.Filters.Remove(rule);
+                }
+            }
+        }
+
+        private void RaiseLoggingMessage(string message)
+        {
+            OnLoggingMessage?.Invoke(this, new AuxFilterLogMessageArgs { Message = message });
         }
 
         public void CloseDataReader()

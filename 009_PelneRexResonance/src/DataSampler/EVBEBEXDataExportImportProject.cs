@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Shared.Commands;
 
 namespace PelneRex.Resonance.DataSampler
 {
@@ -25,5 +29,37 @@ namespace PelneRex.Resonance.DataSampler
         public string ExportSQL { get; set; } = string.Empty;
 
         public List<string> PostExecutionQueries { get; set; } = new List<string>();
+
+        /// <summary>
+        /// Runs the copy: the pre-execution queries on the export database, then the data
+        /// management service (through <paramref name="invoker"/>) with the run request, whose
+        /// parameters describe the copy, then the post-execution queries. A failure of the
+        /// service is thrown.
+        /// </summary>
+        public void Execute(RunDataManagementJobCommand command, DatabaseAdapterObjects exportDatabase, CommandInvokerContext invoker)
+        {
+            if (PreExecutionQueries.Count > 0)
+            {
+                exportDatabase.DatabaseAccess.Execute(PreExecutionQueries);
+            }
+
+            command.ProjectParameters["ExportConnection"] = ExportConnectionName;
+            command.ProjectParameters["ImportConnection"] = ImportConnectionName;
+            command.ProjectParameters["ImportSchema"] = ImportSchema;
+            command.ProjectParameters["ImportTable"] = ImportTableName;
+            command.ProjectParameters["ExportSQL"] = ExportSQL;
+            command.ProjectParameters["FieldMappings"] = string.Join(";", FieldMappings.Select(m => m.ExportName + "=" + m.ImportName));
+
+            invoker.RequestCommand(command, out Exception exception);
+            if (exception != null)
+            {
+                throw exception;
+            }
+
+            if (PostExecutionQueries.Count > 0)
+            {
+                exportDatabase.DatabaseAccess.Execute(PostExecutionQueries);
+            }
+        }
     }
 }

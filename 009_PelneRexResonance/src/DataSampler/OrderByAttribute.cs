@@ -14,6 +14,9 @@ namespace PelneRex.Resonance.DataSampler
         [SerializorProperty("attr")]
         public IAttribute Attribute { get; set; } = null!;
 
+        /// <summary>The object whose order list holds the attribute; not serialized (set when it is added).</summary>
+        public ISerializor? Parent { get; set; }
+
         [SerializorProperty("dir")]
         public eOrderBy OrderDirection { get; set; }
 

@@ -1,3 +1,4 @@
+using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Decisions;
 using System;
 
@@ -21,5 +22,26 @@ namespace PelneRex.Resonance.DataSampler
         public DecisionAttributeNumericOperator Operator { get; set; }
 
         public object? Value { get; set; }
+
+        private DocumentDatabaseObject? _arrayObject;
+
+        /// <summary>The catalog node of the array unwound; setting it takes its id, name and path.</summary>
+        public DocumentDatabaseObject? ArrayObject
+        {
+            get { return _arrayObject; }
+            set
+            {
+                _arrayObject = value;
+                if (value != null)
+                {
+                    Id = value.Id;
+                    Name = value.Name ?? string.Empty;
+                    PathName = value.PathName ?? string.Empty;
+                }
+            }
+        }
+
+        /// <summary>The element of the array that is compared to Value under Operator; null keeps every element.</summary>
+        public DocumentElement? FilterElement { get; set; }
     }
 }

@@ -125,6 +125,18 @@ namespace PelneRex.Resonance.DatabaseMapping
         }
 
         /// <summary>
+        /// Gives the query generator the version of the data warehouse it writes queries for (as the
+        /// database access reads it), so version-dependent query forms can be chosen.
+        /// </summary>
+        public void SetDatabaseWarehouseDetails()
+        {
+            if (QueryGenerator != null && DatabaseAccess != null)
+            {
+                QueryGenerator.DataWarehouseVersion = DatabaseAccess.GetDataWarehouseVersion() ?? string.Empty;
+            }
+        }
+
+        /// <summary>
         /// Writes the trace log entries held so far to the audit database.
         /// </summary>
         public void FlushTraceLog()

@@ -12,6 +12,9 @@ namespace PelneRex.Resonance.DatabaseMapping
     /// </summary>
     public interface IDatabaseMapping
     {
+        /// <summary>The database whose tables the mapping catalogues.</summary>
+        Guid DatabaseID { get; }
+
         /// <summary>
         /// Refreshes the mappings across every schema passed in, all for the single database
         /// identified by databaseID.

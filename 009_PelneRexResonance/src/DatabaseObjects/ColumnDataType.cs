@@ -35,6 +35,12 @@ namespace PelneRex.Resonance.DatabaseObjects
         JsonStore,
         ImageCustomUrl,
         ImageSharedPrimaryKey,
-        ImageOffer
+        ImageOffer,
+        /// <summary>A floating-point number (a double); kept apart from Decimal.</summary>
+        Double,
+        /// <summary>A date and time with its offset from UTC.</summary>
+        DateTimeOffset,
+        /// <summary>A date of birth (a date, kept apart so that ages can be worked out).</summary>
+        BirthDate
     }
 }

@@ -1,4 +1,6 @@
 using PelneRex.Shared.Serialization;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace PelneRex.Resonance.DatabaseObjects
 {
@@ -7,5 +9,10 @@ namespace PelneRex.Resonance.DatabaseObjects
     /// </summary>
     public class DatabaseKeys : BaseSerializationCollection<DatabaseKey>
     {
+        /// <summary>The keys whose column the table has (names compared without case).</summary>
+        public List<DatabaseKey> GetKeysForTable(DatabaseTable table)
+        {
+            return this.Where(k => table != null && !string.IsNullOrEmpty(k.DatabaseColumnName) && table.GetColumn(k.DatabaseColumnName) != null).ToList();
+        }
     }
 }

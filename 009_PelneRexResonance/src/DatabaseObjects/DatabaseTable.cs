@@ -138,6 +138,18 @@ namespace PelneRex.Resonance.DatabaseObjects
 
         public List<DatabaseColumn> Columns => _databaseColumns;
 
+        /// <summary>The columns the table's rows are distributed on, for generators that support distribution keys.</summary>
+        public List<string> DistributionKeys { get; } = new List<string>();
+
+        /// <summary>Adds a distribution key column (once) when the generator supports distribution keys.</summary>
+        public void AddDistributionKey(IQueryGenerator queryGenerator, string columnName)
+        {
+            if (queryGenerator.IsDistributionKeySupported && !DistributionKeys.Contains(columnName, StringComparer.OrdinalIgnoreCase))
+            {
+                DistributionKeys.Add(columnName);
+            }
+        }
+
         /// <summary>
         /// Adds a column to the table, or returns the column of that name (compared without case)
         /// if the table already has one.
@@ -173,6 +185,17 @@ namespace PelneRex.Resonance.DatabaseObjects
         }
 
         /// <summary>The column of that name (compared without case), or null.</summary>
+        /// <summary>The keys of the list that are columns of this table (as <see cref="DatabaseKeys.GetKeysForTable"/>), as a key list.</summary>
+        public DatabaseKeys KeysInTable(DatabaseKeys keys)
+        {
+            var result = new DatabaseKeys();
+            foreach (DatabaseKey key in keys.GetKeysForTable(this))
+            {
+                result.Add(key);
+            }
+            return result;
+        }
+
         public DatabaseColumn? GetColumn(string columnName)
         {
             if (string.IsNullOrEmpty(columnName))

@@ -79,8 +79,17 @@ namespace PelneRex.Resonance.DatabaseObjects
         [SerializorProperty("def")]
         public bool IsDefault { get; set; }
 
-        /// <summary>The key column's name, empty when there is no key.</summary>
-        public string ResolutionDatabaseKey => _resolutionKey?.ColumnName ?? string.Empty;
+        private DatabaseKey? _resolutionDatabaseKey;
+
+        /// <summary>
+        /// The database key the level resolves on: the one set (an audience's key override), else
+        /// one named after the key column; null when there is neither.
+        /// </summary>
+        public DatabaseKey? ResolutionDatabaseKey
+        {
+            get => _resolutionDatabaseKey ?? (_resolutionKey == null ? null : new DatabaseKey { Name = _resolutionKey.ColumnName, DatabaseColumnName = _resolutionKey.ColumnName });
+            set => _resolutionDatabaseKey = value;
+        }
 
         /// <summary>The database of the default table; null when there is no default table.</summary>
         public Guid? DatabaseID => _defaultTable?.DatabaseID;
@@ -93,7 +102,7 @@ namespace PelneRex.Resonance.DatabaseObjects
 
         public ResolutionLevel Copy()
         {
-            return new ResolutionLevel(Name, _defaultTable, _resolutionKey) { ID = ID, Description = Description };
+            return new ResolutionLevel(Name, _defaultTable, _resolutionKey) { ID = ID, Description = Description, ResolutionDatabaseKey = _resolutionDatabaseKey };
         }
 
         public override string ToString()

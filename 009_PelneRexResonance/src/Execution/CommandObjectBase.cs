@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
+using System.Xml.Linq;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.Configuration.Core;
 using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 
@@ -217,6 +220,25 @@ namespace PelneRex.Resonance.Execution
             };
             connectionDetails.DatabaseObjects?.SetTraceLog(traceLog);
             SQLLog = traceLog;
+        }
+
+        /// <summary>
+        /// Saves the command's state with its schedule entry in the middle of a run, so that a
+        /// resumed or restarted run carries on from it (it comes back as ExecutionArguments.ExecutionState).
+        /// </summary>
+        protected void SaveState(ExecutionArguments args, ISerializor state)
+        {
+            using (var context = ContextHelper.GetPulseContext(args.Session.ConnectionStrings.ClientAccess))
+            {
+                var schedule = context.NortaliaExecutionSchedule.FirstOrDefault(s => s.ExecutionId == args.ExecutionID);
+                if (schedule == null)
+                {
+                    return;
+                }
+
+                schedule.ExecutionState = state?.GetXML(new Dictionary<string, object>()).ToString(SaveOptions.DisableFormatting);
+                context.SaveChanges();
+            }
         }
 
         /// <summary>

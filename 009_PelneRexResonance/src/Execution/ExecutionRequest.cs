@@ -37,6 +37,26 @@ namespace PelneRex.Resonance.Execution
         /// <summary>
         /// Automatically resume the plan or command (typically initiated by the execution service or a command)
         /// </summary>
-        AutoResume
+        AutoResume,
+        /// <summary>
+        /// Stop the command now; it ends without completing.
+        /// </summary>
+        Stop,
+        /// <summary>
+        /// Carry on running the command (the normal request for a command's next run).
+        /// </summary>
+        Continue,
+        /// <summary>
+        /// A user opened the command's activity (an interactive run).
+        /// </summary>
+        Open,
+        /// <summary>
+        /// Play the command (start or restart its run).
+        /// </summary>
+        Play,
+        /// <summary>
+        /// Run the dataflow as a test audience (its contact table is kept for the counts).
+        /// </summary>
+        TestAudienceDataflow
     }
 }

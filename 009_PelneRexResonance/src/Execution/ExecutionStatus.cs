@@ -40,7 +40,18 @@ namespace PelneRex.Resonance.Execution
         /// <summary>
         /// The command is waiting in the output queue
         /// </summary>
-        Queued
-
+        Queued,
+        /// <summary>
+        /// The command waits for its schedule or trigger before it runs.
+        /// </summary>
+        Waiting,
+        /// <summary>
+        /// Other name of Completed, as commands report it.
+        /// </summary>
+        Complete = Completed,
+        /// <summary>
+        /// Other name of Failed, as commands report it.
+        /// </summary>
+        Failure = Failed
     }
 }

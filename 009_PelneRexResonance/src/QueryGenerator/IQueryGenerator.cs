@@ -286,6 +286,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <returns>String containing the database generators datatype for the associated ColumnDataType</returns>
         string GetDatabaseType(ColumnDataType dataType, int length, bool isNullable);
 
+        /// <summary>As above, with no length.</summary>
+        string GetDatabaseType(ColumnDataType dataType, bool isNullable) => GetDatabaseType(dataType, 0, isNullable);
+
         /// <summary>
         /// Gets the default data type for JSON objects
         /// </summary>
@@ -395,6 +398,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// Adds an insert row to the dataset, replaces passing in parameters in traditional SQL Insert.
         /// </summary>
         void AddInsertValueDataRow(DataTable importTable, List<AttributeConstant> constants, string identityField, int? identityOverride);
+
+        /// <summary>As above, for a table with no identity field.</summary>
+        void AddInsertValueDataRow(DataTable importTable, List<AttributeConstant> constants) => AddInsertValueDataRow(importTable, constants, null!, null);
         #endregion
 
         /// <summary>
@@ -692,6 +698,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <param name="isIdentity">Whether the new column is to be an identity value</param>
         void GetQueryStrings_AddColumn(List<string> queries, string schema, string tableName, string columnName, string databaseType, bool isIdentity);
 
+        /// <summary>As above, for a column that is not an identity.</summary>
+        void GetQueryStrings_AddColumn(List<string> queries, string schema, string tableName, string columnName, string databaseType) => GetQueryStrings_AddColumn(queries, schema, tableName, columnName, databaseType, false);
+
         /// <summary>
         /// Creates the Raw SQL queries that will alter the specified column in the table
         /// </summary>
@@ -770,6 +779,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// </summary>
         string GetQueryString_GetCountGroupBy(IAttribute groupBy, SelectionRule filter, bool applyNoLock);
 
+        /// <summary>As above, without NOLOCK.</summary>
+        string GetQueryString_GetCountGroupBy(IAttribute groupBy, SelectionRule filter) => GetQueryString_GetCountGroupBy(groupBy, filter, false);
+
         /// <summary>
         /// Same as the single-attribute overload, grouped by every attribute in the list, in list
         /// order.
@@ -811,6 +823,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <param name="preUpdateValue">The value to evaluate the attribute value against, i.e. attributeValue is ignored if this condition is false</param>
         void GetQueryStrings_UpdateColumn(List<string> queries, DatabaseTable updateTable, string updateColumn, IAttribute attributeValue, SelectionRule filter, string preUpdateValue);
 
+        /// <summary>As above, with no pre-update value.</summary>
+        void GetQueryStrings_UpdateColumn(List<string> queries, DatabaseTable updateTable, string updateColumn, IAttribute attributeValue, SelectionRule filter) => GetQueryStrings_UpdateColumn(queries, updateTable, updateColumn, attributeValue, filter, null!);
+
         /// <summary>
         /// Generates a SQL query for updating a specified table in the database
         /// </summary>
@@ -833,6 +848,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <param name="filter">The filter to apply to the update</param>
         /// <param name="preUpdateValue">The value to evaluate the attribute value against, i.e. attributeValue is ignored if this condition is false</param>
         void GetQueryStrings_UpdateColumns(List<string> queries, DatabaseTable updateTable, List<string> updateColumns, List<IAttribute> attributeValues, List<SelectionRule> filters, string preUpdateValue);
+
+        /// <summary>As above, with no pre-update value.</summary>
+        void GetQueryStrings_UpdateColumns(List<string> queries, DatabaseTable updateTable, List<string> updateColumns, List<IAttribute> attributeValues, List<SelectionRule> filters) => GetQueryStrings_UpdateColumns(queries, updateTable, updateColumns, attributeValues, filters, null!);
 
         /// <summary>
         /// Creates the Raw SQL queries that will insert data into a specified target table from a source table

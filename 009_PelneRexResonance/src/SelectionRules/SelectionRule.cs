@@ -36,6 +36,16 @@ namespace PelneRex.Resonance.SelectionRules
             return AddCriterion(new CriterionAttributeComparison(new AttributeColumn(column), new AttributeConstant(value, column.DataType), criterionOperator));
         }
 
+        /// <summary>As below; with <paramref name="keepID"/> the rule also takes the decision's ID (it stands for the decision).</summary>
+        public SelectionRule(IDatabaseRule decision, bool keepID)
+            : this(decision)
+        {
+            if (keepID)
+            {
+                ID = decision.ID;
+            }
+        }
+
         /// <summary>
         /// A rule holding a copy of a decision's selection rule (its name, resolution level and
         /// criteria); empty when the decision gives no selection rule.

@@ -122,8 +122,8 @@ namespace PelneRex.Resonance.Shared
         public string PersistedTempTableName { get; set; }
 
         /// <summary>
-        /// Columns of an earlier persisted table that attributes are read from, by attribute ID;
-        /// handed to the sampler's reader by the caller's own reader path.
+        /// Columns of an earlier persisted table, by attribute ID, that the caller shares between
+        /// its reads; the export itself reads every attribute through the template's sampler.
         /// </summary>
         public Dictionary<Guid, DatabaseColumn> PersistedAttributeOverrideColumns { get; set; }
 
@@ -473,6 +473,7 @@ namespace PelneRex.Resonance.Shared
                 && Template.CustomHeaderTextBuilder != null && !settings.Append;
             var bodyPath = hasCustomHeader ? OutputFilePath + ".body" : OutputFilePath;
 
+            bool cancelled = false;
             StreamWriter writer = null;
             try
             {
@@ -531,12 +532,13 @@ namespace PelneRex.Resonance.Shared
                         ExportUpdate(this, args);
                         if (args.Cancel)
                         {
-                            return -1;
+                            cancelled = true;
+                            break;
                         }
                     }
                 }
 
-                foreach (var seed in seeds ?? new List<Seed>())
+                foreach (var seed in cancelled ? new List<Seed>() : seeds ?? new List<Seed>())
                 {
                     var values = attributes.Select(a => seed.GetValue(a.VersionControlID, a.Name, a.DatabaseColumnName)).ToArray();
                     if (AppendHeaders != null)
@@ -563,6 +565,15 @@ namespace PelneRex.Resonance.Shared
                 writer?.Dispose();
             }
 
+            if (cancelled)
+            {
+                // A stopped export leaves no part-written file behind.
+                if (!DisableFileGeneration)
+                {
+                    _outputWriter.DeleteFile(bodyPath);
+                }
+                return -1;
+            }
             if (hasCustomHeader)
             {
                 WriteCustomHeader(bodyPath, rowCount + seedCount, endOfLine);

@@ -158,9 +158,9 @@ namespace PelneRex.Resonance.Shared
 
         /// <summary>
         /// Where the folder's files are written: for network copy publishing the folder under the
-        /// root folder path (joined by the output writer); for FTP the server path under the FTP
-        /// location's root folder; otherwise the path relative to the provider's root folder,
-        /// starting with '/'. Null when the site has no such folder.
+        /// root folder path (joined by the output writer); otherwise (FTP, content provider) the
+        /// path on the site starting with '/', which the FTP commands and the provider place under
+        /// their own root folder. Null when the site has no such folder.
         /// </summary>
         public string GetFolderInternalPath(Guid folderID, FileOutputWriter outputWriter)
         {
@@ -177,8 +177,6 @@ namespace PelneRex.Resonance.Shared
                     return outputWriter != null
                         ? outputWriter.Combine(_rootFolderPath, localPath)
                         : System.IO.Path.Combine(_rootFolderPath ?? string.Empty, localPath);
-                case WebPublishMethod.FTP:
-                    return _ftpLocation != null ? _ftpLocation.AddRootFolder(relative) : "/" + relative;
                 default:
                     return "/" + relative;
             }

@@ -212,7 +212,7 @@ public sealed class EmailDataTransferTemplate : OfferTemplateBase
 
     public override string DeliveryMethod => "Salesforce Marketing Cloud Data Transfer";
 
-    public override DeliveryTypes DeliveryType => DeliveryTypes.Unknown;
+    public override DeliveryTypes DeliveryType => DeliveryTypes.Direct;
 
     /// <summary>
     /// Each check adds its own message. An empty formatted name skips the character check, so it
@@ -273,7 +273,7 @@ public sealed class EmailDataTransferTemplate : OfferTemplateBase
             List<ITextPart> templates = new List<ITextPart>
             {
                 new TextPartString { Name = "String", StringValue = "" },
-                new TextPartDatePart { Name = "Date part", DatePart = DatePartType.Day }
+                new TextPartDatePart { Name = "Date part", DatePart = DatePartType.DayOfTheMonth }
             };
             factory.SetTextPartTemplates(templates);
         }

@@ -102,7 +102,11 @@ namespace PelneRex.Shared.Audit
         /// <summary>
         /// Set explicitly, so this value stays 34 even if members above are added or removed.
         /// </summary>
-        WorkflowActivationSkipped = 34
+        WorkflowActivationSkipped = 34,
+        /// <summary>
+        /// A user opened a dataflow command's activity (ExecutionRequest.Open).
+        /// </summary>
+        UserOpened
     }
 
     /// <summary>

@@ -246,6 +246,12 @@ namespace PelneRex.Shared.Audit
             }
             PulseMessageHelper.PostPulseMessage(connectionStrings, auditItem);
         }
+
+        /// <summary>As above, for the audit and operational databases given by their connection strings.</summary>
+        public static void AddAuditItem(string auditConnectionString, string operationalConnectionString, IAuditItem auditItem)
+        {
+            AddAuditItem(new ConnectionStrings { AuditDatabase = auditConnectionString, OperationDatabase = operationalConnectionString }, auditItem);
+        }
         
         /// <summary>
         /// This method adds a metric item to the audit database.

@@ -13,8 +13,14 @@ public static class DataManagementCommandHelper
     public const string OAPIWebServiceAddressConfigName = "DataManagementOAPIWebServiceAddress";
 
     /// <summary>
+    /// The configuration value that names the client's default data management connection.
+    /// </summary>
+    public const string DataConnectionConfigName = "DataManagementDataConnection";
+
+    /// <summary>
     /// A run request for the client whose operational database is given: sent to the OAPI web
-    /// service when its address is configured, else to the default service; located in the
+    /// service when its address is configured, else to the default service, with the client's
+    /// default connection; located in the
     /// repository, or locally for a generated project file. Callers set the project path and
     /// parameters (and may move the location).
     /// </summary>
@@ -32,6 +38,8 @@ public static class DataManagementCommandHelper
             command.ServiceType = DMServiceType.OAPI;
             command.ServiceAddress = address;
         }
+
+        command.DefaultConnectionName = ConfigurationHelper.GetValue(operationalConnectionString, DataConnectionConfigName, true)?.Value?.ToString();
 
         return command;
     }

@@ -8,5 +8,10 @@ namespace PelneRex.Shared.Commands
     public class DirectoryExistsSFTPCommand : SFTPCommandBase
     {
         public string DirectoryPath { get; set; }
+
+        private protected override object ExecuteOnServer(RemoteFileClient client)
+        {
+            return client.DirectoryExists(DirectoryPath);
+        }
     }
 }

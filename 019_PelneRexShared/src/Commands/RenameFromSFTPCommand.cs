@@ -17,5 +17,11 @@ namespace PelneRex.Shared.Commands
 
         public string ToFilePath { get; set; }
 
+        private protected override object ExecuteOnServer(RemoteFileClient client)
+        {
+            client.Rename(FromFilePath, ToFilePath);
+            return ToFilePath;
+        }
+
     }
 }

@@ -35,6 +35,12 @@ public class RunDataManagementJobCommand : IWorkflowCommand
     /// </summary>
     public string ServiceAddress { get; set; }
 
+    /// <summary>
+    /// The client's default data management connection (its data warehouse), which projects
+    /// import into unless told otherwise.
+    /// </summary>
+    public string DefaultConnectionName { get; set; }
+
     public int WorkflowAssociationInstanceID { get; set; }
 
     /// <summary>

@@ -590,6 +590,11 @@ public abstract class SerializorBase : PersistanceObjectBase, ISerializor, IVali
     {
         return this.CopySerializorObject(false, false, [], new Dictionary<string, object>(), false);
     }
+    /// <summary>The same copy, typed as <typeparamref name="T"/>.</summary>
+    public T CopySerializorObject<T>() where T : ISerializor
+    {
+        return (T)CopySerializorObject();
+    }
     public ISerializor CopySerializorObject(bool resetIDs)
     {
         return this.CopySerializorObject(resetIDs, false, [], new Dictionary<string, object>(), false);

@@ -832,6 +832,16 @@ namespace PelneRex.Shared.SessionStorage
             return failedDependantLookups;
         }
 
+        /// <summary>
+        /// Loads the stored collection of type <typeparamref name="T"/> from the database into this session (merged
+        /// into the one held, as UpdateSerializationCollection does) and returns the session's collection.
+        /// </summary>
+        public T Load<T>(string connection, bool isClusterCollection = false) where T : ISerializationCollection
+        {
+            T collection = CollectionPersistence.GetObjectCollection<T>(connection, isClusterCollection);
+            return (T)UpdateSerializationCollection(collection);
+        }
+
         public ISerializationCollection UpdateSerializationCollection(ISerializationCollection obj)
         {
             return UpdateSerializationCollection(obj, false);

@@ -22,11 +22,11 @@ namespace PelneRex.Plugins.Helpers
                 object? defVal = attribute.DataType switch
                 {
                     Resonance.DatabaseObjects.ColumnDataType.DateTime or
-                        Resonance.DatabaseObjects.ColumnDataType.SmartDate or
+                        Resonance.DatabaseObjects.ColumnDataType.Date or
                         Resonance.DatabaseObjects.ColumnDataType.Date => DateTime.Now,
                     Resonance.DatabaseObjects.ColumnDataType.Integer or
                         Resonance.DatabaseObjects.ColumnDataType.Decimal or
-                        Resonance.DatabaseObjects.ColumnDataType.Float or
+                        Resonance.DatabaseObjects.ColumnDataType.Double or
                         Resonance.DatabaseObjects.ColumnDataType.Money => 0,
                     Resonance.DatabaseObjects.ColumnDataType.Bool => false,
                     _ => null

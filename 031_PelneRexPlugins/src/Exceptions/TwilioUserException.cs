@@ -54,7 +54,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             // The message comes from the current resource culture. The initializer sets the
             // C13E5F8B code and matching key.
-            var ex = new TwilioUserException(Twilio.TwilioNotifyTemplateIsNotProvided)
+            var ex = new TwilioUserException(Globalization.UserExceptions.Twilio.TwilioNotifyTemplateIsNotProvided)
             {
                 ExceptionCode = "Plugins-Twilio-C13E5F8B",
                 ResourceKey = "TwilioNotifyTemplateIsNotProvided",
@@ -63,9 +63,9 @@ namespace PelneRex.Plugins.Exceptions
             };
             // Under the invariant culture the message is already invariant, so no second lookup is
             // made.
-            if (!Shared.ExceptionExtensions.IsInvariantUICulture(Twilio.Culture))
+            if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Twilio.Culture))
             {
-                ex.InvariantMessage = Twilio.ResourceManager.GetString("TwilioNotifyTemplateIsNotProvided");
+                ex.InvariantMessage = Globalization.UserExceptions.Twilio.ResourceManager.GetString("TwilioNotifyTemplateIsNotProvided");
             }
             return ex.AddMetadata<TwilioUserException>();
         }

@@ -71,7 +71,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic.MailMerge
            }
 
            // Relational columns are always table assets, whatever the attribute list holds.
-           if (!IsTableAsset && _dataType == ColumnDataType.Relational)
+           if (!IsTableAsset && _dataType == ColumnDataType.XML)
            {
                IsTableAsset = true;
            }

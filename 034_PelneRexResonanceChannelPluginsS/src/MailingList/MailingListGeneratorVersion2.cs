@@ -235,7 +235,7 @@ internal sealed class MailingListGeneratorVersion2 : MailingListGeneratorBase
                         header.DisableFilter("footer");
                     }
 
-                    if (Channel.GetEffectiveOfferPurpose(Template) == MessageType.Commercial)
+                    if (Channel.GetEffectiveOfferPurpose(Template) == MessageType.Marketing)
                     {
                         // Subscription tracking removes unsubscribe links.
                         header.DisableFilter("subscriptiontrack");

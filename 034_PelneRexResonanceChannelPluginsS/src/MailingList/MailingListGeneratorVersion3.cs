@@ -188,7 +188,7 @@ internal sealed class MailingListGeneratorVersion3 : MailingListGeneratorBase
                     }
                 }
 
-                if (Channel.GetEffectiveOfferPurpose(Template) == MessageType.Commercial)
+                if (Channel.GetEffectiveOfferPurpose(Template) == MessageType.Marketing)
                 {
                     message.MailTrackingSettings ??= new TrackingSettings();
                     message.MailTrackingSettings.SubscriptionTrackingOption = new SubscriptionTrackingSettings()

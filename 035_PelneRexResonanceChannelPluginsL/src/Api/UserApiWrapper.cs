@@ -4,6 +4,7 @@ using Polly.Retry;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Plugins.Helpers;
+using ExponentialBackoffRetryHelper = PelneRex.Plugins.Helpers.ExponentialBackoffRetryHelper;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
 using PelneRex.Shared;
 using PelneRex.Shared.Security;

@@ -301,9 +301,9 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci.MailMerge
                                 return (dateTime2).ToString(_defaultFormatting);
                             }
                             break;
-                        case ColumnDataType.Float:
+                        case ColumnDataType.Double:
                         // A Guid column holding a double is formatted the same as Float.
-                        case ColumnDataType.Guid:
+                        case ColumnDataType.GUID:
                             if (FieldValue is double dbl)
                             {
                                 return dbl.ToString(_defaultFormatting);

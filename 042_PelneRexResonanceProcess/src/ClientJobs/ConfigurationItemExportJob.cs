@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             // A demo license is refused before anything is created, so no folder is left behind.
             if (this.IsDemoLicense)
             {
-                throw new DemoLicenseException("The current license does not permit file exports");
+                throw new UserException("The current license does not permit file exports");
             }
 
             try
@@ -63,7 +63,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             {
                 // The error is logged and then rethrown unchanged, so the job still fails with the
                 // original exception.
-                LoggerInstance.LogError(ex, "Business Error");
+                LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }

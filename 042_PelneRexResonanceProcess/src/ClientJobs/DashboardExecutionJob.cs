@@ -139,7 +139,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                             // case, mark each widget with an explanation
                             foreach (var result in _currentResults.Widgets)
                             {
-                                if (result.Status != ClientJobStatus.Successful &&
+                                if (result.Status != ClientJobStatus.Completed &&
                                     result.Status != ClientJobStatus.Failed)
                                 {
                                     if (timeout)
@@ -189,7 +189,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     {
                         widgetResult.Results = results;
                         widgetResult.WidgetInfo = serverWidget.CachedWidgetInfo;
-                        widgetResult.Status = ClientJobStatus.Successful;
+                        widgetResult.Status = ClientJobStatus.Completed;
                         RaiseResultsUpdateEvent(_currentResults, true);
                     }
                 }

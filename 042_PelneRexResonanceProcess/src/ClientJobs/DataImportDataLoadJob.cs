@@ -440,7 +440,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             {
                 // The resolution level is named after the table, so a second level is never
                 // created for the same table name.
-                var resLevel = new ResolutionLevel(table.TableName, table, key);
+                var resLevel = new ResolutionLevel(table.TableName, table, table.GetColumn(key.DatabaseColumnName));
                 resolutionLevels.Add(resLevel);
                 return resLevel.Name;
             }
@@ -818,13 +818,13 @@ namespace PelneRex.Resonance.Process.ClientJobs
                 case ColumnDataType.Integer:
                     column = new DataColumn(columnDef.Name, typeof(int));
                     break;
-                case ColumnDataType.Numeric:
+                case ColumnDataType.Decimal:
                     column = new DataColumn(columnDef.Name, typeof(double));
                     break;
                 case ColumnDataType.DateTime:
                     column = new DataColumn(columnDef.Name, typeof(DateTime));
                     break;
-                case ColumnDataType.Text:
+                case ColumnDataType.String:
                     column = new DataColumn(columnDef.Name, typeof(string));
                     // A length of zero or less leaves the text column unbounded. With a length
                     // set, the DataTable rejects longer values when the row is added, which ends

@@ -8,6 +8,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
     using PelneRex.Resonance.Process.Interactions.Channels;
     using PelneRex.Resonance.Process.Interactions.Offers;
     using PelneRex.Resonance.Process.Interactions.Web;
+    using PelneRex.Resonance.Process.Interactions.Workflow;
     using PelneRex.Shared;
     using PelneRex.Shared.Audit;
     using PelneRex.Shared.Commands;
@@ -125,7 +126,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     System.Collections.Generic.List<string> spamAddresses = checker.GetSpamCheckEmailAddresses();
                     this.SendDefinition.SendAddresses = spamAddresses;
                     spamInstance.Play_TestFulfillment(this.SendDefinition, opsConnection, false);
-                    logContent.Append(processInstance.LogText);
+                    logContent.Append(processInstance.CurrentLog);
                     // Unsubscribed before the wait, so no command requests are routed once sending
                     // has finished.
                     processInstance.OnCommandRequest -= processInstance_OnCommandRequest;
@@ -141,7 +142,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     catch (System.Exception )
                     {
                     }
-                    PelneRex.Resonance.Process.Interactions.Offers.EmailContentCheckerResult results = checker.GetResults(timeout);
+                    PelneRex.Resonance.Process.Interactions.Workflow.EmailContentCheckerResult results = checker.GetResults(timeout);
                     results.ResultTimestamp = System.DateTime.Now;
                     results.WorkflowAssociationInstanceID = jobID;
                     PelneRex.Shared.Storage.StorageDataContext storageContext = new PelneRex.Shared.Storage.StorageDataContext(opsConnection);
@@ -197,7 +198,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             {
                 if ((processInstance != null))
                 {
-                    logContent.Append(processInstance.LogText);
+                    logContent.Append(processInstance.CurrentLog);
                 }
                 this.Log = logContent.ToString();
                 PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");

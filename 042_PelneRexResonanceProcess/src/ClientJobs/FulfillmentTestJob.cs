@@ -296,7 +296,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                             actionInstance!.Play_TestFulfillment(item, opsConnection, false);
 
                             // Update our logs
-                            stringBuilder.Append(instance.LogText);
+                            stringBuilder.Append(instance.CurrentLog);
 
                             // Update the log created by the client to inform it that the request was received
                             this.UpdateLog(opsConnection, jobID, stringBuilder.ToString(), $"Test content {sendIndex}:{testSendIndex} sent");
@@ -329,7 +329,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                         base.UpdateLog(opsConnection, jobID, stringBuilder.ToString(), message);
 
                         // Blocks until the channel reports completion for this instance.
-                        actionIstance2.WaitForCompletion(this.SyncResource);
+                        actionIstance2.WaitForCompletion(null);
                         // The confirmation has been received, and we want to ensure that if a channel implementation
                         // is using Session Storage to hold the completion message, that we clear that cache
                         actionIstance2.InvalidateSendConfirmation();
@@ -339,7 +339,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                         actionIstance2.CleanUpAssets(false);
 
                         // #47392 Pump up the logs
-                        actionIstance2.ProcessAction.ProcessInstance.OnCommandRequest -= this.processInstance_OnCommandRequest;
+                        actionIstance2.ProcessInstance.OnCommandRequest -= this.processInstance_OnCommandRequest;
                     }
                     catch (Exception ex)
                     {
@@ -373,7 +373,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             {
                 if (instance != null)
                 {
-                    stringBuilder.Append(instance.LogText);
+                    stringBuilder.Append(instance.CurrentLog);
                 }
                 base.Log = stringBuilder.ToString();
                 LoggerHelper.HandleException(ex, "Business Error");

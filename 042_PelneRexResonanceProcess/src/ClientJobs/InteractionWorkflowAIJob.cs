@@ -41,8 +41,8 @@ namespace PelneRex.Resonance.Process.ClientJobs
 				dbStorage = new StorageDataContext(connectionDetails.ConnectionStrings.OperationDatabase);
 
 				var nlpService = PluginClassCreator.CreateObject<INLPProviderService>(
-					azureAssemblyFileName: "PelneRex.Azure.Execution",
-					azureClassFullName: "PelneRex.Azure.Execution.AzureNLP.AzureProvider"
+					"PelneRex.Azure.Execution",
+					"PelneRex.Azure.Execution.AzureNLP.AzureProvider"
 					);
 				if (nlpService == null)
 				{

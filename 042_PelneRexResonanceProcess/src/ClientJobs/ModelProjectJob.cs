@@ -108,8 +108,8 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     Selection = selection,
                     FileName = "AML_" + Guid.NewGuid().ToString() + ".csv",
                     ExportTemplate = exportDefinition,
-                    SampleMode = Resonance.DataSampler.eSamplingRule.TopX,
-                    SamplePercentVolume = Resonance.DataSampler.ePercentVolume.Absolute,
+                    SampleMode = Resonance.DataSampler.eSamplingRule.Top,
+                    SamplePercentVolume = Resonance.DataSampler.ePercentVolume.Volume,
                     TotalSample = trainingSet.TrainingDatasetCap,
                     DisableCopy = true,
                 };
@@ -181,7 +181,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                         // Search for file
                         var modelProject = new SearchRequest
                         {
-                            ResultsOrder = SearchOrderBy.Updated,
+                            ResultsOrder = SearchOrderBy.DateModified,
                         };
                         modelProject.TypeFilters.Add("Model Project");
                         modelProject.FileMetaSearchCriteria.Add(new SearchCriteria
@@ -190,9 +190,9 @@ namespace PelneRex.Resonance.Process.ClientJobs
                             {
                                 FieldName = "linkedRuleID",
                                 Name = "linkedRuleID",
-                                FieldDataType = FieldDataType.GUID
+                                FieldDataType = FieldDataType.Guid
                             },
-                            Operator = ExpressionOperator.EQUALTO,
+                            Operator = ExpressionOperator.EqualTo,
                             Value = selection.VersionControlID.Value
                         });
                         // Results are ordered by last update, so the most recently updated model
@@ -415,7 +415,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                         if (trainingSet.InitialAudienceTestLimit != null)
                         {
                             testConfig.IsEnabled = true;
-                            testConfig.SampleMode = Resonance.DataSampler.ePercentVolume.Absolute;
+                            testConfig.SampleMode = Resonance.DataSampler.ePercentVolume.Volume;
                             testConfig.Value = Convert.ToInt32(trainingSet.InitialAudienceTestLimit);
                         }
 

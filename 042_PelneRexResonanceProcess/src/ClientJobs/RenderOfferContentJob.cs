@@ -201,8 +201,8 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     DataReaderOptions options = new DataReaderOptions
                     {
                         Volume = 1,
-                        SamplePercentVolume = ePercentVolume.PercentVolume,
-                        SamplingRule = eSamplingRule.TransactionBased
+                        SamplePercentVolume = ePercentVolume.Percent,
+                        SamplingRule = eSamplingRule.NoSampling
                     };
 
                     foreach (var expAttr in exportList)
@@ -276,7 +276,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     ExportTemplate.AddNewExportAttribute(exportList, new AttributeConstant(
                                                        definition.ContactIDField,
                                                        0,
-                                                       ColumnDataType.Int), false);
+                                                       ColumnDataType.Integer), false);
 
                     foreach (var offerTemplate in templates)
                     {
@@ -365,17 +365,17 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     // the single filtered contact.
                     DataSamplerSelect sampler = new DataSamplerSelect(attributes)
                     {
-                        SamplingRule = eSamplingRule.TransactionBased,
+                        SamplingRule = eSamplingRule.NoSampling,
                         SampleDefinitions = new System.Collections.ObjectModel.ObservableCollection<Resonance.DataSampler.SampleDefinition>()
                         {
                            new SampleDefinition()
                             {
-                                SamplePercentVolume = ePercentVolume.PercentVolume,
+                                SamplePercentVolume = ePercentVolume.Percent,
                                 SampleName = "A",
                                 Value = 1
                             }
                         },
-                        DeduplicationRule = eDeduplicationRule.DontDeduplicate
+                        DeduplicationRule = eDeduplicationRule.NoDeduplication
                     };
                     sampler.Filters.Add(filters);
 

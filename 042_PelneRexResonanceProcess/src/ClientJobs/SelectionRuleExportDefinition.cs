@@ -31,8 +31,8 @@ namespace PelneRex.Resonance.Process.ClientJobs
 
         public SelectionRuleExportDefinition()
         {
-            this.SampleMode = eSamplingRule.ALL;
-            this.SamplePercentVolume = ePercentVolume.PERCENT;
+            this.SampleMode = eSamplingRule.NoSampling;
+            this.SamplePercentVolume = ePercentVolume.Percent;
             this.PercentSample = 10;
             this.TotalSample = 100;
             DisableCopy = false;

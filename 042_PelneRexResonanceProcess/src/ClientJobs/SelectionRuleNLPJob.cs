@@ -167,7 +167,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                                             // attribute counts as filled even when the response
                                             // gave none.
                                             if (attrString.Operator == DecisionAttributeStringOperator.Exists ||
-                                                attrString.Operator == DecisionAttributeStringOperator.DoesNotExist)
+                                                attrString.Operator == DecisionAttributeStringOperator.NotExists)
                                             {
                                                 attributeValueAssigned = true;
                                             }
@@ -200,10 +200,10 @@ namespace PelneRex.Resonance.Process.ClientJobs
                                                     {
                                                         Value = nlpAttribute.Value
                                                     });
-                                                    // A single value is stored both in the value list
-                                                    // and as the comparison value. The list path above
-                                                    // sets only the list.
-                                                    attrString.ComparisonValue = nlpAttribute.Value;
+                                                    // A single value is also set as the attribute's
+                                                    // Value (its only value). The list path above sets
+                                                    // only the list.
+                                                    attrString.Value = nlpAttribute.Value;
 
                                                     attributeValueAssigned = true;
                                                 }
@@ -217,7 +217,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                                                 attrPeriod.Operator = periodOperatorFromAI;
                                             }
                                             if (attrPeriod.Operator == DecisionAttributeDateOperator.Exists ||
-                                                attrPeriod.Operator == DecisionAttributeDateOperator.DoesNotExist)
+                                                attrPeriod.Operator == DecisionAttributeDateOperator.NotExists)
                                             {
                                                 attributeValueAssigned = true;
                                             }
@@ -277,7 +277,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                                             }
 
                                             if (attrNum.Operator == DecisionAttributeNumericOperator.Exists ||
-                                                attrNum.Operator == DecisionAttributeNumericOperator.DoesNotExist)
+                                                attrNum.Operator == DecisionAttributeNumericOperator.NotExists)
                                             {
                                                 attributeValueAssigned = true;
                                             }

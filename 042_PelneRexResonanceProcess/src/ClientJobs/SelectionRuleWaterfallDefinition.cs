@@ -199,7 +199,7 @@ public class SelectionRuleWaterfallJob : PelneRex.Resonance.ClientJobs.ClientJob
             // supplies its own through GetSelectionRule.
             if (documentDatabaseDecision != null)
             {
-                rule = new SelectionRule(documentDatabaseDecision, true, true);
+                rule = new SelectionRule(documentDatabaseDecision, true);
             }
             else
             {

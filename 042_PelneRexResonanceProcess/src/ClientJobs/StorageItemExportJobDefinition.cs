@@ -135,7 +135,7 @@ public class StorageItemExportJob : PelneRex.Resonance.ClientJobs.ClientJobBase
                 // The folder ID is recorded before the export runs. If the export throws, these
                 // results are not returned anyway.
                 storageItemExportResults.ExportFolderID = guid;
-                storageItemExportResults.ExportedServerFileNames = fileImportExportHelper.ExportFilesWithDependencies(fileOutputWriter, guid.ToString(), StorageItemIDs, userName, useOutputDocId: true);
+                storageItemExportResults.ExportedServerFileNames = fileImportExportHelper.ExportFilesWithDependencies(fileOutputWriter, guid.ToString(), StorageItemIDs, userName);
                 base.LastStatusMessage = $"Exported {StorageItemIDs.Count} file(s)/folder(s)";
                 return storageItemExportResults;
             }

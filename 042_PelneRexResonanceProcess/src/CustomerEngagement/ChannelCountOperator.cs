@@ -7,5 +7,7 @@ public enum ChannelCountOperator
 {
     MoreThan,
     LessThan,
-    EqualTo
+    EqualTo,
+    /// <summary>At most the count (ContactRules joins "at most 0" on the offer rule itself).</summary>
+    LessThanOrEqualTo
 }

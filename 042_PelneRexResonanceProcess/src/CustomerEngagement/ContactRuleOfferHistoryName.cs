@@ -359,7 +359,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                     {
                         questionFieldsCriteria.Add(new CriterionAttributeComparison(column,
                             new AttributeConstant("NA"),
-                            CriterionOperator.IsEqualTo));
+                            CriterionOperator.EqualTo));
                     }
 
                     timestampColumn = new AttributeColumn(definition.OfferTable.GetColumn(definition.TimestampField));
@@ -370,9 +370,9 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                     CriterionDateComparison dateCriterion =
                         new CriterionDateComparison(timestampColumn)
                         {
-                            Operator = CriterionOperator.DatePartComparison,
+                            Operator = CriterionOperator.GreaterThanEqualTo,
                             CompareToNow = true,
-                            TimeInterval = DatePart.Day,
+                            TimeInterval = DatePart.Days,
                             NoOfIntervals = _LastNDays,
                         };
                     questionFieldsCriteria.Add(dateCriterion);
@@ -392,14 +392,14 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                     if (this.MinContactDate != null && maxDate != null)
                     {
                         questionFieldsCriteria.Add(new CriterionAttributeInRange(timestampColumn,
-                            this.MinContactDate.Value, maxDate.Value));
+                            new AttributeConstant(this.MinContactDate.Value, ColumnDataType.Date), new AttributeConstant(maxDate.Value, ColumnDataType.Date)));
                     }
                     // only one contact date will fall into this.
                     else if (this.MinContactDate != null)
                     {
                         questionFieldsCriteria.Add(new CriterionDateComparison(timestampColumn)
                         {
-                            Operator = CriterionOperator.IsGreaterThanEqualTo,
+                            Operator = CriterionOperator.GreaterThanEqualTo,
                             ComparisonAttribute =
                                 new AttributeConstant(this.MinContactDate.Value, ColumnDataType.Date),
                         });
@@ -408,7 +408,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                     {
                         questionFieldsCriteria.Add(new CriterionDateComparison(timestampColumn)
                         {
-                            Operator = CriterionOperator.IsLessThanEqualTo,
+                            Operator = CriterionOperator.LessThanEqualTo,
                             ComparisonAttribute = new AttributeConstant(maxDate.Value, ColumnDataType.Date),
                         });
                     }

@@ -301,9 +301,9 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                 // past week.
                 var dateFilter = new PelneRex.Resonance.SelectionRules.Criterion.CriterionDateComparison(new PelneRex.Resonance.Attribute.AttributeColumn(definition.OfferTable.GetColumn(definition.TimestampField)))
                 {
-                    Operator = PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanOrEqualTo,
+                    Operator = PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo,
                     CompareToNow = true,
-                    TimeInterval = DatePart.Day,
+                    TimeInterval = DatePart.Days,
                     NoOfIntervals = this._LastNDays
                 };
                 filter.Add(dateFilter);

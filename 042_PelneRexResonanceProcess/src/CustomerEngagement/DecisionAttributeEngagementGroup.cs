@@ -123,7 +123,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
         {
             get
             {
-                return FactoryItemType.DcsnAttribute_EngagementGroup;
+                return FactoryItemType.EngagementGroup;
             }
         }
 

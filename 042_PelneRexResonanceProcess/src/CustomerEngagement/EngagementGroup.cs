@@ -991,7 +991,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                             // nobody.
                             if (excGroup.Group != null && excGroup.Group.OutboundMembershipFilter != null)
                             {
-                                excludeSelection.AddCriteria(excGroup.Group.OutboundMembershipFilter).InclusionRule = InclusionRule.IncludeNone;
+                                excludeSelection.AddCriteria(excGroup.Group.OutboundMembershipFilter).InclusionRule = InclusionRule.Exclude;
                             }
                         }
                         return parentSelection;
@@ -1041,7 +1041,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                 rule.BuildScorecardList(ref scorecards);
                 foreach (var card in scorecards)
                 {
-                    xml.Add(card.GetCacheDecisionXML());
+                    xml.Add(card.GetCacheXML());
                 }
                 return xml;
             }

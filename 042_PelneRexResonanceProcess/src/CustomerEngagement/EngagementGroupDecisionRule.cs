@@ -32,18 +32,18 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                     Name = PelneRex.Shared.Globalization.Shared.EngagementGroups,
                     Description = PelneRex.Shared.Globalization.Shared.EngagementGroups,
                     ID = new System.Guid("68455f52-d7de-452c-ad04-b4f294397f06"),
-                    ItemType = FactoryItemType.EngagementGroups
+                    ItemType = FactoryItemType.EngagementGroup
                 }
             };
         }
 
         public override IDecisionItem CreateNewDecisionAttribute(DecisionAttributeFactoryItem factoryItem)
         {
-            if (factoryItem.ItemType == FactoryItemType.EngagementGroups)
+            if (factoryItem.ItemType == FactoryItemType.EngagementGroup)
             {
-                // Engagement group attributes are built as a drive time attribute that carries the
-                // factory item's ID, name, description and lifetime.
-                return new DecisionAttributeDriveTime()
+                // Engagement group attributes are built as an engagement group attribute that
+                // carries the factory item's ID, name, description and lifetime.
+                return new DecisionAttributeEngagementGroup()
                 {
                     IsUserDefined = false,
                     ParameterID = factoryItem.ID,

@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                 Description = Description,
                 Trigger = _Trigger,
                 Workflow = _Workflow,
-                PersistanceState = ePersistanceState.New,
+                PersistanceState = ePersistanceState.Added,
             };
         }
 
@@ -457,11 +457,11 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
         {
             if (e.PropertyName == "PersistanceState")
             {
-                if (PersistanceState == ePersistanceState.Saved)
+                if (PersistanceState == ePersistanceState.Unchanged)
                 {
-                    if (_Workflow != null && _Workflow.PersistanceState is ePersistanceState.Edit)
+                    if (_Workflow != null && _Workflow.PersistanceState is ePersistanceState.Edited)
                     {
-                        PersistanceState = ePersistanceState.Edit;
+                        PersistanceState = ePersistanceState.Edited;
                     }
                 }
             }
@@ -1119,7 +1119,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
             // Add behaviour to propogate further to make the _WorkflowAssociation edited also
             if (_WorkflowAssociation != null)
             {
-                _WorkflowAssociation.PersistanceState = ePersistanceState.Edit;
+                _WorkflowAssociation.PersistanceState = ePersistanceState.Edited;
             }
         }
 

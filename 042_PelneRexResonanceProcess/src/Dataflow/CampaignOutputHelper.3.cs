@@ -10,6 +10,7 @@ using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
+using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Validation;
 using System.Data;
@@ -266,7 +267,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 return new List<string>();
             }
             TableJoinList joins = CollectionPersistence.GetObjectCollection<TableJoinList>(connectionStrings.OperationDatabase);
-            Channels.Channels channels = CollectionPersistence.GetObjectCollection<Channels.Channels>(connectionStrings.OperationDatabase);
+            Channels channels = CollectionPersistence.GetObjectCollection<Channels>(connectionStrings.OperationDatabase);
             List<string> messages = new List<string>();
 
             string schema = databaseObjects.QueryGenerator.DefaultSchema;
@@ -369,7 +370,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                                     // already chosen is never overwritten.
                                                     if (existingSimple.Cardinality == JoinCardinality.NotKnown)
                                                     {
-                                                        existingSimple.Cardinality = JoinCardinality.OnlyAllowOneInstanceof2;
+                                                        existingSimple.Cardinality = JoinCardinality.ManyToOne;
                                                         joinsModified = true;
                                                     }
                                                 }

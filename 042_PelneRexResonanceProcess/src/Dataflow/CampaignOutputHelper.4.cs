@@ -49,7 +49,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             .FirstOrDefault();
                         if(resolutionKeyAttribute != null)
                         {
-                            resolutionKeyAttribute.Column = operationalResolutionTable.PrimaryKeyColumn;
+                            resolutionKeyAttribute.DatabaseColumn = operationalResolutionTable.PrimaryKeyColumn;
                         }
                     }
                     // The operational resolution table is clustered on the operational resolution

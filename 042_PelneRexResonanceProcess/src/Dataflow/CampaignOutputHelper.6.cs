@@ -391,7 +391,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                     // The second branch is ORed with the first, so a contact
                                     // qualifies through either the earlier states or the exclude
                                     // state, each limited to the channel run when one is given.
-                                    innerList.Add(executionCriteriaList2).InclusionRule = InclusionRule.Or;
+                                    innerList.Add(executionCriteriaList2).AndOr = AndOr.Or;
                                     assoc = list.Add(innerList);
                                 }
                                 else
@@ -404,8 +404,8 @@ namespace PelneRex.Resonance.Process.Dataflow
                                     executionCriteriaList.Add(prePrepareCriteria);
                                     assoc = list.Add(executionCriteriaList);
                                     // Unlike the two-branch case above, here the association
-                                    // returned by the list gets the Or inclusion rule.
-                                    assoc.InclusionRule = InclusionRule.Or;
+                                    // returned by the list is joined by Or.
+                                    assoc.AndOr = AndOr.Or;
                                 }
                             }
                             else
@@ -421,7 +421,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             // Sub-state items need a state and event-name match within the same
                             // row, so they get their own AND list instead of joining the bulk IN.
                             var andCriteria = new CriteriaList("", stateResolution);
-                            var eventCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, item.FulfillmentState!.DBFieldName, false, CriterionOperator.EqualTo);
+                            var eventCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, new AttributeConstant(item.FulfillmentState!.DBFieldName, ColumnDataType.String), CriterionOperator.EqualTo);
                             var eventContentCriteria = new CriterionAttributeInList(eventNameCriteria);
                             if (channelExecutionIDFilter.HasValue)
                             {

@@ -38,7 +38,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 DatabaseID = DatabaseAdapterFactory.MainDatabaseID,
                 TableName = "Dataflow",
             }.AddColumn(
-                dataflowDefinition.SampleNameField
+                dataflowDefinition.SampleNameField, ColumnDataType.String
             ));
             attr.UseDBNaming = false; // Make sure that we don't apply normal dataflow naming transforms.
             attr.Name = "OutputNameDimension";

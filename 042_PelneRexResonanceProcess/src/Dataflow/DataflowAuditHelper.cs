@@ -301,7 +301,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         // In sample-string mode the embedded output is matched by sample name;
                         // otherwise it is matched by the value of the named metadata item on each
                         // embedded output.
-                        if (embeddedDataflow.SampleDefinitionMode == BlockEmbeddedDataflow.SampleDefinition.SampleString)
+                        if (embeddedDataflow.SampleDefinitionMode == BlockEmbeddedDataflow.eSampleMode.EndSamples)
                         {
                             if(embeddedDataflow.EmbeddedDataflow != null)
                             {

@@ -285,7 +285,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                             dataflowID, DecisionAttributeNumericOperator.IsEqualTo);
                                         dataflowDecision.AddDecisionItem(audienceDefinitionT.DocumentCatalog.GetAttributeParameter(audienceDefinitionT,
                                             DocumentDatabaseCatalogHelper.ElemAudienceOutputDate, ""),
-                                            DateTime.Now.AddDays(-1 * NoOfDaysSandBoxData), DecisionAttributeNumericOperator.LessThan);
+                                            DateTime.Now.AddDays(-1 * NoOfDaysSandBoxData), DecisionAttributeNumericOperator.IsLessThan);
                                         db.AddFilterRule(dataflowDecision);
                                         var docRemoved = db.DeleteManyDocuments();
 
@@ -363,10 +363,10 @@ namespace PelneRex.Resonance.Process.Dataflow
                     var db = currentDbObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext(docDef);
                     var dataflowDecision = new DocumentDatabaseDecision { DocumentDefinition = docDef };
                     var audSelDecision = new DocumentDatabaseDecision { DocumentDefinition = docDef, ObjectID = DocumentDatabaseCatalogHelper.DocPelneRexAudienceSelection };
-                    dataflowDecision.DecisionItems.Add(new DecisionRuleAssociation { DecisionRule = audSelDecision, EvaluationMode = DecisionRuleEvaluation.ReferenceRule });
+                    dataflowDecision.DecisionItems.Add(new DecisionRuleAssociation { DecisionRule = audSelDecision, EvaluationMode = DecisionRuleEvaluation.RuleIsPassed });
                     // This matches only documents whose audience-selection array holds an audience
                     // id greater than 0.
-                    audSelDecision.AddDecisionItem(DocumentDatabaseCatalogHelper.ElemAudienceID_Name, DocumentDatabaseCatalogHelper.ElemAudienceID, 0, DecisionAttributeNumericOperator.GreaterThan);
+                    audSelDecision.AddDecisionItem(DocumentDatabaseCatalogHelper.ElemAudienceID_Name, DocumentDatabaseCatalogHelper.ElemAudienceID, 0, DecisionAttributeNumericOperator.IsGreaterThan);
                     db.AddFilterRule(dataflowDecision);
 
                     // Unwinding the selection array means each array element counts toward its own
@@ -877,7 +877,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         /// </summary>
         private void CleanWorkflowTempTablesNonDocumentDatabases(ConnectionStrings connectionStrings, IEnumerable<DatabaseObjects.DatabaseTable> dflowTables, IDatabaseAccess dbMain, DatabaseAdapterObjects dbObjects, HousekeepingLogger log)
         {
-            var pubDays = Shared.Configuration.ConfigurationHelper.GetValue<int>(connectionStrings.OperationDatabase, "AudienceAuditDaysToPersistTempTables");
+            var pubDays = global::PelneRex.Shared.Configuration.ConfigurationHelper.GetValue<int>(connectionStrings.OperationDatabase, "AudienceAuditDaysToPersistTempTables");
 
             foreach (var dflow in dflowTables)
             {
@@ -1058,8 +1058,8 @@ namespace PelneRex.Resonance.Process.Dataflow
 
         private static void CleanFileOutputDirectory(ConnectionStrings connectionStrings, HousekeepingLogger log)
         {
-            var fileReaderLifetimeDays = Shared.Configuration.ConfigurationHelper.GetValue<int>(connectionStrings.OperationDatabase, "FileOutputDirectoryFileLifetime");
-            var directory = FileOutputWriterExtensions.GetFileOutputWriter(connectionStrings);
+            var fileReaderLifetimeDays = global::PelneRex.Shared.Configuration.ConfigurationHelper.GetValue<int>(connectionStrings.OperationDatabase, "FileOutputDirectoryFileLifetime");
+            var directory = connectionStrings.GetFileOutputWriter();
 
             // A lifetime of zero or less turns off the file clean-up completely.
             if (fileReaderLifetimeDays > 0)
@@ -1104,7 +1104,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         {
                             if (directory.DirectoryExists(childDirectory))
                             {
-                                var directoryContents = directory.GetFiles(childDirectory, recurseSubDirectories: false);
+                                var directoryContents = directory.GetFiles(childDirectory, includeSubDirectories: false);
 
                                 if (!directoryContents.Any())
                                 {

@@ -34,7 +34,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         this.IsValidationUpdateRequired = true;
         IsValidationExportRequired = false;
         this.IsTransactionalDataflow = false;
-        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.FirstWins;
+        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.Random;
         this.TransactionalAttributes = new ObservableCollection<IAttribute>();
         this.OperationalAttributes = new ObservableCollection<AttributeParameter>();
         this.ListenerRepeaterParameters = new ObservableCollection<AttributeParameter>();
@@ -83,7 +83,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         this.IsValidationUpdateRequired = true;
         IsValidationExportRequired = false;
         this.IsTransactionalDataflow = false;
-        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.FirstWins;
+        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.Random;
         this.TransactionalAttributes = new ObservableCollection<IAttribute>();
         MaxDatabaseFieldLength = 50;
         IsAlwaysCreateTempTablesEnabled = false;
@@ -130,7 +130,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         // resolution level is set.
         this._sessionKeys = keys;
         this.IsTransactionalDataflow = false;
-        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.FirstWins;
+        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.Random;
         this.TransactionalAttributes = new ObservableCollection<IAttribute>();
         MaxDatabaseFieldLength = 50;
         IsAlwaysCreateTempTablesEnabled = false;
@@ -177,7 +177,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         {
             var templates = new List<ITextPart>() {
                 new TextPartString(){ Name = "String", StringValue = "" },
-                new TextPartDatePart(){ Name = "Date part", DatePart = DatePartType.Year },
+                new TextPartDatePart(){ Name = "Date part", DatePart = DatePartType.Year4Digits },
                 new TextPartContextValue(){ Name = "Test indicator", ContextKey = "testmode" },
                 new TextPartContextValue(){ Name = "Table name", ContextKey = "tablename" },
                 new TextPartContextValue(){ Name = "Query type", ContextKey = "querytype" }
@@ -188,7 +188,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         {
             var templates = new List<ITextPart>() {
             new TextPartString(){ Name = "String", StringValue = "" },
-            new TextPartDatePart(){ Name = "Date part", DatePart = DatePartType.Year },
+            new TextPartDatePart(){ Name = "Date part", DatePart = DatePartType.Year4Digits },
             new TextPartContextValue(){ Name = "Interaction name", ContextKey = "interaction" },
             new TextPartContextValue(){ Name = "Trigger name", ContextKey = "trigger" },
             new TextPartContextValue(){ Name = "Activity name", ContextKey = "activity" },
@@ -3574,8 +3574,8 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             // The SQL Server query generator is only used here to build the expected table shapes.
             // Column names and types are compared against the session catalog, not against
             // generated SQL.
-            var proposedOfferTable = CampaignOutputHelper.GetOfferHistoryTable(this.OfferTableName, this, "", new QueryGenerator.QueryGeneratorSQLServer(new DatabaseObjects.TableJoin.TableJoinList()));
-            var proposedMetaTable = CampaignOutputHelper.GetMetaTable(this.MetaTableName, this, "", new QueryGenerator.QueryGeneratorSQLServer(new DatabaseObjects.TableJoin.TableJoinList()));
+            var proposedOfferTable = CampaignOutputHelper.GetOfferHistoryTable(this.OfferTableName, this, "", new global::PelneRex.Azure.Execution.AzureSQLDatabase.QueryGeneratorAzureSQLDatabase(new DatabaseObjects.TableJoin.TableJoinList()));
+            var proposedMetaTable = CampaignOutputHelper.GetMetaTable(this.MetaTableName, this, "", new global::PelneRex.Azure.Execution.AzureSQLDatabase.QueryGeneratorAzureSQLDatabase(new DatabaseObjects.TableJoin.TableJoinList()));
 
             // The IterationNumber column is additive and may not exist on a pre-existing offer
             // history table. Tolerate it rather than flagging the missing column.
@@ -3786,15 +3786,15 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 var timestampFilter = new PelneRex.Resonance.SelectionRules.Criterion.CriterionDateComparison(
                     new AttributeColumn(this.OfferTable.GetColumn(TimestampField)))
                 {
-                    Operator = CriterionOperator.GreaterThanOrEqualTo,
+                    Operator = CriterionOperator.GreaterThanEqualTo,
                     CompareToNow = true,
-                    TimeInterval = PelneRex.Resonance.SelectionRules.Criterion.DatePart.Day,
+                    TimeInterval = PelneRex.Resonance.SelectionRules.Criterion.DatePart.Days,
                     NoOfIntervals = decItem.InTheLastNDays
                 };
                 offerTableFilter.Add(timestampFilter);
             }
 
-            if (decItem.FieldType != OfferHistoryFieldType.None)
+            if (decItem.FieldType != OfferHistoryFieldType.NoFilter)
             {
                 var fieldIsSearchByDetailsTable = false;
                 var fieldIsMetadataColumn = false;
@@ -3807,19 +3807,19 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                     case OfferHistoryFieldType.InteractionName:
                         fieldIsSearchByDetailsTable = true;
                         break;
-                    case OfferHistoryFieldType.AudienceName:
+                    case OfferHistoryFieldType.AudienceOutputName:
                         fieldName = this.SampleNameField;
                         break;
-                    case OfferHistoryFieldType.ActivityName:
+                    case OfferHistoryFieldType.OfferActivityName:
                         fieldName = this.ActivityNameField;
                         break;
                     case OfferHistoryFieldType.OfferName:
                         fieldName = this.OfferNameField;
                         break;
-                    case OfferHistoryFieldType.OfferChannelName:
+                    case OfferHistoryFieldType.ChannelName:
                         fieldName = this.ChannelNameField;
                         break;
-                    case OfferHistoryFieldType.MetaDataField:
+                    case OfferHistoryFieldType.Metadata:
                         fieldName = decItem.ParameterNameOverride;
                         fieldIsMetadataColumn = true;
                         break;
@@ -3917,7 +3917,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
 
             var inverse = false;
             var contactOperator = decItem.Operator;
-            var limit = decItem.ContactCount;
+            var limit = decItem.Value;
 
             // A "less than n" count is rewritten as NOT IN "greater than n - 1". For example,
             // LessThan 3 becomes GreaterThan 2 with the result inverted, so contacts with 0, 1 or
@@ -3927,7 +3927,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             if (contactOperator == DecisionAttributeContactCountOperator.LessThan)
             {
                 // Less than n is the inverse of greater than n - 1.
-                contactOperator = DecisionAttributeContactCountOperator.GreaterThan;
+                contactOperator = DecisionAttributeContactCountOperator.MoreThan;
                 inverse = true;
                 limit--;
             }
@@ -3937,15 +3937,15 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             // "Any", or "greater than 0", needs no count. It is expressed as membership of the
             // offer filter, with no aggregate comparison.
             if (
-                contactOperator == DecisionAttributeContactCountOperator.Any ||
-                (contactOperator == DecisionAttributeContactCountOperator.GreaterThan && limit == 0)
+                contactOperator == DecisionAttributeContactCountOperator.AnyNumberOfOccasions ||
+                (contactOperator == DecisionAttributeContactCountOperator.MoreThan && limit == 0)
                 )
             {
                 criterion = criteriaList.AddCriteria(offerRoot);
             }
             else if (
-                contactOperator == DecisionAttributeContactCountOperator.None ||
-                (contactOperator == DecisionAttributeContactCountOperator.LessThanOrEqualTo && limit == 0)
+                contactOperator == DecisionAttributeContactCountOperator.Never ||
+                (contactOperator == DecisionAttributeContactCountOperator.LessThan && limit == 0)
                 )
             {
                 criterion = criteriaList.AddCriteria(offerRoot);
@@ -3963,11 +3963,11 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 },
                     new AttributeConstant(limit, DatabaseObjects.ColumnDataType.Integer)
                     );
-                if (contactOperator == DecisionAttributeContactCountOperator.LessThanOrEqualTo)
+                if (contactOperator == DecisionAttributeContactCountOperator.LessThan)
                 {
-                    cmp.Operator = CriterionOperator.LessThanOrEqualTo;
+                    cmp.Operator = CriterionOperator.LessThanEqualTo;
                 }
-                else if (contactOperator == DecisionAttributeContactCountOperator.GreaterThan)
+                else if (contactOperator == DecisionAttributeContactCountOperator.MoreThan)
                 {
                     cmp.Operator = CriterionOperator.GreaterThan;
                 }
@@ -3978,7 +3978,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             // invert the single criterion added above.
             if (inverse)
             {
-                criterion.InclusionRule = InclusionRule.NotIn;
+                criterion.InclusionRule = InclusionRule.Exclude;
             }
 
             return criteriaList;

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using PelneRex.Shared;
+using PelneRex.Shared.Personalization;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Process.Dataflow
@@ -8,8 +9,31 @@ namespace PelneRex.Resonance.Process.Dataflow
     /// <summary>
     /// The session collection of the audience (dataflow template) definitions.
     /// </summary>
-    public class DataflowTemplateDefinitions : BaseSerializationCollection<DataflowTemplateDefinition>
+    public class DataflowTemplateDefinitions : BaseSerializationCollection<DataflowTemplateDefinition>, IWidgetVisualization
     {
+        private PagePartContainer _visualizationWidget;
+
+        /// <summary>
+        /// The visualization widget shared by all audience definitions; a definition without a
+        /// widget of its own takes this one when its dataflow runs.
+        /// </summary>
+        public PagePartContainer VisualizationWidget
+        {
+            get
+            {
+                return _visualizationWidget;
+            }
+            set
+            {
+                if (_visualizationWidget == value)
+                {
+                    return;
+                }
+                _visualizationWidget = value;
+                RaisePropertyChanged(nameof(VisualizationWidget));
+            }
+        }
+
         /// <summary>
         /// True while any definition still needs its validation updated.
         /// </summary>

@@ -64,7 +64,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                 if (item.IsManualTrigger)
                                 {
                                     var assoc = item.CreateWorkflow(connectionStrings.OperationDatabase);
-                                    var plan = assoc.Workflow.GetExecutionPlan(assoc.Trigger.ID);
+                                    var plan = assoc.Workflow.GetExecutionPlan(assoc.Trigger.ID, assoc.PrioritizationSettings);
 
                                     // The new association instance ID is passed to ActivatePlan
                                     // and UpdatePlanState, so this call has to come before both.
@@ -146,8 +146,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 // The query generator fills commands with the create-table statements, and the
                 // same list is then returned holding those statements as well as the keys.
                 databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(
-                    queryStrings: commands, table: dataflowLastUpdateTable, primaryIndex: null,
-                    onClusterString: "");
+                    commands, dataflowLastUpdateTable, (PrimaryKeyIndex)null, null, false);
                 databaseObjects.DatabaseAccess.Execute(commands);
 
                 DateTime? lastUpdateDate = null;

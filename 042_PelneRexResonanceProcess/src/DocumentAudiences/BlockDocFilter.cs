@@ -18,7 +18,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
         public BlockDocFilter()
         {
             // New blocks keep records that satisfy the rule unless EvaluationMode is changed.
-            this._evaluationMode = DecisionRuleEvaluation.Satisfied;
+            this._evaluationMode = DecisionRuleEvaluation.RuleIsPassed;
     	}
 
         private DocumentDatabaseDecision _filter;
@@ -78,7 +78,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 // the property access then throws.
                 if (_filter.DocumentDefinition != null && (Audience as DocumentAudience).OfferHistoryDefinition != null && (Audience as DocumentAudience).OfferHistoryDefinition.DocumentDefinition != null && ((ISerializor)_filter.DocumentDefinition).ID != ((DocumentAudience)Audience).OfferHistoryDefinition.DocumentDefinition.ID)
                 {
-                    if (_evaluationMode == DecisionRuleEvaluation.Satisfied)
+                    if (_evaluationMode == DecisionRuleEvaluation.RuleIsPassed)
                     {
                         return $"Joins to collection {_filter.DocumentDefinition.CollectionName} and retrieves records targeted by rule {_filter.Name}";
                     }
@@ -89,7 +89,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 }
                 else
                 {
-                    if (_evaluationMode == DecisionRuleEvaluation.Satisfied)
+                    if (_evaluationMode == DecisionRuleEvaluation.RuleIsPassed)
                     {
                         return $"Retrieves records targeted by rule {_filter.Name}";
                     }

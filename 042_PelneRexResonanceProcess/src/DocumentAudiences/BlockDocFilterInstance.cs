@@ -8,6 +8,7 @@ using PelneRex.Resonance.Process.DocumentAudiences;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.SelectionRules;
+using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Process.DocumentAudiences
 {
@@ -35,7 +36,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
             {
                 if (HasExecuted == false)
                 {
-                    if (((BlockDocFilter)ProcessBlock).EvaluationMode == DecisionRuleEvaluation.Satisfied)
+                    if (((BlockDocFilter)ProcessBlock).EvaluationMode == DecisionRuleEvaluation.RuleIsPassed)
                     {
                         executionContext.AddFilterRule(((BlockDocFilter)ProcessBlock).Filter);
                     }

@@ -163,7 +163,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 // Percentile rules need one score per record, so the model score array is unwound,
                 // limited to this run's sample ID, and ordered by the score.
-                if(block.SamplingRule == DataSampler.eSamplingRule.TopPercentile || block.SamplingRule == DataSampler.eSamplingRule.BottomPercentile)
+                if(block.SamplingRule == DataSampler.eSamplingRule.PriorityFieldDescending || block.SamplingRule == DataSampler.eSamplingRule.PriorityFieldAscending)
                 {
                     // order by the score of this prediction, held in the unwound model score array
                     var scoreAttribute = new AttributeParameter()
@@ -189,7 +189,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             ElementType = DocumentElementType.Field,
                             DataType = ColumnDataType.String
                         },
-                        Operator = DecisionAttributeNumericOperator.Equals,
+                        Operator = DecisionAttributeNumericOperator.IsEqualTo,
                         Value = _BlockDocInstanceID
                     };
 
@@ -272,7 +272,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                         Value = _BlockDocInstanceID,
                     }
                 },
-                Operator = DecisionAttributeStringOperator.Equals,
+                Operator = DecisionAttributeStringOperator.IsEqualTo,
             });
             return filter;
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 {
                     Name = DocumentDatabaseCatalogHelper.Doc_AudienceSplit_Name,
                     DecisionRule = filter,
-                    EvaluationMode = DecisionRuleEvaluation.Satisfied
+                    EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                 });
 
                 executionContext.AddFilterRule(newFilter);

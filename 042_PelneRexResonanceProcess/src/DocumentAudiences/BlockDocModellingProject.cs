@@ -36,7 +36,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
             _DefaultOutput = new BlockOutput(Name, this);
             _BlockOutputs.Add(_DefaultOutput);
             Bands = new OrderedCollection<BlockOutputDataProcessing>();
-            _SamplingRule = eSamplingRule.Sample;
+            _SamplingRule = eSamplingRule.Random;
             _OrderByDirection = eOrderBy.Descending;
             _RecommendationRank = 1;
         }
@@ -365,7 +365,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             {
                                 Name = DocDBSampleDefinitions.SampleIDName,
                                 Values = new System.Collections.ObjectModel.ObservableCollection<Decisions.DecisionStringValue> { new Decisions.DecisionStringValue { Value = sampleID } },
-                                Operator = Decisions.DecisionAttributeStringOperator.Includes
+                                Operator = Decisions.DecisionAttributeStringOperator.Contains
                             });
 
                             // With one band, its score condition sits beside the sample ID
@@ -390,7 +390,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                                 sampleSub.DecisionItems.Add(new Decisions.DecisionRuleAssociation
                                 {
-                                    EvaluationMode = Decisions.DecisionRuleEvaluation.All,
+                                    EvaluationMode = Decisions.DecisionRuleEvaluation.RuleIsPassed,
                                     DecisionRule = sampleScore
                                 });
 
@@ -405,7 +405,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                                     sampleScore.DecisionItems.Add(new Decisions.DecisionRuleAssociation
                                     {
-                                        EvaluationMode = Decisions.DecisionRuleEvaluation.All,
+                                        EvaluationMode = Decisions.DecisionRuleEvaluation.RuleIsPassed,
                                         DecisionRule = additionalScoreLimit
                                     });
                                     band.AddDocDecisionItem(additionalScoreLimit, scoreFieldName, scoreDatatype);
@@ -415,7 +415,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             sampleFilter.DecisionItems.Add(new Decisions.DecisionRuleAssociation
                             {
                                 Name = DocumentDatabaseCatalogHelper.Doc_ModelScore_Name,
-                                EvaluationMode = Decisions.DecisionRuleEvaluation.All,
+                                EvaluationMode = Decisions.DecisionRuleEvaluation.RuleIsPassed,
                                 DecisionRule = sampleSub
                             });
                             docSampDefn.Filter = sampleFilter;
@@ -549,7 +549,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             multipleOutputsWithEmptyValue = true;
                         }
                         //validation of Suggested Capping values.
-                        if (bodpTemp.Value != null && bodpTemp.SamplePercentVolume == ePercentVolume.Count && bodpTemp.Value <= 0)
+                        if (bodpTemp.Value != null && bodpTemp.SamplePercentVolume == ePercentVolume.Volume && bodpTemp.Value <= 0)
                         {
                             emptyCappingAmount = true;
                         }
@@ -561,7 +561,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                         {
                             suggestedPercentageCount = suggestedPercentageCount + Convert.ToDecimal(bodpTemp.Value);
                         }
-                        else if (bodpTemp.Value != null && bodpTemp.SamplePercentVolume == ePercentVolume.Count && (bodpTemp.OutputBands == null || (!bodpTemp.OutputBands.Any())))
+                        else if (bodpTemp.Value != null && bodpTemp.SamplePercentVolume == ePercentVolume.Volume && (bodpTemp.OutputBands == null || (!bodpTemp.OutputBands.Any())))
                         {
                             sampleVolumeCount = sampleVolumeCount + Convert.ToDecimal(bodpTemp.Value);
                         }

@@ -280,8 +280,8 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 }
 
                 // Sampling rules.
-                if (this.SamplingRule == eSamplingRule.Ordered ||
-                    this.SamplingRule == eSamplingRule.OrderedRandom)
+                if (this.SamplingRule == eSamplingRule.PriorityFieldAscending ||
+                    this.SamplingRule == eSamplingRule.PriorityFieldDescending)
                 {
                     if (this.OrderAttributes == null ||
                         (!this.OrderAttributes.Any()))

@@ -39,9 +39,9 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 if (ownerBlock.MaxVolumeCap == null
                     && ownerBlock.BlockOutputs.Count == 1
-                    && ownerBlock.BlockOutputs.First() is Dataflow.BlockOutputSplitRule)
+                    && ownerBlock.BlockOutputs.First() is Dataflow.ProcessBlock.BlockOutputSplitRule)
                 {
-                    if ((ownerBlock.BlockOutputs.First() as Dataflow.BlockOutputSplitRule).Value == null)
+                    if ((ownerBlock.BlockOutputs.First() as Dataflow.ProcessBlock.BlockOutputSplitRule).Value == null)
                     {
                         result = true;
                     }
@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 // The cast assumes every output of a split block is a BlockOutputSplitRule; any
                 // other output type throws here.
-                foreach (Dataflow.BlockOutputSplitRule output in ownerBlock.BlockOutputs)
+                foreach (Dataflow.ProcessBlock.BlockOutputSplitRule output in ownerBlock.BlockOutputs)
                 {
                     var sampleDefData = new DocDBSampleDefinition()
                     {
@@ -171,9 +171,9 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 if (ownerBlock.MaxVolumeCap == null
                     && ownerBlock.BlockOutputs.Count == 1
-                    && ownerBlock.BlockOutputs.First() is Dataflow.BlockOutputSplitRule)
+                    && ownerBlock.BlockOutputs.First() is Dataflow.ProcessBlock.BlockOutputSplitRule)
                 {
-                    var output = ownerBlock.BlockOutputs.First() as Dataflow.BlockOutputSplitRule;
+                    var output = ownerBlock.BlockOutputs.First() as Dataflow.ProcessBlock.BlockOutputSplitRule;
 
                     if (output.Value == null && output.Filter != null)
                     {
@@ -208,7 +208,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 // from the stored sample.
                 if (IsFilterOnlyBlock && !HasExecuted)
                 {
-                    var blockOutput = owner.BlockOutputs.First() as Dataflow.BlockOutputSplitRule;
+                    var blockOutput = owner.BlockOutputs.First() as Dataflow.ProcessBlock.BlockOutputSplitRule;
 
                     if (blockOutput.Value == null)
                     {
@@ -246,7 +246,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 {
                     Name = DocumentDatabaseCatalogHelper.Doc_AudienceSplit_Name,
                     DecisionRule = decision,
-                    EvaluationMode = DecisionRuleEvaluation.Evaluation
+                    EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                 });
 
                 executionContext.AddFilterRule(decRule);

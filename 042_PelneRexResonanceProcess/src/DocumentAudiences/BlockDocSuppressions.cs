@@ -66,13 +66,13 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 if (_suppressions != null)
                 {
                     _suppressions.CollectionChanged -= _Suppressions_CollectionChanged;
-                    _suppressions.PropertyChanged -= _Suppressions_PropertyChanged;
+                    ((System.ComponentModel.INotifyPropertyChanged)_suppressions).PropertyChanged -= _Suppressions_PropertyChanged;
                 }
                 _suppressions = value;
                 if (_suppressions != null)
                 {
                     _suppressions.CollectionChanged += _Suppressions_CollectionChanged;
-                    _suppressions.PropertyChanged += _Suppressions_PropertyChanged;
+                    ((System.ComponentModel.INotifyPropertyChanged)_suppressions).PropertyChanged += _Suppressions_PropertyChanged;
                 }
 
                 RaisePropertyChanged(nameof(Suppressions));

@@ -116,7 +116,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                     {
                         Name = "PelneRex.AudienceSplit",
                         DecisionRule = associatedSelection,
-                        EvaluationMode = DecisionRuleEvaluation.Include
+                        EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                     });
                 executionContext.AddFilterRule(currentDecisionItem);
             }
@@ -282,7 +282,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 var block = ProcessBlock as IAudienceBlock;
                 var wf = ProcessInstance as DocumentAudienceInstance;
                 var allOutputs = new ObservableCollection<IBlockOutput>();
-                DocumentAudienceObject.IntialProcessBlock.GetEndOutputs(allOutputs, null);
+                ((IAudienceBlock)DocumentAudienceObject.IntialProcessBlock).GetEndOutputs(allOutputs, null);
                 var blockOutput =
                     allOutputs.Where(o => o.ProcessBlock != null && o.ProcessBlock.ID == block.ID).ToList();
 
@@ -338,7 +338,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                                 tempElement.Add(combinedParameter.DBFieldName,
                                     Convert.ToInt32(combinedParameter.GetValue(blkOutput, ProcessInstance)));
                                 break;
-                            case ColumnDataType.Number:
+                            case ColumnDataType.Decimal:
                             case ColumnDataType.Money:
                                 tempElement.Add(combinedParameter.DBFieldName,
                                     Convert.ToDouble(combinedParameter.GetValue(blkOutput,
@@ -408,7 +408,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             new DecisionRuleAssociation
                             {
                                 DecisionRule = countCiteriaDecision,
-                                EvaluationMode = DecisionRuleEvaluation.Include
+                                EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                             });
 
                         // filter conditions for accessing only records output by current program + targeting offers
@@ -590,7 +590,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                         new DecisionRuleAssociation
                         {
                             DecisionRule = exclusionFilter,
-                            EvaluationMode = DecisionRuleEvaluation.Exclude
+                            EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed
                         });
 
                     // filter conditions for accessing only records output by current program + targeting offers

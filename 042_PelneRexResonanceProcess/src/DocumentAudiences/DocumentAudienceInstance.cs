@@ -120,7 +120,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
                         };
                         newFilter.DecisionItems.Add(new DecisionRuleAssociation
                         {
-                            DecisionRule = ParentProcessFilter
+                            DecisionRule = inboundFilter
                         });
 
                         filter = newFilter;
@@ -302,7 +302,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
             SetSQLLoggingContext("Insert data to audience history");
 
             var outputs = new ObservableCollection<IBlockOutput>();
-            DocumentAudienceObject.IntialProcessBlock.GetEndOutputs(outputs);
+            ((IAudienceBlock)DocumentAudienceObject.IntialProcessBlock).GetEndOutputs(outputs);
 
             long totalOutput = 0;
 
@@ -342,7 +342,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
         try
         {
             var outputs = new ObservableCollection<IBlockOutput>();
-            DocumentAudienceObject.IntialProcessBlock.GetEndOutputs(outputs);
+            ((IAudienceBlock)DocumentAudienceObject.IntialProcessBlock).GetEndOutputs(outputs);
 
             var resultSet = Results.AddResultSet(reportName, "Output", "Count");
             resultSet.AdditionalColumns.Add("Block ID");
@@ -554,7 +554,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
                     Name = DocumentDatabaseCatalogHelper.ElemAudienceID_Name,
                     ParameterID = DocumentDatabaseCatalogHelper.ElemAudienceID,
                     Value = InstanceID,
-                    Operator = DecisionAttributeNumericOperator.EqualTo,
+                    Operator = DecisionAttributeNumericOperator.IsEqualTo,
                     NumberOfDecimalPlaces = 0
                 });
                 executionContext.PullDocument(DocumentDatabaseCatalogHelper.DocPelneRexAudienceSelection,
@@ -593,7 +593,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
         var outerRule = new DecisionRuleAssociation
         {
             DecisionRule = nestedFilter,
-            EvaluationMode = DecisionRuleEvaluation.Include
+            EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
         };
         history.DecisionItems.Add(outerRule);
 
@@ -603,7 +603,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
             Name = DocumentDatabaseCatalogHelper.ElemAudienceID_Name,
             ParameterID = DocumentDatabaseCatalogHelper.ElemAudienceID,
             Value = InstanceID,
-            Operator = DecisionAttributeNumericOperator.EqualTo
+            Operator = DecisionAttributeNumericOperator.IsEqualTo
         });
 
 
@@ -626,7 +626,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
                 {
                     Name = DocumentDatabaseCatalogHelper.ElemOutputName_Name,
                     ParameterID = DocumentDatabaseCatalogHelper.ElemOutputName,
-                    Operator = DecisionAttributeStringOperator.EqualTo
+                    Operator = DecisionAttributeStringOperator.IsEqualTo
                 };
 
                 foreach (var sample in inputSamples)
@@ -728,15 +728,15 @@ public class DocumentAudienceInstance : AudienceInstanceBase
 
             switch (mdi.DataType)
             {
-                case ColumnDataType.Short:
+                case ColumnDataType.Integer:
                 case ColumnDataType.BigInteger:
-                case ColumnDataType.Byte:
+                case ColumnDataType.Decimal:
                 case ColumnDataType.Double:
                 {
                     var filter2 = new DecisionAttributeNumeric
                     {
                         Name = "meta." + mdi.DBFieldName,
-                        Operator = DecisionAttributeNumericOperator.In
+                        Operator = DecisionAttributeNumericOperator.IsInList
                     };
                     foreach (var value in values)
                     {
@@ -758,7 +758,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
                     var filter2 = new DecisionAttributeDate
                     {
                         Name = "meta." + mdi.DBFieldName,
-                        Operator = DecisionAttributeDateOperator.EqualTo
+                        Operator = DecisionAttributeDateOperator.IsEqualTo
                     };
                     foreach (var value in values)
                     {
@@ -789,7 +789,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
                     nestedFilter.DecisionItems.Add(new DecisionRuleAssociation
                     {
                         DecisionRule = filter2,
-                        EvaluationMode = DecisionRuleEvaluation.Include
+                        EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                     });
                     foreach (var value in values)
                     {
@@ -807,7 +807,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
                     var filter2 = new DecisionAttributeString
                     {
                         Name = "meta." + mdi.DBFieldName,
-                        Operator = DecisionAttributeStringOperator.EqualTo
+                        Operator = DecisionAttributeStringOperator.IsEqualTo
                     };
                     foreach (var value in values)
                     {
@@ -847,7 +847,7 @@ public class DocumentAudienceInstance : AudienceInstanceBase
                 {
                     Name = DocumentDatabaseCatalogHelper.ElemOutputName_Name,
                     ParameterID = DocumentDatabaseCatalogHelper.ElemOutputName,
-                    Operator = DecisionAttributeStringOperator.EqualTo
+                    Operator = DecisionAttributeStringOperator.IsEqualTo
                 };
 
                 foreach (var sample in inputSamples)

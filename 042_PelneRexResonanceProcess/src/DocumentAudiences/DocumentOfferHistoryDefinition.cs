@@ -68,7 +68,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             {
                                 new DocumentElement
                                 {
-                                    DataType = ColumnDataType.UniqueIdentifier,
+                                    DataType = ColumnDataType.GUID,
                                     DisplayName = Dataflow.DataflowTemplateDefinition.OperationalResolutionKeyName,
                                     Id = Dataflow.DataflowTemplateDefinition.OperationalResolutionKeyID,
                                     Name = Dataflow.DataflowTemplateDefinition.OperationalResolutionKeyName,
@@ -276,7 +276,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 {
                     return new AttributeParameter
                     {
-                        ConstantDataType = ColumnDataType.UniqueIdentifier,
+                        ConstantDataType = ColumnDataType.GUID,
                         DocumentAttributeID = Dataflow.DataflowTemplateDefinition.OperationalResolutionKeyID,
                         Name = Dataflow.DataflowTemplateDefinition.OperationalResolutionKeyName,
                     };
@@ -608,7 +608,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                     }
                 }
                 // We want it so that the attributes do not need a db prefix in their paths.
-                doc.SetPathName("");
+                doc.PathName = string.Empty;
                 return doc;
             }
         }
@@ -654,7 +654,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                     var managedList = (item as MetaItemManagedList).List;
                     // Only unloaded managed lists are returned for refresh. Lists that are already
                     // present or loaded are skipped, which avoids duplicates and repeated loads.
-                    if (managedList != null && !sharedLists.Contains(managedList) && managedList.LoadStatus == ListState.Unloaded)
+                    if (managedList != null && !sharedLists.Contains(managedList) && managedList.LoadStatus == ListState.NotLoaded)
                         sharedLists.Add(managedList);
                 }
             }

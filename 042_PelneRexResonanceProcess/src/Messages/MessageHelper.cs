@@ -797,9 +797,9 @@ namespace PelneRex.Resonance.Process.Messages
             try
             {
                 // Try to parse what kind of item this is
-                WebPublishMethod detectedPublishMethod = WebPublishMethod.NetworkCopy;
+                WebPublishMethod detectedPublishMethod = WebPublishMethod.File;
                 // If PublishType does not parse, TryParse sets the out value to the enum's
-                // default. The NetworkCopy value set earlier is not kept.
+                // default. The File value set earlier is not kept.
                 Enum.TryParse(historyObject.PublishType, out detectedPublishMethod);
 
                 // Par down to a collection of publish instances
@@ -955,7 +955,7 @@ namespace PelneRex.Resonance.Process.Messages
                         if (entryInstance == null)
                         {
                             // Par down to a collection of sub publish instances
-                            WebPublishMethod detectedPublishMethod = WebPublishMethod.NetworkCopy;
+                            WebPublishMethod detectedPublishMethod = WebPublishMethod.File;
 
                             entryInstance = new PublishedInstance
                             {
@@ -1010,7 +1010,7 @@ namespace PelneRex.Resonance.Process.Messages
                                         InstanceID = landingPageHistory.HistoryID,
                                         Name = landingPageHistory.Name,
                                         PublishedBy = landingPageHistory.PublishedBy,
-                                        PublishedMethod = WebPublishMethod.NetworkCopy,
+                                        PublishedMethod = WebPublishMethod.File,
                                         PublishedName = landingPageHistory.PublishedIdentifier,
                                         PublishedURL = landingPageHistory.PublishURL,
                                         PublishID = landingPageHistory.PublishID,

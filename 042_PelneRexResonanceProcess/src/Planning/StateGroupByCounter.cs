@@ -214,7 +214,7 @@ namespace PelneRex.Resonance.Process.Planning
             };
             channelExecAttributeDecision.AddDecisionItem(DocumentDatabaseCatalogHelper.ElemChannelExecutionID_Name,
                 DocumentDatabaseCatalogHelper.ElemChannelExecutionID, channelExecution.ChannelExecutionID,
-                DecisionAttributeNumericOperator.Equals);
+                DecisionAttributeNumericOperator.IsEqualTo);
 
             // The cached context may still hold the filter of a previous execution; clearing first
             // keeps counts from mixing executions.

@@ -122,7 +122,7 @@ namespace PelneRex.Resonance.Process.SingleView
                     }
 
                     configurationValues = ConfigurationHelper.GetValues(
-                        ctx,
+                        connectionDetails.ConnectionStrings.OperationDatabase,
                         new List<string>
                         {
                             "SingleViewDisableTimeline",
@@ -240,7 +240,7 @@ namespace PelneRex.Resonance.Process.SingleView
                         decisionParams.AddDecisionItem(
                             customerView.NoSQLAudienceDefinition.UniqueKey,
                             Key,
-                            DecisionAttributeNumericOperator.Equals);
+                            DecisionAttributeNumericOperator.IsEqualTo);
                         readOptions.Filters.Add(decisionParams);
                         foreach (var record in ex.ReadAllRows(connectionDetails.ConnectionStrings.OperationDatabase, readOptions, NumberOfEvents))
                         {
@@ -446,7 +446,7 @@ namespace PelneRex.Resonance.Process.SingleView
                                     {
                                         DocumentDefinition = customerView.NoSQLAudienceDefinition.DocumentDefinition
                                     };
-                                    decisionParams.AddDecisionItem(customersLookupKey, Key, DecisionAttributeNumericOperator.Equals);
+                                    decisionParams.AddDecisionItem(customersLookupKey, Key, DecisionAttributeNumericOperator.IsEqualTo);
                                     readOptions.Filters.Add(decisionParams);
                                     foreach (var record in connectionDetails.DatabaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext(customerView.NoSQLAudienceDefinition.DocumentDefinition).ReadAllRows(connectionDetails.ConnectionStrings.OperationDatabase, readOptions, 100))
                                     {
@@ -511,7 +511,7 @@ namespace PelneRex.Resonance.Process.SingleView
                                             DocumentDatabaseCatalogHelper.Elem_Realtime_VisitorID,
                                             realtimeHistoryDocumentDefinition),
                                         visitorIds.First(),
-                                        DecisionAttributeNumericOperator.Equals);
+                                        DecisionAttributeNumericOperator.IsEqualTo);
                                     decisionItem.Values.Clear();
                                     foreach (var visitorId in visitorIds)
                                     {
@@ -636,7 +636,7 @@ namespace PelneRex.Resonance.Process.SingleView
                                             DocumentDatabaseCatalogHelper.Elem_Realtime_VisitorID,
                                             realtimeHistoryDocumentDefinition),
                                         visitorIds.First(),
-                                        DecisionAttributeNumericOperator.Equals);
+                                        DecisionAttributeNumericOperator.IsEqualTo);
                                     decisionItem.Values.Clear();
                                     foreach (var visitorId in visitorIds)
                                     {
@@ -1071,7 +1071,7 @@ namespace PelneRex.Resonance.Process.SingleView
                                     var realtimeHistoryColumns = new AttributeGroup(realtimeHistoryResolutionLevel)
                                     {
                                         new AttributeColumn(realtimeHistoryTable.AddColumn("PageName", ColumnDataType.String, 0)),
-                                        new AttributeColumn(realtimeHistoryTable.AddColumn("PageInstanceID", ColumnDataType.Int, 0)),
+                                        new AttributeColumn(realtimeHistoryTable.AddColumn("PageInstanceID", ColumnDataType.Integer, 0)),
                                         realtimeHistoryVisitDate
                                     };
 

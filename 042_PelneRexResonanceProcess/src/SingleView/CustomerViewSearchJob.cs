@@ -54,7 +54,7 @@ namespace PelneRex.Resonance.Process.SingleView
 
                 // The context is disposed at the end of this block. With lazy loading off, nothing
                 // can be loaded through it afterwards.
-                using (var model = ContextHelper.GetClientOpsContext(connectionDetails.ConnectionStrings.OperationDatabase, enableLazyLoading: false, trackChanges: false))
+                using (var model = ContextHelper.GetClientOpsContext(connectionDetails.ConnectionStrings.OperationDatabase))
                 {
                     if (customerViews == null)
                     {
@@ -107,8 +107,8 @@ namespace PelneRex.Resonance.Process.SingleView
                     effectiveConnectionDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(
                         connectionDetails.ConnectionStrings.ClientID,
                         attributeGroup.ResolutionKeyOverride.DatabaseID,
-                        filterByAllowedDatabases: false,
-                        sourceContext: connectionDetails?.ConnectionContext?.Clone(attributeGroup.ResolutionKeyOverride.DatabaseID));
+                        allowSystemConnection: false,
+                        connectionContext: connectionDetails?.ConnectionContext?.Clone(attributeGroup.ResolutionKeyOverride.DatabaseID));
                     if (effectiveConnectionDetails == null)
                     {
                         throw SingleCustomerViewException.DatabaseConnectionDetailsNotLoaded();

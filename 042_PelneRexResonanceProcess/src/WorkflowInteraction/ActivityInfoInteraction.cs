@@ -62,5 +62,12 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         /// </summary>
         [DataMember]
         public bool IsFulfillment { get; set; }
+
+        /// <summary>
+        /// Set for dataflow activities that have a dataflow template (the client offers the
+        /// template's results only then).
+        /// </summary>
+        [DataMember]
+        public bool HasDataflowTemplateAssociation { get; set; }
     }
 }

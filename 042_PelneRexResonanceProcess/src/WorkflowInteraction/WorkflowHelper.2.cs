@@ -155,6 +155,26 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             }
         }
 
+        /// <summary>
+        /// Sets the status of a workflow run found by its association instance ID. Only the latest
+        /// run of its association gets a new LastEventTimestamp, so an older run (a rollback of it,
+        /// say) never sorts above its successor; a run that is not found changes nothing.
+        /// </summary>
+        public static void UpdateWorkflowStatus(ClientOpsContext dbContext, int workflowAssociationInstanceID, WorkflowInstanceStatus status, bool isLatestWorkflow)
+        {
+            var workflow = GetWorkflow(dbContext, workflowAssociationInstanceID);
+            if (workflow == null)
+            {
+                return;
+            }
+            workflow.Status = status.ToString();
+            if (isLatestWorkflow)
+            {
+                workflow.LastEventTimestamp = DateTime.UtcNow;
+            }
+            SubmitChanges(dbContext);
+        }
+
         public static void UpdateWorkflowStatus(ClientOpsContext dbContext, string connectionString, Guid workflowInstanceID, WorkflowInstanceStatus status, bool interactionWorkflowOnly = false)
         {
             var workflow = dbContext.InteractionWorkflows.Where(wi => wi.WorkflowInstanceID == workflowInstanceID).FirstOrDefault();

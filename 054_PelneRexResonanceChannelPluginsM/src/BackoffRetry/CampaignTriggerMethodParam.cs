@@ -1,4 +1,5 @@
 using PelneRex.Plugins.Helpers;
+using ExponentialBackoffRetryHelper = PelneRex.Plugins.Helpers.ExponentialBackoffRetryHelper;
 using System;
 
 namespace PelneRex.Resonance.ChannelPlugins.Marigold.BackoffRetry

@@ -11,6 +11,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold.Model
     {
         private HostedFolderItemInfo _rootFolder;
 
+        public override Type GetParentCollectionType() => typeof(HostedRootFolders);
+
         public HostedRootFolder(HostedFolderItemInfo rootfolder)
         {
             // Throws when rootfolder is null. The entry takes its name from the root folder.

@@ -431,7 +431,7 @@ namespace PelneRex.Google.Shared.GoogleAds
         {
             get
             {
-                return DeliveryTypes.Data;
+                return DeliveryTypes.Direct;
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using LocalizableAttribute = System.ComponentModel.LocalizableAttribute;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;

@@ -99,7 +99,7 @@ internal sealed class TwilioContentRenderer
                 return $"[RPICONTENTSID]{contentSidInsert.ContentSid}[/RPICONTENTSID]";
             }
 
-            if (template.MobileMessaging == MobileMessagingType.MobileTextMessage)
+            if (template.MobileMessaging == MobileMessagingType.SMS)
             {
                 var mmsContentURL = string.Empty;
                 if (embeddedObject is IImageContent
@@ -466,7 +466,7 @@ internal sealed class TwilioContentRenderer
                 {
                     case ColumnDataType.Date:
                     case ColumnDataType.Time:
-                    case ColumnDataType.InstantGlobal:
+                    case ColumnDataType.DateTimeOffset:
                         if (contentFormat is DateAttributeFormat dateAttributeFormat)
                         {
                             if (dateAttributeFormat.IsUsingCustomDateFormat)
@@ -492,7 +492,7 @@ internal sealed class TwilioContentRenderer
         {
             var formatSpecifier = "N";
 
-            if (decimalAttribute.DecimalDisplay == DecimalStyle.Percent)
+            if (decimalAttribute.DecimalDisplay == DecimalStyle.Percentage)
             {
                 formatSpecifier = "P";
             }
@@ -509,7 +509,7 @@ internal sealed class TwilioContentRenderer
         }
 
         // Currency columns always use "C", overriding any decimal format.
-        if (attribute.DataType == ColumnDataType.Currency)
+        if (attribute.DataType == ColumnDataType.Money)
         {
             dataFormat = "| format_number:'C'";
         }

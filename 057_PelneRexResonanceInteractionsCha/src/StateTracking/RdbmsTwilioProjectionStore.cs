@@ -226,7 +226,7 @@ public sealed class RdbmsTwilioProjectionStore : ITwilioProjectionStore
         var identityFuncCol = hasIdentity
             ? qg.GetIdentityFunction(qg.WriteSchema, tableName, "EventID") + ", "
             : string.Empty;
-        var rpTarget = qg.GetDatabaseType(ColumnDataType.Text, 0, true);
+        var rpTarget = qg.GetDatabaseType(ColumnDataType.String, 0, true);
         var enTarget = qg.GetDatabaseType(ColumnDataType.String, 255, true);
         var tsTarget = qg.GetDatabaseType(ColumnDataType.DateTime, 0, true);
 

@@ -1,5 +1,6 @@
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
+using PelneRex.Shared.Exceptions;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Shared.DataModels.Client;
@@ -39,5 +40,16 @@ public sealed class ClientJobTests : IDisposable
         var stored = Assert.IsType<ScheduledTriggerExecutionResults>(jobs.GetResults(null, submitted.JobID, 1, false));
         Assert.Equal(start, stored.ReportStartDate);
         Assert.Equal(end, stored.ReportEndDate);
+    }
+
+    [Fact]
+    public void Job_whose_definition_is_no_job_definition_fails_to_load_and_stays_waiting()
+    {
+        var notADefinition = new ScheduledTriggerExecutionResults { ReportStartDate = new DateTime(2026, 1, 1) };
+        using var jobs = new ClientJobsDataContext(NewContext());
+        var submitted = jobs.SubmitJob(Guid.NewGuid(), notADefinition.GetXML(), "ScheduledTriggerExecution", "Triggers", "Report", "jane", 1);
+
+        Assert.Throws<QueryComponentException>(() => jobs.LoadDefinition(submitted.JobID));
+        Assert.Equal(ClientJobStatus.WaitingExecution, jobs.GetJobSummary(submitted.JobID).Status);
     }
 }

@@ -21,6 +21,9 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
 
         public List<DocumentDatabaseDecision> Filters { get; } = new List<DocumentDatabaseDecision>();
 
+        /// <summary>The arrays of the document unwound in the read (one row an array element).</summary>
+        public List<UnwindOptions> UnwindConfig { get; } = new List<UnwindOptions>();
+
         public OrderedCollection<OrderByAttribute> OrderByAttributes { get; set; } = new OrderedCollection<OrderByAttribute>();
 
         public eSamplingRule SamplingRule { get; set; } = eSamplingRule.NoSampling;

@@ -107,6 +107,8 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
         /// An attribute parameter on an element of this catalog, found by id when one is given,
         /// else by path name; null when the catalog has no such element.
         /// </summary>
+        public AttributeParameter? GetAttributeParameter(IDocumentDefinition definition, Guid elementID) => GetAttributeParameter(definition, elementID, string.Empty);
+
         public AttributeParameter? GetAttributeParameter(IDocumentDefinition definition, Guid? elementID, string pathName)
         {
             var element = elementID.HasValue ? GetElementOnID(elementID.Value) : null;

@@ -1,3 +1,5 @@
+using PelneRex.Shared.Serialization;
+using PelneRex.Shared.SessionStorage;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,21 +7,18 @@ using System.Linq;
 namespace PelneRex.Resonance.DatabaseObjects.TableJoin
 {
     /// <summary>
-    /// The joins known between the tables of a database. Lookups compare table names without
+    /// The joins known between the tables of a database, stored as a collection (the joins name it as
+    /// their parent collection) and held by the query generators. Lookups compare table names without
     /// case and find a join whichever side each table is on.
     /// </summary>
     [Serializable]
-    public class TableJoinList : List<ITableJoin>
+    public class TableJoinList : BaseSerializationCollection<ITableJoin>
     {
         public TableJoinList()
         {
         }
 
-        public DateTime LastUpdated { get; set; }
-
-        public List<ITableJoin> Objects => this;
-
-        public new void Add(ITableJoin join)
+        public override void Add(ITableJoin join)
         {
             base.Add(join);
             if (join is TableJoinSimple simple)
@@ -27,6 +26,40 @@ namespace PelneRex.Resonance.DatabaseObjects.TableJoin
                 simple.TableJoinList = this;
             }
             LastUpdated = DateTime.UtcNow;
+        }
+
+        /// <summary>The number of joins held.</summary>
+        public int Count => Objects.Count;
+
+        public ITableJoin this[int index] => (ITableJoin)Objects[index];
+
+        /// <summary>Adds each join (as <see cref="Add"/>).</summary>
+        public void AddRange(IEnumerable<ITableJoin> joins)
+        {
+            foreach (ITableJoin join in joins.ToList())
+            {
+                Add(join);
+            }
+        }
+
+        /// <summary>Removes the joins that match; returns how many were removed.</summary>
+        public int RemoveAll(Predicate<ITableJoin> match)
+        {
+            List<ITableJoin> gone = this.Where(j => match(j)).ToList();
+            foreach (ITableJoin join in gone)
+            {
+                Remove(join);
+            }
+            return gone.Count;
+        }
+
+        /// <summary>Removes every join.</summary>
+        public void Clear()
+        {
+            foreach (ITableJoin join in this.ToList())
+            {
+                Remove(join);
+            }
         }
 
         /// <summary>The join between the two named tables (either way round), or null.</summary>
@@ -80,6 +113,57 @@ namespace PelneRex.Resonance.DatabaseObjects.TableJoin
         {
             return this.Any(j => Joins(j, tableName1, tableName2) &&
                                  (IsOfDatabase(j, databaseID1) || IsOfDatabase(j, databaseID2)));
+        }
+
+        /// <summary>
+        /// The columns of <paramref name="tableName1"/> that its join with <paramref name="tableName2"/> matches on (its
+        /// side of each key pair; for a join through other tables, of the step that starts at it); empty when the
+        /// tables have no join.
+        /// </summary>
+        public List<DatabaseColumn> GetTableJoinKeys(Guid? databaseID, string tableName1, string tableName2)
+        {
+            ITableJoin? join = GetJoin(databaseID, tableName1, tableName2);
+            TableJoinSimple? step = join as TableJoinSimple ??
+                (join as TableJoinMultiple)?.TableJoinList.FirstOrDefault(j => j != null &&
+                    (Same(j.Table1?.TableName ?? string.Empty, tableName1) || Same(j.Table2?.TableName ?? string.Empty, tableName1)));
+            if (step == null)
+            {
+                return new List<DatabaseColumn>();
+            }
+            bool isFirst = Same(step.Table1?.TableName ?? string.Empty, tableName1);
+            return step.JoinKeyPairs.Select(p => isFirst ? p.JoinKey1 : p.JoinKey2).Where(c => c != null).Select(c => c!).ToList();
+        }
+
+        /// <summary>A list holding a clone of each join (same IDs), so joins added to the copy leave this list as it is.</summary>
+        public TableJoinList Clone()
+        {
+            var copy = new TableJoinList();
+            foreach (ITableJoin join in this)
+            {
+                copy.Add(join.Clone());
+            }
+            copy.LastUpdated = LastUpdated;
+            return copy;
+        }
+
+        /// <summary>Points the tables of the joins at their databases in the session's Databases collection (by database ID).</summary>
+        public void UpdateFromSessionObjects(SessionObjects sessionObjects)
+        {
+            if (sessionObjects.GetSerializationCollection(typeof(Databases)) is not Databases databases)
+            {
+                return;
+            }
+            foreach (ITableJoin join in this)
+            {
+                foreach (DatabaseTable? table in new[] { join.Table1, join.Table2 })
+                {
+                    Database? database = table == null ? null : databases.FirstOrDefault(d => d.ID == table.DatabaseID);
+                    if (database != null)
+                    {
+                        table!.SourceDatabase = database;
+                    }
+                }
+            }
         }
 
         private static bool IsOfDatabase(ITableJoin join, Guid? databaseID)

@@ -1,3 +1,4 @@
+using PelneRex.Shared.Serialization;
 using System;
 
 namespace PelneRex.Resonance.Shared.Lists
@@ -5,13 +6,33 @@ namespace PelneRex.Resonance.Shared.Lists
     /// <summary>
     /// One entry of a managed list: the value that is stored and the name it is shown by. Label is
     /// the text a picker shows and filters on: the name, or the value when there is no name.
+    /// Entries are serializable objects, so an entry kept by a setting or a content item (a region
+    /// code, say) is stored with it and reports its changes.
     /// </summary>
     [Serializable]
-    public class ListItem
+    public class ListItem : SerializorBase
     {
-        public string Name { get; set; } = string.Empty;
+        private string _value = string.Empty;
 
-        public string Value { get; set; } = string.Empty;
+        public ListItem()
+        {
+            Name = string.Empty;
+        }
+
+        [SerializorProperty("val")]
+        public string Value
+        {
+            get { return _value; }
+            set
+            {
+                if (_value == value)
+                {
+                    return;
+                }
+                _value = value;
+                RaisePropertyChanged("Value");
+            }
+        }
 
         public bool IsSelected { get; set; }
 

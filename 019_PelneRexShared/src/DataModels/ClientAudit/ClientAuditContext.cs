@@ -29,6 +29,18 @@ namespace PelneRex.Shared.DataModels.ClientAudit
 
         public virtual DbSet<ExportTempTableLookup> ExportTempTableLookups { get; set; }
 
+        public virtual DbSet<StagedOfferContent> StagedOfferContent { get; set; }
+
+        public virtual DbSet<DataflowAuditSummary> DataflowAuditSummaries { get; set; }
+
+        public virtual DbSet<DataflowAuditField> DataflowAuditFields { get; set; }
+
+        public virtual DbSet<DataflowAuditExecutionLookup> DataflowAuditExecutionLookups { get; set; }
+
+        public virtual DbSet<DataflowTempTableLookup> DataflowTempTableLookups { get; set; }
+
+        public virtual DbSet<DataManagementJobDetail> DataManagementJobDetails { get; set; }
+
         /// <summary>
         /// The number of audit events between the two times (both inclusive), counted per event
         /// (the audit sub type, e.g. "Activity Completed") and its detail text.
@@ -102,6 +114,51 @@ namespace PelneRex.Shared.DataModels.ClientAudit
             {
                 entity.HasKey(e => e.TempTableName);
                 entity.ToTable("ExportTempTableLookup");
+            });
+
+            modelBuilder.Entity<StagedOfferContent>(entity =>
+            {
+                entity.HasKey(e => e.Id);
+                entity.ToTable("StagedOfferContent");
+            });
+
+            // Written by the dataflow audit (DataflowAuditHelper); fields and channel lookups
+            // belong to a summary by run and output ID.
+            modelBuilder.Entity<DataflowAuditSummary>(entity =>
+            {
+                entity.HasKey(e => e.ID);
+                entity.ToTable("DataflowAuditSummary");
+                entity.HasAlternateKey(e => new { e.DataflowInstanceID, e.OutputID });
+                entity.HasMany(e => e.AuditFields).WithOne()
+                    .HasForeignKey(f => new { f.DataflowInstanceID, f.OutputID })
+                    .HasPrincipalKey(e => new { e.DataflowInstanceID, e.OutputID });
+                entity.HasMany(e => e.ExecutionLookups).WithOne()
+                    .HasForeignKey(l => new { l.DataflowInstanceID, l.OutputID })
+                    .HasPrincipalKey(e => new { e.DataflowInstanceID, e.OutputID });
+            });
+
+            modelBuilder.Entity<DataflowAuditField>(entity =>
+            {
+                entity.HasKey(e => e.ID);
+                entity.ToTable("DataflowAuditFields");
+            });
+
+            modelBuilder.Entity<DataflowAuditExecutionLookup>(entity =>
+            {
+                entity.HasKey(e => e.ID);
+                entity.ToTable("DataflowAuditExecutionLookup");
+            });
+
+            modelBuilder.Entity<DataflowTempTableLookup>(entity =>
+            {
+                entity.HasKey(e => e.TempTableName);
+                entity.ToTable("DataflowTempTableLookup");
+            });
+
+            modelBuilder.Entity<DataManagementJobDetail>(entity =>
+            {
+                entity.HasKey(e => e.ID);
+                entity.ToTable("DataManagementJobDetail");
             });
         }
     }

@@ -27,7 +27,7 @@ public class ValidateChannelsJob : ClientJobBase
                 {
                     // Channels are loaded from the operation database, and channel tasks are then
                     // updated against that collection.
-                    var controller = SessionStorage.CollectionPersistence.GetObjectCollection<Channels>(connectionDetails.ConnectionStrings.OperationDatabase, false);
+                    var controller = global::PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<Channels>(connectionDetails.ConnectionStrings.OperationDatabase, false);
                     ChannelTaskHelper.UpdateChannelTasks(connectionDetails.ConnectionStrings, controller);
                 }
 

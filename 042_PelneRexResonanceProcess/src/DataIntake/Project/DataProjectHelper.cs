@@ -148,7 +148,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
         public static string GetFilePreview(string fileName, string serverFolderName, Guid clientID)
         {
             // Get the client details
-            DatabaseConnectionDetails dataBaseConnectionDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientID, false);
+            DatabaseConnectionDetails dataBaseConnectionDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientID, allowSystemConnection: false);
             // Get the file that we are reading the text from
             FileInfo file = DataProjectExecutionHelper.GetProcessingFileInfo(dataBaseConnectionDetails.ConnectionStrings.OperationDatabase, fileName, serverFolderName);
             if (!file.Exists)
@@ -291,8 +291,8 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
                 // The latest job's state overrides the status taken from history; for example, a
                 // pending analyse after a past load shows WaitingForAnalysis while IsFirstInstance
                 // stays false.
-                if (latestJob.Status == ClientJobStatus.Pending ||
-                    latestJob.Status == ClientJobStatus.Running)
+                if (latestJob.Status == ClientJobStatus.WaitingExecution ||
+                    latestJob.Status == ClientJobStatus.Executing)
                 {
                     if (latestJob.JobType.Equals("Analyze file"))
                     {

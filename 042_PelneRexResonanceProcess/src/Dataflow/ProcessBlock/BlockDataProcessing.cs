@@ -39,9 +39,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             _DefaultOutput = new BlockOutput(Name, this);
             _BlockOutputs.Add(_DefaultOutput);
             Bands = new OrderedCollection<BlockOutputDataProcessing>();
-            // The parameterless constructor starts with AllowTop, while the named constructor
-            // below starts with RandomPickAndDuplicate.
-            _SamplingRule = eSamplingRule.AllowTop;
+            // The parameterless constructor starts with Top, while the named constructor
+            // below starts with Random.
+            _SamplingRule = eSamplingRule.Top;
             _OrderByDirection = eOrderBy.Descending;
         }
 
@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             _DefaultOutput = new BlockOutput(Name, this);
             _BlockOutputs.Add(_DefaultOutput);
             Bands = new OrderedCollection<BlockOutputDataProcessing>();
-            _SamplingRule = eSamplingRule.RandomPickAndDuplicate;
+            _SamplingRule = eSamplingRule.Random;
             _OrderByDirection = eOrderBy.Descending;
         }
 
@@ -615,7 +615,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                         SampleDefinition definition = new SampleDefinition()
                         {
                             SampleName = dataProcessingOutput.SampleName,
-                            Value = dataProcessingOutput.Value,
+                            Value = (double?)dataProcessingOutput.Value,
                             SamplePercentVolume = dataProcessingOutput.SamplePercentVolume
                         };
 

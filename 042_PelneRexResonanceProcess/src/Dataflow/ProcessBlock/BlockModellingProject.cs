@@ -42,7 +42,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             _DefaultOutput = new BlockOutput(Name, this);
             _BlockOutputs.Add(_DefaultOutput);
             Bands = new OrderedCollection<BlockOutputDataProcessing>();
-            _SamplingRule = eSamplingRule.Sample;
+            _SamplingRule = eSamplingRule.Random;
             _OrderByDirection = eOrderBy.Descending;
             _RecommendationRank = 1;
         }
@@ -55,7 +55,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             _DefaultOutput = new BlockOutput(Name, this);
             _BlockOutputs.Add(_DefaultOutput);
             Bands = new OrderedCollection<BlockOutputDataProcessing>();
-            _SamplingRule = eSamplingRule.Sample;
+            _SamplingRule = eSamplingRule.Random;
             _OrderByDirection = eOrderBy.Descending;
             _RecommendationRank = 1;
         }

@@ -77,7 +77,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 {
                     if (this.IsDocumentDatabase)
                     {
-                        var ddl = CollectionPersistence.GetObjectCollection<DocumentDatabaseDefinitions>(this.ProcessInstance.OperationalDatabase.ConnectionString, mustExist: false);
+                        var ddl = CollectionPersistence.GetObjectCollection<DocumentDatabaseDefinitions>(this.ProcessInstance.OperationalDatabase.ConnectionString);
                         templateResolutionLevel = ddl.GetDefault();
                         // Falls back to the first definition when none is marked default; an empty
                         // collection leaves this null.
@@ -89,7 +89,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     }
                     else
                     {
-                        var rll = CollectionPersistence.GetObjectCollection<ResolutionLevels>(this.ProcessInstance.OperationalDatabase.ConnectionString, mustExist: false);
+                        var rll = CollectionPersistence.GetObjectCollection<ResolutionLevels>(this.ProcessInstance.OperationalDatabase.ConnectionString);
                         templateResolutionLevel = rll.GetDefault();
                         if (templateResolutionLevel == null)
                         {
@@ -285,7 +285,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
 
     protected void UpdateChannelExecutionStatus(ChannelExecutionStatus status)
     {
-        using (ClientOpsContext ctx = ContextHelper.GetClientOpsContext(this.ProcessInstance.OperationalDatabase.ConnectionString, bypassAudit: false, readUncommited: false))
+        using (ClientOpsContext ctx = ContextHelper.GetClientOpsContext(this.ProcessInstance.OperationalDatabase.ConnectionString))
         {
             int iterationNum = 1;
             if (this.ProcessInstance is DataflowInstance)
@@ -658,7 +658,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
 
                         List<string> queries = new List<string>();
                         var tblRealTimeOutput = CampaignOutputHelper.GetOfferHistoryRealtimeControlTable(template.OutputDefinition, processInstance.QueryGenerator);
-                        processInstance.QueryGenerator.GetQueryStrings_InsertValueRow(queries, tblRealTimeOutput, values, string.Empty);
+                        processInstance.QueryGenerator.GetQueryStrings_InsertValueRow(queries, tblRealTimeOutput, values, string.Empty, null);
                         processInstance.MainDatabase.Execute(queries);
                     }
                 }

@@ -134,7 +134,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             dedupeFilterInteraction.DecisionItems.Add(new DecisionRuleAssociation()
             {
                 DecisionRule = dedupeFilterDoc,
-                EvaluationMode = DecisionRuleEvaluation.EvaluateAsMain
+                EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
             });
 
             dedupeFilterDoc.DecisionItems.Add(new DecisionAttributeNumeric()
@@ -257,7 +257,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 ohDef.UniqueKey,
                 ohDef.Attributes.ToList(),
                 dedupeAttributes,
-                this.ProcessInstance.IsSandBox ? ohDef.OfferHistoryCollectionName + "_test" : ohDef.OfferHistoryCollectionName,
+                ((IProcessInstanceDataflow)this.ProcessInstance).IsSandBox ? ohDef.OfferHistoryCollectionName + "_test" : ohDef.OfferHistoryCollectionName,
                 additionalMetadata,
                 InstanceContactKey);
 

@@ -86,7 +86,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             new DecisionRuleAssociation
                             {
                                 DecisionRule = generalDecision,
-                                EvaluationMode = DecisionRuleEvaluation.PerRow
+                                EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
                             });
 
                         // In a sandbox run there may be no channel execution record, so documents
@@ -315,7 +315,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                             lastCount);
                                             row1.Total = lastCount;
                                             row1.AddRowInformation(
-                                            "startDate", completeExec.InitialisedTimeStamp.ToUniversalTime());
+                                            "startDate", completeExec.InitialisedTimeStamp.ToUniversalTime(), string.Empty);
                                         }
                                         else
                                         {
@@ -348,7 +348,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                             0);
                                         snapshotRow.Total = thisCount;
                                         snapshotRow.AddRowInformation(
-                                            "startDate", this.InitialisedTimeStamp.ToUniversalTime());
+                                            "startDate", this.InitialisedTimeStamp.ToUniversalTime(), string.Empty);
                                     }
                                 }
                             }

@@ -55,7 +55,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 try
                 {
                     // Because the full stop occurs after the stop current
-                    using (InteractionWorkflowDataContext channelStatsDataContext = new InteractionWorkflowDataContext(this.ProcessInstance.OperationalDatabase.ConnectionString!, prepareShards: false))
+                    using (InteractionWorkflowDataContext channelStatsDataContext = new InteractionWorkflowDataContext(this.ProcessInstance.OperationalDatabase.ConnectionString!))
                     {
                         // Historic and current result rows are removed in the same context and
                         // saved together by one SubmitChanges call.
@@ -78,7 +78,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 {
                     this.ProcessInstance.OutputWriter.DeleteRelativeDirectory(
                         this.RelativeExportFilePath,
-                        delteSubDirs: true);
+                        recursive: true);
                 }
             }
             catch (Exception)
@@ -260,7 +260,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         new PelneRex.Resonance.Attribute.AttributeConstant(definition.ChannelExecutionIDField!, this._ChannelExecutionID, ColumnDataType.Integer));
                     rule.AddCriterion(criterion);
 
-                    var countString = this.ProcessInstance.QueryGenerator.GetCountQueryString(rule, appendSelectedCosmosIfSelectedIsntSetup: true);
+                    var countString = this.ProcessInstance.QueryGenerator.GetCountQueryString(rule);
                     // Defaults to true so that a failed count query falls through to the update
                     // branch. An unreadable details table then never gets a second insert for the
                     // same channel execution ID.
@@ -285,7 +285,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         {
                             // Copy the template since we are going to modify it.
                             backfillTemplate = (ExportTemplate)definition.BackfillExportTemplate
-                                .CopySerializorObject(cloneAllowedObjectsOnly: false, includeHiddenChildrenAttributes: true);
+                                .CopySerializorObject(false, true, false);
 
                             // Remove values that came with the template because this will be it's own id
                             backfillTemplate.Attributes.Clear();
@@ -491,16 +491,16 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 this.ProcessInstance.OutputWriter!,
                                 backfillTemplate!,
                                 definition,
-                                originalRule: null,
+                                filter: null,
                                 backfillProperties,
                                 this,
-                                wasTransactional: false,
+                                isDelete: false,
                                 context,
                                 output.ConnectionDetails,
                                 null,
                                 backfillSeedsList,
-                                backfillTemplateAvailable: alreadyExists,
-                                invalidSpecialChars: "_"); //GetDetails function uses -1 for display purposes. By using "_" instead of the default "-", details backfill files can be easily differentiated.)
+                                isUpsert: alreadyExists,
+                                fileNameSeperator: "_"); //GetDetails function uses -1 for display purposes. By using "_" instead of the default "-", details backfill files can be easily differentiated.)
                         }
                         catch (Exception ex)
                         {
@@ -626,7 +626,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         List<Seed> backfillSeedsList = new List<Seed>();
                         // Copy the template since we are going to modify it.
                         ExportTemplate backfillTemplate = (ExportTemplate)definition.BackfillExportTemplate
-                            .CopySerializorObject(cloneAllowedObjectsOnly: false, includeHiddenChildrenAttributes: true);
+                            .CopySerializorObject(false, true, false);
 
                         // Remove values that came with the template because this will be it's own id
                         backfillTemplate.Attributes.Clear();
@@ -695,16 +695,16 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 output.OutputWriter!,
                                 backfillTemplate,
                                 definition,
-                                originalRule: null,
+                                filter: null,
                                 backfillProperties,
                                 this,
-                                wasTransactional: false,
+                                isDelete: false,
                                 context,
                                 output.ConnectionDetails,
                                 null,
                                 backfillSeedsList,
-                                backfillTemplateAvailable: true,
-                                invalidSpecialChars: "_"); //GetDetails function uses -1 for display purposes. By using "_" instead of the default "-", details backfill files can be easily differentiated.)
+                                isUpsert: true,
+                                fileNameSeperator: "_"); //GetDetails function uses -1 for display purposes. By using "_" instead of the default "-", details backfill files can be easily differentiated.)
                         }
                         catch (Exception ex)
                         {

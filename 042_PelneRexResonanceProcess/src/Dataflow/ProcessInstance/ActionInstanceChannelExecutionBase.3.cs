@@ -192,7 +192,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                         sf.DecisionItems.Add(new DecisionRuleAssociation
                         {
                             DecisionRule = dtodc,
-                            EvaluationMode = DecisionRuleEvaluation.Inverted
+                            EvaluationMode = DecisionRuleEvaluation.RuleIsNotPassed
                         });
                         dtodc.DecisionItems.Add(new DecisionAttributeString
                         {
@@ -236,7 +236,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                         sf.Add(csf);
                         var ecsf = csf.Add(new CriterionNullSelection(this.InstanceContactKey));
                         ecsf.InclusionRule = InclusionRule.Exclude;
-                        csf.Add(new CriterionAttributeComparison(this.InstanceContactKey, new AttributeConstant(""), CriterionOperator.NotEqual));
+                        csf.Add(new CriterionAttributeComparison(this.InstanceContactKey, new AttributeConstant(""), CriterionOperator.NotEqualTo));
 
                         crit = csf;
                     }
@@ -252,10 +252,10 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                         }
                         // Contacts that have a row in the channel's suppression table are
                         // excluded.
-                        var csasf = new CriterionAssociation(new CriterionExists(new AttributeExists(crit.DatabaseTable, supTable))
+                        var csasf = new CriterionAssociation(new CriterionExists(new AttributeExists(crit.DatabaseTable, supTable)))
                         {
                             InclusionRule = InclusionRule.Exclude
-                        });
+                        };
                         crit.Add(csasf);
                     }
 
@@ -312,7 +312,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 var sTable = new DataSamplerTable(selectAll, $"NORTALIA_OH_CK_{this._ChannelExecutionID}", false)
                 {
                     SamplingRule = eSamplingRule.NoSampling,
-                    DeduplicationRule = eDeduplicationRule.do_not_deduplicate_data,
+                    DeduplicationRule = eDeduplicationRule.NoDeduplication,
                 };
                 // The input filter is copied before it is added, so the sampler never shares the
                 // filter object used elsewhere in this instance.

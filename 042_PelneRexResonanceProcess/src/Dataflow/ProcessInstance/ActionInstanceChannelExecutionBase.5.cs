@@ -81,7 +81,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     DocumentDefinition = documentAudience.OfferHistoryDefinition.DocumentDefinition,
                     ObjectID = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.DocPelneRexChannelExecution
                 };
-                dR.DecisionItems.Add(new DecisionRuleAssociation() { DecisionRule = dRclause, EvaluationMode = DecisionRuleEvaluation.EvaluateAll });
+                dR.DecisionItems.Add(new DecisionRuleAssociation() { DecisionRule = dRclause, EvaluationMode = DecisionRuleEvaluation.RuleIsPassed });
             }
 
 
@@ -144,7 +144,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     Name = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionDate_Name,
                     ParameterID = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionDate,
                     Value = timeStampOfDate,
-                    Operator = DecisionAttributeDateOperator.IsAfterOrEqual
+                    Operator = DecisionAttributeDateOperator.IsAfter
                 });
             }
 

@@ -203,7 +203,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 						{
 							return;
 						}
-						processInstance.ProcessStageComplete(outputChange: false);
+						processInstance.ProcessStageComplete(alwaysSaveState: false);
 					}
 				}
 				else if (processInstance.IsSandBox == true && objectAction.Channel != null)
@@ -342,7 +342,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 				if (processInstance.IsSandBox == false || this.IsExecuteFulfillmentRequiredInTestMode == true)
 				{
 					// CONTROL: This channel requires subscribers.
-					if (this.TestChannelConnectivity(testFilters: false) == false)
+					if (this.TestChannelConnectivity(null) == false)
 					{
 						return;
 					}

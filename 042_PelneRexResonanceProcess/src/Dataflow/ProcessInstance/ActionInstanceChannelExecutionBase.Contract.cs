@@ -326,9 +326,9 @@ public abstract partial class ActionInstanceChannelExecutionBase
     /// <summary>
     /// The reader of this execution's records, one row of attribute values at a time.
     /// </summary>
-    protected virtual OfferDataSamplerWithMaps GetOfferDataSampler()
+    protected virtual OfferDataSampler GetOfferDataSampler()
     {
-        return new OfferDataSamplerWithMaps(this);
+        return new OfferDataSampler(this);
     }
 
     /// <summary>

@@ -77,7 +77,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     (!dataflow.IsSandBox || outputDefinition.IsBackfillAppliedToTestMode))
                 {
                     var backfillOfferHistoryTable = outputDefinition.GetVirtualOfferHistoryTable(this.ProcessInstance.QueryGenerator);
-                    backfillTemplate = (ExportTemplate)outputDefinition.BackfillExportTemplate.CopySerializorObject(copyPersistanceObject: false, saveEditReference: true);
+                    backfillTemplate = (ExportTemplate)outputDefinition.BackfillExportTemplate.CopySerializorObject(false, true, false);
                     backfillTemplate.Attributes.Clear();
                     backfillTemplate.OrderByAttributes.Clear();
                     backfillTemplate.Resolution = backfillOfferHistoryTable.GetAsDefaultResolutionLevel(outputDefinition.ContactIDField);
@@ -262,10 +262,10 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                     // Create a data sampler as specified via the template. The Data Sampler will write out
                     // the contents of a template that contains fully resolved addresses.
-                    var sampler = new DataSamplerTable(attributes, $"NORTALIA_OH_DD_{ChannelExecutionID.ToString()}")
+                    var sampler = new DataSamplerTable(attributes, $"NORTALIA_OH_DD_{ChannelExecutionID.ToString()}", false)
                     {
                         Filters = { filters },
-                        OutputMode = eOutputMode.Table
+                        OutputMode = eOutputMode.CreateNew
                     };
                     sampler.DeduplicationRule = eDeduplicationRule.NoDeduplication;
 
@@ -329,7 +329,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             });
                     }
 
-                    this.ProcessInstance.MainDatabase.Execute(sampleQueries, throwErrors: false);
+                    this.ProcessInstance.MainDatabase.Execute_ContinueOnFailure(sampleQueries);
 
                     AttributeColumn constraintColumn = null;
                     if (addressKeyDeduplicationRequired)
@@ -367,7 +367,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         {
                             var predropSqlQueries = new List<string>();
                             dataflow.QueryGenerator.GetQueryStrings_DropTable(predropSqlQueries, dataflow.QueryGenerator.WriteSchema, sampleTable.TableName);
-                            this.ProcessInstance.MainDatabase.Execute(predropSqlQueries, throwErrors: false);
+                            this.ProcessInstance.MainDatabase.Execute_ContinueOnFailure(predropSqlQueries);
                         }
                         catch (Exception ex)
                         {
@@ -389,9 +389,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var dedupedName = this.ProcessInstance.QueryGenerator.GetDBLimitedFieldName(((SerializorBase)currentAction).Name);
                     var dedupedTable = new DataSamplerTable(dedupeAttributes, QueryGeneratorHelper.RemoveIllegalCharacters($"{dedupedName}_Dedupe_{Guid.NewGuid().ToString().Substring(0, 8)}"), true)
                     {
-                        OutputMode = eOutputMode.Table
+                        OutputMode = eOutputMode.CreateNew
                     };
-                    dedupedTable.DeduplicationRule = eDeduplicationRule.Preserve;
+                    dedupedTable.DeduplicationRule = eDeduplicationRule.NoDeduplication;
                     dedupedTable.AddUniqueID = true; // Need to add identity in this scenario.
 
                     //The step above deduplicates the data frame table on the custom contact key.
@@ -454,7 +454,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     try
                     {
                         this.SetSQLLoggingContext("De-duplicate channel data");
-                        this.ProcessInstance.MainDatabase.Execute(queries2, throwErrors: false);
+                        this.ProcessInstance.MainDatabase.Execute_ContinueOnFailure(queries2);
                     }
                     finally
                     {
@@ -528,8 +528,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         filteredFinalColumns,
                         fieldsToLog,
                         attributesToLog,
-                        sortKeys: "RPContactID",
-                        selectKey: true);
+                        identityFieldName: "RPContactID",
+                        alwaysExcludeOnKeys: true);
 
                     // drop the pre dd table. We shouldn't do this at the final step so that the pre OH table (with unique ID appended) can be used as Channel Execution source
                     dataflow.QueryGenerator.GetQueryStrings_DropTable(
@@ -578,8 +578,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         filters,
                         fieldsToLog,
                         attributesToLog,
-                        sortKeys: "RPContactID",
-                        selectKey: true);
+                        identityFieldName: "RPContactID",
+                        alwaysExcludeOnKeys: true);
                 }
 
                 // Update the backfill template's attributes to match the attributes injected into the

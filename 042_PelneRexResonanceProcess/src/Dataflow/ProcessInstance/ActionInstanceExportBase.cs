@@ -11,6 +11,8 @@ using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.TextBuilder;
+using PelneRex.Shared.Configuration;
+using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 
@@ -62,7 +64,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             // (see Sample File Path settings) and we don't want to record modifications.
                             if (ProcessInstance is IProcessInstanceDataflow)
                             {
-                                UpdateFromSessionWithDynamicDependants((Shared.ExportTemplate)refreshedExportTemplate, (ProcessInstance as IProcessInstanceDataflow)!.Session);
+                                refreshedExportTemplate.UpdateFromSessionObjects((ProcessInstance as IProcessInstanceDataflow)!.Session);
                             }
                         }
                     }
@@ -139,9 +141,9 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                 // refresh the column from the temp table so that in-memory join drop off is taken into account
                                 // when sorting what to deduplicate
                                 Resonance.DatabaseObjects.DatabaseColumn? refreshedSelectedColumn = null;
-                                // Only KeepTopAttribute takes the column from the temp table. All
+                                // Only DescendingPriorityField (keep the top attribute) takes the column from the temp table. All
                                 // other rules use the template's key as it is.
-                                if (channel.ExportTemplate.DeduplicationRule == Resonance.DataSampler.eDeduplicationRule.KeepTopAttribute)
+                                if (channel.ExportTemplate.DeduplicationRule == Resonance.DataSampler.eDeduplicationRule.DescendingPriorityField)
                                 {
                                     refreshedSelectedColumn = tblTempOfferHistory.GetColumn(channel.ExportTemplate.Resolution.ResolutionKey.ColumnName);
                                 }
@@ -167,7 +169,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
     }
 
     /// <summary>
-    /// A template with no dedupe rule still gets KeepTopAttribute, so an export that disallows
+    /// A template with no dedupe rule still gets DescendingPriorityField (keep the top attribute), so an export that disallows
     /// duplicates never writes repeated keys. The priority attribute is copied only for explicit
     /// rules.
     /// </summary>
@@ -193,7 +195,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                 if (channel.ExportTemplate.DeduplicationRule == DataSampler.eDeduplicationRule.NoDeduplication)
                                 {
                                     // but force at least one to be applied
-                                    dst.DeduplicationRule = DataSampler.eDeduplicationRule.KeepTopAttribute;
+                                    dst.DeduplicationRule = DataSampler.eDeduplicationRule.DescendingPriorityField;
                                 }
                                 else
                                 {
@@ -370,8 +372,9 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                 asset.FolderPath,
                                 asset.FileName);
 
-                            var del = new Shared.Commands.DeleteFromSFTPCommand(asset.UseBasicFTP)
+                            var del = new global::PelneRex.Shared.Commands.DeleteFromSFTPCommand(true)
                             {
+                                UseStandardFTP = asset.UseBasicFTP,
                                 Host = asset.FTPHost,
                                 UserName = asset.FTPUserName,
                                 Password = asset.FTPPassword?.GetDecryptedPassword(),
@@ -931,18 +934,14 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
 
                         LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.AboutToMoveExportedDataToFTPServerAtWithFormat, ftpLocation.Host));
 
-                        // A user name and password are required only when a protocol is set. With
-                        // protocol NONE, a host alone is enough.
-                        if (ftpLocation.FTPProtocol != FtpProtocolType.NONE)
+                        // A user name and password are required (every FTP protocol logs on).
+                        if (string.IsNullOrEmpty(ftpLocation.UserName))
                         {
-                            if (string.IsNullOrEmpty(ftpLocation.UserName))
-                            {
-                                throw DataflowUserException.NoSFTPUserNameHasBeenConfigured();
-                            }
-                            if (string.IsNullOrEmpty(ftpLocation.Password.EncryptedPassword))
-                            {
-                                throw DataflowUserException.NoSFTPPasswordHasBeenConfigured();
-                            }
+                            throw DataflowUserException.NoSFTPUserNameHasBeenConfigured();
+                        }
+                        if (string.IsNullOrEmpty(ftpLocation.Password.EncryptedPassword))
+                        {
+                            throw DataflowUserException.NoSFTPPasswordHasBeenConfigured();
                         }
 
                         // the FTP library will create the directories specified, but not if they're above the base directory
@@ -1288,7 +1287,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
             bool assetUseBasicFtp = false;
             int? assetFtpPort = null;
             FtpProtocolType assetFtpProtocol = default;
-            FtpEncryption assetFtpEncryption = FtpEncryption.NONE;
+            FtpEncryption assetFtpEncryption = FtpEncryption.None;
             // FTP connection details are copied into the assets only when the final location is
             // still FTP. After a fallback to local, the assets carry empty connection fields.
             if (ftpLocation != null)

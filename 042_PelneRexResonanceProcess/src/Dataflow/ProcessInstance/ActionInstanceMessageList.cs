@@ -175,7 +175,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     messageHistoryTable.FullDBName(processInstanceDataflow.QueryGenerator),
                     outputAttributes,
                     messageHistoryColumnNames,
-                    offerHistorySelectionRule);
+                    offerHistorySelectionRule,
+                    null,
+                    null,
+                    null,
+                    false);
 
                 // All generated statements run against the main database together, after the query
                 // has been fully built.

@@ -801,7 +801,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // into characters.
                     if (val is not string && val is System.Collections.IEnumerable == true)
                     {
-                        if (dataType == null || dataType.Value == ColumnDataType.Array)
+                        if (dataType == null || dataType.Value == ColumnDataType.List)
                         {
                             parsedValues = new List<string>();
                             try

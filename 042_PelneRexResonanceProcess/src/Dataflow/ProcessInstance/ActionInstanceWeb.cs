@@ -131,9 +131,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     dataSampler.Filters.Add(filter);
                     // Deduplication by key is applied only when the current joins could produce
                     // duplicate rows.
-                    dataSampler.DeduplicationRule = eDeduplicationRule.FilterKeyDuplicates;
+                    dataSampler.DeduplicationRule = eDeduplicationRule.Random;
                     if (!dataSampler.AreDuplicateValuesCreated(this.ProcessInstance.QueryGenerator.JoinList))
-                        dataSampler.DeduplicationRule = eDeduplicationRule.Off;
+                        dataSampler.DeduplicationRule = eDeduplicationRule.NoDeduplication;
 
                     // Every later statement is appended to this list in order: sample, slot
                     // updates, association update, insert, drop. Nothing runs until the single
@@ -270,7 +270,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 							group,
 							dyn_cols,
 							new List <string> { keyColumn.ColumnName, "ContentID" },
-							new List <IAttribute> { attKey, attWCID });
+							new List <IAttribute> { attKey, attWCID },
+							null,
+							false);
 					}
 
 

@@ -125,7 +125,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     this.DataSampler.Attributes.OuterJoinTables.Add(tbl);
                     // Many-to-one outer join: records the project did not return still reach the
                     // sampler with a null result value.
-                    ProcInst.QueryGenerator.AddTemporaryJoin(parenttable, parenttable.GetColumn(PTemplate.DefaultResolutionLevel.ResolutionKey.ColumnName), tbl, col1, JoinCardinality.MANY_TO_ONE);
+                    ProcInst.QueryGenerator.AddTemporaryJoin(parenttable, parenttable.GetColumn(PTemplate.DefaultResolutionLevel.ResolutionKey.ColumnName), tbl, col1, JoinCardinality.ManyToOne);
 
                     var bandAttr = new AttributeColumn(col2);
                     var ab = new AttributeBands()
@@ -151,7 +151,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // back onto the block.
                     if (PBlock.SamplingRule == eSamplingRule.NoSampling)
                     {
-                        PBlock.SamplingRule = eSamplingRule.BY_SAMPLE;
+                        PBlock.SamplingRule = eSamplingRule.Random;
                     }
                     this.DataSampler.SamplingRule = PBlock.SamplingRule;
                     this.DataSampler.SampleDefinitions = PBlock.GetSampleDefinitions(ab);
@@ -161,8 +161,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         : (long?)null;
                     this.DataSampler.ApplyDedupePostSampling = false;
                     this.DataSampler.SampleLabelField = PTemplate.OutputDefinition.SampleNameField;
-                    if (PBlock.SamplingRule == eSamplingRule.BY_ATTRIBUTE
-                        || PBlock.SamplingRule == eSamplingRule.BY_ATTRIBUTE_PER_BAND)
+                    if (PBlock.SamplingRule == eSamplingRule.CapOnAttributeOrder
+                        || PBlock.SamplingRule == eSamplingRule.Top)
                     {
                         // Attribute-driven rules order records by the project's result value in
                         // the configured direction.
@@ -252,7 +252,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     criterion.AddConstant(new AttributeConstant(previousSampleValue), false);
                                 }
                                 inner.Add(criterion);
-                                temp.AddCriteria(inner).InclusionRule = InclusionRule.EXCLUDE;
+                                temp.AddCriteria(inner).InclusionRule = InclusionRule.Exclude;
                                 waterfallBaseCriteria.AddCriteria(temp);
                             }
                             // Restricting to records labelled with this sample shows the effect of
@@ -267,12 +267,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             string valueString = string.Empty;
                             // Percent values are shown to at most two decimals, e.g. 12.5 gives "
                             // (12.5%)"; volumes are shown as given.
-                            if (sample.SamplePercentVolume == ePercentVolume.PERCENT_VALUE)
+                            if (sample.SamplePercentVolume == ePercentVolume.Percent)
                             {
                                 if (sample.Value != null)
                                     valueString = String.Format(" ({0}%)", sample.Value.Value.ToString("0.##"));
                             }
-                            else if (sample.SamplePercentVolume == ePercentVolume.VOLUME_VALUE)
+                            else if (sample.SamplePercentVolume == ePercentVolume.Volume)
                             {
                                 if (sample.Value != null)
                                     valueString = String.Format(" ({0})", sample.Value);

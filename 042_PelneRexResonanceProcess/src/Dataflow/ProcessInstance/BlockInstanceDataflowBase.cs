@@ -338,7 +338,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         if (this.ProcessInstance.QueryGenerator.JoinList.JoinExists(bd.CampaignProcess.SourceTable.DatabaseID, bd.CampaignProcess.SourceTable.TableName, nl.DatabaseCollectionID, nl.TableName))
                         {
                             var join = this.ProcessInstance.QueryGenerator.JoinList.GetJoin(bd.CampaignProcess.SourceTable.DatabaseID, bd.CampaignProcess.SourceTable.TableName, nl.DatabaseCollectionID, nl.TableName);
-                            if (join.GetRelativeCardinality(bd.CampaignProcess.SourceTable) == JoinCardinality.One)
+                            if (join.GetRelativeCardinality(bd.CampaignProcess.SourceTable) == JoinCardinality.OneToOne)
                             {
                                 continue;
                             }
@@ -430,7 +430,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 var srIgnorePrior = new SelectionRule("Exclude previous interations", resolutionKey);
                 var criterionExcludePreviousIterations = new CriterionAssociation(new CriterionAttributeComparison(dataflowInstance.ContactTable.GetAsAttributeGroup().Item(dataflow.OutputDefinition.ProcessIDField), new AttributeConstant(dataflowInstance.InstanceID, ColumnDataType.Decimal), CriterionOperator.EqualTo))
                 {
-                    InclusionRule = InclusionRule.ExcludeMatching
+                    InclusionRule = InclusionRule.Exclude
                 };
 
                 // Carve-out filters are ANDed with the exclusion in one sub-rule, so only previous
@@ -581,7 +581,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     colJoinResoultion);
 
                     var association = excludePreviouslyApplied.AddCriteria(srFilter);
-                    association.InclusionRule = InclusionRule.ExcludeMatching;
+                    association.InclusionRule = InclusionRule.Exclude;
                     association.TableJoinOverride = tj;
                 }
                 return excludePreviouslyApplied;
@@ -1457,9 +1457,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     if (agInput.ResolutionLevel.DefaultTable.TableName != definition.TransactionalResolutionLevel.DefaultTable.TableName)
                     {
                         // Many instance rows can join to many transactions unless the transactional key is unique
-                        JoinCardinality card = JoinCardinality.Many;
+                        JoinCardinality card = JoinCardinality.ManyToMany;
                         if (definition.TransactionalResolutionLevel.IsKeyUnique)
-                            card = JoinCardinality.One;
+                            card = JoinCardinality.ManyToOne;
 
                         // Join to the activity table
                         pbc.QueryGenerator.AddTemporaryJoin(agInput.ResolutionLevel.DefaultTable, agInput.ResolutionLevel.DefaultTable.GetColumn(dataflow.DefaultResolutionLevel.ResolutionKey.ColumnName), tableOutput, tableOutput.GetColumn(dataflow.DefaultResolutionLevel.ResolutionKey.ColumnName), card);

@@ -278,7 +278,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         var embeddedInstance = this.ChildCampaignInstance as DocumentAudienceInstance;
 
                         // Change the output parameter to be the audience output element
-                        var audOutput = docDef.DocumentCatalog.GetAttributeParameter(docDef, DocumentDatabaseCatalogHelper.ElemOutputName);
+                        var audOutput = docDef.DocumentCatalog.GetAttributeParameter(docDef, DocumentDatabaseCatalogHelper.ElemOutputName, DocumentDatabaseCatalogHelper.DocPelneRexAudienceSelection_Name + "." + DocumentDatabaseCatalogHelper.ElemOutputName_Name);
                         if (audOutput == null)
                         {
                             throw DataflowException.DocumentDefinitionIsMissingAudienceOutputParameter();
@@ -303,7 +303,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         {
                             ArrayObject = embedDocAudience.OfferHistoryDefinition.DocumentDefinition.DocumentCatalog.GetDocumentOnID(DocumentDatabaseCatalogHelper.DocPelneRexAudienceSelection),
                             FilterElement = embedDocAudience.OfferHistoryDefinition.DocumentDefinition.DocumentCatalog.GetElementOnID(DocumentDatabaseCatalogHelper.ElemAudienceID),
-                            Operator = DecisionAttributeNumericOperator.EQUALS,
+                            Operator = DecisionAttributeNumericOperator.IsEqualTo,
                             Value = embeddedInstance.InstanceID,
                             DocumentDefinitionID = docDef.ID
                         });
@@ -495,7 +495,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                             // Given the enclosing condition, IsEmbeddedAudienceOnly is always
                             // false here, so only the sample mode decides.
-                            if ((!embeddedAudience.IsEmbeddedAudienceOnly) && (blockCampaign.SampleDefinitionMode == BlockEmbeddedDataflow.eSampleMode.AudienceOutput))
+                            if ((!embeddedAudience.IsEmbeddedAudienceOnly) && (blockCampaign.SampleDefinitionMode == BlockEmbeddedDataflow.eSampleMode.EndSamples))
                             {
                                 // The embedded audience runs in its own DataflowInstance/DatabaseObjects context, so
                                 // the parent script's mutated MetaData must be carried across via MetaDataOverrides
@@ -617,7 +617,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                                     if (commandForDataSource.Any())
                                     {
-                                        var newRules = AuxFilterImportContext.GetContextForSelectionRules(campInst.ConnectionStrings, campInst.DatabaseObjects, ChildCampaignInstance.DatabaseObjects, new SelectionRule(string.Empty, dataflowTemplate.OutputDefinition.ResolutionLevel), PrimaryOrResolutionKey, commandForDataSource.Where(f => f is SelectionRule).Select(f => f as SelectionRule).ToList(), actionContext);
+                                        var newRules = AuxFilterImportContext.GetContextForSelectionRules(campInst.ConnectionStrings, campInst.DatabaseObjects, ChildCampaignInstance.DatabaseObjects, new SelectionRule(string.Empty, dataflowTemplate.OutputDefinition.ResolutionLevel), PrimaryOrResolutionKey, commandForDataSource.Where(f => f is SelectionRule).Select(f => f as SelectionRule).ToList(), actionContext, null);
                                         ChildCampaignInstance.ParentProcessFilter = newRules.Rule;
                                     }
 

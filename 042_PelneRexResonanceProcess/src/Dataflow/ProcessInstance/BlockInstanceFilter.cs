@@ -77,11 +77,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // A rule on a table other than the default resolution level is wrapped in
                         // a "Filter" rule at that level. This lets it combine with the waterfall
                         // base selection.
-                        if (((PelneRex.Resonance.SelectionRules.Criterion.CriterionBase)copySerializorObject).DatabaseTable.TableName == processTemplate.DefaultResolutionLevel.DefaultTable.TableName)
+                        if (copySerializorObject.DatabaseTable.TableName == processTemplate.DefaultResolutionLevel.DefaultTable.TableName)
                             root = copySerializorObject;
                         else
-                            ((PelneRex.Resonance.SelectionRules.CriteriaBase)(root = new SelectionRule("Filter", processTemplate.DefaultResolutionLevel))).AddCriteria((ICriteria)copySerializorObject);
-                        ((PelneRex.Resonance.SelectionRules.CriteriaBase)waterfallBaseSelection).AddCriteria((ICriteria)root);
+                            ((PelneRex.Resonance.SelectionRules.CriteriaList)(root = new SelectionRule("Filter", processTemplate.DefaultResolutionLevel))).AddCriteria((ICriteria)copySerializorObject);
+                        ((PelneRex.Resonance.SelectionRules.CriteriaList)waterfallBaseSelection).AddCriteria((ICriteria)root);
                         this.AddWaterfallSelection(waterfallBaseSelection, string.Format("Waterfall for {0}", (object)filterBlock.Name), ((ISerializor)this.ProcessBlock).Name, 1, "");
                     }
                     else
@@ -115,7 +115,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // input. SQL rules are merged into the input filter instead.
                 if (!resolvedFilter.IsSQLRule || filterBlock.IsAuxBlock)
                 {
-                    ((DataSamplerBase)dataSamplerBase).Filters.Add((IDatabaseRule)this.GetInputFilter((IDatabaseRule)null, false));
+                    ((DataSamplerBase)dataSamplerBase).Filters.Add((IDatabaseRule)this.GetInputFilter((SelectionRule)null, false));
                     ((DataSamplerBase)dataSamplerBase).AuxDecisionRules.Add(resolvedFilter);
                 }
                 else
@@ -182,7 +182,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 BlockFilter processBlock = this.ProcessBlock as BlockFilter;
                 IDatabaseRule resolvedFilter = processBlock.GetResolvedFilter();
                 if (!resolvedFilter.IsSQLRule || processBlock.IsAuxBlock)
-                    return this.GetInputFilter((IDatabaseRule)null, true);
+                    return this.GetInputFilter((SelectionRule)null, true);
                 return this.GetInputFilter(resolvedFilter.GetSelectionRule(), true);
             }
             catch (Exception ex)

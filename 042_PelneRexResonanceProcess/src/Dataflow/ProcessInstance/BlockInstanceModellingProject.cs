@@ -123,9 +123,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                 var sampler = new DataSamplerSelect(modelAttributes);
                 sampler.Filters.Add(input);
-                // With Sample, duplicate keys in the model input are resolved by sampling, so the
+                // With Random, duplicate keys in the model input are resolved by sampling, so the
                 // model should receive each key at most once.
-                sampler.DeduplicationRule = eDeduplicationRule.Sample;
+                sampler.DeduplicationRule = eDeduplicationRule.Random;
                 var invokerContext = ProcessInstance.GetCommandInvokerContext();
                 try
                 {
@@ -209,7 +209,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 if(processBlock.SamplingRule == eSamplingRule.NoSampling)
                 {
                     //this feetaure is introduced on 7.5, until now sample was the default, for back compatibility need to assign it as default
-                    processBlock.SamplingRule = eSamplingRule.Sample;
+                    processBlock.SamplingRule = eSamplingRule.Random;
                 }
                 DataSampler.SamplingRule = processBlock.SamplingRule;
                 DataSampler.SampleDefinitions = processBlock.GetSampleDefinitions(scoreBands);
@@ -222,7 +222,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 DataSampler.ApplyDedupePostSampling = false;
                 DataSampler.SampleLabelField = processTemplate.OutputDefinition.SampleNameField;
 
-                if (processBlock.SamplingRule == eSamplingRule.SampleInOrder || processBlock.SamplingRule == eSamplingRule.SampleWithReserve)
+                if (processBlock.SamplingRule == eSamplingRule.Top || processBlock.SamplingRule == eSamplingRule.CapOnAttributeOrder)
                 {
                     // When SOS or SWR rule is applied, Score order should consider by default
                     DataSampler.SamplingOrderAttributes.Add(new OrderByAttribute { Attribute = scoreAttribute, OrderDirection = processBlock.OrderByDirection });

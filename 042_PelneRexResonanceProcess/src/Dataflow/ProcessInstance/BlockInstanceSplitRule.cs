@@ -126,10 +126,10 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                         exclusionAttributeCriterion.AddConstant(new AttributeConstant(pastFilter), false);
                                     }
                                     exclusionGroup.Add(exclusionAttributeCriterion);
-                                    // IfAllAreFalse turns the inner "in list" group into an
+                                    // Exclude turns the inner "in list" group into an
                                     // exclusion. A record passes only when its sample name is none
                                     // of the earlier names.
-                                    inclusionGroup.AddCriteria(exclusionGroup).InclusionRule = InclusionRule.IfAllAreFalse;
+                                    inclusionGroup.AddCriteria(exclusionGroup).InclusionRule = InclusionRule.Exclude;
                                     selection.AddCriteria(inclusionGroup);
                                 }
 
@@ -278,7 +278,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         continue;
                     }
 
-                    var ruleDatabaseId = ((CriterionBase)outputRule).DatabaseID;
+                    var ruleDatabaseId = outputRule.DatabaseID;
                     DatabaseAdapterObjects auxDatabase = null;
                     // One adapter is created per database id and reused by every output that
                     // filters against that database.
@@ -426,9 +426,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // For each output, rows carrying its sample name that fail its filter get
                     // Deselect = 1. Every other row stays NULL.
                     var deselectRule = new SelectionRule("", new ResolutionLevel(samplerTable));
-                    deselectRule.Add(new CriterionAttributeComparison(sampleNameAttribute, transactionFilter.Key, false, CriterionOperator.EqualTo));
-                    // IfAllAreFalse makes the nested filter match rows the filter rejects.
-                    deselectRule.Add(transactionFilter.Value).InclusionRule = InclusionRule.IfAllAreFalse;
+                    deselectRule.Add(new CriterionAttributeComparison(sampleNameAttribute, new AttributeConstant(transactionFilter.Key, ColumnDataType.String), CriterionOperator.EqualTo));
+                    // Exclude makes the nested filter match rows the filter rejects.
+                    deselectRule.Add(transactionFilter.Value).InclusionRule = InclusionRule.Exclude;
                     this.ProcessInstance.QueryGenerator.GetQueryStrings_UpdateColumn(queries, samplerTable, "Deselect", deselectValue, deselectRule, "NULL");
                 }
 
@@ -621,7 +621,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                 // Order attributes are used only for ordered sampling. Each one is resolved to the
                 // sampler's own attribute by column name.
-                if (block.SamplingRule == eSamplingRule.OrderedFirst || block.SamplingRule == eSamplingRule.OrderedLast)
+                if (block.SamplingRule == eSamplingRule.PriorityFieldAscending || block.SamplingRule == eSamplingRule.PriorityFieldDescending)
                 {
                     if (block.OrderAttributes != null)
                     {

@@ -177,7 +177,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                             // The copy keeps its IDs, so the waterfall applies the
                                             // same "survived earlier suppressions" condition as
                                             // the count above.
-                                            waterfallRule.AddCriteria(previousRule.Copy(resetConflictIDs: false, resetIDs: false));
+                                            waterfallRule.AddCriteria((ICriteria)previousRule.Copy(maintainIDs: true));
                                         }
 
                                         var suppressionRule = new SelectionRule($"Suppression '{suppression.DisplayName}'", processInstance.DataflowTemplate.OutputDefinition.ResolutionLevel);
@@ -223,7 +223,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                         }
 
                                         waterfallRule.AddCriteria(suppressionRule)
-                                            .InclusionRule = InclusionRule.DoNotAllowURLInquiry;
+                                            .InclusionRule = InclusionRule.Exclude;
 
                                         this.AddWaterfallSelection(
                                             waterfallRule,
@@ -471,7 +471,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // that rule alone.
                         var tableRules = new CriteriaList(selectionRule.DatabaseTable.TableName, selectionRule.DatabaseTable);
                         var masterRuleAdd = masterRule.Add(tableRules);
-                        masterRuleAdd.InclusionRule = InclusionRule.DoNotAllowURLInquiry;
+                        masterRuleAdd.InclusionRule = InclusionRule.Exclude;
 
                         var criterionAdd = tableRules.Add(selectionRule);
 
@@ -580,7 +580,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         else
                         {
                             list = new CriteriaList(selectionRule.DatabaseTable.TableName, selectionRule.DatabaseTable);
-                            masterRule.Add(list).InclusionRule = InclusionRule.DoNotAllowURLInquiry;
+                            masterRule.Add(list).InclusionRule = InclusionRule.Exclude;
                             tableToFilter.Add(selectionRule.DatabaseTable.TableName, list);
                         }
                         list.Add(selectionRule).AndOr = AndOr.Or;
@@ -679,8 +679,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                         databaseObjects,
                                         f.SuppressionRule.GetSelectionRule(),
                                         PrimaryOrResolutionKey,
-                                        additionalForceRetainRules: collectionRules.Where(x => x as SelectionRule != null).Select(x => x as SelectionRule).ToList(),
-                                        command: context,
+                                        additionalFilters: collectionRules.Where(x => x as SelectionRule != null).Select(x => x as SelectionRule).ToList(),
+                                        invoker: context,
                                         tag: nf));
                                 }
                                 else if (f.SuppressionRule as DocumentDatabaseDecision != null)
@@ -695,7 +695,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                         databaseObjects,
                                         collectionRules.Where(x => x as DocumentDatabaseDecision != null).Select(x => x as DocumentDatabaseDecision).ToList(),
                                         PrimaryOrResolutionKey,
-                                        command: context,
+                                        invoker: context,
                                         nf));
                                 }
                                 result.Add(nf);

@@ -213,7 +213,7 @@ public class ChannelSendQueueReader
                     // option is 0, no read happens and the reader exits at once.
                     while (retry < queueReader.CurrentOptions.MaxReadQueueRetryAttempt)
                     {
-                        messageBatch = await queueInstance.ReadBatchAsync(queueReader.CurrentOptions.MaxQueueReadMessageSize);
+                        messageBatch = await queueInstance.ReadBatchAsync(queueReader.CurrentOptions.MaxQueueReadMessageSize, 0);
                         if ((messageBatch?.IsQueueEmpty ?? true) is false)
                         {
                             break;
@@ -361,7 +361,7 @@ public class ChannelSendQueueReader
             SetupDefaultQueue();
             TestChannelSendQueue();
 
-            _sendMessageQueueInstance = QueueConnector.GetInstance(QueuePath, QueueFunction.Write, 1);
+            _sendMessageQueueInstance = QueueConnector.GetInstance(QueuePath, QueueFunction.Send, 1);
             _actionInstance.LogCurrentActivity("Personalized Content Queue created successfully:- " + QueuePath);
         }
         catch (Exception ex)
@@ -423,7 +423,7 @@ public class ChannelSendQueueReader
         IQueueInstance? instance = null;
         try
         {
-            instance = QueueConnector.GetInstance(QueuePath, QueueFunction.Write, 1);
+            instance = QueueConnector.GetInstance(QueuePath, QueueFunction.Send, 1);
             instance.SendMessage("test", 1, QueueType);
         }
         catch (Exception ex)
@@ -443,7 +443,7 @@ public class ChannelSendQueueReader
         try
         {
             instance = QueueConnector.GetInstance(QueuePath, QueueFunction.Read, 1);
-            instance.ReadNext();
+            instance.ReadNext(0);
         }
         catch (Exception ex)
         {
@@ -486,7 +486,7 @@ public class ChannelSendQueueReader
 
             try
             {
-                _sendMessageQueueInstance?.DeleteQueue(QueuePath, QueueFunction.Write);
+                _sendMessageQueueInstance?.DeleteQueue(QueuePath, QueueFunction.Send);
             }
             catch (Exception ex)
             {
@@ -532,7 +532,7 @@ public class ChannelSendQueueReader
                     return;
                 }
 
-                var queueInstance = this.QueueConnector.GetInstance(failedQueuePath, QueueFunction.Read, partitionCount: 1);
+                var queueInstance = this.QueueConnector.GetInstance(failedQueuePath, QueueFunction.Read, 1);
                 queueInstance.DeleteQueue(failedQueuePath, QueueFunction.Read);
                 queueInstance.Close();
                 _actionInstance.LogCurrentActivity("Personalized Content Queue deleted successfully:- " + failedQueuePath, true);
@@ -585,7 +585,7 @@ public class ChannelSendQueueReader
             _failedQueuePath = $"{QueuePath}Failed_{CurrentOptions.FulfillmentFailedAttempt + 1}";
         }
         // Several readers can reach this at the same time, and the ??= has no lock around it.
-        _sendErrorMessageQueueInstance ??= this.QueueConnector.GetInstance(_failedQueuePath, QueueFunction.Write);
+        _sendErrorMessageQueueInstance ??= this.QueueConnector.GetInstance(_failedQueuePath, QueueFunction.Send, 1);
         _sendErrorMessageQueueInstance.SendMessage(content, 1, this.QueueType);
     }
 
@@ -605,7 +605,7 @@ public class ChannelSendQueueReader
             AppSettingsConfig.InternalCacheService.TryGetValue(ProcessedBatchesCacheKey, out var lastBatches, true);
             if (string.IsNullOrWhiteSpace(lastBatches))
             {
-                var setArgs = new Shared.Cache.CacheSetArguments { Ttl = TimeSpan.FromSeconds(20) };
+                var setArgs = new global::PelneRex.Shared.Cache.CacheSetArguments { Ttl = TimeSpan.FromSeconds(20) };
                 AppSettingsConfig.InternalCacheService.SetValue(ProcessedBatchesCacheKey, "{}", setArgs);
                 return items;
             }

@@ -11,6 +11,7 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
@@ -292,7 +293,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     dataSamplerSelect.Filters.AddRange(channelFilters);
 
                     //prevents duplication when entries found with the same name exist in multiple outer joined tables     
-                    dataSamplerSelect.DeduplicationRule = eDeduplicationRule.ApplyDedupe;
+                    dataSamplerSelect.DeduplicationRule = eDeduplicationRule.Random;
 
                     samplerAttrs = dataSamplerSelect;
                 }

@@ -67,8 +67,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // Re-entry uses a plain greater-or-equal comparison while chaining uses the
                     // implicit-constants variant; each call adds queries only when its filter
                     // yields something to bump.
-                    ApplyIterationBump(queries, ReEntryIterationFilter, CriterionOperator.GreaterOrEqual);
-                    ApplyIterationBump(queries, ChainIterationFilter, CriterionOperator.GreaterOrEqualImplicitConstants);
+                    ApplyIterationBump(queries, ReEntryIterationFilter, CriterionOperator.GreaterThanEqualTo);
+                    ApplyIterationBump(queries, ChainIterationFilter, CriterionOperator.GreaterThanEqualTo);
                     if (queries.Any())
                     {
                         MainDatabase.Execute(queries);
@@ -280,12 +280,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             continue;
                         }
                         SelectionRule filterTransactional = new SelectionRule("", attributeGroup.ResolutionLevel);
-                        CriterionAttributeInList filterCriterionInList = new CriterionAttributeInList(filterKeyField);
+                        CriterionAttributeInList transactionalFilterInList = new CriterionAttributeInList(filterKeyField);
                         foreach (string sample in Insert.Value.SampleList)
                         {
-                            filterCriterionInList.AddConstant(sample);
+                            transactionalFilterInList.AddConstant(sample);
                         }
-                        filterTransactional.Add(filterCriterionInList);
+                        filterTransactional.Add(transactionalFilterInList);
 
                         // Example: an output table named T gives a dedupe view named
                         // T_TransDedupe.
@@ -293,7 +293,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                         transactionalDataSampler = new DataSamplerTable(attributeGroup, dedupeTableName, false)
                         {
-                            OutputMode = eOutputMode.View
+                            OutputMode = eOutputMode.CreateNew
                         };
 
                         // Apply filter criteria needed to generate the dedupe transactional table
@@ -302,8 +302,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // A priority attribute is set only for the two time-ordered dedupe rules;
                         // the null check is on the transactional attributes, not on the priority
                         // field that is read.
-                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DedupeByPriorityField_LatestByTime ||
-                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DedupeByPriorityField_MostRecentByTime)
+                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DescendingPriorityField ||
+                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.AscendingPriorityField)
                         {
                             if (DataflowTemplate.OutputDefinition.TransactionalAttributes != null)
                             {
@@ -315,7 +315,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // deduplication by key fields.
                         if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.NoDeduplication)
                         {
-                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule = eDeduplicationRule.DedupeByKeyFields;
+                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule = eDeduplicationRule.Random;
                         }
 
                         // The dedupe view queries come before the insert queries for this table in
@@ -516,7 +516,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                     QueryGenerator.GetQueryStrings_TableInsertFromSource(Queries, mailingHistoryTable.Schema, ohTable.FullDBName(QueryGenerator), mailingHistoryTable.FullDBName(QueryGenerator),
                         ohTableConstantKeys, insertColumns, filterRule, uniqueKeyColumn, uniqueKeyAttribute,
-                        onlyFilterOnUniqueKeyFields: onlyFilterOnUniqueKeyFields);
+                        null, alwaysExcludeOnKeys: onlyFilterOnUniqueKeyFields);
                 }
             }
             catch (Exception ex)
@@ -602,7 +602,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             capRule.AddCriterion(new CriterionAttributeComparison(
                 new AttributeColumn(ohIterationColumn),
                 new AttributeConstant(MaximumIterationsPerContact.Value, ColumnDataType.Decimal),
-                CriterionOperator.Less));
+                CriterionOperator.LessThan));
             return capRule;
         }
     }

@@ -213,8 +213,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     TableName = instancePrefix,
                     PrimaryKey = keyColumnName,
                 };
-                var outputKeyColumn = outputTable.AddColumn(keyColumnName, contactKeyColumn.DataType, DatabaseColumnKeyType.None);
-                var outputSampleColumn = outputTable.AddColumn(sampleNameField, ColumnDataType.String, DatabaseColumnKeyType.None);
+                var outputKeyColumn = outputTable.AddColumn(keyColumnName, contactKeyColumn.DataType);
+                var outputSampleColumn = outputTable.AddColumn(sampleNameField, ColumnDataType.String);
 
                 // A new membership rule is built for each query, so filters lists never share a
                 // rule object.
@@ -225,7 +225,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     instanceFilter.AddCriterion(new CriterionAttributeComparison(
                         new AttributeColumn(outputSampleColumn),
                         new AttributeConstant(endSample.SampleName, ColumnDataType.String),
-                        CriterionOperator.EqualsAny));
+                        CriterionOperator.EqualTo));
                     return instanceFilter;
                 }
 
@@ -245,8 +245,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 {
                     foreach (var (filter, gateOperator) in new[]
                     {
-                        (ReEntryIterationFilter, CriterionOperator.EqualsAny),
-                        (ChainIterationFilter, CriterionOperator.NotEqualsAny),
+                        (ReEntryIterationFilter, CriterionOperator.EqualTo),
+                        (ChainIterationFilter, CriterionOperator.NotEqualTo),
                     })
                     {
                         var sourceFilter = BuildScopedReEntrySourceFilter(filter, out var sourceTable, out var sourceKeyColumn);
@@ -366,7 +366,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 instanceFilter.AddCriterion(new CriterionAttributeComparison(
                     instanceIdAttribute,
                     new AttributeConstant("", InstanceID.ToString(), ColumnDataType.Integer),
-                    CriterionOperator.EqualsAny));
+                    CriterionOperator.EqualTo));
 
                 var queryString = this.QueryGenerator.GetQueryString_GetCountGroupBy(
                     new List<IAttribute> { sampleAttribute, iterationAttribute },
@@ -440,7 +440,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 instanceFilter.AddCriterion(new CriterionAttributeComparison(
                     instanceIdAttribute,
                     new AttributeConstant("", InstanceID.ToString(), ColumnDataType.Integer),
-                    CriterionOperator.EqualsAny));
+                    CriterionOperator.EqualTo));
 
                 // A grouped distinct query is used only to list unique (name, id) pairs. Its count
                 // column is ignored.

@@ -164,7 +164,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     var testCount = this.MainDatabase.GetCount(
                                         this.QueryGenerator.GetCountQueryString(
                                             SandboxImportTable.GetAsEmptySelection("test results"),
-                                            getCounts: true));
+                                            applyNoLock: true));
                                     LogCurrentActivity($"Audience is importing {testCount} rows from test results table {SandboxImportTable.TableName}");
                                     // The test instance's block instances replace this instance's
                                     // own and are re-parented to it. This is why PlayFirstBlock

@@ -404,7 +404,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                 // Only a non-default location uses the template path. For Default, folderBuilder
                 // stays empty and the default locations build their own folder names.
-                if (DataflowTemplate.OutputDefinition.ValidationExtractLocation != eExtractLocation.Default
+                if (DataflowTemplate.OutputDefinition.ValidationExtractLocation != eExtractLocation.UseDefault
                     && DataflowTemplate.OutputDefinition.ExportPathTextBuilder != null)
                 {
                     var exportPathFolderBuilder = DataflowTemplate.OutputDefinition.ExportPathTextBuilder.CopySerializorObject<TextBuilder>();
@@ -569,8 +569,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // filtered set, into fileName in the temporary folder.
                     new Shared.DataExport(exportTemplate, fileName, dataFolder, contextdb)
                     {
-                        SamplingRule = DataSampler.eSamplingRule.SpecifiedSampleSize,
-                        SampleDefinitions = { new DataSampler.SampleDefinition { SamplePercentVolume = DataSampler.ePercentVolume.Total, Value = contentProviderSize } },
+                        SamplingRule = DataSampler.eSamplingRule.Top,
+                        SampleDefinitions = { new DataSampler.SampleDefinition { SamplePercentVolume = DataSampler.ePercentVolume.Volume, Value = contentProviderSize } },
                         Filters = { mainSelection }
                     }.Play(OutputWriter, ConnectionDetails, new DocumentAudiences.DocumentAudienceDefinitionLoader(OperationalDatabase.ConnectionString));
 

@@ -118,7 +118,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     // key. It is written to the result set and rows, so it has to
                                     // match what ExecuteOnServer was given.
                                     var widgetUniqueId = EncryptionHelper.Encrypt($"{WorkflowAssociationInstanceID}_{ProcessAssociationID}_{widget.ID}", "WIDGET_ID_ENCRYPTION_KEY");
-                                    executableWidget.ExecuteOnServer(ConnectionDetails, DataflowTemplate.OutputDefinition.ResolutionLevel, outputOverallFilter, widgetUniqueId, false, 120000, processWithoutCache: false);
+                                    executableWidget.ExecuteOnServer(ConnectionDetails, DataflowTemplate.OutputDefinition.ResolutionLevel, outputOverallFilter, widgetUniqueId, false, 120000);
                                     outputCounts.AddResultSetInformation(widget.ID.ToString(), widgetUniqueId, "Widget");
 
                                     // With zero or one end output, the overall run is also linked
@@ -145,7 +145,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                                 // one.
                                                 widgetUniqueId = EncryptionHelper.Encrypt($"{WorkflowAssociationInstanceID}_{ProcessAssociationID}_{widget.ID}_{output.SampleName}", "WIDGET_ID_ENCRYPTION_KEY");
                                                 outputOverallFilter = GetOutputFilter(new ObservableCollection<DataflowInput>() { new DataflowInput() { InputID = output.OutputID, InputName = output.SampleName } }, new ObservableCollection<MetadataInput>());
-                                                executableWidget.ExecuteOnServer(ConnectionDetails, DataflowTemplate.OutputDefinition.ResolutionLevel, outputOverallFilter, widgetUniqueId, false, 120000, processWithoutCache: false);
+                                                executableWidget.ExecuteOnServer(ConnectionDetails, DataflowTemplate.OutputDefinition.ResolutionLevel, outputOverallFilter, widgetUniqueId, false, 120000);
                                                 matchingRow.AddRowInformation(widget.ID.ToString(), widgetUniqueId, "Widget");
                                             }
                                         }

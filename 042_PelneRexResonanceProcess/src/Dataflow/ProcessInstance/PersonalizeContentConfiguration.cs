@@ -297,9 +297,9 @@ internal class PersonalizeContentCachedRecordArgs
         return new PersonalizeContentCachedRecordArgs(templates!, cachedRecords!, config, isCompleted, error);
     }
 
-    public static PersonalizeContentCachedRecordArgs Create(bool isCompleted = false, Exception? error = null)
+    public static PersonalizeContentCachedRecordArgs Create(bool isCompleted = false, Exception? exception = null)
     {
-        return new PersonalizeContentCachedRecordArgs(isCompleted, error);
+        return new PersonalizeContentCachedRecordArgs(isCompleted, exception);
     }
 }
 

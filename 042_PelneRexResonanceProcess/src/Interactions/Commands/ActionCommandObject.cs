@@ -180,12 +180,12 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                     }
 
                     // A validation failure suspends the step, which lets it be resumed once the
-                    // channels are corrected. In test runs it reports Success instead, so a test
+                    // channels are corrected. In test runs it reports Completed instead, so a test
                     // does not stop at this step.
                     response.ResponseStatus = SuspendedResponse;
                     if (this._commandState.IsTest)
                     {
-                        response.ResponseStatus = ExecutionStatus.Success;
+                        response.ResponseStatus = ExecutionStatus.Completed;
                     }
 
                     return false;
@@ -282,7 +282,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                         // Any non-default input source type keeps only the first instance returned
                         // for each fulfilment input. This relies on the helper returning the
                         // newest first.
-                        bool takeNewestOnly = process.InputSource != null && process.InputSource.ActivityInputSourceType != ActivityInputSourceType.Default ? true : false;
+                        bool takeNewestOnly = process.InputSource != null && process.InputSource.ActivityInputSourceType != InputSourceType.UpstreamActivity ? true : false;
 
                         foreach (FulfillmentInput input in process.FulfillmentInputs)
                         {
@@ -436,8 +436,8 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                                     // there is more than one instance it is never copied into
                                     // andMetaDataDecisions.
                                     andMetaDataDecisionsDocDb = (PelneRex.Resonance.Decisions.DocumentDatabaseDecision)instance.GetMetadataOutputFilter(process.InputSamples, process.InputMeta);
-                                    inputCount += instance.GetOutputCount(process.InputSamples, process.InputMeta);
-                                    inputIDs.AddRange(instance.GetOutputIDs(process.InputSamples, process.InputMeta));
+                                    inputCount += ((IAudienceInstance)instance).GetOutputCount(process.InputSamples, process.InputMeta);
+                                    inputIDs.AddRange(((IAudienceInstance)instance).GetOutputIDs(process.InputSamples, process.InputMeta));
 
                                     break;
                                 }
@@ -531,8 +531,8 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                                 {
                                     decisions = (PelneRex.Resonance.SelectionRules.SelectionRule)instance.GetOutputFilter(process.InputSamples, process.InputMeta);
                                     andMetaDataDecisionsSql = (SelectionRule)instance.GetMetadataOutputFilter(process.InputSamples, process.InputMeta);
-                                    inputCount += instance.GetOutputCount(process.InputSamples, process.InputMeta);
-                                    inputIDs.AddRange(instance.GetOutputIDs(process.InputSamples, process.InputMeta));
+                                    inputCount += ((IAudienceInstance)instance).GetOutputCount(process.InputSamples, process.InputMeta);
+                                    inputIDs.AddRange(((IAudienceInstance)instance).GetOutputIDs(process.InputSamples, process.InputMeta));
 
                                     break;
                                 }
@@ -586,7 +586,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                                     foreach (SelectionRule rule in allRules)
                                     {
                                         var association = subRule.AddCriteria(rule);
-                                        association.InclusionRule = InclusionRule.Exclusion;
+                                        association.InclusionRule = InclusionRule.Exclude;
                                         association.TreatAsSubQueryKey = decisions.ResolutionLevel.DefaultTable.GetColumn(
                                             (instance.Audience as DataflowTemplate).OutputDefinition.ResolutionLevel.ResolutionKey.ColumnName);
                                     }

@@ -359,7 +359,7 @@ public class AudienceCommandObject : DataflowCommandBase
                 var dataflow = runFlow as IAudience;
                 if (dataflow.AudienceDefinition != null)
                 {
-                    var definition = session.GetLatestObject<IAudienceDefinition>(dataflow.AudienceDefinition as ISerializor);
+                    var definition = session.GetLatestObject(dataflow.AudienceDefinition as ISerializor) as IAudienceDefinition;
                     if (definition != null && definition.GlobalRule != null)
                     {
                         // The global rule is reloaded from storage by ID, then refreshed from the
@@ -507,7 +507,7 @@ public class AudienceCommandObject : DataflowCommandBase
                 var pauseFirst = true;
                 foreach (IActionDataflow action in EmbeddedActions.Actions)
                 {
-                    this.UpdateFromSession(action, session);
+                    this.UpdateFromSession(action, session, true);
 
                     if (PauseBeforeComplete && pauseFirst)
                     {
@@ -673,7 +673,7 @@ public class AudienceCommandObject : DataflowCommandBase
                 response.ResponseStatus = SuspendedResponse;
                 if (_commandState.IsTest == true)
                 {
-                    response.ResponseStatus = ExecutionStatus.Failure;
+                    response.ResponseStatus = ExecutionStatus.Failed;
                 }
                 return false;
             }
@@ -1016,7 +1016,7 @@ public class AudienceCommandObject : DataflowCommandBase
                 procInst.ParentDataflowActivityID = ParentActivityID.Value;
 
                 var isNonUpstreamSource = DataflowParameters.InputSource != null &&
-                                          DataflowParameters.InputSource.ActivityInputSourceType != InputSourceType.Upstream;
+                                          DataflowParameters.InputSource.ActivityInputSourceType != InputSourceType.UpstreamActivity;
 
                 var upstreamSources = this.ResolveSourceInstances(
                     ParentActivityID.Value,
@@ -1060,11 +1060,11 @@ public class AudienceCommandObject : DataflowCommandBase
                     // instead, so the trigger can fire again.
                     if (_commandState.IsTest == true)
                     {
-                        response.ResponseStatus = ExecutionStatus.Failure;
+                        response.ResponseStatus = ExecutionStatus.Failed;
                     }
                     else if (IsInteractive)
                     {
-                        response.ResponseStatus = ExecutionStatus.Failure;
+                        response.ResponseStatus = ExecutionStatus.Failed;
                     }
                     else
                     {
@@ -1081,7 +1081,7 @@ public class AudienceCommandObject : DataflowCommandBase
                         }
                         else
                         {
-                            response.ResponseStatus = ExecutionStatus.Failure;
+                            response.ResponseStatus = ExecutionStatus.Failed;
                         }
                     }
 
@@ -1403,7 +1403,7 @@ public class AudienceCommandObject : DataflowCommandBase
                     response.ResponseStatus = SuspendedResponse;
                     if (IsInteractive || TriggerType == "Recurring")
                     {
-                        response.ResponseStatus = ExecutionStatus.Failure;
+                        response.ResponseStatus = ExecutionStatus.Failed;
                     }
 
                     return false;
@@ -1427,7 +1427,7 @@ public class AudienceCommandObject : DataflowCommandBase
                     response.ResponseStatus = SuspendedResponse;
                     if (IsInteractive)
                     {
-                        response.ResponseStatus = ExecutionStatus.Failure;
+                        response.ResponseStatus = ExecutionStatus.Failed;
                     }
 
                     return false;
@@ -1636,12 +1636,14 @@ public class AudienceCommandObject : DataflowCommandBase
                     {
                         filterGroup.Add(new CriterionAttributeComparison(
                             zselectGroup.Item(outputDef.ActivityNameField),
-                            new Resonance.Attribute.AttributeConstant("", anchorOHName)));
+                            new Resonance.Attribute.AttributeConstant("", anchorOHName,
+                                Resonance.DatabaseObjects.ColumnDataType.String)));
                     }
 
                     filterGroup.Add(new CriterionAttributeComparison(
                         zselectGroup.Item(outputDef.OfferChannelSubNameField),
-                        new Resonance.Attribute.AttributeConstant("", ohcOHName)));
+                        new Resonance.Attribute.AttributeConstant("", ohcOHName,
+                            Resonance.DatabaseObjects.ColumnDataType.String)));
                 }
                 else
                 {
@@ -1670,7 +1672,7 @@ public class AudienceCommandObject : DataflowCommandBase
                         zselectGroup.Item(outputDef.TimestampField),
                         new Resonance.Attribute.AttributeConstant("", DateTime.Now.Subtract(recordLevelWait.Value),
                          Resonance.DatabaseObjects.ColumnDataType.DateTime),
-                        CriterionOperator.GreaterOrEqual));
+                        CriterionOperator.GreaterThanEqualTo));
                 }
 
                 var states = fulfillmentInput.InputFulfillmentStates.ToList();

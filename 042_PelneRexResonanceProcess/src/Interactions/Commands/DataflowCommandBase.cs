@@ -241,7 +241,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                 || (dataWorkflow.RequestTermination.HasValue && dataWorkflow.RequestTermination.Value))
             {
                 response.ResponseStatus = SuspendedResponse;
-                LoggerHelper.Log($"{Shared.Globalization.Shared.DataflowActivityNotReInitializedDueToPauseStopRequest}, {_executionID}", TraceEventType.Information, "Business Error");
+                LoggerHelper.Log($"{(global::PelneRex.Shared.Globalization.Shared.DataflowActivityNotReInitializedDueToPauseStopRequest)}, {_executionID}", TraceEventType.Information, "Business Error");
                 return false;
             }
 
@@ -517,8 +517,8 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
 
                     try
                     {
-                        var auditItem = new AuditItemInteractionEvent(intWorkflow.WorkflowAssociationID, intWorkflow.InteractionID, planID: null,
-                            intWorkflow.ProcessName, intWorkflow.InteractionWorkflow?.AssociationName, intWorkflow.WorkflowAssociationInstanceID, AuditItemInteractionEventSubType.InstanceCreate, intWorkflow.IsSandBox)
+                        var auditItem = new AuditItemInteractionEvent(intWorkflow.WorkflowAssociationID, intWorkflow.InteractionID, versionControlID: null,
+                            intWorkflow.ProcessName, intWorkflow.InteractionWorkflow?.AssociationName, intWorkflow.WorkflowAssociationInstanceID, AuditItemInteractionEventSubType.ActivityStarted, intWorkflow.IsSandBox)
                         {
                             ActivityName = intWorkflow.ActiveBlock,
                             InteractionName = intWorkflow.InteractionWorkflow.InteractionName,
@@ -553,7 +553,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                     // Check whether the plan was stopped before we're about to play it
                     try
                     {
-                        using (var ctxOp = new InteractionWorkflowDataContext(connectionDetails.ConnectionStrings.OperationDatabase, trackEntities: true))
+                        using (var ctxOp = new InteractionWorkflowDataContext(connectionDetails.ConnectionStrings.OperationDatabase))
                         {
                             var dataWorkflow = ctxOp.op_DataWorkflows
                                 .Where(d => d.WorkflowInstanceID == args.ExecutionID && d.InteractionWorkflow != null)
@@ -588,7 +588,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                                         || (dataWorkflow.RequestTermination.HasValue && dataWorkflow.RequestTermination.Value)
                                         || shouldBreak)
                                     {
-                                        LoggerHelper.Log($"{Shared.Globalization.Shared.DataflowActivityNotReInitializedDueToPauseStopRequest}, {_executionID}", TraceEventType.Information, "Business Error");
+                                        LoggerHelper.Log($"{(global::PelneRex.Shared.Globalization.Shared.DataflowActivityNotReInitializedDueToPauseStopRequest)}, {_executionID}", TraceEventType.Information, "Business Error");
                                         return GetResponse(SuspendedResponse);
                                     }
                                 }
@@ -1067,8 +1067,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                     return;
                 }
 
-                using (var clientCtx = ContextHelper.GetClientOpsContext(_runtimeArgs.Session.ConnectionStrings.OperationDatabase,
-                    trackEntities: false))
+                using (var clientCtx = ContextHelper.GetClientOpsContext(_runtimeArgs.Session.ConnectionStrings.OperationDatabase))
                 {
                     var listSynch = clientCtx.ListSynchs.FirstOrDefault(l => l.WorkflowAssociationID == procInst.WorkflowAssociationID);
                     if (listSynch != null)
@@ -1780,7 +1779,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                         break;
                     case ExecutionRequest.Continue:
                         WorkflowHelper.MarkDataflowInstanceRequestAsAccepted(connectionStrings.OperationDatabase, commandInstanceID, WorkflowInstanceStatus.Playing);
-                        AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.InstanceResume, WorkflowInstanceID = commandInstanceID });
+                        AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.ActivityRestarted, WorkflowInstanceID = commandInstanceID });
                         break;
                     case ExecutionRequest.Open:
                         AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.UserOpened, WorkflowInstanceID = commandInstanceID });
@@ -1806,33 +1805,33 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                         if (requestAction == ExecutionRequest.Stop)
                         {
                             // Manually stopping a process
-                            using (var ctxOp = ContextHelper.GetClientOpsContext(connectionStrings.OperationDatabase, trackEntities: false))
+                            using (var ctxOp = ContextHelper.GetClientOpsContext(connectionStrings.OperationDatabase))
                             {
                                 WorkflowHelper.SetDataflowStoppedStatus(ctxOp, commandInstanceID);
                             }
-                            AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.InstanceStop, WorkflowInstanceID = commandInstanceID });
+                            AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.ActivityStopped, WorkflowInstanceID = commandInstanceID });
                         }
                         else
                         {
-                            WorkflowHelper.UpdateWorkflowStatusOnSuspend(connectionStrings.OperationDatabase, commandInstanceID, removeRequestPause: true);
+                            WorkflowHelper.UpdateWorkflowStatusOnSuspend(connectionStrings.OperationDatabase, commandInstanceID, isDataflow: true);
                             InteractionExecutionHelper.NewEventNotifications(connectionStrings,
                                       new Dictionary<string, object>
                                               {
                                                       { "instanceID", commandInstanceID },
                                                       { "eventName", "Interaction Workflow Pause" },
                                               }, null, null);
-                            AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.InstancePause, WorkflowInstanceID = commandInstanceID });
+                            AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.ActivityPaused, WorkflowInstanceID = commandInstanceID });
                         }
                         break;
 
                     case ExecutionStatus.Completed:
                         WorkflowHelper.UpdateDataflowStatus(connectionStrings.OperationDatabase, commandInstanceID, WorkflowInstanceStatus.Completed, false);
-                        AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.InstanceComplete, WorkflowInstanceID = commandInstanceID });
+                        AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.ActivityCompleted, WorkflowInstanceID = commandInstanceID });
                         break;
 
                     case ExecutionStatus.Terminated:
                         WorkflowHelper.UpdateDataflowStatus(connectionStrings.OperationDatabase, commandInstanceID, WorkflowInstanceStatus.Terminated, true);
-                        AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.InstanceStop, WorkflowInstanceID = commandInstanceID });
+                        AddAuditItem(new AuditParam(connectionStrings) { AuditType = AuditItemInteractionEventSubType.ActivityStopped, WorkflowInstanceID = commandInstanceID });
                         break;
 
                     case ExecutionStatus.Waiting:

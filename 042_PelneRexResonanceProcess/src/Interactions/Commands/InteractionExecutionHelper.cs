@@ -667,7 +667,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                     // Writing excel file to path
                     string path = outputWriter.CombineWithBase("AlertAttachments", fileName);
 
-                    ExcelPackage reportGen = new ExcelPackage();
+                    var reportGen = new Resonance.Shared.ExcelPackage();
                     using (MemoryStream msTemp = new MemoryStream())
                     {
                         // The workbook is built in memory first and then rewound before it is
@@ -863,7 +863,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                             // For interactions, an audit entry for the long-running state is
                             // written before the alert. It is written even if the alert itself
                             // later fails.
-                            var auditEvent = new AuditItemInteractionEvent(interactionItem.WorkflowAssociationID, serialized.ID, serialized.VersionControlID, workflow?.ActivityName, interactionItem.AssociationName, interactionItem.WorkflowAssociationInstanceID, AuditItemInteractionEventSubType.Current, interactionItem.IsSandBox)
+                            var auditEvent = new AuditItemInteractionEvent(interactionItem.WorkflowAssociationID, serialized.ID, serialized.VersionControlID, workflow?.ActivityName, interactionItem.AssociationName, interactionItem.WorkflowAssociationInstanceID, AuditItemInteractionEventSubType.LongRunningActivity, interactionItem.IsSandBox)
                             {
                                 UserName = interactionItem.UserName,
                                 ServerName = Environment.MachineName,

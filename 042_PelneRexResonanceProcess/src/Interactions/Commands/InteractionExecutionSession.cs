@@ -54,8 +54,8 @@ public class InteractionExecutionSession : ExecutionSessionBase
             LoadCollection<FileTypeApprovers>(ConnectionStrings.OperationDatabase);
             LoadCollection<FTPLocations>(ConnectionStrings.OperationDatabase);
             LoadCollection<ContentManagementConnectors>(ConnectionStrings.OperationDatabase);
-            LoadCollection<ExecutionWindows>(ConnectionStrings.OperationDatabase);
-            LoadCollection<Channels>(ConnectionStrings.OperationDatabase);
+            LoadCollection<ExecutionWindows.ExecutionWindows>(ConnectionStrings.OperationDatabase);
+            LoadCollection<Channels.Channels>(ConnectionStrings.OperationDatabase);
             LoadCollection<Dataflow.DataflowTemplateDefinitions>(ConnectionStrings.OperationDatabase);
             LoadCollection<DocumentOfferHistoryDefinitions>(ConnectionStrings.OperationDatabase);
             LoadCollection<SQLDatabaseDefinitions>(ConnectionStrings.OperationDatabase);

@@ -203,7 +203,7 @@ public class RollBackCommand : CommandObjectBase
 
                     // The interaction status is left alone here; it is set once for the whole run
                     // after every activity is handled.
-                    WorkflowHelper.UpdateDataflowStatus(connectionDetails.ConnectionStrings.OperationDatabase, wfl.WorkflowInstanceID, WorkflowInstanceStatus.RolledBack, updateInteractionStatus: false);
+                    WorkflowHelper.UpdateDataflowStatus(connectionDetails.ConnectionStrings.OperationDatabase, wfl.WorkflowInstanceID, WorkflowInstanceStatus.RolledBack);
 
                     // A trace flush failure is only logged, so one audit problem does not abort
                     // the rollback.
@@ -308,7 +308,7 @@ public class RollBackCommand : CommandObjectBase
             }
 
 
-            return new CommandResponse { ResponseStatus = ExecutionStatus.Success };
+            return new CommandResponse { ResponseStatus = ExecutionStatus.Completed };
         }
         catch (Exception ex)
         {
@@ -326,7 +326,7 @@ public class RollBackCommand : CommandObjectBase
             catch { }
 
             LoggerHelper.HandleException(ex, "Business Error");
-            return new CommandResponse { ResponseStatus = ExecutionStatus.Error };
+            return new CommandResponse { ResponseStatus = ExecutionStatus.Failed };
         }
     }
 

@@ -269,6 +269,44 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             return bytes;
         }
 
+        /// <summary>
+        /// The address a rendered content shows an embedded image at when no content connector
+        /// hosts it. The personalization image host that the table, prefix and lifetime name
+        /// (RPIEMBED, 10) is not part of this program, so the image goes inline: a data URI of its
+        /// bytes ("data:image/png;base64,..."), which every renderer shows without a host. For a
+        /// preview (or forceEnabled) an image with no bytes shows as the "file not available"
+        /// image; otherwise it gets no address (null).
+        /// </summary>
+        public static string ActivateImage(string opsConnectionString, ISerializor imageFile, string personalizationTable, string personalizationPrefix, int lifetimeDays, bool forceEnabled, bool forPreview, string imageName = null, string folder = null)
+        {
+            var image = new EmbeddedImageURL { ImageFile = imageFile, ImageName = imageName ?? imageFile?.Name };
+            return ToDataURI(GetImageStream(opsConnectionString, image, forceEnabled || forPreview, out var format), format);
+        }
+
+        public static string ActivateImage(ClientOpsContext opsContext, ISerializor imageFile, string personalizationTable, string personalizationPrefix, int lifetimeDays, bool forceEnabled, bool forPreview, string imageName = null, string folder = null)
+        {
+            var image = new EmbeddedImageURL { ImageFile = imageFile, ImageName = imageName ?? imageFile?.Name };
+            return ToDataURI(GetImageStream(opsContext, image, forceEnabled || forPreview, out var format), format);
+        }
+
+        private static string ToDataURI(byte[] bytes, ImageAssetFormat format)
+        {
+            if (bytes == null || bytes.Length == 0)
+            {
+                return null;
+            }
+            string mediaType = GetExtension(format, ".jpg").TrimStart('.').ToLowerInvariant();
+            if (mediaType == "jpg")
+            {
+                mediaType = "jpeg";
+            }
+            else if (mediaType == "svg")
+            {
+                mediaType = "svg+xml";
+            }
+            return "data:image/" + mediaType + ";base64," + Convert.ToBase64String(bytes);
+        }
+
         private static byte[] ReadAll(System.IO.Stream stream)
         {
             if (stream == null)

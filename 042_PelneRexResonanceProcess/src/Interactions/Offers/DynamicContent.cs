@@ -1127,6 +1127,69 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             }
         }
 
+        /// <summary>
+        /// The parameters that decide which item a record gets (not those of the items' content):
+        /// the switch attribute, or at run time with realtime outbound the dataflow's resolution
+        /// attribute; with includeNestedDynamicContent also those of the smart assets the items hold
+        /// (directly or embedded in their text); with databaseAttributesOnly only attributes a database
+        /// query can read (the asset's own item index and a model's output are left out).
+        /// </summary>
+        public List<PreviewParameter> GetDynamicContentPreviewParameters(IDatabaseResolution defaultResolutionLevel, IAudienceDefinition dataflowDefinition, bool isRunTime, bool includeNestedDynamicContent, bool databaseAttributesOnly)
+        {
+            try
+            {
+                var builder = new PreviewParameterBuilder();
+                if (this.IsOutboundRealtimeActivated && isRunTime && dataflowDefinition != null)
+                {
+                    if (dataflowDefinition.ResolutionAttribute != null)
+                    {
+                        builder.AddParameter(new PreviewParameter(dataflowDefinition.ResolutionAttribute));
+                    }
+                }
+                else
+                {
+                    IAttribute selector = this.GetSelectorAttribute();
+                    bool isOwnIndex = selector.ID == this.ID;
+                    if (!databaseAttributesOnly || (!isOwnIndex && selector.IsSupportedInDatabaseQueries))
+                    {
+                        builder.AddParameter(selector.ID, new PreviewParameter(selector));
+                    }
+                }
+
+                if (includeNestedDynamicContent && _contentList != null)
+                {
+                    foreach (DynamicContentItem item in _contentList)
+                    {
+                        foreach (IDigitalContent content in new[] { item.Content, item.ContentNegative })
+                        {
+                            var nested = new List<DynamicContent>();
+                            if (content is DynamicContent dynamicContent)
+                            {
+                                nested.Add(dynamicContent);
+                            }
+                            else if (content is TextContentBase textContent)
+                            {
+                                nested.AddRange(textContent.GetEmbeddedObjects<DynamicContent>());
+                            }
+                            foreach (DynamicContent nestedContent in nested.Where(n => !ReferenceEquals(n, this)))
+                            {
+                                foreach (var parameter in nestedContent.GetDynamicContentPreviewParameters(defaultResolutionLevel, dataflowDefinition, isRunTime, true, databaseAttributesOnly))
+                                {
+                                    builder.AddParameter(parameter);
+                                }
+                            }
+                        }
+                    }
+                }
+                return builder.GetParameters();
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+                throw;
+            }
+        }
+
         #endregion
 
         public override List<string> ValidationIssues

@@ -2588,7 +2588,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         // recommendation field. Those with an asset lookup also get their source
                         // table refreshed from the database.
                         if (attrModel.Model.ModelType == ModelProjectType.DecisionSupport &&
-                            attrModel.OutputField == ModelOutputField.Recommendation)
+                            attrModel.OutputField == ModelOutputField.RecommendField)
                         {
                             // Ensure we go and get all live models.
                             if (attrModel.Model.RecommendationLookupLocation == RecommendLookupSource.DatabaseTable &&

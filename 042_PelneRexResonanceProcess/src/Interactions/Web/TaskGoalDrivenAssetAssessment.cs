@@ -423,7 +423,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 // returns.
                 RunDataManagementJobCommand command = DataManagementCommandHelper.GetDMRunCommand(connectionStrings.OperationDatabase);
                 command.ProjectPath = "/PelneRex/Interaction/Machine Learning/GoalDrivenAssetModelTraining";
-                command.Location = Location.Run;
+                command.Location = Location.Immediate;
 
                 string outputExtension = string.Empty;
 

@@ -1467,7 +1467,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 if (modelAttribute.Model.ModelType == ModelProjectType.Recommendation)
                                 {
                                     models.SetAttributeValue("Rank", modelAttribute.RecommendationRank.ToString());
-                                    if (modelAttribute.OutputField == ModelOutputField.AssetField)
+                                    if (modelAttribute.OutputField == ModelOutputField.RecommendField)
                                     {
                                         models.SetAttributeValue("Field", modelAttribute.RecommenderAssetFieldName);
                                     }

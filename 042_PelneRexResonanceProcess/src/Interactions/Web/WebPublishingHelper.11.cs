@@ -1,12 +1,186 @@
+using Microsoft.EntityFrameworkCore;
 using PelneRex.Resonance.Shared;
+using PelneRex.Shared;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.Storage;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Serialization;
 
 namespace PelneRex.Resonance.Process.Interactions.Web
 {
     public static partial class WebPublishingHelper
     {
+        /// <summary>
+        /// The realtime contexts a smart asset is published into (op_PublishContexts of the published
+        /// object with that version control ID): each context's name and path, and the slot (tag) the
+        /// asset fills there, in context then slot order.
+        /// </summary>
+        /// <summary>
+        /// The published state of a web offer (its op_WebContentLookup row): the content ID its
+        /// recipients' rows are stamped with, whether it is published, when and into which folder.
+        /// An offer with no row is not published.
+        /// </summary>
+        public static Channels.PublishedStatusSummary GetWebOfferStatusSummary(string opsConnectionString, Guid publishID)
+        {
+            try
+            {
+                using (var dataContext = new WebPublishingDataContext(opsConnectionString))
+                {
+                    var summary = new Channels.PublishedStatusSummary();
+                    var lookup = dataContext.op_WebContentLookups.AsNoTracking().FirstOrDefault(wc => wc.PublishID == publishID);
+                    if (lookup != null)
+                    {
+                        summary.PublishedContentID = lookup.ContentID;
+                        summary.IsPublished = lookup.IsPublished;
+                        summary.PublishedUniversal = lookup.PublishedDate;
+                        summary.PublishFolderPath = lookup.PublishFolderPath;
+                    }
+                    return summary;
+                }
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+                throw;
+            }
+        }
+
+        /// <summary>The content ID of a web offer's published content; null when it has none.</summary>
+        public static int? GetWebOfferContentID(string opsConnectionString, Guid publishID)
+        {
+            try
+            {
+                using (var dataContext = new WebPublishingDataContext(opsConnectionString))
+                {
+                    return dataContext.op_WebContentLookups.AsNoTracking()
+                        .Where(wc => wc.PublishID == publishID)
+                        .Select(wc => (int?)wc.ContentID)
+                        .FirstOrDefault();
+                }
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Records the table (and schema) a web offer's recipients are written to, so that the web
+        /// channel adapter reads them from there (op_WebContentLookup LookupTable/LookupTableSchema).
+        /// An offer with no published content is left alone.
+        /// </summary>
+        public static void UpdateOfferHistoryDetails(string opsConnectionString, Guid publishID, string lookupTable, string lookupTableSchema)
+        {
+            try
+            {
+                using (var dataContext = new WebPublishingDataContext(opsConnectionString))
+                {
+                    var lookup = dataContext.op_WebContentLookups.FirstOrDefault(wc => wc.PublishID == publishID);
+                    if (lookup == null)
+                    {
+                        return;
+                    }
+                    lookup.LookupTable = lookupTable;
+                    lookup.LookupTableSchema = lookupTableSchema;
+                    SubmitChanges(dataContext);
+                }
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Adds a published instance's current results (op_PublishResults of its history entry; with
+        /// a page filter only those recorded on that landing page) whose last update falls in the
+        /// range to the instance's summary and its parent's (goals measured against their universe),
+        /// and to the top and file summaries. Ordinary results go before goals; a current result is
+        /// dated by the local day of its last update (yyyyMMdd). The instance tree itself is cut down
+        /// to the filtered content by the caller, so contentFilter does not narrow the rows here.
+        /// </summary>
+        private static void UpdateInstanceResults(WebPublishingDataContext dataContext, int historyID, int? pageHistoryIDFilter, DateTime? minResultRange, DateTime? maxResultRange,
+            PublishedInstance contentFilter, PublishedInstance instance, PublishedResults parentResults, PublishedResults topResultsSummary, PublishedResults fileResultsSummary)
+        {
+            var rows = dataContext.op_PublishResults.AsNoTracking()
+                .Where(r => r.HistoryID == historyID && (!pageHistoryIDFilter.HasValue || r.PageHistoryID == pageHistoryIDFilter.Value))
+                .ToList();
+            foreach (var row in rows.Where(r => !r.IsGoal).Concat(rows.Where(r => r.IsGoal)))
+            {
+                AddInstanceResult(row.ResultID, row.ResultName, row.ResultDetail, row.CurrentValue, row.PreviousValue, row.DateLastUpdated,
+                    int.Parse(row.DateLastUpdated.ToLocalTime().ToString("yyyyMMdd")), row.IsGoal,
+                    minResultRange, maxResultRange, instance, parentResults, topResultsSummary, fileResultsSummary);
+            }
+        }
+
+        /// <summary>
+        /// As UpdateInstanceResults, for the instance's daily result history (op_PublishResultHistories),
+        /// each row dated by its own DateID.
+        /// </summary>
+        private static void UpdateHistoryInstanceResults(WebPublishingDataContext dataContext, int historyID, int? pageHistoryIDFilter, DateTime? minResultRange, DateTime? maxResultRange,
+            PublishedInstance contentFilter, PublishedInstance instance, PublishedResults parentResults, PublishedResults topResultsSummary, PublishedResults fileResultsSummary)
+        {
+            var rows = dataContext.op_PublishResultHistories.AsNoTracking()
+                .Where(r => r.HistoryID == historyID && (!pageHistoryIDFilter.HasValue || r.PageHistoryID == pageHistoryIDFilter.Value))
+                .ToList();
+            foreach (var row in rows.Where(r => !r.IsGoal).Concat(rows.Where(r => r.IsGoal)))
+            {
+                AddInstanceResult(row.ResultID, row.ResultName, row.ResultDetail, row.CurrentValue, row.PreviousValue, row.DateLastUpdated, row.DateID, row.IsGoal,
+                    minResultRange, maxResultRange, instance, parentResults, topResultsSummary, fileResultsSummary);
+            }
+        }
+
+        private static void AddInstanceResult(Guid resultID, string name, string detail, decimal currentValue, decimal? previousValue, DateTime dateLastUpdated, int dateID, bool isGoal,
+            DateTime? minResultRange, DateTime? maxResultRange, PublishedInstance instance, PublishedResults parentResults, PublishedResults topResultsSummary, PublishedResults fileResultsSummary)
+        {
+            if ((minResultRange.HasValue && dateLastUpdated < minResultRange.Value) || (maxResultRange.HasValue && dateLastUpdated > maxResultRange.Value))
+            {
+                return;
+            }
+            DateTime updated = dateLastUpdated.ToLocalTime();
+            string category = GetResultCategory(instance.Type);
+            instance.ResultSummary.AddResult(resultID, name, detail, currentValue, previousValue, updated, dateID, instance.Type, isGoal, true, category);
+            parentResults?.AddResult(resultID, name, detail, currentValue, previousValue, updated, dateID, instance.Type, isGoal, true, category);
+            topResultsSummary?.AddResult(resultID, name, detail, currentValue, previousValue, updated, dateID, instance.Type, isGoal, false, category);
+            fileResultsSummary?.AddResult(resultID, name, detail, currentValue, previousValue, updated, dateID, instance.Type, isGoal, false, category);
+        }
+
+        /// <summary>
+        /// The goal driven asset record of a smart asset loaded on its own: the one it was published
+        /// with directly (a realtime message). The records it has as part of a landing page are read
+        /// with that page (its PageHistoryID).
+        /// </summary>
+        private static bool FilterGoalDrivenAsset(op_PublishGoalDrivenAsset goalDrivenAsset)
+        {
+            return goalDrivenAsset.IsDirectPublish;
+        }
+
+        public static List<SmartAssetContextInfo> GetRealtimeContextsForSmartAsset(StorageDataContext storageContext, Guid versionControlID)
+        {
+            try
+            {
+                return storageContext.Context.PublishContexts
+                    .AsNoTracking()
+                    .Where(c => c.op_PublishedObject.VersionControlID == versionControlID)
+                    .OrderBy(c => c.ContextName).ThenBy(c => c.SlotName)
+                    .Select(c => new SmartAssetContextInfo
+                    {
+                        ContextName = c.ContextName,
+                        ContextPath = c.ContentPath,
+                        TagName = c.SlotName
+                    })
+                    .ToList();
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+                throw;
+            }
+        }
     }
 
     /// <summary>

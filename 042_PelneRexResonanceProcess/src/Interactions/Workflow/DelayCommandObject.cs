@@ -62,6 +62,9 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             {
                 _resumeTime = now.Add(_delay);
             }
+            // A resume time read back from the saved command comes as local time; it is compared
+            // with UTC now and handed on as the UTC reset time.
+            _resumeTime = _resumeTime.Value.ToUniversalTime();
 
             var response = new CommandResponse
             {

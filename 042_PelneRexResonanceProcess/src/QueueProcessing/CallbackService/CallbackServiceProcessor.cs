@@ -196,7 +196,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
                                 {
                                     recordElementList.Add(prop.Name, prop.GetValue(callbackServiceRecord));
                                 }
-                                else if (!(prop.CustomAttributes.Any(x => x.AttributeType == typeof(CallbackServiceDataPropertyIgnoreAttribute))) && recordElementList.Where(d => string.Equals(d.ElementName, prop.Name, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault() == null)
+                                else if (!(prop.CustomAttributes.Any(x => x.AttributeType == typeof(CallbackServiceDataPropertyIgnoreAttribute))) && recordElementList.Where(d => string.Equals(d.Name, prop.Name, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault() == null)
                                 {
                                     recordElementList.Add(prop.Name, prop.GetValue(callbackServiceRecord));
                                 }
@@ -345,7 +345,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
                 }
 
                 queries.Clear();
-                databaseObjects.QueryGenerator.GetQueryStrings_TableInsertFromSource(queries, databaseObjects.QueryGenerator.WriteSchema, importDestinationTempDatabaseTable.TableName, importDestinationDatabaseTable.TableName, attributeGroup, columnsToInsert, primaryKeyColumns, equalityAttributes, allowEmptyPrimaryKeys: true);
+                databaseObjects.QueryGenerator.GetQueryStrings_TableInsertFromSource(queries, databaseObjects.QueryGenerator.WriteSchema, importDestinationTempDatabaseTable.TableName, importDestinationDatabaseTable.TableName, attributeGroup, columnsToInsert, primaryKeyColumns, equalityAttributes, null, true);
 
                 tidyQueries = new List<string>();
                 databaseObjects.QueryGenerator.GetQueryStrings_DropTable(tidyQueries, databaseObjects.QueryGenerator.WriteSchema, importDestinationTempDatabaseTable.TableName);

@@ -357,7 +357,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
                 // Skips loading channels and opening a context when there is nothing to write.
                 if (resultCount > 0 || this._nonOHResults.Any())
                 {
-                    var channels = CollectionPersistence.GetObjectCollection<PelneRex.Resonance.Process.Interactions.Channels.Channels>(this._reader.ConnectionStrings.OperationDatabase, includeDeleted: false);
+                    var channels = CollectionPersistence.GetObjectCollection<PelneRex.Resonance.Process.Interactions.Channels.Channels>(this._reader.ConnectionStrings.OperationDatabase, false);
                     using (var dataContext = new InteractionWorkflowDataContext(this._reader.ConnectionStrings.OperationDatabase, false))
                     {
                         if (resultCount > 0)
@@ -434,7 +434,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
                     || !this._adaptorsUpdate.HasValue
                     || DateTime.Now.Subtract(this._adaptorsUpdate.Value).TotalSeconds > 600)
                 {
-                    this._adaptors = CollectionPersistence.GetObjectCollection<WebAnalyticsAdaptors>(this._reader.ConnectionStrings.OperationDatabase, includeDeleted: false);
+                    this._adaptors = CollectionPersistence.GetObjectCollection<WebAnalyticsAdaptors>(this._reader.ConnectionStrings.OperationDatabase, false);
                     this._adaptorsUpdate = DateTime.Now;
                 }
                 return this._adaptors;

@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Resonance.Web.Shared.ModelService;

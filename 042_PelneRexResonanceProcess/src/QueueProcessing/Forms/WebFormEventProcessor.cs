@@ -55,9 +55,9 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                     _internalQueueChannelId,
                     _reader.Cache.FormEventKey,
                     this,
-                    useTag: true,
-                    isTransient: false,
-                    purgeOnBind: false
+                    true,
+                    false,
+                    false
                 );
             }
             catch (Exception ex)

@@ -139,13 +139,13 @@ class WebFormMessageDrainer : MessageDrainerBase<WebFormQueueReader>
                     // messages.
                     if (this._qlInstance == null)
                     {
-                        var wcf = this._reader.ConnectionStrings.ClientAccess.GetObjectCollection<QueueConnectors>()
+                        var wcf = PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<QueueConnectors>(this._reader.ConnectionStrings.ClientAccess, false)
                             .GetWebQueueConnector();
                         this._qlInstance = await wcf.GetInstanceAsync(
                             this._reader.ServiceConfiguration.QueueListener.QueuePath,
-                            QueueFunction.Send);
+                            QueueFunction.Send, 5);
                     }
-                    await this._qlInstance.SendMessageAsync(rootXml.ToString(), QueuePlatform.Web, string.Empty);
+                    await this._qlInstance.SendMessageAsync(rootXml.ToString(), 7, string.Empty);
                 }
             }
             catch (Exception ex)

@@ -1445,7 +1445,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Eternal,
+                                NORTALIATableType.Other,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1456,7 +1456,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Eternal,
+                                NORTALIATableType.Other,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1467,7 +1467,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Eternal,
+                                NORTALIATableType.Other,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1478,7 +1478,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Eternal,
+                                NORTALIATableType.Other,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1489,7 +1489,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Eternal,
+                                NORTALIATableType.Other,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1500,7 +1500,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Eternal,
+                                NORTALIATableType.Other,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1511,7 +1511,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Eternal,
+                                NORTALIATableType.Other,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1522,7 +1522,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Eternal,
+                                NORTALIATableType.Other,
                                 new List<String> { "VisitorID" }));
 
                             if (_reader.DatabaseObjects.QueryGenerator.MaintainImportTables)
@@ -1536,7 +1536,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Eternal,
+                                    NORTALIATableType.Other,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1547,7 +1547,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Eternal,
+                                    NORTALIATableType.Other,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1558,7 +1558,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Eternal,
+                                    NORTALIATableType.Other,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1569,7 +1569,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Eternal,
+                                    NORTALIATableType.Other,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1580,7 +1580,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Eternal,
+                                    NORTALIATableType.Other,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1591,7 +1591,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Eternal,
+                                    NORTALIATableType.Other,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1602,7 +1602,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Eternal,
+                                    NORTALIATableType.Other,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1613,7 +1613,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Eternal,
+                                    NORTALIATableType.Other,
                                     new List<String> { "VisitorID" }));
 
                                 // Drops are queued rather than run now. They must wait for
@@ -1637,35 +1637,35 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         {
                             if (dtWebVisitors.Rows.Count > 0)
                             {
-                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebVisitorsTemp, new PrimaryKeyIndex("VisitorID"), null, isStaging: false);
+                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebVisitorsTemp, new PrimaryKeyIndex("VisitorID"), null, false);
                             }
                             if (dtWebDevices.Rows.Count > 0)
                             {
-                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebDevicesTemp, new PrimaryKeyIndex(new List<String> { "VisitorID", "DeviceID" }), null, isStaging: false);
+                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebDevicesTemp, new PrimaryKeyIndex(new List<String> { "VisitorID", "DeviceID" }), null, false);
                             }
                             if (dtWebDecisions.Rows.Count > 0)
                             {
-                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebDecisionsTemp, null, null, isStaging: false);
+                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebDecisionsTemp, null, null, false);
                             }
                             if (dtWebParameters.Rows.Count > 0)
                             {
-                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebParametersTemp, null, null, isStaging: false);
+                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebParametersTemp, null, null, false);
                             }
                             if (dtWebScores.Rows.Count > 0)
                             {
-                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebScoresTemp, new PrimaryKeyIndex(new List<String> { "VisitorID", "ScorecardIdentifier" }), null, isStaging: false);
+                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebScoresTemp, new PrimaryKeyIndex(new List<String> { "VisitorID", "ScorecardIdentifier" }), null, false);
                             }
                             if (dtWebPages.Rows.Count > 0)
                             {
-                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebPagesTemp, null, null, isStaging: false);
+                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebPagesTemp, null, null, false);
                             }
                             if (dtWebOffers.Rows.Count > 0)
                             {
-                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebOffersTemp, null, null, isStaging: false);
+                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebOffersTemp, null, null, false);
                             }
                             if (dtWebGoals.Rows.Count > 0)
                             {
-                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebGoalsTemp, null, null, isStaging: false);
+                                queryGenerator.GetQueryStrings_CreateTable(queries, tableWebGoalsTemp, null, null, false);
                             }
                         }
 
@@ -1702,8 +1702,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 // Limits both the insert and the update to this flush's rows,
                                 // leaving rows from earlier batches in the persistent import table
                                 // alone.
-                                insertVisitorSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
-                                updateVisitorSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
+                                insertVisitorSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
+                                updateVisitorSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
                             }
                             queryGenerator.GetQueryStrings_UpdateColumn(
                                 queries,
@@ -1768,7 +1768,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 updateDeviceSelection = new SelectionRule(String.Empty, tableWebDevicesTemp.GetAsDefaultResolutionLevel("VisitorID"));
                                 var importTimeAttr = deviceJoinSelect.Item("ImportDate");
                                 deviceJoinSelect.Remove(importTimeAttr);
-                                updateDeviceSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
+                                updateDeviceSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
                             }
                             // In maintained mode the device update is limited to this batch. IP
                             // address, user agent and last visit date are overwritten with the
@@ -1818,7 +1818,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 updateDecisionSelection = new SelectionRule(String.Empty, tableWebDecisionsTemp.GetAsDefaultResolutionLevel("VisitorID"));
                                 var importTimeAttr = decisionJoinSelect.Item("ImportDate");
                                 decisionJoinSelect.Remove(importTimeAttr);
-                                updateDecisionSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
+                                updateDecisionSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
                             }
                             // Decisions, parameters, pages, offers and goals have no match keys
                             // and updateExisting is false, so every row is appended to the
@@ -1861,7 +1861,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 updatePageSelection = new SelectionRule(String.Empty, tableWebParametersTemp.GetAsDefaultResolutionLevel("VisitorID"));
                                 var importTimeAttr = parameterJoinSelect.Item("ImportDate");
                                 parameterJoinSelect.Remove(importTimeAttr);
-                                updatePageSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
+                                updatePageSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
                             }
                             queryGenerator.GetQueryStrings_TableInsertFromSource(
                                 queries,
@@ -1921,8 +1921,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 updateScoreSelectionTwo = new SelectionRule(String.Empty, tableWebScoresTemp.GetAsDefaultResolutionLevel("VisitorID"));
                                 var importTimeAttr = scoreJoinSelectUpdate.Item("ImportDate");
                                 scoreJoinSelectUpdate.Remove(importTimeAttr);
-                                updateScoreSelectionTwo.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
-                                updateScoreSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
+                                updateScoreSelectionTwo.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
+                                updateScoreSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
                             }
                             queryGenerator.GetQueryStrings_UpdateColumns(
                                 queries,
@@ -1972,7 +1972,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 updatePageSelection = new SelectionRule(String.Empty, tableWebPagesTemp.GetAsDefaultResolutionLevel("VisitorID"));
                                 var importTimeAttr = pageJoinSelect.Item("ImportDate");
                                 pageJoinSelect.Remove(importTimeAttr);
-                                updatePageSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
+                                updatePageSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
                             }
                             queryGenerator.GetQueryStrings_TableInsertFromSource(
                                 queries,
@@ -2012,7 +2012,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 updateOfferSelection = new SelectionRule(String.Empty, tableWebOffersTemp.GetAsDefaultResolutionLevel("VisitorID"));
                                 var importTimeAttr = offerJoinSelect.Item("ImportDate");
                                 offerJoinSelect.Remove(importTimeAttr);
-                                updateOfferSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
+                                updateOfferSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
                             }
                             queryGenerator.GetQueryStrings_TableInsertFromSource(
                                 queries,
@@ -2052,7 +2052,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 updateGoalSelection = new SelectionRule(String.Empty, tableWebGoalsTemp.GetAsDefaultResolutionLevel("VisitorID"));
                                 var importTimeAttr = goalJoinSelect.Item("ImportDate");
                                 goalJoinSelect.Remove(importTimeAttr);
-                                updateGoalSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.Equals));
+                                updateGoalSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
                             }
                             queryGenerator.GetQueryStrings_TableInsertFromSource(
                                 queries,

@@ -45,7 +45,7 @@ internal static class TwilioDynamicContentBuilder
             {
                 var attributeName = string.Empty;
                 var systemFormat = string.Empty;
-                ColumnDataType dataType = ColumnDataType.Text;
+                ColumnDataType dataType = ColumnDataType.String;
                 if (dynamicContent.ContentSelectionMode == DynamicContentMode.Attribute)
                 {
                     attributeName = dynamicContent.AttributeSwitch.DatabaseColumnName;
@@ -61,7 +61,7 @@ internal static class TwilioDynamicContentBuilder
                         systemFormat = f.GetSystemFormat(template.SystemDateFormat);
                     }
                 }
-                else if (dynamicContent.ContentSelectionMode == DynamicContentMode.Model)
+                else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                 {
                     attributeName = dynamicContent.AttributeSwitch.DatabaseColumnName;
                     if (!isDocumentDatabase)
@@ -69,9 +69,9 @@ internal static class TwilioDynamicContentBuilder
                         attributeName = new Resonance.Attribute.AttributeModelProject { Name = dynamicContent.ModelSwitch.Name }.ReformatAttributeName(queryGenerator);
                     }
                     // Model bands are compared as text names, whatever the attribute's own type.
-                    dataType = ColumnDataType.Text;
+                    dataType = ColumnDataType.String;
                 }
-                else if (dynamicContent.ContentSelectionMode == DynamicContentMode.Output)
+                else if (dynamicContent.ContentSelectionMode == DynamicContentMode.DataflowTemplate)
                 {
                     // Output mode compares against the literal variable OutputName and leaves
                     // dataType as Text.
@@ -80,7 +80,7 @@ internal static class TwilioDynamicContentBuilder
                 var statement = attributeName;
                 var ifClause = "";
 
-                if (dynamicContent.ContentSelectionMode == DynamicContentMode.Model)
+                if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                 {
                     foreach (var item in contentItem.ModelBands)
                     {
@@ -114,7 +114,6 @@ internal static class TwilioDynamicContentBuilder
                         {
                             case ColumnDataType.DateTime:
                             case ColumnDataType.Date:
-                            case ColumnDataType.Timestamp:
                                 // DateTime conditions need to be in the same format at the source system.
                                 if (item?.Value is DateTime dt)
                                 {
@@ -123,8 +122,8 @@ internal static class TwilioDynamicContentBuilder
                                     caseStatement = dt.ToString((String.IsNullOrWhiteSpace(systemFormat)) ? template.SystemDateFormat : systemFormat);
                                 }
                                 break;
-                            case ColumnDataType.Number:
-                            case ColumnDataType.Currency:
+                            case ColumnDataType.Decimal:
+                            case ColumnDataType.Money:
                                 if (item?.Value != null)
                                 {
                                     // Numbers are normalised through decimal, so a value of 5

@@ -205,7 +205,7 @@ internal sealed class TwilioLinkPersonalizer : ITwilioLinkPersonalizer
                                     previewValue = dateTime.ToString(smsTemplate.SystemDateFormat);
                                 }
                                 break;
-                            case ColumnDataType.Currency:
+                            case ColumnDataType.Money:
                                 // Currency follows the current culture's symbol and separators.
                                 previewValue = string.Format(CultureInfo.CurrentCulture, "{0:c}", parameter.PreviewValue);
                                 break;

@@ -2447,7 +2447,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                         ExecutionName = "Queue Listener",
                         CommandType = "Queue Listener",
                     };
-                    DatabaseConnectionDetails connectionDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientID, databaseContext: databaseContext);
+                    DatabaseConnectionDetails connectionDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientID, connectionContext: databaseContext);
 
                     string operationConnection = connectionDetails.ConnectionStrings.OperationDatabase;
 
@@ -2503,7 +2503,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                                 database.Catalog = dbTables;
 
                                 // Establish the updated date
-                                if (dbTables.LastUpdated.HasValue && dbTables.LastUpdated > lastDBRefresh)
+                                if (dbTables.LastUpdated > lastDBRefresh)
                                 {
                                     lastDBRefresh = dbTables.LastUpdated;
                                 }

@@ -19,13 +19,4 @@ namespace PelneRex.Amazon.Shared.Pinpoint.Api.DataContracts
 
         public EmailMessage DirectEmailChannelMessage { get; set; }
     }
-
-    /// <summary>
-    /// Maps each substitution name to its values; keys compare by ordinal, case-sensitive string
-    /// rules.
-    /// </summary>
-    public class PinpointSubstitutions : Dictionary<string, object[]>
-    {
-
-    }
 }

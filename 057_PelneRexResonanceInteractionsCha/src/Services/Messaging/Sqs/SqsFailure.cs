@@ -207,6 +207,12 @@ public abstract record SqsFailure(
 /// </summary>
 internal sealed class SqsFailureException : Exception
 {
+    public SqsFailureException(SqsFailure failure)
+        : base(failure.Describe(), failure.Cause)
+    {
+        Failure = failure;
+    }
+
     /// <summary>
     /// The classified failure travels with the exception so handlers up the stack can call Describe
     /// without classifying again.
