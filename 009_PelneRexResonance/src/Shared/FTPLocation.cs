@@ -1,11 +1,8 @@
-using PelneRex.Shared;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 
 namespace PelneRex.Resonance.Shared
 {
@@ -227,103 +224,6 @@ namespace PelneRex.Resonance.Shared
             return command;
         }
 
-        #region Commands
-
-        // Each command carries this location's connection (host, port, log-on, protocol,
-        // encryption) and takes paths relative to the root folder, which the command is given with
-        // the root folder added. waitForCompletion false lets the command run in the background.
-
-        /// <summary>
-        /// A command that creates the folder (relative to the root folder) when it does not exist.
-        /// </summary>
-        public CreatSFTPDirectoryCommand GetCreatSFTPDirectoryCommand(string relativePath, bool waitForCompletion)
-        {
-            return Connect(new CreatSFTPDirectoryCommand { DirectoryPath = AddRootFolder(relativePath) }, waitForCompletion);
-        }
-
-        /// <summary>
-        /// A command that sends a file written through the output writer to the folder (relative to
-        /// the root folder) under fileName. useTemporaryFileName sends it under a ".part" name and
-        /// renames it once it is complete, so nothing on the server picks up a part-sent file.
-        /// </summary>
-        public SendToSFTPCommand GetSendToSFTPCommand(FileOutputWriter outputWriter, string fileName, string relativeFolder,
-            string localFilePath, bool useTemporaryFileName, bool waitForCompletion)
-        {
-            var command = new SendToSFTPCommand(false, outputWriter, localFilePath)
-            {
-                DestinationFolder = AddRootFolder(relativeFolder),
-                DestinationFileName = fileName,
-                UseTemporaryFileName = useTemporaryFileName
-            };
-            return Connect(command, waitForCompletion);
-        }
-
-        /// <summary>
-        /// A command that sends the content of a stream to the folder (relative to the root folder)
-        /// under fileName.
-        /// </summary>
-        public SendToSFTPCommand GetSendToSFTPCommand(string fileName, string relativeFolder, Stream content,
-            bool useTemporaryFileName, bool waitForCompletion)
-        {
-            var command = new SendToSFTPCommand(false, content)
-            {
-                DestinationFolder = AddRootFolder(relativeFolder),
-                DestinationFileName = fileName,
-                UseTemporaryFileName = useTemporaryFileName
-            };
-            return Connect(command, waitForCompletion);
-        }
-
-        /// <summary>
-        /// A command that deletes the files (paths relative to the root folder) that exist.
-        /// </summary>
-        public DeleteFromSFTPCommand GetDeleteFromSFTPCommand(List<string> relativeFilePaths)
-        {
-            var command = new DeleteFromSFTPCommand
-            {
-                FilesToDelete = (relativeFilePaths ?? new List<string>()).Select(AddRootFolder).ToList()
-            };
-            return Connect(command, true);
-        }
-
-        /// <summary>
-        /// A command that deletes the folder (relative to the root folder) with everything in it.
-        /// </summary>
-        public DeleteSFTPDirectoryCommand GetDeleteSFTPDirectoryCommand(string relativePath, bool waitForCompletion = true)
-        {
-            return Connect(new DeleteSFTPDirectoryCommand { DirectoryPath = AddRootFolder(relativePath) }, waitForCompletion);
-        }
-
-        /// <summary>
-        /// A command whose response is true when the file (relative to the root folder) exists.
-        /// </summary>
-        public FileExistsSFTPCommand GetFileExistsSFTPCommand(string relativeFilePath, bool waitForCompletion)
-        {
-            return Connect(new FileExistsSFTPCommand { FilePath = AddRootFolder(relativeFilePath) }, waitForCompletion);
-        }
-
-        /// <summary>
-        /// A command that logs on to the server and lists the root, to test the location's settings.
-        /// </summary>
-        public TestSFTPCommand GetTestFTPCommand()
-        {
-            return Connect(new TestSFTPCommand(true), true);
-        }
-
-        private T Connect<T>(T command, bool waitForCompletion) where T : SFTPCommandBase
-        {
-            command.Host = _host;
-            command.UserName = _userName;
-            command.Password = _password?.GetDecryptedPassword();
-            command.PortNumber = _portNumber;
-            command.UseStandardFTP = _useBasicFTP;
-            command.FTPProtocol = _ftpProtocol;
-            command.EncryptionType = _encryptionType;
-            command.WaitForCompletion = waitForCompletion;
-            return command;
-        }
-
-        #endregion
 
         public override List<string> ValidationIssues
         {
