@@ -414,5 +414,30 @@ namespace PelneRex.Resonance.Attribute
                 throw;
             }
         }
+
+        /// <summary>
+        /// Reads an attribute file's kind and, for a column attribute, the database, schema, table
+        /// and column it stands on (empty for the other kinds).
+        /// </summary>
+        public static (AttributeSubtype AttributeType, Guid DatabaseID, string Schema, string TableName, string ColumnName) GetAttributeInfo(this FileStorageItem item)
+        {
+            var attribute = item.GetFileObject(new List<DependentObject>(), true, true);
+            if (attribute is AttributeColumn column)
+            {
+                return (AttributeSubtype.DatabaseColumn, column.DatabaseID ?? Guid.Empty, column.DatabaseTable?.Schema, column.DatabaseTable?.TableName, column.Column?.ColumnName);
+            }
+
+            AttributeSubtype subtype;
+            if (attribute is AttributeBands)
+            {
+                subtype = AttributeSubtype.Band;
+            }
+            else if (attribute == null || !attribute.GetType().Name.StartsWith("Attribute")
+                || !Enum.TryParse(attribute.GetType().Name.Substring("Attribute".Length), out subtype))
+            {
+                subtype = AttributeSubtype.Other;
+            }
+            return (subtype, Guid.Empty, null, null, null);
+        }
     }
 }

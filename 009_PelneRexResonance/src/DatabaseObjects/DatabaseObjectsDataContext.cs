@@ -55,6 +55,9 @@ namespace PelneRex.Resonance.DatabaseObjects
 
         public DbSet<DBDatabaseColumn> op_DatabaseColumns => Context.DatabaseColumns;
 
+        /// <summary>The cached value lists of attributes (by table), with their refresh state.</summary>
+        public DbSet<PelneRex.Shared.DataModels.Client.AttributeValues> db_AttributeValues => Context.AttributeValues;
+
         /// <summary>The catalog rows of the tables of a database.</summary>
         public List<DBDatabaseTable> GetDBTables(Guid databaseID)
         {

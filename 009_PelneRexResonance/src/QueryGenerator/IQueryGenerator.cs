@@ -789,6 +789,12 @@ namespace PelneRex.Resonance.QueryGenerator
         string GetQueryString_GetCountGroupBy(List<IAttribute> groupByList, SelectionRule filter, bool applyNoLock);
 
         /// <summary>
+        /// As above; with <paramref name="distinct"/> each group's count is of distinct primary key
+        /// values rather than of rows.
+        /// </summary>
+        string GetQueryString_GetCountGroupBy(List<IAttribute> groupByList, SelectionRule filter, bool applyNoLock = false, bool distinct = false);
+
+        /// <summary>
         /// Wraps a select statement so that it returns at most count rows, using this database's
         /// syntax for limiting rows.
         /// </summary>

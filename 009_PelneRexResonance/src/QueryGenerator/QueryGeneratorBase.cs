@@ -297,6 +297,8 @@ namespace PelneRex.Resonance.QueryGenerator
 
         public abstract string GetQueryString_GetCountGroupBy(List<IAttribute> groupByList, SelectionRule filter, bool applyNoLock);
 
+        public abstract string GetQueryString_GetCountGroupBy(List<IAttribute> groupByList, SelectionRule filter, bool applyNoLock = false, bool distinct = false);
+
         public abstract string GetQueryString_TakeTop(string selectStatement, long count);
 
         public abstract string GetQueryString_SampleTable(DatabaseTable table, int count, ICriteria filter);

@@ -438,6 +438,19 @@ namespace PelneRex.Resonance.QueryGenerator
                                                               Resonance.SelectionRules.SelectionRule filter,
                                                               bool applyNoLock)
         {
+            return GetQueryString_GetCountGroupBy(groupByList, filter, applyNoLock, false);
+        }
+
+        /// <summary>
+        /// As above; with <paramref name="distinct"/> each group counts the distinct values of the
+        /// table's primary key (COUNT(DISTINCT key)), so a key on several rows of a group counts once.
+        /// A table without a primary key falls back to the standard count.
+        /// </summary>
+        public override string GetQueryString_GetCountGroupBy(List<Resonance.Attribute.IAttribute> groupByList,
+                                                              Resonance.SelectionRules.SelectionRule filter,
+                                                              bool applyNoLock,
+                                                              bool distinct)
+        {
             string alias = GetNextAlias();
 
             StringBuilder groupByVal = new StringBuilder(128);
@@ -464,6 +477,11 @@ namespace PelneRex.Resonance.QueryGenerator
             }
 
             string countFunction = GetStandardCountFunction(databaseTable, alias);
+            string? distinctKey = !string.IsNullOrEmpty(databaseTable?.PrimaryKey) ? databaseTable.PrimaryKey : databaseTable?.PrimaryKeyColumn?.ColumnName;
+            if (distinct && !string.IsNullOrWhiteSpace(distinctKey))
+            {
+                countFunction = $"{StandardCountSyntax}(DISTINCT {alias}.{GetDatabaseObjectIndentifier(distinctKey!)})";
+            }
 
             // The SELECT keyword is inserted only after the loop, because the loop tests the
             // builder's length to decide where commas go.

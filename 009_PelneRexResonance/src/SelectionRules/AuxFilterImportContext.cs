@@ -440,7 +440,7 @@ namespace PelneRex.Resonance.SelectionRules
         /// <summary>
         /// Method that combines rules into a single rule for Auxiliary SQL rules
         /// </summary>
-        public static AuxFilterImportContext GetContextForSelectionRules(ConnectionStrings connectionStrings, DatabaseAdapterObjects databaseAdapterObjects, DatabaseAdapterObjects auxDB, SelectionRule primaryRule, DatabaseColumn filterResolutionKey, List<SelectionRule> additionalFilters, CommandInvokerContext invoker, object? tag)
+        public static AuxFilterImportContext GetContextForSelectionRules(ConnectionStrings connectionStrings, DatabaseAdapterObjects databaseAdapterObjects, DatabaseAdapterObjects auxDB, SelectionRule primaryRule, DatabaseColumn filterResolutionKey, List<SelectionRule> additionalFilters, CommandInvokerContext invoker, object? tag = null)
         {
             try
             {

@@ -116,5 +116,30 @@ namespace PelneRex.Resonance.SelectionRules
         }
 
         public override string ToString() => Name;
+
+        /// <summary>
+        /// Names every "in list" criterion of <paramref name="criteria"/> (nested lists included)
+        /// in full: its attribute and all its values, "Region in (North, South)", so a report or
+        /// log that shows criterion names shows what each list holds.
+        /// </summary>
+        public static void ApplyFullDisplayNameToCriterionAttributeInList(CriteriaList? criteria)
+        {
+            if (criteria == null)
+            {
+                return;
+            }
+            foreach (CriterionAssociation association in criteria)
+            {
+                if (association.Criterion is CriteriaList nested)
+                {
+                    ApplyFullDisplayNameToCriterionAttributeInList(nested);
+                }
+                else if (association.Criterion is CriterionAttributeInList inList)
+                {
+                    var values = inList.ConstantList.Select(c => c.Value == null ? "NULL" : c.GetDisplayValue(string.Empty));
+                    inList.Name = (inList.Attribute?.Name ?? string.Empty) + " in (" + string.Join(", ", values) + ")";
+                }
+            }
+        }
     }
 }

@@ -224,7 +224,6 @@ namespace PelneRex.Resonance.Shared
             return command;
         }
 
-
         public override List<string> ValidationIssues
         {
             get

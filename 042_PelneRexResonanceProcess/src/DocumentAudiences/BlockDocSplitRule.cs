@@ -105,14 +105,14 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
         {
             if (e.Action == NotifyCollectionChangedAction.Add && e.NewItems != null)
             {
-                foreach (SerializorBase child in e.NewItems)
+                foreach (OrderByAttribute child in e.NewItems)
                 {
                     child.Parent = this;
                 }
             }
             else if (e.Action == NotifyCollectionChangedAction.Remove && e.OldItems != null)
             {
-                foreach (SerializorBase child in e.OldItems)
+                foreach (OrderByAttribute child in e.OldItems)
                 {
                     child.Parent = null;
                 }

@@ -481,7 +481,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
 
     private void tester_OnCommandRequest(object source, WorkflowCommandArgs args)
     {
-        WorkflowCommandResult result = base.ProcessInstance.RequestCommand(args.Command, out Exception ex);
+        object result = base.ProcessInstance.RequestCommand(args.Command, out Exception ex);
         args.Result = result;
         args.Error = ex;
     }

@@ -543,7 +543,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 							XElement pageMeta = new XElement("pageMeta");
 							XElement goal = new XElement("goal");
 							// The default goal name is tied to the execution. Any asset whose mode
-							// is not ChannelExecution replaces it, and the last such asset wins.
+							// is a global goal replaces it with its own name, and the last such asset wins.
 							string goalName = $"Goal_{_ChannelExecutionID}";
 
 							foreach (var goalDrivenAsset in realtimeAssets
@@ -553,7 +553,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 							{
 								goal.Add(new XElement("GoalAsset", goalDrivenAsset.PublishID));
 
-								if(goalDrivenAsset.GoalPublishingMode != GoalPublishingMode.ChannelExecution)
+								if(goalDrivenAsset.IsGlobalGoal)
 								{
 									// if multiple are asset specific, we will use the last detailed name found
 									// this is not ideal, but its fine as we 'should' only have 1 specific if using multiple assets in a single goal.
@@ -617,7 +617,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 									//          result in them recording a random goal in realtime.
 									def.GDAOverride_IsDirectPublish = false;
 
-									if(goalDrivenAsset.GoalPublishingMode == GoalPublishingMode.ChannelExecution)
+									if(!goalDrivenAsset.IsGlobalGoal)
 									{
 										// Must match the default goal name built for the cached
 										// page meta.
