@@ -2,6 +2,7 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Shared.ClientAccess;
@@ -72,6 +73,118 @@ namespace PelneRex.Resonance.DataSampler
 
         /// <summary>Whether recommender model attributes give every ranked offer rather than the top one.</summary>
         public bool RecommenderModelsOutputAllRanks { get; set; }
+
+        /// <summary>
+        /// After <see cref="SetOverallJoinDetails"/>: the sampler's joins from its main database to
+        /// auxiliary databases, one a cross-database hop.
+        /// </summary>
+        public List<DataSamplerJoinDetail>? OverallJoinDetails { get; private set; }
+
+        /// <summary>
+        /// Fills <see cref="OverallJoinDetails"/> from the join list: for each table of the sampler's
+        /// attributes in another database than its resolution table, the join between the two tables
+        /// gives the simple join that crosses the databases (the join itself, or the one of a
+        /// multiple join whose tables lie in different databases). Each hop is listed once, with its
+        /// key columns split into the main and the auxiliary side. An auxiliary table with no such
+        /// join is left out.
+        /// </summary>
+        public void SetOverallJoinDetails()
+        {
+            OverallJoinDetails = new List<DataSamplerJoinDetail>();
+            DatabaseTable? mainTable = DataSampler.Attributes?.ResolutionLevel?.DefaultTable;
+            TableJoinList? joins = DatabaseObjects.QueryGenerator?.JoinList;
+            if (mainTable == null || joins == null)
+            {
+                return;
+            }
+
+            Guid mainDatabaseID = mainTable.DatabaseID;
+            var auxDatabases = new Dictionary<Guid, DatabaseAdapterObjects>();
+            var hops = new List<TableJoinSimple>();
+            foreach (DatabaseTable auxTable in DataSampler.Attributes!
+                .Select(a => a.DatabaseTable)
+                .Where(t => t != null && t.DatabaseID != mainDatabaseID)
+                .GroupBy(t => new { t.DatabaseID, Name = t.TableName.ToUpperInvariant() })
+                .Select(g => g.First()))
+            {
+                ITableJoin? join = joins.GetJoin(mainDatabaseID, mainTable.TableName, auxTable.DatabaseID, auxTable.TableName);
+                TableJoinSimple? hop = join is TableJoinMultiple multiple
+                    ? multiple.TableJoinList.FirstOrDefault(j => j != null && j.Table1.DatabaseID != j.Table2.DatabaseID)
+                    : join as TableJoinSimple;
+                if (hop == null || hop.Table1.DatabaseID == hop.Table2.DatabaseID || hops.Contains(hop))
+                {
+                    continue;
+                }
+                hops.Add(hop);
+
+                // The main database may be on either side of the hop.
+                bool mainIsFirst = hop.Table1.DatabaseID == mainDatabaseID;
+                var detail = new DataSamplerJoinDetail
+                {
+                    DatabaseID = mainIsFirst ? hop.Table2.DatabaseID : hop.Table1.DatabaseID,
+                    AuxDBTable = mainIsFirst ? hop.Table2 : hop.Table1
+                };
+                foreach (JoinKeyPair pair in hop.JoinKeyPairs.Where(p => p.JoinKey1 != null && p.JoinKey2 != null))
+                {
+                    detail.MainDBColumns.Add(mainIsFirst ? pair.JoinKey1! : pair.JoinKey2!);
+                    detail.AuxDBColumns.Add(mainIsFirst ? pair.JoinKey2! : pair.JoinKey1!);
+                }
+
+                if (!auxDatabases.TryGetValue(detail.DatabaseID, out DatabaseAdapterObjects? auxObjects))
+                {
+                    auxObjects = DatabaseAdapterFactory.CreateDatabaseObjects(ConnectionStrings, null, detail.DatabaseID, DatabaseObjects.ConnectionContext?.Clone(detail.DatabaseID));
+                    if (!auxObjects.IsDocumentDatabaseMode)
+                    {
+                        // A relational auxiliary database shares the main join list, so the
+                        // cross-database join resolves the same way there.
+                        auxObjects.QueryGenerator.JoinList = joins;
+                    }
+                    auxDatabases.Add(detail.DatabaseID, auxObjects);
+                }
+                detail.DBObjects = auxObjects;
+                detail.DMProject = GetAuxiliaryDMProject(detail);
+                OverallJoinDetails.Add(detail);
+            }
+        }
+
+        /// <summary>
+        /// The data-management copy of the auxiliary table's rows into a temporary table of the main
+        /// database (the auxiliary join keys and the sampler's columns of that table, under their own
+        /// names), under the conditions of the auxiliary key import: an invoker, an auxiliary
+        /// database set to export through data management with a DM connection name, and a default
+        /// import connection. Null otherwise.
+        /// </summary>
+        private EVBEBEXDataExportImportProject? GetAuxiliaryDMProject(DataSamplerJoinDetail detail)
+        {
+            IDatabaseAccess auxAccess = detail.DBObjects.DatabaseAccess;
+            if (Invoker == null || !auxAccess.UseDMForAuxExport || String.IsNullOrWhiteSpace(auxAccess.DMConnectionName))
+            {
+                return null;
+            }
+            var command = DatabaseObjects.GetDataManagementCommand(ConnectionStrings, true);
+            if (String.IsNullOrWhiteSpace(command.DefaultConnectionName))
+            {
+                return null;
+            }
+
+            var project = new EVBEBEXDataExportImportProject
+            {
+                ImportSchema = DatabaseObjects.QueryGenerator.WriteSchema,
+                ImportTableName = DatabaseObjects.QueryGenerator.GetDataSampleQueries_GenerateTempTableName("dmj"),
+                ImportConnectionName = command.DefaultConnectionName,
+                ExportConnectionName = auxAccess.DMConnectionName
+            };
+            IEnumerable<string> columns = detail.AuxDBColumns.Select(c => c.ColumnName)
+                .Concat(DataSampler.Attributes
+                    .Where(a => a.DatabaseTable != null && a.DatabaseTable.DatabaseID == detail.DatabaseID
+                        && string.Equals(a.DatabaseTable.TableName, detail.AuxDBTable.TableName, StringComparison.OrdinalIgnoreCase))
+                    .Select(a => a.DatabaseColumnName));
+            foreach (string column in columns.Where(c => !String.IsNullOrEmpty(c)).Distinct(StringComparer.OrdinalIgnoreCase))
+            {
+                project.FieldMappings.Add(new EVBEBEXFieldMapping { ExportName = column, ImportName = column });
+            }
+            return project;
+        }
 
         /// <summary>
         /// Builds and runs the sample's queries and opens a reader on its final select. With

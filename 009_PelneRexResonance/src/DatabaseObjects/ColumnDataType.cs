@@ -41,6 +41,8 @@ namespace PelneRex.Resonance.DatabaseObjects
         /// <summary>A date and time with its offset from UTC.</summary>
         DateTimeOffset,
         /// <summary>A date of birth (a date, kept apart so that ages can be worked out).</summary>
-        BirthDate
+        BirthDate,
+        /// <summary>A set of patterns rather than a value (it exposes no values of its own).</summary>
+        PatternSet
     }
 }

@@ -40,6 +40,10 @@ namespace PelneRex.Resonance.Decisions
         Band,
         ContactCount,
         Geofence,
-        Aggregate
+        Aggregate,
+        /// <summary>The category that holds an audience's default metadata items.</summary>
+        count,
+        /// <summary>A metadata value held for the contact in the offer history.</summary>
+        metacontact
     }
 }

@@ -23,5 +23,10 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
         /// We don't process files exported in this configuration, we insert them into a database table and an external process reads is.
         /// </summary>
         DatabaseTable = 4,
+
+        /// <summary>
+        /// The extract is sent to a mailbox; no path is built for it.
+        /// </summary>
+        Mailbox = 5,
     }
 }

@@ -34,7 +34,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 {
 
     [Localizable(true)]
-    public class WebPage : PelneRex.Shared.Serialization.SerializorBase, Resonance.Shared.IWebPage
+    public class WebPage : PelneRex.Shared.Serialization.SerializorBase, Resonance.Shared.IWebPage, IPublishable
     {
         public WebPage()
         {
