@@ -62,6 +62,11 @@ namespace PelneRex.Shared
 
         public static bool IsInternalQueueServiceEnabled => InternalQueueService != null;
 
+        /// <summary>
+        /// The pub/sub service event notifications are published to; null when the host has none.
+        /// </summary>
+        public static PelneRex.Resonance.Web.Shared.PubSub.IPubSubService PubSubService { get; set; }
+
         public static UserManagementService UserManagementService { get; set; }
 
         public static IHttpClientFactory HttpClientFactory { get; private set; }

@@ -40,6 +40,21 @@ namespace PelneRex.Shared.Events
         }
 
         /// <summary>
+        /// Publishes the notification through the pub/sub service the host set
+        /// (<see cref="AppSettingsConfig.PubSubService"/>), to the client's own hub; nothing is
+        /// sent when the host set none.
+        /// </summary>
+        public static void SendToPubSub(EventNotification notification, ConnectionStrings connectionStrings)
+        {
+            var service = AppSettingsConfig.PubSubService;
+            if (service == null || connectionStrings == null)
+            {
+                return;
+            }
+            service.Send(connectionStrings.ClientID.ToString(), ContextHelper.ConvertXMLtoString(notification.InnerXML));
+        }
+
+        /// <summary>
         /// True when the text is one plain e-mail address (no display name, no list).
         /// </summary>
         public static bool IsEmailAddressValid(string emailAddress)

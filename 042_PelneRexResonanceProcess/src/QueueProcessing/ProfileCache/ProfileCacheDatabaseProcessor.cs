@@ -1712,8 +1712,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 newVisitDate,
                                 updateVisitorSelection,
                                 null);
-                            // Upserts on VisitorID. Existing visitors are updated
-                            // (updateExisting), new ones are inserted.
+                            // Upserts on VisitorID. Existing visitors are updated above
+                            // and left out of the insert (alwaysExcludeOnKeys); new ones are inserted.
                             queryGenerator.GetQueryStrings_TableInsertFromSource(
                                 queries,
                                 queryGenerator.WriteSchema, 
@@ -1725,8 +1725,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 new List<String> { "VisitorID" },
                                 new List<IAttribute> { visitorJoinSelect.Item("VisitorID") },
                                 null,
-                                updateExisting: true,
-                                requireExactSchemaMatch: false);
+                                alwaysExcludeOnKeys: true,
+                                useDistinctFromSource: false);
                             // A per-flush import table is dropped right after use. A persistent
                             // one is only emptied on the final flush, before the housekeeping
                             // drop.
@@ -1791,8 +1791,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 new List<String> { "DeviceID", "VisitorID" },
                                 new List<IAttribute> { deviceJoinSelect.Item("DeviceID"), deviceJoinSelect.Item("VisitorID") },
                                 null,
-                                updateExisting: true,
-                                requireExactSchemaMatch: false);
+                                alwaysExcludeOnKeys: true,
+                                useDistinctFromSource: false);
                             if (!_reader.DatabaseObjects.QueryGenerator.MaintainImportTables)
                             {
                                 queryGenerator.GetQueryStrings_DropTable(queries, queryGenerator.WriteSchema, tableWebDevicesTemp.TableName);
@@ -1821,7 +1821,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 updateDecisionSelection.AddCriterion(new CriterionAttributeComparison(importTimeAttr, new AttributeConstant(currentImportTimestamp, ColumnDataType.DateTime), CriterionOperator.EqualTo));
                             }
                             // Decisions, parameters, pages, offers and goals have no match keys
-                            // and updateExisting is false, so every row is appended to the
+                            // and alwaysExcludeOnKeys is false, so every row is appended to the
                             // permanent table.
                             queryGenerator.GetQueryStrings_TableInsertFromSource(
                                 queries,
@@ -1834,8 +1834,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 new List<String>(),
                                 new List<IAttribute>(),
                                 null,
-                                updateExisting: false,
-                                requireExactSchemaMatch: false);
+                                alwaysExcludeOnKeys: false,
+                                useDistinctFromSource: false);
                             if (!_reader.DatabaseObjects.QueryGenerator.MaintainImportTables)
                             {
                                 queryGenerator.GetQueryStrings_DropTable(queries, queryGenerator.WriteSchema, tableWebDecisionsTemp.TableName);
@@ -1874,8 +1874,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 new List<String>(),
                                 new List<IAttribute>(),
                                 null,
-                                updateExisting: false,
-                                requireExactSchemaMatch: false);
+                                alwaysExcludeOnKeys: false,
+                                useDistinctFromSource: false);
                             if (!_reader.DatabaseObjects.QueryGenerator.MaintainImportTables)
                             {
                                 queryGenerator.GetQueryStrings_DropTable(queries, queryGenerator.WriteSchema, tableWebParametersTemp.TableName);
@@ -1945,8 +1945,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 new List<String> { "VisitorID", "ScorecardIdentifier" },
                                 new List<IAttribute> { scoreJoinSelectUpdate.Item("VisitorID"), scoreJoinSelectUpdate.Item("ScorecardIdentifier") },
                                 null,
-                                updateExisting: true,
-                                requireExactSchemaMatch: false);
+                                alwaysExcludeOnKeys: true,
+                                useDistinctFromSource: false);
                             if (!_reader.DatabaseObjects.QueryGenerator.MaintainImportTables)
                             {
                                 queryGenerator.GetQueryStrings_DropTable(queries, queryGenerator.WriteSchema, tableWebScoresTemp.TableName);
@@ -1985,8 +1985,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 new List<String>(),
                                 new List<IAttribute>(),
                                 null,
-                                updateExisting: false,
-                                requireExactSchemaMatch: false);
+                                alwaysExcludeOnKeys: false,
+                                useDistinctFromSource: false);
                             if (!_reader.DatabaseObjects.QueryGenerator.MaintainImportTables)
                             {
                                 queryGenerator.GetQueryStrings_DropTable(queries, queryGenerator.WriteSchema, tableWebPagesTemp.TableName);
@@ -2025,8 +2025,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 new List<String>(),
                                 new List<IAttribute>(),
                                 null,
-                                updateExisting: false,
-                                requireExactSchemaMatch: false);
+                                alwaysExcludeOnKeys: false,
+                                useDistinctFromSource: false);
                             if (!_reader.DatabaseObjects.QueryGenerator.MaintainImportTables)
                             {
                                 queryGenerator.GetQueryStrings_DropTable(queries, queryGenerator.WriteSchema, tableWebOffersTemp.TableName);
@@ -2065,8 +2065,8 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 new List<String>(),
                                 new List<IAttribute>(),
                                 null,
-                                updateExisting: false,
-                                requireExactSchemaMatch: false);
+                                alwaysExcludeOnKeys: false,
+                                useDistinctFromSource: false);
                             if (!_reader.DatabaseObjects.QueryGenerator.MaintainImportTables)
                             {
                                 queryGenerator.GetQueryStrings_DropTable(queries, queryGenerator.WriteSchema, tableWebGoalsTemp.TableName);

@@ -1,0 +1,76 @@
+using PelneRex.Resonance.Execution;
+using PelneRex.Resonance.Interactions;
+using PelneRex.Resonance.Process.Interactions.Commands;
+using PelneRex.Resonance.Process.Interactions.Workflow;
+using PelneRex.Shared.Serialization;
+using Xunit;
+
+namespace PelneRex.Tests.Process;
+
+public class WorkflowPlanTests
+{
+    private static (InteractionWorkflow Workflow, DelayActivity[] Steps) ThreeDelaysInARow()
+    {
+        var workflow = new InteractionWorkflow();
+        var steps = new[]
+        {
+            new DelayActivity { Name = "Wait 2h", DelayDuration = TimeSpan.FromHours(2) },
+            new DelayActivity { Name = "Wait 30m", DelayDuration = TimeSpan.FromMinutes(30) },
+            new DelayActivity { Name = "Wait 5m", DelayDuration = TimeSpan.FromMinutes(5) },
+        };
+        workflow.AddActivity(steps[0]);
+        steps[0].AddActivity(steps[1]);
+        steps[1].AddActivity(steps[2]);
+        return (workflow, steps);
+    }
+
+    [Fact]
+    public void Plan_runs_the_activities_commands_in_order_and_tidies_up_last()
+    {
+        var (workflow, steps) = ThreeDelaysInARow();
+        var triggerID = Guid.NewGuid();
+
+        var plan = workflow.GetExecutionPlan(triggerID, new TriggerPrioritizationSettings());
+
+        Assert.Equal(triggerID, plan.ID);
+        Assert.Equal(new[] { steps[0].ID }, plan.InitialCommands);
+        var commands = plan.CommandObjects.Cast<DelayCommandObject>().ToList();
+        Assert.Equal(steps.Select(s => s.ID), commands.Select(c => c.ActivityID));
+        Assert.Equal(steps.Select(s => s.DelayDuration), commands.Select(c => c.Delay));
+        Assert.Empty(commands[0].ParentCommandObjects);
+        Assert.Equal(new[] { commands[1].ID }, commands[0].ChildCommandObjects);
+        Assert.Equal(new[] { commands[0].ID }, commands[1].ParentCommandObjects);
+        Assert.Equal(new[] { commands[2].ID }, commands[1].ChildCommandObjects);
+        Assert.Equal(new[] { commands[1].ID }, commands[2].ParentCommandObjects);
+        Assert.Empty(commands[2].ChildCommandObjects);
+        var tidyUp = Assert.IsType<WorkflowTidyUpCommand>(plan.FinalCommand);
+        Assert.Equal(triggerID, tidyUp.PlanID);
+        Assert.Equal(plan.InstanceID, tidyUp.PlanInstanceID);
+    }
+
+    [Fact]
+    public void Delay_command_asks_to_run_again_at_its_resume_time_and_then_completes()
+    {
+        var (workflow, _) = ThreeDelaysInARow();
+        var delay = (DelayCommandObject)workflow.GetExecutionPlan(Guid.NewGuid(), new TriggerPrioritizationSettings()).CommandObjects[0];
+        var before = DateTime.UtcNow;
+
+        var first = delay.Execute(new ExecutionArguments());
+
+        Assert.True(first.IsResetRequired);
+        Assert.NotNull(first.ResetSchedule);
+        Assert.InRange(first.ResetSchedule!.Value, before.AddHours(2), DateTime.UtcNow.AddHours(2));
+
+        // Saved and read back (a paused plan), the command keeps its resume time.
+        var restored = Deserializor.Deserialize<DelayCommandObject>(delay.GetXML());
+        var again = restored.Execute(new ExecutionArguments());
+        Assert.True(again.IsResetRequired);
+        Assert.Equal(first.ResetSchedule!.Value.ToUniversalTime(), again.ResetSchedule!.Value.ToUniversalTime());
+
+        restored.ResumeTime = DateTime.UtcNow.AddSeconds(-1);
+        var last = restored.Execute(new ExecutionArguments());
+        Assert.Equal(ExecutionStatus.Completed, last.ResponseStatus);
+        Assert.False(last.IsResetRequired);
+        Assert.Null(last.ResetSchedule);
+    }
+}
