@@ -121,5 +121,32 @@ namespace PelneRex.Resonance.ClientJobs
             exception = ClientJobsException.NoWorkflowCommandHandlerHasBeenRegistered();
             return null;
         }
+
+        /// <summary>
+        /// An invoker for code that holds no job (readers, samplers) to pass workflow commands to
+        /// the host through this job; null when no host handler is attached. Each invoker handed
+        /// out goes back to ReleaseCommandInvokerContext, which detaches it.
+        /// </summary>
+        protected CommandInvokerContext? GetCommandInvokerContext()
+        {
+            if (OnCommandRequest == null)
+            {
+                return null;
+            }
+            var invoker = new CommandInvokerContext();
+            invoker.OnCommandRequest += Invoker_OnCommandRequest;
+            return invoker;
+        }
+
+        protected void ReleaseCommandInvokerContext(CommandInvokerContext invoker)
+        {
+            invoker.OnCommandRequest -= Invoker_OnCommandRequest;
+        }
+
+        private void Invoker_OnCommandRequest(object source, WorkflowCommandArgs args)
+        {
+            // Forwarded with this job as the sender, as RequestCommand does.
+            OnCommandRequest?.Invoke(this, args);
+        }
     }
 }

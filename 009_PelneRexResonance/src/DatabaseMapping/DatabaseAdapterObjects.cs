@@ -6,6 +6,7 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DatabaseAccess;
 using System;
+using System.Collections.Generic;
 
 namespace PelneRex.Resonance.DatabaseMapping
 {
@@ -53,6 +54,13 @@ namespace PelneRex.Resonance.DatabaseMapping
         /// (0: no limit); set by whoever builds the objects for the database.
         /// </summary>
         public long AnonymousDBCountLimit { get; set; }
+
+        /// <summary>
+        /// On an anonymous database, the key columns whose values may be exported (the database's
+        /// exportable keys, by column name); set by whoever builds the objects for the database.
+        /// Empty by default, so no column of an anonymous database is exportable until keys are given.
+        /// </summary>
+        public List<string> AnonymousDBExportableKeys { get; set; } = new List<string>();
 
         /// <summary>The logging and tracing context of the database access (null without one).</summary>
         public DatabaseConnectionContext? ConnectionContext => DatabaseAccess?.ConnectionContext;

@@ -72,6 +72,17 @@ namespace PelneRex.Resonance.DatabaseMapping
 
         public bool SupportsContactRules => EnableContactRules;
 
+        /// <summary>
+        /// The name of the NLP model built from this definition's attributes (the search index, and
+        /// the blob folder, data source and indexer named after it): one per client and definition,
+        /// in the form a search index name takes (lower case letters, digits and dashes), with
+        /// <paramref name="suffix"/> added, e.g. "{clientID}-{definitionID}".
+        /// </summary>
+        public string GetModelIndexName(Guid clientID, string suffix)
+        {
+            return $"{clientID:D}-{ID:D}{suffix}".ToLowerInvariant();
+        }
+
         public List<Type> ParentCollectionTypes => new List<Type> { typeof(SQLDatabaseDefinitions) };
     }
 }

@@ -10,5 +10,7 @@ namespace PelneRex.Resonance.DatabaseMapping
         OperationalDatabases,
         AuxiliaryDatabase,
         ReadonlyDataWarehouse,
+        /// <summary>The database an export writes to (DatabaseTestJob tests it through the client's default database objects).</summary>
+        ExportTarget,
     }
 }

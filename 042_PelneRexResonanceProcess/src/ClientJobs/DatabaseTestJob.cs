@@ -5,6 +5,7 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels;
+using DocumentDatabase = PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 
 namespace PelneRex.Resonance.Process.ClientJobs
 {
@@ -25,7 +26,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
 
                 switch (this.ValidationType)
                 {
-                    case ValidateDatabaseType.Export:
+                    case ValidateDatabaseType.DataWarehouse:
                         connectionDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(connectionDetails.ConnectionStrings.ClientID);
                         var finalDatabaseObjects = connectionDetails.DatabaseObjects;
                         try
@@ -100,7 +101,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                         }
 
                         break;
-                    case ValidateDatabaseType.Import:
+                    case ValidateDatabaseType.DataWarehouseAdditionalConnections:
                         try
                         {
                             connectionDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(connectionDetails.ConnectionStrings.ClientID);
@@ -136,7 +137,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                             result.ErrorMessage = Ex.Message;
                         }
                         break;
-                    case ValidateDatabaseType.All:
+                    case ValidateDatabaseType.OperationalDatabases:
                         var connectionStrings = ClientAccessHelper.GetConnectionStrings(connectionDetails.ConnectionStrings.ClientID);
 
                         // Check connection to cluster operational database.

@@ -492,8 +492,8 @@ namespace PelneRex.Resonance.Process.ClientJobs
 
                             var embeddedImages = textContent.GetEmbeddedImageContent(
                                 allvalues,
-                                forPreview: false,
-                                forceEnabled: true);
+                                isOutboundRuntime: false,
+                                isPreviewOnly: false);
 
                             string p13nTable = "RPIEMBED";
 

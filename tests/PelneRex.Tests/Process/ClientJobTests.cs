@@ -3,6 +3,7 @@ using Microsoft.EntityFrameworkCore;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs;
+using PelneRex.Resonance.Process.ClientJobs.Administration;
 using PelneRex.Shared.DataModels.Client;
 using Xunit;
 
@@ -51,5 +52,22 @@ public sealed class ClientJobTests : IDisposable
 
         Assert.Throws<QueryComponentException>(() => jobs.LoadDefinition(submitted.JobID));
         Assert.Equal(ClientJobStatus.WaitingExecution, jobs.GetJobSummary(submitted.JobID).Status);
+    }
+
+    [Fact]
+    public void Job_taken_for_execution_that_throws_is_marked_failed_with_its_message()
+    {
+        var noDefinitionChosen = new UpdateModelAttributesJobDefinition();
+        using var jobs = new ClientJobsDataContext(NewContext());
+        var submitted = jobs.SubmitJob(Guid.NewGuid(), noDefinitionChosen.GetXML(), noDefinitionChosen.JobType, "Administration", "NLP", "jane", noDefinitionChosen.DaysLifetime);
+        Assert.Equal(nameof(ClientJobStatus.Executing), jobs.GetJobForExecuting(submitted.JobID).State);
+
+        var job = jobs.LoadDefinition(submitted.JobID).CreateJob();
+        var error = Assert.Throws<UserException>(() => job.Execute(null, "jane", submitted.JobID));
+        jobs.MarkJobAsFailed(submitted.JobID, error.Message, job.Log);
+
+        var summary = jobs.GetJobSummary(submitted.JobID);
+        Assert.Equal(ClientJobStatus.Failed, summary.Status);
+        Assert.StartsWith("Definition ID has not been set", summary.ErrorMessage);
     }
 }

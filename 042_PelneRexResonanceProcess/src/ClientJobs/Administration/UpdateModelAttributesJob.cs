@@ -163,7 +163,7 @@ public class UpdateModelAttributesJob: ClientJobBase
                             attributeValueListSize,
                             //specified id that can be used by main encoding script in model encoding to get our requested json file, rather than the model attribute id parameter
                             validFileIdForVersionIdentifier,
-                            useDDE: true,
+                            refreshValues: false,
                             out _);
                         
                         if (values != null)

@@ -107,6 +107,23 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         }
 
         /// <summary>
+        /// Puts an event's active listeners (trigger key and listener of each workflow that waits
+        /// for the event) into the realtime metadata cache as JSON, under
+        /// "{clientid}_listeners_{eventname}" in the form CacheAPI keys take, for the realtime
+        /// agent that matches incoming events to them; an event with no listener left loses its entry.
+        /// </summary>
+        public static void CacheListenerEvents(string opsConnectionString, Guid clientID, PelneRex.Resonance.Web.Shared.Events.EventListenerCollection listeners)
+        {
+            string key = string.Format("{0}_listeners_{1}", clientID, listeners.EventName);
+            if (listeners.EventListeners == null || listeners.EventListeners.Count == 0)
+            {
+                DeleteCacheItem(opsConnectionString, clientID, key);
+                return;
+            }
+            CacheAPI(opsConnectionString, clientID, key, System.Text.Json.JsonSerializer.Serialize(listeners.EventListeners), null);
+        }
+
+        /// <summary>
         /// Removes an item from the realtime metadata cache (and the realtime memory cache); the
         /// key is lower-cased as in CacheAPI.
         /// </summary>
