@@ -54,7 +54,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                                 // Template parameters take their values from the message's own
                                 // preview parameters by name. A name with no match keeps the
                                 // template's value.
-                                var previewParameter = message.PreviewParameters.Where(t => t.ParameterName == p.ParameterName).FirstOrDefault();
+                                var previewParameter = message.PreviewParameters.Where(t => t.AttributeName == p.AttributeName).FirstOrDefault();
                                 if (previewParameter != null)
                                 {
                                     p.PreviewValue = previewParameter.PreviewValue;
@@ -130,12 +130,12 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                                     //Start add parameter
                                     foreach (var linkURLAttribute in uri.URLAttributes)
                                     {
-                                        var previewValueLink = previewParameters.Where(t => t.ParameterName == linkURLAttribute.ParameterName).FirstOrDefault();
+                                        var previewValueLink = previewParameters.Where(t => t.AttributeName == linkURLAttribute.ParameterName).FirstOrDefault();
                                         if (previewValueLink == null)
                                         {
                                             // The fallback re-reads the template's parameters,
                                             // which lack this message's values.
-                                            previewValueLink = offerTemplate.MobileMessage.GetPreviewParameters().Where(t => t.ParameterName == linkURLAttribute.ParameterName).FirstOrDefault();
+                                            previewValueLink = offerTemplate.MobileMessage.GetPreviewParameters().Where(t => t.AttributeName == linkURLAttribute.ParameterName).FirstOrDefault();
                                         }
 
                                         // A missing parameter yields an empty value, so the link
@@ -248,10 +248,10 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                                                 }
                                                 else
                                                 {
-                                                    var previewValue = previewParameters.Where(t => t.ParameterName == urlAttribute.ParameterName).FirstOrDefault();
+                                                    var previewValue = previewParameters.Where(t => t.AttributeName == urlAttribute.ParameterName).FirstOrDefault();
                                                     if (previewValue == null)
                                                     {
-                                                        previewValue = message.PreviewParameters.Where(t => t.ParameterName == urlAttribute.ParameterName).FirstOrDefault();
+                                                        previewValue = message.PreviewParameters.Where(t => t.AttributeName == urlAttribute.ParameterName).FirstOrDefault();
                                                     }
 
                                                     suffix += $"{urlAttribute.ParameterName}={previewValue?.PreviewValue}";
@@ -310,10 +310,10 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                                         }
                                         else
                                         {
-                                            var previewValue = previewParameters.Where(t => t.ParameterName == urlAttribute.ParameterName).FirstOrDefault();
+                                            var previewValue = previewParameters.Where(t => t.AttributeName == urlAttribute.ParameterName).FirstOrDefault();
                                             if (previewValue == null)
                                             {
-                                                previewValue = message.PreviewParameters.Where(t => t.ParameterName == urlAttribute.ParameterName).FirstOrDefault();
+                                                previewValue = message.PreviewParameters.Where(t => t.AttributeName == urlAttribute.ParameterName).FirstOrDefault();
                                             }
 
                                             shortenerSuffix += $"{urlAttribute.ParameterName}={previewValue?.PreviewValue}";

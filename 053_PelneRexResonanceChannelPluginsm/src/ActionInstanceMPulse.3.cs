@@ -1,4 +1,3 @@
-using MPulseLib;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseObjects;
@@ -245,7 +244,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                                 format = attributeContentFormat.GetSystemFormat(smsTemplate.SystemDateFormat);
                             }
                         }
-                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.FulfillmentParameter)
+                        else if (dynamicContent.ContentSelectionMode == DynamicContentMode.DataflowTemplate)
                         {
                             // In fulfillment-parameter mode, datatype stays None and format stays
                             // empty, so values are compared as plain ToString text.
@@ -271,11 +270,10 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                             {
                                 case ColumnDataType.DateTime:
                                 case ColumnDataType.Date:
-                                case ColumnDataType.ServerDateTime:
                                     if (v?.Value is DateTime)
                                         value = ((DateTime)v.Value).ToString(string.IsNullOrWhiteSpace(format) ? smsTemplate.SystemDateFormat : format);
                                     break;
-                                case ColumnDataType.Float:
+                                case ColumnDataType.Double:
                                 case ColumnDataType.Money:
                                     if (v?.Value != null)
                                         value = Convert.ToDecimal(v.Value).ToString(string.IsNullOrWhiteSpace(format) ? "#.0000" : format);
@@ -302,7 +300,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                         }
                     }
                     isFirst = false;
-                    contentBuilder.Append(GenerateContentTag(dci.Content, isHTML, isTestFulfillment));
+                    contentBuilder.Append(GenerateContentTag(dci.Content, isHTML, isTestFulfillment, null));
                 }
             }
             // If no non-default branch was written, the default stands alone. Otherwise it becomes
@@ -311,12 +309,12 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
             {
                 if (isFirst)
                 {
-                    contentBuilder.Append(GenerateContentTag(dynamicContent.DefaultContent, isHTML, isTestFulfillment));
+                    contentBuilder.Append(GenerateContentTag(dynamicContent.DefaultContent, isHTML, isTestFulfillment, null));
                 }
                 else
                 {
                     contentBuilder.Append("{% else %}");
-                    contentBuilder.Append(GenerateContentTag(dynamicContent.DefaultContent, isHTML, isTestFulfillment));
+                    contentBuilder.Append(GenerateContentTag(dynamicContent.DefaultContent, isHTML, isTestFulfillment, null));
                 }
             }
             if (!isFirst)

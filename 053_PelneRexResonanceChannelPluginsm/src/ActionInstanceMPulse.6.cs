@@ -398,7 +398,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
             {
                 if (cancellationToken.IsCancellationRequested)
                 {
-                    this.LogCurrentActivity("Queue Event Upload has been cancelled", logToOperationDB: true);
+                    this.LogCurrentActivity("Queue Event Upload has been cancelled", forceFlush: true);
                     break;
                 }
 
@@ -440,7 +440,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
 
                             this.LogCurrentActivity_FlushOnLargeOutput(
                                 $"Attempt to send event upload batch #{nextArgs.Batch} to a queue '{args.EventUploadQueuePath}' that contains records={nextArgs.CachedContactsMobile?.Count ?? 0}",
-                                largeOutput: 1000);
+                                flushThreshold: 1000);
 
                             // send it to client
                             string schedule = batchPstTime;
@@ -635,7 +635,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
             stopTimer.Start();
             this.LogCurrentActivity("Pelnerex processing complete, handed over to [" + action.Channel?.ChannelLabel + "]");
 
-            this.LogCurrentActivity_FlushOnLargeOutput("About to perform event upload", largeOutput: 1000);
+            this.LogCurrentActivity_FlushOnLargeOutput("About to perform event upload", flushThreshold: 1000);
             var queueBatch = MPulseHelper.ReadQueueMessages(webChannel);
             // A null batch or a batch with no messages both count as empty.
             bool queueReadEmpty = queueBatch?.Messages == null || !queueBatch.Messages.Any();
@@ -719,7 +719,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                     {
                         // cancel monitoring event upload
                         cancellationTokenSour.Cancel(); // perform monitoring cancellation
-                        this.LogCurrentActivity("Event Upload has been cancelled", logToOperationDB: true);
+                        this.LogCurrentActivity("Event Upload has been cancelled", forceFlush: true);
                         break;
                     }
                 }
@@ -783,7 +783,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                         cancellationTokenSour.Cancel(); // perform monitoring cancellation
                     }
 
-                    this.LogCurrentActivity("Remaining event Upload has been cancelled", logToOperationDB: true);
+                    this.LogCurrentActivity("Remaining event Upload has been cancelled", forceFlush: true);
                     break;
                 }
             }

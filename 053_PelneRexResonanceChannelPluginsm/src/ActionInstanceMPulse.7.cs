@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 // The queue is opened with the current attempt number, before the overload below
                 // increments it. The inner call therefore writes batches that fail again to a
                 // queue with an attempt number one higher, not back into the queue being read.
-                var eventUploadQueueInstance = MPulseHelper.GetEventUploadFailedQueue(channel, this.ChannelExecutionID, QueueFunction.Message, connectionString, EventUploadResendAttempt, out var path);
+                var eventUploadQueueInstance = MPulseHelper.GetEventUploadFailedQueue(channel, this.ChannelExecutionID, QueueFunction.Read, connectionString, EventUploadResendAttempt, out var path);
                 if (!this.ProcessInstance.DatabaseObjects.IsDocumentDatabaseMode)
                 {
                     connection = this.ProcessInstance.DatabaseObjects.DatabaseAccess.GetConnection();
@@ -121,7 +121,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 long forEachTaskCounter = 0;
                 long totalEventUploadsErrorCount = 0;
                 var connectionString = this.ProcessInstance.ConnectionStrings.OperationDatabase;
-                var eventUploadQueueInstance = MPulseHelper.GetEventUploadFailedQueue(channel, this.ChannelExecutionID, QueueFunction.Message, connectionString, EventUploadResendAttempt, out var path);
+                var eventUploadQueueInstance = MPulseHelper.GetEventUploadFailedQueue(channel, this.ChannelExecutionID, QueueFunction.Read, connectionString, EventUploadResendAttempt, out var path);
 
                 using (var cancellationTokenSource = new CancellationTokenSource())
                 {
@@ -208,7 +208,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
 
                     try
                     {
-                        eventUploadQueueInstance?.DeleteQueue(path, Web.Shared.Queues.QueueFunction.Retry);
+                        eventUploadQueueInstance?.DeleteQueue(path, Web.Shared.Queues.QueueFunction.Send);
                     }
                     catch
                     {
@@ -228,7 +228,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 try
                 {
                     this.LogCurrentActivity($"Deleting queue '{queuePath}'");
-                    queueInstance.DeleteQueue(queuePath, Web.Shared.Queues.QueueFunction.Message);
+                    queueInstance.DeleteQueue(queuePath, Web.Shared.Queues.QueueFunction.Read);
                 }
                 catch (Exception exception)
                 {

@@ -1,5 +1,4 @@
 using Fluid;
-using Fluid.Tags;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
@@ -32,7 +31,6 @@ using System.Linq;
 using System.Security.Claims;
 using System.Text;
 using System.Web;
-using static PelneRex.Resonance.Process.Dataflow.ProcessInstance.ActionInstanceChannelExecutionVoyager;
 
 namespace PelneRex.Resonance.ChannelPlugins.mPulse
 {
@@ -212,7 +210,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     // A fresh group ID is taken every time this step runs, so templates from an
                     // earlier, interrupted run are not reused.
                     ContentTemplateGroupId = Guid.NewGuid();
-                    GetPersonalizeContentTemplates(ContentTemplateGroupId.ToString(), templateNames: GetMPulseVoyagerTemplatesName(), filteringSettings: this.ProcessStatusFilterSettings);
+                    GetPersonalizeContentTemplates(ContentTemplateGroupId.ToString());
                     // "cM" is registered before the progress check, so a halt here does not
                     // regenerate templates. The later steps register only after their check
                     // passes, so a halted export or upload runs again on resume.
@@ -674,7 +672,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     {
                         // An aborted execution leaves its queues in place. The finally block still
                         // marks tidy-up complete, so they are not revisited.
-                        if (channelExec.ExecutionStatus == ChannelExecutionStatus.Aborted.ToString())
+                        if (channelExec.ExecutionStatus == ChannelExecutionStatus.Cancelled.ToString())
                         {
                             return;
                         }
@@ -690,7 +688,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     LogCurrentActivity($"Attempt to cleanup Event upload queue:- {queueName}");
                     // If no sender queue instance is active, nothing is deleted, but the success
                     // message is still logged.
-                    channel.ActiveSenderQueueInstance?.DeleteQueue(queueName);
+                    channel.ActiveSenderQueueInstance?.DeleteQueue(queueName, QueueFunction.Send);
                     LogCurrentActivity($"Event upload queue '{queueName}' deleted:- Success");
                 }
 
@@ -698,9 +696,9 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 // queue is deleted here.
                 if (EventUploadResendAttempt > 0)
                 {
-                    var queue = MPulseHelper.GetEventUploadFailedQueue(channel, ChannelExecutionID, QueueFunction.SendFailed, ProcessInstance.ConnectionStrings.OperationDatabase, EventUploadResendAttempt, out var queueName);
+                    var queue = MPulseHelper.GetEventUploadFailedQueue(channel, ChannelExecutionID, QueueFunction.Send, ProcessInstance.ConnectionStrings.OperationDatabase, EventUploadResendAttempt, out var queueName);
                     LogCurrentActivity($"Attempt to cleanup Event upload queue:- {queueName}");
-                    queue.DeleteQueue(queueName);
+                    queue.DeleteQueue(queueName, QueueFunction.Send);
                     LogCurrentActivity($"Event upload queue '{queueName}' deleted:- Success");
                 }
             }

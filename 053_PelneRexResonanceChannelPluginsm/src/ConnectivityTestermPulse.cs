@@ -106,7 +106,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     }
 
                     // A plain "test" payload on queue 0 is enough to prove the sender can write.
-                    channel.ActiveSenderQueueInstance.SendMessageAndWait("test", QueueId: 0, QueueSenderName: "ConnectivityTestermPulse");
+                    channel.ActiveSenderQueueInstance.SendMessageAndWait("test", 0, "ConnectivityTestermPulse");
                 }
                 catch (Exception ex)
                 {
@@ -126,7 +126,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     else if (channel.ActiveReceiverQueueInstance != null)
                     {
                         // The read result is ignored; only an exception marks the read as failed.
-                        channel.ActiveReceiverQueueInstance.ReadNext(QueueId: 0);
+                        channel.ActiveReceiverQueueInstance.ReadNext(0);
                     }
                     else
                     {
@@ -147,11 +147,11 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     if (string.IsNullOrEmpty(queueName) == false)
                     {
                         // The receiver side is deleted as Inbound and the sender side as Outbound.
-                        channel.ActiveReceiverQueueInstance?.DeleteQueue(queueName: queueName, queueFunction: QueueFunction.Inbound);
+                        channel.ActiveReceiverQueueInstance?.DeleteQueue(queueName, QueueFunction.Read);
                     }
                     if (string.IsNullOrEmpty(queueName) == false)
                     {
-                        channel.ActiveSenderQueueInstance?.DeleteQueue(queueName: queueName, queueFunction: QueueFunction.Outbound);
+                        channel.ActiveSenderQueueInstance?.DeleteQueue(queueName, QueueFunction.Send);
                     }
                 }
                 catch (Exception)

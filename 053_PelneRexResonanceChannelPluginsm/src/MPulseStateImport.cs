@@ -20,7 +20,7 @@ public class MPulseStateImport : StateImportData
         bool isAddressKeyMatch,
         IChannelDataflow channel,
         string addressKeyOverride = "",
-        string suppressionTable = "") : base(dbObjects, opsConnection, activeFulfillmentActivities, isAddressKeyMatch, channel, addressKeyOverride, suppressionTable, disableProtectionWithOverride: false)
+        string suppressionTable = "") : base(dbObjects, opsConnection, activeFulfillmentActivities, isAddressKeyMatch, channel, addressKeyOverride, suppressionTable)
     {
     }
 

@@ -43,6 +43,10 @@ namespace PelneRex.Resonance.DatabaseObjects
         /// <summary>A date of birth (a date, kept apart so that ages can be worked out).</summary>
         BirthDate,
         /// <summary>A set of patterns rather than a value (it exposes no values of its own).</summary>
-        PatternSet
+        PatternSet,
+        /// <summary>Derived percentage columns (a ratio held as a double or decimal); the SendGrid
+        /// seeds format them with fixed decimals.</summary>
+        Derived_Percent,
+        Derived_Percent1
     }
 }

@@ -10,4 +10,5 @@ public enum ePersistanceState
     Deleted,
     Edited,
     Unloaded,
+    Readonly,
 }

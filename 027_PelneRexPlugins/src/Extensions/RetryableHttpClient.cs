@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using Polly;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;

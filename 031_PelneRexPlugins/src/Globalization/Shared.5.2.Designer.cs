@@ -1244,6 +1244,12 @@ namespace PelneRex.Plugins.Globalization {
         /// <summary>
         ///   Looks up a localized string similar to Created copy of mail merge files at location: .
         /// </summary>
+        public static string CreatePrintCampaignRequiresDataflowTemplate {
+            get {
+                return ResourceManager.GetString("CreatePrintCampaignRequiresDataflowTemplate", resourceCulture);
+            }
+        }
+        
         public static string CreatedCopyOfMailMergeFilesAtLocation {
             get {
                 return ResourceManager.GetString("CreatedCopyOfMailMergeFilesAtLocation", resourceCulture);

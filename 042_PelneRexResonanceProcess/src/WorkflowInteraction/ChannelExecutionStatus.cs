@@ -41,6 +41,11 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         /// Channel is waiting for inbound events.
         /// </summary>
         [Description("Listening")]
-        Listening
+        Listening,
+        /// <summary>
+        /// The ExactTarget plugin's triggered send was added at the channel (its XML status).
+        /// </summary>
+        [Description("TriggeredSendAdded")]
+        TriggeredSendAdded
     }
 }

@@ -447,9 +447,9 @@ public class MPulseHttpClient : RetryableHttpClient
             return new MemoryStream(Encoding.UTF8.GetBytes(body.ToString()));
         }
 
-        // Only the event upload passes RequestIdempotency.Allowed to the base retry logic. The
+        // Only the event upload passes RequestIdempotency.Idempotent to the base retry logic. The
         // other calls use the default.
-        return ProcessRequestAsync(httpRequest, RequestIdempotency.Allowed).ConfigureAwait(false).GetAwaiter().GetResult();
+        return ProcessRequestAsync(httpRequest, RequestIdempotency.Idempotent).ConfigureAwait(false).GetAwaiter().GetResult();
     }
 
     private Stream PerformEventUploadStatus(HttpRequestMessage httpRequest, ref MockServiceOption? mockServiceOption)

@@ -140,6 +140,102 @@ namespace PelneRex.Google.Shared.GoogleAds
         public override bool IsSelectedCountRequired => true;
 
         /// <summary>
+        /// Resolves the audience list, queues the audience as JSON batch files, then uploads the
+        /// files through one offline user data job with retries. Each step registers completion,
+        /// so a resumed execution skips the steps already done.
+        /// </summary>
+        protected override bool ExecuteFufillment()
+        {
+            try
+            {
+                var processAction = (ActionChannelExecution)this.ProcessAction;
+                var channel = (ChannelGoogleAdsCustomerMatch)processAction.Channel;
+                var template = (GoogleAdsCustomerMatchTemplate)processAction.OfferTemplate;
+
+                if (SelectedCount == 0)
+                {
+                    LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.NoAvailableCampaignRecordsFoundExecutionWillBeTerminated);
+                    UpdateChannelExecutionStatus(PelneRex.Resonance.Process.WorkflowInteraction.ChannelExecutionStatus.NoContacts);
+                    return true;
+                }
+
+                if (IsTaskRequired("gAl"))
+                {
+                    // New creates the list under the built name, unless a list of that name already
+                    // exists from an earlier, interrupted run. Append and Delete use the selected list.
+                    if (template.CustomerMatchOperation == CustomerMatchCommand.New)
+                    {
+                        AudienceListResourceName = GoogleAdsConnectionInstance.FindAudienceListByName(template.CustomerMatchFormattedName)?.ResourceName
+                            ?? GoogleAdsConnectionInstance.CreateCustomerMatchUserList(template.CustomerMatchFormattedName, template.AppId, template.CustomerMatchType);
+                    }
+                    else
+                    {
+                        AudienceListResourceName = template.SelectedUserListResourceName;
+                    }
+                    RegisterTaskComplete("gAl");
+                    if (!PerformProgressCheck())
+                    {
+                        return false;
+                    }
+                }
+
+                if (IsTaskRequired("bUi"))
+                {
+                    BuildUserIdentifiersInfo(out bool isCompleted, out int invalidRows);
+                    if (invalidRows > 0)
+                    {
+                        LogCurrentActivity($"{invalidRows} empty customer match field(s) were left out of the upload.");
+                    }
+                    if (!isCompleted)
+                    {
+                        return false;
+                    }
+                    RegisterTaskComplete("bUi");
+                    if (!PerformProgressCheck())
+                    {
+                        return false;
+                    }
+                }
+
+                if (IsTaskRequired("uCm"))
+                {
+                    long listId = GoogleAdsConnectionInstance.GetAudienceLists(AudienceListResourceName)?
+                        .FirstOrDefault(list => string.Equals(list.ResourceName, AudienceListResourceName, StringComparison.Ordinal))?.ListId ?? 0;
+                    bool isDelete = template.CustomerMatchOperation == CustomerMatchCommand.Delete;
+                    var session = OpenCustomerMatchJobSession(AudienceListResourceName, template.CustomerMatchType);
+                    var run = new CustomerMatchUploadRun(
+                        session,
+                        channel.MaxApiCallRetryAttempts,
+                        CustomerMatchRetryBackoff.SecondsToMilliseconds(channel.MinApiCallRetryDelay),
+                        CustomerMatchRetryBackoff.SecondsToMilliseconds(channel.MaxApiCallRetryDelay),
+                        Thread.Sleep,
+                        message => LogCurrentActivity(message),
+                        PerformProgressCheck,
+                        Random.Shared.NextDouble);
+                    var outcome = run.Execute((jobResourceName, file, position, batchSize) =>
+                        StageCustomerMatchDescriptor(jobResourceName, file, position, batchSize, isDelete, template.CustomerMatchType, listId));
+                    UploadedCount += outcome.SubmittedCount;
+                    if (outcome.Paused)
+                    {
+                        return false;
+                    }
+                    if (outcome.RetriesExhausted)
+                    {
+                        throw new GoogleAdsPelneRexException($"{outcome.UnsentCount} customer match member(s) could not be uploaded after {outcome.Attempts} attempt(s): {outcome.LastError}");
+                    }
+                    RegisterTaskComplete("uCm");
+                }
+
+                return true;
+            }
+            catch (Exception exception)
+            {
+                LoggerHelper.HandleException(exception, "Business Error");
+                throw;
+            }
+        }
+
+        /// <summary>
         /// The queue is removed before the base tidy-up runs. Cleanup logs its own errors and never
         /// throws, so a failed delete does not stop the base tidy-up. Anything the base throws is
         /// logged and rethrown.

@@ -14,7 +14,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using IProcessLogger = PelneRex.Plugins.Extensions.IProcessLogger;
 
 namespace PelneRex.Google.Shared.GoogleAds
 {

@@ -74,7 +74,7 @@ namespace PelneRex.Google.Shared.GoogleAds
                 var templates = new List<ITextPart>
                 {
                     new TextPartString { Name = "String", StringValue = "" },
-                    new TextPartDatePart { Name = "Date part", DatePart = DatePartType.Now }
+                    new TextPartDatePart { Name = "Date part", DatePart = DatePartType.DayOfTheMonth }
                 };
                 factory.SetTextPartTemplates(templates);
             }

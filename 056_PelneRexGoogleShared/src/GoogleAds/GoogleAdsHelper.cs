@@ -94,7 +94,7 @@ namespace PelneRex.Google.Shared.GoogleAds
                     Schema = dbObjects.QueryGenerator.WriteSchema,
                 };
                 table.AddColumn("AudienceListID", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false));
-                table.AddColumn("ChannelExecutionID", ColumnDataType.Guid, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Guid, 0, false));
+                table.AddColumn("ChannelExecutionID", ColumnDataType.GUID, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.GUID, 0, false));
                 table.AddColumn("DateSent", ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false));
                 table.AddColumn("ChannelID", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false));
                 table.AddColumn("ContactInfo", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, true));

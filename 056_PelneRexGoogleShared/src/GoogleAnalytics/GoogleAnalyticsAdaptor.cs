@@ -446,7 +446,7 @@ namespace PelneRex.Google.Shared.GoogleAnalytics
 			}
 		}
 
-		public override void UpdateObject(ISerializor updateObject, SessionStorage.SessionObjects cloud)
+		public override void UpdateObject(ISerializor updateObject, PelneRex.Shared.SessionStorage.SessionObjects cloud)
 		{
 			try
 			{

@@ -162,7 +162,7 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 					}
 					else if (contentFormat is DecimalAttributeFormat decimalFormat)
 					{
-						if (decimalFormat.DecimalDisplay == DecimalStyle.Numeric)
+						if (decimalFormat.DecimalDisplay == DecimalStyle.None)
 						{
 							formatFilter = $"| format_number: 'N{decimalFormat.NumberOfDecimalPlaces}'";
 						}
@@ -206,7 +206,7 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 							}
 							var attributeName = string.Empty;
 							var parameterFormat = string.Empty;
-							var attributeType = ColumnDataType.Unknown;
+							var attributeType = ColumnDataType.None;
 							if (!dc.IsFilterBasedDynamicContent && (o.AttributeValues.Count > 0 || o.ModelBands.Count > 0))
 							{
 								if (dc.ContentSelectionMode == DynamicContentMode.Attribute)
@@ -214,12 +214,12 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 									attributeName = ReformatAttributeName(dc.AttributeSwitch);
 									attributeType = dc.AttributeSwitch.DataType;
 								}
-								else if (dc.ContentSelectionMode == DynamicContentMode.Model)
+								else if (dc.ContentSelectionMode == DynamicContentMode.ModelProject)
 								{
 									attributeName = ReformatAttributeName(new AttributeModelProject { Name = dc.ModelSwitch.Name });
-									attributeType = ColumnDataType.Unknown;
+									attributeType = ColumnDataType.None;
 								}
-								else if (dc.ContentSelectionMode == DynamicContentMode.ExportedName)
+								else if (dc.ContentSelectionMode == DynamicContentMode.DataflowTemplate)
 								{
 									attributeName = "OutputName";
 								}
@@ -228,7 +228,7 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 								var valueBuilder = string.Empty;
 
 								// Handle Model so that the result is produced for each modelBand that has been selected.
-								if (dc.ContentSelectionMode == DynamicContentMode.Model)
+								if (dc.ContentSelectionMode == DynamicContentMode.ModelProject)
 								{
 									foreach (var value in o.ModelBands)
 									{
@@ -263,8 +263,7 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 										var databaseValue = string.Empty;
 										switch (attributeType)
 										{
-											case ColumnDataType.DateNoYear:
-											case ColumnDataType.DateWithYear:
+											case ColumnDataType.Date:
 											case ColumnDataType.DateTime:
 												if (value?.Value is DateTime date)
 												{
@@ -276,7 +275,6 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 												}
 												break;
 											case ColumnDataType.Decimal:
-											case ColumnDataType.Counter:
 												if (value?.Value != null)
 												{
 													var decimalValue = Convert.ToDecimal(value.Value);
@@ -780,7 +778,7 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 				}
 			}
 
-			return ClientDetails.ThreadClientID;
+			return global::PelneRex.Shared.ClientDetails.ThreadClientID;
 		}
 
 		private static string ReformatAttributeName(string attributeName)

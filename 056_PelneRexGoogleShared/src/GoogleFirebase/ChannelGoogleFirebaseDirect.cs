@@ -35,7 +35,6 @@ using Newtonsoft.Json.Linq;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.TaskManager;
-using TaskScheduler = PelneRex.Shared.TaskManager.TaskScheduler;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.HealthCheck;
 #endif

@@ -6,7 +6,7 @@ using PelneRex.Shared.Serialization;
 /// Connection settings read by IGoogleFirebaseService. ClientSecret and WebApiKey are held as
 /// PasswordEncryptor, so they stay encrypted until the code that uses them decrypts them.
 /// </summary>
-public interface IChannelGoogleFirebase
+public interface IChannelGoogleFirebase : global::PelneRex.Shared.IPluginTrace
 {
     /// <summary>
     /// The OAuth client ID of your Google Cloud project.

@@ -217,6 +217,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         protected IAttribute _attrRPContactID;
 
         /// <summary>
+        /// The contact id attribute of the execution (the plugins match sampler rows on its column).
+        /// </summary>
+        public IAttribute RPContactID => _attrRPContactID;
+
+        /// <summary>
         /// Executes the fufillment.
         /// </summary>
         /// <returns></returns>

@@ -31,7 +31,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {
-    public abstract class ChannelBase : ConfigurationCollectionItem, IChannel
+    public abstract class ChannelBase : ConfigurationCollectionItem, IChannel, IPluginTrace
     {
         public abstract string DeliveryMethod { get; }
         public abstract bool RequiresTemplate { get; }
@@ -873,6 +873,11 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
         public abstract bool SupportsDataSynchronisation { get; }
 
         public virtual bool SupportsTestFulfillment => false;
+
+        /// <summary>
+        /// Whether the channel supports the testing event delivery cycle (ChannelSendGrid says true).
+        /// </summary>
+        public virtual bool SupportsSpuriousDeliveryEventProcessing => false;
 
         public virtual string ChannelLabel
         {

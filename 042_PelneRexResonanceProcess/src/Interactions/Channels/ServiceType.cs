@@ -28,6 +28,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
     {
         SoapWebService = 0,
         HttpPost = 1,
-        EVBEBEX = 2
+        EVBEBEX = 2,
+        // Set by a channel that sends to its service itself (Firebase direct push), not through a call after the execution.
+        Direct = 3
     }
 }

@@ -7,6 +7,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
     {
         None = 0,
         Currency = 1,
-        Percentage = 2
+        Percentage = 2,
+        /// <summary>
+        /// Rounded to NumberOfDecimalPlaces in the current culture; the SendGrid channel writes
+        /// it as Custom_FormatCurrency2(field,culture,places).
+        /// </summary>
+        Round = 3
     }
 }
