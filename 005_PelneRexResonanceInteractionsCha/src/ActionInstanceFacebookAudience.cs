@@ -162,7 +162,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -196,7 +196,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
             }
         }
 
@@ -245,7 +245,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     var dInfo = new DirectoryInfo(exportPathConfiguration);
                     if (!dInfo.Exists)
                     {
-                        LogCurrentActivity(Shared.Globalization.Shared.CreatingActionExportDirectory);
+                        LogCurrentActivity(PelneRex.Shared.Globalization.Shared.CreatingActionExportDirectory);
 
                         ValidateExportDirectory(dInfo.FullName);
 
@@ -268,12 +268,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (FacebookPelneRexException ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw FacebookPelneRexException.UploadQueueRootFolderCannotBeRetrieved(ex);
             }
         }
@@ -284,7 +284,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 return dp.ClientID.Value;
             }
-            return ClientDetails.ThreadClientID;
+            return PelneRex.Shared.ClientDetails.ThreadClientID;
         }
 
         private void WriteContentToFile(string folderPath, string fileName, string content)
@@ -303,7 +303,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             try
             {
-                if (!File.Exists(fileName))
+                if (!System.IO.File.Exists(fileName))
                     return string.Empty;
 
                 using (var streamReader = new StreamReader(fileName))
@@ -322,7 +322,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -372,7 +372,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -438,7 +438,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -464,7 +464,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -559,7 +559,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -797,7 +797,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -807,7 +807,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             try
             {
                 var configFilePath = Path.Combine(GetOutgoingDirectory(), UploadConfigFileName);
-                if (File.Exists(configFilePath))
+                if (System.IO.File.Exists(configFilePath))
                     return;
                 var channel = (ChannelFacebookAudience)((ActionChannelExecution)ProcessAction).Channel;
                 var facebookConnection = channel.GetNewFacebookConnection();
@@ -822,7 +822,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -1166,7 +1166,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
             finally
@@ -1217,7 +1217,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
             }
         }
 
@@ -1270,11 +1270,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         try
                         {
                             // 3. Delete file
-                            File.Delete(file);
+                            System.IO.File.Delete(file);
                         }
                         catch (Exception ex)
                         {
-                            LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                            LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                             throw FacebookPelneRexException.FailedToDeleteFile(file);
                         }
 
@@ -1312,7 +1312,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -1341,7 +1341,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 var configFile = Path.Combine(offlineEventOutgoingDirectoryPath, UploadConfigFileName);
 
-                if (!File.Exists(configFile))
+                if (!System.IO.File.Exists(configFile))
                 {
                     var template = (FacebookAudienceTemplate)customerFulfillmentArgs.OfferTemplate;
                     CreateOfflineEventConfigFile(template.OfflineEventTemplate);
@@ -1379,12 +1379,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     try
                     {
                         // 3. Delete file
-                        if (File.Exists(file))
-                            File.Delete(file);
+                        if (System.IO.File.Exists(file))
+                            System.IO.File.Delete(file);
                     }
                     catch (Exception ex)
                     {
-                        LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                        LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                         throw FacebookPelneRexException.FailedToDeleteFile(file);
                     }
                 }
@@ -1401,7 +1401,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -1431,7 +1431,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -1473,7 +1473,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
             }
             return weight;
         }
@@ -1555,7 +1555,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -1730,7 +1730,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -1741,7 +1741,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 audienceId = string.Empty;
                 var configFilePath = Path.Combine(GetOutgoingDirectory(), UploadConfigFileName);
-                if (File.Exists(configFilePath))
+                if (System.IO.File.Exists(configFilePath))
                     return;
 
                 var channel = (ChannelFacebookAudience)((ActionChannelExecution)ProcessAction).Channel;
@@ -1768,7 +1768,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -2010,7 +2010,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
             finally
@@ -2049,7 +2049,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -2083,7 +2083,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     throw FacebookPelneRexException.UploadingCouldExecutedOutgoingListPath0DoesExists(outgoingDirectory);
 
                 var configFile = Path.Combine(outgoingDirectory, UploadConfigFileName);
-                if (!File.Exists(configFile))
+                if (!System.IO.File.Exists(configFile))
                     throw FacebookPelneRexException.UploadingCouldExecutedInformationAboutCustomAudienceFile0DoesExists(configFile);
                 
                 var configFileXml = XElement.Load(configFile);
@@ -2125,12 +2125,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         try
                         {
                             // 3. Delete file
-                            if (File.Exists(file))
-                                File.Delete(file);
+                            if (System.IO.File.Exists(file))
+                                System.IO.File.Delete(file);
                         }
                         catch (Exception ex)
                         {
-                            LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                            LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                             throw FacebookPelneRexException.FailedToDeleteFile(file);
                         }
                         //progress check to see whether user requested cancellation
@@ -2154,7 +2154,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
             finally
@@ -2192,7 +2192,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 var configFile = Path.Combine(outgoingDirectory, UploadConfigFileName);
 
-                if (!File.Exists(configFile))
+                if (!System.IO.File.Exists(configFile))
                 {
                     var template = (FacebookAudienceTemplate)customerFulfillmentArgs.OfferTemplate;
                     CreateCustomAudienceConfigFile(template.CustomAudienceTemplate, out var customAudienceId, AgeRange);
@@ -2224,19 +2224,19 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     try
                     {
                         // 3. Delete file
-                        if (File.Exists(file))
-                            File.Delete(file);
+                        if (System.IO.File.Exists(file))
+                            System.IO.File.Delete(file);
                     }
                     catch (Exception ex)
                     {
-                        LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                        LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                         throw FacebookPelneRexException.FailedToDeleteFile(file);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -2274,7 +2274,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }
@@ -2297,7 +2297,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
             catch (Exception ex)
             {
-                LoggerHelper.HandleException(ex, PelneRexPolicy.BusinessError);
+                LoggerHelper.HandleException(ex, LogCategory.BusinessError);
                 throw;
             }
         }

@@ -500,7 +500,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             // Falls back to the thread's client when the process instance is not a dataflow
             // instance or carries no client ID.
-            return (ProcessInstance as IProcessInstanceDataflow)?.ClientID ?? ClientDetails.ThreadClientID;
+            return (ProcessInstance as IProcessInstanceDataflow)?.ClientID ?? PelneRex.Shared.ClientDetails.ThreadClientID;
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             try
             {
                 // A file that has disappeared is read as empty text rather than raising an error.
-                if (!File.Exists(fileName))
+                if (!System.IO.File.Exists(fileName))
                 {
                     return string.Empty;
                 }
@@ -675,7 +675,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // the audience ID here. Running the upload without it throws.
                 var configFilePath = Path.Combine(outgoingDataDirPath, "upload.xml");
 
-                if (!File.Exists(configFilePath))
+                if (!System.IO.File.Exists(configFilePath))
                 {
                     throw FacebookPelneRexException.UploadingCouldExecutedInformationAboutCustomAudienceFile0DoesExists(configFilePath);
                 }
@@ -767,36 +767,14 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     // create is set to true so that the state result can be added when it does not
                     // exist yet.
-                    var stateResultReceived = PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults
-                    (
-                            connection: dc,
-                            channelExecution: channelExecution,
-                            deliveryMessageId: channelReceived,
-                            metricName: resultMetricReceived,
-                            deliveryMessage: channelReceivedName,
-                            messageValue: received,
-                            updateDateTime: DateTime.Now,
-                            notApplicable: true,
-                            create: true
-                    );
+                    PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dc, channelExecution, channelReceived, resultMetricReceived, channelReceivedName, received, DateTime.Now, false, true);
 
                     //Update State Results Invalid
                     var resultMetricInvalid = Plugins.Globalization.Shared.InvalidEntries;
                     var channelInvalid = channel.ID;
                     var channelInvalidName = channel.Name;
 
-                    PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults
-                    (
-                        connection: dc,
-                        channelExecution: channelExecution,
-                        deliveryMessageId: channelInvalid,
-                        metricName: resultMetricInvalid,
-                        deliveryMessage: channelInvalidName,
-                        messageValue: invalid,
-                        updateDateTime: DateTime.Now,
-                        notApplicable: true,
-                        create: true
-                    );
+                    PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dc, channelExecution, channelInvalid, resultMetricInvalid, channelInvalidName, invalid, DateTime.Now, false, true);
 
                     dc.SubmitChanges();
                 }

@@ -247,7 +247,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 LogCurrentActivity_FlushOnLargeOutput(
                     Plugins.Globalization.Shared.AboutToBuildOfflineEventData,
-                    flushAfterEveryMegabyte: 1000);
+                    flushThreshold: 1000);
 
                 var row = dataSampler.ReadNextRow();
                 if (template is null) { return; }
@@ -442,13 +442,13 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                             customDate = tDate.ToString("dd");
                                         }
 
-                                        match[userData.FieldHeader] = new JValue((customDate.ToSha256(false)));
+                                        match[userData.FieldHeader] = new JValue((FacebookHelper.ToSha256(customDate, false)));
                                     }
                                     else
                                     {
                                         // Every other identifying value is sent only as its
                                         // SHA-256 hash.
-                                        match[userData.FieldHeader] = new JValue((attributeValue.Value.ToString().ToSha256(true)));
+                                        match[userData.FieldHeader] = new JValue((FacebookHelper.ToSha256(attributeValue.Value.ToString(), true)));
                                     }
                                 }
                             }
@@ -563,9 +563,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
 
             var destinationDataFilePath = Path.Combine(dataFileDirectoryPath, offlineEventFileName);
-            if (!File.Exists(destinationDataFilePath))
+            if (!System.IO.File.Exists(destinationDataFilePath))
             {
-                File.Copy(offlineEventFilePath, destinationDataFilePath);
+                System.IO.File.Copy(offlineEventFilePath, destinationDataFilePath);
             }
         }
 
@@ -637,9 +637,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             // has no client ID.
             if (ProcessInstance is not IProcessInstanceDataflow dataflowInstance)
             {
-                return ClientDetails.ThreadClientID;
+                return PelneRex.Shared.ClientDetails.ThreadClientID;
             }
-            return dataflowInstance.ClientID ?? ClientDetails.ThreadClientID;
+            return dataflowInstance.ClientID ?? PelneRex.Shared.ClientDetails.ThreadClientID;
         }
 
         private void WriteContentToFile(
@@ -673,7 +673,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             try
             {
                 // A missing file yields an empty string rather than an exception.
-                if (!File.Exists(fileName))
+                if (!System.IO.File.Exists(fileName))
                 {
                     return string.Empty;
                 }
@@ -763,7 +763,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 var uploadFilePath = Path.Combine(outgoingDirectory, "upload.xml");
 
-                if (!File.Exists(uploadFilePath))
+                if (!System.IO.File.Exists(uploadFilePath))
                 {
                     throw FacebookPelneRexException.UploadingCouldNotBeExecutedInformationAboutTheOfflineEventIDInFile0DoesNotExistsUploadingWillBeTerminated(uploadFilePath);
                 }
@@ -807,7 +807,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             // Deleting after upload means a rerun sends only the files that have
                             // not been uploaded yet. A failed delete stops the run, so that file
                             // would be sent again on the next run.
-                            File.Delete(file);
+                            System.IO.File.Delete(file);
                         }
                         catch (Exception ex)
                         {
@@ -1032,11 +1032,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                                     }
                                                 }
 
-                                                match[userData.FieldHeader] = new JValue((customDate.ToSha256(false)));
+                                                match[userData.FieldHeader] = new JValue((FacebookHelper.ToSha256(customDate, false)));
                                             }
                                             else
                                             {
-                                                match[userData.FieldHeader] = new JValue((value?.ToString().ToSha256(true)));
+                                                match[userData.FieldHeader] = new JValue((FacebookHelper.ToSha256(value?.ToString(), true)));
                                             }
                                         }
                                     }

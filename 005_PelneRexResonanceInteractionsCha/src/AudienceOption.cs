@@ -130,7 +130,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         Impressions,
         LinkClicks,
         OfferClaims,
-        PageLikes
+        PageLikes,
+        NONE
     }
 
     public enum BudgetType

@@ -731,21 +731,21 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     if (customAudienceTemplate != null)
                     {
-                        if (customAudienceTemplate.CustomAudienceOperation != FacebookCustomAudienceOperationType.Delete)
+                        if (customAudienceTemplate.CustomAudienceOperation != CustomAudienceMode.Delete)
                         {
                             if (customAudienceTemplate.SelectedChannelId != ID)
                             {
                                 issues.Add(PluginValidationIssue.OfferActivityIsConfiguredWithAMismatchedChannel());
                             }
 
-                            if (customAudienceTemplate.CustomAudienceOperation == FacebookCustomAudienceOperationType.Create)
+                            if (customAudienceTemplate.CustomAudienceOperation == CustomAudienceMode.New)
                             {
                                 if (customAudienceTemplate.NameTextBuilder?.TextParts?.Any() == true && customAudienceTemplate.CustomerData != null)
                                 {
                                     // An AGERANGE context part in the audience name gives a
                                     // warning. Pre-hashed data cannot supply an age at all, and
                                     // plain data depends on how the year of birth is formatted.
-                                    if (customAudienceTemplate.NameTextBuilder.TextParts.Any(rec => rec is TextPartContextValue contextValue && contextValue.ContextKey.Equals(nameof(CampaignDataContexts.AGERANGE), StringComparison.InvariantCultureIgnoreCase)))
+                                    if (customAudienceTemplate.NameTextBuilder.TextParts.Any(rec => rec is TextPartContextValue contextValue && contextValue.ContextKey.Equals("agerange", StringComparison.InvariantCultureIgnoreCase)))
                                     {
                                         if (IsPreHashedData)
                                         {

@@ -2242,14 +2242,14 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             try
             {
                 return new FacebookConnection(
-                    clientId: this.ClientId,
-                    clientSecret: this.ClientSecret.GetDecryptedPassword(),
-                    authenticationToken: this.AuthToken,
-                    redirectUri: this.RedirectUri,
-                    scope: this.PermissionScope,
+                    consumerKey: this.ClientId,
+                    consumerSecret: this.ClientSecret.GetDecryptedPassword(),
+                    authToken: this.AuthToken,
+                    redirectURI: this.RedirectUri,
+                    permissionScope: this.PermissionScope,
                     apiVersion: ApiVersion,
                     requestTimeout: this.ApiCallRequestTimeout,
-                    attempts: this.APICallRetryPeriod, storage: this);
+                    retryLimit: this.APICallRetryPeriod, channel: this);
             }
             catch (Exception exp)
             {

@@ -303,127 +303,127 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             var impressions = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfImpressions,
-                Name = Strings.Impressions,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfImpressions,
+                Name = PelneRex.Plugins.Globalization.Shared.Impressions,
                 ID = new Guid("553814e0-4f97-44fe-900f-bd2d0749e061"),
                 Channel = this
             };
             var clicks = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfClicks,
-                Name = Strings.Clicks,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfClicks,
+                Name = PelneRex.Plugins.Globalization.Shared.Clicks,
                 ID = new Guid("4d100e30-fa97-46c6-b797-375dab5d4ae6"),
                 Channel = this
             };
             var spent = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfSpent,
-                Name = Strings.Spent,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfSpent,
+                Name = PelneRex.Plugins.Globalization.Shared.Spent,
                 ID = new Guid("d343e0f9-e893-48d2-b5da-4b38e999d34a"),
                 Channel = this
             };
             var socialImpressions = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfSocialImpressions,
-                Name = Strings.SocialImpressions,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfSocialImpressions,
+                Name = PelneRex.Plugins.Globalization.Shared.SocialImpressions,
                 ID = new Guid("62c6fcbd-4009-4b1d-92e3-53d5c969633d"),
                 Channel = this
             };
             var socialClicks = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfSocialClicks,
-                Name = Strings.SocialClicks,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfSocialClicks,
+                Name = PelneRex.Plugins.Globalization.Shared.SocialClicks,
                 ID = new Guid("1e9ee922-5008-4611-85e6-e0eef9fd29ea"),
                 Channel = this
             };
             var socialSpent = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfSocialSpent,
-                Name = Strings.SocialSpent,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfSocialSpent,
+                Name = PelneRex.Plugins.Globalization.Shared.SocialSpent,
                 ID = new Guid("1166b1f9-5cff-466d-a17e-e75cd3c0dac5"),
                 Channel = this
             };
             var reach = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfReach,
-                Name = Strings.Reach,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfReach,
+                Name = PelneRex.Plugins.Globalization.Shared.Reach,
                 ID = new Guid("19c5e9b0-e444-41a2-bc01-43a43a42c9df"),
                 Channel = this
             };
             var socialReach = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfSocialReach,
-                Name = Strings.SocialReach,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfSocialReach,
+                Name = PelneRex.Plugins.Globalization.Shared.SocialReach,
                 ID = new Guid("ef6cc53f-3aec-46af-acdc-483c44a76e19"),
                 Channel = this
             };
             var comments = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfComments,
-                Name = Strings.Comments,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfComments,
+                Name = PelneRex.Plugins.Globalization.Shared.Comments,
                 ID = new Guid("7abfccc0-cb3f-4757-a8b0-c93ffbd73618"),
                 Channel = this
             };
             var uniqueClicks = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfUniqueClicks,
-                Name = Strings.UniqueClicks,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfUniqueClicks,
+                Name = PelneRex.Plugins.Globalization.Shared.UniqueClicks,
                 ID = new Guid("b2d419f8-b289-4c9a-a038-47a427410211"),
                 Channel = this
             };
             var socialUniqueClicks = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfSocialUniqueClicks,
-                Name = Strings.SocialUniqueClicks,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfSocialUniqueClicks,
+                Name = PelneRex.Plugins.Globalization.Shared.SocialUniqueClicks,
                 ID = new Guid("993e527e-0506-4202-adf1-710bc9d81070"),
                 Channel = this
             };
             var likes = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfLikes,
-                Name = Strings.Likes,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfLikes,
+                Name = PelneRex.Plugins.Globalization.Shared.Likes,
                 ID = new Guid("aba143a7-7565-4f07-ad49-de1fa0e872fa"),
                 Channel = this
             };
             var loves = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfLoves,
-                Name = Strings.Loves,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfLoves,
+                Name = PelneRex.Plugins.Globalization.Shared.Loves,
                 ID = new Guid("eda3ab80-7efc-4e40-a5ae-4c7c38caf353"),
                 Channel = this
             };
             var wows = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfWows,
-                Name = Strings.Wows,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfWows,
+                Name = PelneRex.Plugins.Globalization.Shared.Wows,
                 ID = new Guid("62f71a43-7b8f-489a-a69e-1b8b83b2a408"),
                 Channel = this
             };
             var hahas = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfHahas,
-                Name = Strings.Hahas,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfHahas,
+                Name = PelneRex.Plugins.Globalization.Shared.Hahas,
                 ID = new Guid("7dbf2e48-03ec-4754-a11b-7c4f63c81348"),
                 Channel = this
             };
             var sads = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfSads,
-                Name = Strings.Sads,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfSads,
+                Name = PelneRex.Plugins.Globalization.Shared.Sads,
                 ID = new Guid("9eeecb21-cf14-492c-b61b-232c3da99766"),
                 Channel = this
             };
             var angrys = new FulfillmentMetric()
             {
-                Description = Strings.NumberOfAngrys,
-                Name = Strings.Angrys,
+                Description = PelneRex.Plugins.Globalization.Shared.NumberOfAngrys,
+                Name = PelneRex.Plugins.Globalization.Shared.Angrys,
                 ID = new Guid("339e9ebb-2d62-4d18-ab5c-3e62e0681ccc"),
                 Channel = this
             };
 
             return new FulfillmentStateFlow
             {
-                Name = string.Format(Strings.MetricsWithFormat, Name),
+                Name = string.Format(PelneRex.Plugins.Globalization.Shared.MetricsWithFormat, Name),
                 InitialStates =
                 {
                     impressions,

@@ -32,7 +32,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 overallResult = eConnectivityResult.Success;
                 ConnectivityTestItem facebookConnection = new ConnectivityTestItem()
                 {
-                    Name = Shared.ConnectToFacebook,
+                    Name = PelneRex.Plugins.Globalization.Shared.ConnectToFacebook,
                     Result = eConnectivityResult.Success
                 };
                 results.Add(facebookConnection);

@@ -33,7 +33,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 overallResult = eConnectivityResult.Success;
                 ConnectivityTestItem facebookConnection = new ConnectivityTestItem()
                 {
-                    Name = Shared.ConnectToFacebookService,
+                    Name = PelneRex.Plugins.Globalization.Shared.ConnectToFacebookService,
                     Result = eConnectivityResult.Success
                 };
                 results.Add(facebookConnection);
@@ -80,7 +80,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     if (currentUser.Attribute("name")?.Value != c.AccountName)
                     {
                         facebookConnection.Result = eConnectivityResult.Warning;
-                        facebookConnection.Message = string.Format(Shared.TheAccountName0DoesNotMatchTheAuthenticatedFacebookAccountName,
+                        facebookConnection.Message = string.Format(PelneRex.Plugins.Globalization.Shared.TheAccountName0DoesNotMatchTheAuthenticatedFacebookAccountName,
                                 c.AccountName);
 
                         overallResult = eConnectivityResult.Warning;
@@ -111,7 +111,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     facebookConnection.Message =
                         string.Format(
-                            Shared
+                            PelneRex.Plugins.Globalization.Shared
                                 .TheAppIDAndAppSecretForTheFacebookAccountDoNotMatch,
                             c.AccountName);
 
@@ -132,7 +132,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         facebookConnection.Result = eConnectivityResult.Error;
                         facebookConnection.Message =
-                            string.Format(Shared.TheRedirectURIForTheFacebookAccount0IsInvalid, c.AccountName);
+                            string.Format(PelneRex.Plugins.Globalization.Shared.TheRedirectURIForTheFacebookAccount0IsInvalid, c.AccountName);
 
                         overallResult = eConnectivityResult.Error;
                     }
@@ -143,7 +143,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     facebookConnection.Message =
                         string.Format(
-                            Shared
+                            PelneRex.Plugins.Globalization.Shared
                                 .ThereWasAProblemVerifyingTheRedirectURIForTheFacebookAccount,
                             c.AccountName);
 

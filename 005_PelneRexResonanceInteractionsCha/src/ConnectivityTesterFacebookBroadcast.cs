@@ -37,7 +37,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 {
                     ConnectivityTestItem facebookConnection = new ConnectivityTestItem()
                     {
-                        Name = Shared.ConnectToFacebookService,
+                        Name = PelneRex.Plugins.Globalization.Shared.ConnectToFacebookService,
                         Result = eConnectivityResult.Error,
                         Message = PluginValidationIssue.ThisChannelWasNotProperlySavedAndAuthorizedReauthorizeTheChannelAndTryAgain()
                     };
@@ -84,7 +84,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 overallResult = eConnectivityResult.Success;
                 ConnectivityTestItem facebookConnection = new ConnectivityTestItem()
                 {
-                    Name = Shared.ConnectToFacebookService,
+                    Name = PelneRex.Plugins.Globalization.Shared.ConnectToFacebookService,
                     Result = eConnectivityResult.Success
                 };
                 results.Add(facebookConnection);
@@ -132,7 +132,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 overallResult = eConnectivityResult.Success;
                 ConnectivityTestItem facebookConnection = new ConnectivityTestItem()
                 {
-                    Name = Shared.ConnectToFacebookService,
+                    Name = PelneRex.Plugins.Globalization.Shared.ConnectToFacebookService,
                     Result = eConnectivityResult.Success
                 };
                 results.Add(facebookConnection);
@@ -158,7 +158,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             facebookConnection.Result = eConnectivityResult.Warning;
                             facebookConnection.Message =
-                                string.Format(Shared.TheAccountName0DoesNotMatchTheAuthenticatedFacebookAccountName,
+                                string.Format(PelneRex.Plugins.Globalization.Shared.TheAccountName0DoesNotMatchTheAuthenticatedFacebookAccountName,
                                     channel.AccountName);
 
                             overallResult = eConnectivityResult.Warning;
@@ -189,7 +189,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     facebookConnection.Message =
                         string.Format(
-                            Shared
+                            PelneRex.Plugins.Globalization.Shared
                                 .TheAppIDAndAppSecretForTheFacebookAccountDoNotMatch,
                             channel.AccountName);
 
@@ -211,7 +211,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         facebookConnection.Result = eConnectivityResult.Error;
                         facebookConnection.Message =
-                            string.Format(Shared.TheRedirectURIForTheFacebookAccount0IsInvalid,
+                            string.Format(PelneRex.Plugins.Globalization.Shared.TheRedirectURIForTheFacebookAccount0IsInvalid,
                                 channel.AccountName);
 
                         overallResult = eConnectivityResult.Error;
@@ -223,7 +223,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     facebookConnection.Message =
                         string.Format(
-                            Shared
+                            PelneRex.Plugins.Globalization.Shared
                                 .ThereWasAProblemVerifyingTheRedirectURIForTheFacebookAccount,
                             channel.AccountName);
 

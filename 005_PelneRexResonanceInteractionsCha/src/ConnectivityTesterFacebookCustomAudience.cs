@@ -33,7 +33,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 overallResult = eConnectivityResult.Success;
                 ConnectivityTestItem facebookConnection = new ConnectivityTestItem()
                 {
-                    Name = Shared.ConnectToFacebookCustomAudience,
+                    Name = PelneRex.Plugins.Globalization.Shared.ConnectToFacebookCustomAudience,
                     Result = eConnectivityResult.Success
                 };
                 results.Add(facebookConnection);
@@ -57,7 +57,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         facebookConnection.Result = eConnectivityResult.Warning;
                         facebookConnection.Message =
-                            string.Format(Shared.AccountNameDoesNotMatchAuthenticatedFacebookCustomAudienceAccountName,
+                            string.Format(PelneRex.Plugins.Globalization.Shared.AccountNameDoesNotMatchAuthenticatedFacebookCustomAudienceAccountName,
                                 c.AccountName);
                         overallResult = eConnectivityResult.Warning;
                     }
@@ -86,7 +86,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     facebookConnection.Message =
                         string.Format(
-                            Shared
+                            PelneRex.Plugins.Globalization.Shared
                                 .ClientIDAndClientSecretForFacebookCustomAudienceAccountDoNotMatch,
                             c.AccountName);
 
@@ -109,7 +109,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         facebookConnection.Result = eConnectivityResult.Error;
                         facebookConnection.Message =
-                            string.Format(Shared.WebsiteURLForFacebookCustomAudienceAccountIsInvalid,
+                            string.Format(PelneRex.Plugins.Globalization.Shared.WebsiteURLForFacebookCustomAudienceAccountIsInvalid,
                                 c.AccountName);
 
                         overallResult = eConnectivityResult.Error;
@@ -121,7 +121,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     facebookConnection.Message =
                         string.Format(
-                            Shared
+                            PelneRex.Plugins.Globalization.Shared
                                 .ThereWasAProblemVerifyingWebsiteURLForTheFacebookCustomAudienceAccount,
                             c.AccountName);
 

@@ -33,7 +33,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 overallResult = eConnectivityResult.Success;
                 ConnectivityTestItem facebookConnection = new ConnectivityTestItem()
                 {
-                    Name = Shared.ConnectToFacebookMarketing,
+                    Name = PelneRex.Plugins.Globalization.Shared.ConnectToFacebookMarketing,
                     Result = eConnectivityResult.Success
                 };
                 results.Add(facebookConnection);
@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         if (currentUser.Attribute("name")?.Value != c.AccountName)
                         {
                             facebookConnection.Result = eConnectivityResult.Warning;
-                            facebookConnection.Message = Shared.TheAccountNameDoesNotMatchTheAuthenticatedFacebookMarketingAccountName + " " + c.AccountName;
+                            facebookConnection.Message = PelneRex.Plugins.Globalization.Shared.TheAccountNameDoesNotMatchTheAuthenticatedFacebookMarketingAccountName + " " + c.AccountName;
                             overallResult = eConnectivityResult.Warning;
                         }
                     }
@@ -85,7 +85,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 catch
                 {
                     facebookConnection.Result = eConnectivityResult.Error;
-                    facebookConnection.Message = Shared.TheClientIdAndClientSecretForTheFacebookMarketingAccountDoNotMatch + " " + c.AccountName;
+                    facebookConnection.Message = PelneRex.Plugins.Globalization.Shared.TheClientIdAndClientSecretForTheFacebookMarketingAccountDoNotMatch + " " + c.AccountName;
                     overallResult = eConnectivityResult.Error;
                     nonContinuous = true;
                 }
@@ -103,7 +103,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         facebookConnection.Result = eConnectivityResult.Error;
                         facebookConnection.Message =
-                            Shared.TheWebsiteUrlForTheFacebookMarketingAccountIsInvalid + " " + c.AccountName;
+                            PelneRex.Plugins.Globalization.Shared.TheWebsiteUrlForTheFacebookMarketingAccountIsInvalid + " " + c.AccountName;
 
                         overallResult = eConnectivityResult.Error;
                     }
@@ -113,7 +113,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     facebookConnection.Result = eConnectivityResult.Error;
 
                     facebookConnection.Message =
-                        Shared
+                        PelneRex.Plugins.Globalization.Shared
                                     .ThereWasAProblemVerifyingTheWebsiteUrlForTheFacebookMarketingAccount + " " + c.AccountName;
 
                     overallResult = eConnectivityResult.Error;

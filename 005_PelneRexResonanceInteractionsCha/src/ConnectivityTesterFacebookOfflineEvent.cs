@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 overallResult = eConnectivityResult.Success;
                 ConnectivityTestItem facebookConnection = new ConnectivityTestItem()
                 {
-                    Name = Shared.ConnectToFacebookOfflineEvent,
+                    Name = PelneRex.Plugins.Globalization.Shared.ConnectToFacebookOfflineEvent,
                     Result = eConnectivityResult.Success
                 };
                 results.Add(facebookConnection);
@@ -50,7 +50,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         facebookConnection.Result = eConnectivityResult.Warning;
                         facebookConnection.Message =
-                            string.Format(Shared.TheAccountName0DoesNotMatchTheAuthenticatedFacebookOfflineEventAccountName,
+                            string.Format(PelneRex.Plugins.Globalization.Shared.TheAccountName0DoesNotMatchTheAuthenticatedFacebookOfflineEventAccountName,
                                 channel.AccountName);
                         overallResult = eConnectivityResult.Warning;
                     }
@@ -78,7 +78,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     if (dataset == null)
                     {
                         facebookConnection.Result = eConnectivityResult.Warning;
-                        facebookConnection.Message = Shared.AuthenticatedAccountUnableToConnectToFacebookOfflineConversionAPI;
+                        facebookConnection.Message = PelneRex.Plugins.Globalization.Shared.AuthenticatedAccountUnableToConnectToFacebookOfflineConversionAPI;
                         overallResult = eConnectivityResult.Warning;
                     }
                 }
@@ -108,7 +108,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     facebookConnection.Message =
                         string.Format(
-                            Shared
+                            PelneRex.Plugins.Globalization.Shared
                                 .TheClientIDAndClientSecretForTheFacebookOfflineEventAccount0DoNotMatch,
                             channel.AccountName);
 
@@ -128,7 +128,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         facebookConnection.Result = eConnectivityResult.Error;
                         facebookConnection.Message =
-                            string.Format(Shared.TheWebsiteURLForTheFacebookOfflineEventAccount0IsInvalid,
+                            string.Format(PelneRex.Plugins.Globalization.Shared.TheWebsiteURLForTheFacebookOfflineEventAccount0IsInvalid,
                                 channel.AccountName);
 
                         overallResult = eConnectivityResult.Error;
@@ -140,7 +140,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     facebookConnection.Message =
                         string.Format(
-                            Shared
+                            PelneRex.Plugins.Globalization.Shared
                                 .ThereWasAProblemVerifyingTheWebsiteURLForTheFacebookOfflineEventAccount0,
                             channel.AccountName);
 

@@ -296,7 +296,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                             fileName = imageFile.ID.ToString() + ContentHelper.GetExtension(format, ".jpg");
                                         }
 
-                                        using (var fileStream = File.Create(Path.Combine(this.FacebookChannel.WebPublishSiteMap.RootFolderPath, recordID, fileName)))
+                                        using (var fileStream = System.IO.File.Create(Path.Combine(this.FacebookChannel.WebPublishSiteMap.RootFolderPath, recordID, fileName)))
                                         {
                                             // The memory stream is rewound before copying so the
                                             // full image is written.

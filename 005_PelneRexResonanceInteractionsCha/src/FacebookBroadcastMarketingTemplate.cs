@@ -933,7 +933,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             }
                             // A mobile platform is required only when defining a new ad set. An
                             // existing ad set is used as it stands.
-                            if (AdSet.MobilePlatform == MobilePlatformType.None && !UseExistingAdSet)
+                            if (AdSet.MobilePlatform == ReachMobile.None && !UseExistingAdSet)
                             {
                                 issues.Add(PluginValidationIssue.SelectAMobilePlatform(templateName));
                             }
@@ -1049,7 +1049,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             {
                                 issues.Add(PluginValidationIssue.NoAppStoreWebsiteURLHasBeenProvided(templateName));
                             }
-                            if (AdSet.MobilePlatform == MobilePlatformType.None && !UseExistingAdSet)
+                            if (AdSet.MobilePlatform == ReachMobile.None && !UseExistingAdSet)
                             {
                                 issues.Add(PluginValidationIssue.SelectAMobilePlatform(templateName));
                             }
@@ -1143,7 +1143,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     }
                     // Any special ad category other than None requires the ad set to target all
                     // genders.
-                    if (SpecialCategory != SpecialAdCategory.None && AdSet.Gender != GenderType.All)
+                    if (SpecialCategory != SpecialAdCategory.None && AdSet.Gender != ReachGender.All)
                     {
                         issues.Add(PluginValidationIssue.CustomGenderSelectionIsUnavailableWhenRunningAdsInThisSpecialAdCategoryUpdateYourAdSetToIncludeAllGenders(templateName));
                     }

@@ -199,7 +199,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             try
             {
-                if (post.Type == FacebookPostTypes.Message)
+                if (post.Type == PostType.StandardPost)
                 {
                     if (string.IsNullOrWhiteSpace(post.Message))
                     {
@@ -285,7 +285,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             try
             {
-                if (post.Type == FacebookPostTypes.Message)
+                if (post.Type == PostType.StandardPost)
                 {
                     if (string.IsNullOrWhiteSpace(post.Message))
                     {

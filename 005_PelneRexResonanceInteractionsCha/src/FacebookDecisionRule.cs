@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     Name = "Facebook_Is_Logged_In",
                     Description = PelneRex.Plugins.Globalization.Shared.WhetherFacebookUserIsCurrentlyLoggedIn,
                     ID = new Guid("884f6929-1237-424c-9570-d8af187c7cbe"),
-                    ItemType = FactoryItemType.Check
+                    ItemType = FactoryItemType.Boolean
                 },
                 new DecisionAttributeFactoryItem
                 {
@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     Name = "Facebook_Birthday",
                     Description = PelneRex.Plugins.Globalization.Shared.FacebookUserSBirthday,
                     ID = new Guid("9b095c12-d338-46d6-bce5-2af9869ceca8"),
-                    ItemType = FactoryItemType.Number,
+                    ItemType = FactoryItemType.Numeric,
                     IsDateTime = false
                 },
                 new DecisionAttributeFactoryItem

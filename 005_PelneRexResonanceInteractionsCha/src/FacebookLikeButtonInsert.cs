@@ -127,7 +127,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             get
             {
                 var issues = base.ValidationIssues;
-                if (String.IsNullOrWhiteSpace(_title))
+                if (string.IsNullOrWhiteSpace(_title))
                 {
                     issues.Add(PluginValidationIssue.NoTitleHasBeenConfigured());
                 }
@@ -149,7 +149,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // The picture URL is only checked when the picture source is URL. The checks are
                 // exclusive, so a blank URL reports only the missing-URL issue. An over-long URL
                 // is not also checked for well-formedness.
-                if (_pictureSource == PictureSource.URL && String.IsNullOrWhiteSpace(_imageURL))
+                if (_pictureSource == PictureSource.URL && string.IsNullOrWhiteSpace(_imageURL))
                 {
                     issues.Add(PluginValidationIssue.NoPictureUrlHasBeenConfigured());
                 }

@@ -187,7 +187,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             this._maxNumberRowsOfPhoto = 1;
             this._buttonSize = PelneRex.Resonance.Interactions.Channels.Facebook.LoginButtonInsert.FacebookLoginButtonSize.Medium;
             this._showFaces = false;
-            this.LoginFunction = String.Empty;
+            this.LoginFunction = string.Empty;
             this._isReloadPageOnLoginEnabled = false;
             // The setter is used here rather than the field so the change handler is attached
             // before the defaults are added. That way each default permission gets its Button set.
@@ -215,7 +215,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         ResourcePath = "PelneRex.Resonance.Interactions.Channels.Facebook.images",
                         ResourceName = "social_facebook_login.PNG",
                         ResourceAssembly = this.GetType().Assembly.GetName().Name,
-                        ImageFormat = ImageAssetFormat.V2X
+                        ImageFormat = ImageAssetFormat.png
                     };
                 }
                 return null;
@@ -354,7 +354,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 // A missing or blank app id is reported on its own. The length limit is checked
                 // only when an id is present.
-                if (String.IsNullOrWhiteSpace(_appID))
+                if (string.IsNullOrWhiteSpace(_appID))
                 {
                     issues.Add(PluginValidationIssue.NoAppIdHasBeenProvided());
                 }
@@ -370,7 +370,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
 
                 // Ensure login permissions are ok.
-                if (this._loginPermissions.Where(perm => String.IsNullOrWhiteSpace(perm.PermissionName)).Any())
+                if (this._loginPermissions.Where(perm => string.IsNullOrWhiteSpace(perm.PermissionName)).Any())
                     issues.Add(PluginValidationIssue.EnsureEachPermissionNameIsPopulated());
                 // The null-conditional length makes a null name compare as false here, so it is
                 // not counted twice.

@@ -613,7 +613,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         }
 
         /// <summary>
-        /// Only checked when DiscountType is percent_discount; must then be greater than zero.
+        /// Only checked when DiscountType is percentage_off; must then be greater than zero.
         /// </summary>
         [SerializorProperty("pV")]
         public decimal PercentValue
@@ -759,7 +759,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
 
                 // Any other discount type adds no value checks.
-                if (this.DiscountType == DiscountType.percent_discount)
+                if (this.DiscountType == DiscountType.percentage_off)
                 {
                     if (this.PercentValue <= 0)
                     {
@@ -785,7 +785,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     }
                 }
 
-                if (this.BarcodeType != BarcodeType.None)
+                if (this.BarcodeType != BarcodeType.NoCode)
                 {
                     if (string.IsNullOrWhiteSpace(this.BarcodeValue))
                     {

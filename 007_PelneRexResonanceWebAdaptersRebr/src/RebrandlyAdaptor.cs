@@ -39,6 +39,10 @@ public class RebrandlyAdaptor : WebAdaptorBase
     private Workspace _workspace;
     private List<Workspace> _workspaces;
     private List<Domain> _domains;
+    private string _clientId;
+    private string _clientSecret;
+    private string _redirectUri;
+    private string _webApiUrl;
 
     private HttpClient HttpClient => _httpClient.Value;
     private IRebrandlyService Rebrandly => _rebrandly.Value;
@@ -267,6 +271,86 @@ public class RebrandlyAdaptor : WebAdaptorBase
             {
                 _domains = value;
                 this.RaisePropertyChanged(nameof(Domains));
+            }
+        }
+    }
+
+    /// <summary>
+    /// OAuth client id of the Rebrandly app (RebrandlyRetryableHttpClient's authorization and token requests).
+    /// </summary>
+    [SerializorProperty("cId")]
+    public string ClientId
+    {
+        get
+        {
+            return _clientId;
+        }
+        set
+        {
+            if (_clientId != value)
+            {
+                _clientId = value;
+                this.RaisePropertyChanged(nameof(ClientId));
+            }
+        }
+    }
+
+    /// <summary>
+    /// OAuth client secret sent with the token requests.
+    /// </summary>
+    [SerializorProperty("cSe")]
+    public string ClientSecret
+    {
+        get
+        {
+            return _clientSecret;
+        }
+        set
+        {
+            if (_clientSecret != value)
+            {
+                _clientSecret = value;
+                this.RaisePropertyChanged(nameof(ClientSecret));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Redirect address registered for the OAuth app; sent in both authorization steps.
+    /// </summary>
+    [SerializorProperty("rUri")]
+    public string RedirectUri
+    {
+        get
+        {
+            return _redirectUri;
+        }
+        set
+        {
+            if (_redirectUri != value)
+            {
+                _redirectUri = value;
+                this.RaisePropertyChanged(nameof(RedirectUri));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Rebrandly API address; its "oauth" host serves the authorization and token endpoints.
+    /// </summary>
+    [SerializorProperty("wAU")]
+    public string WebApiUrl
+    {
+        get
+        {
+            return _webApiUrl;
+        }
+        set
+        {
+            if (_webApiUrl != value)
+            {
+                _webApiUrl = value;
+                this.RaisePropertyChanged(nameof(WebApiUrl));
             }
         }
     }

@@ -468,20 +468,19 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                         switch (exportedAttribute.DataType)
                         {
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnString:
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnUnicodeString:
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnTypeOther:
+                            case Resonance.DatabaseObjects.ColumnDataType.String:
+                            case Resonance.DatabaseObjects.ColumnDataType.None:
                                 field.FieldType = DataExtensionFieldType.Text;
                                 break;
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnInt32:
+                            case Resonance.DatabaseObjects.ColumnDataType.Integer:
                                 field.FieldType = DataExtensionFieldType.Number;
                                 break;
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnDate:
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnDateTime:
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnTimeOfDay:
+                            case Resonance.DatabaseObjects.ColumnDataType.Date:
+                            case Resonance.DatabaseObjects.ColumnDataType.DateTime:
+                            case Resonance.DatabaseObjects.ColumnDataType.Time:
                                 field.FieldType = DataExtensionFieldType.Date;
                                 break;
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnDecimal:
+                            case Resonance.DatabaseObjects.ColumnDataType.Decimal:
                                 {
                                     exportedAttribute.GetPrecisionAndScale(
                                         this.ProcessInstance.QueryGenerator,
@@ -496,7 +495,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 }
                             // Currency is fixed at 16 digits with 2 decimals, for example
                             // 99999999999999.99.
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnCurrency:
+                            case Resonance.DatabaseObjects.ColumnDataType.Money:
                                 field.FieldType = DataExtensionFieldType.Decimal;
                                 field.Precision = 16;
                                 field.PrecisionSpecified = true;
@@ -506,7 +505,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             // A 64-bit integer needs 19 digits, since the largest value is
                             // 9223372036854775807, so it is stored as a decimal with scale 0
                             // rather than as a Number.
-                            case Resonance.DatabaseObjects.ColumnDataType.ColumnInt64:
+                            case Resonance.DatabaseObjects.ColumnDataType.BigInteger:
                                 field.FieldType = DataExtensionFieldType.Decimal;
                                 field.Precision = 19;
                                 field.PrecisionSpecified = true;

@@ -257,7 +257,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Date:
                                 deField.FieldType = DataExtensionFieldType.Date;
                                 break;
-                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Float:
+                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Double:
                                 attribute.GetPrecisionAndScale(base.ProcessInstance.QueryGenerator, out int precision, out int scale);
                                 deField.FieldType = DataExtensionFieldType.Decimal;
                                 deField.Precision = precision;
@@ -272,21 +272,21 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 deField.Scale = 2;
                                 deField.ScaleSpecified = true;
                                 break;
-                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Long:
+                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.BigInteger:
                                 deField.FieldType = DataExtensionFieldType.Number;
                                 break;
-                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.UniqueIdentifier:
+                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID:
                                 deField.FieldType = DataExtensionFieldType.Decimal;
                                 deField.Precision = 19;
                                 deField.PrecisionSpecified = true;
                                 deField.Scale = 0;
                                 deField.ScaleSpecified = true;
                                 break;
-                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Text:
-                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Image:
+                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.String:
+                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Binary:
                                 deField.FieldType = DataExtensionFieldType.Text;
                                 break;
-                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bit:
+                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool:
                                 deField.FieldType = DataExtensionFieldType.Boolean;
                                 break;
                             // Any other data type gets no column, and the continue moves on to the

@@ -27,11 +27,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
         {
             try
             {
-                LogCurrentActivity(Shared.StartingDataImportJob);
+                LogCurrentActivity(Plugins.Globalization.Shared.StartingDataImportJob);
 
                 var results = ExactTargetHelper.PerformTaskStartRequest(this, client, new APIObject[] { importDefinition }, "start", 1, channel.APICallRetryPeriod, false, out var errorCode, out var msg, out var requestID);
 
-                ExactTargetHelper.HandleExactTargetError(errorCode, results, Shared.ImportingData, msg);
+                ExactTargetHelper.HandleExactTargetError(errorCode, results, Plugins.Globalization.Shared.ImportingData, msg);
 
                 // The task ID from the start response is the only link to the job. The
                 // ImportResultsSummary retrieve below filters on it as TaskResultID.
@@ -73,7 +73,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     }
                 };
 
-                var status = Shared.Starting;
+                var status = Plugins.Globalization.Shared.Starting;
 
                 var startTime = DateTime.Now;
 
@@ -92,7 +92,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 // ending the loop.
                 while (!string.Equals(status, "completed", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    ExactTargetHelper.PerformRetrieveRequest(this, client, requestObj, 1, channel.APICallRetryPeriod, Shared.ImportResultsSummary, out var status2);
+                    ExactTargetHelper.PerformRetrieveRequest(this, client, requestObj, 1, channel.APICallRetryPeriod, Plugins.Globalization.Shared.ImportResultsSummary, out var status2);
                     if (status2 != null && status2.Any())
                     {
                         resultSummary = status2[0] as ImportResultsSummary;
@@ -145,7 +145,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 sb.AppendLine($"TaskResultID: {resultSummary.TaskResultID}");
 
                 LogCurrentActivity(sb.ToString());
-                LogCurrentActivity(Shared.DataImportComplete);
+                LogCurrentActivity(Plugins.Globalization.Shared.DataImportComplete);
 
                 // A partial import still counts as success. Only the case of some errors and zero
                 // successful rows throws. A job with zero errors and zero successes passes.
@@ -187,7 +187,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     return;
                 }
 
-                LogCurrentActivity(Shared.UploadingImages);
+                LogCurrentActivity(Plugins.Globalization.Shared.UploadingImages);
 
                 // Despite the name, this is true unless the process instance is a dataflow with
                 // IsSandBox exactly false and "Offer" approval is enabled on the process. A
@@ -243,7 +243,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                         // A static resize with both height and width set gets a fresh key too. The
                         // resized output is never reused under the source image's key.
-                        if (imageFormat != null && imageFormat.ImageSizeMode == ImageSizeOptions.StaticImageSize && imageFormat.Height.HasValue && imageFormat.Width.HasValue)
+                        if (imageFormat != null && imageFormat.ImageSizeMode == ImageSizeOptions.Override && imageFormat.Height.HasValue && imageFormat.Width.HasValue)
                         {
                             imageKey = Guid.NewGuid().ToString();
                         }
@@ -283,7 +283,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             requestObj,
                             1,
                             channel.APICallRetryPeriod,
-                            Shared.RetrievePortfolio, out var resultObjects);
+                            Plugins.Globalization.Shared.RetrievePortfolio, out var resultObjects);
                         if (resultObjects != null && resultObjects.Any())
                         {
                             outputObject = resultObjects.First();
@@ -404,7 +404,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     1, channel.APICallRetryPeriod, channel.EnableAsynchronousProcessing, out var errorCode,
                                     out var requestId);
 
-                    ExactTargetHelper.HandleExactTargetError(errorCode, results, Shared.CreatingPortfolioObject);
+                    ExactTargetHelper.HandleExactTargetError(errorCode, results, Plugins.Globalization.Shared.CreatingPortfolioObject);
 
                     // In asynchronous mode the create only queues work. This waits for the request
                     // to finish before polling for each upload.
@@ -504,7 +504,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     throw ExactTargetPelneRexException.TimedoutWaitingForImagesToUpload();
                 }
 
-                LogCurrentActivity(Shared.ImagesUploaded);
+                LogCurrentActivity(Plugins.Globalization.Shared.ImagesUploaded);
             }
             catch (Exception ex)
             {

@@ -112,8 +112,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         // With dynamic sender details the name and address are written as
                         // %%attribute%% placeholders, which the service fills per recipient from
                         // the audience data at send time.
-                        sender.FromName = string.Format("%%{0}%%", this.ReformatAttributeName(template.SenderNameAttribute));
-                        sender.FromAddress = string.Format("%%{0}%%", this.ReformatAttributeName(template.SenderAddressAttribute));
+                        sender.FromName = string.Format("%%{0}%%", ReformatAttributeName(template.SenderNameAttribute));
+                        sender.FromAddress = string.Format("%%{0}%%", ReformatAttributeName(template.SenderAddressAttribute));
                     }
                     else
                     {

@@ -183,7 +183,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             {
                                 sw.Stop();
                                 TimeSpan ts = sw.Elapsed;
-                                string elapsedTime = String.Format("{3:d}:{0:00}:{1:00}:{2:00}", ts.Hours, ts.Minutes, ts.Seconds, ts.Days);
+                                string elapsedTime = string.Format("{3:d}:{0:00}:{1:00}:{2:00}", ts.Hours, ts.Minutes, ts.Seconds, ts.Days);
                             }
                         }
                     }
@@ -535,7 +535,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 var distinctAttributes = triggerMessage.GetDistinctAttributes(channelExecutionArgs.ChannelExecutionID);
 
                 // Reserved columns for our System use.
-                this._testDataExtensionFieldNames = this.BuildUniqueFieldNameMap(
+                this._testDataExtensionFieldNames = BuildUniqueFieldNameMap(
                     distinctAttributes,
                     this.GetReservedTestFieldNames(channel));
 

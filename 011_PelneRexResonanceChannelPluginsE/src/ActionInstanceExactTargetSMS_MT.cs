@@ -305,7 +305,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 // If it's required by the mappings, we need to insert
                 // it.
                 if (attribute.DataType == ColumnDataType.Date ||
-                      attribute.DataType == ColumnDataType.Timestamp)
+                      attribute.DataType == ColumnDataType.DateTime)
                 {
                     // Every attribute placed in the message must have been mapped by
                     // UpdateDataExtension; an unmapped column throws KeyNotFoundException here.
@@ -315,7 +315,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     return string.Format("%%=Format(v(@{0}),\"{1}\")=%%", this._dataExtensionFieldNameLookup[attribute.DatabaseColumnName], "HH:mm:ss");
                 }
-                else if (attribute.DataType == ColumnDataType.Decimal || attribute.DataType == ColumnDataType.Currency_2DP)
+                else if (attribute.DataType == ColumnDataType.Decimal || attribute.DataType == ColumnDataType.Money)
                 {
                     // For example a stored 12.5 renders as "12.50".
                     return string.Format("%%=Format(v(@{0}),\"{1}\")=%%", this._dataExtensionFieldNameLookup[attribute.DatabaseColumnName], "#.00");
@@ -388,12 +388,12 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         ColumnDataType dataType = ColumnDataType.String;
 
                         // Add the attribute(s)
-                        if (content.ContentSelectionMode == DynamicContentMode.SingleAttributeValue)
+                        if (content.ContentSelectionMode == DynamicContentMode.Attribute)
                         {
                             destinationName = content.AttributeSwitch.DatabaseColumnName;
                             dataType = content.AttributeSwitch.DataType;
                         }
-                        else if (content.ContentSelectionMode == DynamicContentMode.Provider)
+                        else if (content.ContentSelectionMode == DynamicContentMode.DataflowTemplate)
                         {
                             // Provider mode compares against the OutputName column, which
                             // therefore must be in the field lookup.
@@ -421,17 +421,17 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             {
                                 case ColumnDataType.Date:
                                 case ColumnDataType.Time:
-                                case ColumnDataType.Timestamp:
+                                case ColumnDataType.DateTime:
                                     if (value.Value != null)
                                     {
                                         valueStr = ((DateTime)value.Value).ToString("s");
                                     }
                                     delimiter = '"';
                                     break;
-                                case ColumnDataType.Currency_2DP:
+                                case ColumnDataType.Money:
                                 case ColumnDataType.Decimal:
                                 case ColumnDataType.Integer:
-                                case ColumnDataType.Long:
+                                case ColumnDataType.BigInteger:
                                     if (value.Value != null)
                                     {
                                         valueStr = value.Value.ToString();
@@ -639,17 +639,17 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     {
                         case ColumnDataType.Date:
                         case ColumnDataType.Time:
-                        case ColumnDataType.Timestamp:
+                        case ColumnDataType.DateTime:
                             dateIndex++;
                             columnName = $"Date{dateIndex}";
                             break;
                         case ColumnDataType.Decimal:
-                        case ColumnDataType.Currency_2DP:
+                        case ColumnDataType.Money:
                             decimalIndex++;
                             columnName = $"Decimal{decimalIndex}";
                             break;
                         case ColumnDataType.Integer:
-                        case ColumnDataType.Long:
+                        case ColumnDataType.BigInteger:
                             intIndex++;
                             columnName = $"Integer{intIndex}";
                             break;
@@ -678,8 +678,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         this,
                         client,
                         new[] { de_extension },
-                        channel.APICallRetryPeriod,
-                        1);
+                        1,
+                        channel.APICallRetryPeriod);
                 }
 
                 ((InstanceBase)this).LogCurrentActivity(string.Format(Shared.UpdatedEmailDataExtension, de_extension.CustomerKey));
@@ -708,15 +708,15 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             {
                 case ColumnDataType.Date:
                 case ColumnDataType.Time:
-                case ColumnDataType.Timestamp:
+                case ColumnDataType.DateTime:
                     field.FieldType = DataExtensionFieldType.Date;
                     break;
                 case ColumnDataType.Decimal:
-                case ColumnDataType.Currency_2DP:
+                case ColumnDataType.Money:
                     field.FieldType = DataExtensionFieldType.Decimal;
                     break;
                 case ColumnDataType.Integer:
-                case ColumnDataType.Long:
+                case ColumnDataType.BigInteger:
                     field.FieldType = DataExtensionFieldType.Number;
                     break;
                 case ColumnDataType.String:

@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         Value = new[] { key }
                     }
                 },
-                out _,
+                out string _,
                 out var apiObjects);
                 if (string.Equals(simpleRetrieveResult, "ok", StringComparison.InvariantCultureIgnoreCase) == false)
                 {

@@ -30,9 +30,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
         public void SetFile(string publicKeyFilePath, EncryptionKeyType encryptionKeyType)
         {
             var pgpKeyInfo = new FileInfo(publicKeyFilePath);
-            // Only PGP_PUBLIC is labelled "Public Key"; every other key type gets "Private Key",
+            // Only Public is labelled "Public Key"; every other key type gets "Private Key",
             // so key.asc gives "Public Key - key.asc".
-            string fileType = encryptionKeyType == EncryptionKeyType.PGP_PUBLIC ? "Public Key" : "Private Key";
+            string fileType = encryptionKeyType == EncryptionKeyType.Public ? "Public Key" : "Private Key";
             Name = $"{fileType} - {pgpKeyInfo.Name}";
             using (var fs = pgpKeyInfo.Open(FileMode.Open, FileAccess.ReadWrite))
             using (var ms = new MemoryStream())

@@ -93,7 +93,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 //
                                 // Use only the added or failed triggered sends.
                                 if (!child.HasElements || child.Attribute("status") == null ||
-                                    child.Attribute("status")?.Value != ChannelExecutionStatus.TriggeredSendAdded.ToString() && child.Attribute("status")?.Value != ChannelExecutionStatus.Failed.ToString())
+                                    child.Attribute("status")?.Value != ChannelExecutionStatus.TriggeredSendAdded.ToString() && child.Attribute("status")?.Value != ChannelExecutionStatus.FailedToSend.ToString())
                                     continue;
 
                                 var element = child.Elements().First();
@@ -254,7 +254,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 // A Failed execution that has sent mail is reset to
                                 // TriggeredSendAdded, so an earlier account-level error does not
                                 // leave a completed send marked failed.
-                                if (channelExecution.ExecutionStatus == ChannelExecutionStatus.Failed.ToString())
+                                if (channelExecution.ExecutionStatus == ChannelExecutionStatus.FailedToSend.ToString())
                                 {
                                     // the send is completed, so set it's status as success from failed
                                     // because, there might be an account level error when management data import was run.

@@ -129,7 +129,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 catch (Exception ex)
                 {
                     LogErrorMessage(channel, Plugins.Globalization.Shared.ErrorGettingSalesforceMarketingCloudOpenEvents);
-                    Shared.LoggerHelper.HandleException(ex, "Business Error");
+                    PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 }
 
                 //Start-Fetching Forwarded email Events
@@ -188,7 +188,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 catch (Exception ex)
                 {
                     LogErrorMessage(channel, Plugins.Globalization.Shared.ErrorGettingExactTargetForwardEvents);
-                    Shared.LoggerHelper.HandleException(ex, "Business Error");
+                    PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 }
 
                 //End-Fetching Forwarded email Events
@@ -248,7 +248,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 catch (Exception ex)
                 {
                     LogErrorMessage(channel, Plugins.Globalization.Shared.ErrorGettingSalesforceMarketingCloudForwardOptInEvents);
-                    Shared.LoggerHelper.HandleException(ex, "Business Error");
+                    PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 }
 
                 //End-Fetching Forward Opt In events
@@ -396,7 +396,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 catch (Exception ex)
                 {
                     LogErrorMessage(channel, Plugins.Globalization.Shared.ErrorGettingSalesforceMarketingCloudClickEvents);
-                    Shared.LoggerHelper.HandleException(ex, "Business Error");
+                    PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 }
                 //End-Fetching Click events
 
@@ -486,7 +486,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 catch (Exception ex)
                 {
                     LogErrorMessage(channel, Plugins.Globalization.Shared.ErrorGettingExactTargetUnsubscribeEvents);
-                    Shared.LoggerHelper.HandleException(ex, "Business Error");
+                    PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 }
 
                 //End-Fetching Unsubscribe events
@@ -582,7 +582,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 catch (Exception ex)
                 {
                     LogErrorMessage(channel, Plugins.Globalization.Shared.ErrorGettingExactTargetBounceEvents);
-                    Shared.LoggerHelper.HandleException(ex, "Business Error");
+                    PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 }
                 //End-Fetching Bounce events
                 try
@@ -606,7 +606,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 catch (Exception ex)
                 {
                     LogErrorMessage(channel, Plugins.Globalization.Shared.ErrorGettingExactTargetAdditionalUnsubscribes);
-                    Shared.LoggerHelper.HandleException(ex, "Business Error");
+                    PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 }
 
                 // This runs before Import, so anything it passes to stateImportData is part of the
@@ -692,7 +692,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             }
             catch (Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 // The exception is logged here and then rethrown, so the caller still sees the
                 // failure.
                 throw;

@@ -47,7 +47,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             // Runs not yet marked Complete are read from the send-ID lookup table,
                             // which is filtered by run, channel and date. Complete runs are read
                             // from the tracking table, which is filtered only by run and date.
-                            if (channelExecution.ExecutionStatus != ChannelExecutionStatus.Complete.ToString())
+                            if (channelExecution.ExecutionStatus != ChannelExecutionStatus.Completed.ToString())
                             {
                                 DatabaseTable sendIdLookupTable = ExactTargetHelper.GetSendIdLookupTable(databaseObjects);
                                 AttributeColumn attributeColumn1 = new AttributeColumn(sendIdLookupTable.GetColumn("SendID"));
@@ -65,7 +65,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 SelectionRule selectionRule = new SelectionRule(string.Empty, attributeGroup.ResolutionLevel);
                                 CriteriaList criteriaList = new CriteriaList(string.Empty, sendIdLookupTable);
                                 selectionRule.AddCriteria((PelneRex.Resonance.SelectionRules.ICriteria) criteriaList);
-                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn2, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Guid)));
+                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn2, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
                                 // The channel ID is compared as a string, so the column must hold
                                 // its string form.
                                 criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn4, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) ((PelneRex.Shared.Serialization.SerializorBase) channel).ID.ToString(), PelneRex.Resonance.DatabaseObjects.ColumnDataType.String)));
@@ -73,7 +73,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 // branch uses DateTime.UtcNow, so the two windows can differ by
                                 // the UTC offset. For example, at UTC+2 the cutoff here falls two
                                 // hours later in absolute terms than the document branch's cutoff.
-                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn3, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterOrEqualThan));
+                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn3, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect dataSamplerSelect = new PelneRex.Resonance.DataSampler.DataSamplerSelect(attributeGroup);
                                 ((PelneRex.Resonance.DataSampler.DataSamplerBase) dataSamplerSelect).DeduplicationRule = PelneRex.Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect sampler = dataSamplerSelect;
@@ -110,8 +110,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 SelectionRule selectionRule = new SelectionRule(string.Empty, attributeGroup.ResolutionLevel);
                                 CriteriaList criteriaList = new CriteriaList(string.Empty, mustTrackingTable);
                                 selectionRule.AddCriteria((PelneRex.Resonance.SelectionRules.ICriteria) criteriaList);
-                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn2, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.Guid)));
-                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn3, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterOrEqualThan));
+                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn2, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
+                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn3, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect dataSamplerSelect = new PelneRex.Resonance.DataSampler.DataSamplerSelect(attributeGroup);
                                 ((PelneRex.Resonance.DataSampler.DataSamplerBase) dataSamplerSelect).DeduplicationRule = PelneRex.Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect sampler = dataSamplerSelect;
@@ -154,11 +154,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             {
                                 DocumentDefinition = (PelneRex.Resonance.DatabaseMapping.DocumentDatabase.IDocumentDefinition) sendIdLookupDcumentDefinition
                             };
-                            databaseDecision.AddDecisionItem("ChannelExecutionID", new Guid?(), (object) channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.Equal);
-                            databaseDecision.AddDecisionItem("ChannelID", new Guid?(), (object) ((PelneRex.Shared.Serialization.SerializorBase) channel).ID.ToString(), DecisionAttributeNumericOperator.Equal);
+                            databaseDecision.AddDecisionItem("ChannelExecutionID", new Guid?(), (object) channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.IsEqualTo);
+                            databaseDecision.AddDecisionItem("ChannelID", new Guid?(), (object) ((PelneRex.Shared.Serialization.SerializorBase) channel).ID.ToString(), DecisionAttributeNumericOperator.IsEqualTo);
                             // This cutoff is in UTC, unlike the relational queries, which compare
                             // DateSent against local time.
-                            databaseDecision.AddDecisionItem("DateSent", new Guid?(), (object) DateTime.UtcNow.AddDays(-30.0), DecisionAttributeNumericOperator.GreaterOrEqualThan);
+                            databaseDecision.AddDecisionItem("DateSent", new Guid?(), (object) DateTime.UtcNow.AddDays(-30.0), DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo);
                             IExecutionContext newExecutionContext = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext((PelneRex.Resonance.DatabaseMapping.DocumentDatabase.IDocumentDefinition) sendIdLookupDcumentDefinition);
                             newExecutionContext.AddFilterRule(databaseDecision);
                             DataReaderOptions readerOptions1 = new DataReaderOptions();

@@ -16,12 +16,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
-using IAccountUser = PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient.IAccountUser;
 
 namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 {
-    using static PelneRex.Resonance.Exceptions.ExceptionHelpers;
-
     /// <summary>
     /// This class contains methods that is common for both Email and EmailDataTransfer channel
     /// </summary>
@@ -78,8 +75,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     ColumnDataType.String,
                     dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 50));
                 table.AddColumn("ChannelExecutionID",
-                    ColumnDataType.Integer64,
-                    dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Integer64));
+                    ColumnDataType.BigInteger,
+                    dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.BigInteger));
                 table.AddColumn("DateSent", ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.DateTime));
 
                 return table;
@@ -104,7 +101,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 var table = GetDataTransferTrackingTable(dbObjects);
 
                 List<string> query = new List<string>();
-                dbObjects.QueryGenerator.GetQueryStrings_CreateTable(query, table);
+                dbObjects.QueryGenerator.GetQueryStrings_CreateTable(query, table, string.Empty, string.Empty);
                 // The clustered index is non-unique, so the same EmailName may appear in several
                 // rows.
                 dbObjects.QueryGenerator.GetQueryStrings_IndexColumn(
@@ -472,8 +469,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     TableName = "OfferHistory_SFMCTracking",
                     Schema = dbObjects.QueryGenerator.WriteSchema
                 };
-                table.AddColumn("SendID", ColumnDataType.Integer64, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Integer64));
-                table.AddColumn("ChannelExecutionID", ColumnDataType.Integer64, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Integer64));
+                table.AddColumn("SendID", ColumnDataType.BigInteger, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.BigInteger));
+                table.AddColumn("ChannelExecutionID", ColumnDataType.BigInteger, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.BigInteger));
                 table.AddColumn("DateSent", ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.DateTime));
 
                 return table;
@@ -515,7 +512,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             {
                 DisplayName = "ChannelExecutionID",
                 Name = "ChannelExecutionID",
-                DataType = ColumnDataType.Integer64,
+                DataType = ColumnDataType.BigInteger,
                 PathName = "ChannelExecutionID"
             });
             docObj.Elements.Add(new DocumentElement()
@@ -549,8 +546,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     TableName = "NORTALIA_SFMCSendID_Lookup",
                     Schema = databaseAdapter.QueryGenerator.WriteSchema
                 };
-                table.AddColumn("SendID", ColumnDataType.Integer64, databaseAdapter.QueryGenerator.GetDatabaseType(ColumnDataType.Integer64));
-                table.AddColumn("ChannelExecutionID", ColumnDataType.Integer64, databaseAdapter.QueryGenerator.GetDatabaseType(ColumnDataType.Integer64));
+                table.AddColumn("SendID", ColumnDataType.BigInteger, databaseAdapter.QueryGenerator.GetDatabaseType(ColumnDataType.BigInteger));
+                table.AddColumn("ChannelExecutionID", ColumnDataType.BigInteger, databaseAdapter.QueryGenerator.GetDatabaseType(ColumnDataType.BigInteger));
                 table.AddColumn("DateSent", ColumnDataType.DateTime, databaseAdapter.QueryGenerator.GetDatabaseType(ColumnDataType.DateTime));
                 table.AddColumn("ChannelID", ColumnDataType.String, databaseAdapter.QueryGenerator.GetDatabaseType(ColumnDataType.String, 50));
 
@@ -593,11 +590,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         GetTrackingTable(dbObjects),
                         new List<AttributeConstant>
                             {
-                                new AttributeConstant("SendID", sendID, ColumnDataType.Integer64),
+                                new AttributeConstant("SendID", sendID, ColumnDataType.BigInteger),
                                 new AttributeConstant(
                                     "ChannelExecutionID",
                                     channelExecutionID,
-                                    ColumnDataType.Integer64),
+                                    ColumnDataType.BigInteger),
                                 new AttributeConstant("DateSent", DateTime.Now, ColumnDataType.DateTime)
                             }));
                 }
@@ -645,11 +642,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         GetSendIdLookupTable(dbObjects),
                         new List<AttributeConstant>
                             {
-                                new AttributeConstant("SendID", sendID, ColumnDataType.Integer64),
+                                new AttributeConstant("SendID", sendID, ColumnDataType.BigInteger),
                                 new AttributeConstant(
                                     "ChannelExecutionID",
                                     channelExecutionID,
-                                    ColumnDataType.Integer64),
+                                    ColumnDataType.BigInteger),
                                 new AttributeConstant("DateSent", DateTime.Now, ColumnDataType.DateTime),
                                 new AttributeConstant("ChannelID", channelID.ToString(), ColumnDataType.String),
                             }));
@@ -676,7 +673,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 var table = GetSendIdLookupTable(databaseAdapter);
                 var query = new List<string>();
-                databaseAdapter.QueryGenerator.GetQueryStrings_CreateTable(query, table);
+                databaseAdapter.QueryGenerator.GetQueryStrings_CreateTable(query, table, string.Empty, string.Empty);
                 databaseAdapter.QueryGenerator.GetQueryStrings_IndexColumn(
                     query,
                     databaseAdapter.QueryGenerator.WriteSchema,

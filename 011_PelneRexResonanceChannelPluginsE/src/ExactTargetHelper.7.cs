@@ -36,12 +36,12 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             }
             catch (Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }
 
-        public static bool IsEmailNameExist(ChannelEmailDataTransfer channel, string templateEmailName, out Exception error, bool ignoreRetry = false)
+        public static bool IsEmailNameExist(ChannelEmailDataTransfer channel, string templateEmailName, out Exception error, bool ignoreRetry = false, bool throwExceptionOnAccountReadFailure = false)
         {
             try
             {
@@ -55,7 +55,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     return true;
                 }
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!throwExceptionOnAccountReadFailure)
             {
                 error = ex;
             }
@@ -100,7 +100,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             }
             catch (Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             }
             catch (Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }
@@ -262,7 +262,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             catch (Exception ex)
             {
                 LogChannelErrorMessage(channel, "Failed to resolve subscriber email addresses from Salesforce Marketing Cloud");
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
             }
 
             return result;
@@ -299,7 +299,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             }
             catch (Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }
@@ -408,7 +408,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             success = false;
                             // A non-OK delete is logged at Information level and does not throw.
                             // Callers must read success to detect it.
-                            Shared.LoggerHelper.Log(Plugins.Globalization.Shared.UnableToDeleteExactTargetAssetsAsPartOfTidyUp, System.Diagnostics.TraceEventType.Information, "Business Error");
+                            PelneRex.Shared.LoggerHelper.Log(Plugins.Globalization.Shared.UnableToDeleteExactTargetAssetsAsPartOfTidyUp, System.Diagnostics.TraceEventType.Information, "Business Error");
                         }
                     }
                 }
@@ -416,7 +416,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             catch (Exception ex)
             {
                 success = false;
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }
@@ -508,7 +508,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         }
                         catch (Exception exception)
                         {
-                            Shared.LoggerHelper.Log($"{Plugins.Globalization.Shared.ErrorReceivedFromExactTargetReSubscribing} '{emailAddress}'. {exception.Message}", TraceEventType.Error, "Business Error");
+                            PelneRex.Shared.LoggerHelper.Log($"{Plugins.Globalization.Shared.ErrorReceivedFromExactTargetReSubscribing} '{emailAddress}'. {exception.Message}", TraceEventType.Error, "Business Error");
                         }
                     }
                 }
@@ -517,7 +517,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             }
             catch (Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }
@@ -589,7 +589,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             }
             catch (Exception ex)
             {
-                Shared.LoggerHelper.HandleException(ex, "Business Error");
+                PelneRex.Shared.LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }
         }

@@ -223,8 +223,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // Column names and types here must match the DataTable built below, because the
                 // bulk insert maps one onto the other.
-                sendIdLookupTable.AddColumn("SendID", ColumnDataType.Int32, dbqg.GetDatabaseType(ColumnDataType.Int32, 0), 0);
-                sendIdLookupTable.AddColumn("ChannelExecutionID", ColumnDataType.Int32, dbqg.GetDatabaseType(ColumnDataType.Int32, 0), 0);
+                sendIdLookupTable.AddColumn("SendID", ColumnDataType.Integer, dbqg.GetDatabaseType(ColumnDataType.Integer, 0), 0);
+                sendIdLookupTable.AddColumn("ChannelExecutionID", ColumnDataType.Integer, dbqg.GetDatabaseType(ColumnDataType.Integer, 0), 0);
 
                 var ds = new DataTable(sendIdLookupTable.TableName);
                 ds.Columns.Add("SendID", typeof(int));

@@ -10,8 +10,6 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
     using System.ServiceModel;
 
     using PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
-    using EncApi = PelneRex.Resonance.Process.Base.EncryptionInterface;
-    using EncCore = PelneRex.Resonance.Process.Base.EncryptionInterface.Core;
     using System.Text.Json;
     using Newtonsoft.Json.Linq;
     using Newtonsoft.Json;

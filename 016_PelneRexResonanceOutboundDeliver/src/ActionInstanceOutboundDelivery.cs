@@ -181,10 +181,10 @@ namespace PelneRex.Resonance.OutboundDelivery
 
             if (contextDataflow == null)
             {
-                return ClientDetails.ThreadClientID;
+                return PelneRex.Shared.ClientDetails.ThreadClientID;
             }
 
-            return contextDataflow.ClientID ?? ClientDetails.ThreadClientID;
+            return contextDataflow.ClientID ?? PelneRex.Shared.ClientDetails.ThreadClientID;
         }
 
         #region Overriden Methods
@@ -1469,7 +1469,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     var existingFile = allFilesWithinFolder.FirstOrDefault(item => item.FileName.Equals(fileName, StringComparison.InvariantCultureIgnoreCase) || item.FileName.Contains(fileName));
 
                     var fileItem = existingFile ?? contentManagementConnector.UploadFileStream(folderItem, fileName,
-                                                                    new MemoryStream(embeddedImageBytes));
+                                                                    new MemoryStream(embeddedImageBytes), true);
 
                     LogCurrentActivity(string.Format(PelneRex.Plugins.Globalization.Shared.EmbeddedImageContentSuccessfullyUploaded, counter));
                     // Add throws if the same image appears twice in the embedded list.
@@ -2127,7 +2127,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     return fileName;
                 }
 
-                if (!File.Exists(Path.Combine(folderPath, fileName)))
+                if (!System.IO.File.Exists(Path.Combine(folderPath, fileName)))
                 {
                     return fileName;
                 }
@@ -2136,7 +2136,7 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                 var attempt = 1;
 
-                while (File.Exists(Path.Combine(folderPath, newFileName)))
+                while (System.IO.File.Exists(Path.Combine(folderPath, newFileName)))
                 {
                     attempt++;
 

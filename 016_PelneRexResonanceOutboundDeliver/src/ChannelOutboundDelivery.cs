@@ -98,7 +98,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 RaisePropertyChanged("IsExportTemplateRequired");
                 // Connectivity testing depends on the same flag, so listeners are told that
                 // IsConnectivityTestSupported has changed as well.
-                this.RaisePropertyChanged(nameof(IsConnectivityTestSupported), allowPreempt: false);
+                this.RaisePropertyChanged(nameof(IsConnectivityTestSupported));
             }
         }
 
@@ -386,7 +386,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     return;
                 }
                 this._externalRootFolder = value;
-                this.RaisePropertyChanged(nameof(ExternalRootFolder), allowPreempt: false);
+                this.RaisePropertyChanged(nameof(ExternalRootFolder));
             }
         }
 
@@ -421,7 +421,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     return;
                 }
                 this._externalFolderFormattedName = value;
-                this.RaisePropertyChanged(nameof(ExternalFolderFormattedName), allowPreempt: false);
+                this.RaisePropertyChanged(nameof(ExternalFolderFormattedName));
             }
         }
 
@@ -760,9 +760,9 @@ namespace PelneRex.Resonance.OutboundDelivery
                         List<string> queries = new List<string>();
 
                         // 1. Create temporary import and possibly archive table.
-                        databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, tableSource, null, String.Empty); // do not removed this if there are no rows inserted - we need these tables present when channelpurge runs later
+                        databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, tableSource, (string)null, String.Empty); // do not removed this if there are no rows inserted - we need these tables present when channelpurge runs later
 
-                        databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, tableDestination, null, String.Empty); // do not removed this if there are no rows inserted - we need these tables present when channelpurge runs later
+                        databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, tableDestination, (string)null, String.Empty); // do not removed this if there are no rows inserted - we need these tables present when channelpurge runs later
 
                         // The source table is viewed as an attribute group keyed on RPCONTACTID,
                         // so the CHANNELID filter and the insert can be expressed with attributes.
@@ -773,12 +773,12 @@ namespace PelneRex.Resonance.OutboundDelivery
                         // Only rows whose CHANNELID equals this channel's ID are copied, so events
                         // from other channels that share the callback table stay out of this
                         // channel's import table.
-                        filterRule.AddCriterion(new CriterionAttributeComparison(channelIDAttribute, new AttributeConstant(this.ID.ToString(), ColumnDataType.String), CriterionOperator.Equals));
+                        filterRule.AddCriterion(new CriterionAttributeComparison(channelIDAttribute, new AttributeConstant(this.ID.ToString(), ColumnDataType.String), CriterionOperator.EqualTo));
 
                         // The destination column names drive the insert, so the destination must
                         // be created with the same event layout as the source. Both tables come
                         // from CreateEventDatabaseTable.
-                        databaseObjects.QueryGenerator.GetQueryStrings_TableInsertFromSource(queries, databaseObjects.QueryGenerator.WriteSchema, tableSource.FullDBName(databaseObjects.QueryGenerator), tableDestination.FullDBName(databaseObjects.QueryGenerator), basedOnAttributeGroup, tableDestination.DatabaseColumns.Select((c) => c.ColumnName).ToList(), filterRule, new List<string>(), new List<IAttribute>());
+                        databaseObjects.QueryGenerator.GetQueryStrings_TableInsertFromSource(queries, databaseObjects.QueryGenerator.WriteSchema, tableSource.FullDBName(databaseObjects.QueryGenerator), tableDestination.FullDBName(databaseObjects.QueryGenerator), basedOnAttributeGroup, tableDestination.DatabaseColumns.Select((c) => c.ColumnName).ToList(), filterRule, new List<string>(), new List<IAttribute>(), null, false);
 
                         // All the create and insert statements are sent together, after they have
                         // all been generated.

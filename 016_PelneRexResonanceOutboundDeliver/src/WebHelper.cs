@@ -21,9 +21,9 @@ namespace PelneRex.Resonance.OutboundDelivery
         public WebHelper(ChannelOutboundDelivery channel)
         {
             this.ClientProvider = RetryableHttpClient.Create(
-                allowSelfSignedCert: false,
-                maxRetry: WebHelper.ApiRateLimitMaxRetry,
-                name: channel.Name, timeout: TimeSpan.FromHours(3));
+                false,
+                WebHelper.ApiRateLimitMaxRetry,
+                channel.Name, TimeSpan.FromHours(3));
         }
 
         public bool TestCallbackService(ChannelOutboundDelivery channel, out string errorMessage)

@@ -53,15 +53,15 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
         {
             switch (fieldType.ToLower())
             {
-                case "boolean": return ColumnDataType.Boolean;
-                case "int": return ColumnDataType.Int;
-                case "percent": return ColumnDataType.Percent;
+                case "boolean": return ColumnDataType.Bool;
+                case "int": return ColumnDataType.Integer;
+                case "percent": return ColumnDataType.Decimal;
                 case "date": return ColumnDataType.Date;
                 case "datetime": return ColumnDataType.DateTime;
                 case "time": return ColumnDataType.Time;
                 case "ID":
                 case "double": return ColumnDataType.Double;
-                case "currency": return ColumnDataType.Currency;
+                case "currency": return ColumnDataType.Money;
                 default:
                     return ColumnDataType.String;
             }

@@ -222,7 +222,7 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
                 // Append test merge fields
                 if (this.IsTestFulfillmentInstance)
                 {
-                    var testParams = this.RetrieveAttributesBasedOnPreviewParameters(emailTemplate, this._attributeSwitchUniqueNameTracker, attributes);
+                    var testParams = RetrieveAttributesBasedOnPreviewParameters(emailTemplate, this._attributeSwitchUniqueNameTracker, attributes);
                     if (testParams != null && testParams.Any())
                     {
                         attributes.AddRange(testParams);
@@ -348,7 +348,7 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
                     continue;
                 }
 
-                var results = this.GeneratePersonalizeContent(configurationOptions, batchedMergeFields);
+                var results = GeneratePersonalizeContent(configurationOptions, batchedMergeFields);
                 mailingListResults.AddRange(results);
                 batchedMergeFields = [];
             }
@@ -357,7 +357,7 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
             // batch would never be rendered.
             if (batchedMergeFields.Count > 0)
             {
-                var results = this.GeneratePersonalizeContent(configurationOptions, batchedMergeFields);
+                var results = GeneratePersonalizeContent(configurationOptions, batchedMergeFields);
                 mailingListResults.AddRange(results);
             }
 
@@ -677,7 +677,7 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
             return new MailMergeParameters
             {
                 Templates = templatesList,
-                FormattingFunctions = this.GetCustomFormattingFunctions(templatesList),
+                FormattingFunctions = GetCustomFormattingFunctions(templatesList),
                 ChannelExecutionId = channelExecutionObject.ChannelExecutionID,
                 CategoryNames = this.CreateCampaignCategoryNames(sendGridChannel),
                 ChannelName = SendGridHelper.ReformatAttributeName(sendGridChannel.Name),
@@ -705,7 +705,7 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
             // Only cached records of the data-source row type are rendered; others are dropped.
             // The contents of every mailing list are flattened into one sequence.
             var mailingListResults =
-                this.GeneratePersonalizeContent((MailMergeParameters)configuration.Options, cachedRecords.OfType<DataSourceRow>().ToList());
+                GeneratePersonalizeContent((MailMergeParameters)configuration.Options, cachedRecords.OfType<DataSourceRow>().ToList());
             var htmlContents = new List<string>();
             foreach (var mailingListResult in mailingListResults)
             {

@@ -23,7 +23,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
-using static PelneRex.Plugin.Shared.PelneRexPluginInterfaceExtensions;
 
 namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 {

@@ -20,16 +20,8 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 {
-    public class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemplatingBase
+    public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemplatingBase
     {
-        /// <summary>
-        /// The begin and end markers are matched literally when asset blocks are parsed and
-        /// stripped.
-        /// </summary>
-        public const string DynamicAssetBeginTag = "<![DYNAMIC_ASSET_CONTENT[";
-        public const string TableAssetBeginTag = "<![TABLE_ASSET_CONTENT[";
-        public const string AssetEndTag = "]]>";
-        public const string MailMergeSendQueueFolderName = "SendGridSendQueue";
         /// <summary>
         /// Groups each sender's recipients by a SHA-512 hash of their merged output: asset keys,
         /// then HTML body, plain body and subject, joined with no separator. Each group is handed
@@ -49,14 +41,14 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     var mailMergeOutputHashToMailMerge = new Dictionary<string, ContentBaseGroupEmail>();
                     foreach (var recipient in emailSender.Rows)
                     {
-                        var contentAssets = emailSender.ContentAssets.Where(x => x.ContactKey == recipient.ContactKey).ToArray();
+                        var contentAssets = emailSender.ContentAssets.Where(x => x.RowID == recipient.RowId).ToArray();
                         if (contentAssets.Any())
                         {
                             foreach (var assets in contentAssets)
                             {
-                                var htmlEmail = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.TagName == MailMergeOutputTags.HTML_EMAIL);
-                                var plainEmail = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.TagName == MailMergeOutputTags.PLAIN_EMAIL);
-                                var subject = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.TagName == MailMergeOutputTags.EMAIL_SUBJECT);
+                                var htmlEmail = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.OutputContentType == MailMergeOutputContentType.Html);
+                                var plainEmail = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.OutputContentType == MailMergeOutputContentType.Text);
+                                var subject = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.OutputContentType == MailMergeOutputContentType.TextSubject);
 
                                 var StringToBuildHash = new StringBuilder(128);
                                 if (assets.Assets?.Any() == true)
@@ -121,11 +113,12 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                                 continue;
                                             }
                                             data.Assets.Add(asset.Key, asset.Value);
-                                            // Asset placeholders are the recipient row's cached
-                                            // fields flagged IsAsset. Each placeholder found in a
-                                            // body or the subject is replaced with the asset
-                                            // value.
-                                            var assetKeys = recipient.CachedFields?.OfType<EmailData>().Where(x => x.IsAsset).Select(x => x.FieldName).ToList();
+                                            // Asset placeholders are the recipient row's root
+                                            // asset fields (rootAssetContent_N) that hold this
+                                            // asset's key. Each placeholder (%%rootAssetContent_N%%)
+                                            // found in a body or the subject is replaced with the
+                                            // asset value.
+                                            var assetKeys = recipient.CachedFields?.OfType<EmailData>().Where(x => x.IsDynamicAsset && x.FieldValueAsText == asset.Key).Select(x => x.EncodedFieldName).ToList();
 
                                             foreach (var mailMergeSupportedContentAssetKey in assetKeys)
                                             {
@@ -663,7 +656,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
         {
             try
             {
-                return ProcessInstance.OperationalDatabase.ConnectionString.GetValue("FileOutputDirectory", true)?.Value?.ToString();
+                return ConfigurationHelper.GetValue(ProcessInstance.OperationalDatabase.ConnectionString, "FileOutputDirectory", true)?.Value?.ToString();
             }
             catch (Exception ex)
             {

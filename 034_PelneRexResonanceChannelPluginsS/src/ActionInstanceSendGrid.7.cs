@@ -8,23 +8,24 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
     using System.Text;
     using System.Xml.Linq;
 
-    using Attribute;
+    using PelneRex.Resonance.Attribute;
 
-    using DatabaseObjects;
+    using PelneRex.Resonance.DatabaseObjects;
 
-    using Parameter;
+    using PelneRex.Resonance.Parameter;
 
     using PelneRex.Resonance.ChannelPlugins.SendGrid.MailMerge;
+    using PelneRex.Resonance.Process.Dataflow.ProcessAction;
     using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
     using PelneRex.Resonance.Process.Interactions.Channels;
     using PelneRex.Resonance.Process.Interactions.Offers;
     using PelneRex.Resonance.Process.Interactions.Web;
 
-    using Shared;
-    using Shared.Configuration;
-    using Shared.ContentManagement;
-    using Shared.Serialization;
-    using Shared.Storage;
+    using PelneRex.Shared;
+    using PelneRex.Shared.Configuration;
+    using PelneRex.Shared.ContentManagement;
+    using PelneRex.Shared.Serialization;
+    using PelneRex.Shared.Storage;
 
     public partial class ActionInstanceSendGrid : PelneRex.Resonance.Process.Dataflow.ProcessInstance.ActionInstanceChannelExecutionTemplatingBase
     {
@@ -37,7 +38,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
         {
             // The cast assumes this action's offer template is always an EmailTemplate; a
             // different template type throws InvalidCastException here, before the null check.
-            EmailTemplate emailTemplate = (EmailTemplate)this.ProcessAction.OfferTemplate;
+            EmailTemplate emailTemplate = (EmailTemplate)((ActionChannelExecution)this.ProcessAction).OfferTemplate;
 
             if (embeddedObject == null)
             {
@@ -138,7 +139,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     // separators. A format of "MMM d, yyyy" becomes "MMM d%2C yyyy".
                     var dateFormat = format.GetSystemFormat(emailTemplate.SystemDateFormat)?.Replace(",", "%2C");
                     // A null or empty format leaves the bare field name with no wrapper call.
-                    if (!dateFormat.IsNullOrEmpty())
+                    if (!string.IsNullOrEmpty(dateFormat))
                     {
                         // The leading comma separates the format from the field name, giving
                         // Custom_FormatDateTime(field,format).
@@ -205,11 +206,11 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                 }
                 else
                 {
-                    var dynamicContent = embeddedObject as IWebDynamicContent;
-                    if (dynamicContent != null)
+                    var webDynamicContent = embeddedObject as IWebDynamicContent;
+                    if (webDynamicContent != null)
                     {
                         //output content. REALTIME from DLE.
-                        url = this.GetRealtimeDynamicImageURL(dynamicContent, contentFormat);
+                        url = this.GetRealtimeDynamicImageURL(webDynamicContent, contentFormat);
                     }
                     else
                     {
@@ -268,7 +269,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     // Explicit width and height are written only for external files in custom size
                     // mode. Other image objects keep their natural size.
                     if (
-                        imgFormat.ImageSizeMode == ImageSizeOptions.Custom
+                        imgFormat.ImageSizeMode == ImageSizeOptions.Override
                         && embeddedObject is ExternalFileObject)
                     {
                         imgTag.SetAttributeValue("width", imgFormat.Width);
@@ -329,22 +330,22 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                 // outside the row loop. The one-line-text mode appends it only when it is not
                 // empty.
                 if (
-                    dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnce
-                    || dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnceAsOneLineText)
+                    dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomHTML
+                    || dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomText)
                 {
                     var channelExecution = this._channelExecutionObject ?? this.GetChannelExecutionObject();
                     if (dynamicTableContent.IsCustomHeaderRequired)
                     {
                         var customHeaderContent = this.GetTextContentForChannel(
-                            this.ProcessAction.Channel,
+                            ((ActionChannelExecution)this.ProcessAction).Channel,
                             dynamicTableContent.GetCurrentCustomHeader(),
                             isTestFulfillment,
                             channelExecution);
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnce)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             retString.Append(dynamicTableContent.GetHeaderString(customHeaderContent));
                         }
-                        else if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnceAsOneLineText && !string.IsNullOrEmpty(customHeaderContent))
+                        else if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomText && !string.IsNullOrEmpty(customHeaderContent))
                         {
                             retString.AppendLine(customHeaderContent);
                         }
@@ -358,7 +359,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     if (isTestFulfillment)
                     {
                         // Collection tab
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.RepeatEntireHeaderDataFooter)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             foreach (var textFormat in dynamicTableContent.GetHTMLTableContentFormatStrings())
                             {
@@ -378,21 +379,21 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                 var channelExecution = this._channelExecutionObject ?? this.GetChannelExecutionObject();
 
                                 string testContent = this.GetTextContentForChannel(
-                                    this.ProcessAction.Channel,
+                                    ((ActionChannelExecution)this.ProcessAction).Channel,
                                     textContent,
                                     true,
                                     channelExecution);
 
                                 // The one-line-text mode leaves out the row opening and closing
                                 // markup, so the row content runs inline.
-                                if (dynamicTableContent.DisplayMode != RepeaterDisplayMode.DisplayHeaderAndFooterOnceAsOneLineText)
+                                if (dynamicTableContent.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     retString.Append(dynamicTableContent.GetCustomRowOpeningString());
                                 }
 
                                 retString.Append(dynamicTableContent.GetCustomRowString(testContent));
 
-                                if (dynamicTableContent.DisplayMode != RepeaterDisplayMode.DisplayHeaderAndFooterOnceAsOneLineText)
+                                if (dynamicTableContent.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     retString.Append(dynamicTableContent.GetCustomRowClosingString());
                                 }
@@ -406,7 +407,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                         // OrdersRS.
                         var attrName = dynamicTableContent.AttributeXMLName + "RS";
                         retString.AppendLine("{% for " + attrName + " in " + dynamicTableContent.AttributeXMLName + " %}");
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.RepeatEntireHeaderDataFooter)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             foreach (var textFormat in dynamicTableContent.GetHTMLTableContentFormatStrings())
                             {
@@ -453,7 +454,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                             if (textContent != null)
                             {
                                 var channelExecution = this._channelExecutionObject ?? this.GetChannelExecutionObject();
-                                if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnce)
+                                if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     retString.AppendLine(dynamicTableContent.GetCustomRowOpeningString());
                                 }
@@ -474,7 +475,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                     this._customTableRowSetVar = attrName;
 
                                     content =
-                                        this.GetTextContentForChannel(this.ProcessAction.Channel, textContent, false, channelExecution);
+                                        this.GetTextContentForChannel(((ActionChannelExecution)this.ProcessAction).Channel, textContent, false, channelExecution);
 
                                     this._isCustomTableTaggingEnabled = isPreviousCustomTableTaggingEnabled;
                                     this._customTableRowSetVar = previousCustomTableRowSetVar;
@@ -491,7 +492,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 
                                 retString.AppendLine(dynamicTableContent.GetCustomRowString(content));
 
-                                if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnce)
+                                if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
                                     retString.AppendLine(dynamicTableContent.GetCustomRowClosingString());
                                 }
@@ -510,7 +511,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     if (isTestFulfillment)
                     {
                         // Collection tab
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.RepeatEntireHeaderDataFooter)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             StringBuilder sbRow = new StringBuilder(128);
                             foreach (DynamicTableColumn column in dynamicTableContent.Columns)
@@ -540,7 +541,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                 var channelExecution = this._channelExecutionObject ?? this.GetChannelExecutionObject();
 
                                 string testContent = this.GetTextContentForChannel(
-                                    this.ProcessAction.Channel,
+                                    ((ActionChannelExecution)this.ProcessAction).Channel,
                                     textContent,
                                     true,
                                     channelExecution);
@@ -553,7 +554,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     {
                         var attrName = dynamicTableContent.AttributeXMLName + "RS";
                         retString.AppendLine("{% for " + attrName + " in " + dynamicTableContent.AttributeXMLName + " %}");
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.RepeatEntireHeaderDataFooter)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DefaultTable)
                         {
                             StringBuilder fieldTags = new StringBuilder(128);
                             foreach (var column in dynamicTableContent.Columns)
@@ -607,7 +608,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                     this._customTableRowSetVar = attrName;
 
                                     content = this.GetTextContentForChannel(
-                                        this.ProcessAction.Channel,
+                                        ((ActionChannelExecution)this.ProcessAction).Channel,
                                         textContent,
                                         false,
                                         channelExecution);
@@ -636,22 +637,22 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                 // The footer follows the same rules as the header. In other modes HTML tables
                 // still get the default footer markup, and text tables get none.
                 if (
-                    dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnce
-                    || dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnceAsOneLineText)
+                    dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomHTML
+                    || dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomText)
                 {
                     var channelExecution = this._channelExecutionObject ?? this.GetChannelExecutionObject();
                     if (dynamicTableContent.IsCustomFooterRequired)
                     {
                         var customFooterContent = this.GetTextContentForChannel(
-                            this.ProcessAction.Channel,
+                            ((ActionChannelExecution)this.ProcessAction).Channel,
                             dynamicTableContent.GetCurrentCustomFooter(),
                             isTestFulfillment,
                             channelExecution);
-                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnce)
+                        if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
                             retString.Append(dynamicTableContent.GetFooterString(customFooterContent));
                         }
-                        else if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.DisplayHeaderAndFooterOnceAsOneLineText && !string.IsNullOrEmpty(customFooterContent))
+                        else if (dynamicTableContent.DisplayMode == RepeaterDisplayMode.CustomText && !string.IsNullOrEmpty(customFooterContent))
                         {
                             retString.AppendLine(customFooterContent);
                         }
@@ -700,7 +701,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                             // add the if statement values
                             string attribute = string.Empty;
                             string attributeFormat = string.Empty;
-                            ColumnDataType dataType = ColumnDataType.Text;
+                            ColumnDataType dataType = ColumnDataType.String;
 
                             if (dynamicContent.ContentSelectionMode
                                 == DynamicContentMode.Attribute)
@@ -717,19 +718,19 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                                     .GetUniqueAttributeSwitchName(dynamicContent, attribute) ?? attribute;
                                 }
 
-                                var contentFormat = GetContentFormat(dynamicContent.AttributeSwitch, emailTemplate) as IAttributeContentFormat;
-                                if (contentFormat != null)
+                                var switchContentFormat = GetContentFormat(dynamicContent.AttributeSwitch, emailTemplate) as IAttributeContentFormat;
+                                if (switchContentFormat != null)
                                 {
-                                    attributeFormat = contentFormat.GetSystemFormat(emailTemplate.SystemDateFormat);
+                                    attributeFormat = switchContentFormat.GetSystemFormat(emailTemplate.SystemDateFormat);
                                 }
                             }
-                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelBands)
+                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                             {
                                 attribute = this.ReformatAttributeName(
                                     new AttributeModelProject { Name = dynamicContent.ModelSwitch.Name });
-                                dataType = ColumnDataType.Text;
+                                dataType = ColumnDataType.String;
                             }
-                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ControlGroupResult)
+                            else if (dynamicContent.ContentSelectionMode == DynamicContentMode.DataflowTemplate)
                             {
                                 // special token to trigger tracking the holdout variable
                                 attribute = "OutputName";
@@ -743,7 +744,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                             string ifStatement = string.Empty;
                             // Each band gets its own equality test joined with "or", so decimal
                             // values are matched exactly rather than through an "in" list.
-                            if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelBands)
+                            if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                             {
                                 // need to add each attribute value separately,
                                 // can't rely upon in statements for decimal values
@@ -800,7 +801,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                                 DateTime? dateValue = (DateTime)val;
                                                 {
                                                     strValue =
-                                                        dateValue?.ToString(attributeFormat.IsNullOrWhiteSpace()
+                                                        dateValue?.ToString(string.IsNullOrWhiteSpace(attributeFormat)
                                                                                 ? emailTemplate.SystemDateFormat
                                                                                 : attributeFormat)
                                                         ?? string.Empty;
@@ -819,7 +820,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                                 decimal numericValue = Convert.ToDecimal(value.Value);
                                                 strValue =
                                                     numericValue.ToString(
-                                                        attributeFormat.IsNullOrWhiteSpace() ? "#.0000" : attributeFormat);
+                                                        string.IsNullOrWhiteSpace(attributeFormat) ? "#.0000" : attributeFormat);
                                             }
 
                                             break;

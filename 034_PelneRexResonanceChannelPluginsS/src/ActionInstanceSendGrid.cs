@@ -37,7 +37,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
         {
             try
             {
-                var offerTemplate = (EmailTemplate)ProcessAction.As<ActionChannelExecution>().OfferTemplate;
+                var offerTemplate = (EmailTemplate)((ActionChannelExecution)ProcessAction).OfferTemplate;
                 var personalizeTagsCountControl = GetPersonalizeContentTemplates(ExpectedEmailKeyName);
                 var mailMergeParameter = (MailMergeParameters)GetPersonalizeContentConfigurationOptions(personalizeTagsCountControl);
 
@@ -69,11 +69,11 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                     if (offerTemplate.UseDynamicSenderDetails && offerTemplate.SenderAddressAttribute != null && attName.Equals(offerTemplate.SenderAddressAttribute.DatabaseColumnName, StringComparison.InvariantCultureIgnoreCase))
                                     {
                                         emailDataField = new EmailData(attName, par.DataType, par.PreviewValue,
-                                            isDynamicSenderDetails: true, isSenderNameAttribute: false, isSendAddressAttribute: false, isUnSubscribeAttribute: false, categories: new List<string>(), replyToEmailAttribute: isReplyToAttr, bccEmailAttribute: isBccAttr);
+                                            isDynamicSenderMailAddress: true, isDynamicSenderName: false, isTextSubject: false, isRecipient: false, attributeXml: new List<string>(), isDynamicReplyToName: isReplyToAttr, isDynamicBccEmailAddress: isBccAttr);
                                     }
                                     else if (offerTemplate.UseDynamicSenderDetails && offerTemplate.SenderNameAttribute != null && attName.Equals(offerTemplate.SenderNameAttribute.DatabaseColumnName, StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        emailDataField = new EmailData(attName, par.DataType, par.PreviewValue, isDynamicSenderDetails: false, isSenderNameAttribute: true, isSendAddressAttribute: false, isUnSubscribeAttribute: false, categories: new List<string>(), replyToEmailAttribute: isReplyToAttr, bccEmailAttribute: isBccAttr);
+                                        emailDataField = new EmailData(attName, par.DataType, par.PreviewValue, isDynamicSenderMailAddress: false, isDynamicSenderName: true, isTextSubject: false, isRecipient: false, attributeXml: new List<string>(), isDynamicReplyToName: isReplyToAttr, isDynamicBccEmailAddress: isBccAttr);
                                     }
                                     else
                                     {
@@ -124,10 +124,10 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
             try
             {
                 UploadEmbeddedImageContent();
-                var processAction = ProcessAction.As<ActionChannelExecution>();
+                var processAction = (ActionChannelExecution)ProcessAction;
                 var channel = (ChannelSendGrid)processAction.Channel;
                 var offerTemplate = (EmailTemplate)processAction.OfferTemplate;
-                var email = CreateEmail(channel, offerTemplate, preview: false);
+                var email = CreateEmail(channel, offerTemplate, isTest: false);
                 if (string.IsNullOrEmpty(email.HtmlBody) && string.IsNullOrEmpty(email.TextBody))
                     throw SendGridPelneRexException.NoTemplateHasBeenGeneratedForMailMerge();
 
@@ -166,7 +166,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                 // characters, so Substring(0, 3) cannot run past the end.
                 var emailExpectedKeyName = new StringBuilder(128);
                 emailExpectedKeyName.AppendFormat("NORTALIA_{0}_{1}", OfferTemplateInstanceID, ChannelExecutionID);
-                var processAction = ProcessAction.As<ActionChannelExecution>();
+                var processAction = (ActionChannelExecution)ProcessAction;
                 if (processAction.Channel != null)
                 {
                     emailExpectedKeyName.AppendFormat("_{0}", processAction.Channel.ID.ToString().Substring(0, 3));

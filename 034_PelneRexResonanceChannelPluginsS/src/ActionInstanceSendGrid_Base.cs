@@ -1,4 +1,3 @@
-using CsvHelper;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Web.DataContracts;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
@@ -7,6 +6,7 @@ using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Logging;
 using PelneRex.Shared.Serialization;
 using System.Diagnostics.CodeAnalysis;
+using _ = PelneRex.Plugins.Globalization.Shared;
 
 namespace PelneRex.Resonance.ChannelPlugins.SendGrid;
 
@@ -31,6 +31,10 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
     /// With 900000 per batch, one million contacts take two batches: 900000, then 100000.
     /// </summary>
     public const int MaximumBatch = 900000; //allow 2 loops for 1Mil contacts
+    /// <summary>
+    /// The begin and end markers are matched literally when asset blocks are parsed and
+    /// stripped.
+    /// </summary>
     public const string DynamicAssetBeginTag = "<![DYNAMIC_ASSET_CONTENT[";
     public const string TableAssetBeginTag = "<![TABLE_ASSET_CONTENT[";
     public const string AssetEndTag = "]]>";

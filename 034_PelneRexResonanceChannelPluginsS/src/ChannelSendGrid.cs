@@ -61,7 +61,7 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
                 _webApiUrl = SendGridConstants.DefaultWebApiUrl.ToString();
             }
             // If _webApiUrl contains "sendgrid.com" as the host, reset it to the default URL
-            if (Uri.TryCreate(value, UriKind.RelativeOrAbsolute, out var uri) &&
+            if (Uri.TryCreate(value, UriKind.RelativeOrAbsolute, out var uri) && uri.IsAbsoluteUri &&
                 string.Equals(uri.Host, "sendgrid.com", StringComparison.InvariantCultureIgnoreCase))
                 _webApiUrl = SendGridConstants.DefaultWebApiUrl.ToString();
             RaisePropertyChanged(nameof(WebApiUrl));
@@ -1768,7 +1768,7 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
             {
                 var bccEmailAddressAttr = emailTemplate.BccEmailAddressAttribute;
 
-                if (bccEmailAddressAttr == null || bccEmailAddressAttr.DataType != BuildInAttributes.TEXT_DATATYPE_EMAILADDRESS)
+                if (bccEmailAddressAttr == null || bccEmailAddressAttr.DataType != ColumnDataType.String)
                 {
                     issues.Add(PluginValidationIssue.InvalidBccEmailAddressAttributeDataType());
                 }
@@ -1789,7 +1789,7 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
             }
 
             // Placeholders are checked on the rendered preview text rather than the raw content.
-            string content = emailTemplate.HTMLContent.GetTextPreview(emailTemplate.HTMLContent.GetPreviewParameters());
+            string content = emailTemplate.HTMLContent.GetTextPreview(emailTemplate.HTMLContent.GetPreviewParameters(), "");
 
             // Splitting on '%' isolates each token between percent signs. Example:
             // "a%open-track%b%open-track%" yields two "open-track" pieces, which is reported as a
@@ -1871,70 +1871,70 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
         var delivered = new ChannelFulfillmentState
         {
             ID = new Guid("ae837c42-8487-4e1c-a299-e71b1484b27d"),
-            Name = Globalization.Shared.Delivered,
+            Name = Plugins.Globalization.Shared.Delivered,
             DBFieldName = "Delivered",
             StateType = eFulfillmentStateType.PositiveEndState
         };
         var processed = new ChannelFulfillmentState
         {
             ID = new Guid("8efdad28-f503-4c7e-9c0b-08dd9a08aa18"),
-            Name = Globalization.Shared.Processed,
+            Name = Plugins.Globalization.Shared.Processed,
             DBFieldName = "Processed",
             StateType = eFulfillmentStateType.PositiveEndState
         };
         var dropped = new ChannelFulfillmentState
         {
             ID = new Guid("85e61d42-514c-4c0c-a417-8121824851de"),
-            Name = Globalization.Shared.Dropped,
+            Name = Plugins.Globalization.Shared.Dropped,
             DBFieldName = "Dropped",
             StateType = eFulfillmentStateType.PositiveEndState
         };
         var bounced = new ChannelFulfillmentState
         {
             ID = new Guid("4b99346f-0a80-48aa-9367-6b4e00eef25a"),
-            Name = Globalization.Shared.Bounced,
+            Name = Plugins.Globalization.Shared.Bounced,
             DBFieldName = "Bounced",
             StateType = eFulfillmentStateType.NegativeEndState
         };
         var softBounced = new ChannelFulfillmentState
         {
             ID = new Guid("08ECDDEA-21CC-4A4A-9180-A3A5807AA45D"),
-            Name = Globalization.Shared.SoftBounce,
+            Name = Plugins.Globalization.Shared.SoftBounce,
             DBFieldName = "SoftBounced",
             StateType = eFulfillmentStateType.NegativeEndState
         };
         var deferred = new ChannelFulfillmentState
         {
             ID = new Guid("bca23be0-961d-4848-975c-de2f951d72e5"),
-            Name = Globalization.Shared.Deferred,
+            Name = Plugins.Globalization.Shared.Deferred,
             DBFieldName = "Deferred",
             StateType = eFulfillmentStateType.NegativeEndState
         };
         var opened = new ChannelFulfillmentState
         {
             ID = new Guid("065f420c-ad1c-42af-a9c8-888e450aaf51"),
-            Name = Globalization.Shared.Opened,
+            Name = Plugins.Globalization.Shared.Opened,
             DBFieldName = "Opened",
             StateType = eFulfillmentStateType.PositiveEndState
         };
         var clickThrough = new ClickThroughFulfillmentState
         {
             ID = new Guid("927277ce-1478-4bea-a75f-b849bea1d625"),
-            Name = Globalization.Shared.ClickThrough,
+            Name = Plugins.Globalization.Shared.ClickThrough,
             DBFieldName = "ClickThrough",
             StateType = eFulfillmentStateType.PositiveEndState
         };
         var unsubscribed = new ChannelFulfillmentState
         {
             ID = new Guid("681537a0-6f30-4976-a71b-bdfb9939ed37"),
-            Name = Globalization.Shared.Unsubscribed,
+            Name = Plugins.Globalization.Shared.Unsubscribed,
             DBFieldName = "Unsubscribed",
             StateType = eFulfillmentStateType.NegativeEndState
         };
         var reportedAsSpam = new ChannelFulfillmentState
         {
             ID = new Guid("e7ef4c05-3016-4dd6-9bdb-dab68882a0c0"),
-            Name = Globalization.Shared.ReportedAsSpam,
+            Name = Plugins.Globalization.Shared.ReportedAsSpam,
             DBFieldName = "ReportedAsSpam",
             StateType = eFulfillmentStateType.NegativeEndState
         };
@@ -1943,7 +1943,7 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
         var notOpened = new ChannelFulfillmentState
         {
             ID = new Guid("7f9ecb65-371b-45eb-bc22-209f69f330b3"),
-            Name = Globalization.Shared.NotOpened,
+            Name = Plugins.Globalization.Shared.NotOpened,
             DBFieldName = "Opened",
             StateType = eFulfillmentStateType.NegativeEndState,
             IsExcludeState = true
@@ -1953,7 +1953,7 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
         var openedButNotClicked = new ChannelFulfillmentState
         {
             ID = new Guid("1ab260a3-4ba2-4b98-935a-196ecf22fcc3"),
-            Name = Globalization.Shared.OpenedNotClickedThrough,
+            Name = Plugins.Globalization.Shared.OpenedNotClickedThrough,
             DBFieldName = "ClickThrough",
             StateType = eFulfillmentStateType.NegativeEndState,
             IsExcludeState = true
@@ -1985,21 +1985,21 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
         metrics.InitialStates.Add(new FulfillmentMetric
         {
             ID = new Guid("fa7bb541-64fe-451b-ab2b-c638a63f39a5"),
-            Name = Globalization.Shared.InvalidAddresses,
+            Name = Plugins.Globalization.Shared.InvalidAddresses,
             Channel = this,
         });
 
         metrics.InitialStates.Add(new FulfillmentMetric
         {
             ID = new Guid("b263dfa4-bf49-416a-abdd-7d2fb572e20b"),
-            Name = Globalization.Shared.InvalidSenderAddresses,
+            Name = Plugins.Globalization.Shared.InvalidSenderAddresses,
             Channel = this
         });
 
         metrics.InitialStates.Add(new FulfillmentMetric
         {
             ID = new Guid("4c3d8976-c863-4df9-9078-bade83312cae"),
-            Name = Globalization.Shared.SpecificLinkClicks,
+            Name = Plugins.Globalization.Shared.SpecificLinkClicks,
             Channel = this
         });
 

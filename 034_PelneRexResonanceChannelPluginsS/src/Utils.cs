@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 
 namespace PelneRex.Resonance.ChannelPlugins.SendGrid
@@ -53,6 +54,21 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
             }
 
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// The reverse of EncodeNonAsciiCharacters: every \uXXXX escape becomes its character again
+        /// (the merged content and the subject of the SMTP payload); null stays null.
+        /// </summary>
+        public static string? DecodeNonAsciiCharacters(string? value)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                return value;
+            }
+
+            return Regex.Replace(value, @"\\u([0-9a-fA-F]{4})",
+                m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
         }
     }
 }

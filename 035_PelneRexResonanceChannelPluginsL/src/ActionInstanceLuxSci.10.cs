@@ -12,11 +12,9 @@ using System.Web;
 using System.Collections.Concurrent;
 using System.IO.Compression;
 using System.Text.Json.Nodes;
-using Resonance.Entity.Common;
 using PelneRex.Resonance.Attribute;
 using Polly;
 using Polly.Retry;
-using static PelneRex.Plugin.Defaults.MessagingRuleHandler;
 
 namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 {

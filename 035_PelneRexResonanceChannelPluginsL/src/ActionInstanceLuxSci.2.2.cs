@@ -219,7 +219,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 }
                 else if (embeddedObject is IWebDynamicContent realtimeContent)
                 {
-                    url = ActionInstanceLuxSci.GetRealtimeDynamicImageURL(realtimeContent, contentFormat);
+                    url = GetRealtimeDynamicImageURL(realtimeContent, contentFormat);
                 }
                 else
                 {

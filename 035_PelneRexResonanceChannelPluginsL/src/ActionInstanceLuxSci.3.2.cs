@@ -371,7 +371,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 if (base.SelectedCount == 0L)
                 {
                     LogCurrentActivity(Shared.NoAvailableCampaignRecordsFoundExecutionWillBeTerminated);
-                    if (base.ChannelDataflowBase.FailIfNoMailMergeFilesGenerated)
+                    if (lc.FailIfNoMailMergeFilesGenerated)
                     {
                         throw LuxSciPelneRexException.NoMailMergeHasBeenGeneratedSendingWillBeTerminated();
                     }

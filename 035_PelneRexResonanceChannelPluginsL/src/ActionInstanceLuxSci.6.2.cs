@@ -203,6 +203,36 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci {
                 if (ClientDetails.ThreadClientID == Guid.Empty) {
                     ClientDetails.ThreadClientID = parameters.CurrentClientId;
                 }
+
+                // Merges the rows read so far (in parallel, saved in read order) into the send
+                // batches and empties the list; rows skipped for a missing body are only counted.
+                void WaitForTaskToComplete() {
+                    if (readList.Count == 0) {
+                        return;
+                    }
+                    var mergeParameter = new MergeContactParameter {
+                        Records = readList.ToArray(),
+                        Templates = parameters.Templates?.ToArray(),
+                        Options = parameters.MailMergeTemplateParameters ?? parameters
+                    };
+                    var skipWhenMissingBodyContent = parameters.Channel!.SkipWhenMissingBodyContent;
+                    var merged = readList
+                        .AsParallel()
+                        .AsOrdered()
+                        .Select(record => MergeContactData(mergeParameter, record, parameters.TableAssetsAttributeNames ?? [], batchSize, skipWhenMissingBodyContent, cancellationToken))
+                        .ToList();
+                    foreach (var mergedArgs in merged) {
+                        if (mergedArgs.IsBodySkipped) {
+                            Interlocked.Increment(ref _skippedNoBody);
+                            continue;
+                        }
+                        if (mergedArgs.IsMailMergeComplete) {
+                            this.SaveMergeContactData(mergedArgs, parameters.MaxSendBatchSize);
+                        }
+                    }
+                    readList.Clear();
+                }
+
                 parameters.UpdateLog?.Report($"Generating batch record using batch size {batchSize}");
 
                 var reader = _mergeChannel!.Reader;

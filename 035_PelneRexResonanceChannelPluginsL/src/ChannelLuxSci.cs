@@ -35,7 +35,7 @@ using Validation = PelneRex.Plugins.Validation;
 /// <summary>
 /// The LuxSci plugin for Resonance.
 /// </summary>
-public class ChannelLuxSci : ChannelEmailBase
+public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
 {
     public bool IsImportViaFileConfigCleared { get; set; }
 
@@ -128,7 +128,7 @@ public class ChannelLuxSci : ChannelEmailBase
 
     public List<string> EditorType => new List<string>() { "Legacy", "Advanced", "Visual", "Source" };
 
-    [SerializorProperty(TagName = "tEdr")]
+    [SerializorProperty(Tag = "tEdr")]
     public string TemplateEditor
     {
         get
@@ -154,7 +154,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "hSt")]
+    [SerializorProperty(Tag = "hSt")]
     public string Host
     {
         get
@@ -174,7 +174,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "uSn")]
+    [SerializorProperty(Tag = "uSn")]
     public string UserName
     {
         get
@@ -194,7 +194,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "aCtPe", Order = 1)]
+    [SerializorProperty(Tag = "aCtPe", Order = 1)]
     public PasswordEncryptor Password
     {
         get
@@ -230,7 +230,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "aPtk", Order = 1)]
+    [SerializorProperty(Tag = "aPtk", Order = 1)]
     public PasswordEncryptor ApiToken
     {
         get
@@ -263,7 +263,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "aPsk", Order = 1)]
+    [SerializorProperty(Tag = "aPsk", Order = 1)]
     public PasswordEncryptor SecretKey
     {
         get
@@ -296,7 +296,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "sEml")]
+    [SerializorProperty(Tag = "sEml")]
     public bool SecureMessage
     {
         get
@@ -316,7 +316,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "skMbc")]
+    [SerializorProperty(Tag = "skMbc")]
     public bool SkipWhenMissingBodyContent
     {
         get
@@ -336,7 +336,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "mSbs")]
+    [SerializorProperty(Tag = "mSbs")]
     public int MaxSendBatchSize
     {
         get
@@ -356,7 +356,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "sTh")]
+    [SerializorProperty(Tag = "sTh")]
     public int SendThreshold
     {
         get
@@ -376,7 +376,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "mEbs")]
+    [SerializorProperty(Tag = "mEbs")]
     public int MaxEventsBatchSize
     {
         get
@@ -396,7 +396,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "dTtl")]
+    [SerializorProperty(Tag = "dTtl")]
     public int DataSyncTimeLimit
     {
         get
@@ -416,7 +416,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "iEth")]
+    [SerializorProperty(Tag = "iEth")]
     public int ImportEventThreshold
     {
         get
@@ -436,7 +436,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "mMmbs")]
+    [SerializorProperty(Tag = "mMmbs")]
     public int MaxMailMergeBatchSize
     {
         get
@@ -456,7 +456,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "tRp")]
+    [SerializorProperty(Tag = "tRp")]
     public int TemplateRetentionPeriod
     {
         get
@@ -476,7 +476,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "cH", PropogateSaveStatus = true)]
+    [SerializorProperty(Tag = "cH", PropogateSaveStatus = true)]
     public ObservableCollection<CustomHeader> CustomHeaders
     {
         get
@@ -510,7 +510,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "mNo")]
+    [SerializorProperty(Tag = "mNo")]
     public int MaxNumberOfDaysToBacktrack
     {
         get
@@ -586,7 +586,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "aRr")]
+    [SerializorProperty(Tag = "aRr")]
     public int AsyncReportRetry
     {
         get
@@ -627,12 +627,12 @@ public class ChannelLuxSci : ChannelEmailBase
             }
 
             this._recoveryRootFolder = value;
-            this.RaisePropertyChanged();
+            this.RaisePropertyChanged(nameof(this.RecoveryRootFolder));
             this.RaisePropertyChanged(nameof(this.RecoveryFolderFormattedName));
         }
     }
 
-    [SerializorProperty(TagName = "rCf")]
+    [SerializorProperty(Tag = "rCf")]
     public ContentManagementFolderSerializor RecoveryFolder
     {
         get
@@ -653,7 +653,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "rFid")]
+    [SerializorProperty(Tag = "rFid")]
     public string RecoveryFolderId
     {
         get
@@ -673,7 +673,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "sMF")]
+    [SerializorProperty(Tag = "sMF")]
     public bool SaveMailMerge
     {
         get
@@ -708,12 +708,12 @@ public class ChannelLuxSci : ChannelEmailBase
             }
 
             this._mailMergeExternalRootFolder = value;
-            this.RaisePropertyChanged();
+            this.RaisePropertyChanged(nameof(this.MailMergeExternalRootFolder));
             this.RaisePropertyChanged(nameof(this.MailMergeExternalFolderFormattedName));
         }
     }
 
-    [SerializorProperty(TagName = "mef")]
+    [SerializorProperty(Tag = "mef")]
     public ContentManagementFolderSerializor MailMergeExternalFolder
     {
         get
@@ -734,7 +734,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "meI")]
+    [SerializorProperty(Tag = "meI")]
     public string MailMergeExternalFolderId
     {
         get
@@ -754,7 +754,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "uFv")]
+    [SerializorProperty(Tag = "uFv")]
     public bool UseFileVolume
     {
         get
@@ -775,7 +775,7 @@ public class ChannelLuxSci : ChannelEmailBase
         }
     }
 
-    [SerializorProperty(TagName = "fVrf")]
+    [SerializorProperty(Tag = "fVrf")]
     public string FileVolumeRecoveryFolderPath
     {
         get
@@ -1051,10 +1051,9 @@ public class ChannelLuxSci : ChannelEmailBase
     {
         get
         {
-            // Base and channel-level issues come first, and this channel's checks are appended
-            // after them.
+            // Base and channel-level issues (the dataflow and email channel checks of the base
+            // classes) come first, and this channel's checks are appended after them.
             var result = base.ValidationIssues;
-            result.AddRange(this.ChannelValidationIssue);
 
             if (string.IsNullOrEmpty(this.Host))
             {
@@ -1519,42 +1518,42 @@ public class ChannelLuxSci : ChannelEmailBase
         {
             Name = PelneRex.Plugins.Globalization.Shared.Sent,
             DBFieldName = "Sent",
-            StateType = eFulfillmentStateType.Delivery,
+            StateType = eFulfillmentStateType.PositiveEndState,
             ID = new Guid("434355dc-4c3d-4bfa-afed-bd398819164c")
         };
         var delivered = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.Delivered,
             DBFieldName = "Delivered",
-            StateType = eFulfillmentStateType.Delivery,
+            StateType = eFulfillmentStateType.PositiveEndState,
             ID = new Guid("2558d7f1-2041-4068-9a84-d3b45779a501")
         };
         var spam = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.Spam,
             DBFieldName = "Spam",
-            StateType = eFulfillmentStateType.NotDelivered,
+            StateType = eFulfillmentStateType.NegativeEndState,
             ID = new Guid("f569d38d-bdfe-42f4-b6bd-42c4f86b7cb7")
         };
         var softBounce = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.SoftBounce,
             DBFieldName = "SoftBounce",
-            StateType = eFulfillmentStateType.NotDelivered,
+            StateType = eFulfillmentStateType.NegativeEndState,
             ID = new Guid("53a5a36e-ebe1-4404-a043-f6d99f282191")
         };
         var hardBounce = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.HardFail,
             DBFieldName = "HardFail",
-            StateType = eFulfillmentStateType.NotDelivered,
+            StateType = eFulfillmentStateType.NegativeEndState,
             ID = new Guid("f952277d-5a60-4ba0-8b5b-fd68b87de93c")
         };
         var failed = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.Failed,
             DBFieldName = "Failed",
-            StateType = eFulfillmentStateType.NotDelivered,
+            StateType = eFulfillmentStateType.NegativeEndState,
             ID = new Guid("54cdc549-85ba-4125-9d8a-08d7a09fe2b4")
         };
 
@@ -1562,7 +1561,7 @@ public class ChannelLuxSci : ChannelEmailBase
         {
             Name = "Duplication Time Window",
             DBFieldName = "Duplicate",
-            StateType = eFulfillmentStateType.NotDelivered,
+            StateType = eFulfillmentStateType.NegativeEndState,
             ID = new Guid("b1a3c7e2-6f48-4d91-a5b0-3e9d7c2f1a84")
         };
 
@@ -1570,7 +1569,7 @@ public class ChannelLuxSci : ChannelEmailBase
         {
             Name = "No Data Available",
             DBFieldName = "NoDataAvailable",
-            StateType = eFulfillmentStateType.NotDelivered,
+            StateType = eFulfillmentStateType.NegativeEndState,
             ID = new Guid("aa660786-9260-434f-9ec1-1d9877dadedf")
         };
 
@@ -1578,14 +1577,14 @@ public class ChannelLuxSci : ChannelEmailBase
         {
             Name = PelneRex.Plugins.Globalization.Shared.ClickThrough,
             DBFieldName = "ClickThrough",
-            StateType = eFulfillmentStateType.Delivery,
+            StateType = eFulfillmentStateType.PositiveEndState,
             ID = new Guid("58473547-fdbf-4085-9f74-a7da224b2852")
         };
         var opens = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.Open,
             DBFieldName = "Open",
-            StateType = eFulfillmentStateType.Open,
+            StateType = eFulfillmentStateType.PositiveEndState,
             ID = new Guid("aea7d7d4-c0e2-4d56-8b73-df0062a5bae3")
         };
         // This state shares the Open column with the opens state. IsExcludeState marks it as the
@@ -1594,7 +1593,7 @@ public class ChannelLuxSci : ChannelEmailBase
         {
             Name = PelneRex.Plugins.Globalization.Shared.NotOpened,
             DBFieldName = "Open",
-            StateType = eFulfillmentStateType.NotDelivered,
+            StateType = eFulfillmentStateType.NegativeEndState,
             ID = new Guid("0cf58a73-83c0-4b36-8821-f4fb894936d2"),
             IsExcludeState = true
         };
@@ -1605,7 +1604,7 @@ public class ChannelLuxSci : ChannelEmailBase
         {
             Name = PelneRex.Plugins.Globalization.Shared.OpenedNotClickedThrough,
             DBFieldName = "ClickThrough",
-            StateType = eFulfillmentStateType.NotDelivered,
+            StateType = eFulfillmentStateType.NegativeEndState,
             ID = new Guid("6d29ef61-48bb-4e24-a39c-1281f3e4b3c2"),
             IsExcludeState = true
         };

@@ -148,10 +148,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     Schema = dbObjects.QueryGenerator.WriteSchema
                 };
 
-                table.AddColumn(MessageIdColumnName, DatabaseObjects.ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100), DatabaseObjects.DatabaseColumnFlags.None);
-                table.AddColumn(ChannelExecutionIDColumnName, DatabaseObjects.ColumnDataType.Int, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int, 0), DatabaseObjects.DatabaseColumnFlags.None);
-                table.AddColumn(DateSentColumnName, DatabaseObjects.ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.DateTime, 0), DatabaseObjects.DatabaseColumnFlags.None);
-                table.AddColumn(ChannelIDColumnName, DatabaseObjects.ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 50), DatabaseObjects.DatabaseColumnFlags.None);
+                table.AddColumn(MessageIdColumnName, DatabaseObjects.ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100));
+                table.AddColumn(ChannelExecutionIDColumnName, DatabaseObjects.ColumnDataType.Integer, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0));
+                table.AddColumn(DateSentColumnName, DatabaseObjects.ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.DateTime, 0));
+                table.AddColumn(ChannelIDColumnName, DatabaseObjects.ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 50));
 
                 return table;
             }
@@ -197,7 +197,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 {
                     DisplayName = ChannelExecutionIDColumnName,
                     Name = ChannelExecutionIDColumnName,
-                    DataType = DatabaseObjects.ColumnDataType.Int,
+                    DataType = DatabaseObjects.ColumnDataType.Integer,
                     PathName = ChannelExecutionIDColumnName
                 });
                 root.Elements.Add(new DocumentDatabase.DocumentElement()
@@ -280,7 +280,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 {
                     dbObjects.DatabaseAccess.Execute(dbObjects.QueryGenerator.GetQueryString_InsertValueRow(GetTrackingTable(dbObjects), new List<AttributeConstant>() {
                         new AttributeConstant(LuxSciHelper.MessageIdColumnName, messageID, DatabaseObjects.ColumnDataType.String),
-                        new AttributeConstant(LuxSciHelper.ChannelExecutionIDColumnName, channelExecutionID, DatabaseObjects.ColumnDataType.Int),
+                        new AttributeConstant(LuxSciHelper.ChannelExecutionIDColumnName, channelExecutionID, DatabaseObjects.ColumnDataType.Integer),
                         new AttributeConstant(LuxSciHelper.DateSentColumnName, DateTime.Now, DatabaseObjects.ColumnDataType.DateTime),
                         new AttributeConstant(LuxSciHelper.ChannelIDColumnName, channelID.ToString(), DatabaseObjects.ColumnDataType.String),
                     }));
@@ -983,16 +983,16 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 Schema = defaultSchema
             };
 
-            dmTable.AddColumn("EmailAddress", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100), DatabaseObjects.DatabaseColumnFlags.None);
-            dmTable.AddColumn("OfferTemplateInstanceID", DatabaseObjects.ColumnDataType.Int, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int, 0), DatabaseObjects.DatabaseColumnFlags.None);
-            dmTable.AddColumn(LuxSciHelper.ChannelExecutionIDColumnName, DatabaseObjects.ColumnDataType.Int, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Int, 0), DatabaseObjects.DatabaseColumnFlags.None);
-            dmTable.AddColumn("EventDate", DatabaseObjects.ColumnDataType.DateTime, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.DateTime, 0), DatabaseObjects.DatabaseColumnFlags.None);
-            dmTable.AddColumn("EventType", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 64), DatabaseObjects.DatabaseColumnFlags.None);
-            dmTable.AddColumn("FulfillmentState", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 64), DatabaseObjects.DatabaseColumnFlags.None);
-            dmTable.AddColumn("EventName", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 2000), DatabaseObjects.DatabaseColumnFlags.None);
-            dmTable.AddColumn("EventID", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 255), DatabaseObjects.DatabaseColumnFlags.None);
-            dmTable.AddColumn("RPContactID", DatabaseObjects.ColumnDataType.LongInt, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.LongInt, 0), DatabaseObjects.DatabaseColumnFlags.None);
-            dmTable.AddColumn("UnsubscribedMethod", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 50), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn("EmailAddress", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100));
+            dmTable.AddColumn("OfferTemplateInstanceID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0));
+            dmTable.AddColumn(LuxSciHelper.ChannelExecutionIDColumnName, DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0));
+            dmTable.AddColumn("EventDate", DatabaseObjects.ColumnDataType.DateTime, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.DateTime, 0));
+            dmTable.AddColumn("EventType", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 64));
+            dmTable.AddColumn("FulfillmentState", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 64));
+            dmTable.AddColumn("EventName", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 2000));
+            dmTable.AddColumn("EventID", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 255));
+            dmTable.AddColumn("RPContactID", DatabaseObjects.ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.BigInteger, 0));
+            dmTable.AddColumn("UnsubscribedMethod", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 50));
 
             return dmTable;
         }
@@ -1159,7 +1159,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 command.ProjectPath = "/PelneRex/Interaction/Import/Channels/Email/Load.LuxSci.EmailActivities";
 
                 // Required for DM configuration
-                command.Location = Location.AgentJobServer;
+                command.Location = Location.ExecutionServer;
 
                 // Data connection - for source/dest of the data
                 var dataConnection = string.Empty;
@@ -1269,9 +1269,9 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     {
                         var fileName = $"empty1.csv";
                         var fullPath = Path.Combine(args.WorkingFolder, fileName);
-                        if (!File.Exists(fullPath))
+                        if (!System.IO.File.Exists(fullPath))
                         {
-                            File.WriteAllText(fullPath, "empty");
+                            System.IO.File.WriteAllText(fullPath, "empty");
                         }
 
                         jobRequest.DowloadReportPath = $"resource://{args.Channel.DataManagementResourceMap}/{fileName}";
@@ -1997,11 +1997,11 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             DocumentDefinition = definition
                         };
 
-                        filter.AddDecisionItem(ChannelExecutionIDColumnName, null, channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.StartsWith);
-                        filter.AddDecisionItem(ChannelIDColumnName, null, channel.ID.ToString(), DecisionAttributeNumericOperator.StartsWith);
+                        filter.AddDecisionItem(ChannelExecutionIDColumnName, null, channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.IsEqualTo);
+                        filter.AddDecisionItem(ChannelIDColumnName, null, channel.ID.ToString(), DecisionAttributeNumericOperator.IsEqualTo);
                         // Document mode filters on UTC while the relational path below uses local
                         // time, matching the clocks each mode uses when writing.
-                        filter.AddDecisionItem(DateSentColumnName, null, DateTime.UtcNow.AddDays(-30), DecisionAttributeNumericOperator.GreaterThan);
+                        filter.AddDecisionItem(DateSentColumnName, null, DateTime.UtcNow.AddDays(-30), DecisionAttributeNumericOperator.IsGreaterThan);
 
                         var queryGenerator = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext(definition);
                         queryGenerator.AddFilterRule(filter);
@@ -2056,14 +2056,14 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                         // Filter to the channel execution and channel, sent within the last 30 days
                         lookupRule.AddCriteria(messageIdCriteria);
-                        messageIdCriteria.Add(new CriterionAttributeComparison(channelExecutionIdField, new AttributeConstant(channelExecution.ChannelExecutionID, DatabaseObjects.ColumnDataType.Int)));
+                        messageIdCriteria.Add(new CriterionAttributeComparison(channelExecutionIdField, new AttributeConstant(channelExecution.ChannelExecutionID, DatabaseObjects.ColumnDataType.Integer)));
                         messageIdCriteria.Add(new CriterionAttributeComparison(channelIdField, new AttributeConstant(channel.ID.ToString(), DatabaseObjects.ColumnDataType.String)));
                         messageIdCriteria.Add(new CriterionAttributeComparison(dateSentField, new AttributeConstant(DateTime.Now.AddDays(-30), DatabaseObjects.ColumnDataType.DateTime), CriterionOperator.GreaterThan));
 
                         // Producer returns the matching message ids
                         var producer = new DataSamplerSelect(resolutionLevel)
                         {
-                            DeduplicationRule = eDeduplicationRule.DeduplicateRecords
+                            DeduplicationRule = eDeduplicationRule.Random
                         };
                         producer.Filters.Add(lookupRule);
 
@@ -2099,6 +2099,235 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 throw;
             }
         }
+
+        /// <summary>
+        /// The event streams of the report API that the tracking import reads.
+        /// </summary>
+        private static readonly string[] TrackedEmailEvents = ["sent", "delivery", "opens", "clicks", "fbl"];
+
+        /// <summary>
+        /// Imports the email events (sent, delivery, opens, clicks, fbl) of the channel's sends into
+        /// the state tables. Each event stream keeps its own cursor (row and last event date) in the
+        /// task details, so a run reads on from where the last one stopped; a first run reads back
+        /// MaxNumberOfDaysToBacktrack days. With Data Management file import on (relational
+        /// databases), LuxSci exports the events to the data management FTP location and the Data
+        /// Management project loads them; otherwise they are read page by page through the report
+        /// API and spam complaints go to the suppression table. updatedData holds the metrics (in
+        /// queue, anonymous spam) per channel execution. Errors of single streams are collected and
+        /// thrown together at the end, after the cursors of the other streams are saved.
+        /// </summary>
+        public static void ImportEmailTrackingData(
+            ChannelLuxSci channel,
+            DatabaseMapping.DatabaseAdapterObjects databaseObjects,
+            string suppressionTable,
+            List<ChannelExecution> activeFulfillmentActivities,
+            XElement taskDetails,
+            string opsConnection,
+            InteractionWorkflowDataContext dataContext,
+            out Dictionary<int, EmailMetric> updatedData)
+        {
+            updatedData = new Dictionary<int, EmailMetric>();
+            TrackTimeStampConversion(taskDetails, channel);
+
+            if (activeFulfillmentActivities == null || activeFulfillmentActivities.Count == 0)
+            {
+                return;
+            }
+
+            var timeout = DateTime.Now.AddMinutes(channel.DataSyncTimeLimit);
+            var defaultStart = DateTime.UtcNow.AddDays(-channel.MaxNumberOfDaysToBacktrack);
+            var errors = new List<string>();
+
+            if (channel.DataManagementImportFileEnabled && !databaseObjects.IsDocumentDatabaseMode)
+            {
+                ImportEmailTrackingViaDM(channel, databaseObjects, suppressionTable, activeFulfillmentActivities, taskDetails, opsConnection, timeout, defaultStart, errors);
+            }
+            else
+            {
+                updatedData = ImportEmailTrackingViaApi(channel, databaseObjects, suppressionTable, activeFulfillmentActivities, taskDetails, opsConnection, timeout, defaultStart, errors);
+            }
+
+            if (errors.Count > 0)
+            {
+                throw LuxSciPelneRexException.WithMessage(string.Join(Environment.NewLine, errors.Distinct()));
+            }
+        }
+
+        private static long ReadRowCursor(XElement taskDetails, string emailEvent) =>
+            GetRowStart(taskDetails?.Attribute($"lastRowSync_{emailEvent}")?.Value);
+
+        private static DateTime ReadDateCursor(XElement taskDetails, string emailEvent, DateTime defaultStart) =>
+            GetDateStart(taskDetails?.Attribute($"lastDateSync_{emailEvent}")?.Value, defaultStart);
+
+        /// <summary>
+        /// The date is kept as written by the report ("yyyy-MM-dd HH:mm:ss", no zone), so it is read
+        /// back as the same value.
+        /// </summary>
+        private static void WriteCursor(XElement taskDetails, string emailEvent, long rowCursor, DateTime dateCursor)
+        {
+            taskDetails?.SetAttributeValue($"lastRowSync_{emailEvent}", rowCursor);
+            taskDetails?.SetAttributeValue($"lastDateSync_{emailEvent}", dateCursor.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>
+        /// Reads every event stream through the report API (pages in parallel, ImportEventThreshold
+        /// pages a call) until it is read to the end or the sync time is up.
+        /// </summary>
+        private static Dictionary<int, EmailMetric> ImportEmailTrackingViaApi(ChannelLuxSci channel, DatabaseMapping.DatabaseAdapterObjects databaseObjects, string suppressionTable,
+            List<ChannelExecution> activeFulfillmentActivities, XElement taskDetails, string opsConnection, DateTime timeout, DateTime defaultStart, List<string> errors)
+        {
+            var metrics = new Dictionary<int, EmailMetric>();
+            var messageIds = new List<LuxSciEmailId>();
+            foreach (var channelExecution in activeFulfillmentActivities)
+            {
+                messageIds.AddRange(GetMessageIds(opsConnection, channel, databaseObjects, channelExecution)
+                    .Where(id => messageIds.All(rec => rec.MessageId != id.MessageId)));
+            }
+
+            if (messageIds.Count == 0)
+            {
+                return metrics;
+            }
+
+            var eventErrors = new List<string>();
+            var recoveredStreams = new List<string>();
+            foreach (var emailEvent in TrackedEmailEvents)
+            {
+                var rowCursor = ReadRowCursor(taskDetails, emailEvent);
+                var dateCursor = ReadDateCursor(taskDetails, emailEvent, defaultStart);
+                var startRow = rowCursor;
+                var totalRows = 0;
+                var lastEventDate = dateCursor;
+                var hasMoreEvents = true;
+
+                while (hasMoreEvents && DateTime.Now < timeout)
+                {
+                    var rowBefore = startRow;
+                    GetEmailEvents(channel, messageIds, databaseObjects, suppressionTable, activeFulfillmentActivities, opsConnection, emailEvent, dateCursor,
+                        eventErrors, recoveredStreams, ref startRow, ref totalRows, out hasMoreEvents, out var eventMetrics, ref lastEventDate, out var spamUsers);
+                    MergeEmailMetrics(ref metrics, eventMetrics);
+                    ImportSpamUsers(databaseObjects, spamUsers, suppressionTable, channel.Name);
+
+                    // A stream whose cursor did not move is read to its end for this run.
+                    if (startRow == rowBefore)
+                    {
+                        break;
+                    }
+                }
+
+                if (eventErrors.Contains(emailEvent))
+                {
+                    errors.Add(string.Format(PelneRex.Plugins.Globalization.Shared.LogErrorMessage, $"Failed to import the '{emailEvent}' email events", channel.Name, channel.ID));
+                    continue;
+                }
+
+                // A cursor reset re-reads the current window from row 0.
+                if (recoveredStreams.Contains(emailEvent) && startRow < rowCursor)
+                {
+                    rowCursor = 0;
+                }
+
+                var nextRow = SyncCursorHelper.ComputeNextRowCursor(rowCursor, (int)Math.Max(0, startRow - rowCursor), lastEventDate, dateCursor);
+                WriteCursor(taskDetails, emailEvent, nextRow, dateCursor < lastEventDate ? lastEventDate : dateCursor);
+            }
+
+            return metrics;
+        }
+
+        /// <summary>
+        /// Spam complaints are added to the suppression table (when the channel has one).
+        /// </summary>
+        private static void ImportSpamUsers(DatabaseMapping.DatabaseAdapterObjects databaseObjects, List<UserSuppression> spamUsers, string suppressionTable, string channelName)
+        {
+            if (spamUsers == null || spamUsers.Count == 0 || string.IsNullOrWhiteSpace(suppressionTable))
+            {
+                return;
+            }
+
+            var importTable = new DataTable();
+            importTable.Columns.Add("EmailAddress", typeof(string));
+            importTable.Columns.Add("DateUnsubscribed", typeof(DateTime));
+            importTable.Columns.Add("UnsubscribedMethod", typeof(string));
+            foreach (var user in spamUsers.Where(u => !string.IsNullOrWhiteSpace(u.Email)).GroupBy(u => u.Email!.Trim(), StringComparer.InvariantCultureIgnoreCase))
+            {
+                importTable.Rows.Add(user.Key, user.First().DateTimeCreated, user.First().UnsubscribeMethod ?? "Spam");
+            }
+
+            ImportSuppressionData(databaseObjects, importTable, suppressionTable, channelName);
+        }
+
+        /// <summary>
+        /// Requests an export job per event stream, downloads the exported files from the data
+        /// management FTP location and loads them with the Data Management project into a staging
+        /// table, from which the offer history states are written.
+        /// </summary>
+        private static void ImportEmailTrackingViaDM(ChannelLuxSci channel, DatabaseMapping.DatabaseAdapterObjects databaseObjects, string suppressionTable,
+            List<ChannelExecution> activeFulfillmentActivities, XElement taskDetails, string opsConnection, DateTime timeout, DateTime defaultStart, List<string> errors)
+        {
+            var cursors = new Dictionary<string, (long Row, DateTime Date)>();
+            var jobRequests = new List<JobRequest>();
+            foreach (var emailEvent in TrackedEmailEvents)
+            {
+                var row = ReadRowCursor(taskDetails, emailEvent);
+                var date = ReadDateCursor(taskDetails, emailEvent, defaultStart);
+                cursors[emailEvent] = (row, date);
+                jobRequests.Add(GetJobRequest(channel, date, emailEvent, row));
+            }
+
+            var ftpLocation = channel.DataManagementFtpLocation;
+            var destination = new ReportDestination
+            {
+                HostName = ftpLocation?.Host,
+                UserName = ftpLocation?.UserName,
+                Password = ftpLocation?.Password?.GetDecryptedPassword(),
+                Directory = GetDestinationDirectory(channel, opsConnection)
+            };
+
+            PerformAsyncReportExport(channel, errors, AppSettingsConfig.Plugins.LuxSci.IsSandboxMode, timeout, destination, jobRequests, out var exportedRecordCount, out var executedJobRequests);
+
+            if (exportedRecordCount > 0)
+            {
+                var queryGenerator = databaseObjects.QueryGenerator;
+                var tableName = $"{channel.DataManagementImportTableName}{channel.DataManagementImportTableSuffix}";
+                var dmTable = CreateStateDMTable(queryGenerator, queryGenerator.WriteSchema, tableName);
+                var queries = new List<string>();
+                queryGenerator.GetQueryStrings_CreateTable(queries, dmTable, null, string.Empty, true);
+                databaseObjects.DatabaseAccess.Execute(queries);
+                try
+                {
+                    var dmOptions = global::PelneRex.Shared.Configuration.ConfigurationHelper.GetValues(opsConnection, new List<string> { "DataManagementUploadDirectory", "DataManagementDataConnection" });
+                    ImportEmailTrackingViaDM_RunDM(dmOptions, databaseObjects, channel, tableName, opsConnection, executedJobRequests);
+                    UpdateOfferHistoryFromDMImport(databaseObjects, activeFulfillmentActivities, suppressionTable, dmTable, opsConnection, string.Empty);
+                }
+                catch (Exception ex)
+                {
+                    LoggerHelper.HandleException(ex, "Business Error");
+                    errors.Add(ex.Message);
+                    // Nothing was loaded, so no cursor moves.
+                    return;
+                }
+                finally
+                {
+                    queries.Clear();
+                    queryGenerator.GetQueryStrings_DropTable(queries, queryGenerator.WriteSchema, tableName);
+                    databaseObjects.DatabaseAccess.Execute(queries);
+                }
+            }
+
+            foreach (var jobRequest in executedJobRequests)
+            {
+                if (jobRequest.Event == null || !cursors.TryGetValue(jobRequest.Event, out var cursor))
+                {
+                    continue;
+                }
+
+                var row = cursor.Row;
+                var date = cursor.Date;
+                ApplyJobRequestCursorUpdate(jobRequest, ref row, ref date, jobRequest.AfterSyncDate);
+                WriteCursor(taskDetails, jobRequest.Event, row, date);
+            }
+        }
+
 
         /// <summary>
         /// Update the metrics for the states that are updated from the tracking pixel or multiple perspective sending
@@ -2718,7 +2947,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                 foreach (var file in files)
                 {
-                    if (File.Exists(file))
+                    if (System.IO.File.Exists(file))
                     {
                         var fileInfo = new FileInfo(file);
                         var totalDays = DateTime.Now - fileInfo.CreationTime;
@@ -2727,7 +2956,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         // placeholder file used for failed jobs.
                         if (totalDays.TotalDays > retentionPeriod && !fileInfo.Name.Contains("empty"))
                         {
-                            File.Delete(file);
+                            System.IO.File.Delete(file);
                         }
                     }
                 }
@@ -2757,7 +2986,22 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
         public static string GetDestinationDirectory(ChannelLuxSci channel, string opsConnectionString)
         {
-            return LuxSciHelper.GetLatestFtpLocation(opsConnectionString, channel.DataManagementFtpLocation.ID).RootFolderPath;
+            return LuxSciHelper.GetLatestFtpLocation(opsConnectionString, channel.DataManagementFtpLocation.ID).RootFolder;
+        }
+
+        /// <summary>
+        /// The FTP location as stored now in the operational database (the channel holds the copy it
+        /// was saved with).
+        /// </summary>
+        public static Resonance.Shared.FTPLocation GetLatestFtpLocation(string opsConnectionString, Guid ftpLocationId)
+        {
+            var ftpLocation = CollectionPersistence.GetObjectCollection<Resonance.Shared.FTPLocations>(opsConnectionString, false).GetObject(ftpLocationId);
+            if (ftpLocation == null)
+            {
+                throw new LuxSciUserException("The data management FTP location could not be found");
+            }
+
+            return ftpLocation;
         }
 
         /// <summary>

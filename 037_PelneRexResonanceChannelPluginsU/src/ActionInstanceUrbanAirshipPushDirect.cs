@@ -204,7 +204,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 actionExecution.Channel.Name,
                 actionExecution.OfferName,
                 actionExecution.ActivityName,
-                ProcessInstance.InteractionName);
+                (ProcessInstance as IProcessInstanceDataflow)?.InteractionName);
         }
 
         protected override XElement ExecutionRecordDetails => base.ExecutionRecordDetails;
@@ -673,7 +673,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
         {
             var clientId = (ProcessInstance as IProcessInstanceDataflow)?.ClientID;
 
-            return clientId ?? ClientDetails.ThreadClientID;
+            return clientId ?? PelneRex.Shared.ClientDetails.ThreadClientID;
         }
 
         /// <summary>

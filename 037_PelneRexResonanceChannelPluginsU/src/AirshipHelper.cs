@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 var trackingTable = GetTrackingTable(dbObjects);
 
                 var queries = new List<string>();
-                dbObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, trackingTable);
+                dbObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, trackingTable, (string)null);
                 // The clustered index on PushID is not unique, so the same push ID can be stored
                 // more than once.
                 dbObjects.QueryGenerator.GetQueryStrings_IndexColumn(queries,
@@ -245,7 +245,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                             var options = new DataReaderOptions();
                             options.Attributes.Add(new AttributeParameter() { Name = _pushIdColumnName });
 
-                            foreach (var row in context.ReadAllRows(opsConnection, options))
+                            foreach (var row in context.ReadAllRows(opsConnection, options, int.MaxValue))
                             {
                                 if (row.Count > 0)
                                 {
@@ -763,9 +763,9 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     channel.Name,
                     count, // fulfillment value gets updated
                     DateTime.UtcNow,
-                    isAddAsIncrement: isAddAsIncrement,
+                    addAsIncrement: isAddAsIncrement,
                     allowCountDecrease: allowCountDecrease,
-                    state: null);
+                    elemBreakdown: null);
             }
         }
 

@@ -334,7 +334,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 List<string> list = base.ValidationIssues;
                 // A relative, empty or null BaseUrl fails here because only absolute URIs are
                 // accepted.
-                if (!Uri.TryCreate(BaseUrl, UriKind.Absolute, out _))
+                if (!Uri.TryCreate(BaseUrl, UriKind.Absolute, out var _))
                 {
                     list.Add(PluginValidationIssue.UrbanAirshipPleaseProvideValidBaseURL());
                 }

@@ -283,7 +283,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 }
                 template.ReplaceSpacesInHeader = true;
                 // Contacts already seen are excluded from the export.
-                template.DeduplicationRule = eDeduplicationRule.ExcludeAlreadySeenContacts;
+                template.DeduplicationRule = eDeduplicationRule.Random;
                 // Segment name example: "Spring sale" becomes "SPRING_SALE". It is used both as a
                 // column name and as the tracked segment name.
                 this._segmentName = _liveRampSubscriptionGroup.SegmentName.ToUpper().Replace(' ', '_');
@@ -386,11 +386,11 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
 
                 if (location == null)
                 {
-                    throw DataflowUserException.FTPSettingsHaveNotBeenSet();
+                    throw PelneRex.Shared.Exceptions.DataflowUserException.FTPSettingsHaveNotBeenSet();
                 }
                 if (string.IsNullOrEmpty(location.Host))
                 {
-                    throw DataflowUserException.NoSFTPHostHasBeenConfigured();
+                    throw PelneRex.Shared.Exceptions.DataflowUserException.NoSFTPHostHasBeenConfigured();
                 }
 
                 this.AddLogMessage(string.Format(PelneRex.Shared.Globalization.Shared.AboutToMoveExportedDataToFTPServerAtWithFormat, location.Host));
@@ -400,11 +400,11 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 {
                     if (string.IsNullOrEmpty(location.UserName))
                     {
-                        throw DataflowUserException.NoSFTPUserNameHasBeenConfigured();
+                        throw PelneRex.Shared.Exceptions.DataflowUserException.NoSFTPUserNameHasBeenConfigured();
                     }
                     if (string.IsNullOrEmpty(location.Password.EncryptedPassword))
                     {
-                        throw DataflowUserException.NoSFTPPasswordHasBeenConfigured();
+                        throw PelneRex.Shared.Exceptions.DataflowUserException.NoSFTPPasswordHasBeenConfigured();
                     }
                 }
 

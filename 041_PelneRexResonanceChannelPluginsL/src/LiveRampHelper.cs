@@ -107,7 +107,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                         "NORTALIAExecutionID",
                         null,
                         nortaliaExecutionId,
-                        DecisionAttributeNumericOperator.Equals);
+                        DecisionAttributeNumericOperator.IsEqualTo);
 
                     var executionContext = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext(definition);
                     executionContext.AddFilterRule(rule);
@@ -350,12 +350,12 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                             "ChannelExecutionID",
                             null,
                             channelExecution.ChannelExecutionID,
-                            DecisionAttributeNumericOperator.Equals);
+                            DecisionAttributeNumericOperator.IsEqualTo);
                         rule.AddDecisionItem(
                             "ChannelID",
                             null,
                             channel.ChannelId,
-                            DecisionAttributeNumericOperator.Equals);
+                            DecisionAttributeNumericOperator.IsEqualTo);
                         // Only rows sent in the last 30 days are read. This branch compares
                         // against UTC time, while the relational branch below uses local time.
                         rule.AddDecisionItem(
@@ -367,7 +367,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                             "IsDistributed",
                             null,
                             false,
-                            DecisionAttributeNumericOperator.Equals);
+                            DecisionAttributeNumericOperator.IsEqualTo);
 
                         var executionContext = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext(definition);
                         executionContext.AddFilterRule(rule);

@@ -258,7 +258,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 }
 
                 var email = (EmailTemplate)((ActionChannelExecution)ProcessAction).OfferTemplate;
-                this.DynamicSenderAddress = this.GetDynamicSenderAddress(email.SenderAddressAttribute, distinctAttributes);
+                this.DynamicSenderAddress = GetDynamicSenderAddress(email.SenderAddressAttribute, distinctAttributes);
 
                 var previewAttribute = this.ConvertToDataSamplerAttributes(distinctAttributes, contactAddresses);
 
@@ -373,7 +373,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 activityName = PelneRex.Plugins.Globalization.Shared.EmailsHaveBeenSentViaChannelByActivityInInteraction;
             }
 
-            return string.Format(activityName, count, action.Channel.Name, action.OfferName, action.ActivityName, this.ProcessInstance.InteractionName);
+            return string.Format(activityName, count, action.Channel.Name, action.OfferName, action.ActivityName, ((IProcessInstanceDataflow)this.ProcessInstance).InteractionName);
         }
 
         protected override bool ExecuteFufillment()

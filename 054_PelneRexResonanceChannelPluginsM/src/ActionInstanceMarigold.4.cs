@@ -54,7 +54,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 channelName = pa.Channel.ChannelLabel;
                 this.LogCurrentActivity($"Pelnerex processing complete, handed over to [{channelName}]", true);
                 sw.Start();
-                this.LogCurrentActivity_FlushOnLargeOutput(Shared.AboutToUploadContactS, 1000);
+                this.LogCurrentActivity_FlushOnLargeOutput(PelneRex.Plugins.Globalization.Shared.AboutToUploadContactS, 1000);
                 this.ResolvePrimaryWorkingDirectory(out string workingDir);
                 var result = MarigoldHelper.UploadContacts(this,
                     workingDir,
@@ -182,7 +182,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
         {
             try
             {
-                this.LogCurrentActivity(Shared.AboutToCreateAnEmailContent, true);
+                this.LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.AboutToCreateAnEmailContent, true);
 
                 var pa = (ActionChannelExecution)this.ProcessAction;
                 var channel = (ChannelMarigold)pa.Channel;
@@ -413,7 +413,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 {
                     return;
                 }
-                this.LogCurrentActivity(Shared.UploadingImages, true);
+                this.LogCurrentActivity(PelneRex.Plugins.Globalization.Shared.UploadingImages, true);
                 // Draft assets are allowed outside dataflow instances, in sandboxes, and when
                 // offer approval is not enabled. Otherwise only approved assets are read.
                 var supportDraftAssets = !(this.ProcessInstance is IProcessInstanceDataflow instanceDataflow)

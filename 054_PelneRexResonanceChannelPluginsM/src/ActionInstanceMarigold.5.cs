@@ -21,10 +21,6 @@ using Shared = PelneRex.Plugins.Globalization.Shared;
 
 public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
 {
-    private readonly Dictionary<string, DynamicAssetInfo> _dynamicAssets = new();
-
-    internal MarigoldApiProvider ApiProviderInstance { get; }
-
     [Localizable(false)]
     private void RenderMarketingDynamicContent(ChannelMarigold channel, ref string subject, ref string html, ref string text)
     {

@@ -13,6 +13,7 @@ using PelneRex.Resonance.ChannelPlugins.Marigold.Csv;
 using PelneRex.Resonance.ChannelPlugins.Marigold.Model;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Base;
+using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Offers;
@@ -35,21 +36,147 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 {
     public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
     {
-        public long AudienceFilterId { get; set; }
-        public long EmailFieldId { get; set; }
-        public long CampaignId { get; set; }
-        public string DynamicSenderAddress { get; set; }
+        /// <summary>
+        /// The templating form of a dynamic content for triggered (API) emails: an if/elsif chain
+        /// over the non-default items, tested against the mapped field of the switch attribute
+        /// (the "OutputName" field for data flow templates, the flag field being 'Y' for
+        /// filter-based items), with the default content in the else branch.
+        /// </summary>
+        string CreateOperationalDynamicAssetTemplate(DynamicContent dynamicContent, bool isHTML, bool isTestFulfillment, EmailTemplate? offerTemplate)
+        {
+            var standardEmailFieldName = AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName;
+            var template = new StringBuilder(128);
+            var isFirst = true;
+            foreach (var item in dynamicContent.ContentList.Where(i => !i.IsDefault))
+            {
+                var prefix = isFirst ? "{% if " : "{% elsif ";
+                var conditions = new List<string>();
+                if (dynamicContent.IsFilterBasedDynamicContent || item.AttributeValues.Count <= 0)
+                {
+                    var flag = item.GetAttributeFlag();
+                    if (flag == null)
+                    {
+                        continue;
+                    }
+
+                    conditions.Add(MarigoldHelper.GetMappedAttribute(standardEmailFieldName, flag, _customDataFieldMappings) + " == 'Y'");
+                }
+                else
+                {
+                    var attribute = dynamicContent.ContentSelectionMode == DynamicContentMode.Attribute
+                        ? MarigoldHelper.GetMappedAttribute(standardEmailFieldName, dynamicContent.AttributeSwitch, _customDataFieldMappings)
+                        : CommonNames.OutputName;
+                    foreach (AttributeConstant value in item.AttributeValues)
+                    {
+                        var text = value?.Value is DateTime date
+                            ? date.ToString(offerTemplate?.SystemDateFormat)
+                            : value?.Value?.ToString() ?? string.Empty;
+                        conditions.Add(attribute + " == '" + text.Replace("'", "\\'") + "'");
+                    }
+                }
+
+                template.Append(prefix).Append(string.Join(" or ", conditions)).Append(" %}");
+                template.Append(GenerateContentTag(item.Content, isHTML, isTestFulfillment, null));
+                isFirst = false;
+            }
+
+            if (dynamicContent.DefaultContent != null)
+            {
+                template.Append(isFirst ? string.Empty : "{% else %}");
+                template.Append(GenerateContentTag(dynamicContent.DefaultContent, isHTML, isTestFulfillment, null));
+            }
+
+            if (!isFirst)
+            {
+                template.Append("{% endif %}");
+            }
+
+            return template.ToString();
+        }
 
         /// <summary>
-        /// A campaign seed filter, available for backwards compatibility only. This enables <see cref="CreateCampaignTrigger"/> to
-        /// trigger an email from a test audience. This option is not exposed to COMET and will generally not be used.
+        /// The templating form of a table asset for triggered (API) emails: a loop over the rows
+        /// of the table attribute (XML elements in the trigger data), each row written as the
+        /// table's default row markup or its custom row content, between the header and footer.
         /// </summary>
-        public long? SeedFilterId { get; set; }
+        string CreateOperationalDynamicTableAssetTemplate(DynamicTableContent table, bool isHTML, bool isTestFulfillment)
+        {
+            var action = (ActionChannelExecution)ProcessAction;
+            var offerTemplate = (EmailTemplate)action.OfferTemplate;
+            var channelExecution = GetChannelExecutionObject();
+            var tableName = MarigoldHelper.ReformatAttributeName(table.AttributeXMLName);
+            var rowVariable = tableName + "RS";
+            var template = new StringBuilder(128);
 
+            if (isHTML)
+            {
+                template.AppendLine(table.GetHeaderString(table.IsCustomHeaderRequired
+                    ? GetTextContentForChannel(action.Channel, table.GetCurrentCustomHeader(), isTestFulfillment, channelExecution)
+                    : string.Empty));
+            }
 
-        Csv.DataFieldMap[] _customDataFieldMappings;
+            template.AppendLine("{% for " + rowVariable + " in " + tableName + " %}");
+            if (table.DisplayMode == RepeaterDisplayMode.DefaultTable)
+            {
+                string ValueType(IAttribute attribute) => attribute.DataType switch
+                {
+                    ColumnDataType.Date or ColumnDataType.DateTime => "', 'date', '" + offerTemplate.SystemDateFormat,
+                    ColumnDataType.Time => "', 'time', 'HH:mm:ss",
+                    ColumnDataType.Decimal or ColumnDataType.Money => "', 'currency', '#.00",
+                    _ => "', '"
+                };
 
-        internal Api.MarigoldApiProvider ApiProviderInstance { get; }
+                if (isHTML)
+                {
+                    // The table's own row markup, with each column's tag in its {0} slot.
+                    foreach (var rowFormat in table.GetHTMLTableContentFormatStrings())
+                    {
+                        if (rowFormat.Attribute == null)
+                        {
+                            template.AppendLine(rowFormat.Text);
+                        }
+                        else
+                        {
+                            var tag = "{{xml_attribute(" + rowVariable + ", '" + MarigoldHelper.ReformatAttributeName(rowFormat.Attribute) + ValueType(rowFormat.Attribute) + "')}}";
+                            template.AppendFormat(rowFormat.Text, tag).AppendLine();
+                        }
+                    }
+                }
+                else
+                {
+                    // Text rows pad each column to its text width, two tabs apart.
+                    template.AppendLine(string.Join("\t\t", table.Columns.Select(column =>
+                        "{{xml_to_line_text(" + column.TextColumnLength + ", " + rowVariable + ", '" + MarigoldHelper.ReformatAttributeName(column.Attribute) + ValueType(column.Attribute) + "')}}")));
+                }
+            }
+            else
+            {
+                var previousTaggingEnabled = _isCustomTableTaggingEnabled;
+                var previousRowVariable = _customTableRowSetVar;
+                try
+                {
+                    _isCustomTableTaggingEnabled = true;
+                    _customTableRowSetVar = rowVariable;
+                    var rowContent = GetTextContentForChannel(action.Channel, table.GetCurrentContent(), isTestFulfillment, channelExecution);
+                    template.AppendLine(table.GetCustomRowString(rowContent));
+                }
+                finally
+                {
+                    _isCustomTableTaggingEnabled = previousTaggingEnabled;
+                    _customTableRowSetVar = previousRowVariable;
+                }
+            }
+
+            template.AppendLine("{% endfor %}");
+            if (isHTML)
+            {
+                template.AppendLine(table.GetFooterString(table.IsCustomFooterRequired
+                    ? GetTextContentForChannel(action.Channel, table.GetCurrentCustomFooter(), isTestFulfillment, channelExecution)
+                    : string.Empty));
+            }
+
+            return template.ToString();
+        }
 
         [Localizable(false)]
         JObject CreateMarketingDynamicAssetTemplate(
@@ -61,7 +188,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             var filters = new JArray();
             var order = 1;
             var emailAddressField = MarigoldHelper.GetMappedDataField(
-                AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName, ReservedWordsForOffers.ChannelExecutionID,
+                AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName, CommonNames.ChannelExecutionID,
                 _customDataFieldMappings);
 
             foreach (var item in dynamicContent.ContentList)
@@ -92,7 +219,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                             // mapping only raises an error once a filter part actually needs it.
                             if (emailAddressField == null)
                                 throw MarigoldUserException.AttributeColumnWasNotFoundInTheListDataFieldMappings(
-                                    ReservedWordsForOffers.ChannelExecutionID);
+                                    CommonNames.ChannelExecutionID);
                             var result = string.Empty;
                             if (discoveredContentParts?.TryGetValue(item.Content.ID, out var partContent) == true)
                             {
@@ -126,8 +253,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 dataType = dynamicContent.AttributeSwitch.DataType;
                                 break;
 
-                            case DynamicContentMode.Output:
-                                attribute = ReservedWordsCore.OutputName;
+                            case DynamicContentMode.DataflowTemplate:
+                                attribute = CommonNames.OutputName;
                                 break;
                         }
 
@@ -147,16 +274,16 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                             switch (dataType)
                             {
                                 case ColumnDataType.String:
-                                case ColumnDataType.Unknown:
-                                case ColumnDataType.Currency:
-                                case ColumnDataType.Numeric:
+                                case ColumnDataType.None:
+                                case ColumnDataType.Money:
+                                case ColumnDataType.Decimal:
                                     // Null values in string and number columns become "0" rather
                                     // than an empty string. Null dates and times become empty
                                     // strings.
                                     actualValue = value?.Value?.ToString() ?? "0";
                                     break;
 
-                                case ColumnDataType.Timestamp:
+                                case ColumnDataType.DateTime:
                                 case ColumnDataType.Date:
                                     // Example: 5 March 2024 is written as "03/05/2024". The format
                                     // uses the current culture's date separator, and values that
@@ -221,7 +348,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 filters.Add(part);
             }
 
-            var name = dynamicContent.Name.RemoveIllegalCharactersExSpace();
+            var name = QueryGeneratorHelper.RemoveIllegalCharactersExSpace(dynamicContent.Name);
             var templateName =
                 $"NORTALIA_DYNAMIC_CONTENT_{name}_{Guid.NewGuid():N}{(isTextContent ? "_text" : string.Empty)}";
 
@@ -424,8 +551,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
             var senderAddress =
                 previewParameters.FirstOrDefault(p =>
-                    p.Attribute.Attributes.Count == 1 &&
-                    p.Attribute.Attributes[0].Equals(senderAddressAttribute));
+                    p.Attribute is AttributeGroup group
+                        ? group.Attributes.Count == 1 && group.Attributes[0].Equals(senderAddressAttribute)
+                        : senderAddressAttribute.Equals(p.Attribute));
             return senderAddress?.PreviewValue?.ToString();
         }
 
@@ -463,7 +591,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                     // Note that it's important that we use the logical database column name here, and not
                     // the physical DataFieldMap column names.
-                    var rpContactId = i < rows.Length ? rows[i].GetDataFieldValue(ReservedWordsCore.RPContactID) : null;
+                    var rpContactId = i < rows.Length ? rows[i].GetDataFieldValue(CommonNames.RPContactID) : null;
 
                     var package = new CampaignTriggerPackage
                     {
@@ -575,12 +703,12 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
         /// Determines whether a campaign trigger batch held in the queue is kept when polling is halted.
         /// The batch is kept unless the process is error-stopped, canceled by the user or paused.
         /// </summary>
-        internal static bool ShouldRetainQueueOnHalt(ProcessInstance.ProcessState currentState)
+        internal static bool ShouldRetainQueueOnHalt(Process.Base.ProcessInstance.ProcessState currentState)
         {
             // Only these three states drop the queued batch. Any other state, including ones added
             // to ProcessState later, retains it by default.
-            return currentState is not (ProcessInstance.ProcessState.ErrorStopped or
-                ProcessInstance.ProcessState.CanceledByUser or ProcessInstance.ProcessState.Paused);
+            return currentState is not (Process.Base.ProcessInstance.ProcessState.Failed or
+                Process.Base.ProcessInstance.ProcessState.Stopped or Process.Base.ProcessInstance.ProcessState.Paused);
         }
 
         /// <summary>

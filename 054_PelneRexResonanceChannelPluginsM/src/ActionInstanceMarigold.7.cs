@@ -24,7 +24,6 @@ using System.Linq;
 using System.Threading;
 using System.Web;
 using System.Xml.Linq;
-using static PelneRex.Resonance.Process.Dataflow.ProcessInstance.DataflowSamplerBatcher;
 
 namespace PelneRex.Resonance.ChannelPlugins.Marigold;
 
@@ -42,7 +41,7 @@ public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
 
             // Triggered campaigns and ops workflows do not upload a contact file. Their rows are
             // sent later as trigger payloads instead.
-            var isTestSkipped = channel.GetEffectiveOfferPurpose(offerTemplate) == MessageType.TriggeredCampaign 
+            var isTestSkipped = channel.GetEffectiveOfferPurpose(offerTemplate) == MessageType.Operational 
                                 || isOpsWorkflowEnabled;
 
             if (!isOpsWorkflowEnabled)
@@ -152,12 +151,12 @@ public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
 
                     if (string.Equals(mappedAttributeName, "RPContactID", StringComparison.InvariantCultureIgnoreCase) && nativeValue != null)
                     {
-                        dataRow.AddDataFieldValue("RPContactID", ColumnDataType.Int, nativeValue);
+                        dataRow.AddDataFieldValue("RPContactID", ColumnDataType.Integer, nativeValue);
                     }
 
                     if (string.Equals(mappedAttributeName, "ChannelExecutionID", StringComparison.InvariantCultureIgnoreCase) && nativeValue != null)
                     {
-                        dataRow.AddDataFieldValue("ChannelExecutionID", ColumnDataType.BigInt, nativeValue);
+                        dataRow.AddDataFieldValue("ChannelExecutionID", ColumnDataType.BigInteger, nativeValue);
                     }
 
                     // check if the attribute value is of datatype string and is a table-asset
@@ -198,7 +197,7 @@ public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
                     // This dummy contact id is the digit 5 followed by customId, so 298 becomes
                     // "5298". A new customId is drawn after each use so that the next row without
                     // a contact id gets a different value.
-                    dataRow.AddDataFieldValue("RPContactID", ColumnDataType.Int, "5" + customId.ToString());
+                    dataRow.AddDataFieldValue("RPContactID", ColumnDataType.Integer, "5" + customId.ToString());
                     identifier = Guid.NewGuid();
                     customId = Math.Abs((int)BitConverter.ToInt16(identifier.ToByteArray(), 0));
                 }
@@ -207,7 +206,7 @@ public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
                 // mapped field already supplied one.
                 if (IsTestFulfillmentInstance != true && string.IsNullOrEmpty(dataRow.GetDataFieldValue("ChannelExecutionID")))
                 {
-                    dataRow.AddDataFieldValue("ChannelExecutionID", ColumnDataType.BigInt, ChannelExecutionID);
+                    dataRow.AddDataFieldValue("ChannelExecutionID", ColumnDataType.BigInteger, ChannelExecutionID);
                 }
 
                 if (!addRecord)
@@ -326,7 +325,7 @@ public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
 
                 foreach (var tag in tags)
                 {
-                    SendCampaignTrigger(ApiProviderInstance, tag, campaignStatId, retryManager);
+                    SendCampaignTrigger(ApiProviderInstance, tag, campaignStatId, retryManager, CancellationToken.None);
                 }
 
                 LogCurrentActivity(Plugins.Globalization.Shared.CampaignSent);
@@ -357,7 +356,7 @@ public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
             // exists for triggered sends.
             if (!string.IsNullOrEmpty(uniqueFileName))
             {
-                MarigoldHelper.DeleteFiles(uniqueFileName);
+                MarigoldHelper.DeleteFiles([uniqueFileName]);
             }
         }
     }

@@ -176,7 +176,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 // second and read again, give up because content stays pending but
                                 // cannot be read, or treat the queue as drained.
                                 var verdict = ResolveEmptyRead(pendingMessageCount, emptyReads, emptyReadsWithContentPending);
-                                if (verdict == EmptyReadVerdict.KeepWaiting)
+                                if (verdict == EmptyReadVerdict.ReadAgain)
                                 {
                                     Thread.Sleep(1000);
                                     continue;

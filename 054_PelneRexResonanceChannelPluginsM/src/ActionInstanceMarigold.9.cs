@@ -15,7 +15,6 @@ using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Queues;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
-using Rebex.Net;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -93,7 +92,7 @@ public partial class ActionInstanceMarigold
                 case ColumnDataType.Double:
                 // Double and Currency both become decimal, not double, so currency amounts keep
                 // their exact digits.
-                case ColumnDataType.Currency:
+                case ColumnDataType.Money:
                     if (decimal.TryParse(seedStringValue, out decimal decValue))
                     {
                         return decValue;
@@ -110,14 +109,14 @@ public partial class ActionInstanceMarigold
                     }
                     return null;
 
-                case ColumnDataType.Bigint:
+                case ColumnDataType.BigInteger:
                     if (long.TryParse(seedStringValue, out long longValue))
                     {
                         return longValue;
                     }
                     return null;
 
-                case ColumnDataType.Boolean:
+                case ColumnDataType.Bool:
                     if (bool.TryParse(seedStringValue, out bool boolValue))
                     {
                         return boolValue;
@@ -175,7 +174,7 @@ public partial class ActionInstanceMarigold
                         {
                             AttributeId = this.InstanceContactKey?.AttributeStaticID ?? Guid.Empty,
                             DatabaseColumnName = contactDatabaseColumnName,
-                            DataType = ColumnDataType.ShortString,
+                            DataType = ColumnDataType.String,
                             Value = contactAddress
                         }
                 };
@@ -229,7 +228,7 @@ public partial class ActionInstanceMarigold
             queueProviderName = string.Empty;
             var action = (ActionChannelExecution)this.ProcessAction;
             // Only the first connector with a matching name is used if several share that name.
-            var queueProvider = this.ProcessInstance.ConnectionStrings.OperationDatabase.GetObjectCollection<QueueConnectors>()
+            var queueProvider = CollectionPersistence.GetObjectCollection<QueueConnectors>(this.ProcessInstance.ConnectionStrings.OperationDatabase)
                                 .Where(q => q.Name == action.Channel.PersonalizeContentSendQueueConnector?.Name)
                                 .FirstOrDefault();
 
@@ -241,7 +240,7 @@ public partial class ActionInstanceMarigold
             queuePath = this.PersonalizeContentQueuePath;
             // The instance is opened on the personalize-content queue path for the requested queue
             // function.
-            var queueInstance = queueProvider.GetInstance(this.PersonalizeContentQueuePath, queueFunction);
+            var queueInstance = queueProvider.GetInstance(this.PersonalizeContentQueuePath, queueFunction, 1);
             return queueInstance;
         }
         catch (Exception ex)

@@ -28,7 +28,7 @@ using System.Globalization;
 
 namespace PelneRex.Resonance.ChannelPlugins.Marigold
 {
-    public partial class ActionInstanceMarigold : Dataflow.ProcessInstance.ActionInstanceChannelExecutionBase
+    public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
     {
         /// <summary>
         /// Caps how many send faults are reported, and _sendFaultReportCount counts those already
@@ -249,6 +249,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
         }
 
 
+        /// <summary>
+        /// A campaign seed filter, available for backwards compatibility only. This enables <see cref="CreateCampaignTrigger"/> to
+        /// trigger an email from a test audience. This option is not exposed to COMET and will generally not be used.
+        /// </summary>
         [SerializorProperty("sdFId")]
         public long? SeedFilterId
         {
@@ -317,7 +321,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                         return _apiProviderInstance;
                     }
 
-                    var channel = (ChannelMarigold)ProcessAction!.Channel!;
+                    var channel = (ChannelMarigold)((ActionChannelExecution)ProcessAction!).Channel!;
                     _apiProviderInstance = MarigoldApiProvider.Create(channel, ProcessInstance!.ConnectionStrings!.OperationDatabase, ProcessInstance!.ConnectionStrings!.ClientID);
 
                     return _apiProviderInstance;
@@ -334,9 +338,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
         {
             get
             {
-                var processAction = ((Dataflow.ProcessAction.ActionChannelExecution?)ProcessAction)!;
+                var processAction = ((ActionChannelExecution?)ProcessAction)!;
                 var offerTemplate = (EmailTemplate)processAction.OfferTemplate!;
-                return ((ChannelMarigold)processAction.Channel!).GetEffectiveOfferPurpose(offerTemplate) == MessageType.Triggered;
+                return ((ChannelMarigold)processAction.Channel!).GetEffectiveOfferPurpose(offerTemplate) == MessageType.Operational;
             }
         }
 
@@ -352,7 +356,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
         {
             try
             {
-                var processAction = (Dataflow.ProcessAction.ActionChannelExecution?)ProcessAction;
+                var processAction = (ActionChannelExecution?)ProcessAction;
                 var offerTemplate = (EmailTemplate?)processAction?.OfferTemplate;
                 var offerPurpose = ((ChannelMarigold?)processAction?.Channel)?.GetEffectiveOfferPurpose(offerTemplate);
 
@@ -369,7 +373,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                         var attributeName = MarigoldHelper.ReformatAttributeName(attribute);
                         if (contentFormat is DecimalAttributeFormat decimalCustomTableTagFormat)
                         {
-                            if (decimalCustomTableTagFormat.DecimalDisplay == DecimalStyle.CurrencyDefined)
+                            if (decimalCustomTableTagFormat.DecimalDisplay == DecimalStyle.Currency)
                             {
                                 // currency = '' will default to the currency code in the plugin settings
                                 return $"{{{{xml_attribute({_customTableRowSetVar},'{attributeName}','currency','',{decimalCustomTableTagFormat.NumberOfDecimalPlaces},'{CultureInfo.CurrentCulture.Name}')}}}}";
@@ -393,7 +397,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                         {
                             return "{{xml_attribute(" + _customTableRowSetVar + ",'" + attributeName + "','time','" + @"HH:mm:ss" + "')}}";
                         }
-                        else if (attribute.DataType == ColumnDataType.Decimal || attribute.DataType == ColumnDataType.Currency)
+                        else if (attribute.DataType == ColumnDataType.Decimal || attribute.DataType == ColumnDataType.Money)
                         {
                             // Without an explicit format, decimals in custom tables are rendered
                             // with the fixed pattern "#.00". For example, 3.14159 becomes 3.14.
@@ -427,11 +431,11 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                         if (contentFormat is DecimalAttributeFormat decimalFormat)
                         {
                             //overridden for a decimal attribute
-                            if (decimalFormat.DecimalDisplay == DecimalStyle.CurrencyDefined)
+                            if (decimalFormat.DecimalDisplay == DecimalStyle.Currency)
                                 formattingTag = $"f:C{decimalFormat.NumberOfDecimalPlaces}";
-                            else if (decimalFormat.DecimalDisplay == DecimalStyle.PlainNumber)
+                            else if (decimalFormat.DecimalDisplay == DecimalStyle.None)
                                 formattingTag = $"f:";
-                            else if (decimalFormat.DecimalDisplay == DecimalStyle.Custom)
+                            else if (decimalFormat.DecimalDisplay == DecimalStyle.Percentage)
                                 formattingTag = "f:" + decimalFormat.GetSystemFormat(offerTemplate?.SystemDateFormat);
                         }
 
@@ -456,7 +460,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 //  format_number: 'n3' - Three decimal places, grouped thousand separators. Example: 3.14159 becomes 3.142.
 
                                 // https://learn.microsoft.com/en-us/dotnet/standard/base-types/standard-numeric-format-strings#TableGFormatString
-                                formattingTag = decimalAttributeFormat.DecimalDisplay == DecimalStyle.CurrencyDefined ? $"format_number:'N{decimalAttributeFormat.NumberOfDecimalPlaces}'" : $"format_number:'{decimalAttributeFormat.GetSystemFormat(offerTemplate?.SystemDateFormat)}'";
+                                formattingTag = decimalAttributeFormat.DecimalDisplay == DecimalStyle.Currency ? $"format_number:'N{decimalAttributeFormat.NumberOfDecimalPlaces}'" : $"format_number:'{decimalAttributeFormat.GetSystemFormat(offerTemplate?.SystemDateFormat)}'";
                             }
                             else
                             {
@@ -482,7 +486,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                             {
                                 formattingTag = $"format_date:'{@"HH:mm:ss"}'";
                             }
-                            else if (string.IsNullOrWhiteSpace(formattingTag) && (attribute.DataType == ColumnDataType.Decimal || attribute.DataType == ColumnDataType.Currency))
+                            else if (string.IsNullOrWhiteSpace(formattingTag) && (attribute.DataType == ColumnDataType.Decimal || attribute.DataType == ColumnDataType.Money))
                             {
                                 formattingTag = $"format_number:'N'";
                             }
@@ -659,7 +663,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     {
                         // context : vis-à-vis email. 
                         // Purpose : does not support nested embedded objects, exception
-                        if (isTestFulfillment && _isCreatingTextTemplate && offerPurpose == MessageType.Triggered)
+                        if (isTestFulfillment && _isCreatingTextTemplate && offerPurpose == MessageType.Operational)
                         {
                             return CreateOperationalDynamicAssetTemplate(dynamicContent, isHTML, true, offerTemplate);
                         }

@@ -359,20 +359,20 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 List<ISerializor> embeddedObjects = new List<ISerializor>();
 
                 // Embedded object in HTML Content
-                if (emailTemplate.HTMLContent != null && emailTemplate.ContentMode is MultiPartMode.HTMLOnly or MultiPartMode.Both)
+                if (emailTemplate.HTMLContent != null && emailTemplate.ContentMode is MultiPartMode.HTMLOnly or MultiPartMode.MultiPart)
                 {
-                    embeddedObjects.AddRange(emailTemplate.HTMLContent.GetAllEmbeddedObjects());
+                    embeddedObjects.AddRange(ContentContainerHelper.GetAllEmbeddedObjects(emailTemplate.HTMLContent));
                 }
 
                 // Embedded object in Text Content
-                if (emailTemplate.TextContent != null && emailTemplate.ContentMode is MultiPartMode.TextOnly or MultiPartMode.Both)
+                if (emailTemplate.TextContent != null && emailTemplate.ContentMode is MultiPartMode.TextOnly or MultiPartMode.MultiPart)
                 {
-                    embeddedObjects.AddRange(emailTemplate.TextContent.GetAllEmbeddedObjects());
+                    embeddedObjects.AddRange(ContentContainerHelper.GetAllEmbeddedObjects(emailTemplate.TextContent));
                 }
 
                 // Subject objects are kept separately as well, because they are checked again
                 // below against the allowed subject object types.
-                List<ISerializor> embessedObjectInSubject = emailTemplate.Subject.GetAllEmbeddedObjects();
+                List<ISerializor> embessedObjectInSubject = ContentContainerHelper.GetAllEmbeddedObjects(emailTemplate.Subject);
 
                 // Embedded object in Subject
                 embeddedObjects.AddRange(embessedObjectInSubject);
@@ -525,7 +525,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                 // Transactional offers ignore a dynamic sender attribute and use the channel's
                 // sender profile. This is only reported as a message.
-                if (emailTemplate.UseDynamicSenderDetails && emailTemplate.SenderAddressAttribute != null && this.GetEffectiveOfferPurpose(emailTemplate) == MessageType.Transactional)
+                if (emailTemplate.UseDynamicSenderDetails && emailTemplate.SenderAddressAttribute != null && this.GetEffectiveOfferPurpose(emailTemplate) == MessageType.Operational)
                 {
                     issues.Add("A dynamic sender email is not supported for this type of email offer, the sender profile configured for the channel is used instead");
                 }
@@ -559,7 +559,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                 // Transactional offers stop here. Table assets, nested dynamic content and the
                 // batch size are only checked for other purposes.
-                if (purpose == MessageType.Transactional)
+                if (purpose == MessageType.Operational)
                 {
                     return;
                 }
@@ -757,24 +757,24 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             {
                 Name = GlobalizationShared.Sent,
                 DBFieldName = "sent",
-                StateType = eFulfillmentStateType.Initial,
+                StateType = eFulfillmentStateType.PositiveEndState,
                 ID = new Guid("51166467-4780-4ad2-b654-263372e3c13a")
             };
-            var opened = new ChannelFulfillmentState() { Name = GlobalizationShared.Opened, DBFieldName = "Opened", StateType = eFulfillmentStateType.Initial, ID = new Guid("681befb7-88f9-413f-b3f2-3386052a8079") };
-            var hardbounce = new ChannelFulfillmentState() { Name = GlobalizationShared.HardBounce, DBFieldName = "HardBounced", StateType = eFulfillmentStateType.Final, ID = new Guid("c0a91935-848b-435a-9658-97494e9c8ee0") };
-            var softbounce = new ChannelFulfillmentState() { Name = GlobalizationShared.SoftBounce, DBFieldName = "SoftBounced", StateType = eFulfillmentStateType.Final, ID = new Guid("0a22be92-e5f0-4ec1-9f8f-5e698c4a4e05") };
+            var opened = new ChannelFulfillmentState() { Name = GlobalizationShared.Opened, DBFieldName = "Opened", StateType = eFulfillmentStateType.PositiveEndState, ID = new Guid("681befb7-88f9-413f-b3f2-3386052a8079") };
+            var hardbounce = new ChannelFulfillmentState() { Name = GlobalizationShared.HardBounce, DBFieldName = "HardBounced", StateType = eFulfillmentStateType.NegativeEndState, ID = new Guid("c0a91935-848b-435a-9658-97494e9c8ee0") };
+            var softbounce = new ChannelFulfillmentState() { Name = GlobalizationShared.SoftBounce, DBFieldName = "SoftBounced", StateType = eFulfillmentStateType.NegativeEndState, ID = new Guid("0a22be92-e5f0-4ec1-9f8f-5e698c4a4e05") };
 
             // Create click throughs
-            var click = new ClickThroughFulfillmentState() { Name = GlobalizationShared.ClickThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.Intermediate, ID = new Guid("673b1118-610d-4680-89b7-2b68da2fbff8") };
+            var click = new ClickThroughFulfillmentState() { Name = GlobalizationShared.ClickThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.TransitionalState, ID = new Guid("673b1118-610d-4680-89b7-2b68da2fbff8") };
 
             // Create final states
-            var unsubscribed = new ChannelFulfillmentState() { Name = GlobalizationShared.Unsubscribed, DBFieldName = "Unsubscribed", StateType = eFulfillmentStateType.Final, ID = new Guid("d06248cb-005a-4a45-84a9-f0f0763098be") };
+            var unsubscribed = new ChannelFulfillmentState() { Name = GlobalizationShared.Unsubscribed, DBFieldName = "Unsubscribed", StateType = eFulfillmentStateType.NegativeEndState, ID = new Guid("d06248cb-005a-4a45-84a9-f0f0763098be") };
 
             //Create final exclusion states
-            var notOpened = new ChannelFulfillmentState() { Name = GlobalizationShared.NotOpened, DBFieldName = "Opened", StateType = eFulfillmentStateType.Final, ID = new Guid("f8e7c6c0-9add-4dc8-bff7-8c18fba83643"), IsExcludeState = true };
+            var notOpened = new ChannelFulfillmentState() { Name = GlobalizationShared.NotOpened, DBFieldName = "Opened", StateType = eFulfillmentStateType.NegativeEndState, ID = new Guid("f8e7c6c0-9add-4dc8-bff7-8c18fba83643"), IsExcludeState = true };
             // This reuses the "ClickThrough" column in the same way and sits under Opened, so it
             // means opened but not clicked.
-            var NotClicked = new ChannelFulfillmentState() { Name = GlobalizationShared.OpenedNotClickedThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.Final, ID = new Guid("82301e5e-04d9-4da4-8715-80834435db76"), IsExcludeState = true };
+            var NotClicked = new ChannelFulfillmentState() { Name = GlobalizationShared.OpenedNotClickedThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.NegativeEndState, ID = new Guid("82301e5e-04d9-4da4-8715-80834435db76"), IsExcludeState = true };
 
             // Define the flow
             (targetedState as FulfillmentMetricBase).FollowingStates.Add(sent);
@@ -850,7 +850,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 // channel is loaded.
                 if (dataField.PersistanceState == ePersistanceState.Deleted)
                 {
-                    dataField.PersistanceState = ePersistanceState.Current;
+                    dataField.PersistanceState = ePersistanceState.Unchanged;
                 }
                 // Removing the handler before adding it keeps exactly one subscription, even if
                 // this runs more than once on the same objects.
@@ -901,7 +901,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
         public bool IsRequiredDataFieldEnabled => true;
 
-        [SerializorProperty(PropertyName = "cdSvC")]
+        [SerializorProperty("cdSvC")]
         public string ServiceUrl
         {
             get { return _serviceUrl; }
@@ -917,7 +917,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdUsr")]
+        [SerializorProperty("cdUsr")]
         public string Username
         {
             get { return _username; }
@@ -933,7 +933,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdPwd",
+        [SerializorProperty("cdPwd",
             IsEncryptionRequired = true)]
         public string Password
         {
@@ -950,7 +950,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdCli")]
+        [SerializorProperty("cdCli")]
         public string ClientId
         {
             get { return _clientId; }
@@ -966,7 +966,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdDE")]
+        [SerializorProperty("cdDE")]
         public DatabaseEntityInfo SelectedDatabaseEntity
         {
             get { return _selectedDatabaseEntity; }
@@ -982,7 +982,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "sLT")]
+        [SerializorProperty("sLT")]
         public DatabaseEntityInfo SelectedLookupTable
         {
             get { return _selectedLookupTable; }
@@ -998,7 +998,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdPM")]
+        [SerializorProperty("cdPM")]
         public PropertyMapInfo SelectedPropertyMapInfo
         {
             get { return _selectedPropertyMapInfo; }
@@ -1014,7 +1014,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdDP")]
+        [SerializorProperty("cdDP")]
         public DataMapInfo SelectedDataMap
         {
             get { return _selectedDataMap; }
@@ -1030,7 +1030,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdBIf")]
+        [SerializorProperty("cdBIf")]
         public BatchImportFolderInfo SelectedBatchImportFolderInfo
         {
             get { return _selectedBatchImportFolderInfo; }
@@ -1046,7 +1046,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdSIf")]
+        [SerializorProperty("cdSIf")]
         public BatchImportFolderInfo SelectedContentFolderInfo
         {
             get { return _selectedContentFolderInfo; }
@@ -1062,7 +1062,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdSP")]
+        [SerializorProperty("cdSP")]
         public SenderProfile SelectedSenderProfile
         {
             get { return _selectedSenderProfile; }
@@ -1078,7 +1078,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdSFH")]
+        [SerializorProperty("cdSFH")]
         public ForwardHandlerInfo SelectedForwardHandler
         {
             get { return _selectedForwardHandler; }
@@ -1094,7 +1094,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdSARH")]
+        [SerializorProperty("cdSARH")]
         public AutoReplyHandlerInfo SelectedAutoReplyHandler
         {
             get { return _selectedAutoReplyHandler; }
@@ -1110,7 +1110,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdVtP")]
+        [SerializorProperty("cdVtP")]
         public string VmtaPoolId
         {
             get { return _vmtaPoolId; }
@@ -1126,7 +1126,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdPreh")]
+        [SerializorProperty("cdPreh")]
         public string Preheader
         {
             get { return _preheader; }
@@ -1142,7 +1142,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdHF")]
+        [SerializorProperty("cdHF")]
         public HostedFolderItemInfo SelectedHostedFolder
         {
             get { return _selectedHostedFolder; }
@@ -1158,7 +1158,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "optID")]
+        [SerializorProperty("optID")]
         public string? OptOutMessageId
         {
             get { return _optOutMessageID; }
@@ -1174,7 +1174,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdMS")]
+        [SerializorProperty("cdMS")]
         public int? MaxSendBatchSize
         {
             get { return _maxSendBatchSize; }
@@ -1190,7 +1190,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdMbi")]
+        [SerializorProperty("cdMbi")]
         public int MaxBatchImport
         {
             get { return _maxBatchImport; }
@@ -1206,7 +1206,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdDF")]
+        [SerializorProperty("cdDF")]
         public List<DatabaseEntityFieldInfo> DataFields
         {
             get { return _dataFields; }
@@ -1222,7 +1222,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdFL")]
+        [SerializorProperty("cdFL")]
         public FTPLocation? SelectedFtpLocation
         {
             get { return _selectedFtpLocation; }
@@ -1238,7 +1238,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "cdTF")]
+        [SerializorProperty("cdTF")]
         public bool RemoveDefaultFooter
         {
             get { return _removeDefaultFooter; }
@@ -1254,7 +1254,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "aMf")]
+        [SerializorProperty("aMf")]
         public bool IsAutoMapDataFieldsEnabled
         {
             get { return _isAutoMapDataFieldsEnabled; }
@@ -1270,7 +1270,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "iAD")]
+        [SerializorProperty("iAD")]
         public bool IsAllowDuplicateEmails
         {
             get { return this._isAllowDuplicateEmails; }
@@ -1286,7 +1286,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "aDDFF")]
+        [SerializorProperty("aDDFF")]
         public string? SelectedHostedFolderFormattedName
         {
             get { return _selectedHostedFolderFormattedName; }
@@ -1303,7 +1303,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "rPfId")]
+        [SerializorProperty("rPfId")]
         public string? ReplyProfileId
         {
             get { return _replyProfileId; }
@@ -1319,7 +1319,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "fPId")]
+        [SerializorProperty("fPId")]
         public string? ForwardProfileId
         {
             get { return _forwardProfileId; }
@@ -1335,7 +1335,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "dIP")]
+        [SerializorProperty("dIP")]
         public DataImportPriority DataImportPriority
         {
             get { return _dataImportPriority; }
@@ -1351,7 +1351,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "fMr")]
+        [SerializorProperty("fMr")]
         public int FtpMaxRetries
         {
             get { return _ftpMaxRetries; }
@@ -1370,7 +1370,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty(PropertyName = "sDm")]
+        [SerializorProperty("sDm")]
         public DedupeMappingInfo? SelectedDedupeMappingInfo
         {
             get

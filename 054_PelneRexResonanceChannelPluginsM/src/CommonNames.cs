@@ -18,6 +18,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
         public const string ChannelExecutionID = "ChannelExecutionID";
 
+        public const string OutputName = "OutputName";
+
         public const string RPContactID = "RPContactID";
 
         /// <summary>

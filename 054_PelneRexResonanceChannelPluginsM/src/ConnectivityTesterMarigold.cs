@@ -13,7 +13,7 @@ using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.SessionStorage;
-using Rebex.Net;
+using Renci.SshNet.Common;
 
 namespace PelneRex.Resonance.ChannelPlugins.Marigold;
 
@@ -108,7 +108,7 @@ public class ConnectivityTesterMarigold : ConnectivityTesterBase
                     throw MarigoldPelneRexException.CouldNotResolveSelectedFtpLocation();
                 }
 
-                var listCommand = ftpLocation.RootFolderPath;
+                var listCommand = ftpLocation.RootFolder;
                 if (string.IsNullOrEmpty(listCommand))
                 {
                     listCommand = "/";
@@ -119,7 +119,7 @@ public class ConnectivityTesterMarigold : ConnectivityTesterBase
                 // stays Successful.
                 mainChannel.SftpRetryManager?.FtpListFiles(this, ftpLocation, listCommand);
             }
-            catch (MarigoldPelneRexException ex) when (ex.InnerException is SftpException || ex.InnerException is SshException || ex.InnerException is SocketException || ex.InnerException is TimeoutException)
+            catch (MarigoldPelneRexException ex) when (ex.InnerException is SshException || ex.InnerException is SocketException || ex.InnerException is TimeoutException)
             {
                 checkServiceFtpSftp.Name = ex.GetBaseException().Message + Environment.NewLine + mainChannel.SftpRetryManager.RetryMessageDetails;
                 checkServiceFtpSftp.Result = eConnectivityResult.Failed;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Validation;
 using PelneRex.Resonance.Attribute;
@@ -11,6 +12,12 @@ using PelneRex.Resonance.ChannelPlugins.Marigold.Api.DataContracts;
 using PelneRex.Resonance.ChannelPlugins.Marigold.Model;
 using PelneRex.Shared;
 using PelneRex.Shared.Validation;
+using PelneRex.Shared.Utilities;
+using PelneRex.Resonance.QueryGenerator;
+using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.ChannelPlugins.Marigold.Csv;
 
 namespace PelneRex.Resonance.ChannelPlugins.Marigold
 {
@@ -88,6 +95,408 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     Trace.TraceError(typeof(MarigoldHelper).FullName + Environment.NewLine + ex);
                 }
             }
+        }
+
+        /// <summary>
+        /// Field names the plugin writes itself (the contact id and the execution id); a data
+        /// field mapping must not use them.
+        /// </summary>
+        public static string[] GetReservedFieldNames()
+        {
+            return new[] { CommonNames.RPContactID, CommonNames.ChannelExecutionID };
+        }
+
+        /// <summary>
+        /// True when a data field of the channel is mapped to an attribute whose reformatted name is
+        /// reserved; reservedFieldNames lists those names once each.
+        /// </summary>
+        public static bool ContainsReserveFieldNames(this IChannelMarigold channel, out string[] reservedFieldNames)
+        {
+            var reserved = GetReservedFieldNames();
+            reservedFieldNames = (channel?.DataFields ?? new List<DatabaseEntityFieldInfo>())
+                .Where(dataField => dataField.ContainsReserveFieldName(reserved))
+                .Select(dataField => ReformatAttributeName(dataField.CurrentAttribute))
+                .Distinct(StringComparer.InvariantCultureIgnoreCase)
+                .ToArray();
+            return reservedFieldNames.Length > 0;
+        }
+
+        public static string ReformatAttributeName(IAttribute? attribute)
+        {
+            return attribute == null ? null : ReformatAttributeName(attribute.DatabaseColumnName);
+        }
+
+        /// <summary>
+        /// Spaces become underscores before illegal characters are stripped, so "First Name"
+        /// becomes "First_Name". Null stays null.
+        /// </summary>
+        public static string ReformatAttributeName(string? attributeName)
+        {
+            if (attributeName == null)
+            {
+                return null;
+            }
+
+            return QueryGeneratorHelper.RemoveIllegalCharacters(attributeName.Replace(' ', '_'));
+        }
+
+        public static bool IsEmailAddressValid(string? emailAddress)
+        {
+            return EmailHelper.IsEmailAddressValid(emailAddress);
+        }
+
+        /// <summary>
+        /// The data field map of an attribute name: the map whose attribute name matches, ignoring
+        /// case; for the standard email field name, the map of the standard email data field.
+        /// Null when nothing matches.
+        /// </summary>
+        public static DataFieldMap? GetMappedDataField(string standardEmailFieldName, string? attributeName, DataFieldMap[]? dataFieldMappings)
+        {
+            if (dataFieldMappings == null || string.IsNullOrEmpty(attributeName))
+            {
+                return null;
+            }
+
+            return dataFieldMappings.FirstOrDefault(map => string.Equals(map.AttributeName, attributeName, StringComparison.InvariantCultureIgnoreCase))
+                ?? (string.Equals(attributeName, standardEmailFieldName, StringComparison.InvariantCultureIgnoreCase)
+                    ? dataFieldMappings.FirstOrDefault(map => string.Equals(map.DataFieldName, standardEmailFieldName, StringComparison.InvariantCultureIgnoreCase))
+                    : null);
+        }
+
+        /// <summary>
+        /// The map of the attribute with this id, else the map of its reformatted column name.
+        /// </summary>
+        public static DataFieldMap? GetMappedDataField(string standardEmailFieldName, Guid attributeId, string? columnName, DataFieldMap[]? dataFieldMappings)
+        {
+            return dataFieldMappings?.FirstOrDefault(map => map.AttributeId != null && map.AttributeId == attributeId && attributeId != Guid.Empty)
+                ?? GetMappedDataField(standardEmailFieldName, ReformatAttributeName(columnName), dataFieldMappings);
+        }
+
+        public static DataFieldMap? GetMappedDataField(string standardEmailFieldName, IAttribute? attribute, DataFieldMap[]? dataFieldMappings)
+        {
+            return attribute == null ? null : GetMappedDataField(standardEmailFieldName, attribute.ID, attribute.DatabaseColumnName, dataFieldMappings);
+        }
+
+        public static DataFieldMap? GetMappedDataField(string standardEmailFieldName, MarigoldOfferDataSamplerAttribute? field, DataFieldMap[]? dataFieldMappings)
+        {
+            return field == null ? null : GetMappedDataField(standardEmailFieldName, field.AttributeId, field.DatabaseColumnName, dataFieldMappings);
+        }
+
+        /// <summary>
+        /// The external data field name an attribute is exported under; the attribute's own
+        /// reformatted name when no mapping renames it.
+        /// </summary>
+        public static string GetMappedAttribute(string standardEmailFieldName, IAttribute? attribute, DataFieldMap[]? dataFieldMappings)
+        {
+            return GetMappedDataField(standardEmailFieldName, attribute, dataFieldMappings)?.DataFieldName ?? ReformatAttributeName(attribute);
+        }
+
+        public static string GetMappedAttribute(string standardEmailFieldName, MarigoldOfferDataSamplerAttribute? field, DataFieldMap[]? dataFieldMappings)
+        {
+            return GetMappedDataField(standardEmailFieldName, field, dataFieldMappings)?.DataFieldName ?? ReformatAttributeName(field?.DatabaseColumnName);
+        }
+
+        /// <summary>
+        /// The service's merge tag of a field, "{(name)}", or "{(name||format)}" with a format tag
+        /// such as "d:yy-MM-dd" (see PersonalizedTemplateVariableTokenizer).
+        /// </summary>
+        public static string GetPersonalizeName(string name, string? formattingTag)
+        {
+            return string.IsNullOrEmpty(formattingTag) ? "{(" + name + ")}" : "{(" + name + "||" + formattingTag + ")}";
+        }
+
+        /// <summary>
+        /// The merge tag of an attribute: the standard email field for the contact key attribute,
+        /// otherwise the data field the attribute is mapped to.
+        /// </summary>
+        public static string GetPersonalizeAttributeName(Guid? contactKeyAttributeStaticId, string standardEmailFieldName, IAttribute attribute, DataFieldMap[]? dataFieldMappings, string? formattingTag = null)
+        {
+            var name = contactKeyAttributeStaticId != null && attribute?.AttributeStaticID == contactKeyAttributeStaticId
+                ? standardEmailFieldName
+                : GetMappedAttribute(standardEmailFieldName, attribute, dataFieldMappings);
+            return GetPersonalizeName(name, formattingTag);
+        }
+
+        /// <summary>
+        /// The templating form of a field used by triggered campaign content, "{{name}}" or
+        /// "{{name | format}}" with a filter such as "format_date:'yyyy-MM-dd'".
+        /// </summary>
+        public static string GetPersonalizeTemplatingAttributeName(string name, string? templateFormat)
+        {
+            return string.IsNullOrWhiteSpace(templateFormat) ? "{{" + name + "}}" : "{{" + name + " | " + templateFormat + "}}";
+        }
+
+        public static string GetPersonalizeTemplatingAttributeName(string standardEmailFieldName, IAttribute attribute, DataFieldMap[]? dataFieldMappings, string? templateFormat)
+        {
+            return GetPersonalizeTemplatingAttributeName(GetMappedAttribute(standardEmailFieldName, attribute, dataFieldMappings), templateFormat);
+        }
+
+        /// <summary>
+        /// The campaign field that carries a rendered content template ("{(key)}"); the trigger
+        /// fills it through "_campaignMetadata" under campaignFieldKey.
+        /// </summary>
+        public static string GetPersonalizeCampaignMeta(string templateName, out string campaignFieldKey)
+        {
+            campaignFieldKey = templateName;
+            return GetPersonalizeName(campaignFieldKey, null);
+        }
+
+        /// <summary>
+        /// True when content holds at least one opt-out merge block ("{[...]}").
+        /// </summary>
+        public static bool MatchAnyOptOutMessage(string content)
+        {
+            return !string.IsNullOrEmpty(content) && Regex.IsMatch(content, CommonNames.OptOutMessageMergeBlockPattern);
+        }
+
+        /// <summary>
+        /// The id and key of every object embedded directly in content (not inside other assets).
+        /// </summary>
+        public static IReadOnlyDictionary<Guid, int> GetTopLevelEmbeddedObjects(TextContentBase? content)
+        {
+            var result = new Dictionary<Guid, int>();
+            foreach (var embeddedObject in content?.EmbeddedObjects?.LinkedObjects ?? new List<EmbeddedObject>())
+            {
+                if (embeddedObject.LinkedObject != null)
+                {
+                    result.TryAdd(embeddedObject.LinkedObject.ID, embeddedObject.Key);
+                }
+            }
+
+            return result;
+        }
+
+        public static bool IsEmbeddedObjectContains(this ActionInstanceMarigold actionInstance, Guid embeddedObjectId, IReadOnlyDictionary<Guid, int> embeddedObjects)
+        {
+            return embeddedObjects != null && embeddedObjects.ContainsKey(embeddedObjectId);
+        }
+
+        /// <summary>
+        /// Names of the embedded HTML assets whose content holds its own html or body element,
+        /// searched through nested assets; a nested name is given as "parent/child".
+        /// </summary>
+        public static List<string> GetHtmlAssetWithHtmlBody(List<EmbeddedObject> embeddedObjects, string parentName)
+        {
+            var names = new List<string>();
+            foreach (var embeddedObject in embeddedObjects ?? new List<EmbeddedObject>())
+            {
+                if (embeddedObject.LinkedObject is HTMLContent htmlAsset)
+                {
+                    var name = string.IsNullOrEmpty(parentName) ? htmlAsset.Name : parentName + "/" + htmlAsset.Name;
+                    var content = htmlAsset.Content ?? string.Empty;
+                    if (Regex.IsMatch(content, @"<\s*(html|body)[\s>]", RegexOptions.IgnoreCase))
+                    {
+                        names.Add(name);
+                    }
+
+                    names.AddRange(GetHtmlAssetWithHtmlBody(htmlAsset.GetAllEmbeddedObjects(), name));
+                }
+            }
+
+            return names;
+        }
+
+        /// <summary>
+        /// A random positive id for the field called name of a seed row that has no value for it
+        /// (the seed data never carries a contact id).
+        /// </summary>
+        public static long GenerateRandomId(string name)
+        {
+            return Random.Shared.NextInt64(1, long.MaxValue);
+        }
+
+        /// <summary>
+        /// The unsubscribe merge code appended to every content; empty when the service returns
+        /// no merge symbol.
+        /// </summary>
+        public static string GetUnsubMergeCode(MarigoldApiProvider provider)
+        {
+            var optOutMessageId = (provider.Channel as ChannelMarigold)?.OptOutMessageId;
+            return string.IsNullOrWhiteSpace(optOutMessageId)
+                ? string.Empty
+                : provider.GetUnsubMergeSymbol(optOutMessageId)?.MergeSymbolValue ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The web files of a hosted folder; args holds the folder id. An unreadable id or an empty
+        /// reply gives an empty list.
+        /// </summary>
+        public static List<ObjectItemInfo> GetObjectWebFiles(this MarigoldApiProvider provider, string? args)
+        {
+            var webFiles = new List<ObjectItemInfo>();
+            if (!long.TryParse(args, out var folderId))
+            {
+                return webFiles;
+            }
+
+            var items = provider.GetObjectWebFiles(folderId);
+            if (items == null)
+            {
+                return webFiles;
+            }
+
+            webFiles.AddRange(items.Select(item => new ObjectItemInfo
+            {
+                ObjectId = item.Id,
+                ReferenceId = item.ReferenceId,
+                ParentObjectId = item.ParentObjectId,
+                DisplayName = item.DisplayName,
+                EligibilityStatusId = item.EligibilityStatusId,
+                Name = item.DisplayName
+            }));
+
+            return webFiles;
+        }
+
+        /// <summary>
+        /// Puts the recipients of the seeds file ("*_SEEDS.txt") in workingPath on the seed list,
+        /// one JSON record per row, keyed by the file's header names. No seeds file adds nothing.
+        /// </summary>
+        private static void AddRecipientsToSeedList(MarigoldApiProvider provider, string workingPath, long seedId, out long numberOfRecipientsAdded)
+        {
+            numberOfRecipientsAdded = 0;
+            var seedsFile = Directory.GetFiles(workingPath, "*.txt").FirstOrDefault(f => f.EndsWith(CommonNames.SeedsSuffix + ".txt"));
+            if (seedsFile == null)
+            {
+                return;
+            }
+
+            var separator = provider.Channel.SelectedDataMap?.SeparatorChar;
+            var delimiter = string.IsNullOrEmpty(separator) ? '\t' : separator[0];
+            var lines = File.ReadLines(seedsFile).Where(line => !string.IsNullOrWhiteSpace(line)).ToList();
+            if (lines.Count < 2)
+            {
+                return;
+            }
+
+            var headers = lines[0].Split(delimiter);
+            var recipients = new Newtonsoft.Json.Linq.JArray();
+            foreach (var line in lines.Skip(1))
+            {
+                var values = line.Split(delimiter);
+                var recipient = new Newtonsoft.Json.Linq.JObject();
+                for (var i = 0; i < headers.Length && i < values.Length; i++)
+                {
+                    recipient[headers[i].Trim('"')] = values[i].Trim('"');
+                }
+
+                recipients.Add(recipient);
+            }
+
+            provider.AddRecipientsToSeedList(seedId, recipients.ToString());
+            numberOfRecipientsAdded = recipients.Count;
+        }
+
+        /// <summary>
+        /// One test record per send address of the queued trigger arguments: the address under
+        /// addressAttributeName, the contact id, the execution id and each preview parameter value
+        /// (typed from the exported attribute of the same static id). previewParameters collects
+        /// the distinct preview parameters of all the arguments.
+        /// </summary>
+        public static List<List<MarigoldOfferDataSamplerAttribute>> GetTestRecords(
+            List<SendArguments> sendArguments,
+            string addressAttributeName,
+            List<IAttribute>? exportedAttributes,
+            int channelExecutionId,
+            out List<PreviewParameter> previewParameters)
+        {
+            var records = new List<List<MarigoldOfferDataSamplerAttribute>>();
+            previewParameters = new List<PreviewParameter>();
+            foreach (var sendArgument in sendArguments ?? new List<SendArguments>())
+            {
+                foreach (var parameter in sendArgument.PreviewParameters.Where(p => p.Attribute != null))
+                {
+                    if (!previewParameters.Any(p => p.Attribute!.AttributeStaticID == parameter.Attribute.AttributeStaticID))
+                    {
+                        previewParameters.Add(parameter);
+                    }
+                }
+
+                foreach (var address in sendArgument.SendAddresses)
+                {
+                    var record = new List<MarigoldOfferDataSamplerAttribute>
+                    {
+                        new() { DatabaseColumnName = addressAttributeName, DataType = ColumnDataType.String, Value = address },
+                        new() { DatabaseColumnName = CommonNames.RPContactID, DataType = ColumnDataType.BigInteger, Value = sendArgument.RecordID },
+                        new() { DatabaseColumnName = CommonNames.ChannelExecutionID, DataType = ColumnDataType.Integer, Value = channelExecutionId }
+                    };
+
+                    foreach (var parameter in sendArgument.PreviewParameters.Where(p => p.Attribute != null))
+                    {
+                        var attribute = exportedAttributes?.FirstOrDefault(a => a.AttributeStaticID == parameter.Attribute.AttributeStaticID) ?? parameter.Attribute;
+                        if (string.Equals(ReformatAttributeName(attribute), addressAttributeName, StringComparison.InvariantCultureIgnoreCase))
+                        {
+                            continue;
+                        }
+
+                        record.Add(new MarigoldOfferDataSamplerAttribute
+                        {
+                            AttributeId = attribute.AttributeStaticID,
+                            DatabaseColumnName = attribute.DatabaseColumnName,
+                            DataType = attribute.DataType,
+                            Value = parameter.PreviewValue
+                        });
+                    }
+
+                    records.Add(record);
+                }
+            }
+
+            return records;
+        }
+
+        /// <summary>
+        /// The body of an email campaign request, built from the campaign parameters and the
+        /// channel's data map (customer and entity). Values that are not set are left out.
+        /// </summary>
+        public static Newtonsoft.Json.Linq.JObject CreateCampaignObject(MarigoldApiProvider provider, CampaignParameters parameters, bool includeContent = true)
+        {
+            var dataMap = provider.Channel.SelectedDataMap;
+            var campaign = new Newtonsoft.Json.Linq.JObject
+            {
+                ["cust_id"] = dataMap?.CustomerId,
+                ["entity_id"] = dataMap?.EntityId,
+                ["name"] = parameters.CampaignName,
+                ["from_name"] = parameters.FromName,
+                ["from_address"] = parameters.SenderAddress,
+                ["reply_to_address"] = parameters.ReplyToAddress,
+                ["bcc_address_list"] = parameters.BccAddressList,
+                ["filter_id"] = parameters.AudienceFilterId,
+                ["email_prop_id"] = parameters.SendableFieldId,
+                ["code_page"] = parameters.CampaignCodePage,
+                ["time_zone"] = parameters.DefaultCampaignTimeZone,
+                ["seed_list_id"] = parameters.SeedListId,
+                ["send_datetime"] = parameters.SendDateTime?.ToString("yyyy-MM-dd'T'HH:mm:ss'Z'"),
+                ["is_triggered"] = parameters.IsTriggeredCampaign
+            };
+
+            if (includeContent)
+            {
+                campaign["subject"] = parameters.Subject;
+                campaign["html_body"] = parameters.HtmlContent;
+                campaign["text_body"] = parameters.TextContent;
+            }
+
+            foreach (var property in campaign.Properties().Where(p => p.Value.Type == Newtonsoft.Json.Linq.JTokenType.Null).ToList())
+            {
+                property.Remove();
+            }
+
+            return campaign;
+        }
+
+        public static Campaign? CreateEmailCampaign(MarigoldApiProvider provider, CampaignParameters parameters)
+        {
+            return provider.CreateEmailCampaign(CreateCampaignObject(provider, parameters).ToString());
+        }
+
+        /// <summary>
+        /// Updates an existing campaign: its settings only, or its settings and content (subject
+        /// and bodies) when includeContent is set.
+        /// </summary>
+        public static Campaign? UpdateEmailCampaign(MarigoldApiProvider provider, CampaignParameters parameters, long campaignId, bool includeContent)
+        {
+            return provider.UpdateEmailCampaign(CreateCampaignObject(provider, parameters, includeContent).ToString(), campaignId);
         }
 
         public static string[] GetExcludedDataFields()

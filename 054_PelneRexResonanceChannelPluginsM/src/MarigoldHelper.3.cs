@@ -231,7 +231,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             // "contacts".
             var fileNameArray = fileInfo.Name.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
             var fileName = fileNameArray.First();
-            var channel = (IChannelMarigold)actionInstance.ProcessAction.Channel;
+            var channel = (IChannelMarigold)((ActionChannelExecution)actionInstance.ProcessAction).Channel;
             var importName = GetBatchImportName(channel, isTest, isOpsWorkflowEnabled, ensureUnique: ensureUniqueBatchImportName, nameSuffix: fileName);
 
             using var importDefinitionStream = GetBatchImportDefinition(
@@ -275,7 +275,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 throw new MarigoldPelneRexException("Import filter requires at least one valid import id");
             }
 
-            var channel = (ChannelMarigold)actionInstance.ProcessAction.Channel;
+            var channel = (ChannelMarigold)((ActionChannelExecution)actionInstance.ProcessAction).Channel;
 
             if (actionInstance.ImportIds.Count == 1)
             {

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Text.Json;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using AutomationObjectType = PelneRex.Resonance.Attribute.AutomationObjectType;
 
 
 namespace PelneRex.Resonance.ChannelPlugins.Marigold
@@ -52,7 +51,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 }
                 if (template.HTMLContent != null)
                 {
-                    if (template.ContentMode == MultiPartMode.BOTH || template.ContentMode == MultiPartMode.HTMLONLY)
+                    if (template.ContentMode == MultiPartMode.MultiPart || template.ContentMode == MultiPartMode.HTMLOnly)
                     {
                         attributesRequired.AddRange(template.HTMLContent.GetPreviewParameters().Select(attr => attr.Attribute));
                     }
@@ -60,7 +59,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 if (template.TextContent != null)
                 {
 
-                    if (template.ContentMode == MultiPartMode.BOTH || template.ContentMode == MultiPartMode.TEXTONLY)
+                    if (template.ContentMode == MultiPartMode.MultiPart || template.ContentMode == MultiPartMode.TextOnly)
                     {
                         attributesRequired.AddRange(template.TextContent.GetPreviewParameters().Select(attr => attr.Attribute));
                     }
@@ -68,11 +67,11 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 }
                 // In HTML-only mode the text part is not sent, so the attributes it uses become
                 // removal candidates. Line 79 does the same for the HTML part in text-only mode.
-                if (template.TextContent != null && template.ContentMode == MultiPartMode.HTMLONLY)
+                if (template.TextContent != null && template.ContentMode == MultiPartMode.HTMLOnly)
                 {
                     attributesToRemove.AddRange(template.TextContent.GetPreviewParameters().Select(attr => attr.Attribute));
                 }
-                if (template.HTMLContent != null && template.ContentMode == MultiPartMode.TEXTONLY)
+                if (template.HTMLContent != null && template.ContentMode == MultiPartMode.TextOnly)
                 {
                     attributesToRemove.AddRange(template.HTMLContent.GetPreviewParameters().Select(attr => attr.Attribute));
                 }
@@ -370,7 +369,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 }
                 // HTML tables list their attributes through format strings, so they skip the
                 // repeater lookup.
-                if (tableObject.DisplayMode == RepeaterDisplayMode.HTML)
+                if (tableObject.DisplayMode == RepeaterDisplayMode.CustomHTML)
                 {
                     foreach (var content in tableObject.GetHTMLTableContentFormatStrings())
                     {
@@ -426,7 +425,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 // is created for each matching item.
                                 dynamicContentAttributes.Add(new AttributeModelProject() { Name = dynamicContent.ModelSwitch.Name });
                                 continue;
-                            case DynamicContentMode.ModelList:
+                            case DynamicContentMode.DataflowTemplate:
                                 // ModelList items are represented by a string column named
                                 // "OutputName".
                                 dynamicContentAttributes.Add(new AttributeColumn(new PelneRex.Resonance.DatabaseObjects.DatabaseColumn() { ColumnName = "OutputName", DataType = PelneRex.Resonance.DatabaseObjects.ColumnDataType.String }));

@@ -1,5 +1,7 @@
 using Newtonsoft.Json;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.Marigold.Model;
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
@@ -8,13 +10,19 @@ using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Planning;
 using PelneRex.Resonance.Process.WorkflowInteraction;
+using PelneRex.Resonance.QueryGenerator;
+using PelneRex.Resonance.Shared;
+using PelneRex.Shared.Commands;
+using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Web.Shared.Security;
+using PelneRex.Shared;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 using System.Diagnostics;
@@ -484,5 +492,390 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             };
         }
 
+            /// <summary>
+        /// Records that a campaign was sent for a channel execution, so that the reporting import
+        /// (GetCampaignExecutions) finds the campaign of each active execution.
+        /// </summary>
+        public static void AddToSendLookup(DatabaseAdapterObjects databaseObjects, long campaignId, int channelExecutionId, Guid channelId)
+        {
+            try
+            {
+                if (databaseObjects.IsDocumentDatabaseMode)
+                {
+                    var connector = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector();
+                    var context = connector.GetNewExecutionContextNoDefinition();
+                    var document = new DocumentElementList
+                    {
+                        { CommonNames.CampaignId, campaignId },
+                        { CommonNames.ChannelExecutionID, channelExecutionId },
+                        { CommonNames.DateSent, DateTime.Now },
+                        { CommonNames.ChannelID, channelId.ToString() }
+                    };
+                    context.InsertIntoCollection(CommonNames.SendLookupName, new List<DocumentElementList> { document });
+                    return;
+                }
+
+                CreateSendLookupTable(databaseObjects);
+
+                var insertRecordAttributes = new List<AttributeConstant>
+                {
+                    new AttributeConstant(CommonNames.CampaignId, campaignId, ColumnDataType.BigInteger),
+                    new AttributeConstant(CommonNames.ChannelExecutionID, channelExecutionId, ColumnDataType.Integer),
+                    new AttributeConstant(CommonNames.DateSent, DateTime.Now, ColumnDataType.DateTime),
+                    new AttributeConstant(CommonNames.ChannelID, channelId, ColumnDataType.String)
+                };
+
+                var insertLookupQuery = databaseObjects.QueryGenerator.GetQueryString_InsertValueRow(GetSendLookupTable(databaseObjects), insertRecordAttributes);
+                databaseObjects.DatabaseAccess.Execute(insertLookupQuery);
+            }
+            catch (Exception e)
+            {
+                LoggerHelper.HandleException(e, "Business Error");
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Creates the send lookup table (if missing) with a clustered index on the campaign id.
+        /// </summary>
+        public static void CreateSendLookupTable(DatabaseAdapterObjects databaseObjects)
+        {
+            try
+            {
+                if (databaseObjects.IsDocumentDatabaseMode)
+                {
+                    return;
+                }
+
+                var commands = new List<string>();
+                var updateIndex = new DatabaseIndex("IX_" + CommonNames.SendLookupName, new List<string> { CommonNames.CampaignId })
+                {
+                    IsUnique = false,
+                    IsClustered = true
+                };
+
+                databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(commands, GetSendLookupTable(databaseObjects), (PrimaryKeyIndex)null, (string)null, true);
+                databaseObjects.QueryGenerator.GetQueryStrings_IndexColumn(commands, databaseObjects.QueryGenerator.WriteSchema, CommonNames.SendLookupName, updateIndex);
+                databaseObjects.DatabaseAccess.Execute(commands);
+            }
+            catch (Exception e)
+            {
+                LoggerHelper.HandleException(e, "Business Error");
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The send lookup table: campaign id, execution id, date sent and channel id; the names
+        /// match the document definition and the rows AddToSendLookup writes.
+        /// </summary>
+        [Localizable(false)]
+        public static DatabaseTable GetSendLookupTable(DatabaseAdapterObjects databaseObjects)
+        {
+            var queryGenerator = databaseObjects.QueryGenerator;
+            var table = new DatabaseTable
+            {
+                TableName = CommonNames.SendLookupName,
+                Schema = queryGenerator.WriteSchema
+            };
+
+            table.AddColumn(CommonNames.CampaignId, ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, false), 0);
+            table.AddColumn(CommonNames.ChannelExecutionID, ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, true), 0);
+            table.AddColumn(CommonNames.DateSent, ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false), 0);
+            table.AddColumn(CommonNames.ChannelID, ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
+            return table;
+        }
+
+        [Localizable(false)]
+        private static DocumentDatabaseDefinition GetSendLookupDocumentDefinition()
+        {
+            var tableDefinition = new DocumentDatabaseDefinition
+            {
+                Name = CommonNames.SendLookupName,
+                CollectionName = CommonNames.SendLookupName
+            };
+
+            var docObject = new DocumentDatabaseObject
+            {
+                DisplayName = CommonNames.SendLookupName,
+                Name = CommonNames.SendLookupName,
+                Elements = [],
+                EmbeddedObjects = []
+            };
+
+            foreach (var (name, dataType) in new[]
+                     {
+                         (CommonNames.CampaignId, ColumnDataType.BigInteger),
+                         (CommonNames.ChannelExecutionID, ColumnDataType.Integer),
+                         (CommonNames.DateSent, ColumnDataType.DateTime),
+                         (CommonNames.ChannelID, ColumnDataType.String)
+                     })
+            {
+                docObject.Elements.Add(new DocumentElement { DisplayName = name, Name = name, DataType = dataType, PathName = name });
+            }
+
+            tableDefinition.JSONDocumentDefinition = JsonConvert.SerializeObject(docObject);
+            return tableDefinition;
+        }
+            /// <summary>
+        /// Imports the email tracking results of the active executions from the activity export
+        /// files that the service writes to the channel's FTP location (folder ExportActivity).
+        /// Each row is one event of a contact (p_rpcontactid) of an execution
+        /// (p_channelexecutionid): an open, click, bounce or unsubscribe sets the contact's state
+        /// column (Opened, ClickThrough, HardBounced/SoftBounced, Unsubscribed) to 1 in the
+        /// execution's results table; unsubscribes and hard bounces with an address also go to the
+        /// suppression table. Imported files are removed from the FTP location.
+        /// </summary>
+        public static void ImportTrackingData(ChannelMarigold channel,
+            DatabaseAdapterObjects databaseObjects,
+            string suppressionTable,
+            List<ChannelExecution> activeFulfillmentActivities,
+            string opsConnectionString,
+            FileOutputWriter fileOutputWriter)
+        {
+            if (channel.SelectedFtpLocation == null || activeFulfillmentActivities == null || activeFulfillmentActivities.Count == 0)
+            {
+                return;
+            }
+
+            var ftpLocation = CollectionPersistence.GetObjectCollection<FTPLocations>(opsConnectionString, false).GetObject(channel.SelectedFtpLocation)
+                              ?? channel.SelectedFtpLocation;
+            var listCommand = new ListContentsFromSFTPCommand(ftpLocation.UseBasicFTP)
+            {
+                Host = ftpLocation.Host,
+                PortNumber = ftpLocation.PortNumber,
+                UserName = ftpLocation.UserName,
+                Password = ftpLocation.Password?.GetDecryptedPassword(),
+                FTPProtocol = ftpLocation.FTPProtocol,
+                EncryptionType = ftpLocation.EncryptionType,
+                RemotePath = ftpLocation.AddRootFolder(CommonNames.ExportActivityFolderName + "/*.txt")
+            };
+            var remoteFiles = channel.RequestCommand(listCommand, out var listError) as List<string>;
+            if (listError != null)
+            {
+                throw MarigoldPelneRexException.SFTPFTPErrorFailedToListFiles(listError);
+            }
+
+            if (remoteFiles == null || remoteFiles.Count == 0)
+            {
+                return;
+            }
+
+            var localFolder = fileOutputWriter.CombineWithBase(CommonNames.ExportActivityFolderName, channel.GetChannelId());
+            fileOutputWriter.CreateDirectory(localFolder);
+
+            // state name -> execution id -> contact ids
+            var events = new Dictionary<string, Dictionary<int, HashSet<long>>>(StringComparer.InvariantCultureIgnoreCase);
+            var suppressions = new Dictionary<string, (DateTime Date, string Method)>(StringComparer.InvariantCultureIgnoreCase);
+            var importedFiles = new List<string>();
+            foreach (var remoteFile in remoteFiles)
+            {
+                var remotePath = CommonNames.ExportActivityFolderName + "/" + remoteFile;
+                var localPath = System.IO.Path.Combine(localFolder, remoteFile);
+                var download = ftpLocation.GetDownloadFromFTPCommand();
+                download.FTPPath = ftpLocation.AddRootFolder(remotePath);
+                download.LocalPath = localPath;
+                channel.RequestCommand(download, out var downloadError);
+                if (downloadError != null)
+                {
+                    LogErrorMessage(channel, $"Failed to download the Marigold activity export file '{remoteFile}': {downloadError.Message}");
+                    continue;
+                }
+
+                using (var file = Csv.CsvFile.Create(localPath))
+                {
+                    while (file.Read(out var row))
+                    {
+                        ReadTrackingEvent(row!, events, suppressions);
+                    }
+                }
+
+                System.IO.File.Delete(localPath);
+                importedFiles.Add(remotePath);
+            }
+
+            foreach (var activity in activeFulfillmentActivities.Where(a => !string.IsNullOrEmpty(a.ResultsTableName)))
+            {
+                foreach (var (stateName, executions) in events)
+                {
+                    if (executions.TryGetValue(activity.ChannelExecutionID, out var contactIds) && contactIds.Count > 0)
+                    {
+                        UpdateResultsTableState(databaseObjects, activity, stateName, contactIds);
+                    }
+                }
+            }
+
+            ImportSuppressions(databaseObjects, suppressionTable, channel.Name, suppressions);
+
+            if (importedFiles.Count > 0)
+            {
+                channel.RequestCommand(ftpLocation.GetDeleteFromSFTPCommand(importedFiles), out var deleteError);
+                if (deleteError != null)
+                {
+                    LogErrorMessage(channel, "Failed to remove the imported Marigold activity export files: " + deleteError.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds one activity export row to the events by state, and to the suppressions for an
+        /// unsubscribe or a hard bounce that carries an address.
+        /// </summary>
+        private static void ReadTrackingEvent(Dictionary<string, string> row, Dictionary<string, Dictionary<int, HashSet<long>>> events, Dictionary<string, (DateTime Date, string Method)> suppressions)
+        {
+            string Value(string name) => row.TryGetValue(name, out var value) ? value?.Trim('"') : null;
+
+            if (!int.TryParse(Value(MarigoldExportActivitySystemNames.CustomChannelExecutionId), out var channelExecutionId)
+                || !long.TryParse(Value(MarigoldExportActivitySystemNames.CustomRPContactId), out var rpContactId))
+            {
+                return;
+            }
+
+            var states = new List<(string State, string Date)>();
+            if (!string.IsNullOrWhiteSpace(Value(MarigoldExportActivitySystemNames.OpenTime)))
+            {
+                states.Add((MarigoldFulfillmentStateNames.Opened, Value(MarigoldExportActivitySystemNames.OpenTime)));
+            }
+
+            if (!string.IsNullOrWhiteSpace(Value(MarigoldExportActivitySystemNames.ClickTime)))
+            {
+                states.Add((MarigoldFulfillmentStateNames.ClickThrough, Value(MarigoldExportActivitySystemNames.ClickTime)));
+            }
+
+            if (!string.IsNullOrWhiteSpace(Value(MarigoldExportActivitySystemNames.BounceTime)))
+            {
+                var bounceState = TranslateStatusIdToBounceState(Value(MarigoldExportActivitySystemNames.StatusId));
+                if (string.IsNullOrEmpty(bounceState))
+                {
+                    bounceState = TranslateCategoryNameToBounceState(Value(MarigoldExportActivitySystemNames.CategoryName));
+                }
+
+                if (!string.IsNullOrEmpty(bounceState))
+                {
+                    states.Add((bounceState, Value(MarigoldExportActivitySystemNames.BounceTime)));
+                }
+            }
+
+            if (!string.IsNullOrWhiteSpace(Value(MarigoldExportActivitySystemNames.UnsubTime)))
+            {
+                states.Add((MarigoldFulfillmentStateNames.Unsubscribed, Value(MarigoldExportActivitySystemNames.UnsubTime)));
+            }
+
+            var address = Value(AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName);
+            foreach (var (state, date) in states)
+            {
+                if (!events.TryGetValue(state, out var executions))
+                {
+                    events[state] = executions = new Dictionary<int, HashSet<long>>();
+                }
+
+                if (!executions.TryGetValue(channelExecutionId, out var contactIds))
+                {
+                    executions[channelExecutionId] = contactIds = new HashSet<long>();
+                }
+
+                contactIds.Add(rpContactId);
+
+                if (!string.IsNullOrWhiteSpace(address)
+                    && (state == MarigoldFulfillmentStateNames.Unsubscribed || state == MarigoldFulfillmentStateNames.HardBounced))
+                {
+                    suppressions[address] = (DateTime.TryParse(date, out var eventDate) ? eventDate : DateTime.Now, state);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the state column to 1 for the contacts in the execution's results table: the
+        /// contact ids are bulk loaded into a staging table that the update joins on RPContactID.
+        /// </summary>
+        private static void UpdateResultsTableState(DatabaseAdapterObjects databaseObjects, ChannelExecution activity, string stateName, HashSet<long> contactIds)
+        {
+            var queryGenerator = databaseObjects.QueryGenerator;
+            var schema = queryGenerator.WriteSchema;
+            var stagingTableName = queryGenerator.GetDBLimitedFieldName(QueryGeneratorHelper.RemoveIllegalCharacters($"{activity.ResultsTableName}_{stateName}_tmp"));
+            var stagingTable = new DatabaseTable { TableName = stagingTableName, Schema = schema };
+            stagingTable.AddColumn(CommonNames.RPContactID, ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0));
+
+            var queries = new List<string>();
+            queryGenerator.GetQueryStrings_CreateTable(queries, stagingTable, null, string.Empty, true);
+            databaseObjects.DatabaseAccess.Execute(queries);
+
+            var data = new DataTable();
+            data.Columns.Add(CommonNames.RPContactID, typeof(long));
+            foreach (var contactId in contactIds)
+            {
+                data.Rows.Add(contactId);
+            }
+
+            databaseObjects.DatabaseAccess.PerformBulkInsert(schema, stagingTableName, data);
+
+            queries.Clear();
+            var selectQuery = $"SELECT {queryGenerator.GetDatabaseObjectIndentifier(CommonNames.RPContactID)} FROM {queryGenerator.GetDatabaseObjectIndentifier(schema)}.{queryGenerator.GetDatabaseObjectIndentifier(stagingTableName)}";
+            queryGenerator.GetQueryStrings_UpdateColumnOnSelect(queries, schema, activity.ResultsTableName, stateName, new AttributeConstant(stateName, 1, ColumnDataType.Integer), selectQuery, CommonNames.RPContactID);
+            queryGenerator.GetQueryStrings_DropTable(queries, schema, stagingTableName);
+            databaseObjects.DatabaseAccess.Execute(queries);
+        }
+
+        /// <summary>
+        /// Adds the unsubscribed and hard bounced addresses to the suppression table (address,
+        /// date, method), through a staging table in relational mode.
+        /// </summary>
+        private static void ImportSuppressions(DatabaseAdapterObjects databaseObjects, string suppressionTable, string channelName, Dictionary<string, (DateTime Date, string Method)> suppressions)
+        {
+            if (string.IsNullOrEmpty(suppressionTable) || suppressions.Count == 0)
+            {
+                return;
+            }
+
+            if (databaseObjects.IsDocumentDatabaseMode)
+            {
+                var context = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContextNoDefinition();
+                var documents = suppressions.Select(s => new DocumentElementList
+                {
+                    { "EmailAddress", s.Key },
+                    { "DateUnsubscribed", s.Value.Date },
+                    { "UnsubscribedMethod", s.Value.Method }
+                }).ToList();
+                context.InsertIntoCollection(suppressionTable, documents, "EmailAddress");
+                return;
+            }
+
+            var queryGenerator = databaseObjects.QueryGenerator;
+            var schema = queryGenerator.WriteSchema;
+            var stagingTableName = queryGenerator.GetDBLimitedFieldName(QueryGeneratorHelper.RemoveIllegalCharacters($"{suppressionTable}_tmp_{channelName}"));
+            var table = new DatabaseTable { Schema = schema, TableName = stagingTableName, PrimaryKey = "EmailAddress" };
+            table.AddColumn("EmailAddress", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
+            table.AddColumn("DateUnsubscribed", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0));
+            table.AddColumn("UnsubscribedMethod", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 30));
+
+            var queries = new List<string>();
+            queryGenerator.GetQueryStrings_CreateTable(queries, table, null, string.Empty, true);
+            databaseObjects.DatabaseAccess.Execute(queries);
+
+            var data = new DataTable();
+            data.Columns.Add("EmailAddress", typeof(string));
+            data.Columns.Add("DateUnsubscribed", typeof(DateTime));
+            data.Columns.Add("UnsubscribedMethod", typeof(string));
+            foreach (var (address, (date, method)) in suppressions)
+            {
+                data.Rows.Add(address, date, method);
+            }
+
+            databaseObjects.DatabaseAccess.PerformBulkInsert(schema, stagingTableName, data);
+
+            var attributeGroup = new AttributeGroup(new ResolutionLevel("importDestinationRL", table));
+            var attributeNames = new List<string>();
+            foreach (var column in table.DatabaseColumns)
+            {
+                attributeGroup.Add(new AttributeColumn(column));
+                attributeNames.Add(column.ColumnName);
+            }
+
+            queries.Clear();
+            queryGenerator.GetQueryStrings_TableInsertFromSource(queries, schema, stagingTableName, suppressionTable, attributeGroup, attributeNames,
+                new List<string> { table.PrimaryKey }, new List<IAttribute> { new AttributeColumn(table.GetColumn(table.PrimaryKey)) }, null, true, true);
+            queryGenerator.GetQueryStrings_DropTable(queries, schema, stagingTableName);
+            databaseObjects.DatabaseAccess.Execute(queries);
+        }
     }
 }

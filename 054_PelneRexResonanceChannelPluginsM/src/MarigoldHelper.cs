@@ -124,7 +124,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             // UploadContacts filters on the same suffix, so the two methods never pick up the same
             // file.
             var seedsFile = Directory.GetFiles(workingPath, "*.txt").FirstOrDefault(f => f.EndsWith("_SEEDS.txt"));
-            if (string.IsNullOrEmpty(seedsFile) || !File.Exists(seedsFile))
+            if (string.IsNullOrEmpty(seedsFile) || !System.IO.File.Exists(seedsFile))
             {
                 return;
             }
@@ -135,7 +135,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             // The batch import name is built from the file name up to its first dot. For example,
             // "Run42_SEEDS.txt" gives "Run42_SEEDS".
             var name = new FileInfo(seedsFile).Name.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries).First();
-            var batchImportName = GetBatchImportName(channel, isTest, includeBID: false, includeST: true, includeMID: true, name);
+            var batchImportName = GetBatchImportName(channel, isTest, isSeeds: true, nameSuffix: name);
 
             PelneRex.Resonance.ChannelPlugins.Marigold.Api.DataContracts.BatchImportReport report;
             long fileLength;
@@ -216,7 +216,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 {
                     try
                     {
-                        if (string.IsNullOrWhiteSpace(filePath) || !File.Exists(filePath))
+                        if (string.IsNullOrWhiteSpace(filePath) || !System.IO.File.Exists(filePath))
                         {
                             throw MarigoldPelneRexException.ExportFileNotFound();
                         }
@@ -642,7 +642,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                 // Ops-workflow runs get the "NORTALIA_QL_" prefix. Other runs get "NORTALIA_".
                 StringBuilder channelEndPoint = isOpsWorkflowEnabled ? new StringBuilder($"NORTALIA_QL_", 128) : new StringBuilder($"NORTALIA_", 128);
-                string nickname = ReformatAttributeName(actionInstance.OfferName).RemoveIllegalCharacters();
+                string nickname = QueryGeneratorHelper.RemoveIllegalCharacters(ReformatAttributeName(actionInstance.OfferName));
                 channelEndPoint.Append(actionInstanceChannel.ChannelExecutionID);
                 if (!string.IsNullOrEmpty(nickname))
                 {
@@ -661,10 +661,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 }
                 // The first 5 hex characters of the channel id are uppercased, followed by the
                 // same for the client id when there is one.
-                channelEndPoint.Append('_').Append(actionInstance.Channel.ID.ToString("N").ToUpper().Substring(0, 5).RemoveIllegalCharacters());
+                channelEndPoint.Append('_').Append(QueryGeneratorHelper.RemoveIllegalCharacters(actionInstance.Channel.ID.ToString("N").ToUpper().Substring(0, 5)));
                 if (processInstance.ClientID.HasValue)
                 {
-                    channelEndPoint.Append('_').Append(processInstance.ClientID.Value.ToString("N").Substring(0, 5).ToUpper().RemoveIllegalCharacters());
+                    channelEndPoint.Append('_').Append(QueryGeneratorHelper.RemoveIllegalCharacters(processInstance.ClientID.Value.ToString("N").Substring(0, 5).ToUpper()));
                 }
 
                 // The audience filter id is appended only when the action is a Marigold instance

@@ -356,16 +356,6 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        internal static bool ShouldUseCachedExportResult(
-            long totalSentToQueue,
-            BatchWriteExportResult? cachedExportResult)
-        {
-            // Once totals are cached, never revert to a small in-memory value from a resumed process instance.
-            return cachedExportResult is not null &&
-                   (cachedExportResult.TotalSentToQueue > totalSentToQueue ||
-                    totalSentToQueue == 0);
-        }
-
         private static RPContactIDTracker? FindProcessedBatch(
             List<OfferDataSamplerAttribute> row,
             List<RPContactIDTracker>? processedBatches)
@@ -508,7 +498,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 {
                                     value = dateTimeValue;
                                 }
-                                else if (dataType == ColumnDataType.Timestamp)
+                                else if (dataType == ColumnDataType.DateTime)
                                 {
                                     value = dateTimeValue;
                                 }
@@ -519,7 +509,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 {
                                     value = doubleValue;
                                 }
-                                else if (dataType == ColumnDataType.Float)
+                                else if (dataType == ColumnDataType.Double)
                                 {
                                     value = doubleValue;
                                 }
@@ -530,13 +520,13 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 {
                                     value = decimalValue;
                                 }
-                                else if (dataType == ColumnDataType.Float)
+                                else if (dataType == ColumnDataType.Double)
                                 {
                                     value = decimalValue;
                                 }
                             }
 
-                            if (dataType == ColumnDataType.String || dataType == ColumnDataType.AssetData)
+                            if (dataType == ColumnDataType.String || dataType == ColumnDataType.XML)
                             {
                                 if (IsTableAsset(attributeName))
                                 {

@@ -87,7 +87,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
 
         /// <summary>Either the injected seed sender, else one built over this instance's operational database and the process-wide publisher.</summary>
         private PelneRex.Resonance.Interactions.Channels.Twilio.Send.ISeedSender SeedSender =>
-            InjectedSeedSender ?? new PelneRex.Resonance.Interactions.Channels.Twilio.Send.SeedSender(
+            InjectedSeedSender ?? new PelneRex.Resonance.Interactions.Channels.Twilio.Services.Messaging.SeedSender(
                 new SeedStore(ProcessInstance.OperationalDatabase.ConnectionString),
                 TwilioMessaging.Publisher,
                 NewSyntheticTestExecutionId);
@@ -462,7 +462,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 // Each trigger keeps its own cache records, so the messages of one trigger never mix with another's.
                 var triggers = sendArguments
                     .Select(sendArg => (sendArg.RecordID, Cache: TwilioPersonalizeContentCachedRecord.FromRealtimeSendArgs(
-                        new JsonArgument<SendArguments>(sendArg),
+                        new[] { sendArg },
                         channel.RegionLanguageCodeAttribute,
                         ExportedAttributes,
                         IsDocumentDatabase,
@@ -633,10 +633,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         {
             if (ProcessInstance is not IProcessInstanceDataflow instance)
             {
-                return ClientDetails.ThreadClientID;
+                return PelneRex.Shared.ClientDetails.ThreadClientID;
             }
 
-            return instance.ClientID ?? ClientDetails.ThreadClientID;
+            return instance.ClientID ?? PelneRex.Shared.ClientDetails.ThreadClientID;
         }
 
         /// <summary>The MMS uploader, created once per engine instance.</summary>
@@ -714,6 +714,15 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 LoggerHelper.HandleException(e, "Business Error");
                 throw;
             }
+        }
+
+        /// <summary>The content connector that holds the channel's MMS upload folder, read from the operational database.</summary>
+        private IContentManagementConnector ResolveMmsConnector(ChannelTwilio channel)
+        {
+            var connectorId = channel.MmsUploadFolder!.ConnectorID;
+            var connectors = PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(ProcessInstance.ConnectionStrings.OperationDatabase);
+            return connectors.GetObject(connectorId)
+                ?? throw PelneRexException.WithMessage($"The external content connector {connectorId} of the MMS upload folder could not be found.");
         }
 
         /// <summary>
@@ -1022,7 +1031,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 await TwilioMessaging.EventDatabaseStore.WriteNortaliaTwilioEventsAsync(clientId, invalidNumberInboxRows);
             }
 
-            RowCount = RowsReadCount;
+            _rowCount = RowsReadCount;
 
             LogCurrentActivity(new SendSummary(RowsReadCount, InvalidContactCount, PublishSuccessCount, InvalidNumberCount, UnsubscribedCount, SkippedOnResumeCount).Describe());
             LogSendActivity($"Batch send complete for channelExecutionId={ChannelExecutionID}: {PublishSuccessCount} published, {InvalidNumberCount} invalid number(s), {UnsubscribedCount} unsubscribed, {SkippedOnResumeCount} skipped on resume.");
@@ -1075,6 +1084,28 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 ErrorMessage = "Invalid phone number (not E.164): " + phoneNumber,
                 CorrelationId = correlationId,
                 RpContactId = rpContactId,
+                ApiVersion = null,
+                From = null,
+                AccountSid = null,
+                MessagingServiceSidFromEvent = null,
+                ClickTime = null,
+                SmsSidFromEvent = null,
+                Link = null,
+                AccountSidFromEvent = null,
+                StatusCallback = null,
+                UserAgent = null,
+                ToCountry = null,
+                ToState = null,
+                SmsMessageSid = null,
+                NumMedia = null,
+                ToCity = null,
+                FromZip = null,
+                FromState = null,
+                FromCity = null,
+                Body = null,
+                FromCountry = null,
+                ToZip = null,
+                NumSegments = null,
             };
 
             return true;

@@ -88,7 +88,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         /// </summary>
         public static SystemNetHttpClient GetLoggingHandler(bool enableTrace)
         {
-            var httpClient = new HttpClient(new HttpClientLoggingHandler(null)
+            var httpClient = new System.Net.Http.HttpClient(new HttpClientLoggingHandler(null)
             {
                 TraceEnabled = enableTrace,
             });

@@ -115,7 +115,7 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
             {
                 // Handle Attribute | Meta Item in the Offer.
                 // System variables are returned with their default value.
-                if (attribute is AttributeMetaItem && attribute is AttributeConstant attributeConstant && attributeConstant.ParameterValue != null)
+                if (attribute is AttributeMetaItem attributeConstant && attributeConstant.ParameterValue != null)
                 {
                     if (attributeConstant.ParameterValue.UseSystemVariable)
                     {
@@ -371,7 +371,7 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
             string pushNotificationContent = CreatePushNotificationContent(channel, pushNotificationTemplate, false);
             return new List<PersonalizeContentTemplate>
             {
-                PersonalizeContentTemplate.Create(contentType: "TEXT", content: pushNotificationContent),
+                PersonalizeContentTemplate.Create("TEXT", pushNotificationContent),
             };
         }
         catch (Exception ex)
@@ -666,7 +666,7 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
             }
         }
         // Falls back to the thread's client ID when the process instance has no client ID.
-        return ClientDetails.ThreadClientID;
+        return PelneRex.Shared.ClientDetails.ThreadClientID;
     }
 
     private static string TrimOrEscapeDynamicContentValue(string val)

@@ -209,7 +209,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                         case ColumnDataType.Integer:
                             field.FieldType = DataExtensionFieldType.Number;
                             break;
-                        case ColumnDataType.Long:
+                        case ColumnDataType.BigInteger:
                             field.FieldType = DataExtensionFieldType.Decimal;
                             field.Precision = 19;
                             field.PrecisionSpecified = true;
@@ -219,7 +219,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                         case ColumnDataType.String:
                             field.FieldType = DataExtensionFieldType.Text;
                             break;
-                        case ColumnDataType.Boolean:
+                        case ColumnDataType.Bool:
                             field.FieldType = DataExtensionFieldType.Boolean;
                             break;
                         default:
@@ -612,7 +612,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                             case ColumnDataType.Integer:
                                 deFld.FieldType = DataExtensionFieldType.Number;
                                 break;
-                            case ColumnDataType.Long:
+                            case ColumnDataType.BigInteger:
                                 deFld.FieldType = DataExtensionFieldType.Decimal;
                                 deFld.Precision = 19;
                                 deFld.PrecisionSpecified = true;
@@ -620,10 +620,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                                 deFld.ScaleSpecified = true;
                                 break;
                             case ColumnDataType.String:
-                            // Booleans and country lists are stored as text here, unlike the test
+                            // Booleans are stored as text here, unlike the test
                             // path, which uses a Boolean type.
-                            case ColumnDataType.Boolean:
-                            case ColumnDataType.CountryListbox:
+                            case ColumnDataType.Bool:
                                 deFld.FieldType = DataExtensionFieldType.Text;
                                 break;
                             // Unmapped types skip the column entirely, though the import
@@ -805,7 +804,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                             case ColumnDataType.Integer:
                                 deFld.FieldType = DataExtensionFieldType.Number;
                                 break;
-                            case ColumnDataType.Long:
+                            case ColumnDataType.BigInteger:
                                 deFld.FieldType = DataExtensionFieldType.Decimal;
                                 deFld.Precision = 19;
                                 deFld.PrecisionSpecified = true;
@@ -813,8 +812,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                                 deFld.ScaleSpecified = true;
                                 break;
                             case ColumnDataType.String:
-                            case ColumnDataType.Boolean:
-                            case ColumnDataType.CountryListbox:
+                            case ColumnDataType.Bool:
                                 deFld.FieldType = DataExtensionFieldType.Text;
                                 break;
                             default:

@@ -203,7 +203,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                 DataExtension dataExtension;
                 // Waits up to 10000 for the ticket. The finally block below always releases it,
                 // even when the create or update throws.
-                queueInstance.RequestTicket(timeout: 10000);
+                queueInstance.RequestTicket(sleepTime: 10000);
                 try
                 {
                     // A match by name with no CustomerKey is treated as missing, so a new

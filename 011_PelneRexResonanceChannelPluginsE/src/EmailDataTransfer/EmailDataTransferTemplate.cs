@@ -55,7 +55,7 @@ public sealed class EmailDataTransferTemplate : OfferTemplateBase
             if (_keyAttributes != value)
             {
                 _keyAttributes = value;
-                RaisePropertyChanged(this, "KeyAttributes", subscribeToStatusEvents: false);
+                RaisePropertyChanged(this, "KeyAttributes");
             }
         }
     }

@@ -14,7 +14,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid.MailMerge;
 /// one is set, otherwise from default formatting by column type, otherwise from the raw value's
 /// ToString.
 /// </summary>
-public sealed record EmailData : ProcessInstance.IPersonalizeContentCacheField
+public sealed record EmailData : PelneRex.Resonance.Process.Dataflow.ProcessInstance.IPersonalizeContentCacheField
 {
     public const string RootAssetContentPlaceholder = "rootAssetContent_";
 
@@ -95,7 +95,7 @@ public sealed record EmailData : ProcessInstance.IPersonalizeContentCacheField
             IsTableAsset = attributeXml.Contains(fieldName);
         }
 
-        if (!IsTableAsset && _dataType == ColumnDataType.Xml)
+        if (!IsTableAsset && _dataType == ColumnDataType.XML)
         {
             IsTableAsset = true;
         }
@@ -384,7 +384,7 @@ public sealed record EmailData : ProcessInstance.IPersonalizeContentCacheField
                 switch (_dataType)
                 {
                     case ColumnDataType.DateTime:
-                    case ColumnDataType.DateTimeWithTimeZone:
+                    case ColumnDataType.DateTimeOffset:
                         // Only a DateTime value is formatted here. Strings are not parsed as they
                         // are on the function path.
                         if (FieldValue is DateTime dateTimeValue)
@@ -393,14 +393,7 @@ public sealed record EmailData : ProcessInstance.IPersonalizeContentCacheField
                         }
 
                         break;
-                    case ColumnDataType.TimeStamp:
-                        if (FieldValue is DateTime dateTimeTimeValue)
-                        {
-                            return dateTimeTimeValue.ToString(_defaultFormatting);
-                        }
-
-                        break;
-                    case ColumnDataType.Float:
+                    case ColumnDataType.Double:
                     case ColumnDataType.Money:
                         // Only a double is formatted. Any other value type falls through to the
                         // raw text.

@@ -183,7 +183,7 @@ public class CsvFieldInfo
 
         switch (value)
         {
-            case string str when dataType is ColumnDataType.DateTime or ColumnDataType.DateTimeNotNull:
+            case string str when dataType is ColumnDataType.DateTime or ColumnDataType.DateTime:
                 {
                     //RPType is properly mapped in Data field, we need to ensure we are using Datetime as data type only
                     //for complex function; because they are all string-based
@@ -194,7 +194,7 @@ public class CsvFieldInfo
                         : str;
                     break;
                 }
-            case DateTime dateTimeStrictValue when dataType is ColumnDataType.DateTime or ColumnDataType.DateTimeNotNull:
+            case DateTime dateTimeStrictValue when dataType is ColumnDataType.DateTime or ColumnDataType.DateTime:
                 formattedValue = dateTimeStrictValue.ToString("yyyy-MM-dd HH:mm:ss");
                 break;
             case DateTime dateTimeValue when dataType == ColumnDataType.Time:
@@ -211,7 +211,7 @@ public class CsvFieldInfo
             // EstimatedValue is Double on the RP functions but "money" on the data field
             // Actual Value is not specified in RP Functions but "money" in data field
             // CSV value will be converted to decimal, but we ensure 2 decimal points are always presented
-            case double when dataType == ColumnDataType.Currency:
+            case double when dataType == ColumnDataType.Money:
                 var doubleValue = (double)value;
                 formattedValue = doubleValue.ToString("#.00");
                 break;
@@ -219,7 +219,7 @@ public class CsvFieldInfo
             // EstimatedValue is Double on the RP functions but "money" on the data field
             // Actual Value is not specified in RP Functions but "money" in data field
             // CSV value will be converted to decimal, but we ensure 2 decimal points are always presented
-            case decimal when dataType == ColumnDataType.Currency:
+            case decimal when dataType == ColumnDataType.Money:
                 var decimalVal = (decimal)value;
                 formattedValue = decimalVal.ToString("#.00");
 

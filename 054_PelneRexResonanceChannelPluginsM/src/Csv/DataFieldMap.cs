@@ -108,7 +108,7 @@ public class DataFieldMap
 
         // Parsing goes through ToString with the current culture. "12.5" fails the long parse and
         // becomes 0. Unsigned values are parsed as signed long too.
-        if (AttributeDataType is ColumnDataType.Integer or ColumnDataType.UnsignedInteger)
+        if (AttributeDataType is ColumnDataType.Integer or ColumnDataType.BigInteger)
         {
             if (attributeValue is not null && long.TryParse(attributeValue.ToString(), out var longResult))
             {
@@ -118,7 +118,7 @@ public class DataFieldMap
             // Null and unparsable input both fall back to zero rather than null.
             result = 0L;
         }
-        else if (AttributeDataType is ColumnDataType.Float or ColumnDataType.Currency)
+        else if (AttributeDataType is ColumnDataType.Double or ColumnDataType.Money)
         {
             if (attributeValue is not null && decimal.TryParse(attributeValue.ToString(), out var decimalResult))
             {

@@ -10,7 +10,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.Content
             return ReformatAttributeName(attribute.DatabaseColumnName, queryGenerator);
         }
 
-        public static String ReformatAttributeName(String attributeName, IQueryGenerator queryGenerator)
+        public static String ReformatAttributeName(this String attributeName, IQueryGenerator queryGenerator)
         {
             // A null name skips the replacement and is passed to the query generator unchanged;
             // only spaces are replaced, so "Last Name" becomes "Last_Name".

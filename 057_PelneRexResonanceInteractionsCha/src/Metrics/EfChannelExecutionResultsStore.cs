@@ -35,7 +35,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.Metrics;
             => ClientAccessHelper.GetConnectionStrings;
 
         public static Func<ConnectionStrings, InteractionWorkflowDataContext> DefaultDataContextFactory
-            => cs => new InteractionWorkflowDataContext(cs.OperationDatabase, pooled: false);
+            => cs => new InteractionWorkflowDataContext(cs.OperationDatabase);
 
         public async Task ApplyStateCountsAsync(
             Guid clientId,
@@ -103,9 +103,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.Metrics;
                     category,
                     entry.Count,
                     now,
-                    dispatchedOverride: false,
-                    atRiskOverride: entry.Count > 0,
-                    detailsOverride: entry.Breakdown?.ToXElement());
+                    addAsIncrement: false,
+                    allowCountDecrease: entry.Count > 0,
+                    elemBreakdown: entry.Breakdown?.ToXElement());
             }
 
             // Changes are saved in one call after all states are applied; the cancellation token

@@ -15,5 +15,5 @@ public abstract record EnvelopeUnpackResult
     /// The bytes could not be read as an envelope; <see cref="Reason"/> describes why and
     /// <see cref="Cause"/> holds the underlying exception, if any.
     /// </summary>
-    public sealed record Malformed(string Reason, Exception? Cause) : EnvelopeUnpackResult;
+    public sealed record Malformed(string Reason, Exception? Cause = null) : EnvelopeUnpackResult;
 }

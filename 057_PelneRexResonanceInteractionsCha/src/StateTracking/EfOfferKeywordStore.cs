@@ -47,11 +47,10 @@ public sealed class EfOfferKeywordStore : IOfferKeywordStore
         ClientAccessHelper.GetConnectionStrings;
 
     /// <summary>
-    /// Creates the data context from the operation database connection with
-    /// <c>optionalInformationOnly</c> = false.
+    /// Creates the data context from the operation database connection.
     /// </summary>
     public static Func<ConnectionStrings, InteractionWorkflowDataContext> DefaultDataContextFactory =>
-        cs => new InteractionWorkflowDataContext(cs.OperationDatabase, optionalInformationOnly: false);
+        cs => new InteractionWorkflowDataContext(cs.OperationDatabase);
 
     public async Task<OfferKeywords?> ResolveAsync(Guid clientId, int channelExecutionId, CancellationToken cancellationToken)
     {

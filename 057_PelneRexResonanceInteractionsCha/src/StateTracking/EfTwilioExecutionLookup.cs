@@ -3,6 +3,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking;
 using global::Microsoft.EntityFrameworkCore;
 using global::Microsoft.Extensions.Logging;
 using PelneRex.Resonance.Process.Interactions.Channels;
+using Channels = PelneRex.Resonance.Process.Interactions.Channels.Channels;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels.Client;
@@ -41,14 +42,14 @@ public sealed class EfTwilioExecutionLookup : ITwilioExecutionLookup
     /// The default data context factory: opens a fresh <see cref="InteractionWorkflowDataContext" /> against the supplied connection strings' operation database. Non-tracked.
     /// </summary>
     public static Func<ConnectionStrings, InteractionWorkflowDataContext> DefaultDataContextFactory =>
-        static (cs) => new InteractionWorkflowDataContext(cs.OperationDatabase, trackEfEntities: false);
+        static (cs) => new InteractionWorkflowDataContext(cs.OperationDatabase);
 
     /// <summary>
     /// The default channels resolver: loads the per-client Interactions collection from the supplied
     /// operation database via <see cref="CollectionPersistence.GetObjectCollection{T}" />.
     /// </summary>
     public static Func<string, Channels> DefaultChannelsResolver =>
-        static (opsConnectionString) => CollectionPersistence.GetObjectCollection<Channels>(opsConnectionString, linked: false);
+        static (opsConnectionString) => CollectionPersistence.GetObjectCollection<Channels>(opsConnectionString);
 
     /// <inheritdoc />
     public async Task<IReadOnlyList<TwilioExecutionDescriptor>> ResolveAsync(

@@ -2,6 +2,7 @@ using System.Data;
 using System.Globalization;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.Interactions.Channels.Twilio.Models.Enums;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Shared.DataModels.Client;
 
@@ -60,9 +61,9 @@ public sealed class RdbmsTwilioProjectionStore : ITwilioProjectionStore
         var eventTypes = string.Join(", ",
             (new[]
             {
-                SystemEventProcessor.WellknownEventTypeDeliveryStatus,
-                SystemEventProcessor.WellknownEventTypeSendResult,
-                SystemEventProcessor.WellknownEventTypeInboundMessage
+                ApplicationEventTypes.DeliveryStatus,
+                ApplicationEventTypes.SendResult,
+                ApplicationEventTypes.InboundMessage
             }).Select(SqlString));
         var isProcessedColQ = qg.GetDatabaseObjectIndentifier(DeploymentObjects.ColumnName_IsProcessed);
         var rawQuery =

@@ -20,7 +20,10 @@ public sealed record TwilioInboxEvent
     public string? To { get; init; }
     public string? MessagingServiceSid { get; init; }
     public DateTime? ReceivedUtc { get; init; }
-    public string? NortaliaTwilioEventsId { get; init; }
+    /// <summary>
+    /// The row's own id (the NortaliaTwilioEventsId column), under which it is marked processed.
+    /// </summary>
+    public string? RowKey { get; init; }
     public long? TriggerRecordId { get; init; }
 
     /// <summary>
@@ -62,7 +65,7 @@ public sealed record TwilioInboxEvent
             To = Text(row, DeploymentObjects.ColumnName_To),
             MessagingServiceSid = Text(row, DeploymentObjects.ColumnName_MessagingServiceSid),
             ReceivedUtc = received is DBNull or null ? null : Convert.ToDateTime(received, CultureInfo.InvariantCulture),
-            NortaliaTwilioEventsId = Text(row, DeploymentObjects.ColumnName_NortaliaTwilioEventsId),
+            RowKey = Text(row, DeploymentObjects.ColumnName_NortaliaTwilioEventsId),
             TriggerRecordId = triggerRecordId is null ? null : long.Parse(triggerRecordId, CultureInfo.InvariantCulture),
             EventKey = BuildEventKey(messageSid, messageStatus, rpContactId),
         };

@@ -32,7 +32,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking
         public System.Collections.Generic.IReadOnlyList<TwilioState> AllStateRows { get; }
         public System.Collections.Generic.IReadOnlyList<PelneRex.Resonance.Interactions.Channels.Twilio.Suppression.TwilioSuppression> SuppressionRows { get; }
 
-        public static PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.TwilioProjectionPlan FromInboxEvents(System.Collections.Generic.IReadOnlyList<PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.TwilioInboxEvent> rows, int channelExecutionId, PelneRex.Resonance.Interactions.Channels.Twilio.Models.Configuration.OfferKeywords offerKeywords, DateTime nowUtc)
+        public static PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.TwilioProjectionPlan FromInboxEvents(System.Collections.Generic.IReadOnlyList<PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.TwilioInboxEvent> rows, int channelExecutionId, PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.OfferKeywords offerKeywords, DateTime nowUtc)
         {
             var deliveryEvents = new List<TwilioInboxEvent>();
             var inboundEvents = new List<TwilioInboxEvent>();
@@ -94,7 +94,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking
             return states;
         }
 
-        private static (System.Collections.Generic.List<TwilioState>, System.Collections.Generic.List<PelneRex.Resonance.Interactions.Channels.Twilio.Suppression.TwilioSuppression>) ClassifyInboundMessages(System.Collections.Generic.IReadOnlyList<PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.TwilioInboxEvent> rows, int channelExecutionId, DateTime nowUtc, PelneRex.Resonance.Interactions.Channels.Twilio.Models.Configuration.OfferKeywords offerKeywords)
+        private static (System.Collections.Generic.List<TwilioState>, System.Collections.Generic.List<PelneRex.Resonance.Interactions.Channels.Twilio.Suppression.TwilioSuppression>) ClassifyInboundMessages(System.Collections.Generic.IReadOnlyList<PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.TwilioInboxEvent> rows, int channelExecutionId, DateTime nowUtc, PelneRex.Resonance.Interactions.Channels.Twilio.StateTracking.OfferKeywords offerKeywords)
         {
             var states = new List<TwilioState>();
             var suppressions = new List<TwilioSuppression>();

@@ -141,30 +141,25 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.Suppression
             // Phone numbers, Twilio numbers and activities are capped at 50 characters and service
             // ids at 100; longer values exceed the column size.
             table.AddColumn(
-                name: "PhoneNumber",
+                columnName: "PhoneNumber",
                 dataType: ColumnDataType.String,
-                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true),
-                dateTimePrecision: 0);
+                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true));
             table.AddColumn(
-                name: "ActivityDate",
+                columnName: "ActivityDate",
                 dataType: ColumnDataType.DateTime,
-                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, true),
-                dateTimePrecision: 0);
+                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, true));
             table.AddColumn(
-                name: "MessagingServiceID",
+                columnName: "MessagingServiceID",
                 dataType: ColumnDataType.String,
-                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true),
-                dateTimePrecision: 0);
+                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true));
             table.AddColumn(
-                name: "TwilioNumber",
+                columnName: "TwilioNumber",
                 dataType: ColumnDataType.String,
-                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true),
-                dateTimePrecision: 0);
+                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true));
             table.AddColumn(
-                name: "Activity",
+                columnName: "Activity",
                 dataType: ColumnDataType.String,
-                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true),
-                dateTimePrecision: 0);
+                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true));
             return table;
         }
 

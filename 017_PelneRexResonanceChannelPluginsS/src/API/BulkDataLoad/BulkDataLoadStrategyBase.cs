@@ -17,7 +17,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
         protected BulkDataLoadStrategyBase(bool traceEnabled, string? apiVersion = null)
         {
             // One retrying client per strategy instance, with at most 5 retries for each request.
-            this.HttpClientInstance = RetryableHttpClient.Create(traceEnabled, maxRetries: 5, "Salesforce CRM Bulk loader");
+            this.HttpClientInstance = RetryableHttpClient.Create(traceEnabled, maximumRetryCount: 5, "Salesforce CRM Bulk loader");
             this.ApiVersion = apiVersion;
         }
 

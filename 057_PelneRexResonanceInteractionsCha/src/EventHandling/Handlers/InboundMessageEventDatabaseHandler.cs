@@ -128,7 +128,18 @@ public sealed class InboundMessageEventDatabaseHandler(ITwilioEventStore store, 
             ToCountry = ev.ToCountry,
             CorrelationId = ev.CorrelationId,
             RpContactId = rpContactId,
-            TriggerRecordId = triggerRecordId
+            TriggerRecordId = triggerRecordId,
+            AccountSidFromEvent = null,
+            ClickTime = null,
+            ErrorCode = null,
+            ErrorMessage = null,
+            Link = null,
+            MessageStatus = null,
+            MessagingServiceSidFromEvent = null,
+            SmsSidFromEvent = null,
+            SmsStatus = null,
+            StatusCallback = null,
+            UserAgent = null,
         };
     }
 }

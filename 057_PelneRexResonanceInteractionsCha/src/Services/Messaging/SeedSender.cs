@@ -3,6 +3,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using PelneRex.Resonance.Interactions.Channels.Twilio.Models;
 using PelneRex.Resonance.Interactions.Channels.Twilio.Models.Messaging.Events;
+using PelneRex.Resonance.Interactions.Channels.Twilio.Send;
 using PelneRex.Resonance.Shared.Seeds;
 
 namespace PelneRex.Resonance.Interactions.Channels.Twilio.Services.Messaging;

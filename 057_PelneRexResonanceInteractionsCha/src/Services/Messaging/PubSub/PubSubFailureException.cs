@@ -8,6 +8,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.Services.Messaging.Pub
 /// </summary>
 internal sealed class PubSubFailureException : Exception
 {
+    public PubSubFailureException(PubSubFailure failure)
+        : base(failure.Describe(), failure.Cause)
+    {
+        Failure = failure;
+    }
+
     /// <summary>
     /// The classified outcome; its Describe gives the operator-facing sentence.
     /// </summary>

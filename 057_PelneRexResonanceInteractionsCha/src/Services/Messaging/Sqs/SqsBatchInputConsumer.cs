@@ -29,6 +29,24 @@ public sealed class SqsBatchInputConsumer<T> : IBatchInputConsumer<T>, IAsyncDis
 {
     /// <summary>The DeleteMessageBatch call's own entry cap; wider acks are chunked to this.</summary>
     private const int MaxDeleteBatchSize = 10;
+
+    public SqsBatchInputConsumer(
+        IAmazonSQS sqs,
+        IWireCodec<T> codec,
+        IEnvelopeCodec envelopeCodec,
+        string queueUrl,
+        ILogger<SqsBatchInputConsumer<T>> logger,
+        RetryBackoff? backoff = null)
+    {
+        Sqs = sqs;
+        Codec = codec;
+        EnvelopeCodec = envelopeCodec;
+        QueueUrl = queueUrl;
+        Logger = logger;
+        Backoff = backoff ?? RetryBackoff.Default;
+        Batcher = NewBatcher();
+    }
+
     private IAmazonSQS Sqs { get; }
     private IWireCodec<T> Codec { get; }
     private IEnvelopeCodec EnvelopeCodec { get; }

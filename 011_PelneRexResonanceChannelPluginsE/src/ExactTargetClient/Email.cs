@@ -1,0 +1,44 @@
+#nullable disable
+// Stand-in for a type of the partner API's generated SOAP proxy, which the first commit lacks
+// (SoapClient and the Soap contract in Client.cs are the first commit's). Written from the
+// plugin's callers: only the members they use. WCF's XmlSerializer writes it into the SOAP
+// messages that SoapClient posts over HTTP(S), and reads it back from the responses.
+
+using System;
+using System.Xml.Serialization;
+
+namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
+
+[Serializable]
+[XmlType(Namespace = "http://exacttarget.com/wsdl/partnerAPI")]
+public class Email : APIObject
+{
+    public string Name { get; set; }
+
+    public int CategoryID { get; set; }
+
+    [XmlIgnore]
+    public bool CategoryIDSpecified { get; set; }
+
+    public string HTMLBody { get; set; }
+
+    public string TextBody { get; set; }
+
+    public string Subject { get; set; }
+
+    public bool IsActive { get; set; }
+
+    [XmlIgnore]
+    public bool IsActiveSpecified { get; set; }
+
+    public bool IsHTMLPaste { get; set; }
+
+    [XmlIgnore]
+    public bool IsHTMLPasteSpecified { get; set; }
+
+    public string Status { get; set; }
+
+    public string EmailType { get; set; }
+
+    public string CharacterSet { get; set; }
+}

@@ -1,0 +1,24 @@
+#nullable disable
+// Stand-in for a type of the partner API's generated SOAP proxy, which the first commit lacks
+// (SoapClient and the Soap contract in Client.cs are the first commit's). Written from the
+// plugin's callers: only the members they use. WCF's XmlSerializer writes it into the SOAP
+// messages that SoapClient posts over HTTP(S), and reads it back from the responses.
+
+using System.ServiceModel;
+using System.Xml.Serialization;
+
+namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
+
+[MessageContract(WrapperName = "PerformRequestMsg", WrapperNamespace = "http://exacttarget.com/wsdl/partnerAPI", IsWrapped = true)]
+public class PerformRequest
+{
+    [MessageBodyMember(Namespace = "http://exacttarget.com/wsdl/partnerAPI", Order = 0)]
+    public PerformOptions Options;
+
+    [MessageBodyMember(Namespace = "http://exacttarget.com/wsdl/partnerAPI", Order = 1)]
+    public string Action;
+
+    [MessageBodyMember(Namespace = "http://exacttarget.com/wsdl/partnerAPI", Order = 2)]
+    [XmlArrayItem("Definition", IsNullable = false)]
+    public APIObject[] Definitions;
+}
