@@ -1,0 +1,34 @@
+using System.Security.Cryptography;
+using System.Text;
+using PelneRex.Resonance.ChannelPlugins.LuxSci;
+using PelneRex.Resonance.ChannelPlugins.LuxSci.Api;
+using PelneRex.Tests.Plugins;
+using Xunit;
+
+namespace PelneRex.Tests.Channels;
+
+public class LuxSciChannelTests
+{
+    [Fact]
+    public async Task Channel_signs_in_and_reads_its_user_profile_with_a_signed_request()
+    {
+        using var server = new LoopbackServer(r => r.PathAndQuery.StartsWith("/perl/api/v2/auth")
+            ? (200, "{\"success\":1,\"auth\":\"CODE\"}")
+            : (200, "{\"success\":1,\"data\":{\"services\":[\"smtp\"]}}"));
+        string user = "u" + Guid.NewGuid().ToString("N");
+        var channel = new ChannelLuxSci { Host = server.Url.TrimEnd('/'), UserName = user };
+        channel.Password.ClearTextPassword = "p";
+        channel.ApiToken.ClearTextPassword = "token";
+        channel.SecretKey.ClearTextPassword = "secret";
+        Assert.IsType<ActionInstanceLuxSci>(channel.GetActionInstance());
+
+        var profile = await new UserApiWrapper(channel).GetUserProfile();
+
+        Assert.Contains("smtp", profile.Services!);
+        var read = server.Requests.Last();
+        string path = $"/perl/api/v2/user/{user}/profile";
+        Assert.Equal(("GET", path), (read.Method, read.PathAndQuery));
+        string signature = Convert.ToHexString(HMACSHA256.HashData(Encoding.UTF8.GetBytes("secret"), Encoding.UTF8.GetBytes("CODE\nGET\n" + path + "\n\n\n")));
+        Assert.Contains("credential=CODE:" + signature, read.Headers["Cookie"]);
+    }
+}

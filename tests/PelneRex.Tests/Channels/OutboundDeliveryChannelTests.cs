@@ -1,0 +1,40 @@
+using PelneRex.Resonance.OutboundDelivery;
+using PelneRex.Shared.Plugins;
+using PelneRex.Tests.Plugins;
+using Xunit;
+
+namespace PelneRex.Tests.Channels;
+
+public class OutboundDeliveryChannelTests
+{
+    private static ChannelOutboundDelivery Channel(string url)
+    {
+        var channel = Assert.IsType<ChannelOutboundDelivery>(PluginHelper.GetClass("PelneRex.Resonance.OutboundDelivery", "PelneRex.Resonance.OutboundDelivery.ChannelOutboundDelivery"));
+        channel.Name = "od";
+        channel.WebServiceURL = url;
+        return channel;
+    }
+
+    [Fact]
+    public void Channel_from_the_plugin_loader_tests_its_callback_service()
+    {
+        using var server = new LoopbackServer(_ => (200, "OK"));
+        var channel = Channel(server.Url);
+
+        Assert.True(new WebHelper(channel).TestCallbackService(channel, out var error));
+
+        Assert.Null(error);
+        var request = Assert.Single(server.Requests);
+        Assert.Equal(("GET", "/api/Test"), (request.Method, request.PathAndQuery));
+    }
+
+    [Fact]
+    public void Callback_service_that_does_not_answer_OK_fails_the_test()
+    {
+        using var server = new LoopbackServer(_ => (200, "NO"));
+        var channel = Channel(server.Url);
+
+        Assert.False(new WebHelper(channel).TestCallbackService(channel, out var error));
+        Assert.Null(error);
+    }
+}
