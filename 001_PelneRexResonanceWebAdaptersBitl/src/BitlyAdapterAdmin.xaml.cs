@@ -1,7 +1,6 @@
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework.AdaptorDesigner;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.WebAdapters.Bitly;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
@@ -17,7 +16,7 @@ namespace PelneRex.Resonance.WebAdapters.BitlyClient
     /// <summary>
     /// Interaction logic for BitlyAdaptorAdmin.xaml
     /// </summary>
-    [ResonancePlugin("75918c45-49cf-4634-9ab3-1361c43c0812", TitleKey = "PelneRex.Plugins.Globalization.Shared.BitlyAdapterAdmin", IsAdministrationRequired = false, Type = "WebAdaptorDesigner", XAMLFileName = "/PelneRex.Resonance.WebAdapters.BitlyClient;component/BitlyAdaptorAdmin.xaml")]
+    [ResonancePlugin("75918c45-49cf-4634-9ab3-1361c43c0812", TitleKey = "PelneRex.Plugins.Globalization.Shared.BitlyAdapterAdmin", IsAdministrationRequired = false, Type = "WebAdaptorDesigner", XAMLFileName = "/PelneRex.Client;component/BitlyAdaptorAdmin.xaml")]
     public partial class BitlyAdaptorAdmin : WebAdaptorDesignerBase, INotifyPropertyChanged
     {
         private bool _hasKeyVaultProvider = false;
@@ -56,7 +55,7 @@ namespace PelneRex.Resonance.WebAdapters.BitlyClient
         }
         public override string Icon
         {
-            get { return "/PelneRex.Resonance.ClientFramework;component/images/webstats_64.png"; }
+            get { return "/PelneRex.Client;component/images/webstats_64.png"; }
         }
 
         public override ISerializor CreateNewObjectInstance()
@@ -153,7 +152,7 @@ namespace PelneRex.Resonance.WebAdapters.BitlyClient
                     return;
                 }
                 // Disposing the Process only releases its handle. The browser keeps running.
-                using (Process process = new Process())
+                using (System.Diagnostics.Process process = new System.Diagnostics.Process())
                 {
                     // On .NET the default is false, and the URL would then be started as an
                     // executable. Shell execution opens it in the default browser.

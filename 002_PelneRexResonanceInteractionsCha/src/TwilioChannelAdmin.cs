@@ -7,7 +7,6 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
     using PelneRex.Resonance.ClientFramework.ChannelAdmin;
     using PelneRex.Resonance.ClientFramework.Storage;
     using PelneRex.Resonance.ClientFramework.ViewModels;
-    using PelneRex.Resonance.Twilio;
     using PelneRex.Shared;
     using PelneRex.Shared.ContentManagement;
     using PelneRex.Shared.Plugins;
@@ -118,8 +117,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         TitleKey = "PelneRex.Plugins.Globalization.Shared.TwilioSMSChannelAdmin",
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.Twilio", IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        Icon = "pack://application:,,,/PelneRex.Resonance.TwilioClient;component/images/Twilio-Logo.png",
-        XAMLFileName = "/PelneRex.Resonance.TwilioClient;component/TwilioChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/Twilio-Logo.png",
+        XAMLFileName = "/PelneRex.Client;component/TwilioChannelAdmin.xaml",
         IsDocumentDatabaseEnabled = true)]
     /// <summary>
     /// Interaction logic for TwilioChannelAdmin.xaml
@@ -168,7 +167,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         /// <summary>
         /// Gets the Icon path for this ChannelAdmin, which is where the channels icon is stored on the server.
         /// </summary>
-        public override string Icon => "pack://application:,,,/PelneRex.Resonance.TwilioClient;component/images/Twilio-Logo.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/Twilio-Logo.png";
 
         /// <summary>
         /// Gets the name of the contact key this channel supports.

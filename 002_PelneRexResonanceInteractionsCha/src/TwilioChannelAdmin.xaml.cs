@@ -70,8 +70,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         TitleKey = "PelneRex.Plugins.Globalization.Shared.TwilioSMSChannelAdmin",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "/PelneRex.Resonance.TwilioClient;component/TwilioChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.TwilioClient;component/images/Twilio-Logo.png")]
+        XAMLFileName = "/PelneRex.Client;component/TwilioChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/Twilio-Logo.png")]
     public partial class TwilioChannelAdmin : ChannelAdminBase
     {
         /// <summary>
@@ -108,7 +108,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.TwilioClient;component/images/Twilio-Logo.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/Twilio-Logo.png";
             }
         }
 
@@ -528,8 +528,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         "7a3e1c94-2b6f-4d18-9f5a-1c2d3e4f5a6b",
         IsAdministrationRequired = false,
         Type = "ContentInsertDesigner",
-        XAMLFileName = "/PelneRex.Resonance.TwilioClient;component/TwilioContentSidInsertDesigner.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.TwilioClient;component/images/Twilio-Logo.png")]
+        XAMLFileName = "/PelneRex.Client;component/TwilioContentSidInsertDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/Twilio-Logo.png")]
     public partial class TwilioContentSidInsertDesigner : PelneRex.Resonance.ClientFramework.DigitalContent.ContentInsertDesignerBase
     {
         public TwilioContentSidInsertDesigner()
@@ -570,7 +570,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.TwilioClient;component/images/Twilio-Logo.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/Twilio-Logo.png";
             }
         }
 

@@ -5,7 +5,6 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
     using PelneRex.Plugins.Globalization;
     using PelneRex.Resonance.ClientFramework.ChannelAdmin;
     using PelneRex.Resonance.ClientFramework.Controls;
-    using PelneRex.Resonance.Twilio;
     using PelneRex.Shared;
     using PelneRex.Shared.Serialization;
     using System;
@@ -34,7 +33,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         /// <summary>
         /// Gets the Icon path for this ChannelAdmin, which is where the channels icon is stored on the server.
         /// </summary>
-        public override string Icon => "pack://application:,,,/PelneRex.Resonance.TwilioClient;component/images/Twilio-Logo.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/Twilio-Logo.png";
 
         /// <summary>
         /// Create a new instance of the runtime side of this channel.

@@ -2,7 +2,6 @@
 namespace PelneRex.Resonance.Interactions.Channels.Twilio
 {
     using PelneRex.Plugins.Globalization;
-    using PelneRex.Plugins.Panel.TreeView;
     using PelneRex.Resonance.ClientFramework.Controls;
     using PelneRex.Resonance.ClientFramework.SubscriptionGroupDesigner;
     using PelneRex.Resonance.Process.Interactions.Channels;
@@ -36,7 +35,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
         /// <summary>
         /// Gets the Icon path for this ChannelAdmin, which is where the channels icon is stored on the server.
         /// </summary>
-        public override string Icon => "pack://application:,,,/PelneRex.Resonance.TwilioClient;component/images/Twilio-Logo.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/Twilio-Logo.png";
 
         /// <summary>
         /// Gets the type of the serialisable object that this ChannelDesigner is the designer for.

@@ -31,9 +31,9 @@ namespace PelneRex.Resonance.OutboundDeliveryClient
         "232CFCD1-7A63-48C7-8C95-2ABBCCAB24BF",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "/PelneRex.Resonance.OutboundDeliveryClient;component/OutboundDeliveryChannelAdmin.xaml",
+        XAMLFileName = "/PelneRex.Client;component/OutboundDeliveryChannelAdmin.xaml",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.OutboundDeliveryChannelAdmin",
-        Icon = "pack://application:,,,/PelneRex.Resonance.OutboundDeliveryClient;component/images/mail_next_64.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/mail_next_64.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class OutboundDeliveryChannelAdmin : ChannelAdminBase
     {
@@ -64,7 +64,7 @@ namespace PelneRex.Resonance.OutboundDeliveryClient
 
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.OutboundDeliveryClient;component/images/mail_next_64.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/mail_next_64.png"; }
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace PelneRex.Resonance.OutboundDeliveryClient
         {
             try
             {
-                if (!IgnoreChangedEvent && CurrentChannel is ChannelOutboundDelivery currentChannel && currentChannel.TargetFileConfiguration?.ExtractLocationType == eExtractLocation.ftp)
+                if (!IgnoreChangedEvent && CurrentChannel is ChannelOutboundDelivery currentChannel && currentChannel.TargetFileConfiguration?.ExtractLocationType == eExtractLocation.FTPServer)
                 {
                     // If the FTP location is null, default to the default FTP location
                     if (FTPLocations != null && currentChannel.TargetFileConfiguration.FTPLocation == null)

@@ -21,8 +21,8 @@ namespace PelneRex.Resonance.OutboundDeliveryClient
         TitleKey = "Shared.OutboundDelivery",
         IsAdministrationRequired = false,
         Type = "OfferTemplateDesigner",
-        Icon = "pack://application:,,,/PelneRex.Resonance.OutboundDeliveryClient;component/images/mail_next_64.png",
-        XAMLFileName = "/PelneRex.Resonance.OutboundDeliveryClient;component/OutboundDeliveryOfferDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/mail_next_64.png",
+        XAMLFileName = "/PelneRex.Client;component/OutboundDeliveryOfferDesigner.xaml",
         UserInterfaceObjectType = " PelneRex.Resonance.OutboundDelivery.OutboundDeliveryOffer,  PelneRex.Resonance.OutboundDelivery",
         IsDocumentDatabaseEnabled = true)]
     public partial class OutboundDeliveryOfferDesigner : OfferDesignerBase
@@ -54,7 +54,7 @@ namespace PelneRex.Resonance.OutboundDeliveryClient
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.OutboundDeliveryClient;component/images/mail_next_64.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/mail_next_64.png";
             }
         }
 
@@ -407,6 +407,35 @@ namespace PelneRex.Resonance.OutboundDeliveryClient
             catch (Exception ex)
             {
                 AppMessageExceptionHandler.HandleUIException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Shows the offer's content with the sample values of the preview parameters: HTML content
+        /// in the browser, any other text content in the text box. The parameter editor follows the
+        /// content; it is handed a new source only when the content changed, since a new source
+        /// rebuilds its parameter list.
+        /// </summary>
+        private void UpdatePreview()
+        {
+            var content = (this.OfferTemplate as OutboundDeliveryOffer)?.OutboundDeliveryContent;
+            if (!ReferenceEquals(this.ContentTextPreviewParams.SourceContent, content))
+            {
+                this.ContentTextPreviewParams.OfferTemplate = this.OfferTemplate;
+                this.ContentTextPreviewParams.SourceContent = content;
+            }
+
+            if (content is HTMLContent htmlContent)
+            {
+                this.ContentPreview.Visibility = Visibility.Collapsed;
+                this.HTMLPreviewBrowser.Visibility = Visibility.Visible;
+                this.HTMLPreviewBrowser.SetHTML(htmlContent, this.ContentTextPreviewParams.PreviewParameters);
+            }
+            else
+            {
+                this.HTMLPreviewBrowser.Visibility = Visibility.Collapsed;
+                this.ContentPreview.Visibility = Visibility.Visible;
+                this.ContentPreview.Text = content == null ? string.Empty : this.ContentTextPreviewParams.GetTextPreview();
             }
         }
 

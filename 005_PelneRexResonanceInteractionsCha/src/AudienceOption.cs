@@ -83,7 +83,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         PostEngagement,
         VideoViews,
         BrandAwareness,
-        Reach
+        Reach,
+        LeadGeneration
     }
 
     /// <summary>

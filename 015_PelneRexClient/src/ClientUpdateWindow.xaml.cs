@@ -46,14 +46,14 @@ namespace PelneRex.Client
                     {
                         Title = "Client Installer",
                         Version = clientUpdates.VersionAfterUpgrade,
-                        DownloadState = AssemblyDownloadState.WaitingDownload,
+                        DownloadState = AssemblyDownloadState.NotDownloaded,
                         IsInstaller = true
                     },
                     new PlugInAssembly()
                     {
                         Title = "Client Download",
                         Version = clientUpdates.VersionAfterUpgrade,
-                        DownloadState = AssemblyDownloadState.WaitingDownload
+                        DownloadState = AssemblyDownloadState.NotDownloaded
                     }
                 }
             };
@@ -115,7 +115,7 @@ namespace PelneRex.Client
                 }
                 else
                 {
-                    statusMessageTextBlock.Text = Shared.AllUpdatesHaveBeenDownloaded;
+                    statusMessageTextBlock.Text = Globalization.Shared.AllUpdatesHaveBeenDownloaded;
                     this._haveUpdatesDownloaded = true;
 
                     // Moving OK into column 1 takes the slot of the now collapsed Cancel button,
@@ -127,7 +127,7 @@ namespace PelneRex.Client
             }
             catch (Exception ex)
             {
-                HandleException(Shared.AnErrorOccurredWhileDownloadingUpdates, ex);
+                HandleException(Globalization.Shared.AnErrorOccurredWhileDownloadingUpdates, ex);
             }
         }
 
@@ -177,7 +177,7 @@ namespace PelneRex.Client
 
                         foreach (var c in ordered)
                         {
-                            Paragraph verPara = new Paragraph(new Run(string.Format(Shared.Version0WithFormat, c.ContentVersion)));
+                            Paragraph verPara = new Paragraph(new Run(string.Format(Globalization.Shared.Version0WithFormat, c.ContentVersion)));
                             verPara.FontSize = 13;
                             verPara.FontWeight = FontWeights.DemiBold;
                             document.Blocks.Add(verPara);
@@ -200,7 +200,7 @@ namespace PelneRex.Client
             }
             catch (Exception ex)
             {
-                HandleException(Shared.AnErrorOccurredWhileUpdatingTheListOfWhatSNewItems, ex);
+                HandleException(Globalization.Shared.AnErrorOccurredWhileUpdatingTheListOfWhatSNewItems, ex);
             }
             finally
             {
@@ -215,8 +215,9 @@ namespace PelneRex.Client
             try
             {
                 RPDialog.Show(this,
-                            Shared.ClientUpdateCancelled,
-                            Shared.UpdateHasBeenCancelledPleaseRestartClientToPerformUpdate);
+                            Globalization.Shared.ClientUpdateCancelled,
+                            Globalization.Shared.UpdateHasBeenCancelledPleaseRestartClientToPerformUpdate,
+                            MessageBoxButton.OK);
 
                 // Setting DialogResult closes the window; the caller sees false for a cancelled
                 // download.
@@ -224,7 +225,7 @@ namespace PelneRex.Client
             }
             catch (Exception ex)
             {
-                HandleException(Shared.AnErrorOccurredWhileHandlingCancellationOfUpdates, ex);
+                HandleException(Globalization.Shared.AnErrorOccurredWhileHandlingCancellationOfUpdates, ex);
             }
         }
 
@@ -233,8 +234,9 @@ namespace PelneRex.Client
             try
             {
                 RPDialog.Show(this,
-                            Shared.ClientUpdateError,
-                            message + Environment.NewLine + Environment.NewLine + ex.Message);
+                            Globalization.Shared.ClientUpdateError,
+                            message + Environment.NewLine + Environment.NewLine + ex.Message,
+                            MessageBoxButton.OK);
 
                 DialogResult = false;
             }
@@ -255,7 +257,7 @@ namespace PelneRex.Client
                 if (this._updateWorker.IsBusy == false)
                 {
                     this._updateWorker.RunWorkerAsync(ClientUpdates);
-                    statusMessageTextBlock.Text = Shared.DownloadingClientUpdatesWithEllipsis;
+                    statusMessageTextBlock.Text = Globalization.Shared.DownloadingClientUpdatesWithEllipsis;
                     progressBar.Visibility = Visibility.Visible;
                     okButton.Visibility = Visibility.Collapsed;
                 }
@@ -264,7 +266,7 @@ namespace PelneRex.Client
             {
                 okButton.Visibility = Visibility.Visible;
                 progressBar.Visibility = Visibility.Hidden;
-                statusMessageTextBlock.Text = Shared.FailedToStartDownloadingClientUpdates;
+                statusMessageTextBlock.Text = Globalization.Shared.FailedToStartDownloadingClientUpdates;
                 // The UI is put back to a startable state before rethrowing, so the user can retry
                 // with OK.
                 throw ClientUserException.FailedToStartDownloadingClientUpdates(ex);
@@ -289,7 +291,7 @@ namespace PelneRex.Client
                             CollectionViewHelper.SelectItem(this.ClientUpdates.Updates, assembly);
                         }));
                     }
-                    else if (assembly.DownloadState == AssemblyDownloadState.FinishedDownload)
+                    else if (assembly.DownloadState == AssemblyDownloadState.Downloaded)
                     {
                         // Remove the event handler for the completed assembly to prevent memory leaks.
                         assembly.PropertyChanged -= update_PropertyChanged;
@@ -298,14 +300,14 @@ namespace PelneRex.Client
                         {
                             // Update the progress bar
                             int completeUpdates = ClientUpdates.Updates.Where(update =>
-                                update.DownloadState == AssemblyDownloadState.FinishedDownload ||
-                                update.DownloadState == AssemblyDownloadState.FailedDownload
+                                update.DownloadState == AssemblyDownloadState.Downloaded ||
+                                update.DownloadState == AssemblyDownloadState.FailedToDownload
                             ).Count();
 
                             this.progressBar.Value = completeUpdates;
                         }));
                     }
-                    else if (assembly.DownloadState == AssemblyDownloadState.FailedDownload)
+                    else if (assembly.DownloadState == AssemblyDownloadState.FailedToDownload)
                     {
                         Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
                         {

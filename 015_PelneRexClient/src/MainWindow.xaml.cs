@@ -3,7 +3,7 @@ using PelneRex.Resonance.ClientFramework.Analysis;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Converters;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.ProfileImages;
+using static PelneRex.Resonance.ClientFramework.ProfileImages;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Resonance.ClientFramework.ViewModels;
@@ -38,7 +38,6 @@ using System.Windows.Media.Imaging;
 using System.Windows.Navigation;
 using System.Windows.Threading;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.TabControl;
 using PelneRex.Resonance.ClientFramework.Execution;
 using PelneRex.Resonance.ClientFramework.Widgets;
 using PelneRex.Resonance.ClientFramework.Pulses;
@@ -188,7 +187,7 @@ namespace PelneRex.Client
                             this.Title += " -- " + vstsBuildDate;
                         }
                         break;
-                    case VSTSBuildType.Staging:
+                    case VSTSBuildType.IsPreRelease:
                         this.Title = ClientSessionHelper.CitrixMode ? 
                             String.Format(Globalization.Shared.PreReleaseVersionWithFormat, this.CurrentSession.ClientVersionString) : 
                             String.Format(Globalization.Shared.PreReleaseVersionWithFormat, UserSettingsHelper.ApplicationTitle, this.CurrentSession.ClientVersionString);
@@ -266,7 +265,7 @@ namespace PelneRex.Client
                 }
 
                 // Start to listen for profile image loaded events.
-                this.CurrentSession.ProfileImages.ProfileImageLoaded += new ProfileImageLoadedEventHandler(this.ProfileImages_ProfileImageLoaded);
+                this.CurrentSession.ProfileImages.ProfileImageLoaded += new ProfileImages.ProfileImageLoadedEventHandler(this.ProfileImages_ProfileImageLoaded);
 
                 // Start to listen to pulse messages arriving from the server.
                 this.NotificationPulseMessages = new ObservableCollection<PulseMessageViewModel>();
@@ -1543,7 +1542,7 @@ namespace PelneRex.Client
                     {
                         SystemHealth = result.SystemHealth;
                         // Any state other than Healthy counts as a service issue.
-                        HasServiceIssues = result.SystemHealth.SystemHealth != PelneRex.Shared.HealthCheck.SystemHealth.Healthy;
+                        HasServiceIssues = result.SystemHealth.SystemHealth != PelneRex.Shared.HealthCheck.eSystemHealth.Healthy;
                     }
                 }
             }
@@ -1628,11 +1627,11 @@ namespace PelneRex.Client
             switch(severity)
             {
                 case UserMessageSeverity.Warning:
-                    iconSource = "/PelneRex.Resonance.ClientFramework;component/images/warnings_64.png"; break;
+                    iconSource = "/PelneRex.Client;component/images/warnings_64.png"; break;
                 case UserMessageSeverity.Error:
-                    iconSource = "/PelneRex.Resonance.ClientFramework;component/images/critical_64.png"; break;
+                    iconSource = "/PelneRex.Client;component/images/critical_64.png"; break;
                 default:
-                    iconSource = "/PelneRex.Resonance.ClientFramework;component/images/info_64.png"; break;
+                    iconSource = "/PelneRex.Client;component/images/info_64.png"; break;
             }
             try
             {
@@ -1877,7 +1876,7 @@ namespace PelneRex.Client
                         //show waiting cursor until settings are saved out
                         Mouse.OverrideCursor = Cursors.Wait;
 
-                        this.CurrentSession.AddAuditItem(new AuditItemSystemAccess(AuditItemSystemAccessSubType.Logout));
+                        this.CurrentSession.AddAuditItem(new AuditItemSystemAccess(AuditItemSystemAccessSubType.LogOut));
 
                         // save window size and user settings.
                         UIHelper.SaveWindowSize(string.Empty, this);
@@ -3676,7 +3675,7 @@ namespace PelneRex.Client
                         }
                         else
                         {
-                            this.NavigateToPage("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/AccessDeniedPage.xaml", PageNavigationMode.ReplaceCurrent);
+                            this.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/AccessDeniedPage.xaml", PageNavigationMode.ReplaceCurrent);
                         }
                     }
                 }
@@ -3925,7 +3924,7 @@ namespace PelneRex.Client
                 PelneRex.Resonance.ClientFramework.Converters.FileTypeToImageSourceConverter fileTypeToIconConverter = new PelneRex.Resonance.ClientFramework.Converters.FileTypeToImageSourceConverter();
 
                 var pulseMenu = new ContextMenu();
-                pulseMenu.Items.Add(new MenuItem { Header = Globalization.Shared.ViewPulseNotificationsWithEllipsis, Command = ResonanceCommands.ViewNotificationPulseMessages, Icon = new Image { Height = 20, Source = new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/pulse_64.png", UriKind.RelativeOrAbsolute)) } });
+                pulseMenu.Items.Add(new MenuItem { Header = Globalization.Shared.ViewPulseNotificationsWithEllipsis, Command = ResonanceCommands.ViewNotificationPulseMessages, Icon = new Image { Height = 20, Source = new BitmapImage(new Uri("/PelneRex.Client;component/images/pulse_64.png", UriKind.RelativeOrAbsolute)) } });
 
 
                 var context = this.GetCurrentFileContext();
@@ -3945,7 +3944,7 @@ namespace PelneRex.Client
                 }
                 else
                 {
-                    pulseMenu.Items.Add(new MenuItem { Header = Globalization.Shared.OpenPulseBrowserWithEllipsis, Command = ResonanceCommands.OpenPulseMessageBrowser, Icon = new Image { Height = 20, Source = new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/window_64.png", UriKind.RelativeOrAbsolute)) } });
+                    pulseMenu.Items.Add(new MenuItem { Header = Globalization.Shared.OpenPulseBrowserWithEllipsis, Command = ResonanceCommands.OpenPulseMessageBrowser, Icon = new Image { Height = 20, Source = new BitmapImage(new Uri("/PelneRex.Client;component/images/window_64.png", UriKind.RelativeOrAbsolute)) } });
                 }
 
                 pulseMenu.PlacementTarget = pulseButton;

@@ -14,13 +14,10 @@ using PelneRex.Resonance.ChannelPlugins.Eloqua.Commands;
 using PelneRex.Resonance.ChannelPlugins.Eloqua.Controls;
 using PelneRex.Resonance.ChannelPlugins.Eloqua.Folders;
 using PelneRex.Resonance.ChannelPlugins.Eloqua.OfflineChannelConfiguration;
-using PelneRex.Resonance.ChannelPlugins.Eloqua.Paging;
 using PelneRex.Resonance.ClientFramework.ChannelAdmin;
 using PelneRex.Resonance.ClientFramework.Execution;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.Interactions.DataFields;
-using PelneRex.Resonance.Process.Interactions.DataFields.IDataFields;
 using PelneRex.Shared;
 using System;
 using System.Threading;
@@ -42,8 +39,8 @@ namespace  PelneRex.Resonance.ChannelPlugins.Eloqua
         Type = "ChannelAdminDesigner",
         IsAdministrationRequired = false,
         IsDocumentDatabaseEnabled = true,
-        XAMLFileName = "/PelneRex.Resonance.EloquaClient;component/EloquaChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.EloquaClient;component/images/eloqua.png",
+        XAMLFileName = "/PelneRex.Client;component/EloquaChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/eloqua.png",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.EloquaChannelAdmin",
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.Eloqua")]
     public partial class EloquaChannelAdmin
@@ -83,7 +80,7 @@ namespace  PelneRex.Resonance.ChannelPlugins.Eloqua
         }
 
         public override string DisplayName => "Eloqua";
-        public override string Icon => "pack://application:,,,/PelneRex.Resonance.EloquaClient;component/images/eloqua.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/eloqua.png";
         public override string ContactKeyName => "Email Address";
         public override string ContactKeyPluralName => "Email Addresses";
         public override string Category => "Email";

@@ -24,5 +24,22 @@ namespace PelneRex.Shared
             var version = typeof(AssemblyMetadataHelper).Assembly.GetName().Version;
             return $"{version.Major}.{version.Minor}";
         }
+
+        /// <summary>
+        /// The build date the build server stamped on the running program (an assembly metadata entry
+        /// "VSTSBuildDate"), or null when it carries none.
+        /// </summary>
+        public static string GetVSTSBuildDate()
+        {
+            var assembly = Assembly.GetEntryAssembly() ?? typeof(AssemblyMetadataHelper).Assembly;
+            foreach (var metadata in assembly.GetCustomAttributes<AssemblyMetadataAttribute>())
+            {
+                if (metadata.Key == "VSTSBuildDate")
+                {
+                    return metadata.Value;
+                }
+            }
+            return null;
+        }
     }
 }

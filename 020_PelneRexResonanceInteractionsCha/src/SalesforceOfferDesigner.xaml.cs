@@ -29,10 +29,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Salesforce
 					TitleKey = "PelneRex.Plugins.Globalization.Shared.SalesforceComOfferDesigner",
 					IsAdministrationRequired = false,
 					Type = "OfferTemplateDesigner",
-					XAMLFileName = "/PelneRex.Resonance.SalesforceClient;component/SalesforceOfferDesigner.xaml",
+					XAMLFileName = "/PelneRex.Client;component/SalesforceOfferDesigner.xaml",
 					UserInterfaceObjectType =
 						"PelneRex.Resonance.ChannelPlugins.Salesforce.SalesforceTemplate, PelneRex.Resonance.Salesforce",
-					Icon = "pack://application:,,,/PelneRex.Resonance.SalesforceClient;component/images/salesforce.png")]
+					Icon = "pack://application:,,,/PelneRex.Client;component/images/salesforce.png")]
 	public partial class SalesforceOfferDesigner : OfferDesignerBase
 	{
 		public static RoutedCommand SyncToSalesforce =
@@ -72,7 +72,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Salesforce
 
 		public override string Icon
 		{
-			get { return "pack://application:,,,/PelneRex.Resonance.SalesforceClient;component/images/salesforce.png"; }
+			get { return "pack://application:,,,/PelneRex.Client;component/images/salesforce.png"; }
 		}
 
 		public override string TemplateName

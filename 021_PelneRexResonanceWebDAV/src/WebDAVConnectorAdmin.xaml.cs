@@ -1,5 +1,4 @@
 using PelneRex.Plugins;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework.ContentConnectorAdmin;
 using PelneRex.Resonance.ClientFramework.Controls;
@@ -13,6 +12,7 @@ using System.Windows.Controls;
 
 namespace PelneRex.Resonance.WebDAV
 {
+    using Globalization = global::PelneRex.Plugins.Globalization;
     /// <summary>
     /// Interaction logic for WebDAVConnectorAdmin.xaml
     /// </summary>
@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.WebDAV
 
         public override string DisplayName => Globalization.Shared.WebDAV;
 
-        public override string Icon => $"pack://application:,,,/PelneRex.Resonance.WebDAVClient;component/images/webdav-logo.png";
+        public override string Icon => $"pack://application:,,,/PelneRex.Client;component/images/webdav-logo.png";
 
         public override Type ObjectType => typeof(WebDAVConnector);
 

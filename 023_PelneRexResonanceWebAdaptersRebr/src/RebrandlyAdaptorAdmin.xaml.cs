@@ -21,7 +21,7 @@ namespace PelneRex.Resonance.WebAdapters.RebrandlyClient
         TitleKey = "PelneRex.Plugins.Globalization.Shared.RebrandlyAdapterAdmin",
         Type = "WebAdaptorDesigner",
         IsAdministrationRequired = false,
-        XAMLFileName = "/PelneRex.Resonance.WebAdapters.RebrandlyClient;component/RebrandlyAdaptorAdmin.xaml")]
+        XAMLFileName = "/PelneRex.Client;component/RebrandlyAdaptorAdmin.xaml")]
     public partial class RebrandlyAdaptorAdmin : WebAdaptorDesignerBase, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
@@ -47,7 +47,7 @@ namespace PelneRex.Resonance.WebAdapters.RebrandlyClient
 
         public override string DisplayName => "Rebrandly";
 
-        public override string Icon => "/PelneRex.Resonance.ClientFramework;component/images/webstats_64.png";
+        public override string Icon => "/PelneRex.Client;component/images/webstats_64.png";
 
         public override ISerializor CreateNewObjectInstance()
         {

@@ -21,6 +21,7 @@ using System.Windows.Input;
 
 namespace PelneRex.Resonance.ClientFramework
 {
+    using Client = global::PelneRex.Client;
     using Shared = PelneRex.Client.Globalization.Shared;
 
     /// <summary>

@@ -27,7 +27,7 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 // Pack URI into this assembly's images folder, so the image must stay there as a
                 // resource.
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/critical_64.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/critical_64.png";
             }
         }
 

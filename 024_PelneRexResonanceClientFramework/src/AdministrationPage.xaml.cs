@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using PelneRex.Client.Exceptions;
-using PelneRex.PoorMansTSqlFormatterLib;
 using PelneRex.Resonance.ClientFramework.Administration;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Helpers;
@@ -36,13 +35,14 @@ using System.Windows.Data;
 
 namespace PelneRex.Resonance.ClientFramework
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Interaction logic for AdministrationPage.xaml
     /// </summary>
     [ResonancePlugin(
     "595a4aaf-471d-49d8-b1d8-0251b74fabf4",
     IsAdministrationRequired = true,
-    XAMLFileName = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/AdministrationPage.xaml",
+    XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Pages/AdministrationPage.xaml",
     Type = "ClientPage")]
     public partial class AdministrationPage : ClientPage
     {
@@ -410,7 +410,7 @@ namespace PelneRex.Resonance.ClientFramework
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/config_128.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/altimages/config_128.png";
             }
         }
 
@@ -426,7 +426,7 @@ namespace PelneRex.Resonance.ClientFramework
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/AdministrationPage.xaml";
+                return "pack://application:,,,/PelneRex.Client;component/Pages/AdministrationPage.xaml";
             }
         }
 
@@ -562,7 +562,7 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 if (this.CanUserAccess(this.CurrentUser) == false)
                 {
-                    this.PageHost.NavigateToPage("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/AccessDeniedPage.xaml", PageNavigationMode.OpenInCurrentTab);
+                    this.PageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/AccessDeniedPage.xaml", PageNavigationMode.OpenInCurrentTab);
                 }
             }
             catch (Exception ex)
@@ -630,8 +630,8 @@ namespace PelneRex.Resonance.ClientFramework
                         bool hasChanges = false;
 
                         // A node counts as changed when its collection's persistence state is
-                        // anything but None. Nodes with no collection are never listed.
-                        if (node.InnerCollection != null && node.InnerCollection.PersistanceState != ePersistanceState.None)
+                        // anything but Unchanged. Nodes with no collection are never listed.
+                        if (node.InnerCollection != null && node.InnerCollection.PersistanceState != ePersistanceState.Unchanged)
                         {
                             hasChanges = true;
                         }

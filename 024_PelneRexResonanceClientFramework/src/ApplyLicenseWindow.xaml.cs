@@ -3,7 +3,6 @@
 using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.Behaviors;
-using PelneRex.Resonance.ClientFramework.Dialogs;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientFramework.ViewModels;
@@ -25,6 +24,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.ClientFramework
 {
+    using Client = global::PelneRex.Client;
     using Shared = PelneRex.Client.Globalization.Shared;
 
     [Guid("04E1AA2F-09ED-4677-9B63-A5FA63AEAC23")]
@@ -261,7 +261,7 @@ namespace PelneRex.Resonance.ClientFramework
                         // The dialog stays open after a successful upload, and the rows already
                         // shown still describe the old licence until the client restarts.
                         ClusterService.UpdateLicense(xmlRootNode);
-                        RPDialog.Show("License Uploaded", "The license file has been validated and uploaded successfully. Please restart the client application to pick up the new license details", icon: MessageBoxImage.Information);
+                        RPDialog.Show("License Uploaded", "The license file has been validated and uploaded successfully. Please restart the client application to pick up the new license details", dialogImage: MessageBoxImage.Information);
                     }
                     else
                     {
@@ -364,7 +364,7 @@ namespace PelneRex.Resonance.ClientFramework
             try
             {
                 RPDialog.Show(this, Client.Globalization.Shared.ClientUpdateError,
-                    $"{message}{Environment.NewLine}{Environment.NewLine}{ex.Message}", icon: MessageBoxImage.Information);
+                    $"{message}{Environment.NewLine}{Environment.NewLine}{ex.Message}", MessageBoxButton.OK, dialogImage: MessageBoxImage.Information);
                 // Setting DialogResult closes the window, so this must come after the message has
                 // been shown.
                 DialogResult = false;

@@ -4,6 +4,7 @@ using System.IO;
 
 namespace PelneRex.Resonance.ClientFramework
 {
+    using Shared = global::PelneRex.Shared;
 	public static class ClientConfigAccess
 	{
 		static ClientConfig _Configuration = new ClientConfig();

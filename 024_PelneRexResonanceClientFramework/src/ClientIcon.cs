@@ -10,14 +10,14 @@ namespace PelneRex.Resonance.ClientFramework
 	[Localizable(false)]
 	public class ClientIcons
 	{
-		public static string DefaultImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/document_64.png";
+		public static string DefaultImageSource = @"pack://application:,,,/PelneRex.Client;component/images/document_64.png";
 
 		/// <summary>
 		/// Fallback entries searched only after Icons finds no match.
 		/// </summary>
 		static List<ClientIcon> SystemIcons { get; set; } = new List<ClientIcon>
 		{
-			new ClientIcon { Name = "Not Set", ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/document_64.png" }
+			new ClientIcon { Name = "Not Set", ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/document_64.png" }
 		};
 
 		static ClientIcons()
@@ -28,97 +28,97 @@ namespace PelneRex.Resonance.ClientFramework
 				 new ClientIcon
 				 {
 					 Name = "Account",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/invoice_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/invoice_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Customer",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/administrator_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/administrator_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Family",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/group_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/group_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Household",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/home_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/home_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Individual",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/user_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/user_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Offer",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mail_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/mail_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Product",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/product_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/product_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Sale",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/credit_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/credit_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Table",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/table_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/table_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Orange Slice",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selectionrules/criterion1_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/selectionrules/criterion1_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Pink Slice",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selectionrules/criterion2_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/selectionrules/criterion2_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Marine Slice",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selectionrules/criterion3_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/selectionrules/criterion3_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Green Slice",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selectionrules/criterion4_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/selectionrules/criterion4_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Aqua Slice",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selectionrules/criterion5_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/selectionrules/criterion5_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Blue Slice",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selectionrules/criterion6_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/selectionrules/criterion6_64.png"
 				 },
 
 				 new ClientIcon
 				 {
 					 Name = "Yellow Slice",
-					 ImageSource = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selectionrules/criterion7_64.png"
+					 ImageSource = @"pack://application:,,,/PelneRex.Client;component/images/selectionrules/criterion7_64.png"
 				 },
 			};
 		}

@@ -1,5 +1,4 @@
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Tasks;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,6 +22,7 @@ using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.ClientFramework
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Holds the plugin registry shared by the whole client in static members: file type UI info,
     /// icons, display names, approvers and content insert types. An instance adds only the
@@ -274,7 +274,7 @@ namespace PelneRex.Resonance.ClientFramework
                             // icon their type's plugin supplies.
                             if (channel is ChannelControl)
                             {
-                                channelIcon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/template_mail_cancel_64.png";
+                                channelIcon = "pack://application:,,,/PelneRex.Client;component/images/template_mail_cancel_64.png";
                             }
                             else
                             {
@@ -375,7 +375,7 @@ namespace PelneRex.Resonance.ClientFramework
                     ClientPlugins.ContentInsertInfoList.Add("ForwardToSocial", new ContentInsertInfo()
                     {
                         TypeName = "ForwardToSocial",
-                        Icon = "/PelneRex.Resonance.ClientFramework;component/images/user_next_64.png",
+                        Icon = "/PelneRex.Client;component/images/user_next_64.png",
                         IsChooserAllowed = false,
                         IsEditAllowed = true,
                         IsViewFileInfoAllowed = false
@@ -383,7 +383,7 @@ namespace PelneRex.Resonance.ClientFramework
                     ClientPlugins.ContentInsertInfoList.Add("ForwardToFriend", new ContentInsertInfo()
                     {
                         TypeName = "ForwardToFriend",
-                        Icon = "/PelneRex.Resonance.ClientFramework;component/images/user_next_64.png",
+                        Icon = "/PelneRex.Client;component/images/user_next_64.png",
                         IsChooserAllowed = false,
                         IsEditAllowed = false,
                         IsViewFileInfoAllowed = false,
@@ -443,7 +443,7 @@ namespace PelneRex.Resonance.ClientFramework
         /// NavigationName, then Operations, then Configuration. Any failure is wrapped in a single
         /// client exception.
         /// </summary>
-        public ObservableCollection<TaskControlItem> GetTaskControlItems(bool usePrimaryOptions, RecentNavigations? recentNavigations = null)
+        public ObservableCollection<TaskControlItem> GetTaskControlItems(bool usePrimaryOptions = false, RecentNavigations? recentNavigations = null)
         {
             try
             {
@@ -506,18 +506,18 @@ namespace PelneRex.Resonance.ClientFramework
                         KeyTypeName = "Administration",
                         Name = AppSharedGlobalization.Configuration,
                         Description = AppSharedGlobalization.PerformConfigurationTasks,
-                        IconSource = "/PelneRex.Resonance.ClientFramework;component/images/configuration_64.png",
-                        AltIconSource = "/PelneRex.Resonance.ClientFramework;component/images/altimages/config_128.png",
+                        IconSource = "/PelneRex.Client;component/images/configuration_64.png",
+                        AltIconSource = "/PelneRex.Client;component/images/altimages/config_128.png",
                         CategoryName = "99:" + AppSharedGlobalization.Management
                     };
 
                     if (usePrimaryOptions)
                     {
-                        adminTask.SetPrimaryOption("Configuration", AppSharedGlobalization.OpenConfigurationWorkbench, "/PelneRex.Resonance.ClientFramework;component/images/configuration_64.png");
+                        adminTask.SetPrimaryOption("Configuration", AppSharedGlobalization.OpenConfigurationWorkbench, "/PelneRex.Client;component/images/configuration_64.png");
                     }
                     else
                     {
-                        adminTask.AddOption("Configuration", AppSharedGlobalization.OpenConfigurationWorkbench, "/PelneRex.Resonance.ClientFramework;component/images/configuration_64.png");
+                        adminTask.AddOption("Configuration", AppSharedGlobalization.OpenConfigurationWorkbench, "/PelneRex.Client;component/images/configuration_64.png");
                     }
                     return adminTask;
                 }
@@ -552,18 +552,18 @@ namespace PelneRex.Resonance.ClientFramework
                         KeyTypeName = "Operations",
                         Name = AppSharedGlobalization.Operations,
                         Description = AppSharedGlobalization.ViewSystemOperationalInformation,
-                        IconSource = "/PelneRex.Resonance.ClientFramework;component/images/operations_64.png",
-                        AltIconSource = "/PelneRex.Resonance.ClientFramework;component/images/altimages/operations_128.png",
+                        IconSource = "/PelneRex.Client;component/images/operations_64.png",
+                        AltIconSource = "/PelneRex.Client;component/images/altimages/operations_128.png",
                         CategoryName = "99:" + AppSharedGlobalization.Management
                     };
 
                     if (usePrimaryOptions)
                     {
-                        operationsTask.SetPrimaryOption("Operations", AppSharedGlobalization.OpenOperationsInterface, "/PelneRex.Resonance.ClientFramework;component/images/server_64.png");
+                        operationsTask.SetPrimaryOption("Operations", AppSharedGlobalization.OpenOperationsInterface, "/PelneRex.Client;component/images/server_64.png");
                     }
                     else
                     {
-                        operationsTask.AddOption("Operations", AppSharedGlobalization.OpenOperationsInterface, "/PelneRex.Resonance.ClientFramework;component/images/server_64.png");
+                        operationsTask.AddOption("Operations", AppSharedGlobalization.OpenOperationsInterface, "/PelneRex.Client;component/images/server_64.png");
                     }
                     return operationsTask;
                 }

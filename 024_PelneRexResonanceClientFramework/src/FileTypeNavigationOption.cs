@@ -32,7 +32,7 @@ namespace PelneRex.Resonance.ClientFramework
         /// Command-based option: the destination page is empty and the mode is switched to
         /// ExecuteNavigationCommand after the chained constructor sets OpenInNewTab.
         /// </summary>
-        public FileTypeNavigationOption(string name, string title, string iconImage, RoutedCommand navigationCommand, object navigationCommandParameter)
+        public FileTypeNavigationOption(string name, string title, string iconImage, RoutedCommand navigationCommand, object navigationCommandParameter = null)
             : this(name, title, iconImage, string.Empty)
         {
             this.NavigationCommand = navigationCommand;
@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 this.Permissions.Add(permission);
             }
-            this.SupportedDatabaseModes = new List<ClientDatabaseMode> { ClientDatabaseMode.Common, ClientDatabaseMode.DataOnly, ClientDatabaseMode.SchemaOnly };
+            this.SupportedDatabaseModes = new List<ClientDatabaseMode> { ClientDatabaseMode.SQL, ClientDatabaseMode.NoSQL, ClientDatabaseMode.NoSQLWithSQLAux };
             if (!string.IsNullOrEmpty(paramName))
             {
                 this.DefaultParameters.Add(paramName, paramValue);

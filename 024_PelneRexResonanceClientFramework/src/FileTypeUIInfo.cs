@@ -8,6 +8,7 @@ using System.Linq;
 
 namespace PelneRex.Resonance.ClientFramework
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Contains user interface elements associated with a particular file type name.
     /// </summary>
@@ -36,7 +37,7 @@ namespace PelneRex.Resonance.ClientFramework
             // RequireAll is only consulted once NavigationPermissions holds at least one entry.
             this.NavigationPermissionsRequirement = PermissionsRequirement.RequireAll;
             this.NavigationPermissions = new List<string>();
-            this.SupportedDatabaseModes = new List<ClientDatabaseMode> { ClientDatabaseMode.Common, ClientDatabaseMode.DataOnly, ClientDatabaseMode.SchemaOnly };
+            this.SupportedDatabaseModes = new List<ClientDatabaseMode> { ClientDatabaseMode.SQL, ClientDatabaseMode.NoSQL, ClientDatabaseMode.NoSQLWithSQLAux };
             this.IsNavigationVisible = true;
             this.SubTypeIconImages = new Dictionary<string, string>();
             this.CanOpenFromFileSystemDialog = false;

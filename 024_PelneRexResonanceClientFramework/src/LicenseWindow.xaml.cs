@@ -1,4 +1,3 @@
-using PelneRex.Client.Presentation.DynamicTemplating;
 using PelneRex.Shared;
 using System;
 using System.Diagnostics;
@@ -75,7 +74,7 @@ namespace PelneRex.Resonance.ClientFramework
                 if (e != null && e.Uri != null)
                 {
                     // Shell execute opens the link in the user's default handler.
-                    Process.Start(new ProcessStartInfo(e.Uri.ToString()) { UseShellExecute = true });
+                    System.Diagnostics.Process.Start(new ProcessStartInfo(e.Uri.ToString()) { UseShellExecute = true });
                 }
             }
             catch (Exception ex)

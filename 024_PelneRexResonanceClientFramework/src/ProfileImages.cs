@@ -51,7 +51,7 @@ namespace PelneRex.Resonance.ClientFramework
         /// Builds a new BitmapImage from the packaged placeholder on every read, so callers never
         /// share one instance.
         /// </summary>
-        public static BitmapSource DefaultProfileImage => new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/anonymous_64.png", UriKind.Relative));
+        public static BitmapSource DefaultProfileImage => new BitmapImage(new Uri("/PelneRex.Client;component/images/anonymous_64.png", UriKind.Relative));
 
         /// <summary>
         /// Returns the cached picture, or null while it is not yet loaded; a null return starts or

@@ -82,7 +82,7 @@ namespace PelneRex.Resonance.ClientFramework
             this.Result = MessageBoxResult.Cancel;
         }
 
-        public static MessageBoxResult Show(string title, string text, MessageBoxButton button, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage dialogImage = MessageBoxImage.Information, string overrideSuppressionText = null)
+        public static MessageBoxResult Show(string title, string text, MessageBoxButton button = MessageBoxButton.OK, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage dialogImage = MessageBoxImage.Information, string overrideSuppressionText = null)
         {
             return Show(null, title, text, button, allowUserToSuppress, overrideCopyClipboardToolTip, dialogImage, overrideSuppressionText);
         }
@@ -128,8 +128,8 @@ namespace PelneRex.Resonance.ClientFramework
             string title,
             string textPrefix,
             List<string> indentedLines,
-            string textSuffix,
-            MessageBoxButton button,
+            string textSuffix = null,
+            MessageBoxButton button = MessageBoxButton.OK,
             bool allowUserToSuppress = false,
             string overrideCopyClipboardToolTip = null,
             MessageBoxImage dialogImage = MessageBoxImage.Information,

@@ -31,7 +31,7 @@ namespace PelneRex.Resonance.ClientFramework
             this.TypeFilters = new ObservableCollection<string>();
             this.FileMetaSearchCriteria = new ObservableCollection<SearchCriteria>();
             this.OrganizationNodeFilters = new ObservableCollection<OrganizationNodeSearchItem>();
-            this.TemplateFilter = TemplateFilterEnum.Both;
+            this.TemplateFilter = TemplateFilterEnum.NoFilter;
         }
 
         public SearchAttributesParam(Guid hostID, string searchText)
@@ -202,7 +202,7 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 CurrentPage = this.CurrentPage,
                 FileMetaSearchCriteria = this.FileMetaSearchCriteria.ToList(),
-                ResultsOrder = SearchOrderBy.FileNameAlphabetical,
+                ResultsOrder = SearchOrderBy.TypeAndName,
                 OrganizationNodeFilters = this.OrganizationNodeFilters.ToList(),
                 PageSizeOverride = this.PageSizeOverride,
                 SearchString = this.SearchString,

@@ -1,7 +1,4 @@
-using PelneRex.Resonance.ClientFramework.Framework.Objects;
-using PelneRex.Resonance.ClientFramework.Services.Update;
 using PelneRex.Resonance.ClientFramework.Storage;
-using PelneRex.Resonance.ClientFramework.Storage.RecoveryStorage;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -22,6 +19,7 @@ using PelneRex.Client;
 
 namespace PelneRex.Resonance.ClientFramework
 {
+    using Globalization = global::PelneRex.Client.Globalization;
     /// <summary>
     /// Base for pages that edit one ISerializor item at a time. It loads shared reference data on a
     /// background worker, keeps the title in step with the item's name and saved state, asks about
@@ -883,14 +881,14 @@ namespace PelneRex.Resonance.ClientFramework
                             Title = string.Format(
                                 "{0}{1}",
                                 string.IsNullOrEmpty(CurrentItem.Name) ? Globalization.Shared.NoNameWithBrackets : CurrentItem.Name,
-                                CurrentItem.PersistanceState != ePersistanceState.Normal ? "*" : string.Empty);
+                                CurrentItem.PersistanceState != ePersistanceState.Unchanged ? "*" : string.Empty);
                         }
                         else
                         {
                             Title = string.Format(
                                 "{0}{1} - {2}",
                                 string.IsNullOrEmpty(CurrentItem.Name) ? Globalization.Shared.NoNameWithBrackets : CurrentItem.Name,
-                                CurrentItem.PersistanceState != ePersistanceState.Normal ? "*" : string.Empty,
+                                CurrentItem.PersistanceState != ePersistanceState.Unchanged ? "*" : string.Empty,
                                 PageTitle);
                         }
                     }));
@@ -911,7 +909,7 @@ namespace PelneRex.Resonance.ClientFramework
             get
             {
                 if ((CurrentItem != null) &&
-                    (CurrentItem.PersistanceState != ePersistanceState.Normal))
+                    (CurrentItem.PersistanceState != ePersistanceState.Unchanged))
                 {
                     return true;
                 }

@@ -3,49 +3,25 @@ using System.Collections.Generic;
 using PelneRex.Shared.Plugins;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Resonance.Process.Base.Step;
-using PelneRex.Resonance.Process.Dataflow.Step;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Process.Dataflow.Step.Filter;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Base;
-using PelneRex.Resonance.Process.Dataflow.Step.Value;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Resonance.Process.Dataflow.Step.Output;
-using PelneRex.Resonance.Process.Interactions.Email;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Shared.Miscellaneous;
-using PelneRex.Resonance.DocumentDatabase;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Client.Exceptions;
-using PelneRex.Resonance.SelectionRules.Actions;
 using PelneRex.Resonance.Process.Interactions.Web;
 using System.Linq;
-using PelneRex.Resonance.TextAnalytics;
 using PelneRex.Shared.Security;
-using PelneRex.Resonance.Decisions.JSON;
-using PelneRex.Resonance.Process.Dataflow.Multidomain;
-using PelneRex.Shared.Conversion;
-using PelneRex.Resonance.SelectionRules.Neo4j;
-using PelneRex.Resonance.SelectionRules.API;
 using PelneRex.Resonance.Shared.Modelling;
-using PelneRex.Resonance.Realtime;
-using PelneRex.Resonance.Shared.Reporting;
-using PelneRex.Resonance.DigitalAssetManagement;
-using PelneRex.Resonance.SmartAssets;
-using PelneRex.Resonance.ClientFramework.Designer.ModelProject;
-using PelneRex.Resonance.SmartAssets.Diagram;
-using PelneRex.Resonance.ClientFramework.Designer.SmartAssetDesigner.Dataflow.Find;
-using PelneRex.Resonance.SmartAssets.Table;
-using PelneRex.Resonance.Decisions.JSON.Environment;
+using PelneRex.Shared.Reporting;
 using PelneRex.Client.Globalization;
-using PelneRex.Resonance.Process.Interactions.Analysis;
 
 namespace PelneRex.Resonance.ClientFramework
 {
-    using Shared = PelneRex.Client.Globalization.Shared;
+    using Shared = global::PelneRex.Client.Globalization.Shared;
 
     /// <summary>
     /// Specifies UI descriptions for the standard file types that are built into Pulse.
@@ -90,7 +66,7 @@ namespace PelneRex.Resonance.ClientFramework
             var attributeType = new FileTypeUIInfo("Attribute")
             {
                 LocalizedFileTypeName = Shared.Attribute,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/atribute_64.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/atribute_64.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = false,
                 CanOpenPreviousVersion = false,
@@ -113,8 +89,8 @@ namespace PelneRex.Resonance.ClientFramework
                 },
                 LocalizedFileTypeName = Shared.Rules,
                 LocalizedCategory = "1:" + Shared.Audience, // This will cause the Selection Rule type to be hoisted up from the 'Audience' category.
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/rule_designer_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/rules_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/rule_designer_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/rules_128.png",
                 IsAddedToRecentItems = false,
                 CanOpenFromFileSystemDialog = false,
                 CanOpenPreviousVersion = false,
@@ -122,7 +98,7 @@ namespace PelneRex.Resonance.ClientFramework
                 NavigationID = new Guid("dc6bd3f7-dfa1-4912-907d-4467a0282d4c"),
                 NavigationName = Shared.Rules,
                 NavigationDescription = Shared.DesignAndManageRulesAndRealtimeDecisions,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/rule_designer_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/rule_designer_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsMultipleItems = true,
@@ -136,22 +112,22 @@ namespace PelneRex.Resonance.ClientFramework
             // refer to in the initializer above. Renaming an option here without renaming it there
             // leaves those properties pointing at a name that no option carries. The same pairing
             // holds for every type in this method.
-            ruleRepositoryType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Resonance.ClientFramework;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
+            ruleRepositoryType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Client;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
             // Open and design both go to SelectionRuleDesignerPage, and the extra "loadRule"
             // argument is all that separates them. FindExistingTab makes this option go to an
             // existing tab rather than always opening a new one.
-            ruleRepositoryType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenRuleOrPanel, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadRule", true)
+            ruleRepositoryType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenRuleOrPanel, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadRule", true)
             {
                 NavigationMode = PageNavigationMode.FindExistingTab
             });
             // This is the only rule option bound to a command instead of a page URI. Its label is
             // a literal, not a Shared string, so it is not switched by the culture override.
-            ruleRepositoryType.NavigationOptions.Add(new FileTypeNavigationOption("CreateNewAttribute", "Create New Attribute", "/PelneRex.Resonance.ClientFramework;component/images/add_attribute_64.png", ResonanceCommands.AddNewPrivateAttribute));
+            ruleRepositoryType.NavigationOptions.Add(new FileTypeNavigationOption("CreateNewAttribute", "Create New Attribute", "/PelneRex.Client;component/images/add_attribute_64.png", ResonanceCommands.AddNewPrivateAttribute));
             // Rule, Selection Rule, Analysis Panel, Realtime Decision, Decision Scorecard and
             // Workspace's own OpenItem all send "loadWorkspace" with true to
             // SelectionRuleDesignerPage. A change to how workspaces are opened has to be made in
             // all of these places.
-            ruleRepositoryType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Resonance.ClientFramework;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
+            ruleRepositoryType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Client;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
             
             // Rule.SelectionRule
             var ruleType = new FileTypeUIInfo("Selection Rule", "Selection Rule - Standard - Design")
@@ -159,10 +135,9 @@ namespace PelneRex.Resonance.ClientFramework
                 LocalizedFileTypeName = Shared.SelectionRule,
                 SupportedDatabaseModes = new List<PelneRex.Shared.ClientAccess.ClientDatabaseMode>
                 {
-                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.MSSQLServer,
-                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.PostgreSQL,
+                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.SQL,
                 },
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selrule_64.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/selrule_64.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 CanOpenPreviousVersion = true,
@@ -172,7 +147,7 @@ namespace PelneRex.Resonance.ClientFramework
                 NavigationID = new Guid("55e60377-7a4d-4783-ab89-70f607df8b03"),
                 NavigationName = Shared.SelectionRules,
                 NavigationDescription = Shared.DesignAndManageSelectionRules,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/selrule_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/selrule_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsMultipleItems = true,
@@ -184,18 +159,18 @@ namespace PelneRex.Resonance.ClientFramework
             // These repeat the rule repository's DesignItem and OpenItem options word for word, so
             // the two types open rules the same way. Changing one set without the other makes them
             // diverge.
-            ruleType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Resonance.ClientFramework;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
-            ruleType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenRuleOrPanel, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadRule", true)
+            ruleType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Client;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
+            ruleType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenRuleOrPanel, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadRule", true)
             {
                 NavigationMode = PageNavigationMode.FindExistingTab
             });
             // Among the rule types, only the selection rule has a CreateItem option. It uses the
             // same page as open, with "createRule" as the argument.
-            ruleType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewSelectionRule, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "createRule", true)
+            ruleType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewSelectionRule, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "createRule", true)
             {
                 NavigationMode = PageNavigationMode.FindExistingTab
             });
-            ruleType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Resonance.ClientFramework;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
+            ruleType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Client;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
             // FileTypeName and LocalizedFileTypeName are copied from ruleType after its
             // initializer has run, so they carry "Selection Rule" and the localized name captured
             // at construction. CreatePlaceholder holds a method group, and the method is not
@@ -206,7 +181,7 @@ namespace PelneRex.Resonance.ClientFramework
                 Name = "SelectionRulePlaceholder",
                 FileTypeName = ruleType.FileTypeName,
                 LocalizedFileTypeName = ruleType.LocalizedFileTypeName,
-                Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png",
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/v5/dark/new.png",
                 Title = Shared.CreateNewSelectionRulePlaceholder,
                 DialogTitle = Shared.SaveNewSelectionRuleAs,
                 CreatePlaceholder = OnCreateSelectionRulePlaceholder,
@@ -225,7 +200,7 @@ namespace PelneRex.Resonance.ClientFramework
                     "Realtime Decision - Design"
                 },
                 LocalizedFileTypeName = Shared.Workspace,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/bring_to_front_64.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/bring_to_front_64.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
@@ -237,10 +212,10 @@ namespace PelneRex.Resonance.ClientFramework
             // The label is a literal, so unlike the other design labels it is not switched by the
             // culture override. The page is the same selection rule designer that the rule types
             // use.
-            workspaceType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", "Open Rule Designer", "/PelneRex.Resonance.ClientFramework;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
+            workspaceType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", "Open Rule Designer", "/PelneRex.Client;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
             // Opening a workspace sends "loadWorkspace" with true, the same as the OpenWorkspace
             // option that each rule type carries.
-            workspaceType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenWorkspace, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
+            workspaceType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenWorkspace, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
 
             // Rule.Panel
             var analysisPanelType = new FileTypeUIInfo("Analysis Panel", "Analysis Panel - Design")
@@ -248,10 +223,9 @@ namespace PelneRex.Resonance.ClientFramework
                 LocalizedFileTypeName = Shared.AnalysisPanel,
                 SupportedDatabaseModes = new List<PelneRex.Shared.ClientAccess.ClientDatabaseMode>
                 {
-                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.MSSQLServer,
-                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.PostgreSQL,
+                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.SQL,
                 },
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/market_analysis_64.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/market_analysis_64.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 CanPopOut = true,
@@ -262,30 +236,30 @@ namespace PelneRex.Resonance.ClientFramework
                 DesignerSupportsMultipleItems = true,
                 PrimaryNavigationOptionName = "DesignItem",
             };
-            analysisPanelType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Resonance.ClientFramework;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
+            analysisPanelType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Client;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
             // This overload passes the type's own FileTypeName, "Analysis Panel", instead of true.
             // The realtime decision and scorecard options do the same with their names, so
             // renaming one of those types means updating this string too.
-            analysisPanelType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenAnalysisPanel, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "openItem", "Analysis Panel")
+            analysisPanelType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenAnalysisPanel, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "openItem", "Analysis Panel")
             {
                 NavigationMode = PageNavigationMode.FindExistingTab
             });
-            analysisPanelType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Resonance.ClientFramework;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
+            analysisPanelType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Client;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
             // Sub-type icons are keyed by sub-type name. A sub-type with no key here gets no entry
             // of its own in this map.
-            analysisPanelType.SubTypeIconImages.Add("Venn Diagram", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/vennset2_64.png");
-            analysisPanelType.SubTypeIconImages.Add("Chart", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/chart_64.png");
-            analysisPanelType.SubTypeIconImages.Add("Crosstab", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/table_64.png");
-            analysisPanelType.SubTypeIconImages.Add("Pivot Table", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/table_refresh_64.png");
+            analysisPanelType.SubTypeIconImages.Add("Venn Diagram", "pack://application:,,,/PelneRex.Client;component/images/vennset2_64.png");
+            analysisPanelType.SubTypeIconImages.Add("Chart", "pack://application:,,,/PelneRex.Client;component/images/chart_64.png");
+            analysisPanelType.SubTypeIconImages.Add("Crosstab", "pack://application:,,,/PelneRex.Client;component/images/table_64.png");
+            analysisPanelType.SubTypeIconImages.Add("Pivot Table", "pack://application:,,,/PelneRex.Client;component/images/table_refresh_64.png");
             // This icon comes from the PelneRex.Resonance.AnalysisClient assembly, unlike the
             // other icons here. The pack URI only resolves if that assembly can be loaded.
-            analysisPanelType.SubTypeIconImages.Add("Word Cloud", "pack://application:,,,/PelneRex.Resonance.AnalysisClient;component/images/clouds_64.png");
+            analysisPanelType.SubTypeIconImages.Add("Word Cloud", "pack://application:,,,/PelneRex.Client;component/images/clouds_64.png");
 
             // Rule.RealtimeDecision
             var realtimeDecisionType = new FileTypeUIInfo("Realtime Decision", "Realtime Decision - Design")
             {
                 LocalizedFileTypeName = Shared.RealtimeDecision,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_64.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/kernel_64.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 CanPopOut = true,
@@ -294,51 +268,51 @@ namespace PelneRex.Resonance.ClientFramework
                 NavigationID = new Guid("94df90d4-f44c-4cd6-85ad-12ab2c919921"),
                 NavigationName = Shared.RealtimeDecisions,
                 NavigationDescription = Shared.DesignAndManageRealtimeDecisions,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/kernel_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/kernel_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsMultipleItems = true,
                 PrimaryNavigationOptionName = "DesignItem",
             };
-            realtimeDecisionType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Resonance.ClientFramework;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
+            realtimeDecisionType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Client;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
             // The second string equals this type's FileTypeName, "Realtime Decision", as the
             // analysis panel and scorecard options do with theirs.
-            realtimeDecisionType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenRealtimeDecisionOrScorecard, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "openItem", "Realtime Decision")
+            realtimeDecisionType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenRealtimeDecisionOrScorecard, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "openItem", "Realtime Decision")
             {
                 NavigationMode = PageNavigationMode.FindExistingTab
             });
-            realtimeDecisionType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Resonance.ClientFramework;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
+            realtimeDecisionType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Client;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
             // This is the same hidden ViewItemDetail option that interactions and assets register.
             // Its label is a literal string and is not localized.
-            realtimeDecisionType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", "View Rule Realtime Report", "/PelneRex.Resonance.ClientFramework;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/PublishedItemDetailPage.xaml")
+            realtimeDecisionType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", "View Rule Realtime Report", "/PelneRex.Client;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/PublishedItemDetailPage.xaml")
             {
                 IsVisible = false
             });
             // "Interaction offer" and "Orchestration" share one icon, as do "Web" and "Web
             // events". Changing one file changes both entries.
-            realtimeDecisionType.SubTypeIconImages.Add("Interaction offer", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_offer_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Orchestration", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_offer_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Web tracking", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_webstats_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Facebook", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_facebook_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Database decision", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_data_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Attribute list", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_meta_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Date and time", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_clock_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Geolocation", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_world_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Web", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_lightning_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Web events", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_lightning_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("JSON decision", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_json_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Content decision", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_content_64.png");
-            realtimeDecisionType.SubTypeIconImages.Add("Selection rule", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_SR_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Interaction offer", "pack://application:,,,/PelneRex.Client;component/images/kernel_offer_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Orchestration", "pack://application:,,,/PelneRex.Client;component/images/kernel_offer_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Web tracking", "pack://application:,,,/PelneRex.Client;component/images/kernel_webstats_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Facebook", "pack://application:,,,/PelneRex.Client;component/images/kernel_facebook_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Database decision", "pack://application:,,,/PelneRex.Client;component/images/kernel_data_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Attribute list", "pack://application:,,,/PelneRex.Client;component/images/kernel_meta_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Date and time", "pack://application:,,,/PelneRex.Client;component/images/kernel_clock_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Geolocation", "pack://application:,,,/PelneRex.Client;component/images/kernel_world_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Web", "pack://application:,,,/PelneRex.Client;component/images/kernel_lightning_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Web events", "pack://application:,,,/PelneRex.Client;component/images/kernel_lightning_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("JSON decision", "pack://application:,,,/PelneRex.Client;component/images/kernel_json_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Content decision", "pack://application:,,,/PelneRex.Client;component/images/kernel_content_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Selection rule", "pack://application:,,,/PelneRex.Client;component/images/kernel_SR_64.png");
             // The resource is named kernal_ here, unlike the kernel_ icons above. A pack URI has
             // to match the resource name exactly, so the path must follow whatever the resource
             // file is actually called.
-            realtimeDecisionType.SubTypeIconImages.Add("Model score", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernal_modelscore_64.png");
+            realtimeDecisionType.SubTypeIconImages.Add("Model score", "pack://application:,,,/PelneRex.Client;component/images/kernal_modelscore_64.png");
 
             // Rule.Scorecard
             var decisionScCType = new FileTypeUIInfo("Decision Scorecard", "Realtime Decision - Design")
             {
                 LocalizedFileTypeName = Shared.DecisionScorecard,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/scorecard_64.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/scorecard_64.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 CanPopOut = true,
@@ -351,48 +325,48 @@ namespace PelneRex.Resonance.ClientFramework
             // Design goes to SelectionRuleDesignerPage, but OpenItem below goes to
             // DecisionRuleDesignerPage. The scorecard is the only rule sub-type that opens on a
             // different page from the one it designs on.
-            decisionScCType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Resonance.ClientFramework;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
+            decisionScCType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSelectionDesigner, "/PelneRex.Client;component/images/rule_designer_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml"));
             // The string passed is "Decision Scorecard", the type's FileTypeName. The type itself
             // is built with the realtime decision permission name, not one of its own.
-            decisionScCType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenDecisionScorecard, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DecisionRuleDesignerPage.xaml", "openItem", "Decision Scorecard")
+            decisionScCType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenDecisionScorecard, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/DecisionRuleDesignerPage.xaml", "openItem", "Decision Scorecard")
             {
                 NavigationMode = PageNavigationMode.FindExistingTab
             });
-            decisionScCType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Resonance.ClientFramework;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
+            decisionScCType.NavigationOptions.Add(new FileTypeNavigationOption("OpenWorkspace", Shared.OpenWorkspace, "/PelneRex.Client;component/images/workspace_open_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SelectionRuleDesignerPage.xaml", "loadWorkspace", true));
 
             // Audience
             var audienceType = new FileTypeUIInfo("Audience", "Audience - Design")
             {
                 LocalizedFileTypeName = Shared.Audience,
                 LocalizedCategory = "1:" + Shared.Audience,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/relationship_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/audiences_128.png",
-                TemplateIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/template/audience_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/relationship_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/audiences_128.png",
+                TemplateIconImage = "pack://application:,,,/PelneRex.Client;component/images/template/audience_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("69cfcb5a-7af0-4c03-86e7-1932fc6ac9dd"),
                 NavigationName = Shared.Audiences,
                 NavigationDescription = Shared.DesignAndManageAudiencesAndSegmentsThatCompriseThem,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/relationship_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/relationship_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsCreateAndLinkItem = true,
                 IsCreatePlaceholderSupported = true,
                 PrimaryNavigationOptionName = "DesignItem",
             };
-            audienceType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenAudienceDesigner, "/PelneRex.Resonance.ClientFramework;component/images/relationship_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DataflowDesignerPage.xaml"));
+            audienceType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenAudienceDesigner, "/PelneRex.Client;component/images/relationship_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/DataflowDesignerPage.xaml"));
             // Audiences are created and opened on DataflowDesignerPage with "createProcess" and
             // "loadProcess". The placeholder below builds a DataflowTemplate, the object behind an
             // audience.
-            audienceType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewAudience, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DataflowDesignerPage.xaml", "createProcess", true));
-            audienceType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenAudience, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DataflowDesignerPage.xaml", "loadProcess", true));
+            audienceType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewAudience, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/DataflowDesignerPage.xaml", "createProcess", true));
+            audienceType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenAudience, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/DataflowDesignerPage.xaml", "loadProcess", true));
             audienceType.PlaceholderOptions.Add(new FileTypePlaceholderOption
             {
                 Name = "DataflowTemplatePlaceholder",
                 FileTypeName = audienceType.FileTypeName,
                 LocalizedFileTypeName = audienceType.LocalizedFileTypeName,
-                Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png",
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/v5/dark/new.png",
                 Title = Shared.CreateNewAudiencePlaceholder,
                 DialogTitle = Shared.SaveNewAudienceAs,
                 CreatePlaceholder = OnCreateDataflowTemplatePlaceholder,
@@ -403,9 +377,9 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = Shared.Offer,
                 LocalizedCategory = "2:" + Shared.Content,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/offer_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/offer_128.png",
-                TemplateIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/template/offer_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/offer_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/offer_128.png",
+                TemplateIconImage = "pack://application:,,,/PelneRex.Client;component/images/template/offer_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 CanOpenPreviousVersion = true,
@@ -413,7 +387,7 @@ namespace PelneRex.Resonance.ClientFramework
                 NavigationID = new Guid("2d45d052-0a85-421e-9f6c-4d302c10eaf5"),
                 NavigationName = Shared.Offers,
                 NavigationDescription = Shared.DesignAndViewOffersForMultichannelFulfillment,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/offer_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/offer_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsCreateAndLinkItem = true,
@@ -421,9 +395,9 @@ namespace PelneRex.Resonance.ClientFramework
                 IsCreatePlaceholderSupported = true,
                 PrimaryNavigationOptionName = "DesignItem",
             };
-            offerType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenOfferDesigner, "/PelneRex.Resonance.ClientFramework;component/images/offer_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/OfferDesignerPage.xaml"));
-            offerType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewOffer, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/OfferDesignerPage.xaml", "createOffer", true));
-            offerType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenOffer, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/OfferDesignerPage.xaml", "loadOffer", true));
+            offerType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenOfferDesigner, "/PelneRex.Client;component/images/offer_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/OfferDesignerPage.xaml"));
+            offerType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewOffer, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/OfferDesignerPage.xaml", "createOffer", true));
+            offerType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenOffer, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/OfferDesignerPage.xaml", "loadOffer", true));
             // This is the only placeholder option with a Category, Email. OnCreateOfferPlaceholder
             // matches it by attaching an email template.
             offerType.PlaceholderOptions.Add(new FileTypePlaceholderOption
@@ -431,7 +405,7 @@ namespace PelneRex.Resonance.ClientFramework
                 Name = "OfferEmailPlaceholder",
                 FileTypeName = offerType.FileTypeName,
                 LocalizedFileTypeName = offerType.LocalizedFileTypeName,
-                Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png",
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/v5/dark/new.png",
                 Title = Shared.CreateNewEmailOfferPlaceholder,
                 DialogTitle = Shared.SaveNewOfferAs,
                 Category = Shared.Email,
@@ -443,16 +417,16 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = Shared.Interaction,
                 LocalizedCategory = "3:" + Shared.Orchestration, // I like that Interaction gets hoisted up to the top of this category.
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/interaction_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/interactions_128.png",
-                TemplateIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/template/interaction_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/interaction_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/interactions_128.png",
+                TemplateIconImage = "pack://application:,,,/PelneRex.Client;component/images/template/interaction_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("6aa29759-1688-4a9e-a3d6-234d58e111b6"),
                 NavigationName = Shared.Interactions,
                 NavigationDescription = Shared.DesignExecuteAndViewMultipleWorkflowsWithinAnInteraction,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/interaction_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/interaction_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 CanHaveAssociatedJobs = true,
@@ -462,20 +436,20 @@ namespace PelneRex.Resonance.ClientFramework
             // option gets no permission. A user without build rights can still open an
             // interaction. The type sets no NavigationPermissions of its own, so these per-option
             // lists are the only interaction permissions added in this method.
-            var interactionEditDesignNavOption = new FileTypeNavigationOption("DesignItem", Shared.OpenInteractionDesigner, "/PelneRex.Resonance.ClientFramework;component/images/interaction_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/InteractionDesignerPage.xaml");
+            var interactionEditDesignNavOption = new FileTypeNavigationOption("DesignItem", Shared.OpenInteractionDesigner, "/PelneRex.Client;component/images/interaction_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/InteractionDesignerPage.xaml");
             interactionEditDesignNavOption.Permissions.Add("Interaction - Build");
             interactionType.NavigationOptions.Add(interactionEditDesignNavOption);
-            var interactionCreateDesignNavOption = new FileTypeNavigationOption("CreateItem", Shared.CreateNewInteraction, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/InteractionDesignerPage.xaml", "createInteraction", true);
+            var interactionCreateDesignNavOption = new FileTypeNavigationOption("CreateItem", Shared.CreateNewInteraction, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/InteractionDesignerPage.xaml", "createInteraction", true);
             interactionCreateDesignNavOption.Permissions.Add("Interaction - Build");
             interactionType.NavigationOptions.Add(interactionCreateDesignNavOption);
             // No permission is added to the open option, so opening an interaction is not gated
             // here.
-            var interactionViewDesignNavOption = new FileTypeNavigationOption("OpenItem", Shared.OpenInteraction, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/InteractionDesignerPage.xaml", "loadInteraction", true);
+            var interactionViewDesignNavOption = new FileTypeNavigationOption("OpenItem", Shared.OpenInteraction, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/InteractionDesignerPage.xaml", "loadInteraction", true);
             interactionType.NavigationOptions.Add(interactionViewDesignNavOption);
             // Hidden by IsVisible = false but still registered as ViewItemDetail. Realtime
             // decisions, assets, smart assets and landing pages register the same hidden option,
             // all pointing to PublishedItemDetailPage.
-            interactionType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", "View Interaction Details", "/PelneRex.Resonance.ClientFramework;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/PublishedItemDetailPage.xaml")
+            interactionType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", "View Interaction Details", "/PelneRex.Client;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/PublishedItemDetailPage.xaml")
             {
                 IsVisible = false
             });
@@ -485,21 +459,21 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = "Data Connector",
                 LocalizedCategory = "3:" + Shared.Orchestration,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/dataconnectors_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/dataconnectors_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/dataconnectors_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/dataconnectors_128.png",
                 IsAddedToRecentItems = false,
                 CanOpenFromFileSystemDialog = false,
                 NavigationID = new Guid("ba36f717-1bb3-4ad6-b467-da2cf7c18df1"),
                 NavigationName = "Data Connectors",
                 NavigationDescription = "Connect NORTALIA with external providers to transfer and synchronize data",
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/dataconnectors_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/dataconnectors_64.png",
                 DesignNavigationOptionName = "ViewItem",
                 PrimaryNavigationOptionName = "ViewItem",
             };
             // The only option is ViewItem, which is both the design and the primary option. No
             // OpenNavigationOptionName is set for this type. Labels and the description are
             // literals, not localized strings.
-            dataConnectorType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItem", "Open Data Connectors", "/PelneRex.Resonance.ClientFramework;component/images/dataconnectors_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DataListSyncPage.xaml"));
+            dataConnectorType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItem", "Open Data Connectors", "/PelneRex.Client;component/images/dataconnectors_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/DataListSyncPage.xaml"));
 
             // Realtime Context
             var realTimeLayout = new FileTypeUIInfo("Realtime Context")
@@ -508,29 +482,29 @@ namespace PelneRex.Resonance.ClientFramework
                 NavigationPermissions = { "Realtime Layouts - Design", "Realtime Layouts - Limited Design" },
                 LocalizedFileTypeName = "Realtime Layout",
                 LocalizedCategory = "3:" + Shared.Orchestration,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/realtime_contexts_128.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/realtimecontexts_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/realtime_contexts_128.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/realtimecontexts_128.png",
                 IsAddedToRecentItems = false,
                 CanOpenFromFileSystemDialog = true,
                 NavigationID = new Guid("cb10010f-b52f-473c-ae42-5a42542ab8f8"),
                 NavigationName = "Realtime Layouts",
                 NavigationDescription = "Manage Realtime Layouts and their use in accessing Smart Assets",
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/realtime_contexts_128.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/realtime_contexts_128.png",
                 DesignNavigationOptionName = "ViewItem",
                 PrimaryNavigationOptionName = "ViewItem",
             };
             // The type's navigation is shown when either layout permission is held, because the
             // requirement is RequireAny. Its single option, ViewItem, serves as both design and
             // primary option.
-            realTimeLayout.NavigationOptions.Add(new FileTypeNavigationOption("ViewItem", "Open Realtime Layouts", "/PelneRex.Resonance.ClientFramework;component/images/realtime_contexts_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/RealtimeContextsPage.xaml"));
+            realTimeLayout.NavigationOptions.Add(new FileTypeNavigationOption("ViewItem", "Open Realtime Layouts", "/PelneRex.Client;component/images/realtime_contexts_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/RealtimeContextsPage.xaml"));
 
             // Digital Asset
             var assetType = new FileTypeUIInfo("Asset", "Asset - Design")
             {
                 LocalizedFileTypeName = "Asset",
                 LocalizedCategory = "2:" + Shared.Content,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/full_screen_reading_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/digi_assets_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/full_screen_reading_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/digi_assets_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 CanOpenPreviousVersion = true,
@@ -538,34 +512,34 @@ namespace PelneRex.Resonance.ClientFramework
                 NavigationID = new Guid("ed673ee2-9ec9-4433-9aa5-0f64b7bc71cb"),
                 NavigationName = "Assets",
                 NavigationDescription = "Design and manage assets such as text, HTML and images",
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/full_screen_reading_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/full_screen_reading_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 PrimaryNavigationOptionName = "DesignItem",
             };
             // Rich Text, Audio and Video get icons but no create option below; new assets can only
             // be created as text, HTML, image, web form or localization.
-            assetType.SubTypeIconImages.Add("Text", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/watermark_64.png");
-            assetType.SubTypeIconImages.Add("HTML", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/template_64.png");
+            assetType.SubTypeIconImages.Add("Text", "pack://application:,,,/PelneRex.Client;component/images/watermark_64.png");
+            assetType.SubTypeIconImages.Add("HTML", "pack://application:,,,/PelneRex.Client;component/images/template_64.png");
             // Rich Text reuses mini_sites_64, the same file as the landing page type's icon.
-            assetType.SubTypeIconImages.Add("Rich Text", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mini_sites_64.png");
-            assetType.SubTypeIconImages.Add("Image", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/image_field_64.png");
-            assetType.SubTypeIconImages.Add("Web Form", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/web_form_64.png");
-            assetType.SubTypeIconImages.Add("Localization", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/v6/dark/local_asset.png");
-            assetType.SubTypeIconImages.Add("Audio", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/music_64.png");
-            assetType.SubTypeIconImages.Add("Video", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/video_64.png");
-            assetType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", "Open Asset Designer", "/PelneRex.Resonance.ClientFramework;component/images/full_screen_reading_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DigitalAssetManagementPage.xaml"));
+            assetType.SubTypeIconImages.Add("Rich Text", "pack://application:,,,/PelneRex.Client;component/images/mini_sites_64.png");
+            assetType.SubTypeIconImages.Add("Image", "pack://application:,,,/PelneRex.Client;component/images/image_field_64.png");
+            assetType.SubTypeIconImages.Add("Web Form", "pack://application:,,,/PelneRex.Client;component/images/web_form_64.png");
+            assetType.SubTypeIconImages.Add("Localization", "pack://application:,,,/PelneRex.Client;component/images/v6/dark/local_asset.png");
+            assetType.SubTypeIconImages.Add("Audio", "pack://application:,,,/PelneRex.Client;component/images/music_64.png");
+            assetType.SubTypeIconImages.Add("Video", "pack://application:,,,/PelneRex.Client;component/images/video_64.png");
+            assetType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", "Open Asset Designer", "/PelneRex.Client;component/images/full_screen_reading_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/DigitalAssetManagementPage.xaml"));
             // The sub-type strings passed here are lower-case, such as "text", "html", "webform"
             // and "localisation". They are not the same strings as the keys in SubTypeIconImages,
             // such as "Text", "HTML", "Web Form" and "Localization". The last argument is a
             // separate design permission for each sub-type.
-            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateTextItem", Shared.CreateNewTextAsset, "/PelneRex.Resonance.ClientFramework;component/images/watermark_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "text", "Asset - Text - Design"));
-            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateHTMLItem", Shared.CreateNewHtmlAsset, "/PelneRex.Resonance.ClientFramework;component/images/template_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "html", "Asset - HTML - Design"));
-            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateImageItem", Shared.CreateNewImageAsset, "/PelneRex.Resonance.ClientFramework;component/images/image_field_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "image", "Asset - Image - Design"));
-            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateWebFormItem", Shared.CreateNewWebForm, "/PelneRex.Resonance.ClientFramework;component/images/web_form_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "webform", "Asset - Web Form - Design"));
-            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateLocalisationItem", Shared.CreateNewLocalisationAsset, "/PelneRex.Resonance.ClientFramework;component/images/v6/dark/local_asset.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "localisation", "Asset - Localization - Design"));
-            assetType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenAsset, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DigitalAssetManagementPage.xaml", "openItem", true));
-            assetType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", Shared.ViewDigitalAssetDetails, "/PelneRex.Resonance.ClientFramework;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/PublishedItemDetailPage.xaml")
+            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateTextItem", Shared.CreateNewTextAsset, "/PelneRex.Client;component/images/watermark_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "text", "Asset - Text - Design"));
+            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateHTMLItem", Shared.CreateNewHtmlAsset, "/PelneRex.Client;component/images/template_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "html", "Asset - HTML - Design"));
+            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateImageItem", Shared.CreateNewImageAsset, "/PelneRex.Client;component/images/image_field_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "image", "Asset - Image - Design"));
+            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateWebFormItem", Shared.CreateNewWebForm, "/PelneRex.Client;component/images/web_form_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "webform", "Asset - Web Form - Design"));
+            assetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateLocalisationItem", Shared.CreateNewLocalisationAsset, "/PelneRex.Client;component/images/v6/dark/local_asset.png", "pack://application:,,,/PelneRex.Client;component/Pages/DigitalAssetManagementPage.xaml", "createNewItem", "localisation", "Asset - Localization - Design"));
+            assetType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenAsset, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/DigitalAssetManagementPage.xaml", "openItem", true));
+            assetType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", Shared.ViewDigitalAssetDetails, "/PelneRex.Client;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/PublishedItemDetailPage.xaml")
             {
                 IsVisible = false
             });
@@ -575,8 +549,8 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = "Smart Asset",
                 LocalizedCategory = "2:" + Shared.Content,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/messagelist_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/message_lists_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/messagelist_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/message_lists_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 CanOpenPreviousVersion = true,
@@ -584,38 +558,38 @@ namespace PelneRex.Resonance.ClientFramework
                 NavigationID = new Guid("32042d38-c824-4185-a9c1-0504d2666c95"),
                 NavigationName = "Smart Assets",
                 NavigationDescription = "Design and manage smart assets to build and publish personalized content",
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/messagelist_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/messagelist_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 PrimaryNavigationOptionName = "DesignItem",
             };
-            SmartAssetType.SubTypeIconImages.Add("Attribute", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/smartasset_attribute_128.png");
-            SmartAssetType.SubTypeIconImages.Add("Audience Segment", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/smartasset_audience_128.png");
-            SmartAssetType.SubTypeIconImages.Add("Rule", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/smartasset_rule_128.png");
-            SmartAssetType.SubTypeIconImages.Add("Model", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/smartasset_model_128.png");
-            SmartAssetType.SubTypeIconImages.Add("Goal", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/smartasset_goal_128.png");
-            SmartAssetType.SubTypeIconImages.Add("Recommendation", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/smartasset_recom_128.png");
-            SmartAssetType.SubTypeIconImages.Add("Table", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/insert_table_64.png");
+            SmartAssetType.SubTypeIconImages.Add("Attribute", "pack://application:,,,/PelneRex.Client;component/images/smartasset_attribute_128.png");
+            SmartAssetType.SubTypeIconImages.Add("Audience Segment", "pack://application:,,,/PelneRex.Client;component/images/smartasset_audience_128.png");
+            SmartAssetType.SubTypeIconImages.Add("Rule", "pack://application:,,,/PelneRex.Client;component/images/smartasset_rule_128.png");
+            SmartAssetType.SubTypeIconImages.Add("Model", "pack://application:,,,/PelneRex.Client;component/images/smartasset_model_128.png");
+            SmartAssetType.SubTypeIconImages.Add("Goal", "pack://application:,,,/PelneRex.Client;component/images/smartasset_goal_128.png");
+            SmartAssetType.SubTypeIconImages.Add("Recommendation", "pack://application:,,,/PelneRex.Client;component/images/smartasset_recom_128.png");
+            SmartAssetType.SubTypeIconImages.Add("Table", "pack://application:,,,/PelneRex.Client;component/images/insert_table_64.png");
             // The file name contains a space. The CreateTagItem option uses the same path, so both
             // must change together.
-            SmartAssetType.SubTypeIconImages.Add("Tag", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/audience metadata_128.png");
-            SmartAssetType.SubTypeIconImages.Add("Advanced", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/smartasset_advanced_128.png");
+            SmartAssetType.SubTypeIconImages.Add("Tag", "pack://application:,,,/PelneRex.Client;component/images/audience metadata_128.png");
+            SmartAssetType.SubTypeIconImages.Add("Advanced", "pack://application:,,,/PelneRex.Client;component/images/smartasset_advanced_128.png");
 
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", "Open Smart Asset Designer", "/PelneRex.Resonance.ClientFramework;component/images/messagelist_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", "Open Smart Asset Designer", "/PelneRex.Client;component/images/messagelist_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml"));
             // Each create option pairs a lower-case sub-type string with its own "Smart Asset - …
             // - Design" permission. The option names use Recommender where the icon key says
             // Recommendation.
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateAttributeItem", "Create New Attribute Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/smartasset_attribute_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "attribute", "Smart Asset - Attribute - Design"));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateAudienceSegmentItem", "Create New Audience Segment Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/smartasset_audience_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "audiencesegment", "Smart Asset - Audience Segment - Design"));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateRuleItem", "Create New Rule Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/smartasset_rule_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "rule", "Smart Asset - Rule - Design"));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateModelItem", "Create New Model Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/smartasset_model_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "model", "Smart Asset - Model - Design"));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateRecommenderItem", "Create New Recommendation Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/smartasset_recom_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "recommender", "Smart Asset - Recommendation - Design"));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateGoalItem", "Create New Goal Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/smartasset_goal_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "goal", "Smart Asset - Goal - Design"));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateTableItem", "Create New Table Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/insert_table_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "table", "Smart Asset - Table - Design"));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateTagItem", "Create New Tag Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/audience metadata_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "tag", "Smart Asset - Tag - Design"));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateAdvancedItem", "Create New Advanced Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/smartasset_advanced_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "advanced", "Smart Asset - Advanced - Design"));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", "Open Smart Asset", "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SmartAssetDesignerPage.xaml", "openItem", true));
-            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", "View Smart Asset Realtime Report", "/PelneRex.Resonance.ClientFramework;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/PublishedItemDetailPage.xaml")
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateAttributeItem", "Create New Attribute Smart Asset", "/PelneRex.Client;component/images/smartasset_attribute_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "attribute", "Smart Asset - Attribute - Design"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateAudienceSegmentItem", "Create New Audience Segment Smart Asset", "/PelneRex.Client;component/images/smartasset_audience_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "audiencesegment", "Smart Asset - Audience Segment - Design"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateRuleItem", "Create New Rule Smart Asset", "/PelneRex.Client;component/images/smartasset_rule_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "rule", "Smart Asset - Rule - Design"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateModelItem", "Create New Model Smart Asset", "/PelneRex.Client;component/images/smartasset_model_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "model", "Smart Asset - Model - Design"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateRecommenderItem", "Create New Recommendation Smart Asset", "/PelneRex.Client;component/images/smartasset_recom_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "recommender", "Smart Asset - Recommendation - Design"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateGoalItem", "Create New Goal Smart Asset", "/PelneRex.Client;component/images/smartasset_goal_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "goal", "Smart Asset - Goal - Design"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateTableItem", "Create New Table Smart Asset", "/PelneRex.Client;component/images/insert_table_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "table", "Smart Asset - Table - Design"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateTagItem", "Create New Tag Smart Asset", "/PelneRex.Client;component/images/audience metadata_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "tag", "Smart Asset - Tag - Design"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("CreateAdvancedItem", "Create New Advanced Smart Asset", "/PelneRex.Client;component/images/smartasset_advanced_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "createNewItem", "advanced", "Smart Asset - Advanced - Design"));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", "Open Smart Asset", "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/SmartAssetDesignerPage.xaml", "openItem", true));
+            SmartAssetType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", "View Smart Asset Realtime Report", "/PelneRex.Client;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/PublishedItemDetailPage.xaml")
             {
                 IsVisible = false
             });
@@ -625,8 +599,8 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = Shared.LandingPage,
                 LocalizedCategory = "2:" + Shared.Content,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mini_sites_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/landing_page_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/mini_sites_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/landing_page_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 CanOpenPreviousVersion = true,
@@ -634,7 +608,7 @@ namespace PelneRex.Resonance.ClientFramework
                 NavigationID = new Guid("09cc2506-b8ed-4ce9-9e8f-c29ce9bcbd18"),
                 NavigationName = Shared.LandingPages,
                 NavigationDescription = Shared.DesignAndManageCustomLandingPages,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/mini_sites_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/mini_sites_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsCreateAndLinkItem = true,
@@ -642,12 +616,12 @@ namespace PelneRex.Resonance.ClientFramework
                 IsCreatePlaceholderSupported = true,
                 PrimaryNavigationOptionName = "DesignItem",
             };
-            landingPageType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenLandingPageDesigner, "/PelneRex.Resonance.ClientFramework;component/images/mini_sites_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/LandingPageDesignerPage.xaml"));
+            landingPageType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenLandingPageDesigner, "/PelneRex.Client;component/images/mini_sites_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/LandingPageDesignerPage.xaml"));
             // Landing pages are created with "createNewItem" and true on the same page that
             // DesignItem and OpenItem use.
-            landingPageType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewLandingPage, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/LandingPageDesignerPage.xaml", "createNewItem", true));
-            landingPageType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenLandingPage, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/LandingPageDesignerPage.xaml", "openItem", true));
-            landingPageType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", Shared.ViewLandingPageDetails, "/PelneRex.Resonance.ClientFramework;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/PublishedItemDetailPage.xaml")
+            landingPageType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewLandingPage, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/LandingPageDesignerPage.xaml", "createNewItem", true));
+            landingPageType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenLandingPage, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/LandingPageDesignerPage.xaml", "openItem", true));
+            landingPageType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItemDetail", Shared.ViewLandingPageDetails, "/PelneRex.Client;component/images/statistic_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/PublishedItemDetailPage.xaml")
             {
                 IsVisible = false
             });
@@ -656,7 +630,7 @@ namespace PelneRex.Resonance.ClientFramework
                 Name = "LandingPagePlaceholder",
                 FileTypeName = landingPageType.FileTypeName,
                 LocalizedFileTypeName = landingPageType.LocalizedFileTypeName,
-                Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png",
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/v5/dark/new.png",
                 Title = Shared.CreateNewLandingPagePlaceholder,
                 DialogTitle = Shared.SaveNewLandingPageAs,
                 CreatePlaceholder = OnCreateLandingPagePlaceholder,
@@ -667,53 +641,53 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = Shared.SingleCustomerView,
                 LocalizedCategory = "4:" + Shared.Reporting,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/wizard_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/scv_nav_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/wizard_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/scv_nav_128.png",
                 IsAddedToRecentItems = false,
                 CanOpenFromFileSystemDialog = false,
                 NavigationID = new Guid("0b845e5e-d02a-4743-8826-a88aefc6a6ff"),
                 NavigationName = Shared.SingleCustomerView,
                 NavigationDescription = Shared.DiscoverInformationAndHistoryAboutYourCustomers,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/wizard_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/wizard_64.png",
                 DesignNavigationOptionName = "ViewItem",
                 PrimaryNavigationOptionName = "ViewItem",
             };
             // The single option is used as both the design and the primary option. The type is not
             // added to recent items and cannot be opened from the file system dialog.
-            singleCustomerView.NavigationOptions.Add(new FileTypeNavigationOption("ViewItem", Shared.OpenSingleCustomerView, "/PelneRex.Resonance.ClientFramework;component/images/wizard_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/CustomerViewPage.xaml"));
+            singleCustomerView.NavigationOptions.Add(new FileTypeNavigationOption("ViewItem", Shared.OpenSingleCustomerView, "/PelneRex.Client;component/images/wizard_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/CustomerViewPage.xaml"));
 
             // Export Template
             var exportTemplateType = new FileTypeUIInfo("Export Template", "Export Template - Design")
             {
                 LocalizedFileTypeName = Shared.ExportTemplate,
                 LocalizedCategory = "2:" + Shared.Content,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/summary_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/export_template_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/summary_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/export_template_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("92806bf4-c3d1-4ec6-94e7-a169cab0811f"),
                 NavigationName = Shared.ExportTemplates,
                 NavigationDescription = Shared.DesignAndManageTemplatesToExportData,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/summary_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/summary_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsCreateAndLinkItem = true,
                 IsCreatePlaceholderSupported = true,
                 PrimaryNavigationOptionName = "DesignItem",
             };
-            exportTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenExportTemplateDesigner, "/PelneRex.Resonance.ClientFramework;component/images/summary_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/ExportTemplateDesignerPage.xaml"));
+            exportTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenExportTemplateDesigner, "/PelneRex.Client;component/images/summary_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/ExportTemplateDesignerPage.xaml"));
             // This create option uses the overload that takes a string in place of the true used
             // by the OpenItem line. Cell list, data import, model project and subscription group
             // create options use the same overload.
-            exportTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewExportTemplate, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/ExportTemplateDesignerPage.xaml", "createNewItem", string.Empty));
-            exportTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenExportTemplate, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/ExportTemplateDesignerPage.xaml", "openItem", true));
+            exportTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewExportTemplate, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/ExportTemplateDesignerPage.xaml", "createNewItem", string.Empty));
+            exportTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenExportTemplate, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/ExportTemplateDesignerPage.xaml", "openItem", true));
             exportTemplateType.PlaceholderOptions.Add(new FileTypePlaceholderOption
             {
                 Name = "ExporeTemplatePlaceholder",
                 FileTypeName = exportTemplateType.FileTypeName,
                 LocalizedFileTypeName = exportTemplateType.LocalizedFileTypeName,
-                Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png",
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/v5/dark/new.png",
                 Title = Shared.CreateNewExportTemplatePlaceholder,
                 DialogTitle = Shared.SaveNewExportTemplateAs,
                 CreatePlaceholder = OnCreateExportTemplatePlaceholder,
@@ -724,15 +698,15 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = Shared.CellList,
                 LocalizedCategory = "1:" + Shared.Audience,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/registry_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/cell_lists_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/registry_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/cell_lists_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("3bbca52d-32a8-40f8-ac78-11ccd47f1155"),
                 NavigationName = Shared.CellLists,
                 NavigationDescription = @"Design and manage templates to facilitate advanced segmentation",
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/registry_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/registry_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsCreateAndLinkItem = true,
@@ -740,20 +714,20 @@ namespace PelneRex.Resonance.ClientFramework
                 PrimaryNavigationOptionName = "DesignItem",
                 SupportedDatabaseModes = new List<PelneRex.Shared.ClientAccess.ClientDatabaseMode>
                 {
-                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.PostgreSQL,
+                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.SQL,
                 }
             };
             // Cell lists and data imports list only PostgreSQL in SupportedDatabaseModes, while
             // model projects list three modes and selection rules two.
-            cellListTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenCellListDesigner, "/PelneRex.Resonance.ClientFramework;component/images/registry_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/CellListTemplateDesignerPage.xaml"));
-            cellListTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewCellList, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/CellListTemplateDesignerPage.xaml", "createNewItem", string.Empty));
-            cellListTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenCellList, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/CellListTemplateDesignerPage.xaml", "openItem", true));
+            cellListTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenCellListDesigner, "/PelneRex.Client;component/images/registry_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/CellListTemplateDesignerPage.xaml"));
+            cellListTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewCellList, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/CellListTemplateDesignerPage.xaml", "createNewItem", string.Empty));
+            cellListTemplateType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenCellList, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/CellListTemplateDesignerPage.xaml", "openItem", true));
             cellListTemplateType.PlaceholderOptions.Add(new FileTypePlaceholderOption
             {
                 Name = "CellListTemplatePlaceholder",
                 FileTypeName = cellListTemplateType.FileTypeName,
                 LocalizedFileTypeName = cellListTemplateType.LocalizedFileTypeName,
-                Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png",
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/v5/dark/new.png",
                 Title = Shared.CreateNewCellListPlaceholder,
                 DialogTitle = Shared.SaveNewCellListAs,
                 CreatePlaceholder = OnCreateCellListTemplatePlaceholder,
@@ -764,15 +738,15 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = "Data Import",
                 LocalizedCategory = "1:" + Shared.Audience,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data_import_128.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data_import_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/data_import_128.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/data_import_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("2369ded6-a7e2-4bee-abab-6e68d6221d97"),
                 NavigationName = "Data Imports",
                 NavigationDescription = "Design and manage Data Imports",
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/data_import_128.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/data_import_128.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsCreateAndLinkItem = true,
@@ -780,14 +754,14 @@ namespace PelneRex.Resonance.ClientFramework
                 PrimaryNavigationOptionName = "DesignItem",
                 SupportedDatabaseModes = new List<PelneRex.Shared.ClientAccess.ClientDatabaseMode>
                 {
-                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.PostgreSQL,
+                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.SQL,
                 }
             };
             // Data import labels are literals, not Shared strings, so they are not switched by the
             // culture override.
-            dataImportType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", "Open Data Import Designer", "/PelneRex.Resonance.ClientFramework;component/images/data_import_128.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DataImportDesignerPage.xaml"));
-            dataImportType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", "Create New Data Import", "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DataImportDesignerPage.xaml", "createNewItem", string.Empty));
-            dataImportType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", "Open Data Import", "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DataImportDesignerPage.xaml", "openItem", true));
+            dataImportType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", "Open Data Import Designer", "/PelneRex.Client;component/images/data_import_128.png", "pack://application:,,,/PelneRex.Client;component/Pages/DataImportDesignerPage.xaml"));
+            dataImportType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", "Create New Data Import", "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/DataImportDesignerPage.xaml", "createNewItem", string.Empty));
+            dataImportType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", "Open Data Import", "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/DataImportDesignerPage.xaml", "openItem", true));
             
 
             // Model Project
@@ -795,15 +769,15 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = "Model Project",
                 LocalizedCategory = "1:" + Shared.Audience,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/machinelearning_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/machinelearning_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/machinelearning_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/machinelearning_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("4d5c5551-dae7-4642-91af-782dbb434ab5"),
                 NavigationName = "Model Projects",
                 NavigationDescription = "Design and manage Model Projects",
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/machinelearning_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/machinelearning_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsCreateAndLinkItem = true,
@@ -811,16 +785,15 @@ namespace PelneRex.Resonance.ClientFramework
                 PrimaryNavigationOptionName = "DesignItem",
                 SupportedDatabaseModes = new List<PelneRex.Shared.ClientAccess.ClientDatabaseMode>
                 {
-                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.PostgreSQL,
-                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.BusinessIntelligence,
-                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.MSSQLServer,
+                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.SQL,
+                    PelneRex.Shared.ClientAccess.ClientDatabaseMode.NoSQLWithSQLAux,
                 }
             };
             // Model project's SupportedDatabaseModes is the only list here that includes
             // BusinessIntelligence.
-            modelProjectType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenModelProjectDesigner, "/PelneRex.Resonance.ClientFramework;component/images/machinelearning_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/ModelProjectDesignerPage.xaml"));
-            modelProjectType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewModelProject, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/ModelProjectDesignerPage.xaml", "createNewItem", string.Empty));
-            modelProjectType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenModelProject, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/ModelProjectDesignerPage.xaml", "openItem", true));
+            modelProjectType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenModelProjectDesigner, "/PelneRex.Client;component/images/machinelearning_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/ModelProjectDesignerPage.xaml"));
+            modelProjectType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewModelProject, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/ModelProjectDesignerPage.xaml", "createNewItem", string.Empty));
+            modelProjectType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenModelProject, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/ModelProjectDesignerPage.xaml", "openItem", true));
             // Title and DialogTitle are literals here, while the other placeholders take theirs
             // from the Shared strings.
             modelProjectType.PlaceholderOptions.Add(new FileTypePlaceholderOption
@@ -828,7 +801,7 @@ namespace PelneRex.Resonance.ClientFramework
                 Name = "ModelProjectPlaceholder",
                 FileTypeName = modelProjectType.FileTypeName,
                 LocalizedFileTypeName = modelProjectType.LocalizedFileTypeName,
-                Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png",
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/v5/dark/new.png",
                 Title = "Create New Model Project Placeholder...",
                 DialogTitle = "Save New Model Project As...",
                 CreatePlaceholder = OnCreateModelProjectPlaceholder,
@@ -839,38 +812,38 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = Shared.SubscriptionGroup,
                 LocalizedCategory = "3:" + Shared.Orchestration,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/flood_mail_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/subscription_groups_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/flood_mail_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/subscription_groups_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("53faf3fe-31f8-4ed2-befe-ca850642a202"),
                 NavigationName = Shared.SubscriptionGroups,
                 NavigationDescription = Shared.DesignAndManageSubscriptionGroups,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/flood_mail_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/flood_mail_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 PrimaryNavigationOptionName = "DesignItem",
             };
             // Subscription groups have design, create and open options but no placeholder option.
-            subscriptionGroupType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSubscriptionGroupDesigner, "/PelneRex.Resonance.ClientFramework;component/images/flood_mail_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SubscriptionGroupDesignerPage.xaml"));
-            subscriptionGroupType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewSubscriptionGroup, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SubscriptionGroupDesignerPage.xaml", "createNewItem", string.Empty));
-            subscriptionGroupType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenSubscriptionGroup, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SubscriptionGroupDesignerPage.xaml", "openItem", true));
+            subscriptionGroupType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenSubscriptionGroupDesigner, "/PelneRex.Client;component/images/flood_mail_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/SubscriptionGroupDesignerPage.xaml"));
+            subscriptionGroupType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewSubscriptionGroup, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/SubscriptionGroupDesignerPage.xaml", "createNewItem", string.Empty));
+            subscriptionGroupType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenSubscriptionGroup, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/SubscriptionGroupDesignerPage.xaml", "openItem", true));
 
             // Dashboard
             var dashboardType = new FileTypeUIInfo("Dashboard", "Dashboard - Design")
             {
                 LocalizedFileTypeName = Shared.Dashboard,
                 LocalizedCategory = "4:" + Shared.Reporting,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/presentation_b_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/dashboard_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/presentation_b_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/dashboard_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("3470b6a9-7e2a-4510-92c4-98d4ab1982e9"),
                 NavigationName = Shared.Dashboards,
                 NavigationDescription = Shared.BuildDashboardsCustomizedToSpecificUsersRequirements,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/presentation_b_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/presentation_b_64.png",
                 OpenNavigationOptionName = "ViewItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsCreateAndLinkItem = true,
@@ -880,13 +853,13 @@ namespace PelneRex.Resonance.ClientFramework
             // Dashboard pages live in the ClientFramework assembly, not in Client like most
             // designer pages. The component part of each pack URI has to name the assembly that
             // actually holds the page.
-            dashboardType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenDashboardDesigner, "/PelneRex.Resonance.ClientFramework;component/images/presentation_b_64.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/DashboardDesignerPage.xaml"));
-            dashboardType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewDashboard, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/DashboardDesignerPage.xaml", "createNewItem", true));
-            dashboardType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenDashboard, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/DashboardDesignerPage.xaml", "openItem", true));
+            dashboardType.NavigationOptions.Add(new FileTypeNavigationOption("DesignItem", Shared.OpenDashboardDesigner, "/PelneRex.Client;component/images/presentation_b_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/DashboardDesignerPage.xaml"));
+            dashboardType.NavigationOptions.Add(new FileTypeNavigationOption("CreateItem", Shared.CreateNewDashboard, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/DashboardDesignerPage.xaml", "createNewItem", true));
+            dashboardType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenDashboard, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/DashboardDesignerPage.xaml", "openItem", true));
             // Hidden, but it is the type's OpenNavigationOptionName. With
             // IsDesignNavigationOptionDefault false, opening a dashboard goes to the viewer page
             // rather than the designer.
-            dashboardType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItem", Shared.ViewDashboard, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/DashboardViewerPage.xaml")
+            dashboardType.NavigationOptions.Add(new FileTypeNavigationOption("ViewItem", Shared.ViewDashboard, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/DashboardViewerPage.xaml")
             {
                 IsVisible = false
             });
@@ -895,7 +868,7 @@ namespace PelneRex.Resonance.ClientFramework
             var widgetType = new FileTypeUIInfo("Widget")
             {
                 LocalizedFileTypeName = Shared.Widget,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/post_procesing_64.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/post_procesing_64.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = false,
                 IsVisibleInFileSystem = true,
@@ -907,15 +880,15 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = Shared.Report,
                 LocalizedCategory = "4:" + Shared.Reporting,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/reports_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/reporting_sub_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/reports_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/reporting_sub_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("f5122800-fbb8-4a26-be8a-6ef3de18c5a5"),
                 NavigationName = Shared.ReportingHub,
                 NavigationDescription = Shared.BrowseInternalReportsAndDashboardsAndViewAndCreateLinksToExternalReportingSystems,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/report_hub_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/report_hub_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 PrimaryNavigationOptionName = "DesignItem",
@@ -924,7 +897,7 @@ namespace PelneRex.Resonance.ClientFramework
             // The reporting hub is the type's DesignItem and reuses an open hub tab. Only users
             // holding "Reporting Hub" get it, and that same string is also the second constructor
             // argument of the type.
-            var reportingHubNavOption = new FileTypeNavigationOption("DesignItem", Shared.ReportingHub, "/PelneRex.Resonance.ClientFramework;component/images/report_hub_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/ReportingPage.xaml")
+            var reportingHubNavOption = new FileTypeNavigationOption("DesignItem", Shared.ReportingHub, "/PelneRex.Client;component/images/report_hub_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/ReportingPage.xaml")
             {
                 NavigationMode = PageNavigationMode.FindExistingTab
             };
@@ -932,29 +905,29 @@ namespace PelneRex.Resonance.ClientFramework
             reportingType.NavigationOptions.Add(reportingHubNavOption);
             // OpenItem is hidden and goes to ReportViewerPage in the ClientFramework assembly, not
             // in the Client assembly that the hub and the report pages use.
-            reportingType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenReport, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/ReportViewerPage.xaml", "openItem", true)
+            reportingType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.OpenReport, "/PelneRex.Client;component/images/v5/dark/open.png", "pack://application:,,,/PelneRex.Client;component/Pages/ReportViewerPage.xaml", "openItem", true)
             {
                 IsVisible = false,
             });
             // Each report option carries its own single permission: interactions, triggers,
             // realtime, published content and realtime details. Holding one does not grant the
             // others.
-            var interactionsReportNavOption = new FileTypeNavigationOption("ViewInteractionsReport", Shared.InteractionsReport, "/PelneRex.Resonance.ClientFramework;component/images/report_interaction_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/InteractionsListPage.xaml");
+            var interactionsReportNavOption = new FileTypeNavigationOption("ViewInteractionsReport", Shared.InteractionsReport, "/PelneRex.Client;component/images/report_interaction_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/InteractionsListPage.xaml");
             interactionsReportNavOption.Permissions.Add("Interactions - Report");
             reportingType.NavigationOptions.Add(interactionsReportNavOption);
-            var triggersReportNavOption = new FileTypeNavigationOption("ViewInteractionTriggersReport", Shared.InteractionTriggersReport, "/PelneRex.Resonance.ClientFramework;component/images/report_play_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/TriggerTrackerPage.xaml");
+            var triggersReportNavOption = new FileTypeNavigationOption("ViewInteractionTriggersReport", Shared.InteractionTriggersReport, "/PelneRex.Client;component/images/report_play_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/TriggerTrackerPage.xaml");
             triggersReportNavOption.Permissions.Add("Interactions - Trigger Report");
             reportingType.NavigationOptions.Add(triggersReportNavOption);
-            var realtimeReportNavOption = new FileTypeNavigationOption("ViewRealtimeReport", Shared.RealtimeReport, "/PelneRex.Resonance.ClientFramework;component/images/radial_light_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/RealtimeHubPage.xaml");
+            var realtimeReportNavOption = new FileTypeNavigationOption("ViewRealtimeReport", Shared.RealtimeReport, "/PelneRex.Client;component/images/radial_light_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/RealtimeHubPage.xaml");
             realtimeReportNavOption.Permissions.Add("Realtime Report");
             reportingType.NavigationOptions.Add(realtimeReportNavOption);
-            var publishedContentNavOption = new FileTypeNavigationOption("ViewPublishedContentReport", Shared.PublishedContentReport, "/PelneRex.Resonance.ClientFramework;component/images/report_publish_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/PublishedContentTrackerPage.xaml");
+            var publishedContentNavOption = new FileTypeNavigationOption("ViewPublishedContentReport", Shared.PublishedContentReport, "/PelneRex.Client;component/images/report_publish_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/PublishedContentTrackerPage.xaml");
             publishedContentNavOption.Permissions.Add("Published Content Report");
             reportingType.NavigationOptions.Add(publishedContentNavOption);
             // This is the only report option that passes "openItem" with true. It targets
             // PublishedItemDetailPage, the same page as the hidden ViewItemDetail options on other
             // types.
-            var itemDetailNavOption = new FileTypeNavigationOption("OpenPublishedDetailsReport", "Realtime Details Report", "/PelneRex.Resonance.ClientFramework;component/images/published_details_64.png", "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/PublishedItemDetailPage.xaml", "openItem", true);
+            var itemDetailNavOption = new FileTypeNavigationOption("OpenPublishedDetailsReport", "Realtime Details Report", "/PelneRex.Client;component/images/published_details_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/PublishedItemDetailPage.xaml", "openItem", true);
             itemDetailNavOption.Permissions.Add("Realtime Details Report");
             reportingType.NavigationOptions.Add(itemDetailNavOption);
 
@@ -963,15 +936,15 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 LocalizedFileTypeName = Shared.WikiPage,
                 LocalizedCategory = "99:" + Shared.Management,
-                IconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/knowledge_base_64.png",
-                AltIconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/wiki_nav_128.png",
+                IconImage = "pack://application:,,,/PelneRex.Client;component/images/knowledge_base_64.png",
+                AltIconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/wiki_nav_128.png",
                 IsAddedToRecentItems = true,
                 CanOpenFromFileSystemDialog = true,
                 IsVisibleInFileSystem = true,
                 NavigationID = new Guid("09b88811-e057-488f-b6a0-1b2bf21afac4"),
                 NavigationName = Shared.Wiki,
                 NavigationDescription = Shared.BrowseAndEditKnowledgeWiki,
-                NavigationIconImage = "/PelneRex.Resonance.ClientFramework;component/images/wiki_design_64.png",
+                NavigationIconImage = "/PelneRex.Client;component/images/wiki_design_64.png",
                 OpenNavigationOptionName = "OpenItem",
                 DesignNavigationOptionName = "DesignItem",
                 DesignerSupportsCreateAndLinkItem = true,
@@ -983,15 +956,15 @@ namespace PelneRex.Resonance.ClientFramework
             // stays first in NavigationOptions. It is also the primary option, because
             // PrimaryNavigationOptionName is OpenItem and IsDesignNavigationOptionDefault is
             // false.
-            var wikiDesignNavOption = new FileTypeNavigationOption("DesignItem", Shared.OpenWikiPageDesigner, "/PelneRex.Resonance.ClientFramework;component/images/wiki_design_64.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/WikiDesignerPage.xaml");
+            var wikiDesignNavOption = new FileTypeNavigationOption("DesignItem", Shared.OpenWikiPageDesigner, "/PelneRex.Client;component/images/wiki_design_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/WikiDesignerPage.xaml");
             // Wiki permissions come from the PulsePermissions constant, not a literal. Both the
             // design and create options use it, so changing the constant moves both.
             wikiDesignNavOption.Permissions.Add(PulsePermissions.WikiDesign);
-            var wikiCreateNavOption = new FileTypeNavigationOption("CreateItem", Shared.CreateNewWikiPage, "/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/WikiDesignerPage.xaml", "createNewItem", true);
+            var wikiCreateNavOption = new FileTypeNavigationOption("CreateItem", Shared.CreateNewWikiPage, "/PelneRex.Client;component/images/v5/dark/new.png", "pack://application:,,,/PelneRex.Client;component/Pages/WikiDesignerPage.xaml", "createNewItem", true);
             wikiCreateNavOption.Permissions.Add(PulsePermissions.WikiDesign);
             // Browsing the wiki reuses an open WikiBrowserPage tab through FindExistingTab. The
             // type's OpenItem points at the browser, not at the designer.
-            wikiPageType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.BrowseWiki, "/PelneRex.Resonance.ClientFramework;component/images/knowledge_base_64.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/WikiBrowserPage.xaml")
+            wikiPageType.NavigationOptions.Add(new FileTypeNavigationOption("OpenItem", Shared.BrowseWiki, "/PelneRex.Client;component/images/knowledge_base_64.png", "pack://application:,,,/PelneRex.Client;component/Pages/WikiBrowserPage.xaml")
             {
                 NavigationMode = PageNavigationMode.FindExistingTab
             });
@@ -1005,7 +978,7 @@ namespace PelneRex.Resonance.ClientFramework
                 Name = Shared.WikiPagePlaceholder,
                 FileTypeName = wikiPageType.FileTypeName,
                 LocalizedFileTypeName = wikiPageType.LocalizedFileTypeName,
-                Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/v5/dark/new.png",
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/v5/dark/new.png",
                 Title = Shared.CreateNewWikiPagePlaceholderWithEclipsis,
                 DialogTitle = Shared.SaveNewWikiPageAs,
                 CreatePlaceholder = OnCreateWikiPagePlaceholder,

@@ -25,6 +25,7 @@ using MessageBox = PelneRex.Resonance.ClientFramework.RPDialog; // Override Mess
 
 namespace PelneRex.Resonance.ClientFramework
 {
+    using Shared = global::PelneRex.Client.Globalization.Shared;
     /// <summary>
     /// Interaction logic for UserProfilePage.xaml
     /// </summary>
@@ -477,7 +478,7 @@ namespace PelneRex.Resonance.ClientFramework
                     _suppressEvents = true;
                     // Suppressed so that each item checkbox's Checked or Unchecked event does not
                     // save the whole set once per alert.
-                    this.CurrentEvents.Events.ForEach(evnt => evnt.IsSelected = areAllSelected);
+                    this.CurrentEvents.Events.ToList().ForEach(evnt => evnt.IsSelected = areAllSelected);
                     _suppressEvents = false;
 
                     // Apply the changes.
@@ -506,7 +507,7 @@ namespace PelneRex.Resonance.ClientFramework
         /// </summary>
         private void Control_MarkAlertsAsSaved()
         {
-            this.CurrentEvents.Events.ForEach(evnt => evnt.PropogateSaveStatus());
+            this.CurrentEvents.Events.ToList().ForEach(evnt => evnt.PropogateSaveStatus());
             this.CurrentEvents.PropogateSaveStatus();
             this.Control_RefreshSelectAllAlertsState();
         }
@@ -1300,13 +1301,13 @@ namespace PelneRex.Resonance.ClientFramework
         #region Properties
 
         /// <inheritdoc />
-        public override string IconImage => "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/preferences_128.png";
+        public override string IconImage => "pack://application:,,,/PelneRex.Client;component/images/altimages/preferences_128.png";
 
         /// <inheritdoc />
         public override Brush SelectedTabBrush => (Brush)this.FindResource("ManagementCategoryBrush");
 
         /// <inheritdoc />
-        public override string XamlFilename => "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/UserProfilePage.xaml";
+        public override string XamlFilename => "pack://application:,,,/PelneRex.Client;component/Pages/UserProfilePage.xaml";
 
         /// <inheritdoc />
         public override string ContextualHelpPageName => HelpUrls.Preferences;
@@ -1345,7 +1346,7 @@ namespace PelneRex.Resonance.ClientFramework
                 // For example, changes made with saving suppressed, or left after a failed save,
                 // remain modified and trigger the prompt.
                 bool pageContentChanged = this.CurrentEvents != null && this.CurrentEvents.Events != null
-                                            && this.CurrentEvents.PersistanceState != ePersistanceState.Unmodified;
+                                            && this.CurrentEvents.PersistanceState != ePersistanceState.Unchanged;
 
                 if (pageContentChanged)
                 {

@@ -10,7 +10,7 @@ using PelneRex.Shared.Plugins;
 namespace PelneRex.Resonance.ClientFramework
 {
 #pragma warning disable CS0618 // Type or member is obsolete
-    [ResonancePlugin("80501313-26c6-4bd5-b0b1-7451b034406f", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/WebBrowserPage.xaml", IsAdministrationRequired = false, Type = "ClientPage")]
+    [ResonancePlugin("80501313-26c6-4bd5-b0b1-7451b034406f", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Pages/WebBrowserPage.xaml", IsAdministrationRequired = false, Type = "ClientPage")]
     public partial class WebBrowserPage : ClientPage
 #pragma warning restore CS0618 // Type or member is obsolete
     {

@@ -15,13 +15,12 @@ using PelneRex.Shared.Help;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Utils;
 using ClientStrings = PelneRex.Client.Globalization.Shared;
 
 namespace PelneRex.Resonance.ClientFramework
 {
 #pragma warning disable CS0618 // Type or member is obsolete
-    [ResonancePlugin("0c83bea9-fe77-4a02-83e7-7bcdbc2471a2", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/WikiBrowserPage.xaml", IsAdministrationRequired = false, Type = "ClientPage")]
+    [ResonancePlugin("0c83bea9-fe77-4a02-83e7-7bcdbc2471a2", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Pages/WikiBrowserPage.xaml", IsAdministrationRequired = false, Type = "ClientPage")]
     public partial class WikiBrowserPage : Resonance.ClientFramework.Pages.WikiClientPage
 #pragma warning restore CS0618 // Type or member is obsolete
     {
@@ -65,7 +64,7 @@ namespace PelneRex.Resonance.ClientFramework
             }
         }
 
-        public override string IconImage => "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/wiki_nav_128.png";
+        public override string IconImage => "pack://application:,,,/PelneRex.Client;component/images/altimages/wiki_nav_128.png";
 
         public override Brush SelectedTabBrush => (Brush)this.FindResource("ManagementCategoryBrush");
 
@@ -73,7 +72,7 @@ namespace PelneRex.Resonance.ClientFramework
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/WikiBrowserPage.xaml";
+                return "pack://application:,,,/PelneRex.Client;component/Pages/WikiBrowserPage.xaml";
             }
         }
 

@@ -2,12 +2,10 @@ using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.ChannelAdmin;
-using PelneRex.Resonance.ClientFramework.Channels;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.LuxSci.Config;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
@@ -33,8 +31,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
         DescriptionKey = "LuxSciEmailChannelAdmin",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "/PelneRex.Resonance.LuxSciClient;component/LuxSciEmailChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.LuxSciClient;component/images/luxsci-logo.png"
+        XAMLFileName = "/PelneRex.Client;component/LuxSciEmailChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/luxsci-logo.png"
         , IsDocumentDatabaseEnabled = true)]
     public partial class LuxSciEmailChannelAdmin : ChannelAdminBase
     {
@@ -83,7 +81,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
         /// <summary>
         /// An icon for the connector, represented by a URI string such that "pack://" or "packs://" URIs are supported.
         /// </summary>
-        public override string Icon => "pack://application:,,,/PelneRex.Resonance.LuxSciClient;component/images/luxsci-logo.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/luxsci-logo.png";
 
         public override string ContactKeyName => "Email Address";
 
@@ -151,7 +149,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                 // If it is a new channel object, then explicitly set the value for the state results file upload folder path to be empty.
                 // This is because we do not want to automatically set the state results file upload folder path to be populated to a default value - such as Documents folder or the shared Documents folder.
-                if (channel.PersistanceState == PelneRex.Shared.Serialization.ePersistanceState.New && !channel.IsImportViaFileConfigCleared)
+                if (channel.PersistanceState == PelneRex.Shared.Serialization.ePersistanceState.Added && !channel.IsImportViaFileConfigCleared)
                 {
                     // Together with the flag set below, this clear runs once per new channel
                     // object. Later calls to OnCurrentChannelChanged for the same object leave a

@@ -1,5 +1,5 @@
 using PelneRex.Shared;
-using PelneRex.Plugins.ErrorCodes;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.UrbanAirship;
 using System;
 using System.Linq;

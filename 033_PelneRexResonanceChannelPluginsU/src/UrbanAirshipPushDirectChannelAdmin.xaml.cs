@@ -1,12 +1,7 @@
 using PelneRex.Shared;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Resonance.ChannelPlugins.Shared;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework.ChannelAdmin;
-using PelneRex.Resonance.ClientFramework.ChannelAdmin.ExpressionBuilder;
-using PelneRex.Resonance.ClientFramework.ChannelAdmin.SchemaTraverser;
-using PelneRex.Resonance.ClientFramework.ChannelAdmin.SchemaTraverser.FieldInstances;
 using PelneRex.Resonance.ClientFramework.Controls;
-using PelneRex.Resonance.Shared.Backups;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using System;
@@ -22,10 +17,10 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
         "d9f9117e-a48c-422b-9c39-eeffc5d53fe8",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.UrbanAirshipPushDirectChannelAdmin",
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.Airship",
-        Icon = "pack://application:,,,/PelneRex.Resonance.UrbanAirshipClient;component/images/airshiplogo.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/airshiplogo.png",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "/PelneRex.Resonance.UrbanAirshipClient;component/UrbanAirshipPushDirectChannelAdmin.xaml")]
+        XAMLFileName = "/PelneRex.Client;component/UrbanAirshipPushDirectChannelAdmin.xaml")]
     public partial class UrbanAirshipPushDirectChannelAdmin : ChannelAdminBase
     {
         public UrbanAirshipPushDirectChannelAdmin()
@@ -43,7 +38,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
             { AudienceSelectorEnum.NamedUser, "Named user" },
             { AudienceSelectorEnum.Tag, "Tag" },
             { AudienceSelectorEnum.DeviceToken, "Device token" },
-            { AudienceSelectorEnum.ChannelId, "Channel ID" }
+            { AudienceSelectorEnum.ChannelID, "Channel ID" }
         };
 
 
@@ -58,7 +53,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.UrbanAirshipClient;component/images/airshiplogo.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/airshiplogo.png";
             }
         }
 

@@ -1,4 +1,3 @@
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.ClientFramework.ContentConnectorAdmin;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
@@ -21,8 +20,8 @@ namespace PelneRex.Resonance.Drupal
         TitleKey = "PelneRex.Plugins.Globalization.Shared.DrupalContentConnectorAdmin",
         IsAdministrationRequired = false,
         Type = "ContentConnectorAdminDesigner",
-        Icon = "pack://application:,,,/PelneRex.Resonance.DrupalClient;component/images/drupal_64.png",
-        XAMLFileName = "/PelneRex.Resonance.DrupalClient;component/DrupalConnectorAdmin.xaml")]
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/drupal_64.png",
+        XAMLFileName = "/PelneRex.Client;component/DrupalConnectorAdmin.xaml")]
     public partial class DrupalConnectorAdmin : ContentConnectorAdminBase
     {
         private bool _hasKeyVaultProvider = false;
@@ -62,7 +61,7 @@ namespace PelneRex.Resonance.Drupal
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.DrupalClient;component/images/drupal_64.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/drupal_64.png";
             }
         }
 

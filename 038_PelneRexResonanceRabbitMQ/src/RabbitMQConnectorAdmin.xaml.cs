@@ -19,9 +19,9 @@ namespace PelneRex.Resonance.RabbitMQ
         "FC2973D4-9D79-4742-86BA-A31B3B8B8E83",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.RabbitMQConnectorAdmin",
         Type = "QueueConnectorAdminDesigner",
-        Icon = "pack://application:,,,/PelneRex.Resonance.RabbitMQClient;component/images/rabbit-mq-logo-64px.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/rabbit-mq-logo-64px.png",
         IsAdministrationRequired = false,
-        XAMLFileName = "/PelneRex.Resonance.RabbitMQClient;component/RabbitMQConnectorAdmin.xaml")]
+        XAMLFileName = "/PelneRex.Client;component/RabbitMQConnectorAdmin.xaml")]
     public partial class RabbitMQConnectorAdmin : QueueConnectorAdminBase
     {
         private bool _hasKeyVaultProvider;
@@ -65,7 +65,7 @@ namespace PelneRex.Resonance.RabbitMQ
             {
                 // This path matches the Icon in the ResonancePlugin attribute, so both must change
                 // together.
-                return "pack://application:,,,/PelneRex.Resonance.RabbitMQClient;component/images/rabbit-mq-logo-64px.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/rabbit-mq-logo-64px.png";
             }
         }
 

@@ -3,7 +3,6 @@ using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework.ChannelAdmin;
 using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
@@ -25,9 +24,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
     /// Interaction logic for AcousticChannelAdmin.xaml
     /// </summary>
     [ResonancePlugin("2B4A6083-A6AA-4EFA-B3C6-1B7B21D0ADA5",
-        XAMLFileName = "/PelneRex.Resonance.AcousticClient;component/AcousticChannelAdmin.xaml",
+        XAMLFileName = "/PelneRex.Client;component/AcousticChannelAdmin.xaml",
         Type = "ChannelAdminDesigner",
-        Icon = "pack://application:,,,/PelneRex.Resonance.AcousticClient;component/images/Acoustic.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/Acoustic.png",
         IsDocumentDatabaseEnabled = true,
         TitleKey = "PelneRex.Plugins.Globalization.Shared.AcousticChannelAdmin",
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.Acoustic",
@@ -67,7 +66,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.AcousticClient;component/images/Acoustic.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/Acoustic.png";
             }
         }
 

@@ -65,8 +65,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
         TitleKey = "PelneRex.Plugins.Globalization.Shared.LiveRampChannelAdmin",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "/PelneRex.Resonance.LiveRampClient;component/LiveRampChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.LiveRampClient;component/images/liveramp.png",
+        XAMLFileName = "/PelneRex.Client;component/LiveRampChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/liveramp.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class LiveRampChannelAdmin : ChannelAdminBase
     {
@@ -76,8 +76,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
         /// </summary>
         public static readonly Dictionary<FileTypeEnum, string> FileTypeSelector = new Dictionary<FileTypeEnum, string>
         {
-            {FileTypeEnum.USPII, "US PII"},
-            {FileTypeEnum.EUPII, "EU PII"},
+            {FileTypeEnum.UsPii, "US PII"},
+            {FileTypeEnum.EuPii, "EU PII"},
         };
 
         public LiveRampChannelAdmin()
@@ -99,7 +99,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.LiveRampClient;component/images/liveramp.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/liveramp.png";
             }
         }
 

@@ -37,7 +37,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.LiveRampClient;component/images/liveramp.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/liveramp.png";
             }
         }
 

@@ -1,4 +1,4 @@
-using PelneRex.Plugins.ErrorCodes;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ChannelPlugins.LiveRamp.Api;
 using PelneRex.Resonance.ClientFramework.Controls;
@@ -43,7 +43,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
 
 		public override string Icon
 		{
-			get { return "pack://application:,,,/PelneRex.Resonance.LiveRampClient;component/images/liveramp.png"; }
+			get { return "pack://application:,,,/PelneRex.Client;component/images/liveramp.png"; }
 		}
 
 		public override Type ObjectType
@@ -121,7 +121,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
 
 						// Restoring the selection is not a change, so the group is marked clean
 						// and the status pushed up to its owner.
-						sugroup.PersistanceState = ePersistanceState.Clean;
+						sugroup.PersistanceState = ePersistanceState.Unchanged;
 						sugroup.PropogateSaveStatus();
 					}
 				}

@@ -31,8 +31,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
         IsAdministrationRequired = false,
         Type = "OfferTemplateDesigner",
         UserInterfaceObjectType = "PelneRex.Resonance.ChannelPlugins.LiveRamp.LiveRampOffer, PelneRex.Resonance.LiveRamp",
-        Icon = "pack://application:,,,/PelneRex.Resonance.LiveRampClient;component/images/liveramp.png",
-        XAMLFileName = "/PelneRex.Resonance.LiveRampClient;component/LiveRampOfferDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/liveramp.png",
+        XAMLFileName = "/PelneRex.Client;component/LiveRampOfferDesigner.xaml",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.LiveRamp",
         IsDocumentDatabaseEnabled = true)]
     public partial class LiveRampOfferDesigner : OfferDesignerBase
@@ -54,7 +54,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
         #region Public Properties
         public override string DisplayName => StaticDisplayName;
 
-        public override string Icon => "pack://application:,,,/PelneRex.Resonance.LiveRampClient;component/images/liveramp.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/liveramp.png";
 
         public override string TemplateName => "LiveRamp Data Onboarding";
         public override ISerializor CreateNewObjectInstance() => new LiveRampOffer { Name = PelneRex.Plugins.Globalization.Shared.NewLiveRampOffer };
@@ -123,7 +123,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 // the reloaded designer; an offer with no association skips it.
                 if (offer.AssociatedOffer == null) return;
 
-                offer.AssociatedOffer.PersistanceState = ePersistanceState.Dirty;
+                offer.AssociatedOffer.PersistanceState = ePersistanceState.Edited;
                 offer.AssociatedOffer.PropogateSaveStatus();
             }
             catch (Exception ex)

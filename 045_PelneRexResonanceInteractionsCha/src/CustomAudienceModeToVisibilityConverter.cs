@@ -28,16 +28,16 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             var customAudienceMode = (CustomAudienceMode)value;
             var parameterString = (string)parameter;
             // The parameter names the group a control belongs to, case ignored. "new" shows only
-            // for NEW. "existing" shows for EXISTING and EXISTING_OR_NEW. Every other combination,
+            // for New. "existing" shows for Append and Delete. Every other combination,
             // including an unknown parameter, collapses the control.
             if (parameterString.Equals("new", StringComparison.InvariantCultureIgnoreCase)
-                && customAudienceMode == CustomAudienceMode.NEW)
+                && customAudienceMode == CustomAudienceMode.New)
             {
                 return Visibility.Visible;
             }
             else if (parameterString.Equals("existing", StringComparison.InvariantCultureIgnoreCase)
-                && (customAudienceMode == CustomAudienceMode.EXISTING
-                    || customAudienceMode == CustomAudienceMode.EXISTING_OR_NEW))
+                && (customAudienceMode == CustomAudienceMode.Append
+                    || customAudienceMode == CustomAudienceMode.Delete))
             {
                 return Visibility.Visible;
             }

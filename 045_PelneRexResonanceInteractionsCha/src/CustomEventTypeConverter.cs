@@ -12,7 +12,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
     {
         /// <summary>
         /// Converts a StandardEventBasedConversion to its label in
-        /// FacebookMarketingOfferDesigner.CustomEventTypes. Any other value, or a key with no
+        /// FacebookBroadcastOfferDesigner.CustomEventTypes. Any other value, or a key with no
         /// entry, is returned unchanged.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
@@ -20,9 +20,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             if (value is StandardEventBasedConversion)
             {
                 var press = (StandardEventBasedConversion)value;
-                if (FacebookMarketingOfferDesigner.CustomEventTypes.ContainsKey(press))
+                if (FacebookBroadcastOfferDesigner.CustomEventTypes.ContainsKey(press))
                 {
-                    return FacebookMarketingOfferDesigner.CustomEventTypes[press];
+                    return FacebookBroadcastOfferDesigner.CustomEventTypes[press];
                 }
             }
             return value;
@@ -36,9 +36,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             var name = value as string;
-            if (name != null && FacebookMarketingOfferDesigner.CustomEventTypes.ContainsValue(name))
+            if (name != null && FacebookBroadcastOfferDesigner.CustomEventTypes.ContainsValue(name))
             {
-                return FacebookMarketingOfferDesigner.CustomEventTypes
+                return FacebookBroadcastOfferDesigner.CustomEventTypes
                     .Where(item => String.Equals(item.Value, name, StringComparison.InvariantCultureIgnoreCase))
                     .Select(item => item.Key)
                     .FirstOrDefault();

@@ -18,8 +18,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<FacebookAudienceActionType, string> AudienceActionTypes = new Dictionary<FacebookAudienceActionType, string>
         {
-            { FacebookAudienceActionType.CUSTOM_AUDIENCE, "Custom Audience" },
-            { FacebookAudienceActionType.OFFLINE_EVENT, "Offline Event" }
+            { FacebookAudienceActionType.CustomAudience, "Custom Audience" },
+            { FacebookAudienceActionType.OfflineEvent, "Offline Event" }
         };
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -14,21 +14,20 @@ using ClientFramework.Execution;
 using ClientFramework.Helpers;
 using ClientFramework.ViewModels;
 using Newtonsoft.Json;
-using Plugins.ErrorCodes;
 using Plugins.Exceptions;
 using Process.Interactions.Channels;
-using Shared;
-using Shared.ContentManagement;
-using Shared.Plugins;
-using Shared.Serialization;
-using Shared.Storage;
+using PelneRex.Shared;
+using PelneRex.Shared.ContentManagement;
+using PelneRex.Shared.Plugins;
+using PelneRex.Shared.Serialization;
+using PelneRex.Shared.Storage;
 using Telerik.Windows.Controls;
 using ClientStorageItemHelper = ClientFramework.Storage.StorageItemHelper;
 
 /// <summary>
 /// Interaction logic for FacebookAudienceChannelAdmin.xaml.
 /// </summary>
-[ResonancePlugin("113CBCB5-D699-4E80-8367-5B72732D2064", TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookAudienceChannelAdmin", DescriptionKey = "PelneRex.Plugins.Globalization.Shared.FacebookAudience", IsAdministrationRequired = false, Type = "ChannelAdminDesigner", XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookAudienceChannelAdmin.xaml", Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png", IsDocumentDatabaseEnabled = true)]
+[ResonancePlugin("113CBCB5-D699-4E80-8367-5B72732D2064", TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookAudienceChannelAdmin", DescriptionKey = "PelneRex.Plugins.Globalization.Shared.FacebookAudience", IsAdministrationRequired = false, Type = "ChannelAdminDesigner", XAMLFileName = "/PelneRex.Client;component/FacebookAudienceChannelAdmin.xaml", Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png", IsDocumentDatabaseEnabled = true)]
 [SuppressMessage("Design", "CA1001:Potentially missing Dispose implementation", Justification = "Is done in Unloaded event")]
 public partial class FacebookAudienceChannelAdmin
 {
@@ -38,9 +37,9 @@ public partial class FacebookAudienceChannelAdmin
     /// </summary>
     public static readonly Dictionary<CustomerFileSource, string> CustomerFileSources = new Dictionary<CustomerFileSource, string>
         {
-            { CustomerFileSource.USER_PROVIDED_ONLY, Plugins.Globalization.Shared.UserProvidedOnly },
-            { CustomerFileSource.PARTNER_PROVIDED_ONLY, Plugins.Globalization.Shared.PartnerProvidedOnly },
-            { CustomerFileSource.BOTH_USER_PARTNER_PROVIDED, Plugins.Globalization.Shared.BothUserPartnerProvided },
+            { CustomerFileSource.UserProvidedOnly, Plugins.Globalization.Shared.UserProvidedOnly },
+            { CustomerFileSource.PartnerProvidedOnly, Plugins.Globalization.Shared.PartnerProvidedOnly },
+            { CustomerFileSource.BothUserandPartnerProvided, Plugins.Globalization.Shared.BothUserPartnerProvided },
         };
 
     private readonly BackgroundWorker _facebookBackgroundWorker;
@@ -85,9 +84,9 @@ public partial class FacebookAudienceChannelAdmin
             // offers, newest first.
             return new Dictionary<ApiVersion, string>
             {
-            { ApiVersion.Version24, "v24" },
-            { ApiVersion.Version23, "v23" },
-            { ApiVersion.Version22, "v22" }
+            { ApiVersion.V24, "v24" },
+            { ApiVersion.V23, "v23" },
+            { ApiVersion.V22, "v22" }
             };
         }
     }
@@ -99,7 +98,7 @@ public partial class FacebookAudienceChannelAdmin
 
     public override string Icon
     {
-        get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png"; }
+        get { return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png"; }
     }
 
     public override ISerializor CreateNewObjectInstance()
@@ -532,7 +531,7 @@ public partial class FacebookAudienceChannelAdmin
                 }
 
                 // The result of the pages call is not read, so an error from it is not reported.
-                ClientJobHelper.PerformOfflineConfiguration(this.PageHost.CurrentSession, channelFacebook.ID, RequestActionType.GetPages.ToString(), requestAction.Result.LongTermToken, channelFacebook.Name);
+                ClientJobHelper.PerformOfflineConfiguration(this.PageHost.CurrentSession, channelFacebook.ID, RequestActionType.GetFacebookPages.ToString(), requestAction.Result.LongTermToken, channelFacebook.Name);
             }
         }
         catch (Exception error)

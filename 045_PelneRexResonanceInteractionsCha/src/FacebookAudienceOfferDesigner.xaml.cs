@@ -27,10 +27,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
     [ResonancePlugin("95436E27-0D2E-4C02-A1B2-B3D8E63B6512",
         IsAdministrationRequired = false,
         IsDocumentDatabaseEnabled = true,
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png",
         Type = "OfferTemplateDesigner",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookAudienceOfferDesigner",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookAudienceOfferDesigner.xaml",
+        XAMLFileName = "/PelneRex.Client;component/FacebookAudienceOfferDesigner.xaml",
         UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookAudienceTemplate, PelneRex.Resonance.Facebook")]
     public partial class FacebookAudienceOfferDesigner : OfferDesignerBase
     {
@@ -197,7 +197,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png";
             }
         }
         
@@ -344,7 +344,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // state.
                 if (this._template.AssociatedOffer != null)
                 {
-                    this._template.AssociatedOffer.PersistanceState = ePersistanceState.Unsaved;
+                    this._template.AssociatedOffer.PersistanceState = ePersistanceState.Edited;
                     this._template.AssociatedOffer.PropogateSaveStatus();
                 }
             }
@@ -555,7 +555,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     this._template.CustomAudienceTemplate.CustomAudiences = new List<CustomAudience>();
                     this.CampaignWaitOverlay.Text = Shared.RetrievingCustomAudiences;
 
-                    action.ActionType = RequestActionType.RetrieveCustomAudiences;
+                    action.ActionType = RequestActionType.GetCustomAudiences;
                 }
 
                 // IsBusy is raised before the worker check. If a lookup is already running, the
@@ -767,7 +767,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             // On a failed audience retrieval, the designer and the template both
                             // get an empty list, so audiences from an earlier fetch are not left
                             // on screen.
-                            if (action.ActionType == RequestActionType.RetrieveCustomAudiences)
+                            if (action.ActionType == RequestActionType.GetCustomAudiences)
                             {
                                 this.CustomAudiences = new List<CustomAudience>();
                                 this._template.CustomAudienceTemplate.CustomAudiences = this.CustomAudiences;
@@ -776,7 +776,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             throw FacebookUserException.WithMessage(action.ErrorMessage);
                         }
 
-                        if (action.ActionType == RequestActionType.RetrieveCustomAudiences)
+                        if (action.ActionType == RequestActionType.GetCustomAudiences)
                         {
                             // The designer and the template share the same list instance after a
                             // successful fetch.

@@ -18,7 +18,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 { FacebookBroadcastActionType.Post, "Post" },
                 { FacebookBroadcastActionType.Marketing, "Marketing" },
-                { FacebookBroadcastActionType.Lookalike, "Lookalike Audience" }
+                { FacebookBroadcastActionType.LookalikeAudience, "Lookalike Audience" }
             };
 
 

@@ -5,7 +5,6 @@ using PelneRex.Resonance.ClientFramework.ChannelAdmin;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Execution;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.DataModel;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
@@ -66,7 +65,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
         public override string DisplayName => "Facebook";
 
-        public override string Icon => "/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+        public override string Icon => "/PelneRex.Client;component/images/facebook_256.png";
 
         /// <summary>
         /// Any failure creating the channel object is rethrown as a Facebook-specific exception
@@ -193,7 +192,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     // applied in RunWorkerCompleted.
                     var requestAction = new RequestAction()
                     {
-                        ActionType = RequestActionType.AccessToken,
+                        ActionType = RequestActionType.GetLongTermToken,
                         FacebookChannel = channel.CopySerializorObject(),
                         VerificationUrl = channel.VerificationURL
                     };
@@ -410,7 +409,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             // Get the FB Pages that the user is an admin for only if action is Post or Marketing
 
                             offlineConfigurationResults = ClientJobHelper.PerformOfflineConfiguration(PageHost.CurrentSession, channel.ID,
-                                RequestActionType.FacebookPages.ToString(), requestAction.Result.LongTermToken, channel.Name);
+                                RequestActionType.GetFacebookPages.ToString(), requestAction.Result.LongTermToken, channel.Name);
                             // Each job's error message stops the sequence, so a failure loading
                             // pages also skips the ad-account lookup.
                             if (!String.IsNullOrEmpty(offlineConfigurationResults.ErrorMessage))
@@ -431,7 +430,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         if (channel.IsMarketingAction || channel.IsLookalikeAction)
                         {
                             offlineConfigurationResults = ClientJobHelper.PerformOfflineConfiguration(PageHost.CurrentSession, channel.ID,
-                                RequestActionType.AdAccounts.ToString(), requestAction.Result.LongTermToken, channel.Name);
+                                RequestActionType.GetAdAccounts.ToString(), requestAction.Result.LongTermToken, channel.Name);
                             if (!String.IsNullOrEmpty(offlineConfigurationResults.ErrorMessage))
                             {
                                 requestAction.ErrorMessage = offlineConfigurationResults.ErrorMessage;
@@ -510,7 +509,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // Clearing these flags ends the offline wait set by
                         // CopyAuthorizationUrlCommand, and the URL box is emptied so it cannot be
                         // submitted twice.
-                        if (requestAction.ActionType == RequestActionType.AccessToken)
+                        if (requestAction.ActionType == RequestActionType.GetLongTermToken)
                         {
                             channel.SetLongTermToken(requestAction.Result.LongTermToken);
                             if (channel.IsPostAction || channel.IsMarketingAction)

@@ -11,9 +11,6 @@ using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Interactions.Channels.Facebook.Enums;
-using PelneRex.Resonance.Interactions.Channels.Facebook.Insight;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
 using System.ComponentModel;
@@ -29,7 +26,7 @@ using Newtonsoft.Json;
 public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
 {
     #region Variables
-    private CallToActionType _selectedSlideshowAdCallToActionForConversion = CallToActionType.SHOP_NOW;
+    private CallToActionType _selectedSlideshowAdCallToActionForConversion = CallToActionType.ShopNow;
 
     public CallToActionType SelectedSlideshowAdCallToActionForConversion
     {
@@ -46,7 +43,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             // for marketing offers. Before that, bindings can set this property while the screen
             // is being built, and those values would otherwise overwrite the stored call to
             // action.
-            if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.FacebookMarketing)
+            if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
             {
                 // The conversion, link-click and video-view properties all write this same
                 // SlideshowAd.CallToAction field, so whichever of the three is set last is the
@@ -57,7 +54,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
         }
     }
 
-    private CallToActionType _selectedSlideshowAdCallToActionForLinkClicks = CallToActionType.SHOP_NOW;
+    private CallToActionType _selectedSlideshowAdCallToActionForLinkClicks = CallToActionType.ShopNow;
 
     public CallToActionType SelectedSlideshowAdCallToActionForLinkClicks
     {
@@ -70,7 +67,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             }
 
             _selectedSlideshowAdCallToActionForLinkClicks = value;
-            if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.FacebookMarketing)
+            if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
             {
                 _template.MarketingTemplate.SlideshowAd.CallToAction = value.ToString();
             }
@@ -78,7 +75,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
         }
     }
 
-    private CallToActionType _selectedSlideshowAdCallToActionForVideoViews = CallToActionType.SHOP_NOW;
+    private CallToActionType _selectedSlideshowAdCallToActionForVideoViews = CallToActionType.ShopNow;
 
     public CallToActionType SelectedSlideshowAdCallToActionForVideoViews
     {
@@ -91,7 +88,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             }
 
             _selectedSlideshowAdCallToActionForVideoViews = value;
-            if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.FacebookMarketing)
+            if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
             {
                 _template.MarketingTemplate.SlideshowAd.CallToAction = value.ToString();
             }
@@ -112,7 +109,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
         get
         {
             return
-                "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+                "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png";
         }
     }
 
@@ -190,7 +187,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
                 _template = activeTemplate;
 
                 //Page Post
-                if (_template.BroadcastActionType == FacebookBroadcastActionType.FacebookPost)
+                if (_template.BroadcastActionType == FacebookBroadcastActionType.Post)
                 {
                     var selectedItem = _template.PostTemplate;
 
@@ -283,11 +280,11 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             var channelsSerializors = (Channels)ClientSessionHelper.CurrentSession.GetObjectCollection(typeof(Channels), false);
             FacebookChannels = channelsSerializors.GetChannels<ChannelFacebookBroadcast>(false);
 
-            if (_template.BroadcastActionType == FacebookBroadcastActionType.FacebookPost)
+            if (_template.BroadcastActionType == FacebookBroadcastActionType.Post)
             {
                 PostTemplateLoaded();
             }
-            if (_template.BroadcastActionType == FacebookBroadcastActionType.FacebookMarketing)
+            if (_template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
             {
                 MarketingTemplateLoaded();
             }
@@ -339,15 +336,15 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             var comboBox = MarketingChannelsComboBox;
             switch (_template.BroadcastActionType)
             {
-                case FacebookBroadcastActionType.FacebookPost: //if standard post
+                case FacebookBroadcastActionType.Post: //if standard post
                     FacebookChannel = FacebookChannels.FirstOrDefault(rec => rec.ID == _template.PostTemplate.SelectedChannelId);
                     comboBox = PostChannelsComboBox;
                     break;
-                case FacebookBroadcastActionType.FacebookMarketing: //if marketing
+                case FacebookBroadcastActionType.Marketing: //if marketing
                     FacebookChannel = FacebookChannels.FirstOrDefault(rec => rec.ID == _template.MarketingTemplate.SelectedChannelId);
                     comboBox = MarketingChannelsComboBox;
                     break;
-                case FacebookBroadcastActionType.FacebookLookalike: // if this is a look alike
+                case FacebookBroadcastActionType.LookalikeAudience: // if this is a look alike
                     FacebookChannel = FacebookChannels.FirstOrDefault(rec => rec.ID == _template.LookalikeTemplate.SelectedChannelId);
                     comboBox = LookalikeChannelsComboBox;
                     break;
@@ -394,27 +391,27 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             _template = (FacebookBroadcastTemplate)OfferTemplate;
             if (_template.PostTemplate != null)
             {
-                if (_template.PostTemplate.Type == PostType.Standard) //if Post
+                if (_template.PostTemplate.Type == PostType.StandardPost) //if Post
                 {
                     RbStandardPost.IsChecked = true;
                     ContentLabel.Content = Shared.StandardPostDetails;
                 }
-                else if (_template.PostTemplate.Type == PostType.Offer)
+                else if (_template.PostTemplate.Type == PostType.OfferForBusiness)
                 {
                     // A saved Offer post is turned back into a standard post on load. The offer is
                     // marked Emergent and the status is propagated so that this change counts as
                     // unsaved and gets persisted.
-                    _template.PostTemplate.Type = PostType.Standard;
+                    _template.PostTemplate.Type = PostType.StandardPost;
                     RbStandardPost.IsChecked = true;
-                    _template.AssociatedOffer.PersistanceState = ePersistanceState.Emergent;
+                    _template.AssociatedOffer.PersistanceState = ePersistanceState.Added;
                     _template.AssociatedOffer.PropogateSaveStatus();
                 }
                 else
                 {
                     //default to Post
-                    _template.PostTemplate.Type = PostType.Standard;
+                    _template.PostTemplate.Type = PostType.StandardPost;
                     RbStandardPost.IsChecked = true;
-                    _template.AssociatedOffer.PersistanceState = ePersistanceState.Emergent;
+                    _template.AssociatedOffer.PersistanceState = ePersistanceState.Added;
                     _template.AssociatedOffer.PropogateSaveStatus();
                 }
             }
@@ -461,7 +458,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
                 // empty.
                 if (channel.IsAuthorized && !channel.IsOfflineAuthentication)
                 {
-                    if (_template.BroadcastActionType == FacebookBroadcastActionType.FacebookPost)
+                    if (_template.BroadcastActionType == FacebookBroadcastActionType.Post)
                     {
                         requestAction.Result.FacebookPages = channel.GetAdminPages();
                     }
@@ -557,7 +554,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
 
                 // Only page retrieval updates the template. A null page list leaves the empty list
                 // that the button handler set before the fetch.
-                if (requestAction.ActionType == RequestActionType.RetrieveAllPages && requestAction.Result.FacebookPages != null)
+                if (requestAction.ActionType == RequestActionType.GetFacebookPages && requestAction.Result.FacebookPages != null)
                 {
                     _template.PostTemplate.FacebookPages = requestAction.Result.FacebookPages;
                     // If the channel names a default page, it is preselected by a case-insensitive
@@ -612,7 +609,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             _template = (FacebookBroadcastTemplate)OfferTemplate;
             if (_template != null)
             {
-                _template.PostTemplate.Type = PostType.Standard;
+                _template.PostTemplate.Type = PostType.StandardPost;
                 _template.ValidationStateChanged();
                 ContentLabel.Content = Shared.StandardPostDetails;
             }
@@ -637,7 +634,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             _template = (FacebookBroadcastTemplate)OfferTemplate;
             if (_template != null)
             {
-                _template.PostTemplate.Type = PostType.Offer;
+                _template.PostTemplate.Type = PostType.OfferForBusiness;
                 _template.ValidationStateChanged();
                 ContentLabel.Content = Shared.OfferForBusinessDetails;
             }
@@ -680,7 +677,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             var requestAction = new RequestAction
             {
                 FacebookChannel = FacebookChannel.CopySerializorObject(),
-                ActionType = RequestActionType.RetrieveAllPages,
+                ActionType = RequestActionType.GetFacebookPages,
                 OfferTemplate = _template.CopySerializorObject()
             };
 
@@ -703,19 +700,19 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             {
                 // Exactly one discount grid is shown for a known discount type, and all of them
                 // are hidden for any other value.
-                if (_template.PostTemplate.OfferForBusiness.DiscountType == OfferOption.DiscountType.PercentageOff)
+                if (_template.PostTemplate.OfferForBusiness.DiscountType == OfferOption.DiscountType.percentage_off)
                 {
                     PercentOffGrid.Visibility = Visibility.Visible;
                     AmountOffGrid.Visibility = Visibility.Collapsed;
                     BogoGrid.Visibility = Visibility.Collapsed;
                 }
-                else if (_template.PostTemplate.OfferForBusiness.DiscountType == OfferOption.DiscountType.AmountOff)
+                else if (_template.PostTemplate.OfferForBusiness.DiscountType == OfferOption.DiscountType.cash_discount)
                 {
                     PercentOffGrid.Visibility = Visibility.Collapsed;
                     AmountOffGrid.Visibility = Visibility.Visible;
                     BogoGrid.Visibility = Visibility.Collapsed;
                 }
-                else if (_template.PostTemplate.OfferForBusiness.DiscountType == OfferOption.DiscountType.BuyOneGetOneFree)
+                else if (_template.PostTemplate.OfferForBusiness.DiscountType == OfferOption.DiscountType.bogo)
                 {
                     PercentOffGrid.Visibility = Visibility.Collapsed;
                     AmountOffGrid.Visibility = Visibility.Collapsed;
@@ -745,12 +742,12 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             if (_template?.PostTemplate != null)
             {
                 // Coupon types other than these two leave the grids as they were.
-                if (_template.PostTemplate.OfferForBusiness.CouponType == OfferOption.CouponType.OnlinePromoCode)
+                if (_template.PostTemplate.OfferForBusiness.CouponType == OfferOption.CouponType.OnlineOnly)
                 {
                     OnlinePromoCodeGrid.Visibility = Visibility.Visible;
                     InstorePromoCodeGrid.Visibility = Visibility.Collapsed;
                 }
-                else if (_template.PostTemplate.OfferForBusiness.CouponType == OfferOption.CouponType.InStorePromoCode)
+                else if (_template.PostTemplate.OfferForBusiness.CouponType == OfferOption.CouponType.InStoreOnly)
                 {
                     OnlinePromoCodeGrid.Visibility = Visibility.Collapsed;
                     InstorePromoCodeGrid.Visibility = Visibility.Visible;
@@ -773,7 +770,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             if (_template?.PostTemplate != null)
             {
                 // The promo value fields are shown for every barcode type except NoBarcode.
-                if (_template.PostTemplate.OfferForBusiness.BarcodeType == OfferOption.BarcodeType.NoBarcode)
+                if (_template.PostTemplate.OfferForBusiness.BarcodeType == OfferOption.BarcodeType.NoCode)
                 {
                     InStorePromoValueTextBlock.Visibility = Visibility.Collapsed;
                     InStorePromoValueTextBox.Visibility = Visibility.Collapsed;
@@ -966,7 +963,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             var requestAction = new RequestAction
             {
                 FacebookChannel = FacebookChannel.CopySerializorObject(),
-                ActionType = RequestActionType.RetrieveAllPages,
+                ActionType = RequestActionType.GetFacebookPages,
                 OfferTemplate = _template.CopySerializorObject()
             };
 

@@ -1,9 +1,7 @@
 using Microsoft.Win32;
-using PelneRex.Logging;
-using PelneRex.Plugins.ErrorCodes;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.Resonator;
 using PelneRex.Shared;
 using System;
 using System.Linq;
@@ -213,13 +211,13 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             // Brand Awareness fixes the goal to Brand and billing to impression
                             // based, and hides both combos below so the user cannot change them.
                             _template.MarketingTemplate.Objective = CampaignObjective.BrandAwareness;
-                            OptimizationGoalComboBox.SelectedValue = OptimizationGoal.Brand;
-                            BillingEventComboBox.SelectedValue = BidType.ImpressionBased;
+                            OptimizationGoalComboBox.SelectedValue = OptimizationGoal.AdRecallLift;
+                            BillingEventComboBox.SelectedValue = BidType.Impressions;
                             // Each value is written to its combo and also straight to the ad set,
                             // so the ad set does not depend on the combo's change handling while
                             // the combo is collapsed.
-                            _template.MarketingTemplate.AdSet.Optimization = OptimizationGoal.Brand;
-                            _template.MarketingTemplate.AdSet.BidType = BidType.ImpressionBased;
+                            _template.MarketingTemplate.AdSet.Optimization = OptimizationGoal.AdRecallLift;
+                            _template.MarketingTemplate.AdSet.BidType = BidType.Impressions;
                             // Brand Awareness offers no call to action for any format. Every CTA
                             // label and combo is collapsed.
                             TextBlockCta.Visibility = Visibility.Collapsed;
@@ -708,8 +706,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             // the ad set, and hides the billing and goal combos below. The
                             // optimisation goal is not set here, so the ad set keeps whatever goal
                             // it held before.
-                            BillingEventComboBox.SelectedValue = BidType.ActionBased;
-                            _template.MarketingTemplate.AdSet.BidType = BidType.ActionBased;
+                            BillingEventComboBox.SelectedValue = BidType.OfferClaims;
+                            _template.MarketingTemplate.AdSet.BidType = BidType.OfferClaims;
                             TextBlockCta.Visibility = Visibility.Collapsed;
                             CallToActionForAppInstallsComboBox.Visibility = Visibility.Collapsed;
                             CallToActionForConversionComboBox.Visibility = Visibility.Collapsed;
@@ -1063,7 +1061,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                     var la = new RequestAction
                                     {
                                         FacebookChannel = this.FacebookChannel.CopySerializorObject(),
-                                        ActionType = RequestActionType.GetPagePosts,
+                                        ActionType = RequestActionType.GetPagePost,
                                         OfferTemplate = _template.CopySerializorObject()
                                     };
                                     // RunWorkerAsync returns at once. The remaining visibility
@@ -1262,8 +1260,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             // Video Views writes impression-based billing only to the ad set and
                             // the Video goal only to the combo. Both combos are hidden below. This
                             // method never writes Optimization = Video to the ad set itself.
-                            _template.MarketingTemplate.AdSet.BidType = BidType.ImpressionBased;
-                            OptimizationGoalComboBox.SelectedValue = OptimizationGoal.Video;
+                            _template.MarketingTemplate.AdSet.BidType = BidType.Impressions;
+                            OptimizationGoalComboBox.SelectedValue = OptimizationGoal.Thruplay;
                             // Standard ads get the video-views call to action. The carousel CTA
                             // label is shown while every carousel CTA combo is collapsed, and the
                             // slideshow CTA label is hidden.

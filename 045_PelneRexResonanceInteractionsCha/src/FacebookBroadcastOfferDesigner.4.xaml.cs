@@ -6,17 +6,15 @@ using PelneRex.Plugins;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.Facebook;
-using PelneRex.Resonance.Facebook.BusinessManager;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared;
-using PelneRex.Shared.ConnectivityManagement;
-using PelneRex.Shared.ErrorCodes;
+using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using Telerik.Windows.Controls;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {
+    using Globalization = global::PelneRex.Plugins.Globalization;
     /// <summary>
     /// Interaction logic for FacebookBroadcastOfferDesigner.xaml
     /// </summary>
@@ -45,7 +43,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     var requestAction = new RequestAction
                         {
                             FacebookChannel = FacebookChannel.CopySerializorObject(),
-                            ActionType = RequestActionType.RetrieveOffers,
+                            ActionType = RequestActionType.GetOffers,
                             OfferTemplate = _template.CopySerializorObject()
                         };
 
@@ -76,7 +74,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     var requestAction = new RequestAction
                         {
                             FacebookChannel = FacebookChannel.CopySerializorObject(),
-                            ActionType = RequestActionType.RetrieveEvents,
+                            ActionType = RequestActionType.GetEvents,
                             OfferTemplate = _template.CopySerializorObject()
                         };
                     _facebookBackgroundWorker.RunWorkerAsync(requestAction);
@@ -247,49 +245,49 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             ObjectiveComboBox.SelectedIndex = 1;
                         }
-                        else if (_template.MarketingTemplate.Objective == CampaignObjective.WebSiteConversions)
+                        else if (_template.MarketingTemplate.Objective == CampaignObjective.Conversions)
                         {
                             ObjectiveComboBox.SelectedIndex = 2;
                             // The custom event types are listed in this order in the combo box:
                             // PageView 0 through Search 8.
-                            if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.PageView)
+                            if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.CONTENT_VIEW)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 0;
                             }
-                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.AddToCart)
+                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.ADD_TO_CART)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 1;
                             }
-                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.AddToWishlist)
+                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.ADD_TO_WISHLIST)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 2;
                             }
-                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.InitiateCheckout)
+                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.INITIATED_CHECKOUT)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 3;
                             }
-                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.AddPaymentInfo)
+                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.ADD_PAYMENT_INFO)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 4;
                             }
-                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.Lead)
+                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.LEAD)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 5;
                             }
-                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.CompleteRegistration)
+                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.COMPLETE_REGISTRATION)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 6;
                             }
-                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.Purchased)
+                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.PURCHASE)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 7;
                             }
-                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.Search)
+                            else if (_template.MarketingTemplate.ConversionCustomEventType == StandardEventBasedConversion.SEARCH)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 8;
                             }
                         }
-                        else if (_template.MarketingTemplate.Objective == CampaignObjective.EventResponse)
+                        else if (_template.MarketingTemplate.Objective == CampaignObjective.EventResponses)
                         {
                             ObjectiveComboBox.SelectedIndex = 3;
                             // The event list is bound first so the saved event can be found by its
@@ -328,7 +326,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             ObjectiveComboBox.SelectedIndex = 5;
                         }
-                        else if (_template.MarketingTemplate.Objective == CampaignObjective.PagePostEngagement)
+                        else if (_template.MarketingTemplate.Objective == CampaignObjective.PostEngagement)
                         {
                             ObjectiveComboBox.SelectedIndex = 6;
                             // Page posts are found by ID in the same way. A missing ID leaves the
@@ -343,7 +341,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 break;
                             }
                         }
-                        else if (_template.MarketingTemplate.Objective == CampaignObjective.ReachAndFrequency)
+                        else if (_template.MarketingTemplate.Objective == CampaignObjective.Reach)
                         {
                             ObjectiveComboBox.SelectedIndex = 7;
                         }
@@ -387,7 +385,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // one.
                         switch (_template.MarketingTemplate.AdSet.MobilePlatform)
                         {
-                            case ReachMobile.Both:
+                            case ReachMobile.All:
                                 ChiOs.IsChecked = true;
                                 ChAndroid.IsChecked = true;
                                 break;
@@ -474,7 +472,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 count++;
                             }
                             break;
-                        case CampaignObjective.WebSiteConversions:
+                        case CampaignObjective.Conversions:
                             foreach (var callToAction in CallToActionForConversionComboBox.ItemsSource)
                             {
                                 if (callToAction.ToString().Replace(" ", String.Empty).Contains(_template.MarketingTemplate.Campaign.CallToActionType.ToString()))
@@ -508,7 +506,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             }
                             break;
                         // Do nothing
-                        case CampaignObjective.EventResponse:
+                        case CampaignObjective.EventResponses:
                             break;
                     }
 
@@ -531,7 +529,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                     count++;
                                 }
                                 break;
-                            case CampaignObjective.WebSiteConversions:
+                            case CampaignObjective.Conversions:
                                 foreach (var callToAction in CarouselAdCallToActionForConversionComboBox.ItemsSource)
                                 {
                                     if (callToAction.ToString().Replace(" ", String.Empty).Contains(_template.MarketingTemplate.CarouselAd.CallToAction))
@@ -563,7 +561,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         switch (_template.MarketingTemplate.Objective)
                         {
-                            case CampaignObjective.WebSiteConversions:
+                            case CampaignObjective.Conversions:
                                 foreach (var callToAction in SlideshowAdCallToActionForConversionComboBox.ItemsSource)
                                 {
                                     if (callToAction.ToString().Replace(" ", String.Empty).Contains(_template.MarketingTemplate.SlideshowAd.CallToAction))
@@ -601,7 +599,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     //Allways save the settings once loaded to keep them as default
                     //Used to keep the correct state when using Ad settings and/or using
                     //holdingExisting ad settings.
-                   ((PersistanceObjectBase)_template.AssociatedOffer).PersistanceState = ePersistanceState.UPDATED;
+                   ((PersistanceObjectBase)_template.AssociatedOffer).PersistanceState = ePersistanceState.Edited;
                     ((PersistanceObjectBase)_template.AssociatedOffer).PropogateSaveStatus();
                     _dontRaisePropertyChanged = false;
                 }

@@ -47,7 +47,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             {
                                 switch (request.ActionType)
                                 {
-                                    case RequestActionType.AdminPages:
+                                    case RequestActionType.GetFacebookPages:
                                         if (channelFacebookBroadcast.VerifyCredentials())
                                         {
                                             request.Result.FacebookPages = channelFacebookBroadcast.GetAdminPages();
@@ -60,12 +60,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                             request.ErrorMessage = "Invalid Channel";
                                         }
                                         break;
-                                    case RequestActionType.Campaigns:
+                                    case RequestActionType.GetCampaigns:
                                         request.Result.Campaigns = channelFacebookBroadcast.GetCampaigns(offerTemplate.MarketingTemplate.Objective);
                                         // Make sure after reload of the list that we don't have outdated AdSets.
                                         AdSets = null;
                                         break;
-                                    case RequestActionType.Adsets:
+                                    case RequestActionType.GetAdsets:
                                         // Without a selected campaign, the ad set result stays
                                         // null and the current ad set list is kept.
                                         if (offerTemplate.MarketingTemplate.ExistingCampaign != null)
@@ -73,16 +73,16 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                             request.Result.AdSets = channelFacebookBroadcast.GetAdSetsByCampaign(offerTemplate.MarketingTemplate.ExistingCampaign.CampaignID);
                                         }
                                         break;
-                                    case RequestActionType.Events:
+                                    case RequestActionType.GetEvents:
                                         // Events, offers and posts need a selected page. A null
                                         // page throws here, and the generic catch returns the
                                         // exception as the result.
                                         request.Result.Events = channelFacebookBroadcast.GetEvents(offerTemplate.MarketingTemplate.FacebookPage.PageID);
                                         break;
-                                    case RequestActionType.Offers:
+                                    case RequestActionType.GetOffers:
                                         request.Result.Offers = channelFacebookBroadcast.GetOffers(offerTemplate.MarketingTemplate.FacebookPage.PageID, offerTemplate.MarketingTemplate.FacebookPage.PageToken);
                                         break;
-                                    case RequestActionType.PagePosts:
+                                    case RequestActionType.GetPagePost:
                                         request.Result.PagePosts =
                                             channelFacebookBroadcast.GetPagePosts(offerTemplate.MarketingTemplate.FacebookPage.PageID);
                                         break;
@@ -97,12 +97,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 // On the offline path, only the AdminPages load first checks the
                                 // channel's status. The later loads (campaigns, ad sets and so on)
                                 // go straight to their server job.
-                                if (request.ActionType == RequestActionType.AdminPages)
+                                if (request.ActionType == RequestActionType.GetFacebookPages)
                                 {
                                     var statusResult = ClientJobHelper.PerformOfflineConfiguration(
                                         PageHost.CurrentSession,
                                         channelFacebookBroadcast.ID,
-                                        RequestActionType.Status.ToString(),
+                                        RequestActionType.VerifyCredentials.ToString(),
                                         null,
                                         channelFacebookBroadcast.Name);
                                     if (!string.IsNullOrEmpty(statusResult.ErrorMessage))
@@ -127,20 +127,20 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 string actionData = null;
                                 switch (request.ActionType)
                                 {
-                                    case RequestActionType.Campaigns:
+                                    case RequestActionType.GetCampaigns:
                                         actionData = offerTemplate.MarketingTemplate.Objective.ToString();
                                         break;
-                                    case RequestActionType.Adsets:
+                                    case RequestActionType.GetAdsets:
                                         // Unlike the online path, this reads ExistingCampaign
                                         // without a null check. A null campaign throws, and the
                                         // generic catch turns that into the run's result.
                                         actionData = offerTemplate.MarketingTemplate.ExistingCampaign.CampaignID;
                                         break;
-                                    case RequestActionType.Events:
-                                    case RequestActionType.PagePosts:
+                                    case RequestActionType.GetEvents:
+                                    case RequestActionType.GetPagePost:
                                         actionData = offerTemplate.MarketingTemplate.FacebookPage.PageID;
                                         break;
-                                    case RequestActionType.Offers:
+                                    case RequestActionType.GetOffers:
                                         actionData = JsonConvert.SerializeObject(new Newtonsoft.Json.Linq.JObject
                                         {
                                             ["pageid"] = offerTemplate.MarketingTemplate.FacebookPage.PageID,
@@ -169,29 +169,29 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 {
                                     switch (request.ActionType)
                                     {
-                                        case RequestActionType.AdminPages:
+                                        case RequestActionType.GetFacebookPages:
                                             request.Result.FacebookPages = JsonConvert.DeserializeObject<List<FacebookPage>>(response.ResultBody);
                                             break;
-                                        case RequestActionType.Campaigns:
+                                        case RequestActionType.GetCampaigns:
                                             request.Result.Campaigns =
                                                 JsonConvert.DeserializeObject<List<Campaign>>(response
                                                     .ResultBody);
                                             // Make sure after reload of the list that we don't have outdated AdSets.
                                             AdSets = null;
                                             break;
-                                        case RequestActionType.Adsets:
+                                        case RequestActionType.GetAdsets:
                                             if (offerTemplate.MarketingTemplate.ExistingCampaign != null)
                                             {
                                                 request.Result.AdSets = JsonConvert.DeserializeObject<List<AdSet>>(response.ResultBody);
                                             }
                                             break;
-                                        case RequestActionType.Events:
+                                        case RequestActionType.GetEvents:
                                             request.Result.Events = JsonConvert.DeserializeObject<ObservableCollection<Event>>(response.ResultBody);
                                             break;
-                                        case RequestActionType.Offers:
+                                        case RequestActionType.GetOffers:
                                             request.Result.Offers = JsonConvert.DeserializeObject<ObservableCollection<Offer>>(response.ResultBody);
                                             break;
-                                        case RequestActionType.PagePosts:
+                                        case RequestActionType.GetPagePost:
                                             request.Result.PagePosts = JsonConvert.DeserializeObject<ObservableCollection<PagePost>>(response.ResultBody);
                                             break;
                                     }
@@ -258,7 +258,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         }
                     }
 
-                    if (request.ActionType == RequestActionType.AdminPages)
+                    if (request.ActionType == RequestActionType.GetFacebookPages)
                     {
                         if (request.Result.FacebookPages != null)
                         {
@@ -288,7 +288,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 var action = new RequestAction
                                 {
                                     FacebookChannel = FacebookChannel.CopySerializorObject(),
-                                    ActionType = RequestActionType.Campaigns,
+                                    ActionType = RequestActionType.GetCampaigns,
                                     OfferTemplate = _template.CopySerializorObject()
                                 };
                                 // Setting isLoading keeps the busy state and the overlay text in
@@ -298,13 +298,13 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 // From here on this completed request counts as a Campaigns
                                 // request. The campaigns branch below and the campaign selection
                                 // sync in finally therefore also run for it.
-                                request.ActionType = RequestActionType.Campaigns;
+                                request.ActionType = RequestActionType.GetCampaigns;
                                 _facebookBackgroundWorker.RunWorkerAsync(action);
                             }
                         }
                     }
 
-                    if (request.ActionType == RequestActionType.Campaigns)
+                    if (request.ActionType == RequestActionType.GetCampaigns)
                     {
                         if (request.Result.Campaigns != null)
                         {
@@ -314,7 +314,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         }
                     }
 
-                    if (request.ActionType == RequestActionType.Adsets)
+                    if (request.ActionType == RequestActionType.GetAdsets)
                     {
                         if (request.Result.AdSets != null)
                         {
@@ -322,7 +322,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         }
                     }
 
-                    if (request.ActionType == RequestActionType.Events)
+                    if (request.ActionType == RequestActionType.GetEvents)
                     {
                         if (request.Result.Events != null)
                         {
@@ -354,7 +354,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         }
                     }
 
-                    if (request.ActionType == RequestActionType.Offers)
+                    if (request.ActionType == RequestActionType.GetOffers)
                     {
                         if (request.Result.Offers != null)
                         {
@@ -383,7 +383,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         }
                     }
 
-                    if (request.ActionType == RequestActionType.PagePosts)
+                    if (request.ActionType == RequestActionType.GetPagePost)
                     {
                         if (request.Result.PagePosts != null)
                         {
@@ -420,7 +420,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 if (e.Result is RequestAction request)
                 {
-                    if (request.ActionType == RequestActionType.Campaigns)
+                    if (request.ActionType == RequestActionType.GetCampaigns)
                     {
                         // Campaign selection is synced only once, when the flag is set, and the
                         // flag is cleared whether or not a match was found. This runs in finally,
@@ -446,7 +446,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             _syncSelectedExistingCampaign = false;
                         }
                     }
-                    else if (request.ActionType == RequestActionType.Adsets)
+                    else if (request.ActionType == RequestActionType.GetAdsets)
                     {
                         // One-shot ad set selection sync, handled the same way as the campaign
                         // sync above.
@@ -494,7 +494,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 var request = new RequestAction
                 {
                     FacebookChannel = FacebookChannel.CopySerializorObject(),
-                    ActionType = RequestActionType.Audiences,
+                    ActionType = RequestActionType.GetCustomAudiences,
                     OfferTemplate = _template.CopySerializorObject()
                 };
                 _facebookBackgroundWorker.RunWorkerAsync(request);
@@ -533,7 +533,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                        // The online audience load needs an authorized, online channel and the
                        // Audiences action. One credential check covers both the audiences call and
                        // the countries call.
-                       if (channelFacebookBroadcast.IsAuthorized && !channelFacebookBroadcast.IsOfflineAuthentication && request.ActionType == RequestActionType.Audiences)
+                       if (channelFacebookBroadcast.IsAuthorized && !channelFacebookBroadcast.IsOfflineAuthentication && request.ActionType == RequestActionType.GetCustomAudiences)
                         {
                             if (channelFacebookBroadcast.VerifyCredentials())
                             {
@@ -557,7 +557,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             var statusResult = ClientJobHelper.PerformOfflineConfiguration(
                                 PageHost.CurrentSession,
                                 channelFacebookBroadcast.ID,
-                                RequestActionType.Status.ToString(),
+                                RequestActionType.VerifyCredentials.ToString(),
                                 null,
                                 channelFacebookBroadcast.Name);
                             if (!string.IsNullOrEmpty(statusResult.ErrorMessage))
@@ -574,7 +574,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             var audienceResults = ClientJobHelper.PerformOfflineConfiguration(
                                 PageHost.CurrentSession,
                                 channelFacebookBroadcast.ID,
-                                RequestActionType.Audiences.ToString(),
+                                RequestActionType.GetCustomAudiences.ToString(),
                                 null,
                                 channelFacebookBroadcast.Name);
                             if (!string.IsNullOrEmpty(audienceResults.ErrorMessage))
@@ -592,7 +592,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             var countriesResults = ClientJobHelper.PerformOfflineConfiguration(
                                 PageHost.CurrentSession,
                                 channelFacebookBroadcast.ID,
-                                RequestActionType.Countries.ToString(),
+                                RequestActionType.GetCountries.ToString(),
                                 null,
                                 channelFacebookBroadcast.Name);
                             if (!string.IsNullOrEmpty(countriesResults.ErrorMessage))
@@ -653,7 +653,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         }
                     }
 
-                    if (request.ActionType == RequestActionType.Audiences)
+                    if (request.ActionType == RequestActionType.GetCustomAudiences)
                     {
                         if (request.Result.CustomAudiences != null)
                         {
@@ -725,7 +725,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 MarketingBackgroundWorkerDoWork(e);
             }
 
-            if (_template.BroadcastActionType == FacebookBroadcastActionType.CustomAudience)
+            if (_template.BroadcastActionType == FacebookBroadcastActionType.LookalikeAudience)
             {
                 LookalikeBackgroundWorkerDoWork(e);
             }
@@ -749,7 +749,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     MarketingBackgroundWorkerCompleted(e);
                 }
 
-                if (_template.BroadcastActionType == FacebookBroadcastActionType.CustomAudience)
+                if (_template.BroadcastActionType == FacebookBroadcastActionType.LookalikeAudience)
                 {
                     LookalikeBackgroundWorkerCompleted(e);
                 }

@@ -1,20 +1,7 @@
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.ClientFramework.Persistence;
-using PelneRex.Resonance.Common.Containers;
-using PelneRex.Resonance.Common.Containers.Persistent.Facebook;
-using PelneRex.Resonance.Common.Messages.Facebook;
-using PelneRex.Resonance.Common.OfferDesigner;
-using PelneRex.Resonance.Common.System;
-using PelneRex.Resonance.Common.SystemMessages;
-using PelneRex.Resonance.ErrorCodes;
-using PelneRex.Resonance.Facebook;
-using PelneRex.Resonance.Facebook.MarketingApi.ErrorCodes;
-using PelneRex.Resonance.Instructions;
-using PelneRex.Resonance.Interactions.Channels.Facebook.OfferDesigner;
-using PelneRex.Resonance.Interactions.WinFormCode;
 using PelneRex.Resonance.Process;
-using PelneRex.Shared.ErrorCodes;
+using PelneRex.Shared.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -171,8 +158,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             var settings = new ChannelPropertiesSettings()
             {
                 Title = StringTable.PostJobSettingsFbSettings,
-                Icon = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Resonance.AllClients.Outlook;component/Resources/Settings_16x.png")),
-                OfferWindowIcon = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Resonance.AllClients.Outlook;component/Resources/Settings_16x.png"))
+                Icon = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Client;component/Resources/Settings_16x.png")),
+                OfferWindowIcon = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Client;component/Resources/Settings_16x.png"))
             };
 
             // Left starts at 0 and is corrected after Show(), once the window has a measured

@@ -1,8 +1,7 @@
 using System.Windows;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.ErrorCodes.Global;
+using PelneRex.Shared.Exceptions;
 using System;
 using System.Collections.Generic;
 
@@ -20,19 +19,19 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<PictureSource, string> PictureModes = new Dictionary<PictureSource, string>()
         {
-            { PictureSource.DonotDisplayAPicture, Plugins.Globalization.Shared.DonotDisplayAPicture },
-            { PictureSource.DisplayPictureFromURL, Plugins.Globalization.Shared.DisplayPictureFromURL },
-            { PictureSource.DisplayPictureUsingAnAssetImage, Plugins.Globalization.Shared.DisplayPictureUsingAnImageAsset }
+            { PictureSource.NoPicture, Plugins.Globalization.Shared.DonotDisplayAPicture },
+            { PictureSource.URL, Plugins.Globalization.Shared.DisplayPictureFromURL },
+            { PictureSource.ImageContentFile, Plugins.Globalization.Shared.DisplayPictureUsingAnImageAsset }
         };
 
         /// <summary>
-        /// Coupon types offered in the designer; the None value is labelled as in-store only, so
+        /// Coupon types offered in the designer; in-store only is the default (0) value, so
         /// choosing "no coupon type" means the offer is redeemed in store.
         /// </summary>
         public static readonly Dictionary<OfferOption.CouponType, string> CouponTypes = new Dictionary<OfferOption.CouponType, string>()
         {
-            { OfferOption.CouponType.None, Plugins.Globalization.Shared.InStoreOnly },
-            { OfferOption.CouponType.Online, Plugins.Globalization.Shared.OnlineOnly }
+            { OfferOption.CouponType.InStoreOnly, Plugins.Globalization.Shared.InStoreOnly },
+            { OfferOption.CouponType.OnlineOnly, Plugins.Globalization.Shared.OnlineOnly }
         };
 
         /// <summary>
@@ -41,10 +40,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<OfferOption.DiscountType, string> DiscountTypes = new Dictionary<OfferOption.DiscountType, string>()
         {
-            { OfferOption.DiscountType.PercentOff, Plugins.Globalization.Shared.PercentOff },
-            { OfferOption.DiscountType.AmountOff, Plugins.Globalization.Shared.AmountOff },
-            { OfferOption.DiscountType.BuyOneGetOne, Plugins.Globalization.Shared.BuyOneGetOne },
-            { OfferOption.DiscountType.FreeStuff, Plugins.Globalization.Shared.FreeStuff }
+            { OfferOption.DiscountType.percentage_off, Plugins.Globalization.Shared.PercentOff },
+            { OfferOption.DiscountType.cash_discount, Plugins.Globalization.Shared.AmountOff },
+            { OfferOption.DiscountType.bogo, Plugins.Globalization.Shared.BuyOneGetOne },
+            { OfferOption.DiscountType.free_stuff, Plugins.Globalization.Shared.FreeStuff }
         };
 
         /// <summary>
@@ -53,16 +52,16 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<OfferOption.BarcodeType, string> BarCodeTypes = new Dictionary<OfferOption.BarcodeType, string>()
         {
-            { OfferOption.BarcodeType.None, "No Code" },
-            { OfferOption.BarcodeType.CODE128, "CODE128" },
-            { OfferOption.BarcodeType.CODE128B, "CODE128B" },
-            { OfferOption.BarcodeType.EAN, "EAN" },
-            { OfferOption.BarcodeType.PDF417, "PDF417" },
-            { OfferOption.BarcodeType.QR, "QR" },
-            { OfferOption.BarcodeType.UPC_A, "UPC_A" },
-            { OfferOption.BarcodeType.UPC_E, "UPC_E" },
-            { OfferOption.BarcodeType.DATAMATRIX, "DATAMATRIX" },
-            { OfferOption.BarcodeType.CODE93, "CODE93" },
+            { OfferOption.BarcodeType.NoCode, "No Code" },
+            { OfferOption.BarcodeType.Code128, "CODE128" },
+            { OfferOption.BarcodeType.Code128B, "CODE128B" },
+            { OfferOption.BarcodeType.Ean, "EAN" },
+            { OfferOption.BarcodeType.Pdf417, "PDF417" },
+            { OfferOption.BarcodeType.Qr, "QR" },
+            { OfferOption.BarcodeType.UpcA, "UPC_A" },
+            { OfferOption.BarcodeType.UpcE, "UPC_E" },
+            { OfferOption.BarcodeType.Datamatrix, "DATAMATRIX" },
+            { OfferOption.BarcodeType.Code93, "CODE93" },
         };
 
         /// <summary>
@@ -195,15 +194,15 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<Channels.Facebook.StandardEventBasedConversion, string> CustomEventTypes = new Dictionary<Channels.Facebook.StandardEventBasedConversion, string>()
         {
-            { Channels.Facebook.StandardEventBasedConversion.ViewContent, "View Content" },
-            { Channels.Facebook.StandardEventBasedConversion.Search, "Search" },
-            { Channels.Facebook.StandardEventBasedConversion.AddtoCart, "Add to Cart" },
-            { Channels.Facebook.StandardEventBasedConversion.AddtoWishlist, "Add to Wishlist" },
-            { Channels.Facebook.StandardEventBasedConversion.InitiateCheckout, "Initiate Checkout" },
-            { Channels.Facebook.StandardEventBasedConversion.AddPaymentInfo, "Add Payment Info" },
-            { Channels.Facebook.StandardEventBasedConversion.Purchase, "Purchase" },
-            { Channels.Facebook.StandardEventBasedConversion.Lead, "Lead" },
-            { Channels.Facebook.StandardEventBasedConversion.CompleteRegistration, "Complete Registration" },
+            { Channels.Facebook.StandardEventBasedConversion.CONTENT_VIEW, "View Content" },
+            { Channels.Facebook.StandardEventBasedConversion.SEARCH, "Search" },
+            { Channels.Facebook.StandardEventBasedConversion.ADD_TO_CART, "Add to Cart" },
+            { Channels.Facebook.StandardEventBasedConversion.ADD_TO_WISHLIST, "Add to Wishlist" },
+            { Channels.Facebook.StandardEventBasedConversion.INITIATED_CHECKOUT, "Initiate Checkout" },
+            { Channels.Facebook.StandardEventBasedConversion.ADD_PAYMENT_INFO, "Add Payment Info" },
+            { Channels.Facebook.StandardEventBasedConversion.PURCHASE, "Purchase" },
+            { Channels.Facebook.StandardEventBasedConversion.LEAD, "Lead" },
+            { Channels.Facebook.StandardEventBasedConversion.COMPLETE_REGISTRATION, "Complete Registration" },
         };
 
         /// <summary>
@@ -212,10 +211,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<BidStrategy, string> BidStrategies = new Dictionary<BidStrategy, string>()
         {
-            { BidStrategy.LOWEST_COST_WITHOUT_CAP, "Lowest Cost Without Cap" },
-            { BidStrategy.LOWEST_COST_WITH_BID_CAP, "Lowest Cost With Bid Cap" },
-            { BidStrategy.COST_CAP, "Cost Cap" },
-            { BidStrategy.LOWEST_COST_WITH_MIN_ROAS, "Lowest Cost with Minimum ROAS" },
+            { BidStrategy.LowestCostWithoutCap, "Lowest Cost Without Cap" },
+            { BidStrategy.LowestCostWithBidCap, "Lowest Cost With Bid Cap" },
+            { BidStrategy.CostCap, "Cost Cap" },
+            { BidStrategy.LowestCostWithMinimumROAS, "Lowest Cost with Minimum ROAS" },
         };
 
         /// <summary>

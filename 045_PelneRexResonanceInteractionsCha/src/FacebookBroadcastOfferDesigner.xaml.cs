@@ -1,25 +1,11 @@
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {
-    using PelneRex.Resonance.Ads;
     using PelneRex.Resonance.ClientFramework;
-    using PelneRex.Resonance.ClientFramework.Attachments;
-    using PelneRex.Resonance.ClientFramework.Busy;
     using PelneRex.Resonance.ClientFramework.Controls;
-    using PelneRex.Resonance.ClientFramework.Data.Personalize;
-    using PelneRex.Resonance.ClientFramework.Data.Text;
-    using PelneRex.Resonance.ClientFramework.DataBinding;
-    using PelneRex.Resonance.ClientFramework.Interfaces.Windows;
     using PelneRex.Resonance.ClientFramework.OfferDesigner;
-    using PelneRex.Resonance.ClientFramework.OfferDesigner.BusyStateProviders;
-    using PelneRex.Resonance.ClientFramework.OfferDesigner.Controls;
-    using PelneRex.Resonance.ClientFramework.Questions;
-    using PelneRex.Resonance.ClientFramework.Serialization;
-    using PelneRex.Resonance.Database.Client;
     using PelneRex.Resonance.Interactions.Channels;
-    using PelneRex.Resonance.Serialization;
     using PelneRex.Shared;
     using PelneRex.Shared.Serialization;
-    using PelneRex.Shared.Utils;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.ComponentModel;
@@ -103,7 +89,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 return;
             }
 
-            if (template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+            if (template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
             {
                 var campaignTemplate = template.MarketingTemplate;
 
@@ -170,7 +156,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
             // These branches use _template, not the local template, so they depend on _template
             // having been set when the template was loaded.
-            if (template.BroadcastActionType == FacebookBroadcastActionType.CreateLookalikeAudience)
+            if (template.BroadcastActionType == FacebookBroadcastActionType.LookalikeAudience)
             {
                 if (e.Command == ResonanceCommands.AddSelectedValues)
                 {
@@ -223,7 +209,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             set
             {
                 _isBusy = value;
-                this.RaisePropertyChanged(identifier: "IsBusy");
+                this.RaisePropertyChanged("IsBusy");
             }
         }
         private bool _isBusy;
@@ -245,7 +231,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     return;
                 }
                 _facebookChannels = value;
-                this.RaisePropertyChanged(identifier: "FacebookChannels");
+                this.RaisePropertyChanged("FacebookChannels");
             }
         }
         private List<ChannelFacebookBroadcast> _facebookChannels;
@@ -299,7 +285,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             }
                         }
 
-                        if (_template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+                        if (_template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
                         {
                             if (_template.MarketingTemplate.Channel?.ID != value.ID)
                             {
@@ -307,7 +293,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             }
                         }
 
-                        if (_template.BroadcastActionType == FacebookBroadcastActionType.CreateLookalikeAudience)
+                        if (_template.BroadcastActionType == FacebookBroadcastActionType.LookalikeAudience)
                         {
                             if (_template.LookalikeTemplate.Channel?.ID != value.ID)
                             {
@@ -317,7 +303,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     }
                 }
 
-                this.RaisePropertyChanged(identifier: "FacebookChannel");
+                this.RaisePropertyChanged("FacebookChannel");
             }
         }
         private ChannelFacebookBroadcast _facebookChannel;
@@ -341,14 +327,14 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
                 _selectedCallToAction = value;
 
-                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
                 {
                     // Campaign is dereferenced without a null check, so it must exist before the
                     // template is marked loaded.
                     _template.MarketingTemplate.Campaign.CallToActionType = value;
                 }
 
-                this.RaisePropertyChanged(identifier: "SelectedCallToAction");
+                this.RaisePropertyChanged("SelectedCallToAction");
             }
         }
 
@@ -368,12 +354,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
                 _selectedCallToActionForConversion = value;
 
-                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
                 {
                     _template.MarketingTemplate.Campaign.CallToActionType = value;
                 }
 
-                this.RaisePropertyChanged(identifier: "SelectedCallToActionForConversion");
+                this.RaisePropertyChanged("SelectedCallToActionForConversion");
             }
         }
 
@@ -393,12 +379,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
                 _selectedCallToActionForLinkClicks = value;
 
-                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
                 {
                     _template.MarketingTemplate.Campaign.CallToActionType = value;
                 }
 
-                this.RaisePropertyChanged(identifier: "SelectedCallToActionForLinkClicks");
+                this.RaisePropertyChanged("SelectedCallToActionForLinkClicks");
             }
         }
 
@@ -418,12 +404,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
                 _selectedCallToActionForVideoViews = value;
 
-                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
                 {
                     _template.MarketingTemplate.Campaign.CallToActionType = value;
                 }
 
-                this.RaisePropertyChanged(identifier: "SelectedCallToActionForVideoViews");
+                this.RaisePropertyChanged("SelectedCallToActionForVideoViews");
             }
         }
 
@@ -448,12 +434,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
                 _selectedCarouselAdCallToAction = value;
 
-                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
                 {
                     _template.MarketingTemplate.CarouselAd.CallToAction = value.ToString();
                 }
 
-                this.RaisePropertyChanged(identifier: "SelectedCarouselAdCallToAction");
+                this.RaisePropertyChanged("SelectedCarouselAdCallToAction");
             }
         }
 
@@ -473,12 +459,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
                 _selectedCarouselAdCallToActionForConversion = value;
 
-                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
                 {
                     _template.MarketingTemplate.CarouselAd.CallToAction = value.ToString();
                 }
 
-                this.RaisePropertyChanged(identifier: "SelectedCarouselAdCallToActionForConversion");
+                this.RaisePropertyChanged("SelectedCarouselAdCallToActionForConversion");
             }
         }
         
@@ -498,12 +484,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
                 _selectedCarouselAdCallToActionForLinkClicks = value;
 
-                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
                 {
                     _template.MarketingTemplate.CarouselAd.CallToAction = value.ToString();
                 }
 
-                this.RaisePropertyChanged(identifier: "SelectedCarouselAdCallToActionForLinkClicks");
+                this.RaisePropertyChanged("SelectedCarouselAdCallToActionForLinkClicks");
             }
         }
 
@@ -523,38 +509,16 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 }
                 _selectedCarouselAdCallToActionForVideoViews = value;
 
-                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.CreateAdCampaign)
+                if (_isTemplateLoaded && _template.BroadcastActionType == FacebookBroadcastActionType.Marketing)
                 {
                     _template.MarketingTemplate.CarouselAd.CallToAction = value.ToString();
                 }
 
-                this.RaisePropertyChanged(identifier: "SelectedCarouselAdCallToActionForVideoViews");
+                this.RaisePropertyChanged("SelectedCarouselAdCallToActionForVideoViews");
             }
         }
 
         private CallToActionType _selectedCarouselAdCallToActionForVideoViews;
-
-        private CallToActionType _selectedSlideshowAdCallToActionForConversion;
-
-        private CallToActionType _selectedSlideshowAdCallToActionForLinkClicks;
-
-        private CallToActionType _selectedSlideshowAdCallToActionForVideoViews;
-
-        private List<Campaign> _campaigns;
-
-        private Campaign _existingCampaign;
-
-        private List<AdSet> _adSets;
-
-        private AdSet _existingAdSet;
-
-        private ObservableCollection<Event> _events;
-
-        private ObservableCollection<Offer> _offers;
-
-        private ObservableCollection<PagePost> _pagePosts;
-
-        private bool _isMobile;
 
         private bool _syncSelectedExistingCampaign = false;
 

@@ -1,8 +1,7 @@
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework.ChannelAdmin;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.ErrorCodes.Global;
+using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using System;
@@ -46,7 +45,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return "/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+                return "/PelneRex.Client;component/images/facebook_256.png";
             }
         }
 

@@ -2,8 +2,7 @@ using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.Interactions.Channels.Facebook;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.ErrorCodes.Global;
+using PelneRex.Shared.Exceptions;
 using SC = System.Collections.Specialized;
 using System;
 using System.Collections.Generic;
@@ -27,7 +26,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             try
             {
-                using (var process = new Process())
+                using (var process = new System.Diagnostics.Process())
                 {
                     // Shell execute is needed to open a URL through the default browser rather
                     // than running it as a program.

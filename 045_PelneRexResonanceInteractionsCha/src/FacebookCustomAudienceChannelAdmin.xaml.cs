@@ -1,8 +1,7 @@
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework.ChannelAdmin;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.ErrorCodes.Global;
+using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using System;
@@ -24,8 +23,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.FacebookCustomAudience",
         IsAdministrationRequired = false,
         Type = "",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookCustomAudienceChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png",
+        XAMLFileName = "/PelneRex.Client;component/FacebookCustomAudienceChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class FacebookCustomAudienceChannelAdmin : ChannelAdminBase
     {
@@ -54,7 +53,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png";
             }
         }
 
@@ -126,7 +125,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             { CustomerFileSource.UserProvidedOnly, Plugins.Globalization.Shared.UserProvidedOnly },
             { CustomerFileSource.PartnerProvidedOnly, Plugins.Globalization.Shared.PartnerProvidedOnly },
-            { CustomerFileSource.BothUserAndPartnerProvided, Plugins.Globalization.Shared.BothUserPartnerProvided },
+            { CustomerFileSource.BothUserandPartnerProvided, Plugins.Globalization.Shared.BothUserPartnerProvided },
         };
         #endregion
 

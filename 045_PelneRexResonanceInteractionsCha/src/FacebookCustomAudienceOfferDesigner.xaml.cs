@@ -9,23 +9,19 @@ using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Plugins;
-using PelneRex.Shared.Workflow;
 using PelneRex.Shared.Serialization;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.ClientFramework.SecondaryAttributePicker;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Resonance.ClientFramework.RuleAttributePickerService;
-using Attribute = PelneRex.Resonance.Attribute.Attribute;
 using System.Collections.ObjectModel;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Interaction logic for FacebookCustomAudienceOfferDesigner.xaml
     /// </summary>
@@ -33,9 +29,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookCustomAudienceOfferDesigner",
         IsAdministrationRequired = false,
         Type = "",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookCustomAudienceOfferDesigner.xaml",
+        XAMLFileName = "/PelneRex.Client;component/FacebookCustomAudienceOfferDesigner.xaml",
         UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookCustomAudienceTemplate, PelneRex.Resonance.Facebook",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class FacebookCustomAudienceOfferDesigner
     {
@@ -178,7 +174,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png"; }
         }
 
         public override string TemplateName
@@ -256,7 +252,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 Mouse.OverrideCursor = Cursors.Wait;
 
                 var channels =
-                        (Channels)ClientSessionHelper.CurrentSession.GetObjectCollection(typeof(Channels), false);
+                        (PelneRex.Resonance.Process.Interactions.Channels.Channels)ClientSessionHelper.CurrentSession.GetObjectCollection(typeof(PelneRex.Resonance.Process.Interactions.Channels.Channels), false);
 
                 FacebookChannels = channels.GetChannels<ChannelFacebookCustomAudience>(false);
                 // An empty id means no channel was saved, and the selection is left as it is.
@@ -289,7 +285,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 // Loading the template into the designer must not count as an edit, so the offer
                 // is marked saved and that status is passed on before the user changes anything.
-                _template.AssociatedOffer.PersistanceState = Shared.Serialization.ePersistanceState.Saved; //mark as nosave
+                _template.AssociatedOffer.PersistanceState = Shared.Serialization.ePersistanceState.Unchanged; //mark as nosave
                 _template.AssociatedOffer.PropogateSaveStatus();
             }
             catch (Exception exception)
@@ -344,7 +340,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
 
             var channels =
-                    (Channels)ClientSessionHelper.CurrentSession.GetObjectCollection(typeof(Channels), false);
+                    (PelneRex.Resonance.Process.Interactions.Channels.Channels)ClientSessionHelper.CurrentSession.GetObjectCollection(typeof(PelneRex.Resonance.Process.Interactions.Channels.Channels), false);
             FacebookChannels = channels.GetChannels<ChannelFacebookCustomAudience>(false);
 
             if (_template.CustomAudiences != null)

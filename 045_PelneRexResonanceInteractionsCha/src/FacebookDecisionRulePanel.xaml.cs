@@ -10,7 +10,6 @@ using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Personalization;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.QueryEngine;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {
@@ -19,9 +18,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         Description = "Make realtime content decisions based on visitor data provided by Facebook",
         IsAdministrationRequired = false,
         Type = "DecisionRulePanel",
-        XAMLFileName = "pack://application:,,,//PelneRex.Resonance.FacebookClient;component/FacebookDecisionRulePanel.xaml",
+        XAMLFileName = "pack://application:,,,//PelneRex.Client;component/FacebookDecisionRulePanel.xaml",
         UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookDecisionRule, PelneRex.Resonance.Facebook",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_facebook_64.png")]
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/kernel_facebook_64.png")]
     public partial class FacebookDecisionRulePanel
     {
         public FacebookDecisionRulePanel()
@@ -31,7 +30,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
         public override string DesignerResourceDictionarySource
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.FacebookClient;component/FacebookDecisionRulePanelResources.xaml"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/FacebookDecisionRulePanelResources.xaml"; }
         }
 
 

@@ -1,6 +1,5 @@
 using PelneRex.Resonance.ClientFramework.DecisionRuleDesigner;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.QueryEngine;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {

@@ -1,9 +1,7 @@
-using PelneRex.Resonance.ClientFramework.Content;
 using PelneRex.Resonance.ClientFramework.DigitalContent;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Facebook;
 using System;
 using System.Linq;
 using System.Windows.Controls;
@@ -15,8 +13,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookSocialPluginDesigner",
         IsAdministrationRequired = false,
         Type = "ContentInsertDesigner",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookSocialPluginDesigner.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png")]
+        XAMLFileName = "/PelneRex.Client;component/FacebookSocialPluginDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png")]
     public partial class FacebookSocialPluginDesigner : ContentInsertDesignerBase
     {
         /// <summary>
@@ -57,7 +55,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         }
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png"; }
         }
 
         public override bool IsChooserAllowed
@@ -114,8 +112,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookVisitButtonDesigner",
         IsAdministrationRequired = false,
         Type = "ContentInsertDesigner",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookVisitButtonDesigner.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png")]
+        XAMLFileName = "/PelneRex.Client;component/FacebookVisitButtonDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png")]
     public partial class FacebookVisitButtonDesigner : ContentInsertDesignerBase
     {
         public FacebookVisitButtonDesigner()
@@ -150,7 +148,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         }
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png"; }
         }
 
         public override bool IsChooserAllowed

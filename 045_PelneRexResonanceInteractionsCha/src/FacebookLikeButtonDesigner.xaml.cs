@@ -3,20 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using PelneRex.Plugins.QueryBuilder;
 using PelneRex.Resonance.ClientFramework.DigitalContent;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.ClientFramework.OfferDesignerTabbed;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Process.EmailDesigner.Common;
-using PelneRex.Resonance.DataSources.Crm;
-using PelneRex.Resonance.DataSources.Validation;
-using PelneRex.Resonance.Data;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.Clone;
 using PelneRex.Plugins.Globalization;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
@@ -25,8 +18,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookLikeButtonDesigner",
         IsAdministrationRequired = false,
         Type = "ContentInsertDesigner",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookLikeButtonDesigner.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png")]
+        XAMLFileName = "/PelneRex.Client;component/FacebookLikeButtonDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png")]
     public partial class FacebookLikeButtonDesigner : ContentInsertDesignerBase
     {
         /// <summary>
@@ -34,8 +27,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static Dictionary<PictureSource, string> PictureModes = new Dictionary<PictureSource, string>
         {
-            {PictureSource.DoNotDisplayPicture, Plugins.Globalization.Shared.DonotDisplayAPicture },
-            {PictureSource.DisplayPictureFromURL, Plugins.Globalization.Shared.DisplayPictureFromURL }
+            {PictureSource.NoPicture, Plugins.Globalization.Shared.DonotDisplayAPicture },
+            {PictureSource.URL, Plugins.Globalization.Shared.DisplayPictureFromURL }
         };
 
         #region Fields
@@ -76,7 +69,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png"; }
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.ClientFramework.DigitalContent;
-using PelneRex.Resonance.ClientFramework.DigitalContent.Widgets;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
@@ -21,11 +20,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
     /// </summary>
     [ResonancePlugin(
         "e38266eb-8d56-4457-85cb-4f10a797766e",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookLoginButtonDesigner.xaml",
+        XAMLFileName = "/PelneRex.Client;component/FacebookLoginButtonDesigner.xaml",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookLoginButtonDesigner",
         IsAdministrationRequired = false,
         Type = "ContentInsertDesigner",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png")]
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png")]
     public partial class FacebookLoginButtonDesigner : ContentInsertDesignerBase
     {
         /// <summary>
@@ -80,7 +79,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         { 
             get 
             { 
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png"; 
+                return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png"; 
             }
         }
         public override bool IsChooserAllowed

@@ -20,12 +20,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
     /// </summary>
     [ResonancePlugin(
         "BCF24D67-18B0-444B-B5F8-17D629AB6D42",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookMarketingChannelAdmin.xaml",
+        XAMLFileName = "/PelneRex.Client;component/FacebookMarketingChannelAdmin.xaml",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookMarketingChannelAdmin",
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.FacebookMarketing",
         IsAdministrationRequired = false,
         Type = "",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class FacebookMarketingChannelAdmin : ChannelAdminBase
     {
@@ -42,7 +42,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png";
             }
         }
 

@@ -156,16 +156,16 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     // indexes.
                     switch (_appAdTemplate.SpecialCategory)
                     {
-                        case SpecialAdCategory.SpecialAdCategoryNone:
+                        case SpecialAdCategory.None:
                             SpecialAdCategoryComboBox.SelectedIndex = 3;
                             break;
-                        case SpecialAdCategory.SpecialAdCategoryEmployment:
+                        case SpecialAdCategory.Employment:
                             SpecialAdCategoryComboBox.SelectedIndex = 0;
                             break;
-                        case SpecialAdCategory.SpecialAdCategoryHousing:
+                        case SpecialAdCategory.Housing:
                             SpecialAdCategoryComboBox.SelectedIndex = 1;
                             break;
-                        case SpecialAdCategory.SpecialAdCategoryCredit:
+                        case SpecialAdCategory.Credit:
                             SpecialAdCategoryComboBox.SelectedIndex = 2;
                             break;
                     }
@@ -216,48 +216,48 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             ObjectiveComboBox.SelectedIndex = 1;
                         }
-                        else if (_appAdTemplate.Objective == CampaignObjective.CampaignObjectiveConversions)
+                        else if (_appAdTemplate.Objective == CampaignObjective.Conversions)
                         {
                             ObjectiveComboBox.SelectedIndex = 2;
                             // An unlisted event type leaves the custom event combo box unchanged.
-                            if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CustomEventTypeCompleteRegistration)
+                            if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.COMPLETE_REGISTRATION)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 0;
                             }
-                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CustomEventTypeAddToCart)
+                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.ADD_TO_CART)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 1;
                             }
-                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CustomEventTypeAddToWhislist)
+                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.ADD_TO_WISHLIST)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 2;
                             }
-                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CustomEventTypeInitiatedCheckout)
+                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.INITIATED_CHECKOUT)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 3;
                             }
-                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CustomEventTypeAddPaymentInfo)
+                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.ADD_PAYMENT_INFO)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 4;
                             }
-                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CustomEventTypePurchase)
+                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.PURCHASE)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 5;
                             }
-                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CustomEventTypeLead)
+                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.LEAD)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 6;
                             }
-                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CustomEventTypeSearch)
+                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.SEARCH)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 7;
                             }
-                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CustomEventTypeViewContent)
+                            else if (_appAdTemplate.ConversionCustomEventType == StandardEventBasedConversion.CONTENT_VIEW)
                             {
                                 CustomEventTypeComboBox.SelectedIndex = 8;
                             }
                         }
-                        else if (_appAdTemplate.Objective == CampaignObjective.CampaignObjectiveEventResponses)
+                        else if (_appAdTemplate.Objective == CampaignObjective.EventResponses)
                         {
                             ObjectiveComboBox.SelectedIndex = 3;
                             // Event, Offer and PagePost are read without null checks, so a saved
@@ -277,11 +277,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 i++;
                             }
                         }
-                        else if (_appAdTemplate.Objective == CampaignObjective.CampaignObjectiveLinkClicks)
+                        else if (_appAdTemplate.Objective == CampaignObjective.LinkClicks)
                         {
                             ObjectiveComboBox.SelectedIndex = 4;
                         }
-                        else if (_appAdTemplate.Objective == CampaignObjective.CampaignObjectiveOfferClaims)
+                        else if (_appAdTemplate.Objective == CampaignObjective.OfferClaims)
                         {
                             ObjectiveComboBox.SelectedIndex = 5;
                             var temp = _appAdTemplate.Offer.OfferID;
@@ -297,11 +297,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 i++;
                             }
                         }
-                        else if (_appAdTemplate.Objective == CampaignObjective.CampaignObjectivePageLikes)
+                        else if (_appAdTemplate.Objective == CampaignObjective.PageLikes)
                         {
                             ObjectiveComboBox.SelectedIndex = 6;
                         }
-                        else if (_appAdTemplate.Objective == CampaignObjective.CampaignObjectivePostEngagment)
+                        else if (_appAdTemplate.Objective == CampaignObjective.PostEngagement)
                         {
                             ObjectiveComboBox.SelectedIndex = 7;
                             var temp = _appAdTemplate.PagePost.PagePostID;
@@ -317,11 +317,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 i++;
                             }
                         }
-                        else if (_appAdTemplate.Objective == CampaignObjective.CampaignObjectiveAppInstalls)
+                        else if (_appAdTemplate.Objective == CampaignObjective.AppInstalls)
                         {
                             ObjectiveComboBox.SelectedIndex = 8;
                         }
-                        else if (_appAdTemplate.Objective == CampaignObjective.CampaignObjectiveVideoViews)
+                        else if (_appAdTemplate.Objective == CampaignObjective.VideoViews)
                         {
                             ObjectiveComboBox.SelectedIndex = 9;
                         }
@@ -354,7 +354,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         IsMobile = _appAdTemplate.Objective == CampaignObjective.CampaignObjectiveNone ? true : false;
                         switch (_appAdTemplate.AdSet.MobilePlatform)
                         {
-                            case ReachMobile.Both:
+                            case ReachMobile.All:
                                 ChiOs.IsChecked = true;
                                 ChAndroid.IsChecked = true;
                                 break;
@@ -362,34 +362,34 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 ChiOs.IsChecked = false;
                                 ChAndroid.IsChecked = true;
                                 break;
-                            case ReachMobile.Ios:
+                            case ReachMobile.iOS:
                                 ChiOs.IsChecked = true;
                                 ChAndroid.IsChecked = false;
                                 break;
                         }
                         switch (_appAdTemplate.AdSet.Gender)
                         {
-                            case ReachGender.ReachGenderAll:
+                            case ReachGender.All:
                                 RbGAll.IsChecked = true;
                                 break;
-                            case ReachGender.ReachGenderFemale:
+                            case ReachGender.Women:
                                 // The radio names do not match the values: RbGMen stores Female
                                 // and RbGWomen stores Male, consistent with rbGMen_Checked and
                                 // rbGWomen_Checked below. Keep the two sides in step when editing
                                 // either.
                                 RbGMen.IsChecked = true;
                                 break;
-                            case ReachGender.ReachGenderMale:
+                            case ReachGender.Men:
                                 RbGWomen.IsChecked = true;
                                 break;
                         }
                         // A budget type other than daily or lifetime leaves both budget radio
                         // buttons as they were.
-                        if (_appAdTemplate.AdSet.BudgetType == BudgetType.BudgetTypeDaily)
+                        if (_appAdTemplate.AdSet.BudgetType == BudgetType.Daily)
                         {
                             RbBudgetDaily.IsChecked = true;
                         }
-                        else if (_appAdTemplate.AdSet.BudgetType == BudgetType.BudgetTypeLifetime)
+                        else if (_appAdTemplate.AdSet.BudgetType == BudgetType.Lifetime)
                         {
                             RbBudgetLifetime.IsChecked = true;
                         }
@@ -493,7 +493,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // Committed and propagating it leaves a just-opened saved offer unchanged.
                 if (_dontRaisePropertyChanged)
                 {
-                    _appAdTemplate.AssociatedOffer.PersistanceState = ePersistanceState.Committed;
+                    _appAdTemplate.AssociatedOffer.PersistanceState = ePersistanceState.Unchanged;
                     _appAdTemplate.AssociatedOffer.PropogateSaveStatus();
                     _dontRaisePropertyChanged = false;
                 }
@@ -570,7 +570,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 if (_appAdTemplate != null)
                 {
-                    _appAdTemplate.AdSet.Gender = ReachGender.ReachGenderAll;
+                    _appAdTemplate.AdSet.Gender = ReachGender.All;
                 }
             }
             catch (Exception ex1)
@@ -585,7 +585,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 if (_appAdTemplate != null)
                 {
-                    _appAdTemplate.AdSet.Gender = ReachGender.ReachGenderFemale;
+                    _appAdTemplate.AdSet.Gender = ReachGender.Women;
                 }
             }
             catch (Exception ex1)
@@ -600,7 +600,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 if (_appAdTemplate != null)
                 {
-                    _appAdTemplate.AdSet.Gender = ReachGender.ReachGenderMale;
+                    _appAdTemplate.AdSet.Gender = ReachGender.Men;
                 }
             }
             catch (Exception ex1)
@@ -615,7 +615,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 if (_appAdTemplate != null)
                 {
-                    _appAdTemplate.AdSet.BudgetType = BudgetType.BudgetTypeDaily;
+                    _appAdTemplate.AdSet.BudgetType = BudgetType.Daily;
                 }
             }
             catch (Exception ex1)
@@ -630,7 +630,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 if (_appAdTemplate != null)
                 {
-                    _appAdTemplate.AdSet.BudgetType = BudgetType.BudgetTypeLifetime;
+                    _appAdTemplate.AdSet.BudgetType = BudgetType.Lifetime;
                 }
             }
             catch (Exception ex1)

@@ -1,8 +1,4 @@
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.Common.DRM;
-using PelneRex.Resonance.Facebook;
-using PelneRex.Resonance.Facebook.Models;
-using PelneRex.Resonance.FacebookClient;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
@@ -18,9 +14,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
     /// </summary>
     [ResonancePlugin("815B5596-687B-45F4-802E-471B6FE3976D",
         IsDocumentDatabaseEnabled = true,
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png",
         Type = "",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookMarketingOfferDesigner.xaml",
+        XAMLFileName = "/PelneRex.Client;component/FacebookMarketingOfferDesigner.xaml",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookMarketingOfferDesigner",
         IsAdministrationRequired = false,
         UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookAppAdTemplate, PelneRex.Resonance.Facebook")]

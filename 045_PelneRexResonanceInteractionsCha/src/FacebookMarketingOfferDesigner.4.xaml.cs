@@ -5,19 +5,14 @@ using System.Windows;
 using static PelneRex.Plugins.Globalization.Shared;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
 using PelneRex.Resonance.ClientFramework.OfferDesigner.Strategies;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Common.MessageBoxInterface;
-using PelneRex.Resonance.Facebook;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Switches;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
-using PelneRex.Plugins.ErrorCodes;
+using PelneRex.Plugins.Exceptions;
 using Newtonsoft.Json;
 using System.Windows.Controls;
-using PelneRex.Resonance.ClientFramework.Interfaces;
 using Telerik.Windows.Controls.ListView;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
@@ -53,7 +48,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     // every standard-ad placement checkbox while leaving the carousel and
                     // slideshow placements visible.
                     case "App Installs":
-                        _appAdTemplate.Objective = CampaignObjective.MobileAppInstalls;
+                        _appAdTemplate.Objective = CampaignObjective.AppInstalls;
 
                         // The slideshow call-to-action list is not rebound here, because the
                         // slideshow call-to-action controls are collapsed for this objective.
@@ -169,12 +164,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // Both the combo boxes and the template are written, because the combo
                         // boxes are collapsed below and the user cannot change them.
                         OptimizationGoalComboBox.SelectedValue = OptimizationGoal.Impressions;
-                        BillingEventComboBox.SelectedValue = BidType.Cpm;
+                        BillingEventComboBox.SelectedValue = BidType.Impressions;
                         // The template is written directly as well as through the combo boxes. The
                         // saved ad set then holds these values even if no binding pushes the combo
                         // box change back.
                         _appAdTemplate.AdSet.Optimization = OptimizationGoal.Impressions;
-                        _appAdTemplate.AdSet.BidType = BidType.Cpm;
+                        _appAdTemplate.AdSet.BidType = BidType.Impressions;
 
                         TextBlockCta.Visibility = Visibility.Collapsed;
                         CallToActionComboBox.Visibility = Visibility.Collapsed;
@@ -617,8 +612,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // Offer Claims forces CPC billing on both the combo box and the template.
                         // The billing and optimization controls are then collapsed, so the user
                         // cannot change the value.
-                        BillingEventComboBox.SelectedValue = BidType.Cpc;
-                        _appAdTemplate.AdSet.BidType = BidType.Cpc;
+                        BillingEventComboBox.SelectedValue = BidType.LinkClicks;
+                        _appAdTemplate.AdSet.BidType = BidType.LinkClicks;
 
                         TextBlockCta.Visibility = Visibility.Collapsed;
                         CallToActionComboBox.Visibility = Visibility.Collapsed;
@@ -1082,8 +1077,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // Video Views writes CPM only to the template and sets the video goal only
                         // on the combo box. Both combo boxes are then collapsed, so the user
                         // cannot override either value.
-                        _appAdTemplate.AdSet.BidType = BidType.Cpm;
-                        OptimizationGoalComboBox.SelectedValue = OptimizationGoal.Video;
+                        _appAdTemplate.AdSet.BidType = BidType.Impressions;
+                        OptimizationGoalComboBox.SelectedValue = OptimizationGoal.Thruplay;
                         CallToActionComboBox.ItemsSource = CallToActionTypesForVideoViews;
                         CarouselAdCallToActionComboBox.ItemsSource = CallToActionTypesForVideoViews;
 

@@ -6,9 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.ModalDialogs;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.Facebook;
 using PelneRex.Resonance.Interactions.Channels.Facebook;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared;
@@ -27,9 +25,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookMarketingOfferDesigner",
         IsAdministrationRequired = false,
         Type = "",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookMarketingOfferDesigner.xaml",
+        XAMLFileName = "/PelneRex.Client;component/FacebookMarketingOfferDesigner.xaml",
         UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookAppAdTemplate, PelneRex.Resonance.Facebook",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class FacebookMarketingOfferDesigner : OfferDesignerBase
     {
@@ -143,7 +141,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 // Auto bid turns off manual max bid input only under the bid-cap strategy; with
                 // other strategies the field stays as it was.
-                if (_appAdTemplate.AdSet.BidStrategy == BidStrategy.BID_CAP)
+                if (_appAdTemplate.AdSet.BidStrategy == BidStrategy.LowestCostWithBidCap)
                 {
                     NumMaxBidValue.IsEnabled = false;
                 }
@@ -379,7 +377,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     // propagates a save status.
                     if (_dontRaiseExistingAdSetPropertyChanged)
                     {
-                        _appAdTemplate.AssociatedOffer.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Dirty;
+                        _appAdTemplate.AssociatedOffer.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Edited;
                         _appAdTemplate.AssociatedOffer.PropogateSaveStatus();
                         _dontRaiseExistingAdSetPropertyChanged = false;
                     }
@@ -413,7 +411,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     // marked dirty once and the flag is cleared.
                     if (_dontRaiseExistingCampaignPropertyChanged)
                     {
-                        _appAdTemplate.AssociatedOffer.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Dirty;
+                        _appAdTemplate.AssociatedOffer.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Edited;
                         _appAdTemplate.AssociatedOffer.PropogateSaveStatus();
                         _dontRaiseExistingCampaignPropertyChanged = false;
                     }
@@ -688,19 +686,19 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             // unchanged.
             if (ChAndroid.IsChecked == true && ChiOs.IsChecked == true)
             {
-                _appAdTemplate.AdSet.MobilePlatform = ReachMobile.ANDROID_AND_IOS;
+                _appAdTemplate.AdSet.MobilePlatform = ReachMobile.All;
             }
             else if (ChAndroid.IsChecked == true && ChiOs.IsChecked == false)
             {
-                _appAdTemplate.AdSet.MobilePlatform = ReachMobile.ANDROID_ONLY;
+                _appAdTemplate.AdSet.MobilePlatform = ReachMobile.Android;
             }
             else if (ChAndroid.IsChecked == false && ChiOs.IsChecked == true)
             {
-                _appAdTemplate.AdSet.MobilePlatform = ReachMobile.IOS_ONLY;
+                _appAdTemplate.AdSet.MobilePlatform = ReachMobile.iOS;
             }
             else if (ChAndroid.IsChecked == false && ChiOs.IsChecked == false)
             {
-                _appAdTemplate.AdSet.MobilePlatform = ReachMobile.ALL;
+                _appAdTemplate.AdSet.MobilePlatform = ReachMobile.All;
             }
         }
 
@@ -731,7 +729,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 // Frequency-cap fields are shown only when both the optimization goal and the
                 // campaign objective are video views.
-                if (_appAdTemplate.AdSet.Optimization == OptimizationGoal.VIDEO_VIEWS && _appAdTemplate.Objective == CampaignObjective.VIDEO_VIEWS)
+                if (_appAdTemplate.AdSet.Optimization == OptimizationGoal.Thruplay && _appAdTemplate.Objective == CampaignObjective.VideoViews)
                 {
                     FrequencyCapTextBlock.Visibility = Visibility.Visible;
                     FrequencyCapImpressionTextBox.Visibility = Visibility.Visible;
@@ -842,7 +840,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
             TbEasAge.Text = adSet.MinAge + "-" + adSet.MaxAge;
 
-            TbEasBudgetType.Text = adSet.BudgetType == BudgetType.DAILY ? "Per Day" : "Lifetime";
+            TbEasBudgetType.Text = adSet.BudgetType == BudgetType.Daily ? "Per Day" : "Lifetime";
 
             var budgetAmount = adSet.BudgetAmount.ToString(CultureInfo.InvariantCulture);
             // Formats the budget as if it were stored in hundredths, putting a dot before the last
@@ -856,19 +854,19 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             // Bid types not listed here keep the "N/A" text set above.
             switch (adSet.BidType)
             {
-                case BidType.APP_INSTALLS:
+                case BidType.AppInstalls:
                     TbEasBidType.Text = "App Installs";
                     break;
-                case BidType.IMPRESSIONS:
+                case BidType.Impressions:
                     TbEasBidType.Text = "Impressions";
                     break;
-                case BidType.LINK_CLICKS:
+                case BidType.LinkClicks:
                     TbEasBidType.Text = "Link Clicks";
                     break;
-                case BidType.OFFER_CLAIMS:
+                case BidType.OfferClaims:
                     TbEasBidType.Text = "Offer Claims";
                     break;
-                case BidType.PAGE_LIKES:
+                case BidType.PageLikes:
                     TbEasBidType.Text = "Page Likes";
                     break;
             }

@@ -1,7 +1,5 @@
 using PelneRex.Plugins.Exceptions;
-using PelneRex.Resonance.ClientFramework.ColorPicker;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.Interactions.Channels.AttachmentUploader;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using System;

@@ -1,26 +1,10 @@
-using PelneRex.WelleTix.MPP.Model.Ads;
-using PelneRex.Plugins.Globalization.Shared;
-using PelneRex.Resonance.ClientFramework.ClientRuntime;
-using PelneRex.Resonance.ClientFramework.ClientRuntime.DataCacheManager.Events.ListEvents;
+using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Controls.Progress;
-using PelneRex.Resonance.ClientFramework.EventBus;
-using PelneRex.Resonance.ClientFramework.FileOpenDialogService;
-using PelneRex.Resonance.ClientFramework.MessageBoxService;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.ClientFramework.Watermarks;
-using PelneRex.Resonance.Facebook.AdsAPI;
-using PelneRex.Resonance.Interactions.Datasets;
-using PelneRex.Resonance.Interactions.Designer;
-using PelneRex.Resonance.Interactions.Validation;
-using PelneRex.Resonance.Offers;
 using PelneRex.Shared;
-using PelneRex.Shared.EventBus;
-using PelneRex.Shared.Execution;
 using PelneRex.Shared.Plugins;
-using PelneRex.Shared.ProgressManager;
 using PelneRex.Shared.Security;
-using PelneRex.Shared.Tasks;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -31,11 +15,7 @@ using Telerik.Windows.Controls.Input;
 namespace PelneRex.Resonance.Interactions.Channels.Facebook;
 
 using PelneRex.Resonance.ClientFramework.Security;
-using PelneRex.Resonance.ClientFramework.ClientRuntime.DataCacheManager;
-using PelneRex.WelleTix.MPP.Model;
-using PelneRex.WelleTix.MPP.Model.Ads.Facebook;
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Resonance.Configuration;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework;
 
 /// <summary>
@@ -45,9 +25,9 @@ using PelneRex.Resonance.ClientFramework;
     TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookMarketingOfferDesigner",
     IsAdministrationRequired = false,
     Type = "",
-    XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookMarketingOfferDesigner.xaml",
+    XAMLFileName = "/PelneRex.Client;component/FacebookMarketingOfferDesigner.xaml",
     UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookAppAdTemplate, PelneRex.Resonance.Facebook",
-    Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png",
+    Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png",
     IsDocumentDatabaseEnabled = true)]
 public partial class FacebookMarketingOfferDesigner : OfferDesignerBase
 {

@@ -1,14 +1,8 @@
-using PelneRex.Resonance.ClientFramework.Api;
-using PelneRex.Resonance.ClientFramework.Authorisation;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.Common.DataStorage;
-using PelneRex.Resonance.Facebook.Api;
 using PelneRex.Shared.Plugins;
 using System.Windows;
 using System.Collections.Generic;
 using PelneRex.Resonance.Interactions.Channels.Facebook;
-using PelneRex.Resonance.Common.Expressions;
-using PelneRex.Resonance.Common;
 using System.Text.Json;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook
@@ -24,16 +18,16 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<CampaignObjective, string> CampaignObjectives = new Dictionary<CampaignObjective, string>
         {
-            { CampaignObjective.APP_INSTALLS, "App Installs" },
-            { CampaignObjective.BRAND_AWARENESS, "Brand Awareness" },
-            { CampaignObjective.CONVERSIONS, "Conversions" },
-            { CampaignObjective.EVENT_RESPONSES, "Event Responses" },
-            { CampaignObjective.LINK_CLICKS, "Link Clicks" },
-            { CampaignObjective.OFFER_CLAIMS, "Offer Claims" },
-            { CampaignObjective.PAGE_LIKES, "Page Likes" },
-            { CampaignObjective.POST_ENGAGEMENT, "Post Engagement" },
-            { CampaignObjective.REACH, "Reach" },
-            { CampaignObjective.VIDEO_VIEWS, "Video Views" }
+            { CampaignObjective.AppInstalls, "App Installs" },
+            { CampaignObjective.BrandAwareness, "Brand Awareness" },
+            { CampaignObjective.Conversions, "Conversions" },
+            { CampaignObjective.EventResponses, "Event Responses" },
+            { CampaignObjective.LinkClicks, "Link Clicks" },
+            { CampaignObjective.OfferClaims, "Offer Claims" },
+            { CampaignObjective.PageLikes, "Page Likes" },
+            { CampaignObjective.PostEngagement, "Post Engagement" },
+            { CampaignObjective.Reach, "Reach" },
+            { CampaignObjective.VideoViews, "Video Views" }
         };
 
         /// <summary>
@@ -42,33 +36,33 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<CallToActionType, string> CallToActionTypes = new Dictionary<CallToActionType, string>
         {
-            { CallToActionType.OPEN_LINK, "Open Link" },
-            { CallToActionType.LIKE_PAGE, "Like Page" },
-            { CallToActionType.SHOP_NOW, "Shop Now" },
-            { CallToActionType.PLAY_GAME, "Play Game" },
-            { CallToActionType.INSTALL_APP, "Install App" },
-            { CallToActionType.USE_APP, "Use App" },
-            { CallToActionType.INSTALL_MOBILE_APP, "Install Mobile App" },
-            { CallToActionType.USE_MOBILE_APP, "Use Mobile App" },
-            { CallToActionType.BOOK_TRAVEL, "Book Travel" },
-            { CallToActionType.LISTEN_MUSIC, "Listen Music" },
-            { CallToActionType.WATCH_VIDEO, "Watch Video" },
-            { CallToActionType.LEARN_MORE, "Learn More" },
-            { CallToActionType.SIGN_UP, "Sign Up" },
-            { CallToActionType.DOWNLOAD, "Download" },
-            { CallToActionType.WATCH_MORE, "Watch More" },
-            { CallToActionType.NO_BUTTON, "No Button" },
-            { CallToActionType.CALL_NOW, "Call Now" },
-            { CallToActionType.BUY_NOW, "Buy Now" },
-            { CallToActionType.GET_OFFER, "Get Offer" },
-            { CallToActionType.GET_DIRECTIONS, "Get Directions" },
-            { CallToActionType.MESSAGE_PAGE, "Message Page" },
-            { CallToActionType.SUBSCRIBE, "Subscribe" },
-            { CallToActionType.DONATE_NOW, "Donate Now" },
-            { CallToActionType.GET_QUOTE, "Get Quote" },
-            { CallToActionType.CONTACT_US, "Contact Us" },
-            { CallToActionType.RECORD_NOW, "Record Now" },
-            { CallToActionType.OPEN_MOVIES, "Open Movies" }
+            { CallToActionType.OpenLink, "Open Link" },
+            { CallToActionType.LikePage, "Like Page" },
+            { CallToActionType.ShopNow, "Shop Now" },
+            { CallToActionType.PlayGame, "Play Game" },
+            { CallToActionType.InstallApp, "Install App" },
+            { CallToActionType.UseApp, "Use App" },
+            { CallToActionType.InstallMobileApp, "Install Mobile App" },
+            { CallToActionType.UseMobileApp, "Use Mobile App" },
+            { CallToActionType.BookTravel, "Book Travel" },
+            { CallToActionType.ListenMusic, "Listen Music" },
+            { CallToActionType.WatchVideo, "Watch Video" },
+            { CallToActionType.LearnMore, "Learn More" },
+            { CallToActionType.SignUp, "Sign Up" },
+            { CallToActionType.Download, "Download" },
+            { CallToActionType.WatchMore, "Watch More" },
+            { CallToActionType.NoButton, "No Button" },
+            { CallToActionType.CallNow, "Call Now" },
+            { CallToActionType.BuyNow, "Buy Now" },
+            { CallToActionType.GetOffer, "Get Offer" },
+            { CallToActionType.GetDirections, "Get Directions" },
+            { CallToActionType.MessagePage, "Message Page" },
+            { CallToActionType.Subscribe, "Subscribe" },
+            { CallToActionType.DonateNow, "Donate Now" },
+            { CallToActionType.GetQuote, "Get Quote" },
+            { CallToActionType.ContactUs, "Contact Us" },
+            { CallToActionType.RecordNow, "Record Now" },
+            { CallToActionType.OpenMovies, "Open Movies" }
         };
 
         /// <summary>
@@ -77,8 +71,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<CallToActionType, string> CallToActionTypesForAppInstalls = new Dictionary<CallToActionType, string>
         {
-            { CallToActionType.PLAY_GAME, "Play Game" },
-            { CallToActionType.USE_APP, "Use App" }
+            { CallToActionType.PlayGame, "Play Game" },
+            { CallToActionType.UseApp, "Use App" }
         };
 
         /// <summary>
@@ -88,14 +82,14 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<CallToActionType, string> CallToActionTypesForConversions = new Dictionary<CallToActionType, string>
         {
-            { CallToActionType.SHOP_NOW, "Shop Now" },
-            { CallToActionType.LEARN_MORE, "Learn More" },
-            { CallToActionType.SIGN_UP, "Sign Up" },
-            { CallToActionType.DOWNLOAD, "Download" },
-            { CallToActionType.WATCH_MORE, "Watch More" },
-            { CallToActionType.NO_BUTTON, "No Button" },
-            { CallToActionType.BOOK_TRAVEL, "Book Now" },
-            { CallToActionType.APPLY_NOW, "Apply Now" }
+            { CallToActionType.ShopNow, "Shop Now" },
+            { CallToActionType.LearnMore, "Learn More" },
+            { CallToActionType.SignUp, "Sign Up" },
+            { CallToActionType.Download, "Download" },
+            { CallToActionType.WatchMore, "Watch More" },
+            { CallToActionType.NoButton, "No Button" },
+            { CallToActionType.BookTravel, "Book Now" },
+            { CallToActionType.ApplyNow, "Apply Now" }
         };
 
         /// <summary>
@@ -104,12 +98,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<CallToActionType, string> CallToActionTypesForVideoViews = new Dictionary<CallToActionType, string>
         {
-            { CallToActionType.SHOP_NOW, "Shop Now" },
-            { CallToActionType.LEARN_MORE, "Learn More" },
-            { CallToActionType.SIGN_UP, "Sign Up" },
-            { CallToActionType.DOWNLOAD, "Download" },
-            { CallToActionType.WATCH_MORE, "Watch More" },
-            { CallToActionType.BOOK_TRAVEL, "Book Now" }
+            { CallToActionType.ShopNow, "Shop Now" },
+            { CallToActionType.LearnMore, "Learn More" },
+            { CallToActionType.SignUp, "Sign Up" },
+            { CallToActionType.Download, "Download" },
+            { CallToActionType.WatchMore, "Watch More" },
+            { CallToActionType.BookTravel, "Book Now" }
         };
 
         /// <summary>
@@ -117,11 +111,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<BidType, string> BidTypes = new Dictionary<BidType, string>
         {
-            { BidType.APP_INSTALLS, "App Installs" },
-            { BidType.IMPRESSIONS, "Impressions" },
-            { BidType.LINK_CLICKS, "Link Clicks" },
-            { BidType.OFFER_CLAIMS, "Offer Claims" },
-            { BidType.PAGE_LIKES, "Page Likes" }
+            { BidType.AppInstalls, "App Installs" },
+            { BidType.Impressions, "Impressions" },
+            { BidType.LinkClicks, "Link Clicks" },
+            { BidType.OfferClaims, "Offer Claims" },
+            { BidType.PageLikes, "Page Likes" }
         };
 
         /// <summary>
@@ -129,16 +123,16 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<OptimizationGoal, string> OptimizationGoals = new Dictionary<OptimizationGoal, string>
         {
-            { OptimizationGoal.APP_INSTALLS, "App Installs" },
-            { OptimizationGoal.AD_RECALL_LIFT, "Ad Recall Lift" },
-            { OptimizationGoal.EVENT_RESPONSES, "Event Responses" },
-            { OptimizationGoal.IMPRESSIONS, "Impressions" },
-            { OptimizationGoal.LINK_CLICKS, "Link Clicks" },
-            { OptimizationGoal.PAGE_LIKES, "Page Likes" },
-            { OptimizationGoal.POST_ENGAGEMENT, "Post Engagement" },
-            { OptimizationGoal.REACH, "Reach" },
-            { OptimizationGoal.SOCIAL_IMPRESSIONS, "Social Impressions" },
-            { OptimizationGoal.THRUPLAY, "Thruplay" },
+            { OptimizationGoal.AppInstalls, "App Installs" },
+            { OptimizationGoal.AdRecallLift, "Ad Recall Lift" },
+            { OptimizationGoal.EventResponses, "Event Responses" },
+            { OptimizationGoal.Impressions, "Impressions" },
+            { OptimizationGoal.LinkClicks, "Link Clicks" },
+            { OptimizationGoal.PageLikes, "Page Likes" },
+            { OptimizationGoal.PostEngagement, "Post Engagement" },
+            { OptimizationGoal.Reach, "Reach" },
+            { OptimizationGoal.SocialImpressions, "Social Impressions" },
+            { OptimizationGoal.Thruplay, "Thruplay" },
         };
 
         /// <summary>
@@ -146,11 +140,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<StandardEventBasedConversion, string> CustomEventTypes = new Dictionary<StandardEventBasedConversion, string>
         {
-            { StandardEventBasedConversion.VIEW_CONTENT, "View Content" },
+            { StandardEventBasedConversion.CONTENT_VIEW, "View Content" },
             { StandardEventBasedConversion.SEARCH, "Search" },
             { StandardEventBasedConversion.ADD_TO_CART, "Add to Cart" },
             { StandardEventBasedConversion.ADD_TO_WISHLIST, "Add to Wishlist" },
-            { StandardEventBasedConversion.INITIATE_CHECKOUT, "Initiate Checkout" },
+            { StandardEventBasedConversion.INITIATED_CHECKOUT, "Initiate Checkout" },
             { StandardEventBasedConversion.ADD_PAYMENT_INFO, "Add Payment Info" },
             { StandardEventBasedConversion.PURCHASE, "Purchase" },
             { StandardEventBasedConversion.LEAD, "Lead" },
@@ -163,9 +157,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<BidStrategy, string> BidStrategies = new Dictionary<BidStrategy, string>
         {
-            { BidStrategy.LOWEST_COST_WITHOUT_CAP, "Lowest Cost Without Cap" },
-            { BidStrategy.LOWEST_COST_WITH_BID_CAP, "Lowest Cost With Bid Cap" },
-            { BidStrategy.LOWEST_COST_WITH_MIN_ROAS, "Target Cost" }
+            { BidStrategy.LowestCostWithoutCap, "Lowest Cost Without Cap" },
+            { BidStrategy.LowestCostWithBidCap, "Lowest Cost With Bid Cap" },
+            { BidStrategy.LowestCostWithMinimumROAS, "Target Cost" }
         };
 
         /// <summary>
@@ -174,10 +168,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// </summary>
         public static readonly Dictionary<SpecialAdCategory, string> SpecialAdCategories = new Dictionary<SpecialAdCategory, string>
         {
-            { SpecialAdCategory.HOUSING, "Housing" },
-            { SpecialAdCategory.EMPLOYMENT, "Employment" },
-            { SpecialAdCategory.CREDIT, "Credit" },
-            { SpecialAdCategory.NONE, "None" },
+            { SpecialAdCategory.Housing, "Housing" },
+            { SpecialAdCategory.Employment, "Employment" },
+            { SpecialAdCategory.Credit, "Credit" },
+            { SpecialAdCategory.None, "None" },
         };
     }
 }

@@ -3,10 +3,8 @@ using Microsoft.Win32;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.ClientFramework.Shared;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Shared.Logs;
 using PelneRex.Resonance.Interactions.Channels.Facebook;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
@@ -30,9 +28,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookMarketingOfferDesigner",
         IsAdministrationRequired = false,
         Type = "",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookMarketingOfferDesigner.xaml",
+        XAMLFileName = "/PelneRex.Client;component/FacebookMarketingOfferDesigner.xaml",
         UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookAppAdTemplate, PelneRex.Resonance.Facebook",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class FacebookMarketingOfferDesigner : OfferDesignerBase
     {
@@ -278,7 +276,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png"; }
         }
 
         public override string TemplateName { get { return "Facebook Marketing Template"; } }
@@ -334,7 +332,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             base.OnAssociatedOfferSaved();
 
-            ((OfferTemplateBase)_appAdTemplate).AssociatedOffer.PersistanceState = ePersistanceState.Saved;
+            ((OfferTemplateBase)_appAdTemplate).AssociatedOffer.PersistanceState = ePersistanceState.Unchanged;
             ((OfferTemplateBase)_appAdTemplate).AssociatedOffer.PropogateSaveStatus();
         }
 

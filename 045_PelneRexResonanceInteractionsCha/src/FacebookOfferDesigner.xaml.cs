@@ -19,11 +19,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
     [ResonancePlugin(
         "b2215680-32e6-4bf2-9ab3-442dd5d2596c",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookOfferDesigner.xaml",
+        XAMLFileName = "/PelneRex.Client;component/FacebookOfferDesigner.xaml",
         UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookPostTemplate, PelneRex.Resonance.Facebook",
         Type = "",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookOfferDesigner",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png",
         IsAdministrationRequired = false,
         IsDocumentDatabaseEnabled = true)]
     public partial class FacebookOfferDesigner
@@ -41,24 +41,24 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             new Dictionary<PictureSource, string>
             {
                 {PictureSource.NoPicture, Shared.DonotDisplayAPicture},
-                {PictureSource.Url, Shared.DisplayPictureFromURL},
-                {PictureSource.Asset, Shared.DisplayPictureUsingAnImageAsset},
+                {PictureSource.URL, Shared.DisplayPictureFromURL},
+                {PictureSource.ImageContentFile, Shared.DisplayPictureUsingAnImageAsset},
             };
 
         public static readonly Dictionary<OfferOption.CouponType, string> CouponTypes =
             new Dictionary<OfferOption.CouponType, string>
             {
-                {OfferOption.CouponType.InStore, Shared.InStoreOnly},
-                {OfferOption.CouponType.OnlyOnline, Shared.OnlineOnly},
+                {OfferOption.CouponType.InStoreOnly, Shared.InStoreOnly},
+                {OfferOption.CouponType.OnlineOnly, Shared.OnlineOnly},
             };
 
         public static readonly Dictionary<OfferOption.DiscountType, string> DiscountTypes =
             new Dictionary<OfferOption.DiscountType, string>
             {
-                {OfferOption.DiscountType.Percent, Shared.PercentOff},
-                {OfferOption.DiscountType.Amount, Shared.AmountOff},
-                {OfferOption.DiscountType.Bogo, Shared.BuyOneGetOne},
-                {OfferOption.DiscountType.Free, Shared.FreeStuff},
+                {OfferOption.DiscountType.percentage_off, Shared.PercentOff},
+                {OfferOption.DiscountType.cash_discount, Shared.AmountOff},
+                {OfferOption.DiscountType.bogo, Shared.BuyOneGetOne},
+                {OfferOption.DiscountType.free_stuff, Shared.FreeStuff},
             };
 
         /// <summary>
@@ -73,9 +73,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 {OfferOption.BarcodeType.Code128B, "CODE128B"},
                 {OfferOption.BarcodeType.Ean, "EAN"},
                 {OfferOption.BarcodeType.Pdf417, "PDF417"},
-                {OfferOption.BarcodeType.QrCode, "QR"},
-                {OfferOption.BarcodeType.Upca, "UPC_A"},
-                {OfferOption.BarcodeType.Upce, "UPC_E"},
+                {OfferOption.BarcodeType.Qr, "QR"},
+                {OfferOption.BarcodeType.UpcA, "UPC_A"},
+                {OfferOption.BarcodeType.UpcE, "UPC_E"},
                 {OfferOption.BarcodeType.Datamatrix, "DATAMATRIX"},
                 {OfferOption.BarcodeType.Code93, "CODE93"},
             };
@@ -155,7 +155,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
         }
         public override string DisplayName => Shared.Facebook;
-        public override string Icon => "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png";
         public override string TemplateName
         {
             get => "Facebook Template";
@@ -243,37 +243,37 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             this.InStorePromoValueTextBox.Visibility = System.Windows.Visibility.Visible;
                         }
                         //PercentOffGrid
-                        if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.Free) // if FreeStuff.
+                        if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.free_stuff) // if FreeStuff.
                         {
                             this.PercentOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                             this.AmountOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                             this.BogoGrid.Visibility = System.Windows.Visibility.Collapsed;
                         }
-                        else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.Percent)
+                        else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.percentage_off)
                         {
                             this.PercentOffGrid.Visibility = System.Windows.Visibility.Visible;
                             this.AmountOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                             this.BogoGrid.Visibility = System.Windows.Visibility.Collapsed;
                         }
-                        else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.Amount)
+                        else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.cash_discount)
                         {
                             this.PercentOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                             this.AmountOffGrid.Visibility = System.Windows.Visibility.Visible;
                             this.BogoGrid.Visibility = System.Windows.Visibility.Collapsed;
                         }
-                        else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.Bogo)
+                        else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.bogo)
                         {
                             this.PercentOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                             this.AmountOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                             this.BogoGrid.Visibility = System.Windows.Visibility.Visible;
                         }
                         //OnlinePromoCodeGrid
-                        if (this._template.OfferForBusiness.CouponType == OfferOption.CouponType.OnlyOnline) // OnlineOnly
+                        if (this._template.OfferForBusiness.CouponType == OfferOption.CouponType.OnlineOnly) // OnlineOnly
                         {
                             this.OnlinePromoCodeGrid.Visibility = System.Windows.Visibility.Visible;
                             this.InstorePromoCodeGrid.Visibility = System.Windows.Visibility.Collapsed;
                         }
-                        else if (this._template.OfferForBusiness.CouponType == OfferOption.CouponType.InStore) // InStorOnly
+                        else if (this._template.OfferForBusiness.CouponType == OfferOption.CouponType.InStoreOnly) // InStorOnly
                         {
                             this.OnlinePromoCodeGrid.Visibility = System.Windows.Visibility.Collapsed;
                             this.InstorePromoCodeGrid.Visibility = System.Windows.Visibility.Visible;
@@ -283,7 +283,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // onto the template and cleared at the source, so the offer no longer
                         // carries them. Marking the offer Saved afterwards keeps this load-time
                         // migration from showing as an unsaved edit.
-                        this._template.AssociatedOffer!.PersistanceState = ePersistanceState.Saved;
+                        this._template.AssociatedOffer!.PersistanceState = ePersistanceState.Unchanged;
                         this._template.AssociatedOffer.PropogateSaveStatus();
                     }
                 }
@@ -325,7 +325,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // The save status is set again after OnAssociatedOfferSaved, so assigning
                 // FacebookChannel above does not leave the offer flagged as edited.
                 this.OnAssociatedOfferSaved();
-                this._template.AssociatedOffer!.PersistanceState = ePersistanceState.Saved;
+                this._template.AssociatedOffer!.PersistanceState = ePersistanceState.Unchanged;
                 this._template.AssociatedOffer.PropogateSaveStatus();
             }
             catch (System.Exception ex)
@@ -345,7 +345,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 this._template.OfferForBusiness = new FacebookOfferForBusiness();
                 // Creating the empty offer part is not treated as a user edit.
-                this._template.AssociatedOffer!.PersistanceState = ePersistanceState.Saved;
+                this._template.AssociatedOffer!.PersistanceState = ePersistanceState.Unchanged;
                 this._template.AssociatedOffer.PropogateSaveStatus();
             }
             // Subscribed on every Loaded, and Loaded can fire more than once for a WPF element, so
@@ -354,7 +354,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
             if (this._template != null)
             {
-                if (this._template.Type == PostType.Standard)
+                if (this._template.Type == PostType.StandardPost)
                 {
                     this.RbStandardPost.IsChecked = true;
                     this.ContentLabel.Content = Shared.StandardPostDetails;
@@ -367,9 +367,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 else
                 {
                     //by default let's make sure it's standard post
-                    this._template.Type = PostType.Standard;
+                    this._template.Type = PostType.StandardPost;
                     this.RbStandardPost.IsChecked = true;
-                    this._template.AssociatedOffer!.PersistanceState = ePersistanceState.Saved;
+                    this._template.AssociatedOffer!.PersistanceState = ePersistanceState.Unchanged;
                     this._template.AssociatedOffer.PropogateSaveStatus();
                 }
             }
@@ -391,7 +391,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 if (this._template != null)
                 {
-                    this._template.Type = PostType.Standard;
+                    this._template.Type = PostType.StandardPost;
                     this._template.ValidationStateChanged();
                     this.ContentLabel.Content = Shared.StandardPostDetails;
                 }
@@ -477,25 +477,25 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 if (this._template != null)
                 {
                     //PercentOffGrid
-                    if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.Percent)
+                    if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.percentage_off)
                     {
                         this.PercentOffGrid.Visibility = System.Windows.Visibility.Visible;
                         this.AmountOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                         this.BogoGrid.Visibility = System.Windows.Visibility.Collapsed;
                     }
-                    else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.Amount)
+                    else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.cash_discount)
                     {
                         this.PercentOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                         this.AmountOffGrid.Visibility = System.Windows.Visibility.Visible;
                         this.BogoGrid.Visibility = System.Windows.Visibility.Collapsed;
                     }
-                    else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.Bogo)
+                    else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.bogo)
                     {
                         this.PercentOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                         this.AmountOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                         this.BogoGrid.Visibility = System.Windows.Visibility.Visible;
                     }
-                    else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.Free)
+                    else if (this._template.OfferForBusiness.DiscountType == OfferOption.DiscountType.free_stuff)
                     {
                         this.PercentOffGrid.Visibility = System.Windows.Visibility.Collapsed;
                         this.AmountOffGrid.Visibility = System.Windows.Visibility.Collapsed;
@@ -522,12 +522,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 if (this._template != null)
                 {
                     //OnlinePromoCodeGrid
-                    if (this._template.OfferForBusiness.CouponType == OfferOption.CouponType.OnlyOnline)
+                    if (this._template.OfferForBusiness.CouponType == OfferOption.CouponType.OnlineOnly)
                     {
                         this.OnlinePromoCodeGrid.Visibility = System.Windows.Visibility.Visible;
                         this.InstorePromoCodeGrid.Visibility = System.Windows.Visibility.Collapsed;
                     }
-                    else if (this._template.OfferForBusiness.CouponType == OfferOption.CouponType.InStore)
+                    else if (this._template.OfferForBusiness.CouponType == OfferOption.CouponType.InStoreOnly)
                     {
                         this.OnlinePromoCodeGrid.Visibility = System.Windows.Visibility.Collapsed;
                         this.InstorePromoCodeGrid.Visibility = System.Windows.Visibility.Visible;

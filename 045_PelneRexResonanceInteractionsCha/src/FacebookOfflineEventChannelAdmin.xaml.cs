@@ -16,7 +16,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {
     using Shared = PelneRex.Plugins.Globalization.Shared;
 
-    [ResonancePlugin("C859C026-6B13-4FD7-8E1F-E38DDC7D7988", XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookOfflineEventChannelAdmin.xaml", IsDocumentDatabaseEnabled = true, IsAdministrationRequired = false, Type = "", Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png", DescriptionKey = "PelneRex.Plugins.Globalization.Shared.FacebookOfflineEvent", TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookOfflineEventChannelAdmin")]
+    [ResonancePlugin("C859C026-6B13-4FD7-8E1F-E38DDC7D7988", XAMLFileName = "/PelneRex.Client;component/FacebookOfflineEventChannelAdmin.xaml", IsDocumentDatabaseEnabled = true, IsAdministrationRequired = false, Type = "", Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png", DescriptionKey = "PelneRex.Plugins.Globalization.Shared.FacebookOfflineEvent", TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookOfflineEventChannelAdmin")]
     public partial class FacebookOfflineEventChannelAdmin : ChannelAdminBase
     {
 
@@ -41,7 +41,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png";
             }
         }
 

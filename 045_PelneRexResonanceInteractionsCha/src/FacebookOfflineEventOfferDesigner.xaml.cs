@@ -18,7 +18,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 {
     using Shared = PelneRex.Plugins.Globalization.Shared;
 
-    [ResonancePlugin("111FB064-2CD0-4759-A64B-E23B3F84B4F9",TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookOfflineEventOfferDesigner", IsDocumentDatabaseEnabled = true, IsAdministrationRequired = false, Type = "", XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/FacebookOfflineEventOfferDesigner.xaml", Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png", UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookOfflineEventTemplate, PelneRex.Resonance.Facebook")]
+    [ResonancePlugin("111FB064-2CD0-4759-A64B-E23B3F84B4F9",TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookOfflineEventOfferDesigner", IsDocumentDatabaseEnabled = true, IsAdministrationRequired = false, Type = "", XAMLFileName = "/PelneRex.Client;component/FacebookOfflineEventOfferDesigner.xaml", Icon = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png", UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookOfflineEventTemplate, PelneRex.Resonance.Facebook")]
     public partial class FacebookOfflineEventOfferDesigner : OfferDesignerBase
     {
         #region Fields
@@ -140,7 +140,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png";
             }
         }
 
@@ -270,7 +270,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 // Opening a template marks its offer as having unsaved edits and pushes that state
                 // up.
-                _template.AssociatedOffer.PersistanceState = ePersistanceState.EditChangesUnsaved;
+                _template.AssociatedOffer.PersistanceState = ePersistanceState.Edited;
                 _template.AssociatedOffer.PropogateSaveStatus();
             }
             catch (Exception ex)

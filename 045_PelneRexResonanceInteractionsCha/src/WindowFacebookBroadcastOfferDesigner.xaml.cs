@@ -7,20 +7,11 @@ using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Common.Process.Channels;
-using PelneRex.Resonance.Common.Process.Serialization.Arguments.OfferTemplates;
-using PelneRex.Resonance.Facebook;
-using PelneRex.Resonance.Facebook.Marketing;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Resonance.Resources.Languages.Coral.Forms;
 using PelneRex.Shared;
 using Telerik.Windows.Controls;
-using AdSet = PelneRex.Resonance.Facebook.Marketing.AdSet;
-using Campaign = PelneRex.Resonance.Facebook.Marketing.Campaign;
-using CampaignObjective = PelneRex.Resonance.Facebook.Marketing.CampaignObjective;
-using FacebookChannelConnection = PelneRex.Resonance.Process.FacebookChannelConnection;
+using Telerik.Windows;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook;
 
@@ -243,7 +234,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
                 // selection changes do not mark the offer again until something sets the flag.
                 if (_dontRaiseExistingAdSetPropertyChanged)
                 {
-                    _template.AssociatedOffer.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Unsaved;
+                    _template.AssociatedOffer.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Edited;
                     _template.AssociatedOffer.PropogateSaveStatus();
                     _dontRaiseExistingAdSetPropertyChanged = false;
                 }
@@ -270,7 +261,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
                 // follows setting the flag marks the offer unsaved.
                 if (_dontRaiseExistingCampaignPropertyChanged)
                 {
-                    _template.AssociatedOffer.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Unsaved;
+                    _template.AssociatedOffer.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Edited;
                     _template.AssociatedOffer.PropogateSaveStatus();
                     _dontRaiseExistingCampaignPropertyChanged = false;
                 }
@@ -497,11 +488,11 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             // IsChecked is nullable. An indeterminate box matches none of these branches, so the
             // platform stays as it was.
             if (ChAndroid.IsChecked == true && ChiOs.IsChecked == true)
-                _template.MarketingTemplate.AdSet.MobilePlatform = ReachMobile.Both;
+                _template.MarketingTemplate.AdSet.MobilePlatform = ReachMobile.All;
             else if (ChAndroid.IsChecked == true && ChiOs.IsChecked == false)
                 _template.MarketingTemplate.AdSet.MobilePlatform = ReachMobile.Android;
             else if (ChAndroid.IsChecked == false && ChiOs.IsChecked == true)
-                _template.MarketingTemplate.AdSet.MobilePlatform = ReachMobile.Ios;
+                _template.MarketingTemplate.AdSet.MobilePlatform = ReachMobile.iOS;
             else if (ChAndroid.IsChecked == false && ChiOs.IsChecked == false)
                 _template.MarketingTemplate.AdSet.MobilePlatform = ReachMobile.None;
         }
@@ -535,7 +526,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
         {
             // The frequency-cap fields apply only to the reach-and-frequency goal under the Reach
             // objective. In every other case they are collapsed.
-            if (_template.MarketingTemplate.AdSet.Optimization == OptimizationGoal.ReachAndFrequency && _template.MarketingTemplate.Objective == CampaignObjective.Reach)
+            if (_template.MarketingTemplate.AdSet.Optimization == OptimizationGoal.Reach && _template.MarketingTemplate.Objective == CampaignObjective.Reach)
             {
                 FrequencyCapTextBlock.Visibility = Visibility.Visible;
                 FrequencyCapImpressionTextBox.Visibility = Visibility.Visible;
@@ -616,7 +607,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             this.SetAdSetDetailsToNA();
             this.TbEasAge.Text = adSet.MinAge + "-" + adSet.MaxAge;
             // Any budget type other than DAILY is shown as "Lifetime".
-            this.TbEasBudgetType.Text = adSet.BudgetType == BudgetType.DAILY ? "Per Day" : "Lifetime";
+            this.TbEasBudgetType.Text = adSet.BudgetType == BudgetType.Daily ? "Per Day" : "Lifetime";
             var budgetAmount = adSet.BudgetAmount.ToString(CultureInfo.InvariantCulture);
             // The budget amount is held in minor units, so a decimal point goes before the last
             // two digits. For example, 1250 is shown as "12.50".
@@ -717,7 +708,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             var request = new RequestAction
             {
                 FacebookChannel = FacebookChannel.CopySerializorObject(),
-                ActionType = RequestActionType.GetAdSets,
+                ActionType = RequestActionType.GetAdsets,
                 OfferTemplate = _template.CopySerializorObject()
             };
             _facebookBackgroundWorker.RunWorkerAsync(request);

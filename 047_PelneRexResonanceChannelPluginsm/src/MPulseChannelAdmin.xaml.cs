@@ -20,6 +20,7 @@ using PelneRex.Shared.Storage;
 
 namespace PelneRex.Resonance.ChannelPlugins.mPulse
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Interaction logic for mPulseChannelAdmin.xaml
     /// </summary>
@@ -29,8 +30,8 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.mPulse",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "/PelneRex.Resonance.mPulseClient;component/mPulseChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.mPulseClient;component/images/mPulse.png",
+        XAMLFileName = "/PelneRex.Client;component/mPulseChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/mPulse.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class MPulseChannelAdmin : ChannelAdminBase
     {
@@ -66,7 +67,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.mPulseClient;component/images/mPulse.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/mPulse.png";
             }
         }
 
@@ -199,7 +200,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 ComboBoxAudienceListId.SelectedValue = NewAudienceListTextBox.Text;
                 channel.AudienceListId = NewAudienceListTextBox.Text;
                 // Marks the channel dirty so the added list and the new selection get saved.
-                channel.PersistanceState = Shared.Serialization.ePersistanceState.Dirty;
+                channel.PersistanceState = Shared.Serialization.ePersistanceState.Edited;
                 AddAudienceListPopup.IsOpen = false;
             }
             catch (Exception ex)

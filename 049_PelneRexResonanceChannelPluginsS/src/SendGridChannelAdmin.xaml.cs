@@ -27,6 +27,7 @@ using System.Windows.Input;
 
 namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 {
+    using Globalization = global::PelneRex.Plugins.Globalization;
     /// <summary>
     /// Interaction logic for SendGridChannelAdmin.xaml
     /// </summary>
@@ -35,8 +36,8 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                      DescriptionKey = "PelneRex.Plugins.Globalization.Shared.SendGrid",
                      IsAdministrationRequired = false,
                      Type =  "ChannelAdminDesigner",
-                     XAMLFileName = "/PelneRex.Resonance.SendGridClient;component/SendGridChannelAdmin.xaml",
-                     Icon = "pack://application:,,,/PelneRex.Resonance.SendGridClient;component/images/sendgrid_215.png",
+                     XAMLFileName = "/PelneRex.Client;component/SendGridChannelAdmin.xaml",
+                     Icon = "pack://application:,,,/PelneRex.Client;component/images/sendgrid_215.png",
                      IsDocumentDatabaseEnabled = true
     )]
     public partial class SendGridChannelAdmin : ChannelAdminBase
@@ -49,7 +50,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 
         public override string DisplayName { get { return Globalization.Shared.SendGrid; } }
 
-        public override string Icon { get { return "pack://application:,,,/PelneRex.Resonance.SendGridClient;component/images/sendgrid_215.png"; } }
+        public override string Icon { get { return "pack://application:,,,/PelneRex.Client;component/images/sendgrid_215.png"; } }
 
         private readonly BackgroundWorker _loadEventsRootFoldersWorker;
 
@@ -170,7 +171,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     // The relay password is shown only when SMTP is on, the relay is used and the
                     // relay authenticates with a principal. In every other case the box is blanked
                     // so an earlier channel's secret is not left on screen.
-                    if (channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.SmtpRelayPrincipal)
+                    if (channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.Credentials)
                     {
                         this.SMTPRelayPasswordEditor.Password = channel.SMTPRelayPassword.ClearTextPassword;
                         this.SMTPRelayPasswordEditor.UseSecret = channel.SMTPRelayPassword.UseKeyVaultSecret;
@@ -263,7 +264,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                 // This uses the same three-part guard as the loading code, so typing into the box
                 // never writes a relay password while the relay does not use principal
                 // authentication.
-                if (this.CurrentChannel is ChannelSendGrid channel && !this.IsClosing && channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.SmtpRelayPrincipal)
+                if (this.CurrentChannel is ChannelSendGrid channel && !this.IsClosing && channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.Credentials)
                 {
                     channel.SMTPRelayPassword.ClearTextPassword = this.SMTPRelayPasswordEditor.Password;
                 }
@@ -278,7 +279,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
         {
             try
             {
-                if (this.CurrentChannel is ChannelSendGrid channel && !this.IsClosing && channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.SmtpRelayPrincipal)
+                if (this.CurrentChannel is ChannelSendGrid channel && !this.IsClosing && channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.Credentials)
                 {
                     channel.SMTPRelayPassword.UseKeyVaultSecret = this.SMTPRelayPasswordEditor.UseSecret;
                 }
@@ -293,7 +294,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
         {
             try
             {
-                if (this.CurrentChannel is ChannelSendGrid channel && !this.IsClosing && channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.SmtpRelayPrincipal)
+                if (this.CurrentChannel is ChannelSendGrid channel && !this.IsClosing && channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.Credentials)
                 {
                     channel.SMTPRelayPassword.KeyVaultSecretName = this.SMTPRelayPasswordEditor.SecretText;
                 }
@@ -313,10 +314,10 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     if (this.CurrentChannel is ChannelSendGrid channel)
                     {
                         // The SMTP and relay flags are checked only for the None case. Choosing
-                        // TransportLayerSecurity clears the user name and password box whatever
+                        // WindowsIntegrated clears the user name and password box whatever
                         // those flags are.
-                        if ((channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.None)
-                        || channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.TransportLayerSecurity)
+                        if ((channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.Anonymous)
+                        || channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.WindowsIntegrated)
                         {
                             channel.SMTPRelayUsername = string.Empty;
                             // Setting the box raises PasswordChanged. That handler writes to the

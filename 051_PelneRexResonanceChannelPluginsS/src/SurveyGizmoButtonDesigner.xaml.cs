@@ -8,7 +8,6 @@ using PelneRex.Resonance.Process;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Plugins;
-using PelneRex.Shared.Trace;
 using PelneRex.Shared;
 using System;
 using System.Collections.Generic;
@@ -25,8 +24,8 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
     [ResonancePlugin("9EE05FE1-8AF1-4592-9654-8713A45282EC",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.AlchemerButtonDesigner", IsAdministrationRequired = false,
         Type = "ContentInsertDesigner",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.SurveyGizmoClient;component/SurveyGizmoButtonDesigner.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.SurveyGizmoClient;component/images/alchemer_squarelogo.png",
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/SurveyGizmoButtonDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/alchemer_squarelogo.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class SurveyGizmoButtonDesigner : Resonance.ClientFramework.DigitalContent.ContentInsertDesignerBase
     {
@@ -53,7 +52,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
 
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.SurveyGizmoClient;component/images/alchemer_squarelogo.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/alchemer_squarelogo.png"; }
         }
 
         public override bool IsChooserAllowed
@@ -175,7 +174,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
                     var channels = (Channels?)clientSession.GetObjectCollectionWithNoSessionUpdates(typeof(Channels), false);
                     if (channels != null)
                     {
-                        this.ChannelComboBox.ItemsSource = channels.GetChannels<ChannelSurveyGizmo>(syncWithServer: false);
+                        this.ChannelComboBox.ItemsSource = channels.GetChannels<ChannelSurveyGizmo>(false);
                     }
                 }
             }
@@ -208,7 +207,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
                 // changed or wipe its choices.
                 if (base.ContentInsert is SurveyGizmoButtonInsert insert)
                 {
-                    if (insert.PersistanceState == ePersistanceState.Transient)
+                    if (insert.PersistanceState == ePersistanceState.Added)
                     {
                         insert.EnablePersistenceStateChange = false;
                         _isUsedOfflineSurvey = true;
@@ -270,7 +269,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
                 {
                     // Reassigning the restored link on an unsaved insert should not count as a
                     // user change.
-                    if (insert.PersistanceState == ePersistanceState.Transient)
+                    if (insert.PersistanceState == ePersistanceState.Added)
                         insert.EnablePersistenceStateChange = false;
                     insert.SurveyLink = selectedSurvey;
                 }
@@ -306,13 +305,13 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
                     return;
                 }
 
-                var availableChannels = channels.GetChannels<ChannelSurveyGizmo>(syncWithServer: false);
+                var availableChannels = channels.GetChannels<ChannelSurveyGizmo>(false);
 
                 // An unsaved insert, or one already bound to a channel, reuses its stored
                 // subscriptions. Setting SelectedItem below raises
                 // ChannelComboBox_SelectionChanged synchronously, which reads _isUsedOfflineSurvey
                 // and then clears it.
-                if (button?.PersistanceState == ePersistanceState.Transient)
+                if (button?.PersistanceState == ePersistanceState.Added)
                 {
                     _isUsedOfflineSurvey = true;
                     button.EnablePersistenceStateChange = false;

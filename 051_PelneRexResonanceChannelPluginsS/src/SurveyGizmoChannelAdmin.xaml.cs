@@ -1,20 +1,12 @@
-using PelneRex.Plugins.ErrorCodes;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.ChannelAdmin;
 using PelneRex.Resonance.ClientFramework.Controls;
-using PelneRex.Resonance.ClientFramework.SubscriptionGroupAdmin;
-using PelneRex.Resonance.ClientFramework.Toolbar;
 using PelneRex.Resonance.ClientPlugins.SurveyGizmo;
 using PelneRex.Resonance.Process;
-using PelneRex.Resonance.Process.Services.Administration;
 using PelneRex.Shared;
-using PelneRex.Shared.Interface;
-using PelneRex.Shared.Node;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Serialization.Reflection;
-using PelneRex.Shared.Tasks;
-using PelneRex.Shared.Time;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -31,8 +23,8 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.Alchemer",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.SurveyGizmoClient;component/SurveyGizmoChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.SurveyGizmoClient;component/images/alchemer_squarelogo.png",
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/SurveyGizmoChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/alchemer_squarelogo.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class SurveyGizmoChannelAdmin : ChannelAdminBase
     {
@@ -61,7 +53,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.SurveyGizmoClient;component/images/alchemer_squarelogo.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/alchemer_squarelogo.png";
             }
         }
 

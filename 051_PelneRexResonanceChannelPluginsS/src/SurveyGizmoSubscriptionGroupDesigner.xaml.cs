@@ -1,4 +1,4 @@
-using PelneRex.Plugins.ErrorCodes;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.ChannelAdmin;
 using PelneRex.Resonance.ClientFramework.SubscriptionGroupDesigner;
@@ -7,7 +7,6 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Tasks;
 using System;
 using System.Windows.Controls;
 
@@ -21,8 +20,8 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
         TitleKey = "PelneRex.Plugins.Globalization.Shared.AlchemerSubscriptionGroupDesigner",
         IsAdministrationRequired = false,
         Type = "SubscriptionGroupDesigner",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.SurveyGizmoClient;component/SurveyGizmoSubscriptionGroupDesigner.xaml",
-        Icon = "pack://application:,,,/PelneRex.Resonance.SurveyGizmoClient;component/images/alchemer_logo.png",
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/SurveyGizmoSubscriptionGroupDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/alchemer_logo.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class SurveyGizmoSubscriptionGroupDesigner : SubscriptionGroupDesignerBase
     {
@@ -45,7 +44,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SurveyGizmo
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.SurveyGizmoClient;component/images/alchemer_logo.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/alchemer_logo.png";
             }
         }
 

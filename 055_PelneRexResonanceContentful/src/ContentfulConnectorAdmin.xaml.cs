@@ -1,11 +1,9 @@
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Plugins.Validation.Common;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework.ContentConnectorAdmin;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Services.PluginDiscovery;
 using System;
 using System.Windows;
 
@@ -18,8 +16,8 @@ namespace PelneRex.Resonance.Contentful
 		TitleKey = "PelneRex.Plugins.Globalization.Shared.ContentfulContentConnectorAdmin",
 		IsAdministrationRequired = false,
 		Type = "ContentConnectorAdminDesigner",
-		Icon = "pack://application:,,,/PelneRex.Resonance.ContentfulClient;component/images/contentful_logo.png",
-		XAMLFileName = "/PelneRex.Resonance.ContentfulClient;component/ContentfulConnectorAdmin.xaml"
+		Icon = "pack://application:,,,/PelneRex.Client;component/images/contentful_logo.png",
+		XAMLFileName = "/PelneRex.Client;component/ContentfulConnectorAdmin.xaml"
 		)]
 	public partial class ContentfulConnectorAdmin : ContentConnectorAdminBase
 	{
@@ -51,7 +49,7 @@ namespace PelneRex.Resonance.Contentful
 
 		public override string DisplayName => PelneRex.Plugins.Globalization.Shared.Contentful;
 
-		public override string Icon => "pack://application:,,,/PelneRex.Resonance.ContentfulClient;component/images/contentful_logo.png";
+		public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/contentful_logo.png";
 
 		public override ISerializor CreateNewObjectInstance()
 		{

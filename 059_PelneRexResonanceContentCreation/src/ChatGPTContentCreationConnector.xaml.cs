@@ -11,8 +11,8 @@ namespace PelneRex.Resonance.ContentCreation
                 Description = "Uses Azure AI to generate content",
                 IsAdministrationRequired = false,
                 Type = "ContentCreationConnectorAdminDesigner",
-                Icon = "pack://application:,,,/PelneRex.Resonance.ContentCreationClient;component/images/chatgpt_logo.png",
-                XAMLFileName = "/PelneRex.Resonance.ContentCreationClient;component/ChatGPTConnectorAdmin.xaml")]
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/chatgpt_logo.png",
+                XAMLFileName = "/PelneRex.Client;component/ChatGPTConnectorAdmin.xaml")]
     public partial class ChatGPTConnectorAdmin : ContentCreationConnectorAdminBase
     {
         #region Constructors
@@ -34,7 +34,7 @@ namespace PelneRex.Resonance.ContentCreation
 
         public override string DisplayName => "ChatGPT";
 
-        public override string Icon => "pack://application:,,,/PelneRex.Resonance.ContentCreationClient;component/images/chatgpt_logo.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/chatgpt_logo.png";
 
         /// <summary>
         /// Any failure while constructing the connector is rethrown as a plain Exception, so the

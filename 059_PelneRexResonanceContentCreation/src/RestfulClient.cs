@@ -1,5 +1,6 @@
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared.Serialization;
+using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
 using System.Text.Json;
@@ -51,17 +52,17 @@ namespace PelneRex.Resonance.ContentCreation
         /// Dispatches on the verb; for any verb outside the four cases it returns a null Task, so
         /// awaiting the result throws.
         /// </summary>
-        protected Task<T> PerformAPIWebRequestJSON<T>(string endpoint, APIRequestVerb verb = APIRequestVerb.GET, object? payload = null, MediaType requestMediaType = MediaType.JSON, bool useAscii = false)
+        protected Task<T> PerformAPIWebRequestJSON<T>(string endpoint, APIRequestVerb verb = APIRequestVerb.Get, object? payload = null, MediaType requestMediaType = MediaType.JSON, bool useAscii = false)
         {
             switch (verb)
             {
-                case APIRequestVerb.GET:
+                case APIRequestVerb.Get:
                     return GetAsync<T>(endpoint);
-                case APIRequestVerb.POST:
+                case APIRequestVerb.Post:
                     return PostAsync<T>(endpoint, payload, requestMediaType, useAscii);
-                case APIRequestVerb.PUT:
+                case APIRequestVerb.Put:
                     return PutAsync<T>(endpoint, payload, requestMediaType, useAscii);
-                case APIRequestVerb.DELETE:
+                case APIRequestVerb.Delete:
                     return DeleteAsync<T>(endpoint);
             }
             return null;

@@ -14,8 +14,8 @@ namespace PelneRex.Resonance.ContentCreation
                 Description = "Uses Writer.io API to generate content",
                 IsAdministrationRequired = false,
                 Type = "ContentCreationConnectorAdminDesigner",
-                Icon = "pack://application:,,,/PelneRex.Resonance.ContentCreationClient;component/images/writer_logo.png",
-                XAMLFileName = "/PelneRex.Resonance.ContentCreationClient;component/WriterConnectorAdmin.xaml")]
+                Icon = "pack://application:,,,/PelneRex.Client;component/images/writer_logo.png",
+                XAMLFileName = "/PelneRex.Client;component/WriterConnectorAdmin.xaml")]
     public partial class WriterConnectorAdmin : ContentCreationConnectorAdminBase
     {
         #region Constructors
@@ -31,7 +31,7 @@ namespace PelneRex.Resonance.ContentCreation
         #region Overriden Methods
         public override string DisplayName => "Writer";
 
-        public override string Icon => "pack://application:,,,/PelneRex.Resonance.ContentCreationClient;component/images/writer_logo.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/images/writer_logo.png";
 
         /// <summary>
         /// async void: any exception thrown here goes unobserved by callers, and the returned model

@@ -1,24 +1,16 @@
 using PelneRex.Client.Exceptions;
-using PelneRex.ConvertLib;
-using PelneRex.Expression.Parser;
-using PelneRex.IO.Text;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Designer;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.ResonanceEvents;
+using static PelneRex.Resonance.ClientFramework.ResonanceEvents;
 using PelneRex.Resonance.Client.DataflowDesigner;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Resonance.Process.AdminManagement;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
-using PelneRex.Resonance.Process.Dataflow.Blocks;
-using PelneRex.Resonance.Process.ProcessPackages;
-using PelneRex.Resonance.Process.Structure;
 using PelneRex.Resonance.Security;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared;
-using PelneRex.Shared.Membership;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using System;
@@ -35,10 +27,6 @@ using PelneRex.Resonance.Process.DocumentAudiences;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.DataSampler;
-using PelneRex.Resonance.DataManagement;
-using PelneRex.Resonance.Buffers;
-using PelneRex.Shared.Versioning;
-using PelneRex.Resonance.Client.Dialogs;
 using PelneRex.Resonance.Shared.Modelling;
 using PelneRex.Resonance.Shared.DataManagement;
 using PelneRex.Resonance.Interactions;
@@ -288,11 +276,11 @@ namespace PelneRex.Resonance.Client
                                 IDesignerContent contentBlock;
                                 if (designerCanvas.SelectedElements.Count == 1)
                                 {
-                                    contentBlock = Control_AddNewProcessBlock(IsDocumentAudience ? ProcessBlockType.DocumentModelProjectBlock : ProcessBlockType.ModelProjectBlock, (IDesignerElement)designerCanvas.SelectedElements[0], true, position, obj);
+                                    contentBlock = Control_AddNewProcessBlock(IsDocumentAudience ? ProcessBlockType.DocumentModelScoringBlock : ProcessBlockType.ModelScoringBlock, (IDesignerElement)designerCanvas.SelectedElements[0], true, position, obj);
                                 }
                                 else
                                 {
-                                    contentBlock = Control_AddNewProcessBlock(IsDocumentAudience ? ProcessBlockType.DocumentModelProjectBlock : ProcessBlockType.ModelProjectBlock, true, position, obj);
+                                    contentBlock = Control_AddNewProcessBlock(IsDocumentAudience ? ProcessBlockType.DocumentModelScoringBlock : ProcessBlockType.ModelScoringBlock, true, position, obj);
                                 }
 
                                 position.Offset(30, 45);

@@ -3,22 +3,13 @@ using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Designer;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.Selection;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.Common.Extensions;
-using PelneRex.Resonance.Common.Serialisation;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Resonance.Process.SQL;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Service;
 using PelneRex.Resonance.Shared.DataManagement;
-using PelneRex.Resonance.Shared.Filestore;
-using PelneRex.Resonance.Shared.Packages;
-using PelneRex.Resonance.Shared.Serializor;
-using PelneRex.Resonance.Shared.Source;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
@@ -176,7 +167,7 @@ namespace PelneRex.Resonance.Client
                 {
                     if (CurrentAudience != null &&
                         CurrentMode == DataflowDesignerMode.Audience &&
-                        (CurrentAudience.PersistanceState == ePersistanceState.Modified ||
+                        (CurrentAudience.PersistanceState == ePersistanceState.Edited ||
                          CurrentAudience.PersistanceState == ePersistanceState.ModifiedAndFlushed))
                     {
                         e.CanExecute = true;

@@ -1,26 +1,17 @@
 using PelneRex.Client.Globalization;
-using PelneRex.Resonance.Authentication;
-using PelneRex.Resonance.Authentication.ServiceAuth;
 using PelneRex.Resonance.Client.DataflowDesigner;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Designer;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Storage;
-using PelneRex.Resonance.Common.Workflow;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DatabaseObjects.Enum;
-using PelneRex.Resonance.DatabaseObjects.Helpers;
-using PelneRex.Resonance.DatabaseObjects.Objects;
 using PelneRex.Resonance.Process.Base;
-using PelneRex.Resonance.Process.Base.ActivityAbstractions;
 using PelneRex.Resonance.Process.DocumentAudiences;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Process.WorkflowInteractions.InstanceCommon;
 using PelneRex.Resonance.Shared.DataManagement;
-using PelneRex.Shared.Audiences;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Utilities;
 using System;
@@ -32,30 +23,18 @@ using System.Data.Common;
 using System.IO.Compression;
 using System.Windows;
 using System.Windows.Controls;
-using Telerik.Windows.Controls.ScheduleView;
-using PelneRex.Resonance.Web.ProcessWeb.PhysicalModelsViewer;
 using Client = PelneRex.Client;
-using PelneRex.Resonance.Authentication.RemoteApi;
-using PelneRex.Resonance.ClientFramework.ResonanceEvents;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Common.API.SalesForce.Diagnostics;
+using static PelneRex.Resonance.ClientFramework.ResonanceEvents;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
-using PelneRex.Resonance.Insights.UI;
-using PelneRex.Resonance.Insights.UI.Audiences;
-using PelneRex.Resonance.Process.History;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Shared;
-using PelneRex.Shared.Application.Shared;
-using PelneRex.Shared.Application.Shared.Extensions;
-using PelneRex.Shared.Helpers;
-using PelneRex.Shared.Models.Audiences;
 
 namespace PelneRex.Resonance.Client
 {
     /// <summary>
     /// Interaction logic for DataflowDesignerPage.xaml
     /// </summary>
-    [PelneRex.Shared.Plugins.ResonancePlugin("3fcdbb34-d4b6-4e9f-ad6d-0c7ee323263f", IsAdministrationRequired = false, Type = "ClientPage", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/DataflowDesignerPage.xaml")]
+    [PelneRex.Shared.Plugins.ResonancePlugin("3fcdbb34-d4b6-4e9f-ad6d-0c7ee323263f", IsAdministrationRequired = false, Type = "ClientPage", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Pages/DataflowDesignerPage.xaml")]
     public partial class DataflowDesignerPage : ClientPage
     {
         /// <summary>

@@ -7,26 +7,14 @@ using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Designer;
 using System.ComponentModel;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.IntelliSense;
 using System.Windows.Threading;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Web.Shared.CrudObjects;
 using PelneRex.Resonance.Web.Shared;
-using PelneRex.Shared.Data;
-using PelneRex.Shared.Integrations.Identities;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Plugins;
-using ICSharpCode.AvalonEdit.CodeCompletion;
 using ICSharpCode.AvalonEdit.Document;
 using ICSharpCode.AvalonEdit.Editing;
-using ICSharpCode.AvalonEdit.Indentation;
-using ICSharpCode.AvalonEdit.Indentation.CSharp;
-using PelneRex.Shared.ErrorCodes;
-using CsvHelper;
-using PelneRex.Resonance.Process.Compiler;
-using PelneRex.Shared.Dependency;
 using PelneRex.Shared;
-using Microsoft.AspNetCore.Http;
 
 namespace PelneRex.Resonance.Client
 {
@@ -58,7 +46,7 @@ namespace PelneRex.Resonance.Client
                     var viewPanel = e.Parameter as InteractionDesigner.InteractionActivityPanel;
                     // Viewing a run needs a workflow panel that already has a status. Activity
                     // panels, and workflow panels with no status yet, leave the command disabled.
-                    if (viewPanel != null && viewPanel.Mode == InteractionDesigner.InteractionActivityPanelMode.WorkflowPanel &&
+                    if (viewPanel != null && viewPanel.Mode == InteractionDesigner.InteractionActivityPanelMode.TriggerPanel &&
                         viewPanel.CurrentWorkflowStatus != null)
                     {
                         e.CanExecute = true;
@@ -91,7 +79,7 @@ namespace PelneRex.Resonance.Client
                         // Workflow panels need an attached association, because its trigger and
                         // the association itself are passed to the helpers. Activity panels are
                         // handled in the branch further down.
-                        if (panel.Mode == InteractionDesigner.InteractionActivityPanelMode.WorkflowPanel &&
+                        if (panel.Mode == InteractionDesigner.InteractionActivityPanelMode.TriggerPanel &&
                         panel.AttachedAssociation != null)
                         {
                             if (e.Command == ResonanceCommands.ActivateWorkflowTrigger)
@@ -100,7 +88,7 @@ namespace PelneRex.Resonance.Client
                                 // offered only in Design mode. The helper also compares the
                                 // designer's sandbox mode with the sandbox flag of the current
                                 // status.
-                                if (CurrentMode == InteractionDesignerMode.Design &&
+                                if (CurrentMode == InteractionDesignerMode.Interaction &&
                                     panel.CurrentWorkflowStatus != null &&
                                     WorkflowHelper.CanActivateWorkflow(
                                         panel.CurrentWorkflowStatus.Status,
@@ -113,7 +101,7 @@ namespace PelneRex.Resonance.Client
                             }
                             else if (e.Command == ResonanceCommands.ActivateWorkflowTriggerUsingSandboxData)
                             {
-                                if (CurrentMode == InteractionDesignerMode.Design &&
+                                if (CurrentMode == InteractionDesignerMode.Interaction &&
                                     panel.CurrentWorkflowStatus != null &&
                                     WorkflowHelper.CanActivateWorkflowUsingSandboxData(
                                         panel.CurrentWorkflowStatus.Status,
@@ -126,7 +114,7 @@ namespace PelneRex.Resonance.Client
                             }
                             else if (e.Command == ResonanceCommands.DeactivateWorkflowTrigger)
                             {
-                                if (CurrentMode == InteractionDesignerMode.Design &&
+                                if (CurrentMode == InteractionDesignerMode.Interaction &&
                                     panel.CurrentWorkflowStatus != null &&
                                     WorkflowHelper.CanDeactivateWorkflow(
                                         panel.CurrentWorkflowStatus.Status))
@@ -136,7 +124,7 @@ namespace PelneRex.Resonance.Client
                             }
                             else if (e.Command == ResonanceCommands.ReactivateWorkflowTrigger)
                             {
-                                if (CurrentMode == InteractionDesignerMode.Design &&
+                                if (CurrentMode == InteractionDesignerMode.Interaction &&
                                     panel.CurrentWorkflowStatus != null &&
                                     WorkflowHelper.CanReactivateWorkflow(
                                         panel.CurrentWorkflowStatus.Status))
@@ -163,7 +151,7 @@ namespace PelneRex.Resonance.Client
                             {
                                 // Rollback, like activate, deactivate and reactivate, is limited
                                 // to Design mode.
-                                if (CurrentMode == InteractionDesignerMode.Design &&
+                                if (CurrentMode == InteractionDesignerMode.Interaction &&
                                     panel.CurrentWorkflowStatus != null)
                                 {
                                     // Rollback also depends on the current user and the

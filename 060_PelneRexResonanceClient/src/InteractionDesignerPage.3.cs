@@ -1,55 +1,33 @@
 #pragma warning disable CA1416
 using Microsoft.Win32;
 using PelneRex.Client.Exceptions;
-using PelneRex.Resonance.Client.ClientJobPanels;
-using PelneRex.Resonance.Client.FileAttachment;
 using PelneRex.Resonance.Client.InteractionDesigner;
-using PelneRex.Resonance.Client.InteractionDesigner.Execution;
-using PelneRex.Resonance.Client.Search;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Designer;
 using PelneRex.Resonance.ClientFramework.Execution;
-using PelneRex.Resonance.ClientFramework.Forms;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.Map;
 using PelneRex.Resonance.ClientFramework.Security;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Resonance.ClientJobs;
-using PelneRex.Resonance.Common.Helpers;
 using PelneRex.Resonance.Designer;
-using PelneRex.Resonance.Designer.Filters;
-using PelneRex.Resonance.Drawing;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.ClientJobs;
-using PelneRex.Resonance.Process.ExecutionShared;
 using PelneRex.Resonance.Process.Interactions;
-using PelneRex.Resonance.Process.Interactions.Shared;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Process.Interactions.Workflow;
-using PelneRex.Resonance.Process.Interactions.Workflow.PromotionCriteria;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
-using PelneRex.Resonance.Process.Logging;
 using PelneRex.Resonance.Process.NaturalLanguageProcessing;
-using PelneRex.Resonance.Process.Security;
-using PelneRex.Resonance.Process.WebForms;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Services.Common.DataContract;
 using PelneRex.Resonance.Shared.DataManagement;
-using PelneRex.Resonance.Shared.Scoring;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.WebFormControls;
-using PelneRex.Shared.WebFormControls.EmailValidator;
-using Shared.Storage.Web;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using System.Xml.Linq;
-using Telerik.Windows.Controls.Charting;
 using RDU = PelneRex.Resonance.ClientFramework.Utility;
 
 namespace PelneRex.Resonance.Client;
@@ -98,12 +76,12 @@ public partial class InteractionDesignerPage : ClientPage, INotifyPropertyChange
 
                     var jobSummary = await ClientJobService.GetClientJobStatusAsync(jobInfo.JobSummary.JobID);
 
-                    if (jobSummary.Status == ClientJobStatus.Submitted || jobSummary.Status == ClientJobStatus.InProgress)
+                    if (jobSummary.Status == ClientJobStatus.WaitingExecution || jobSummary.Status == ClientJobStatus.Executing)
                     {
                         continue;
                     }
 
-                    if (jobSummary.Status == ClientJobStatus.Complete && jobSummary.HasResults)
+                    if (jobSummary.Status == ClientJobStatus.Completed && jobSummary.HasResults)
                     {
                         var results = await ClientJobService.GetClientJobResultsAsync(jobInfo.JobSummary.JobID, 1, false);
                         if (results != null)
@@ -231,7 +209,7 @@ public partial class InteractionDesignerPage : ClientPage, INotifyPropertyChange
                             }
                         }
                     }
-                    else if (jobSummary.Status == ClientJobStatus.Error)
+                    else if (jobSummary.Status == ClientJobStatus.Failed)
                     {
                         HasWorkflowUsingAIFailed = true;
                         PromptErrorMessages = new List<string>()

@@ -7,84 +7,41 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
-using Microsoft.AspNetCore.Mvc;
-using PelneRex.Client.Constants;
 using PelneRex.Client.Globalization;
-using PelneRex.Resonance.Client.ContainerTemplates;
 using PelneRex.Resonance.Client.InteractionDesigner;
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.ClientFramework.Animation;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Designer;
-using PelneRex.Resonance.ClientFramework.Designer.AI;
-using PelneRex.Resonance.ClientFramework.Designer.AI.Extensions;
-using PelneRex.Resonance.ClientFramework.Designer.Helpers;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.Shared.Authentication;
 using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Common.Definitions.Exceptions;
-using PelneRex.Resonance.Common.Utility;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
-using PelneRex.Resonance.DatabaseMapping.DocumentDatabase.Collections;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
-using PelneRex.Resonance.Description.Activities;
-using PelneRex.Resonance.Description.Subscription;
 using PelneRex.Resonance.Interactions;
-using PelneRex.Resonance.Packages;
-using PelneRex.Resonance.Packages.Definitions;
 using PelneRex.Resonance.Planning;
 using PelneRex.Resonance.Planning.Metrics;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.DocumentAudiences;
-using PelneRex.Resonance.Process.Exporting;
 using PelneRex.Resonance.Process.Interactions.Channels;
-using PelneRex.Resonance.Process.ProtocolObjects;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.ProtocolAccess;
 using PelneRex.Resonance.Shared;
-using PelneRex.Resonance.Shared.Content;
 using PelneRex.Resonance.Shared.DataManagement;
 using PelneRex.Resonance.Shared.Seeds;
-using PelneRex.Resonance.Shared.Utilities;
 using PelneRex.Resonance.Web.Shared;
-using PelneRex.Resonance.Web.Shared.UxObjects.Json.WorkflowNode;
-using PelneRex.Resonance.Web.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Archive;
-using PelneRex.Resonance.Web.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Wait;
 using PelneRex.Shared;
-using PelneRex.Shared.ActionCounterPackage.CounterDefinitions;
-using PelneRex.Shared.ActionCounterPackage.SelectionRules;
-using PelneRex.Shared.AutomationDefinitions.AutomationTriggers;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Localization;
-using PelneRex.Shared.Localization.Entities;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Utilities;
-using PelneRex.Web.Client.Shared.Packages.WORKFLOWS.UILibrary.UxObjects.ApiParameters;
-using PelneRex.Web.Client.Shared.Packages.WORKFLOWS.UILibrary.UxObjects.ApiReturnValues;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Content;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Dataload;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Design;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Export;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Log;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Metrics;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.MetricSelect;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Pause;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Purge;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Report;
-using PelneRex.Web.Client.Shared.WorkflowNode.UxObjects.WorkFlowNodeObjects.Activities.Transform;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Data;
 using static PelneRex.Resonance.Shared.ValidationMessageFactory;
 
 namespace PelneRex.Resonance.Client;
 
-[ResonancePlugin("660822ac-04a1-453e-8b9d-23fda3dfae28", IsAdministrationRequired = false, Type = "ClientPage", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/InteractionDesignerPage.xaml")]
+[ResonancePlugin("660822ac-04a1-453e-8b9d-23fda3dfae28", IsAdministrationRequired = false, Type = "ClientPage", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Pages/InteractionDesignerPage.xaml")]
 public partial class InteractionDesignerPage : ClientPage, INotifyPropertyChanged, InteractionDesigner.IConfigPanelHost
 {
     /// <summary>
@@ -367,19 +324,19 @@ public partial class InteractionDesignerPage : ClientPage, INotifyPropertyChange
                     // An interaction that is not Saved opens as a renamed copy with state None, so
                     // saving it creates a new item. A Saved one is edited in place, with its name
                     // selected ready for renaming.
-                    if (loadInteraction.PersistanceState != ePersistanceState.Saved)
+                    if (loadInteraction.PersistanceState != ePersistanceState.Unchanged)
                     {
                         // copy
                         loadInteraction = (Interaction)loadInteraction.CopySerializorObject();
                         loadInteraction.Name = loadInteraction.Name + @" (" + global::PelneRex.Client.Globalization.Shared.CopyLowerCase + ")";
-                        loadInteraction.PersistanceState = ePersistanceState.None;
+                        loadInteraction.PersistanceState = ePersistanceState.Unchanged;
                         this.CurrentInteraction = loadInteraction;
                     }
                     else
                     {
                         // modify existing
                         this.CurrentInteraction = loadInteraction;
-                        this.CurrentInteraction.PersistanceState = ePersistanceState.Saved;
+                        this.CurrentInteraction.PersistanceState = ePersistanceState.Unchanged;
                         FocusManager.SetFocusedElement(this, this.nameTextBox);
                         this.nameTextBox.SelectAll();
                     }

@@ -33,11 +33,11 @@ namespace PelneRex.Resonance.Client
 
                 // Each branch only ever sets CanExecute to true. Falling through without a match
                 // keeps it false.
-                if (e.Command == ResonanceCommands.CreateNewInteraction && CurrentMode == InteractionDesignerMode.Default && Initialised == true)
+                if (e.Command == ResonanceCommands.CreateNewInteraction && CurrentMode == InteractionDesignerMode.Interaction && Initialised == true)
                 {
                     e.CanExecute = true;
                 }
-                else if (e.Command == ResonanceCommands.LoadInteraction && CurrentMode == InteractionDesignerMode.Default && Initialised == true)
+                else if (e.Command == ResonanceCommands.LoadInteraction && CurrentMode == InteractionDesignerMode.Interaction && Initialised == true)
                 {
                     e.CanExecute = true;
                 }
@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.Client
                 {
                     // Save As needs no pending changes, unlike Save. It still needs Default mode
                     // and the "Interaction - Save" permission.
-                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Default && CurrentUser.HasPermission("Interaction - Save") == true)
+                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Interaction && CurrentUser.HasPermission("Interaction - Save") == true)
                     {
                         e.CanExecute = true;
                     }
@@ -63,7 +63,7 @@ namespace PelneRex.Resonance.Client
                 {
                     // Save is enabled only when the interaction has changes, so an unmodified
                     // interaction cannot be re-saved here.
-                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Default && CurrentInteraction.PersistanceState != ePersistanceState.NotModified && CurrentUser.HasPermission("Interaction - Save") == true)
+                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Interaction && CurrentInteraction.PersistanceState != ePersistanceState.Unchanged && CurrentUser.HasPermission("Interaction - Save") == true)
                     {
                         e.CanExecute = true;
                     }
@@ -72,14 +72,14 @@ namespace PelneRex.Resonance.Client
                 {
                     // Saving as a template is not offered for an interaction that is already a
                     // file template. The next branch handles that case.
-                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Default && CurrentInteraction.IsFileTemplate == false && CurrentUser.HasPermission("Interaction - Save") == true)
+                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Interaction && CurrentInteraction.IsFileTemplate == false && CurrentUser.HasPermission("Interaction - Save") == true)
                     {
                         e.CanExecute = true;
                     }
                 }
                 else if (e.Command == ResonanceCommands.SaveTemplateAsFile)
                 {
-                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Default && CurrentInteraction.IsFileTemplate == true)
+                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Interaction && CurrentInteraction.IsFileTemplate == true)
                     {
                         e.CanExecute = true;
                     }
@@ -121,14 +121,14 @@ namespace PelneRex.Resonance.Client
                 }
                 else if (e.Command == ResonanceCommands.AddNewLinkedNode)
                 {
-                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Default)
+                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Interaction)
                     {
                         e.CanExecute = true;
                     }
                 }
                 else if (e.Command == ResonanceCommands.RemoveBlock)
                 {
-                    if (CurrentMode == InteractionDesignerMode.Default)
+                    if (CurrentMode == InteractionDesignerMode.Interaction)
                     {
                         // Activity panels decide for themselves whether they can be removed. Notes
                         // are always removable in Default mode.
@@ -148,7 +148,7 @@ namespace PelneRex.Resonance.Client
                 }
                 else if (e.Command == ResonanceCommands.RemoveConnection)
                 {
-                    if (CurrentMode == InteractionDesignerMode.Default && e.Parameter is DesignerConnection)
+                    if (CurrentMode == InteractionDesignerMode.Interaction && e.Parameter is DesignerConnection)
                     {
                         DesignerConnection connection = e.Parameter as DesignerConnection;
                         // Source, its content and Sink must all be present before the source
@@ -162,7 +162,7 @@ namespace PelneRex.Resonance.Client
                 }
                 else if (e.Command == ResonanceCommands.RemoveItem)
                 {
-                    if (CurrentMode == InteractionDesignerMode.Default)
+                    if (CurrentMode == InteractionDesignerMode.Interaction)
                     {
                         if (e.Parameter is DesignerNote)
                         {
@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.Client
                 {
                     // The command needs at least one selected element. With nothing selected, the
                     // loop below never runs and CanExecute stays false.
-                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Default && designerCanvas.SelectedElements.Count > 0)
+                    if (CurrentInteraction != null && CurrentMode == InteractionDesignerMode.Interaction && designerCanvas.SelectedElements.Count > 0)
                     {
                         // if the command comes from the delete key, then we do NOT want to remove the blocks from
                         // configuration mode
@@ -231,7 +231,7 @@ namespace PelneRex.Resonance.Client
                 {
                     // Workflow bulk commands require the interaction to have no unsaved changes.
                     // Any pending edit disables them.
-                    if (CurrentMode == InteractionDesignerMode.Default && CurrentInteraction != null && CurrentInteraction.PersistanceState == ePersistanceState.NotModified)
+                    if (CurrentMode == InteractionDesignerMode.Interaction && CurrentInteraction != null && CurrentInteraction.PersistanceState == ePersistanceState.Unchanged)
                     {
                         // Are all of the activity areas on the interaction in a state where they 
                         // can have everthing turned on? This should make the command with "if this command
@@ -240,7 +240,7 @@ namespace PelneRex.Resonance.Client
                             .Where(content =>
                                 content is InteractionActivityPanel &&
                                 (content as InteractionActivityPanel).AttachedAssociation != null &&
-                                (content as InteractionActivityPanel).AttachedAssociation.PersistanceState == ePersistanceState.NotModified &&
+                                (content as InteractionActivityPanel).AttachedAssociation.PersistanceState == ePersistanceState.Unchanged &&
                                 (content as InteractionActivityPanel).CurrentWorkflowStatus != null)
                             .Select(content => content as InteractionActivityPanel);
 
@@ -269,7 +269,7 @@ namespace PelneRex.Resonance.Client
                 else if (e.Command == ResonanceCommands.DeactivateAllWorkflowTriggers)
                 {
                     // This is the same unsaved-changes gate as activation.
-                    if (CurrentMode == InteractionDesignerMode.Default && CurrentInteraction != null && CurrentInteraction.PersistanceState == ePersistanceState.NotModified)
+                    if (CurrentMode == InteractionDesignerMode.Interaction && CurrentInteraction != null && CurrentInteraction.PersistanceState == ePersistanceState.Unchanged)
                     {
                         // Are all of the activity areas on the interaction in a state where they 
                         // can have everthing turned off? This should make the command with "if this command
@@ -278,7 +278,7 @@ namespace PelneRex.Resonance.Client
                             .Where(content =>
                                 content is InteractionActivityPanel &&
                                 (content as InteractionActivityPanel).AttachedAssociation != null &&
-                                (content as InteractionActivityPanel).AttachedAssociation.PersistanceState == ePersistanceState.NotModified &&
+                                (content as InteractionActivityPanel).AttachedAssociation.PersistanceState == ePersistanceState.Unchanged &&
                                 (content as InteractionActivityPanel).CurrentWorkflowStatus != null)
                             .Select(content => content as InteractionActivityPanel);
 
@@ -301,7 +301,7 @@ namespace PelneRex.Resonance.Client
                 else if (e.Command == ResonanceCommands.StopAllWorkflows)
                 {
                     // This is the same unsaved-changes gate as activation.
-                    if (CurrentMode == InteractionDesignerMode.Default && CurrentInteraction != null && CurrentInteraction.PersistanceState == ePersistanceState.NotModified)
+                    if (CurrentMode == InteractionDesignerMode.Interaction && CurrentInteraction != null && CurrentInteraction.PersistanceState == ePersistanceState.Unchanged)
                     {
                         // Are all of the activity areas on the interaction in a state where they 
                         // can have everthing stopped? This should make the command with "if this command
@@ -310,7 +310,7 @@ namespace PelneRex.Resonance.Client
                             .Where(content =>
                                 content is InteractionActivityPanel &&
                                 (content as InteractionActivityPanel).AttachedAssociation != null &&
-                                (content as InteractionActivityPanel).AttachedAssociation.PersistanceState == ePersistanceState.NotModified &&
+                                (content as InteractionActivityPanel).AttachedAssociation.PersistanceState == ePersistanceState.Unchanged &&
                                 (content as InteractionActivityPanel).CurrentWorkflowStatus != null)
                             .Select(content => content as InteractionActivityPanel);
 

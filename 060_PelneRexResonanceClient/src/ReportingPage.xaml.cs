@@ -1,4 +1,3 @@
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Controls;
@@ -9,10 +8,8 @@ using PelneRex.Resonance.ClientFramework.Widgets;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Help;
-using PelneRex.Shared.Helpers;
 using PelneRex.Shared.Personalization;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Reporting;
@@ -35,7 +32,7 @@ namespace PelneRex.Resonance.Client
     [ResonancePlugin(
         "3da28820-2f1c-4f92-9cff-2c19861c2dde",
         Type = "ClientPage",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/ReportingPage.xaml",
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Pages/ReportingPage.xaml",
         IsAdministrationRequired = false)]
     public partial class ReportingPage : ClientPage
     {
@@ -89,7 +86,7 @@ namespace PelneRex.Resonance.Client
 
         public override String IconImage
         {
-            get { return @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/report_hub_64.png"; }
+            get { return @"pack://application:,,,/PelneRex.Client;component/images/report_hub_64.png"; }
         }
 
         public override Brush SelectedTabBrush
@@ -102,7 +99,7 @@ namespace PelneRex.Resonance.Client
 
         public override String XamlFilename
         {
-            get { return @"pack://application:,,,/PelneRex.Resonance.Client;component/Pages/ReportingPage.xaml"; }
+            get { return @"pack://application:,,,/PelneRex.Client;component/Pages/ReportingPage.xaml"; }
         }
 
         public override String ContextualHelpPageName => HelpUrls.ReportingHub;
@@ -206,7 +203,7 @@ namespace PelneRex.Resonance.Client
                 {
                     Name = PelneRex.Client.Globalization.Shared.NewReport,
                     ReportURL = "http://",
-                    PersistanceState = ePersistanceState.NewAndDirty
+                    PersistanceState = ePersistanceState.Added
                 };
 
                 SaveReport.ToolTip = PelneRex.Client.Globalization.Shared.SaveNewReport;
@@ -533,7 +530,7 @@ namespace PelneRex.Resonance.Client
         {
             try
             {
-                if (CurrentEditReport != null && CurrentEditReport.PersistanceState != ePersistanceState.UnChanged)
+                if (CurrentEditReport != null && CurrentEditReport.PersistanceState != ePersistanceState.Unchanged)
                 {
                     // The recovery path never shows a dialog. A valid report is written to
                     // recovery storage, while an invalid one is skipped, yet proceeding is still
@@ -622,11 +619,11 @@ namespace PelneRex.Resonance.Client
 
                 // An existing report is marked unchanged so later close checks do not prompt
                 // again. A new report that was never saved is dropped entirely.
-                if (CurrentEditReport!.PersistanceState == ePersistanceState.ExistsAndDirty)
+                if (CurrentEditReport!.PersistanceState == ePersistanceState.Edited)
                 {
-                    CurrentEditReport.PersistanceState = ePersistanceState.UnChanged;
+                    CurrentEditReport.PersistanceState = ePersistanceState.Unchanged;
                 }
-                else if (CurrentEditReport.PersistanceState == ePersistanceState.NewAndDirty)
+                else if (CurrentEditReport.PersistanceState == ePersistanceState.Added)
                 {
                     CurrentEditReport = null;
                 }

@@ -99,7 +99,7 @@ namespace PelneRex.Resonance.Client
 
                 // The filters dictionary is always passed, even when empty; an empty dictionary
                 // opens the hub with no search text and no journey filter.
-                _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Resonance.Client;component/Pages/RealtimeHubPage.xaml", filters, PageNavigationMode.NewPage);
+                _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/RealtimeHubPage.xaml", filters, PageNavigationMode.NewPage);
             }
             catch (Exception ex)
             {
@@ -138,14 +138,14 @@ namespace PelneRex.Resonance.Client
                     }
 
                     // Get plugin-based file type information
-                    var fileTypeUIInfo = ClientPlugins.GetFileTypeUIInfo(fileType);
+                    var fileTypeUIInfo = global::PelneRex.Resonance.ClientFramework.ClientPlugins.GetFileTypeUIInfo(fileType);
                     // File types without plugin UI info are ignored silently. Nothing is created
                     // and no error is raised.
                     if (fileTypeUIInfo != null)
                     {
                         // Plugin-based support
                         // Trigger creation of new file type and navigate to it
-                        var destinationPage = ClientPlugins.GetDestinationPage(fileType, true);
+                        var destinationPage = global::PelneRex.Resonance.ClientFramework.ClientPlugins.GetDestinationPage(fileType, true);
                         // "saveAfterCreate" carries the chooser that raised the command, so the
                         // designer can hand the saved item back to it.
                         Dictionary<string, object> navigationParams = new Dictionary<string, object>
@@ -196,7 +196,7 @@ namespace PelneRex.Resonance.Client
                 {
                     if (e.Parameter is FileTypePlaceholderOption option)
                     {
-                        var fileTypeUIInfo = ClientPlugins.GetFileTypeUIInfo(option.FileTypeName);
+                        var fileTypeUIInfo = global::PelneRex.Resonance.ClientFramework.ClientPlugins.GetFileTypeUIInfo(option.FileTypeName);
                         if (fileTypeUIInfo != null && fileTypeUIInfo.IsCreatePlaceholderSupported)
                         {
                             // The wait cursor covers only placeholder creation. It is cleared
@@ -824,7 +824,7 @@ namespace PelneRex.Resonance.Client
         {
             try
             {
-                _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/UserProfilePage.xaml", PageNavigationMode.NewPage);
+                _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/UserProfilePage.xaml", PageNavigationMode.NewPage);
             }
             catch (Exception ex)
             {

@@ -1,7 +1,6 @@
 namespace PelneRex.Resonance.Client;
 
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.ClientFramework.Intra.Collaboration.Api;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,16 +17,10 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Resonance.ClientFramework.Designer;
-using PelneRex.Resonance.ClientFramework.Client;
-using PelneRex.Resonance.ClientFramework.SessionStorage;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Resonance.Service;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.Desktop.Decisions.ViewModels;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Security;
 
@@ -223,7 +216,7 @@ public partial class ResonanceCommandHandler : ICommandHandler
                         // stored results to open. Guid and FileStorageItem parameters are enabled
                         // without checks.
                         if (serializor.PersistanceState != ePersistanceState.AlwaysSave &&
-                            serializor.PersistanceState != ePersistanceState.NeverPersisted)
+                            serializor.PersistanceState != ePersistanceState.Added)
                         {
                             e.CanExecute = true;
                         }
@@ -320,7 +313,7 @@ public partial class ResonanceCommandHandler : ICommandHandler
             }
             else if (e.Command == ResonanceCommands.ChooseFolder && e.Parameter is StorageItemChooser)
             {
-                if (((StorageItemChooser)e.Parameter).Mode == StorageItemChooserMode.FoldersOnly)
+                if (((StorageItemChooser)e.Parameter).Mode == StorageItemChooserMode.Folder)
                 {
                     e.CanExecute = true;
                 }

@@ -99,6 +99,9 @@ namespace Telerik.Windows.Controls
     {
         protected override DependencyObject GetContainerForItemOverride() => new RadTreeViewItem();
 
+        /// <summary>The content shown while items are dragged; null (the default) shows no custom visual.</summary>
+        protected virtual object CreateDragVisualContent(System.Collections.Generic.IList<object> draggedItems) => null;
+
         protected override bool IsItemItsOwnContainerOverride(object item) => item is RadTreeViewItem;
     }
 

@@ -542,6 +542,14 @@ namespace Telerik.Windows.Documents.Selection
         public DocumentPosition EndPosition { get; }
     }
 
+    /// <summary>The ranges of a selection, in the order they were made.</summary>
+    public class SelectionRangeCollection : List<SelectionRange>
+    {
+        public SelectionRange First => this.Count > 0 ? this[0] : null;
+
+        public SelectionRange Last => this.Count > 0 ? this[this.Count - 1] : null;
+    }
+
     public class DocumentSelection
     {
         private readonly RadDocument _document;
@@ -551,7 +559,7 @@ namespace Telerik.Windows.Documents.Selection
             _document = document;
         }
 
-        public List<SelectionRange> Ranges { get; } = new List<SelectionRange>();
+        public SelectionRangeCollection Ranges { get; } = new SelectionRangeCollection();
 
         public bool IsEmpty => this.Ranges.All(r => r.EndPosition.Offset <= r.StartPosition.Offset);
 

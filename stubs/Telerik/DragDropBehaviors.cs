@@ -44,7 +44,7 @@ namespace Telerik.Windows.DragDrop.Behaviors
     }
 
     /// <summary>Moves the dragged items within a list box, or from one list box into another.</summary>
-    public class ListBoxDragDropBehavior
+    public class ListBoxDragDropBehavior : DependencyObject
     {
         public bool AllowReorder { get; set; } = true;
 
@@ -75,6 +75,10 @@ namespace Telerik.Windows.DragDrop.Behaviors
 
         protected virtual bool IsMovingItems(DragDropState state) =>
             state.IsSameControl || state.Effects.HasFlag(DragDropEffects.Move);
+
+        /// <summary>The items a copying drop inserts: a clone of each dragged item that can be cloned, else the item.</summary>
+        protected virtual IEnumerable CopyDraggedItems(DragDropState state) =>
+            state.DraggedItems.Cast<object>().Select(item => item is ICloneable cloneable ? cloneable.Clone() : item).ToList();
 
         protected virtual void InsertItems(IList destination, int index, IEnumerable items)
         {

@@ -167,7 +167,7 @@ namespace Telerik.Windows.Controls
             int caret = _document.CaretPosition.Offset;
             if (!_document.Selection.IsEmpty)
             {
-                var range = _document.Selection.Ranges.First();
+                var range = _document.Selection.Ranges.First;
                 caret = range.StartPosition.Offset;
                 _document.DeleteRange(caret, range.EndPosition.Offset);
                 _document.Selection.Clear();

@@ -39,15 +39,15 @@ namespace PelneRex.Google.Client.GoogleAds
 
             if (commandParameter.Equals("new", StringComparison.InvariantCultureIgnoreCase))
             {
-                if (customerCommand == CustomerMatchCommand.CreateNewUserList)
+                if (customerCommand == CustomerMatchCommand.New)
                 {
                     return Visibility.Visible;
                 }
             }
             else if (commandParameter.Equals("existing", StringComparison.InvariantCultureIgnoreCase))
             {
-                if (customerCommand == CustomerMatchCommand.AddUsersToExistingUserList ||
-                    customerCommand == CustomerMatchCommand.RemoveUsersFromExistingUserList)
+                if (customerCommand == CustomerMatchCommand.Append ||
+                    customerCommand == CustomerMatchCommand.Delete)
                 {
                     return Visibility.Visible;
                 }

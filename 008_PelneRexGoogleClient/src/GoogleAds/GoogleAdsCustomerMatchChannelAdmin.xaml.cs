@@ -22,8 +22,8 @@ namespace PelneRex.Google.Client.GoogleAds
         Description = "Google Ads Customer Match channel admin",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "/PelneRex.Google.Client;component/GoogleAds/GoogleAdsCustomerMatchChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Google.Client;component/GoogleAds/images/GoogleAds.png",
+        XAMLFileName = "/PelneRex.Client;component/GoogleAds/GoogleAdsCustomerMatchChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/GoogleAds/images/GoogleAds.png",
         IsDocumentDatabaseEnabled = true
     )]
     public partial class GoogleAdsCustomerMatchChannelAdmin : ChannelAdminBase
@@ -41,7 +41,7 @@ namespace PelneRex.Google.Client.GoogleAds
 
         public override string DisplayName => "Google Ads Customer Match";
 
-        public override string Icon => "pack://application:,,,/PelneRex.Google.Client;component/GoogleAds/images/GoogleAds.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/GoogleAds/images/GoogleAds.png";
 
         public override Type ObjectType => typeof(ChannelGoogleAdsCustomerMatch);
 

@@ -33,8 +33,8 @@ namespace PelneRex.Google.Client.GoogleAds
         IsAdministrationRequired = false, 
         UserInterfaceObjectType = "PelneRex.Google.Shared.GoogleAds.GoogleAdsCustomerMatchTemplate, PelneRex.Google.Shared", 
         IsDocumentDatabaseEnabled = true,
-        XAMLFileName = "/PelneRex.Google.Client;component/GoogleAds/GoogleAdsCustomerMatchOfferDesigner.xaml",
-        Icon = "pack://application:,,,/PelneRex.Google.Client;component/GoogleAds/images/GoogleAds.png")]
+        XAMLFileName = "/PelneRex.Client;component/GoogleAds/GoogleAdsCustomerMatchOfferDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/GoogleAds/images/GoogleAds.png")]
     public partial class GoogleAdsCustomerMatchOfferDesigner : OfferDesignerBase
     {
 
@@ -94,7 +94,7 @@ namespace PelneRex.Google.Client.GoogleAds
 
         public override string DisplayName => "Google Ads Customer Match";
 
-        public override string Icon => "pack://application:,,,/PelneRex.Google.Client;component/GoogleAds/images/GoogleAds.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/GoogleAds/images/GoogleAds.png";
 
         public override Type ObjectType => typeof(GoogleAdsCustomerMatchTemplate);
 
@@ -278,7 +278,7 @@ namespace PelneRex.Google.Client.GoogleAds
         /// Builds the default field rows for a match type; each row pairs a display name with the
         /// column header sent upstream. An unlisted type gets every field at once.
         /// </summary>
-        [Localizable(false)]
+        [System.ComponentModel.Localizable(false)]
         private ObservableCollection<CustomerMatchData> PopulateCustomerMatchData(CustomerMatchType customerMatchType)
         {
             switch (customerMatchType)

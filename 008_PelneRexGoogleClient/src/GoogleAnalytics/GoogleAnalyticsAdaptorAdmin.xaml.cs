@@ -16,7 +16,6 @@ using PelneRex.Resonance.ClientFramework.AdaptorDesigner;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Shared;
-using PelneRex.Shared.Extensions;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using GlobalizationResources = PelneRex.Plugins.Globalization.Shared;
@@ -26,7 +25,7 @@ namespace PelneRex.Google.Client.GoogleAnalytics
     /// <summary>
     ///     Interaction logic for GoogleAnalyticsAdaptorAdmin.xaml
     /// </summary>
-    [ResonancePlugin("89f4724b-2fd1-4dde-8755-d15f625b2053", TitleKey = "PelneRex.Plugins.Globalization.Shared.GoogleAnalyticsAdaptorAdmin", IsAdministrationRequired = false, Type = "WebAdaptorDesigner", XAMLFileName = "/PelneRex.Google.Client;component/GoogleAnalytics/GoogleAnalyticsAdaptorAdmin.xaml")]
+    [ResonancePlugin("89f4724b-2fd1-4dde-8755-d15f625b2053", TitleKey = "PelneRex.Plugins.Globalization.Shared.GoogleAnalyticsAdaptorAdmin", IsAdministrationRequired = false, Type = "WebAdaptorDesigner", XAMLFileName = "/PelneRex.Client;component/GoogleAnalytics/GoogleAnalyticsAdaptorAdmin.xaml")]
     public partial class GoogleAnalyticsAdaptorAdmin : WebAdaptorDesignerBase, System.ComponentModel.INotifyPropertyChanged
     {
         private bool _hasKeyVaultProvider;
@@ -78,7 +77,7 @@ namespace PelneRex.Google.Client.GoogleAnalytics
         {
             get
             {
-                return @"/PelneRex.Resonance.ClientFramework;component/images/webstats_64.png";
+                return @"/PelneRex.Client;component/images/webstats_64.png";
             }
         }
 
@@ -138,7 +137,7 @@ namespace PelneRex.Google.Client.GoogleAnalytics
             this.ClientSecretEditor.UseSecret = adaptor.ClientSecret.UseKeyVaultSecret;
             this.ClientSecretEditor.SecretText = adaptor.ClientSecret.KeyVaultSecretName;
             // A stored adaptor opens at the Start authorization step rather than at code entry.
-            if (adaptor.PersistanceState == ePersistanceState.Stored)
+            if (adaptor.PersistanceState == ePersistanceState.Unchanged)
             {
                 adaptor.IsWaitingToken = false;
                 adaptor.IsWaitingAuthorization = true;
@@ -146,7 +145,7 @@ namespace PelneRex.Google.Client.GoogleAnalytics
             // Defaults are seeded when a stored adaptor has no list or a new adaptor has an empty
             // one. Any other non-null list, including an empty stored one, only gets utm_id added
             // if it is absent. Example: a stored adaptor with [] ends up with [utm_id].
-            if ((adaptor.UTMParameters == null && adaptor.PersistanceState == ePersistanceState.Stored) || (adaptor.UTMParameters?.Count < 1 && adaptor.PersistanceState == ePersistanceState.NotStored))
+            if ((adaptor.UTMParameters == null && adaptor.PersistanceState == ePersistanceState.Unchanged) || (adaptor.UTMParameters?.Count < 1 && adaptor.PersistanceState == ePersistanceState.Added))
             {
                 adaptor.UTMParameters = new ObservableCollection<GoogleUTMParameters>
                 {

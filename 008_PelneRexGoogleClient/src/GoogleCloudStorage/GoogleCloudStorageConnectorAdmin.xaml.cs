@@ -8,11 +8,10 @@ using PelneRex.Google.Shared.GoogleCloudStorage;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework.ContentConnectorAdmin;
 using PelneRex.Resonance.ClientFramework.Controls;
-using PelneRex.Resonance.ClientFramework.StringLookup;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Plugins.Globalization.Shared;
+using PelneRex.Plugins.Globalization;
 using Telerik.Windows.Controls;
 using KeyVaultSecretEditor=PelneRex.Resonance.ClientFramework.Controls.KeyVaultSecretEditor;
 using PelneRex.Resonance.ClientFramework.Helpers;
@@ -26,8 +25,8 @@ namespace PelneRex.Google.Client.GoogleCloudStorage
         Type = "ContentConnectorAdminDesigner",
         IsAdministrationRequired = false,
         TitleKey = "PelneRex.Plugins.Globalization.Shared.GoogleCloudStorageContentConnectorAdmin",
-        XAMLFileName = "/PelneRex.Google.Client;component/GoogleCloudStorage/GoogleCloudStorageConnectorAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Google.Client;component/GoogleCloudStorage/images/Google-Cloud-Storage-Logo.png")]
+        XAMLFileName = "/PelneRex.Client;component/GoogleCloudStorage/GoogleCloudStorageConnectorAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/GoogleCloudStorage/images/Google-Cloud-Storage-Logo.png")]
     public partial class GoogleCloudStorageConnectorAdmin : ContentConnectorAdminBase
     {
         private bool _hasKeyVaultProvider;
@@ -56,7 +55,7 @@ namespace PelneRex.Google.Client.GoogleCloudStorage
         {
             get
             {
-                return SharedGoogle.GoogleCloudStorage;
+                return PelneRex.Plugins.Globalization.Shared.GoogleCloudStorage;
             }
         }
 
@@ -64,7 +63,7 @@ namespace PelneRex.Google.Client.GoogleCloudStorage
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Google.Client;component/GoogleCloudStorage/images/Google-Cloud-Storage-Logo.png";
+                return "pack://application:,,,/PelneRex.Client;component/GoogleCloudStorage/images/Google-Cloud-Storage-Logo.png";
             }
         }
 

@@ -22,8 +22,8 @@ namespace PelneRex.Google.Client.GoogleFirebase
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.GoogleFirebaseDirect",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "/PelneRex.Google.Client;component/GoogleFirebase/GoogleFirebaseDirectChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Google.Client;component/GoogleFirebase/images/FirebaseLogo.png",
+        XAMLFileName = "/PelneRex.Client;component/GoogleFirebase/GoogleFirebaseDirectChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/GoogleFirebase/images/FirebaseLogo.png",
         IsDocumentDatabaseEnabled = true
         )]
     public partial class GoogleFirebaseDirectChannelAdmin : ChannelAdminBase
@@ -38,7 +38,7 @@ namespace PelneRex.Google.Client.GoogleFirebase
         }
 
         public override string DisplayName => Plugins.Globalization.Shared.GoogleFirebaseDirect;
-        public override string Icon => "pack://application:,,,/PelneRex.Google.Client;component/GoogleFirebase/images/FirebaseLogo.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/GoogleFirebase/images/FirebaseLogo.png";
         public override string ContactKeyName => "Phone Number";
         public override string ContactKeyPluralName => "Phone Numbers";
         public override string Category => Plugins.Globalization.Shared.Mobile;

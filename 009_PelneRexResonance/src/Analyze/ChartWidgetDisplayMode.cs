@@ -10,4 +10,9 @@ public enum ChartWidgetDisplayMode
     /// </summary>
     Chart      = 0,
     ValueList  = 1,
+
+    /// <summary>
+    /// The results of a chosen day range (the channel overview widget's date range).
+    /// </summary>
+    SpecificDays = 2,
 }

@@ -16,5 +16,7 @@ namespace PelneRex.Resonance.ClientJobs
         Executing,
         Failed,
         Completed,
+        NotFound,
+        Canceled,
     }
 }

@@ -12,5 +12,7 @@ namespace PelneRex.Resonance.DatabaseMapping
         ReadonlyDataWarehouse,
         /// <summary>The database an export writes to (DatabaseTestJob tests it through the client's default database objects).</summary>
         ExportTarget,
+        /// <summary>Every database the client writes to (the tenant page's write test).</summary>
+        AllWriteable,
     }
 }

@@ -10,7 +10,7 @@ namespace PelneRex.Resonance.DatabaseObjects
     /// database's own type name.
     /// </summary>
     [Serializable]
-    public class DatabaseColumn : SerializorBase
+    public class DatabaseColumn : SerializorBase, PelneRex.Shared.DatabaseAccess.IDatabaseCatalogItem
     {
         private string _columnName = string.Empty;
         private ColumnDataType _dataType;

@@ -14,5 +14,13 @@ namespace PelneRex.Resonance.DatabaseObjects
         {
             return this.Where(k => table != null && !string.IsNullOrEmpty(k.DatabaseColumnName) && table.GetColumn(k.DatabaseColumnName) != null).ToList();
         }
+
+        /// <summary>Adds a new, empty key to the collection (the keys admin page's "add") and returns it.</summary>
+        public DatabaseKey AddNewKey()
+        {
+            var key = new DatabaseKey();
+            this.Add(key);
+            return key;
+        }
     }
 }

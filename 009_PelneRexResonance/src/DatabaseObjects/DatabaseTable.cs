@@ -11,7 +11,7 @@ namespace PelneRex.Resonance.DatabaseObjects
     /// name it through <see cref="FullDBName"/>, which lets the generator's dialect quote it.
     /// </summary>
     [Serializable]
-    public class DatabaseTable : SerializorBase
+    public class DatabaseTable : SerializorBase, PelneRex.Shared.DatabaseAccess.IDatabaseCatalogItem
     {
         private string _tableName = string.Empty;
         private string _schema = string.Empty;

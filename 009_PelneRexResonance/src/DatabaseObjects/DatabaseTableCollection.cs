@@ -16,6 +16,15 @@ namespace PelneRex.Resonance.DatabaseObjects
 
         public DateTime LastUpdated { get; set; }
 
+        /// <summary>Marks every table of the collection as saved (each table's own PropogateSaveStatus).</summary>
+        public void PropogateSaveStatus()
+        {
+            foreach (DatabaseTable table in this)
+            {
+                table?.PropogateSaveStatus();
+            }
+        }
+
         /// <summary>The table of that name (compared without case), or null.</summary>
         public DatabaseTable? ItemByTableName(string tableName)
         {

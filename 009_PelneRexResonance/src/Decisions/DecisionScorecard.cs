@@ -44,6 +44,9 @@ namespace PelneRex.Resonance.Decisions
 
         public string GetPublishMeta() => Name;
 
+        /// <summary>A rule can be weighed in unless it is this scorecard or holds it (a circular reference).</summary>
+        public bool CanAddRule(IDecisionRule rule) => rule != null && rule.ID != ID && rule.GetRule(ID) == null;
+
         public XElement GetCacheXML()
         {
             var elem = new XElement("Scorecard",

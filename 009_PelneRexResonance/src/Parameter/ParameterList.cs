@@ -195,6 +195,54 @@ namespace PelneRex.Resonance.Parameter
             AddUndoRedoAction<object>(name, v => { T item = Item(paramID); if (item != null) { item.Value = v; } }, oldValue, newValue);
         }
 
+        /// <summary>
+        /// True when a movable parameter has a movable one before it (by Order), as OrderedCollection counts it.
+        /// </summary>
+        public bool CanPromote(T item)
+        {
+            T previous = PreviousSibling(item);
+            return item != null && !item.IsFixedOrder && previous != null && !previous.IsFixedOrder;
+        }
+
+        public bool CanDemote(T item)
+        {
+            T next = NextSibling(item);
+            return item != null && !item.IsFixedOrder && next != null && !next.IsFixedOrder;
+        }
+
+        /// <summary>Moves a parameter one place up: it swaps Order, and its place in the list, with the one before it.</summary>
+        public void PromoteObject(T item)
+        {
+            if (CanPromote(item))
+            {
+                Swap(item, PreviousSibling(item));
+            }
+        }
+
+        public void DemoteObject(T item)
+        {
+            if (CanDemote(item))
+            {
+                Swap(item, NextSibling(item));
+            }
+        }
+
+        private T PreviousSibling(T item) => item == null ? default! : _items.Where(i => i != null && i.Order < item.Order).OrderByDescending(i => i.Order).FirstOrDefault()!;
+
+        private T NextSibling(T item) => item == null ? default! : _items.Where(i => i != null && i.Order > item.Order).OrderBy(i => i.Order).FirstOrDefault()!;
+
+        private void Swap(T first, T second)
+        {
+            int order = first.Order;
+            first.Order = second.Order;
+            second.Order = order;
+            int firstIndex = _items.IndexOf(first);
+            int secondIndex = _items.IndexOf(second);
+            _items[firstIndex] = second;
+            _items[secondIndex] = first;
+            RaiseCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+        }
+
         public IEnumerator<T> GetEnumerator() => _items.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => _items.GetEnumerator();

@@ -187,6 +187,11 @@ namespace PelneRex.Resonance.Shared
 
         #region Columns
 
+        /// <summary>
+        /// True when any exported attribute holds personal data (viewing it needs the PII permission).
+        /// </summary>
+        public bool ContainsPIIFields => _attributes?.Any(a => a.Attribute?.IsPIIField ?? false) == true;
+
         [SerializorProperty("attrs", PropogateSaveStatus = true)]
         public OrderedCollection<ExportAttribute> Attributes
         {

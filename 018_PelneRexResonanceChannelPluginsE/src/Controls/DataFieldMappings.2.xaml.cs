@@ -10,7 +10,6 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Controls
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
-    using PelneRex.Plugins.ErrorCodes;
     using PelneRex.Plugins.Exceptions;
     using PelneRex.Plugins.Globalization;
     using PelneRex.Resonance.Attribute;
@@ -23,11 +22,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Controls
     using PelneRex.Resonance.ClientFramework.Controls;
     using PelneRex.Resonance.ClientFramework.Execution;
     using PelneRex.Resonance.ClientFramework.Helpers;
-    using PelneRex.Resonance.Common;
     using PelneRex.Resonance.Process.ClientJobs;
     using PelneRex.Resonance.Process.Interactions.Channels;
     using PelneRex.Shared;
-    using PelneRex.Shared.ErrorCodes;
+    using PelneRex.Shared.Exceptions;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
 

@@ -1,4 +1,3 @@
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.Attribute;
@@ -14,7 +13,7 @@ using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
+using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;

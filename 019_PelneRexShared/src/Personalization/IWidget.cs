@@ -42,7 +42,9 @@ namespace PelneRex.Shared.Personalization
     {
         Normal,
         Wide,
-        FitToWidth
+        FitToWidth,
+        Small,
+        Minimal,
     }
 
     public enum ItemDropPosition

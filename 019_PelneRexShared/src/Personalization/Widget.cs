@@ -162,6 +162,11 @@ namespace PelneRex.Shared.Personalization
         public virtual bool IsServerCompatible => false;
 
         /// <summary>
+        /// The fixed default title that a widget type sets in its constructor (its GetCurrentDefaultTitle gives the same text).
+        /// </summary>
+        protected string DefaultTitle { get; set; }
+
+        /// <summary>
         /// The title shown while UseDefaultTitle is set.
         /// </summary>
         protected virtual string GetCurrentDefaultTitle()

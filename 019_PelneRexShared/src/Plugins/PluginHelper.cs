@@ -786,7 +786,7 @@ namespace PelneRex.Shared.Plugins
         /// The icon stored for files that carry none of their own (configuration files, the
         /// installer, resources, external libraries).
         /// </summary>
-        public const string WindowsIcon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/logo/pelnerex_logo_dark_new.png";
+        public const string WindowsIcon = "pack://application:,,,/PelneRex.Client;component/images/logo/pelnerex_logo_dark_new.png";
 
         /// <summary>
         /// File names of outside libraries that are stored as server-only (never sent to clients).

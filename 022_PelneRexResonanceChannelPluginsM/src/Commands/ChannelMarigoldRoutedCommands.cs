@@ -1,9 +1,6 @@
-using PelneRex.Plugins.ErrorCodes;
-using PelneRex.Resonance.ChannelPlugins.Marigold.ErrorSolutions;
-using PelneRex.Resonance.ChannelPlugins.Marigold.Tasks;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.Common;
-using PelneRex.Shared.ErrorCodes;
+using PelneRex.Shared.Exceptions;
 using System.Windows;
 using System.Windows.Input;
 

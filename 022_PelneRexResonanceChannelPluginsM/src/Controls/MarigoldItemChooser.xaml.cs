@@ -9,7 +9,6 @@ using PelneRex.Resonance.ChannelPlugins.Marigold.Commands;
 using PelneRex.Resonance.ChannelPlugins.Marigold.Model;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Execution;
-using PelneRex.Resonance.ClientFramework.ViewModel;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -496,7 +495,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold.Controls
 
             if (requestParameters.TypeName != typeof(PelneRex.Resonance.Shared.FTPLocation).FullName)
             {
-                if (CurrentChannel is ISerializor serializerObject && serializerObject.PersistanceState == ePersistanceState.PersistedNotModified)
+                if (CurrentChannel is ISerializor serializerObject && serializerObject.PersistanceState == ePersistanceState.Unchanged)
                 {
                     throw new MarigoldUserException("Please save this channel before setting the required parameter");
                 }

@@ -10,7 +10,6 @@ using PelneRex.Shared.ClientAccess;
 
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Client.Helpers;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.DatabaseMapping;
@@ -23,7 +22,6 @@ using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Security;
 using PelneRex.Client.Globalization;
-using PelneRex.Shared.Helpers;
 
 namespace PelneRex.Resonance.ClientFramework.Administration
 {
@@ -31,8 +29,8 @@ namespace PelneRex.Resonance.ClientFramework.Administration
     /// Represents the ClientAdminPage.xaml page
     /// </summary>
     [ResonancePlugin("500b952d-35c6-4690-8b07-a7a260660013", Type = "AdminPage", Title = "Tenant",
-         XAMLFileName = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Administration/ClientAdminPage.xaml",
-         Icon = "/PelneRex.Resonance.ClientFramework;component/images/home_64.png"
+         XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Administration/ClientAdminPage.xaml",
+         Icon = "/PelneRex.Client;component/images/home_64.png"
          )]
     public partial class ClientAdminPage : AdministrationBasePage
     {
@@ -333,7 +331,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                 else if (e.Command == ResonanceCommands.TestClientDataWarehouseConnection)
                 {
                     var clientFullDetails = e.Parameter as ClientFullDetails;
-                    if (clientFullDetails != null && clientFullDetails.Status == ClientStatus.Active && clientFullDetails.PersistanceState == ePersistanceState.Unchanged)
+                    if (clientFullDetails != null && clientFullDetails.Status == ClientStatus.Installed && clientFullDetails.PersistanceState == ePersistanceState.Unchanged)
                     {
                         e.CanExecute = true;
                     }
@@ -344,7 +342,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     // The read-only test is also disabled while no read-only connection string is
                     // set, since there would be nothing to test.
                     if (clientFullDetails != null &&
-                        clientFullDetails.Status == ClientStatus.Active &&
+                        clientFullDetails.Status == ClientStatus.Installed &&
                         clientFullDetails.PersistanceState == ePersistanceState.Unchanged &&
                         !String.IsNullOrWhiteSpace(clientFullDetails.ReadonlyDataWarehouseConnection.ConnectionString))
                     {
@@ -354,7 +352,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                 else if (e.Command == ResonanceCommands.TestOperationalDatabasesConnection)
                 {
                     var clientFullDetails = e.Parameter as ClientFullDetails;
-                    if (clientFullDetails != null && clientFullDetails.Status == ClientStatus.Active && clientFullDetails.PersistanceState == ePersistanceState.Unchanged)
+                    if (clientFullDetails != null && clientFullDetails.Status == ClientStatus.Installed && clientFullDetails.PersistanceState == ePersistanceState.Unchanged)
                     {
                         e.CanExecute = true;
                     }
@@ -663,7 +661,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                 if (clientFullDetails.PersistanceState == ePersistanceState.Unchanged)
                 {
                     Mouse.OverrideCursor = Cursors.Wait;
-                    var response = ClusterService.ExecuteDatabaseTest(CurrentClient.ID, new ValidateDatabaseArgs { ValidationType = ValidateDatabaseType.ReadOnlyDataWarehouse });
+                    var response = ClusterService.ExecuteDatabaseTest(CurrentClient.ID, new ValidateDatabaseArgs { ValidationType = ValidateDatabaseType.ReadonlyDataWarehouse });
 
                     if (!response.ConnectionSuccess)
                     {

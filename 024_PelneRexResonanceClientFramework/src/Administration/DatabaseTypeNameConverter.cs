@@ -9,6 +9,7 @@ using System.Drawing;
 
 namespace PelneRex.Resonance.ClientFramework.Administration
 {
+    using Shared = global::PelneRex.Shared;
     [Localizable(false)]
     [ValueConversion(typeof(DatabaseProvider), typeof(string))]
     public class DatabaseTypeNameConverter : IValueConverter
@@ -36,6 +37,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
 
 namespace PelneRex.Resonance.ClientFramework.Administration
 {
+    using Shared = global::PelneRex.Shared;
     [ValueConversion(typeof(System.Drawing.Color), typeof(System.Windows.Media.Color))]
     public class WindowsColorConverter : IValueConverter
     {

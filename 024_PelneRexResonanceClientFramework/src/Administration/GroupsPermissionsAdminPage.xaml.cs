@@ -22,7 +22,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
 {
     using Shared = PelneRex.Client.Globalization.Shared;
 
-    [ResonancePlugin("da22d839-c21f-4ac4-b165-20580587147f", Type = "AdminPage", TitleKey = "PelneRex.Client.Globalization.Shared.UserGroups", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Administration/GroupsPermissionsAdminPage.xaml", Icon = "/PelneRex.Resonance.ClientFramework;component/images/group_64.png")]
+    [ResonancePlugin("da22d839-c21f-4ac4-b165-20580587147f", Type = "AdminPage", TitleKey = "PelneRex.Client.Globalization.Shared.UserGroups", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Administration/GroupsPermissionsAdminPage.xaml", Icon = "/PelneRex.Client;component/images/group_64.png")]
     public partial class GroupsPermissionsAdminPage : AdministrationBasePage
     {
         /// <summary>
@@ -78,7 +78,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                             },
                             Bullet = new Image()
                             {
-                                Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/copy_64.png")),
+                                Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("pack://application:,,,/PelneRex.Client;component/images/copy_64.png")),
                                 Height = 20
                             }
                         }

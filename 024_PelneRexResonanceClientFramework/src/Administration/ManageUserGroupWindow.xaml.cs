@@ -1,4 +1,3 @@
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.Helpers;
@@ -16,6 +15,7 @@ using System.Windows.Data;
 
 namespace PelneRex.Resonance.ClientFramework.Administration
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// ManageUserGroup window
     /// </summary>

@@ -20,7 +20,6 @@ using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.ExpiringCache;
 using PelneRex.Shared.Security;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
@@ -1171,7 +1170,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     MessageBoxResult result = RPDialog.Show(Mode == ManageUserMode.NewUser ? Shared.CreateNewUser : Shared.ManageUser,
                                                             warningMessage,
                                                             MessageBoxButton.YesNoCancel,
-                                                            icon: MessageBoxImage.Question);
+                                                            dialogImage: MessageBoxImage.Question);
 
                     // Check completed.
                     // Now see what the result was of the save prompt.

@@ -12,11 +12,9 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.MaskedInput;
-using Telerik.Windows.Data;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
-using PelneRex.Shared.Execution;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using PelneRex.Resonance.ClientFramework.Services;
@@ -27,9 +25,8 @@ using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Client.Exceptions;
-using PelneRex.Shared.Domain.Model;
 using PelneRex.Resonance.Shared.Lists;
-using PelneRex.Resonance.Shared.Services;
+using PelneRex.Shared.Services;
 using PelneRex.Shared.Plugins;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.Execution;
@@ -43,8 +40,8 @@ namespace PelneRex.Resonance.ClientFramework.Administration
     [ResonancePlugin("57f7f026-91bd-4b10-bafa-38c3160cd76e",
         TitleKey = "PelneRex.Client.Globalization.Shared.SystemConfiguration",
         Type = "AdminPage",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Administration/SystemConfigAdminPage.xaml",
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/white_list_64.png")]
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Administration/SystemConfigAdminPage.xaml",
+        Icon = "/PelneRex.Client;component/images/white_list_64.png")]
     public partial class SystemConfigAdminPage : AdministrationBasePage
     {
         #region Private members
@@ -181,7 +178,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                                 CurrentSystemConfig.ValidationIssues,
                                 PelneRex.Client.Globalization.Shared.PleaseCorrectTheseIssuesBeforeTryingAgain,
                                 MessageBoxButton.OK,
-                                icon: MessageBoxImage.Information);
+                                dialogImage: MessageBoxImage.Information);
                         return false;
                     }
 
@@ -191,7 +188,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     OperationsAPIService.UpdateConfigurationValues(CurrentSystemConfig);
                     // The collection is marked NewState right after the server accepts it, so the
                     // reload below does not report unsaved changes and prompt the user.
-                    CurrentSystemConfig.PersistanceState = ePersistanceState.NewState;
+                    CurrentSystemConfig.PersistanceState = ePersistanceState.Added;
                     UIHelper.SetStatusBarText(PelneRex.Client.Globalization.Shared.ChangesToConfigurationValuesHaveBeenSaved);
                     Refresh();
                     // The cache is cleared after Refresh so later reads fetch the values that were
@@ -360,7 +357,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                             // so that our serializers don't get out of sync with the view model.
                             var sessionFolderStorageItem = (FolderStorageItem)CurrentSession.SessionObjects.GetSpecificStorageItem(folderStorageItem) ?? (FolderStorageItem)CurrentSession.SessionObjects.AddStorageItem(folderStorageItem);
                             configParam.RawValue = sessionFolderStorageItem;
-                            configParam.PersistanceState = ePersistanceState.NewState;
+                            configParam.PersistanceState = ePersistanceState.Added;
                         }
                         else if (configParam.RawValue is ISerializor)
                         {
@@ -833,7 +830,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                             // marked Updated by hand.
                             rssListView.ItemsSource = null;
                             rssListView.ItemsSource = rssItems;
-                            (configList.SelectedItem as ConfigParameter).PersistanceState = ePersistanceState.Updated;
+                            (configList.SelectedItem as ConfigParameter).PersistanceState = ePersistanceState.Edited;
                         }
                     }
                 }
@@ -868,7 +865,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                                     rssListView.ItemsSource = null;
                                     rssListView.ItemsSource = feeds;
                                 }
-                                ((ConfigParameter)configList.SelectedItem).PersistanceState = ePersistanceState.Updated;
+                                ((ConfigParameter)configList.SelectedItem).PersistanceState = ePersistanceState.Edited;
                             }
                         }
                     }
@@ -1154,7 +1151,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                 if ((configList.SelectedItem as ConfigParameter)?.RawValue is List<RSSFeed>)
                 {
                     var configParam = (ConfigParameter)configList.SelectedItem;
-                    configParam.PersistanceState = ePersistanceState.Updated;
+                    configParam.PersistanceState = ePersistanceState.Edited;
                 }
             }
             catch (Exception ex)
@@ -1269,7 +1266,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     if (configParam != null && configParam.RawValue is TaskNameConfiguration)
                     {
                         ((TaskNameConfiguration)configParam.RawValue).TaskNames = taskNames;
-                        configParam.PersistanceState = ePersistanceState.Updated;
+                        configParam.PersistanceState = ePersistanceState.Edited;
                     }
                 }
 
@@ -1297,7 +1294,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     if (configParam != null && configParam.RawValue is ConfigurationList)
                     {
                         ((ConfigurationList)configParam.RawValue).Items = existingConfigListItems;
-                        configParam.PersistanceState = ePersistanceState.Updated;
+                        configParam.PersistanceState = ePersistanceState.Edited;
                     }
                 }
             }
@@ -1357,20 +1354,20 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                                     stckDefaultViewEditor.Visibility = Visibility.Hidden;
                                     lblDefaultViewEditor.Visibility = Visibility.Hidden;
                                     break;
-                                case ListState.Loading:
+                                case ListState.LoadRequested:
                                     loadingListValuesTextBlock.Visibility = Visibility.Visible;
                                     loadingListValuesTextBlock.Content = PelneRex.Client.Globalization.Shared.LoadingListValuesWithEllipsis;
                                     stckDefaultViewEditor.Visibility = Visibility.Hidden;
                                     lblDefaultViewEditor.Visibility = Visibility.Hidden;
                                     break;
-                                case ListState.Failed:
+                                case ListState.ErrorOnLoad:
                                     loadingListValuesTextBlock.Visibility = Visibility.Visible;
                                     loadingListValuesTextBlock.Content = PelneRex.Client.Globalization.Shared.FailedToLoadValues;
                                     stckDefaultViewEditor.Visibility = Visibility.Hidden;
                                     lblDefaultViewEditor.Visibility = Visibility.Hidden;
                                     break;
+                                case ListState.LoadedAndApplied:
                                 case ListState.Loaded:
-                                case ListState.Updated:
                                     loadingListValuesTextBlock.Visibility = Visibility.Collapsed;
                                     if (non_nullable_configList.HideDefaultValue == true)
                                     {

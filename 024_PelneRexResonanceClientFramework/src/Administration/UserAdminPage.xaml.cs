@@ -28,7 +28,7 @@ using Shared = PelneRex.Client.Globalization.Shared;
 /// <summary>
 /// Interaction logic for UserAdminPage.xaml
 /// </summary>
-[ResonancePlugin("86a1a577-717c-44de-8ffb-3ed66ebb6157", Type = "AdminPage", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Administration/UserAdminPage.xaml", TitleKey = "PelneRex.Client.Globalization.Shared.Users", Icon = "/PelneRex.Resonance.ClientFramework;component/images/id_64.png")]
+[ResonancePlugin("86a1a577-717c-44de-8ffb-3ed66ebb6157", Type = "AdminPage", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Administration/UserAdminPage.xaml", TitleKey = "PelneRex.Client.Globalization.Shared.Users", Icon = "/PelneRex.Client;component/images/id_64.png")]
 public partial class UserAdminPage : AdministrationBasePage
 {
     private class LoadResults
@@ -122,7 +122,7 @@ public partial class UserAdminPage : AdministrationBasePage
             {
                 Bullet = new Image
                 {
-                    Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/add_blue_64.png", UriKind.Absolute)),
+                    Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Client;component/images/add_blue_64.png", UriKind.Absolute)),
                     Height = 20
                 },
                 Child = new TextBlock
@@ -251,7 +251,7 @@ public partial class UserAdminPage : AdministrationBasePage
             {
                 Icon = new Image
                 {
-                    Source = new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/delete_gray_64.png", UriKind.RelativeOrAbsolute)),
+                    Source = new BitmapImage(new Uri("/PelneRex.Client;component/images/delete_gray_64.png", UriKind.RelativeOrAbsolute)),
                     Height = 20
                 },
                 Header = Shared.DeleteUserFromTenant,
@@ -264,7 +264,7 @@ public partial class UserAdminPage : AdministrationBasePage
             {
                 Icon = new Image
                 {
-                    Source = new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/delete_gray_64.png", UriKind.RelativeOrAbsolute)),
+                    Source = new BitmapImage(new Uri("/PelneRex.Client;component/images/delete_gray_64.png", UriKind.RelativeOrAbsolute)),
                     Height = 20
                 },
                 Header = Shared.DeleteUserFromCluster,
@@ -475,7 +475,7 @@ public partial class UserAdminPage : AdministrationBasePage
                     // will be removed, not the whole user.
                     message = Shared.AreYouSureYouWantToDeleteSelectedUserFromTheTenant;
                 }
-                if (RPDialog.Show(Shared.ConfirmUserDeletion, message, MessageBoxButton.OKCancel, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null) == MessageBoxResult.OK)
+                if (RPDialog.Show(Shared.ConfirmUserDeletion, message, MessageBoxButton.OKCancel, dialogImage: MessageBoxImage.Information) == MessageBoxResult.OK)
                 {
                     Mouse.OverrideCursor = Cursors.Wait;
 
@@ -495,7 +495,7 @@ public partial class UserAdminPage : AdministrationBasePage
                             // The wait cursor is cleared before the error dialog so the dialog
                             // does not show a busy cursor.
                             Mouse.OverrideCursor = null;
-                            RPDialog.Show(Shared.RemovalError, string.Format(Shared.UserCouldNotBeDeletedWithFormat, item.Username, exception.Message), MessageBoxButton.OK, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null);
+                            RPDialog.Show(Shared.RemovalError, string.Format(Shared.UserCouldNotBeDeletedWithFormat, item.Username, exception.Message), MessageBoxButton.OK, dialogImage: MessageBoxImage.Information);
                             break;
                         }
                     }
@@ -519,7 +519,7 @@ public partial class UserAdminPage : AdministrationBasePage
     {
         try
         {
-            if (RPDialog.Show(Shared.ConfirmUserDeletion, Shared.AreYouSureYouWantToDeleteSelectedUserFromTheCluster, MessageBoxButton.OKCancel, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null) == MessageBoxResult.OK)
+            if (RPDialog.Show(Shared.ConfirmUserDeletion, Shared.AreYouSureYouWantToDeleteSelectedUserFromTheCluster, MessageBoxButton.OKCancel, dialogImage: MessageBoxImage.Information) == MessageBoxResult.OK)
             {
                 Mouse.OverrideCursor = Cursors.Wait;
 
@@ -537,7 +537,7 @@ public partial class UserAdminPage : AdministrationBasePage
                     catch (Exception exception)
                     {
                         Mouse.OverrideCursor = null;
-                        RPDialog.Show(Shared.RemovalError, string.Format(Shared.UserCouldNotBeDeletedWithFormat, item.Username, exception.Message), MessageBoxButton.OK, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null);
+                        RPDialog.Show(Shared.RemovalError, string.Format(Shared.UserCouldNotBeDeletedWithFormat, item.Username, exception.Message), MessageBoxButton.OK, dialogImage: MessageBoxImage.Information);
                         break;
                     }
                 }
@@ -645,7 +645,7 @@ public partial class UserAdminPage : AdministrationBasePage
                 // example, with MaximumUsers 10 and 10 users loaded, creation is refused.
                 if (CurrentUsers.Count >= _currentLicense.MaximumUsers)
                 {
-                    RPDialog.Show("User Limit", "The licensed number of users has been reached.", MessageBoxButton.OK, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null);
+                    RPDialog.Show("User Limit", "The licensed number of users has been reached.", MessageBoxButton.OK, dialogImage: MessageBoxImage.Information);
                     return;
                 }
                 Control_AddNewUser();

@@ -18,7 +18,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
-using PelneRex.Resonance.ClientFramework.Services.Factories;
 using PelneRex.Shared.Services;
 
 namespace PelneRex.Resonance.ClientFramework.Administration;
@@ -876,7 +875,7 @@ public partial class ValidationReportWindow : Window, INotifyPropertyChanged
 		return new FileCatalogSearchRequest
 		{
 			DatabaseID = CurrentDatabase.ID,
-			SearchType = FileCatalogSearchType.Column_Attributes,
+			SearchType = FileCatalogSearchType.ColumnAttributes,
 			PageSize = PageSize,
 			CurrentPage = pageNumber,
 			SearchString = SearchText

@@ -1,12 +1,11 @@
 using PelneRex.Client;
-using PelneRex.Resonance.ClientFramework.Automation;
-using PelneRex.Resonance.ClientFramework.Xaml;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
 namespace PelneRex.Resonance.ClientFramework.AttachedProperties;
+using Globalization = global::PelneRex.Client.Globalization;
 
 public static class TextBoxAssistant
 {

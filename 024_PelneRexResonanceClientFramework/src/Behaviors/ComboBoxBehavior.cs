@@ -1,4 +1,3 @@
-using PelneRex.Resonance.ClientFramework.Extensions;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using System.Windows;
 using System.Windows.Controls;

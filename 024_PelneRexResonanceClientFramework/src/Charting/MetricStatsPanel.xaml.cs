@@ -1,5 +1,6 @@
 namespace PelneRex.Resonance.ClientFramework.Charting
 {
+    using Client = global::PelneRex.Client;
     using PelneRex.Client.Exceptions;
     using PelneRex.Client.Globalization;
     using PelneRex.Resonance.ClientFramework.Helpers;

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.ClientFramework.Extensions;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

@@ -86,18 +86,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             {
                 var supportedTypes = Enum.GetValues(typeof(ColumnDataType));
                 var supportedTypesSelectFiltered = from ColumnDataType value in supportedTypes
-                    where value != ColumnDataType.Guid && // Guids are not currently supported for differentiated parameters.
-                          value != ColumnDataType.FileOffer && // File offers are not currently supported for differentiated parameters.
-                          value != ColumnDataType.FileOffers && // File offers are not currently supported for differentiated parameters.
-                          value != ColumnDataType.CustomFormattedQuery && // Custom formatted queries are not currently supported for differentiated parameters.
-                          value != ColumnDataType.OfferHistory && // OfferHistory are not currently supported for differentiated parameters.
-                          value != ColumnDataType.GenericObject && // GenericObjects are not currently supported for differentiated parameters.
-                          value != ColumnDataType.Filter && // Filters are not currently supported for differentiated parameters.
-                          value != ColumnDataType.Sorting && //  Sorting specifications are not currently supported for differentiated parameters.
-                          value != ColumnDataType.Collection && // Collections are not currently supported for differentiated parameters.
-                          value != ColumnDataType.DifferentiatedParameter && // DifferentiatedParameters not supported
-                          value != ColumnDataType.ObservableLink && // ObservableLinks not supported
-                          value != ColumnDataType.Dictionary // Dictionaries not supported
+                    where value != ColumnDataType.GUID // Guids are not currently supported for differentiated parameters.
                           select value;
 
                 // Order the remaining values
@@ -298,7 +287,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 if (this.MetaDataItems != null)
                 {
                     var newMetaItemName = CollectionHelper.GetUniqueName(PelneRex.Client.Globalization.Shared.NewItem, this.MetaDataItems, true, false);
-                    MetaItemBasic newMetaItem = new MetaItemBasic(newMetaItemName, string.Empty, ColumnDataType.Text);
+                    MetaItemBasic newMetaItem = new MetaItemBasic(newMetaItemName, string.Empty, ColumnDataType.String);
                     this.MetaDataItems.Add(newMetaItem);
 
                     // Select added row and scroll new row into view

@@ -7,6 +7,7 @@ using PelneRex.Shared;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using Client = global::PelneRex.Client;
     public partial class AuthWebBrowserWindow : Window
     {
         public static readonly DependencyProperty AuthBrowserUrlProperty = DependencyProperty.Register(

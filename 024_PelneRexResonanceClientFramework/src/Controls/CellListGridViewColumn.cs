@@ -118,7 +118,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        public override void CopyPropertiesFrom(GridViewColumn source)
+        public override void CopyPropertiesFrom(Telerik.Windows.Controls.GridViewColumn source)
         {
             base.CopyPropertiesFrom(source);
 

@@ -10,6 +10,7 @@ using System.Windows.Threading;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using Shared = global::PelneRex.Shared;
     public class ClockControl : Control, INotifyPropertyChanged
     {
         private readonly DispatcherTimer _clockTimer;

@@ -8,6 +8,7 @@ using System.Windows.Media;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Palette color picker whose buttons are handled in one class handler instead of one handler
     /// per button.

@@ -21,7 +21,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 {
                     case ColumnDataType.String:
                         return element.FindResource("ColumnDataTypeStringTemplate") as DataTemplate;
-                    case ColumnDataType.Int:
+                    case ColumnDataType.Integer:
                         return element.FindResource("ColumnDataTypeIntTemplate") as DataTemplate;
                     case ColumnDataType.DateTime:
                         return element.FindResource("ColumnDataTypeDateTimeTemplate") as DataTemplate;

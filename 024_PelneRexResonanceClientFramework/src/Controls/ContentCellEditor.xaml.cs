@@ -792,7 +792,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 // and Update clear it in their finally blocks.
                 Mouse.OverrideCursor = Cursors.Wait;
                 var session = ClientSessionHelper.CurrentSession;
-                var objectAttach = session.LoadObject(file);
+                var objectAttach = session.LoadObject(file.ID);
                 return objectAttach;
             }
 
@@ -1022,7 +1022,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     {
                         var tableText = ((DynamicTableContent)SelectedCell.Content).GetTablePreviewText(
                             new TextPreviewParameters(
-                                [],
+                                new List<PreviewParameter>(),
                                 [],
                                 "d"),
                             true);

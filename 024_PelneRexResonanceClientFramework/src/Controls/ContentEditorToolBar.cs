@@ -19,7 +19,6 @@ using System.Windows.Interop;
 using PelneRex.Resonance.ClientFramework.DigitalContent;
 using System.Data;
 using System.Windows.Documents;
-using ICSharpCode.AvalonEdit.Search;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
@@ -33,7 +32,6 @@ using PelneRex.Resonance.ClientFramework.Converters;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.Order;
 using PelneRex.Resonance.Attribute;
-using PelneRex.Shared.Storage.StorageProviders;
 using System.Windows.Media.Animation;
 using PelneRex.Shared.Plugins;
 
@@ -1004,7 +1002,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         {
                             // If the plugin's icon URI is missing or cannot be loaded, a built-in
                             // icon is used so the menu item still appears.
-                            item.Icon = new Image { Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/add_64.png")), Height = 20 };
+                            item.Icon = new Image { Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Client;component/images/add_64.png")), Height = 20 };
                         }
 
                         item.Click += new RoutedEventHandler(insertSocialButtonMenuItem_Click);
@@ -1088,7 +1086,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 CollapseToMedium = CollapseThreshold.WhenGroupIsMedium,
                                 Size = Telerik.Windows.Controls.RibbonView.ButtonSize.Medium,
                                 Text = "Generate",
-                                SmallImage = new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/bubble_128.png", UriKind.Relative)),
+                                SmallImage = new BitmapImage(new Uri("/PelneRex.Client;component/images/bubble_128.png", UriKind.Relative)),
                                 HorizontalAlignment = HorizontalAlignment.Center,
                                 Command = ResonanceCommands.GenerateExternalToolContent
                             };
@@ -2531,7 +2529,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                            PelneRex.Client.Globalization.Shared.ChangesMadeWhileEditingContentUsingHtmlMayBeLostWhenSwitchingBackToRichTextMode,
                            MessageBoxButton.OKCancel,
                            true,
-                           image: MessageBoxImage.Information);
+                           dialogImage: MessageBoxImage.Information);
 
                     dialog.ShowDialog();
                     if (dialog.Result != MessageBoxResult.OK)
@@ -2591,7 +2589,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                            PelneRex.Client.Globalization.Shared.ContentMayBeLostOrModifiedWhenChangingThisEditorFromHtmlToRichText,
                            MessageBoxButton.OKCancel,
                            true,
-                           image: MessageBoxImage.Information);
+                           dialogImage: MessageBoxImage.Information);
 
                     dialog.ShowDialog();
                     if (dialog.Result != MessageBoxResult.OK)

@@ -120,7 +120,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             case "viewFileInfoVisibility":
                                 return Visibility.Collapsed;
                             case "icon":
-                                return "/PelneRex.Resonance.ClientFramework;component/images/info_64.png";
+                                return "/PelneRex.Client;component/images/info_64.png";
                             case "title":
                                 return "Unknown element";
                             case "isSystemInsert":

@@ -212,7 +212,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 Content = new System.Windows.Controls.Image
                                 {
                                     Source = new System.Windows.Media.Imaging.BitmapImage(
-                                        new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/configuration_64.png")),
+                                        new Uri("pack://application:,,,/PelneRex.Client;component/images/configuration_64.png")),
                                     Height = 20
                                 },
                                 ToolTip = Shared.EditThisRow
@@ -229,7 +229,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 Content = new System.Windows.Controls.Image
                                 {
                                     Source = new System.Windows.Media.Imaging.BitmapImage(
-                                        new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/delete_64.png")),
+                                        new Uri("pack://application:,,,/PelneRex.Client;component/images/delete_64.png")),
                                     Height = 20
                                 },
                                 ToolTip = Shared.RemoveThisRow
@@ -294,7 +294,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 Content = new System.Windows.Controls.Image
                                 {
                                     Source = new System.Windows.Media.Imaging.BitmapImage(
-                                        new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/configuration_64.png")),
+                                        new Uri("pack://application:,,,/PelneRex.Client;component/images/configuration_64.png")),
                                     Height = 20
                                 },
                                 ToolTip = Shared.EditThisColumn
@@ -309,7 +309,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 Content = new System.Windows.Controls.Image
                                 {
                                     Source = new System.Windows.Media.Imaging.BitmapImage(
-                                        new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/delete_64.png")),
+                                        new Uri("pack://application:,,,/PelneRex.Client;component/images/delete_64.png")),
                                     Height = 20
                                 },
                                 ToolTip = Shared.RemoveThisColumn

@@ -1,7 +1,4 @@
 using PelneRex.Client.Globalization;
-using PelneRex.PoorMansTSqlFormatterLib;
-using PelneRex.Resonance.Demand;
-using PelneRex.Resonance.Json;
 using PelneRex.Resonance.Process;
 using PelneRex.Shared;
 using System;
@@ -262,10 +259,10 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
             switch (columnType)
             {
-                case DatabaseObjects.ColumnDataType.Generic:
+                case DatabaseObjects.ColumnDataType.Any:
                     valueType = typeof(object);
                     break;
-                case DatabaseObjects.ColumnDataType.Bit:
+                case DatabaseObjects.ColumnDataType.Bool:
                     valueType = typeof(bool);
                     break;
                 case DatabaseObjects.ColumnDataType.Date:
@@ -281,7 +278,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterDatetime);
                     break;
-                case DatabaseObjects.ColumnDataType.Float:
+                case DatabaseObjects.ColumnDataType.Double:
                     valueType = typeof(double);
                     // With the automatic mask, FormatString "n6" shows six decimals with group
                     // separators. In an en-US culture, 1234.5 displays as 1,234.500000.
@@ -330,20 +327,19 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         this._numericEditor.FormatString = null;
                     }
                     break;
-                case DatabaseObjects.ColumnDataType.BigInt:
+                case DatabaseObjects.ColumnDataType.BigInteger:
                     // No mask is used here. The long type routes editing to the big-integer text
                     // box instead of the masked numeric part.
                     valueType = typeof(long);
                     break;
-                case DatabaseObjects.ColumnDataType.Blank:
+                case DatabaseObjects.ColumnDataType.None:
                     valueType = typeof(string);
                     // The mode is set directly because string maps to TextBox in
                     // OnValueTypeChanged. If ValueType actually changes to string, that callback
                     // then switches the mode to TextBox.
                     this.CurrentEditorMode = EditorMode.Blank;
                     break;
-                case DatabaseObjects.ColumnDataType.Text:
-                case DatabaseObjects.ColumnDataType.VaryingCharacters:
+                case DatabaseObjects.ColumnDataType.String:
                     valueType = typeof(string);
                     this.CurrentEditorMode = EditorMode.TextBox;
                     break;

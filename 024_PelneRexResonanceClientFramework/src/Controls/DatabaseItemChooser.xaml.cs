@@ -4,7 +4,6 @@ using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.Diagnostics.ErrorCodes;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
@@ -16,6 +15,7 @@ using System.Windows.Input;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using Client = global::PelneRex.Client;
     public partial class DatabaseItemChooser : UserControl
     {
         private readonly InfoTextConverter _infoTextNameConverter;
@@ -95,7 +95,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             set { SetValue(ChosenDatabaseItemProperty, value); }
         }
 
-        [ExcludeCodeCoverage]
+        [ExcludeFromCodeCoverage]
         private static void OnChosenDatabaseItemChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             try
@@ -170,7 +170,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             set => SetValue(InfoTextProperty, value);
         }
 
-        [ExcludeCodeCoverage]
+        [ExcludeFromCodeCoverage]
         private static void OnInfoTextChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             try
@@ -339,7 +339,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             set { SetValue(UseDisplayNameWherePossibleProperty, value); }
         }
 
-        [ExcludeCodeCoverage]
+        [ExcludeFromCodeCoverage]
         private static void OnUseDisplayNameWherePossibleChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             try
@@ -375,7 +375,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
         #endregion
 
-        [ExcludeCodeCoverage]
+        [ExcludeFromCodeCoverage]
         private void CommandBinding_CanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
             try
@@ -399,7 +399,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeCodeCoverage]
+        [ExcludeFromCodeCoverage]
         private void CommandBinding_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             try
@@ -417,7 +417,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeCodeCoverage]
+        [ExcludeFromCodeCoverage]
         private void browseButton_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -513,7 +513,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeCodeCoverage]
+        [ExcludeFromCodeCoverage]
         private void recentItemsListBox_PreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
             try
@@ -561,7 +561,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeCodeCoverage]
+        [ExcludeFromCodeCoverage]
         private void recentItemsBrowseButton_PreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
             try

@@ -1,7 +1,6 @@
 using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.Common.NameMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Shared;
@@ -460,7 +459,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 // not stay marked as selected.
                 ClearSelection();
                 this.VisibleDatabaseTables = newVisibleCollection;
-                UIHelper.ScrollListViewToTop(treeExplorer, bringIntoView: false);
+                UIHelper.ScrollListViewToTop(treeExplorer, false);
 
                 // Re-apply the selected table and column.
                 if (selectedTable != null)

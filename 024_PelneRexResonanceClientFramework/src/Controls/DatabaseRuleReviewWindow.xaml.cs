@@ -1,4 +1,3 @@
-using PelneRex.Resonance.ClientFramework.Handshakes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

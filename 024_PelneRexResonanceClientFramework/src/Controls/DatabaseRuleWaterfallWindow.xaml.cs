@@ -1,6 +1,5 @@
 using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
-using PelneRex.PoorMansTSqlFormatterLib.Tokenizers;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Execution;
 using PelneRex.Resonance.ClientFramework.Helpers;
@@ -12,7 +11,6 @@ using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Security;
 using PelneRex.Shared.Serialization;
@@ -229,7 +227,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 // Running, so partial counts appear before it finishes.
                 if (summary.JobType == "Selection rule waterfall" && (
                     summary.Status == ClientJobStatus.Completed ||
-                    summary.Status == ClientJobStatus.Running))
+                    summary.Status == ClientJobStatus.Executing))
                 {
                     var resultsXml = ClientJobService.GetClientJobResults(jobID, 1, false);
                     if (resultsXml != null)
@@ -267,7 +265,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // Results are applied before the status is examined, so partial counts from a
                     // running job are shown.
                     if (jobDetails.Summary.Status == ClientJobStatus.Completed ||
-                        jobDetails.Summary.Status == ClientJobStatus.Running)
+                        jobDetails.Summary.Status == ClientJobStatus.Executing)
                     {
                         if (jobDetails.Results is SelectionRuleWaterfallResults brr)
                         {

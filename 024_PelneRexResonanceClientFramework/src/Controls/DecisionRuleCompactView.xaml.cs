@@ -1,5 +1,3 @@
-using PelneRex.Resonance.Demand;
-using PelneRex.Resonance.Json;
 using PelneRex.Shared.Serialization;
 using System.Windows;
 using System.Windows.Controls;
@@ -33,7 +31,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             InitializeComponent();
             // A pack URI to an image in the ClientFramework assembly. SetCurrentValue sets a
             // default that a later attribute or binding on the instance replaces.
-            this.SetCurrentValue(IconImageProperty, "/PelneRex.Resonance.ClientFramework;component/images/kernel_meta_64.png");
+            this.SetCurrentValue(IconImageProperty, "/PelneRex.Client;component/images/kernel_meta_64.png");
         }
 
         public string IconImage

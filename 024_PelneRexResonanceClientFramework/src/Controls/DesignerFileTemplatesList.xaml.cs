@@ -13,6 +13,8 @@ using System.Windows.Input;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Interaction logic for DesignerFileTemplatesList.xaml
     /// </summary>
@@ -178,7 +180,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         CurrentPage = pageNumber,
                         OrderByFolderName = false,
                         SearchRecentItems = false,
-                        TemplateFilter = Shared.Storage.TemplateFilterEnum.Shared,
+                        TemplateFilter = Shared.Storage.TemplateFilterEnum.TemplatesOnly,
                         PageSizeOverride = 12,
                     };
 

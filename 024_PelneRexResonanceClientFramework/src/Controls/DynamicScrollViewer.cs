@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 namespace PelneRex.Resonance.ClientFramework.Controls;
+using Shared = global::PelneRex.Shared;
 
 /// <summary>
 /// Sizes the content to MinContentWidth/MinContentHeight and shows a scroll bar only when the

@@ -13,6 +13,8 @@ using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Shared.Storage;
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     public partial class FileApprovalPanel : UserControl, INotifyPropertyChanged
     {
         #region Static constructor
@@ -59,7 +61,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 "ObjectPersistanceState",
                 typeof(PelneRex.Shared.Serialization.ePersistanceState),
                 typeof(FileApprovalPanel),
-                new UIPropertyMetadata(PelneRex.Shared.Serialization.ePersistanceState.Inserted));
+                new UIPropertyMetadata(PelneRex.Shared.Serialization.ePersistanceState.Added));
 
             IsIconVisibleProperty = DependencyProperty.Register(
                 "IsIconVisible",
@@ -1049,7 +1051,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         item1View.Icon = new Image()
                         {
                             Height = 20,
-                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/knowledge_base_64.png", UriKind.RelativeOrAbsolute))
+                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Client;component/images/knowledge_base_64.png", UriKind.RelativeOrAbsolute))
                         };
                         cm.Items.Add(item1View);
 
@@ -1060,7 +1062,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         item.Icon = new Image()
                         {
                             Height = 20,
-                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/full_screen_reading_next_64.png", UriKind.RelativeOrAbsolute))
+                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Client;component/images/full_screen_reading_next_64.png", UriKind.RelativeOrAbsolute))
                         };
                         cm.Items.Add(item);
 
@@ -1087,7 +1089,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         item.Icon = new Image()
                         {
                             Height = 20,
-                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/link_64.png", UriKind.RelativeOrAbsolute))
+                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Client;component/images/link_64.png", UriKind.RelativeOrAbsolute))
                         };
                         cm.Items.Add(item);
 
@@ -1149,7 +1151,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         item.Icon = new Image()
                         {
                             Height = 20,
-                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/zoom_64.png", UriKind.RelativeOrAbsolute))
+                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Client;component/images/zoom_64.png", UriKind.RelativeOrAbsolute))
                         };
                         item.Click += new RoutedEventHandler(menuItemButton_Click);
                         cm.Items.Add(item);
@@ -1164,7 +1166,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         item.Icon = new Image()
                         {
                             Height = 20,
-                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/folder_64.png", UriKind.RelativeOrAbsolute))
+                            Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/PelneRex.Client;component/images/folder_64.png", UriKind.RelativeOrAbsolute))
                         };
                         item.Click += new RoutedEventHandler(menuItemButton_Click);
                         cm.Items.Add(item);

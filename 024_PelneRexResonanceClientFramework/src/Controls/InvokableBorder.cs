@@ -39,6 +39,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         {
             private InvokableBorder ownerBorder;
 
+            public InvokableBorderAutomationPeer(InvokableBorder owner)
+                : base(owner)
+            {
+                this.ownerBorder = owner;
+            }
+
             public override object GetPattern(PatternInterface patternInterface)
             {
                 // Returning this peer is what exposes IInvokeProvider.Invoke to automation

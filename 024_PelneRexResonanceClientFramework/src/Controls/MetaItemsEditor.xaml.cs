@@ -18,6 +18,7 @@ using System.Windows.Controls;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using Client = global::PelneRex.Client;
     public partial class MetaItemsEditor : UserControl, INotifyPropertyChanged
     {
         public static readonly DependencyProperty MetaDataItemsProperty =
@@ -124,18 +125,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 var supported = Enum.GetValues(typeof(ColumnDataType))
                                     .Cast<ColumnDataType>()
                                     .Where(value =>
-                                        value != ColumnDataType.Unknown &&
-                                        value != ColumnDataType.Object &&
-                                        value != ColumnDataType.DateTimeZ &&
-                                        value != ColumnDataType.Image &&
-                                        value != ColumnDataType.ZipArchive &&
-                                        value != ColumnDataType.MSsqlVariant &&
-                                        value != ColumnDataType.MSsqlXML &&
-                                        value != ColumnDataType.MSsqlRowVersion &&
-                                        value != ColumnDataType.MSsqlHierarchyID &&
-                                        value != ColumnDataType.MSsqlTable &&
-                                        value != ColumnDataType.MSsqlGeometry &&
-                                        value != ColumnDataType.MSsqlGeography
+                                        value != ColumnDataType.None &&
+                                        value != ColumnDataType.Any
                                     );
                 // Ordered by the enum member name, not its numeric value, so the combo box lists
                 // types alphabetically.

@@ -119,7 +119,7 @@ public class MultiDataEditorGridViewColumn : GridViewDataColumn
         }
     }
 
-    public override void CopyPropertiesFrom(GridViewColumn source)
+    public override void CopyPropertiesFrom(Telerik.Windows.Controls.GridViewColumn source)
     {
         base.CopyPropertiesFrom(source);
 

@@ -1,11 +1,6 @@
-using PelneRex.PoorMansTSqlFormatterLib.Interfaces;
-using PelneRex.Resonance.DatabaseManagement;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.Models;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared;
-using PelneRex.Shared.Windows;
 using System;
 using System.Linq;
 using System.Windows;
@@ -16,14 +11,12 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.Chart;
-using Telerik.Windows.Controls.Docking;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls.MaskedInput;
-using Telerik.Windows.Controls.Navigation;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Interaction logic for MultiDataTypeEditor.xaml
     /// </summary>
@@ -133,7 +126,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
             switch (columnType)
             {
-                case ColumnDataType.Object:
+                case ColumnDataType.Any:
                     valueType = typeof(object);
                     break;
 
@@ -141,17 +134,17 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     valueType = typeof(DateTime);
                     // The date-only input mode pairs with the date watermark, and Datetime below
                     // uses the full picker.
-                    dateEditor.InputMode = InputMode.DatePicker;
+                    dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DatePicker;
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterDate);
                     break;
 
-                case ColumnDataType.Datetime:
+                case ColumnDataType.DateTime:
                     valueType = typeof(DateTime);
-                    dateEditor.InputMode = InputMode.DateTimePicker;
+                    dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterDatetime);
                     break;
 
-                case ColumnDataType.Float:
+                case ColumnDataType.Double:
                     valueType = typeof(double);
                     // "#10.6" allows up to ten integer digits and six decimals. Format "n6" shows
                     // 1234.5 as 1,234.500000 under an en-US culture.
@@ -215,14 +208,14 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     }
                     break;
 
-                case ColumnDataType.Bigint:
+                case ColumnDataType.BigInteger:
                     // No mask is set because this type is edited in the big-integer text box, not
                     // the numeric editor. The ValueType change below also syncs that text box from
                     // Value.
                     valueType = typeof(long);
                     break;
 
-                case ColumnDataType.Bit:
+                case ColumnDataType.Bool:
                     valueType = typeof(bool);
                     // Any existing value is coerced to a bool through its string form. Only text
                     // that bool.TryParse accepts, such as "True" or "false", survives. Null, 1 or
@@ -238,12 +231,11 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     CurrentEditorMode = MultiDataTypeEditor.EditorMode.Blank;
                     break;
 
-                case ColumnDataType.TupleValue:
-                    valueType = typeof(Resonance.DatabaseMapping.TupleValue);
+                case ColumnDataType.Tuple:
+                    valueType = typeof(Resonance.QueryGenerator.TupleValue);
                     CurrentEditorMode = EditorMode.TupleValueEditor;
                     break;
 
-                case ColumnDataType.Char:
                 case ColumnDataType.Binary:
                     valueType = typeof(string);
                     CurrentEditorMode = EditorMode.TextBox;
@@ -254,7 +246,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterTime);
                     // Time is edited with the date-and-time input mode. Only the watermark differs
                     // from Datetime.
-                    dateEditor.InputMode = InputMode.DateTimePicker;
+                    dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
                     break;
             }
 
@@ -471,7 +463,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 {
                     typeEditor.SetCurrentValue(CurrentEditorModeProperty, MultiDataTypeEditor.EditorMode.TextBox);
                 }
-                else if (newType == typeof(Resonance.DatabaseMapping.TupleValue))
+                else if (newType == typeof(Resonance.QueryGenerator.TupleValue))
                 {
                     typeEditor.SetCurrentValue(CurrentEditorModeProperty, MultiDataTypeEditor.EditorMode.TupleValueEditor);
                 }
@@ -679,7 +671,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             {
                 // Null or any non-tuple value shows a status-bar warning and leaves the popup
                 // closed.
-                if (this.Value is Resonance.DatabaseMapping.TupleValue tupleValue)
+                if (this.Value is Resonance.QueryGenerator.TupleValue tupleValue)
                 {
                     // The popup edits the same object that Value holds. Value is never reassigned
                     // here, so no ValueChanged is raised for edits made in the popup.

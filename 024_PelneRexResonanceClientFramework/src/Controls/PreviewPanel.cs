@@ -8,11 +8,9 @@ namespace PelneRex.Resonance.ClientFramework.Controls
     using System.Windows.Controls;
     using System.Windows.Input;
     using System.Windows.Media.Imaging;
-    using PelneRex.Resonance.ClientFramework.Commands;
     using PelneRex.Resonance.ClientFramework.Helpers;
     using PelneRex.Resonance.ClientFramework.Services;
     using PelneRex.Resonance.Process.Interactions.Offers;
-    using PelneRex.Resonance.Process.Interactions.Services;
     using PelneRex.Resonance.Process.Interactions.Web;
     using PelneRex.Shared;
     using PelneRex.Shared.ContentManagement;
@@ -364,7 +362,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         if (extObj.SubTypeName == "Image")
                         {
                             var detectedImageFormat = ContentHelper.GetImageFormatFromExtension(extObj.FilePath);
-                            this.PreviewImageSource = DigitalAssetHelper.FromImageStream(attachment, detectedImageFormat);
+                            this.PreviewImageSource = detectedImageFormat.HasValue ? DigitalAssetHelper.FromImageStream(attachment, detectedImageFormat.Value) : null;
                         }
                     }
                     else if (itemToPopulate != null)

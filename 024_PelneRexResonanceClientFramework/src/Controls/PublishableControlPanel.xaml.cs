@@ -220,7 +220,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
                 // When saving before we publish, we don't want any Wait cursors to be removed (since we are going to be showing one
                 // for our own purposes).
-                if (this.PublishableObject!.PersistanceState != ePersistanceState.NoChanges)
+                if (this.PublishableObject!.PersistanceState != ePersistanceState.Unchanged)
                 {
                     // The save runs through the routed command, so whichever ancestor handles
                     // SaveItem does the work and can refuse it.
@@ -231,7 +231,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 }
 
                 // If somehow we still have pending changes, don't publish.
-                if (this.PublishableObject!.PersistanceState != ePersistanceState.NoChanges)
+                if (this.PublishableObject!.PersistanceState != ePersistanceState.Unchanged)
                 {
                     UIHelper.SetWarningStatusBarText(PelneRex.Client.Globalization.Shared.PublishCanceled);
                     return;
@@ -314,7 +314,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 string message;
                 // Cached instances get their own confirmation text, because unpublishing them
                 // removes them from the cache.
-                if (publishedStatusInfo.PublishedMethod == WebPublishMethod.Cached)
+                if (publishedStatusInfo.PublishedMethod == WebPublishMethod.Cache)
                 {
                     message = PelneRex.Client.Globalization.Shared.AreYouSureYouWantToUnpublishSelectedInstanceFromCache;
                 }
@@ -487,7 +487,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     if (this.IsPublishAllowed &&
                         this.PublishableObject != null &&
                         this.PublishableObject.IsValid &&
-                        this.PublishableObject.PersistanceState == ePersistanceState.NoChanges)
+                        this.PublishableObject.PersistanceState == ePersistanceState.Unchanged)
                     {
                         e.CanExecute = true;
                     }

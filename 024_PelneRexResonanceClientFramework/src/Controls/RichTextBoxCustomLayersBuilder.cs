@@ -1,8 +1,5 @@
 using Telerik.Windows.Documents.UI;
 using Telerik.Windows.Documents.UI.Layers;
-using Telerik.Windows.Documents.UI.Layers.Caret;
-using Telerik.Windows.Documents.UI.Layers.Explicit;
-using Telerik.Windows.Documents.UI.Layers.Selection;
 
 namespace PelneRex.Resonance.ClientFramework.Controls;
 

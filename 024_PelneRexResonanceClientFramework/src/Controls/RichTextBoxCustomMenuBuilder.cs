@@ -236,7 +236,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 Header = PelneRex.Client.Globalization.Shared.EditWithEllipsis,
                                 Icon = new Image()
                                 {
-                                    Source = new BitmapImage(new System.Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/pen_64.png")),
+                                    Source = new BitmapImage(new System.Uri("pack://application:,,,/PelneRex.Client;component/images/pen_64.png")),
                                     Height = 16,
                                     Width = 16
                                 }
@@ -252,7 +252,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 Header = PelneRex.Client.Globalization.Shared.ViewFileInformationWithEllipsis,
                                 Icon = new Image()
                                 {
-                                    Source = new BitmapImage(new System.Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/zoom_64.png")),
+                                    Source = new BitmapImage(new System.Uri("pack://application:,,,/PelneRex.Client;component/images/zoom_64.png")),
                                     Height = 16,
                                     Width = 16
                                 }

@@ -85,7 +85,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 // definition.
                 if (sqlTraceTextEditor.SyntaxHighlighting == null)
                 {
-                    var stream = Application.GetResourceStream(new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Resources/AvalonSQLSyntax.xshd", UriKind.RelativeOrAbsolute));
+                    var stream = Application.GetResourceStream(new Uri("pack://application:,,,/PelneRex.Client;component/Resources/AvalonSQLSyntax.xshd", UriKind.RelativeOrAbsolute));
                     // Without the stream, no highlighting is applied.
                     if (stream != null)
                     {

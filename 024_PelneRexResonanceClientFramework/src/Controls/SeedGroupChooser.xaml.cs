@@ -1,7 +1,6 @@
 using Microsoft.Win32;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.Shared.Setup;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Shared.Seeds;
 using System;

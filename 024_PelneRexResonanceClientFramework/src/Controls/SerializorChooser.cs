@@ -12,7 +12,6 @@ namespace PelneRex.Resonance.ClientFramework.Controls
     using System.Windows.Controls;
     using System.Windows.Input;
     using System.Windows.Media.Imaging;
-    using PelneRex.Client.ErrorCodes;
     using PelneRex.Client.Exceptions;
     using PelneRex.Resonance.SelectionRules;
     using PelneRex.Shared;
@@ -747,7 +746,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         c.ApprovalDetails = ClientPlugins.FileTypeApprovers.GetApprovalDetails(serializor.StorageItem);
                         // Thumbnail loading is queued under this control's own ControlID, which is
                         // why each instance generates a fresh Guid in its constructor.
-                        ClientSessionHelper.CurrentSession.QueueLoadingThumbnails(c.ControlID, new()
+                        ClientSessionHelper.CurrentSession.QueueLoadingThumbnails(c.ControlID, new[]
                         {
                             serializor.StorageItem
                         });
@@ -887,7 +886,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 CommandTarget = this,
                                 Icon = new Image
                                 {
-                                    Source = new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/add_blue_64.png", UriKind.RelativeOrAbsolute)),
+                                    Source = new BitmapImage(new Uri("/PelneRex.Client;component/images/add_blue_64.png", UriKind.RelativeOrAbsolute)),
                                     Height = 20
                                 },
                             });
@@ -903,7 +902,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             CommandTarget = this,
                             Icon = new Image
                             {
-                                Source = new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/add_blue_64.png", UriKind.RelativeOrAbsolute)),
+                                Source = new BitmapImage(new Uri("/PelneRex.Client;component/images/add_blue_64.png", UriKind.RelativeOrAbsolute)),
                                 Height = 20
                             },
                         });

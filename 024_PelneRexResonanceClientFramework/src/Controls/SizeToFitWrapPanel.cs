@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Controls.Primitives;
 using PelneRex.Shared.Personalization;
 using Telerik.Windows.Controls;
-using PelneRex.Shared.Definitions;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
@@ -173,20 +172,20 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         // Wide mode takes precedence. Otherwise an edit-mode widget takes the
                         // whole row.
                         if (UseWideModeForWidgetEditMode)
-                            size = WidgetSize.Double;
+                            size = WidgetSize.Wide;
                         else if (widget.IsInEditMode)
-                            size = WidgetSize.Parent;
+                            size = WidgetSize.FitToWidth;
 
                         switch (size)
                         {
-                            case WidgetSize.Single:
+                            case WidgetSize.Normal:
                                 child.Measure(childSize);
                                 columnsFilled++;
                                 lastChildMeasureOverride = 1;
                                 if (moreThanDouble && !doubledWidgets.Contains(widget))
                                     doubledWidgets.Add(widget);
                                 break;
-                            case WidgetSize.Double:
+                            case WidgetSize.Wide:
                                 // With only one column, a Double widget is measured as a Single.
                                 if (columns == 1)
                                 {
@@ -242,7 +241,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                     lastChildMeasureOverride = 2;
                                 }
                                 break;
-                            case WidgetSize.Parent:
+                            case WidgetSize.FitToWidth:
                                 // Full-width item. A partly filled row is closed first, and the
                                 // item's own row counts as full.
                                 child.Measure(new Size(availableSize.Width, childSize.Height));
@@ -293,7 +292,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         {
                             if (doubledWidgets.Contains(widget))
                             {
-                                widget.WidgetSizeOverride = WidgetSize.Double;
+                                widget.WidgetSizeOverride = WidgetSize.Wide;
                             }
                             else
                             {
@@ -380,18 +379,18 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         {
                             var size = widget.WidgetSize;
                             if (UseWideModeForWidgetEditMode)
-                                size = WidgetSize.Double;
+                                size = WidgetSize.Wide;
                             else if (widget.IsInEditMode)
-                                size = WidgetSize.Parent;
+                                size = WidgetSize.FitToWidth;
 
                             switch (size)
                             {
-                                case WidgetSize.Single:
+                                case WidgetSize.Normal:
                                     child.Arrange(new Rect(actualX, actualY, normalChildWidth, child.DesiredSize.Height));
                                     columnsFilled++;
                                     lastChildMeasureOverride = 1;
                                     break;
-                                case WidgetSize.Double:
+                                case WidgetSize.Wide:
                                     if (columns == 1)
                                     {
                                         child.Arrange(new Rect(actualX, actualY, normalChildWidth, child.DesiredSize.Height));
@@ -434,7 +433,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                         lastChildMeasureOverride = 2;
                                     }
                                     break;
-                                case WidgetSize.Parent:
+                                case WidgetSize.FitToWidth:
                                     // A full-width item starts a new row unless the current row is
                                     // empty.
                                     if (columnsFilled == 0)

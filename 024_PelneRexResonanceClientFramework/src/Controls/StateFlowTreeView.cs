@@ -93,7 +93,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             {
                 // Enabled only when the state is not already Positive. This keeps each command
                 // from reapplying the current type.
-                e.CanExecute = !((e.Parameter as FulfillmentStateViewModel).InnerState.StateType == eFulfillmentStateType.Positive);
+                e.CanExecute = !((e.Parameter as FulfillmentStateViewModel).InnerState.StateType == eFulfillmentStateType.PositiveEndState);
             }
         }
 
@@ -102,7 +102,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             if (e.Parameter is FulfillmentStateViewModel &&
                 (e.Parameter as FulfillmentStateViewModel).InnerState != null)
             {
-                e.CanExecute = ((e.Parameter as FulfillmentStateViewModel).InnerState.StateType != eFulfillmentStateType.Transitional);
+                e.CanExecute = ((e.Parameter as FulfillmentStateViewModel).InnerState.StateType != eFulfillmentStateType.TransitionalState);
             }
         }
 
@@ -111,7 +111,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             if (e.Parameter is FulfillmentStateViewModel &&
                 (e.Parameter as FulfillmentStateViewModel).InnerState != null)
             {
-                e.CanExecute = !((e.Parameter as FulfillmentStateViewModel).InnerState.StateType == eFulfillmentStateType.Negative);
+                e.CanExecute = !((e.Parameter as FulfillmentStateViewModel).InnerState.StateType == eFulfillmentStateType.NegativeEndState);
             }
         }
 
@@ -124,7 +124,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             if (e.Parameter is FulfillmentStateViewModel &&
                 (e.Parameter as FulfillmentStateViewModel).InnerState != null)
             {
-                (e.Parameter as FulfillmentStateViewModel).InnerState.StateType = eFulfillmentStateType.Positive;
+                (e.Parameter as FulfillmentStateViewModel).InnerState.StateType = eFulfillmentStateType.PositiveEndState;
             }
         }
 
@@ -133,7 +133,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             if (e.Parameter is FulfillmentStateViewModel &&
                 (e.Parameter as FulfillmentStateViewModel).InnerState != null)
             {
-                (e.Parameter as FulfillmentStateViewModel).InnerState.StateType = eFulfillmentStateType.Transitional;
+                (e.Parameter as FulfillmentStateViewModel).InnerState.StateType = eFulfillmentStateType.TransitionalState;
             }
         }
 
@@ -142,7 +142,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             if (e.Parameter is FulfillmentStateViewModel &&
                 (e.Parameter as FulfillmentStateViewModel).InnerState != null)
             {
-                (e.Parameter as FulfillmentStateViewModel).InnerState.StateType = eFulfillmentStateType.Negative;
+                (e.Parameter as FulfillmentStateViewModel).InnerState.StateType = eFulfillmentStateType.NegativeEndState;
             }
         }
 

@@ -12,15 +12,9 @@ using PelneRex.Shared.Storage;
 using PelneRex.Shared.Serialization;
 using System.Windows.Media.Imaging;
 using PelneRex.Client.Exceptions;
-using PelneRex.PanelFramework.Attributes;
-using PelneRex.Resonance.ClientFramework.Driver;
-using PelneRex.Resonance.ClientFramework.Exceptions;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Client.Globalization;
-using PelneRex.Resonance.ClientFramework.Providers.NewFileDialog;
-using PelneRex.Resonance.ClientFramework.Providers.SelectLinkedFileDialog;
 using PelneRex.Shared;
 using System.Diagnostics.CodeAnalysis;
 
@@ -761,7 +755,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             Command = ResonanceCommands.CreateAndLinkNewStorageItem,
                             CommandParameter = fileTypeName + ":" + subTypeName,
                             CommandTarget = this,
-                            Icon = new Image { Source = new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/add_blue_64.png", UriKind.RelativeOrAbsolute)), Height = 20.0 }
+                            Icon = new Image { Source = new BitmapImage(new Uri("/PelneRex.Client;component/images/add_blue_64.png", UriKind.RelativeOrAbsolute)), Height = 20.0 }
                         });
                     }
                     else
@@ -772,7 +766,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             Command = ResonanceCommands.CreateAndLinkNewStorageItem,
                             CommandParameter = fileTypeName,
                             CommandTarget = this,
-                            Icon = new Image { Source = new BitmapImage(new Uri("/PelneRex.Resonance.ClientFramework;component/images/add_blue_64.png", UriKind.RelativeOrAbsolute)), Height = 20.0 }
+                            Icon = new Image { Source = new BitmapImage(new Uri("/PelneRex.Client;component/images/add_blue_64.png", UriKind.RelativeOrAbsolute)), Height = 20.0 }
                         });
                     }
                 }

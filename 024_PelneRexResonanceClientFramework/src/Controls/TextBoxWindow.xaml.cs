@@ -365,7 +365,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         // The object is registered in the TextContent before the placeholder text
                         // goes into the editor, so the placeholder can be matched to it. It is
                         // added to recent items even if the returned placeholder is empty.
-                        string encodedText = textContent.EmbedObject(droppedObject, isManual: false);
+                        string encodedText = textContent.EmbedObject(droppedObject);
                         ClientSessionHelper.CurrentSession.RecentItems.Add(droppedObject.StorageItem);
                         if (!string.IsNullOrEmpty(encodedText))
                         {
@@ -536,7 +536,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             // always clears it, including on the early return.
                             Mouse.OverrideCursor = Cursors.Wait;
 
-                            droppedObject = ClientSessionHelper.CurrentSession.LoadObject(dropFileItem);
+                            droppedObject = ClientSessionHelper.CurrentSession.LoadObject(dropFileItem.ID);
 
                             // An attribute that is not allowed within content is refused with a
                             // status-bar message, and nothing is inserted.

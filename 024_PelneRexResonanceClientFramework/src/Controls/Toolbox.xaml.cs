@@ -1,4 +1,4 @@
-using PelneRex.Client.ErrorCodes;
+using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.ClientFramework.Adorners;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Shared;
@@ -229,7 +229,7 @@ public partial class Toolbox : UserControl
         }
     }
 
-    private void OnGiveFeedback(object? sender, GiveFeedbackEventArgs e)
+    private void OnGiveFeedback(object? sender, Telerik.Windows.DragDrop.GiveFeedbackEventArgs e)
     {
         // Forces the arrow cursor for the whole drag, whatever the effect at the current target.
         e.SetCursor(Cursors.Arrow);

@@ -15,6 +15,8 @@ using System.Windows.Input;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using Client = global::PelneRex.Client;
+    using Microsoft = global::Microsoft;
     /// <summary>
     /// Interaction logic for WebBrowserControl.xaml
     /// </summary>

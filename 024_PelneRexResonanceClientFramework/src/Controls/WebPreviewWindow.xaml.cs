@@ -5,7 +5,7 @@ using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration;
-using PelneRex.Shared.ErrorCodes;
+using PelneRex.Shared.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

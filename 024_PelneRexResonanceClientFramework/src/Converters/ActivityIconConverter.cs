@@ -19,16 +19,16 @@ namespace PelneRex.Resonance.ClientFramework.Converters {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture) {
             try {
                 // Default icon, kept when no case below matches.
-                var activityIconImageSource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/document_64.png";
+                var activityIconImageSource = "pack://application:,,,/PelneRex.Client;component/images/document_64.png";
                 // Outbound engagement activities are checked first and keyed on their trigger, so
                 // they get the engagement variants rather than the plain trigger icons.
                 if (value is OutboundEngagementActivity) {
                     switch ((value as OutboundEngagementActivity).Trigger) {
                         case TriggerManual _:
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.EngagementManual);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.EngagementActivityOnDemand);
                             break;
                         case TriggerScheduleOnce _:
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.EngagementScheduled);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.EngagementActivityScheduled);
                             break;
                         case TriggerRecurrence _:
                             activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.EngagementRecurring);
@@ -37,7 +37,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters {
                 } else if (value is IInteractionActivity) {
                     switch (value) {
                         case InteractiveDataflowActivity _:
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.InteractiveAudience);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.DataFlowInteractive);
                             break;
                         case OfferActivity _:
                             activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Offer);
@@ -55,10 +55,10 @@ namespace PelneRex.Resonance.ClientFramework.Converters {
                             activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Control);
                             break;
                         case BatchDataflowActivity _:
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.BatchAudience);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.DataFlowBatch);
                             break;
                         case WaitForTriggerActivity _:
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.WaitForEvent);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.WorkflowWaitForTrigger);
                             break;
                         // Delay activities share the Rollback icon.
                         case DelayActivity _:
@@ -115,16 +115,16 @@ namespace PelneRex.Resonance.ClientFramework.Converters {
                 } else if (value is ITrigger) {
                     switch (value) {
                         case TriggerManual _:
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Manual);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.TriggerManual);
                             break;
                         case TriggerActivityState _:
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.ActivityState);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.TriggerActivityState);
                             break;
                         case TriggerScheduleOnce _:
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Scheduled);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.TriggerScheduled);
                             break;
                         case TriggerRecurrence _:
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Recurring);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.TriggerRecurring);
                             break;
                         // Operational triggers use the Queue Listener icon, not the Operational
                         // one.
@@ -137,19 +137,19 @@ namespace PelneRex.Resonance.ClientFramework.Converters {
                     // keep the default icon.
                     switch (value as string) {
                         case "Manual":
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Manual);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.TriggerManual);
                             break;
                         case "Scheduled":
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Scheduled);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.TriggerScheduled);
                             break;
                         case "Recurring":
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Recurring);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.TriggerRecurring);
                             break;
                         case "Activity State":
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.ActivityState);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.TriggerActivityState);
                             break;
                         case "Batch audience":
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.BatchAudience);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.DataFlowBatch);
                             break;
                         case "Broadcast":
                             activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Broadcast);
@@ -161,7 +161,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters {
                             activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Export);
                             break;
                         case "Interactive audience":
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.InteractiveAudience);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.DataFlowInteractive);
                             break;
                         case "Offer":
                             activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Offer);
@@ -173,7 +173,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters {
                             activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.SubscriptionGroup);
                             break;
                         case "Wait for event":
-                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.WaitForEvent);
+                            activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.WorkflowWaitForTrigger);
                             break;
                         case "Rollback":
                             activityIconImageSource = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.Rollback);

@@ -12,7 +12,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
         {
             // Pack URIs resolve images compiled as resources into the ClientFramework assembly, so
             // a renamed assembly or image breaks every URI below.
-            string imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/filter_64.png"; //default
+            string imageResource = "pack://application:,,,/PelneRex.Client;component/images/filter_64.png"; //default
             var inputString = value as string;
 
             if (inputString != null)
@@ -22,31 +22,31 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                 switch (inputString)
                 {
                     case "Split rule block":
-                        imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/split_block_64.png";
+                        imageResource = "pack://application:,,,/PelneRex.Client;component/images/split_block_64.png";
                         break;
                     case "Auxiliary Filter block":
-                        imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selrule_aux_64.png";
+                        imageResource = "pack://application:,,,/PelneRex.Client;component/images/selrule_aux_64.png";
                         break;
                     case "Cascade rule block":
-                        imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/document_64.png";
+                        imageResource = "pack://application:,,,/PelneRex.Client;component/images/document_64.png";
                         break;
                     case "Cell list block":
-                        imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/registry_64.png";
+                        imageResource = "pack://application:,,,/PelneRex.Client;component/images/registry_64.png";
                         break;
                     case "Embedded audience block":
-                        imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/relationship_64.png";
+                        imageResource = "pack://application:,,,/PelneRex.Client;component/images/relationship_64.png";
                         break;
                     case "Filter block":
-                        imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/filter_block_64.png";
+                        imageResource = "pack://application:,,,/PelneRex.Client;component/images/filter_block_64.png";
                         break;
                     case "Suppression block":
-                        imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/suppression_block_64.png";
+                        imageResource = "pack://application:,,,/PelneRex.Client;component/images/suppression_block_64.png";
                         break;
                     case "Data processing block":
-                        imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/dmproject_64.png";
+                        imageResource = "pack://application:,,,/PelneRex.Client;component/images/dmproject_64.png";
                         break;
                     case "Model project block":
-                        imageResource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/machinelearning_64.png";
+                        imageResource = "pack://application:,,,/PelneRex.Client;component/images/machinelearning_64.png";
                         break;
                 }
             }

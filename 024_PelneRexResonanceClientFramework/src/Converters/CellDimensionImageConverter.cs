@@ -34,20 +34,20 @@ namespace PelneRex.Resonance.ClientFramework.Converters
             }
             else if (value is CellCodeDimensionDataflowOutput)
             {
-                xvRetVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/relationship_64.png";
+                xvRetVal = "pack://application:,,,/PelneRex.Client;component/images/relationship_64.png";
             }
             else if (value is CellCodeDimensionFilter)
             {
-                xvRetVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/selrule_64.png";
+                xvRetVal = "pack://application:,,,/PelneRex.Client;component/images/selrule_64.png";
             }
             else if (value is CellCodeDimensionMetadata)
             {
-                xvRetVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/database_64.png";
+                xvRetVal = "pack://application:,,,/PelneRex.Client;component/images/database_64.png";
             }
             else
             {
                 // Any other value, including null, gets the generic attribute image.
-                xvRetVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/atribute_64.png";
+                xvRetVal = "pack://application:,,,/PelneRex.Client;component/images/atribute_64.png";
             }
 
             return xvRetVal;

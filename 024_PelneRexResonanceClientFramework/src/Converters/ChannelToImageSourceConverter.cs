@@ -28,7 +28,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
             // shown.
             try
             {
-                string retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/speech_balloon_64.png";
+                string retVal = "pack://application:,,,/PelneRex.Client;component/images/speech_balloon_64.png";
 
                 var channel = value as IChannel;
                 if (channel != null)
@@ -53,36 +53,36 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         switch (channel.DeliveryMethod?.ToLower())
                         {
                             case "none":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mail_remove_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/mail_remove_64.png";
                                 break;
                             case "dataextract":
                             case "data extract":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/export_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/export_64.png";
                                 break;
                             case "email":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/web_mail_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/web_mail_64.png";
                                 break;
                             case "sms":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mobile_phone_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/mobile_phone_64.png";
                                 break;
                             case "mms":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mobile_phone_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/mobile_phone_64.png";
                                 break;
                             case "rss":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/news_a_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/news_a_64.png";
                                 break;
                             case "transpromo":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/invoice_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/invoice_64.png";
                                 break;
                             case "twitter":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/twitter_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/twitter_64.png";
                                 break;
                             case "facebook":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png";
                                 break;
                             case "outboundcall":
                             case "outbound call":
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/call_center_operator_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/call_center_operator_64.png";
                                 break;
                             default:
                                 // Unknown delivery methods keep the plugin's null unless the
@@ -90,7 +90,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                                 // further down.
                                 if (channel is ChannelATL)
                                 {
-                                    retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/node_64.png";
+                                    retVal = "pack://application:,,,/PelneRex.Client;component/images/node_64.png";
                                 }
                                 break;
                         }
@@ -110,7 +110,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                 }
                 else if (retVal == null)
                 {
-                    retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/speech_balloon_64.png";
+                    retVal = "pack://application:,,,/PelneRex.Client;component/images/speech_balloon_64.png";
                 }
                 if (parameter is string && (string)parameter == "returnstring")
                 {

@@ -21,7 +21,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
             object parameter,
             CultureInfo culture)
         {
-            string retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/speech_balloon_64.png";
+            string retVal = "pack://application:,,,/PelneRex.Client;component/images/speech_balloon_64.png";
 
             var channel = value as IChannel;
             if (channel != null)
@@ -39,43 +39,43 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                     switch (channel.DeliveryMethod)
                     {
                         case "None":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mail_remove_64.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/mail_remove_64.png";
                             break;
                         case "DataExtract":
                         case "Data Extract":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/export_64.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/export_64.png";
                             break;
                         case "Email":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/web_mail_64.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/web_mail_64.png";
                             break;
                         case "SMS":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mobile_phone_64.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/mobile_phone_64.png";
                             break;
                         case "MMS":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mobile_phone_64.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/mobile_phone_64.png";
                             break;
                         case "RSS":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/news_a_64.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/news_a_64.png";
                             break;
                         case "Transpromo":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/invoice_64.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/invoice_64.png";
                             break;
                         case "Twitter":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/twitter_64.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/twitter_64.png";
                             break;
                         case "Facebook":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/facebook_256.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/facebook_256.png";
                             break;
                         case "OutboundCall":
                         case "Outbound Call":
-                            retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/call_center_operator_64.png";
+                            retVal = "pack://application:,,,/PelneRex.Client;component/images/call_center_operator_64.png";
                             break;
                         default:
                             // Unknown methods on channels that are not ChannelATL keep null, which
                             // is replaced by the balloon image below.
                             if (channel is ChannelATL)
                             {
-                                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/node_64.png";
+                                retVal = "pack://application:,,,/PelneRex.Client;component/images/node_64.png";
                             }
                             break;
                     }
@@ -93,7 +93,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
 
             if (retVal == null)
             {
-                retVal = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/speech_balloon_64.png";
+                retVal = "pack://application:,,,/PelneRex.Client;component/images/speech_balloon_64.png";
             }
             // Values that are neither a channel nor a Guid, including null, return the balloon
             // image from the initial assignment.

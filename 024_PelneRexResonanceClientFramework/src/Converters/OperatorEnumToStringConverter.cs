@@ -21,17 +21,17 @@ namespace PelneRex.Resonance.ClientFramework.Converters
             TriggerCriteriaDatabaseCount.ComparisonOperator op = (TriggerCriteriaDatabaseCount.ComparisonOperator)value;
             switch (op)
             {
-                case TriggerCriteriaDatabaseCount.ComparisonOperator.Equals:
+                case TriggerCriteriaDatabaseCount.ComparisonOperator.EqualTo:
                     return "=";
                 case TriggerCriteriaDatabaseCount.ComparisonOperator.GreaterThan:
                     return ">";
-                case TriggerCriteriaDatabaseCount.ComparisonOperator.GreaterThanOrEqual:
+                case TriggerCriteriaDatabaseCount.ComparisonOperator.GreaterThanEqualTo:
                     return ">=";
                 case TriggerCriteriaDatabaseCount.ComparisonOperator.LessThan:
                     return "<";
-                case TriggerCriteriaDatabaseCount.ComparisonOperator.LessThanOrEqual:
+                case TriggerCriteriaDatabaseCount.ComparisonOperator.LessThanEqualTo:
                     return "<=";
-                case TriggerCriteriaDatabaseCount.ComparisonOperator.NotEqual:
+                case TriggerCriteriaDatabaseCount.ComparisonOperator.NotEqualTo:
                     return "<>";
                 default:
                     // Unknown operator values show "?" rather than failing the binding.
@@ -45,15 +45,15 @@ namespace PelneRex.Resonance.ClientFramework.Converters
             string op = (string)value;
             switch (op)
             {
-                case "=": return TriggerCriteriaDatabaseCount.ComparisonOperator.Equals;
+                case "=": return TriggerCriteriaDatabaseCount.ComparisonOperator.EqualTo;
                 case ">": return TriggerCriteriaDatabaseCount.ComparisonOperator.GreaterThan;
-                case ">=": return TriggerCriteriaDatabaseCount.ComparisonOperator.GreaterThanOrEqual;
+                case ">=": return TriggerCriteriaDatabaseCount.ComparisonOperator.GreaterThanEqualTo;
                 case "<": return TriggerCriteriaDatabaseCount.ComparisonOperator.LessThan;
-                case "<=": return TriggerCriteriaDatabaseCount.ComparisonOperator.LessThanOrEqual;
-                case "<>": return TriggerCriteriaDatabaseCount.ComparisonOperator.NotEqual;
+                case "<=": return TriggerCriteriaDatabaseCount.ComparisonOperator.LessThanEqualTo;
+                case "<>": return TriggerCriteriaDatabaseCount.ComparisonOperator.NotEqualTo;
                 // Any unrecognised text, including null, falls back to Equals, so a typo silently
                 // becomes "=".
-                default: return TriggerCriteriaDatabaseCount.ComparisonOperator.Equals;
+                default: return TriggerCriteriaDatabaseCount.ComparisonOperator.EqualTo;
             }
         }
     }

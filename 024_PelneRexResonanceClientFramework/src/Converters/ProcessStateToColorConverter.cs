@@ -16,9 +16,9 @@ namespace PelneRex.Resonance.ClientFramework.Converters
         {
             try
             {
-                if (value is ProcessInstance.ProcessState)
+                if (value is Process.Base.ProcessInstance.ProcessState)
                 {
-                    ProcessInstance.ProcessState state = (ProcessInstance.ProcessState)value;
+                    Process.Base.ProcessInstance.ProcessState state = (Process.Base.ProcessInstance.ProcessState)value;
                     // Only running and pausing states get a colour; finished, idle and stopped
                     // states stay transparent.
                     switch (state)

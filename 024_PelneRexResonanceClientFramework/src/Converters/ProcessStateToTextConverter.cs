@@ -7,6 +7,7 @@ using System.Windows.Data;
 
 namespace PelneRex.Resonance.ClientFramework.Converters
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Turns a process state into localised text for display.
     /// </summary>
@@ -16,9 +17,9 @@ namespace PelneRex.Resonance.ClientFramework.Converters
         {
             try
             {
-                if (value is ProcessInstance.ProcessState)
+                if (value is Process.Base.ProcessInstance.ProcessState)
                 {
-                    ProcessInstance.ProcessState state = (ProcessInstance.ProcessState)value;
+                    Process.Base.ProcessInstance.ProcessState state = (Process.Base.ProcessInstance.ProcessState)value;
                     switch (state)
                     {
                         case Process.Base.ProcessInstance.ProcessState.Completed:
@@ -40,7 +41,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         default:
                             // States without a resource string fall back to their enum name split
                             // at capitals, so a new state still shows readable text.
-                            string processState = Enum.GetName(typeof(ProcessInstance.ProcessState), state);
+                            string processState = Enum.GetName(typeof(Process.Base.ProcessInstance.ProcessState), state);
                             return UIHelper.SplitCamelCase(processState);
                     }
                 }

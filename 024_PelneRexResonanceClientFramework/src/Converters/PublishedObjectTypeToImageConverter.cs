@@ -18,55 +18,55 @@ namespace PelneRex.Resonance.ClientFramework.Converters
             try
             {
                 // Default icon for types not listed below and for non-enum input.
-                string image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/document_64.png";
+                string image = "pack://application:,,,/PelneRex.Client;component/images/document_64.png";
                 if (value is PublishedObjectType)
                 {
                     switch ((PublishedObjectType)value)
                     {
                         case PublishedObjectType.FixedWidthSite:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mini_sites_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/mini_sites_64.png";
                             break;
                         case PublishedObjectType.LandingPage:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/content_realtime_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/content_realtime_64.png";
                             break;
-                        case PublishedObjectType.Form:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/web_form_64.png";
+                        case PublishedObjectType.WebForm:
+                            image = "pack://application:,,,/PelneRex.Client;component/images/web_form_64.png";
                             break;
                         case PublishedObjectType.LandingPageForm:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/goals_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/goals_64.png";
                             break;
                         case PublishedObjectType.Interaction:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/interaction_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/interaction_64.png";
                             break;
                         case PublishedObjectType.InteractionStatistics:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/webstats_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/webstats_64.png";
                             break;
                         case PublishedObjectType.LandingPageChannelKeyword:
                             // Channel keyword types share icons: landing page and SMS message
                             // keywords use the inbound list icon, push notification and SMS
                             // operator keywords the outbound one.
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/messagelist_inbound_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/messagelist_inbound_64.png";
                             break;
                         case PublishedObjectType.LandingPageMessageSlot:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/messageslot_inbound_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/messageslot_inbound_64.png";
                             break;
                         case PublishedObjectType.PushNotificationChannelKeyword:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/messagelist_outbound_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/messagelist_outbound_64.png";
                             break;
                         case PublishedObjectType.SmsMessageChannelKeyword:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/messagelist_inbound_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/messagelist_inbound_64.png";
                             break;
                         case PublishedObjectType.SmsOperatorChannelKeyword:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/messagelist_outbound_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/messagelist_outbound_64.png";
                             break;
                         case PublishedObjectType.Campaign:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/journeygroup_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/journeygroup_64.png";
                             break;
                         case PublishedObjectType.CampaignActivity:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/journeyactivity_64.png";
+                            image = "pack://application:,,,/PelneRex.Client;component/images/journeyactivity_64.png";
                             break;
-                        case PublishedObjectType.Offer:
-                            image = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/offer_64.png";
+                        case PublishedObjectType.OutboundOffer:
+                            image = "pack://application:,,,/PelneRex.Client;component/images/offer_64.png";
                             break;
                     }
                 }

@@ -10,6 +10,7 @@ using System.Windows.Data;
 
 namespace PelneRex.Resonance.ClientFramework.Converters
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Builds "From … To …" text for a relative date band from five bound values: interval unit,
     /// lower mode, lower count, upper mode, upper count.

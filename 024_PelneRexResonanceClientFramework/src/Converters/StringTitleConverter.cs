@@ -31,7 +31,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
 
                         // Every state other than Saved gets a trailing asterisk, so new and
                         // modified items both show as unsaved.
-                        if (persistenceState != ePersistanceState.Saved)
+                        if (persistenceState != ePersistanceState.Unchanged)
                         {
                             result = value + "*";
                         }

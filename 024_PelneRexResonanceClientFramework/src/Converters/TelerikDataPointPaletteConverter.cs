@@ -4,6 +4,7 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Media;
+using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.ChartView;
 using ChartTrace = System.Diagnostics.Trace;
 

@@ -8,6 +8,7 @@ using Trace = System.Diagnostics.Trace;
 
 namespace PelneRex.Resonance.ClientFramework.Converters
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Accepts a TimeSpan even though the attribute declares int; any other value gives an empty
     /// string.

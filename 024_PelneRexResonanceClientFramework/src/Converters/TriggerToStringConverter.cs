@@ -11,6 +11,7 @@ using Trace = System.Diagnostics.Trace;
 
 namespace PelneRex.Resonance.ClientFramework.Converters
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Builds a readable schedule description for each known trigger type. Any failure in
     /// formatting yields an empty string.
@@ -43,14 +44,14 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                 }
                 else if (value is TriggerScheduleOnce trigger)
                 {
-                    result = $"{Client.Globalization.Shared.ScheduledToStartAt} {trigger.ExecutionTime.GetDateTimeString(ignoreSeconds)} ({trigger.ClientTimeZone})";
+                    result = $"{Client.Globalization.Shared.ScheduledToStartAt} {StringHelper.GetDateTimeString(trigger.ExecutionTime, ignoreSeconds)} ({trigger.ClientTimeZone})";
                 }
                 else if (value is TriggerRecurrence recurrenceTrigger)
                 {
                     StringBuilder stringBuilder = new StringBuilder(128);
                     // Unlike the other branches, the recurrence description is fixed English text
                     // and is not localized.
-                    stringBuilder.AppendFormat("Recurring trigger, starting at {0}", recurrenceTrigger.StartDate.GetDateTimeString(ignoreSeconds));
+                    stringBuilder.AppendFormat("Recurring trigger, starting at {0}", StringHelper.GetDateTimeString(recurrenceTrigger.StartDate, ignoreSeconds));
                     string frequencyText = StringHelper.GetFrequencyText(recurrenceTrigger.RecurrenceType, recurrenceTrigger.RecurrencePattern);
                     if (!String.IsNullOrEmpty(frequencyText))
                     {
@@ -61,7 +62,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                     // no closing full stop.
                     switch (recurrenceTrigger.EndOptions)
                     {
-                        case eRecurrenceEndOption.EndAfterOccurances:
+                        case eRecurrenceEndOption.EndAfterNEvents:
                             if (recurrenceTrigger.EndAfterNEvents.HasValue)
                             {
                                 stringBuilder.AppendFormat(" and ending after {0} event(s)", recurrenceTrigger.EndAfterNEvents.Value);
@@ -74,14 +75,14 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         case eRecurrenceEndOption.EndByDate:
                             if (recurrenceTrigger.EndDate.HasValue)
                             {
-                                stringBuilder.AppendFormat(" and ending at {0}", recurrenceTrigger.EndDate.GetDateTimeString(ignoreSeconds));
+                                stringBuilder.AppendFormat(" and ending at {0}", StringHelper.GetDateTimeString(recurrenceTrigger.EndDate, ignoreSeconds));
                             }
                             else
                             {
                                 stringBuilder.Append(".");
                             }
                             break;
-                        case eRecurrenceEndOption.NoEndOption:
+                        case eRecurrenceEndOption.NoEndDate:
                         default:
                             stringBuilder.Append(".");
                             break;

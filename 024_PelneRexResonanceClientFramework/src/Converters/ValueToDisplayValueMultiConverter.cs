@@ -7,6 +7,7 @@ using System.Windows.Data;
 
 namespace PelneRex.Resonance.ClientFramework.Converters
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// values[0] is the cell value and values[1] its ColumnDataType. The result is display text, or
     /// null when the inputs do not fit this shape.
@@ -51,7 +52,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                 }
                 else if (columnValue is decimal || columnValue is double || columnValue is Nullable<decimal> || columnValue is Nullable<double>)
                 {
-                    if (columnDataType == ColumnDataType.Currency)
+                    if (columnDataType == ColumnDataType.Money)
                     {
                         return $"{columnValue:C}";
                     }

@@ -94,7 +94,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                     {
                         // Numeric types are right-aligned so digits line up. Attributes with no
                         // Attribute, and every other type, stay left-aligned.
-                        if (s.Attribute.DataType == ColumnDataType.Integer || s.Attribute.DataType == ColumnDataType.SmallInteger || s.Attribute.DataType == ColumnDataType.BigInteger || s.Attribute.DataType == ColumnDataType.Float)
+                        if (s.Attribute.DataType == ColumnDataType.Integer || s.Attribute.DataType == ColumnDataType.BigInteger || s.Attribute.DataType == ColumnDataType.Double)
                         {
                             datatemplate_textblock.SetValue(TextBlock.TextAlignmentProperty, TextAlignment.Right);
                         }

@@ -39,7 +39,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                                 filepath = InteractionActivityHelper.GetActivityIconImageSource(InteractionActivityType.AttachOfferToMessages);
                                 break;
                             case "Audience":
-                                filepath = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/relationship_64.png";
+                                filepath = "pack://application:,,,/PelneRex.Client;component/images/relationship_64.png";
                             break;
                         }
                     }

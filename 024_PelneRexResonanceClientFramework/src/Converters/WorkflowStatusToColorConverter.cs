@@ -39,7 +39,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         break;
                     // Fatal
                     case WorkflowInstanceStatus.FailedToStart:
-                    case WorkflowInstanceStatus.StatusCheckFailure:
+                    case WorkflowInstanceStatus.FailedToRetrieveStatus:
                     case WorkflowInstanceStatus.TestFailed:
                     case WorkflowInstanceStatus.ActivationBlocked:
                     case WorkflowInstanceStatus.CancelFailed:
@@ -47,9 +47,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         break;
                     // Stopped
                     case WorkflowInstanceStatus.Stopped:
-                    case WorkflowInstanceStatus.Cancelled:
                     case WorkflowInstanceStatus.Stopping:
-                    case WorkflowInstanceStatus.Cancelling:
                         c = Colors.Orange;
                         break;
                     // Completed
@@ -72,7 +70,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         break;
                     // Awaiting Trigger
                     case WorkflowInstanceStatus.Activated:
-                    case WorkflowInstanceStatus.AwaitingTrigger:
+                    case WorkflowInstanceStatus.WaitingForTrigger:
                         c = Colors.Yellow;
                         break;
                     default:

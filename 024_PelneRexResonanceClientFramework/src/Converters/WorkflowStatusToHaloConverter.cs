@@ -43,7 +43,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         return null;
                     // Fatal
                     case WorkflowInstanceStatus.FailedToStart:
-                    case WorkflowInstanceStatus.StatusCheckFailure:
+                    case WorkflowInstanceStatus.FailedToRetrieveStatus:
                     case WorkflowInstanceStatus.TestFailed:
                     case WorkflowInstanceStatus.ActivationBlocked:
                     case WorkflowInstanceStatus.CancelFailed:
@@ -51,9 +51,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         break;
                     // Stopped
                     case WorkflowInstanceStatus.Stopped:
-                    case WorkflowInstanceStatus.Cancelled:
                     case WorkflowInstanceStatus.Stopping:
-                    case WorkflowInstanceStatus.Cancelling:
                         haloEffect.Color = Colors.Orange;
                         break;
                     // Completed
@@ -73,7 +71,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         return null;
                     // Awaiting Trigger
                     case WorkflowInstanceStatus.Activated:
-                    case WorkflowInstanceStatus.AwaitingTrigger:
+                    case WorkflowInstanceStatus.WaitingForTrigger:
                     case WorkflowInstanceStatus.Ready:
                         haloEffect.Color = Colors.Yellow;
                         break;

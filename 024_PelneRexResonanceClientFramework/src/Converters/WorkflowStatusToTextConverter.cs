@@ -36,12 +36,12 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                 {
                     // "fake" state for when the workflow is up and running but has
                     // nothing to go to for a while
-                    case WorkflowInstanceStatus.AwaitingTrigger:
+                    case WorkflowInstanceStatus.WaitingForTrigger:
                         text = PelneRex.Client.Globalization.Shared.WaitingForNextTrigger;
                         break;
                     // safe-guard for when you haven't run yet - don't want us
                     // reporting a failure on a brand new workflow
-                    case WorkflowInstanceStatus.New:
+                    case WorkflowInstanceStatus.NotStarted:
                         // A status of New shows NotStartedText, which is empty unless set.
                         text = NotStartedText;
                         break;
@@ -54,7 +54,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                     case WorkflowInstanceStatus.TestStopped:
                         text = PelneRex.Client.Globalization.Shared.TestStopped;
                         break;
-                    case WorkflowInstanceStatus.StatusCheckFailure:
+                    case WorkflowInstanceStatus.FailedToRetrieveStatus:
                         text = PelneRex.Client.Globalization.Shared.FailedToRetrieveStatus;
                         break;
                     default:
@@ -70,7 +70,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
             if (value is ListSynchExecutionStatus)
             {
                 ListSynchExecutionStatus status = (ListSynchExecutionStatus)value;
-                if (status == ListSynchExecutionStatus.New)
+                if (status == ListSynchExecutionStatus.NotAvailable)
                 {
                     text = NotStartedText;
                 }

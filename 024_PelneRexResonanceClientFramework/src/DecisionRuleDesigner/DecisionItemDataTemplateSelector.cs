@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Process.Messages;
-using PelneRex.Resonance.Process.Personalization;
 
 namespace PelneRex.Resonance.ClientFramework.DecisionRuleDesigner
 {

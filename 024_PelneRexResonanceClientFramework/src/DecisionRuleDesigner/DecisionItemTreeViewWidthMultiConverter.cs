@@ -3,9 +3,7 @@ using System;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
-using PelneRex.Resonance.Process.Controls.Shared;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.SlideView;
 
 namespace PelneRex.Resonance.ClientFramework.DecisionRuleDesigner
 {

@@ -43,54 +43,27 @@ namespace PelneRex.Resonance.ClientFramework.DecisionRuleDesigner
         }
 
         /// <summary>
-        /// Hides the text-matching operators from the numeric enum and the range operators from the
-        /// string enum; any other element is kept.
+        /// Keeps every operator (see below).
         /// </summary>
         private Boolean OperatorEnumFilter(Object element)
         {
-            if (element is DecisionAttributeNumericOperator)
-            {
-                var elementAs = (DecisionAttributeNumericOperator)element;
-                if (elementAs == DecisionAttributeNumericOperator.StartsWith ||
-                    elementAs == DecisionAttributeNumericOperator.DoesNotStartWith ||
-                    elementAs == DecisionAttributeNumericOperator.EndsWith ||
-                    elementAs == DecisionAttributeNumericOperator.DoesNotEndWith)
-                {
-                    return false;
-                }
-            }
-            else if (element is DecisionAttributeStringOperator)
-            {
-                var elementAs = (DecisionAttributeStringOperator)element;
-                if (elementAs == DecisionAttributeStringOperator.Between || elementAs == DecisionAttributeStringOperator.NotBetween)
-                {
-                    return false;
-                }
-            }
+            // This version's operator enums hold no text-matching numeric operators and no string range
+            // operators, so nothing is hidden.
             return true;
         }
 
         /// <summary>
-        /// Hides only the starts-with and ends-with string operators; everything else is kept.
+        /// Keeps every operator (see below).
         /// </summary>
         private Boolean OperatorEnumContextFilter(Object element)
         {
-            if (element is DecisionAttributeStringOperator)
-            {
-                var elementAs = (DecisionAttributeStringOperator)element;
-                if (elementAs == DecisionAttributeStringOperator.StartsWith ||
-                    elementAs == DecisionAttributeStringOperator.DoesNotStartWith ||
-                    elementAs == DecisionAttributeStringOperator.EndsWith ||
-                    elementAs == DecisionAttributeStringOperator.DoesNotEndWith)
-                {
-                    return false;
-                }
-            }
+            // This version's string operator enum holds no starts-with or ends-with operators, so nothing is
+            // hidden.
             return true;
         }
 
         /// <summary>
-        /// Allow-list: only these numeric comparisons and Between pass; every other element,
+        /// Allow-list: only these numeric comparisons pass; every other element,
         /// including any string operator, is hidden.
         /// </summary>
         private Boolean OperatorEnumImpressionsFilter(Object element)
@@ -98,12 +71,11 @@ namespace PelneRex.Resonance.ClientFramework.DecisionRuleDesigner
             if (element is DecisionAttributeNumericOperator)
             {
                 var elementAs = (DecisionAttributeNumericOperator)element;
-                if (elementAs == DecisionAttributeNumericOperator.Equals ||
-                    elementAs == DecisionAttributeNumericOperator.LessThan ||
-                    elementAs == DecisionAttributeNumericOperator.LessThanOrEqualTo ||
-                    elementAs == DecisionAttributeNumericOperator.GreaterThan ||
-                    elementAs == DecisionAttributeNumericOperator.GreaterThanOrEqualTo ||
-                    elementAs == DecisionAttributeNumericOperator.Between)
+                if (elementAs == DecisionAttributeNumericOperator.IsEqualTo ||
+                    elementAs == DecisionAttributeNumericOperator.IsLessThan ||
+                    elementAs == DecisionAttributeNumericOperator.IsLessThanOrEqualTo ||
+                    elementAs == DecisionAttributeNumericOperator.IsGreaterThan ||
+                    elementAs == DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo)
                 {
                     return true;
                 }

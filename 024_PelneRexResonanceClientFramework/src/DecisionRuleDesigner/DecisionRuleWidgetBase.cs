@@ -12,7 +12,7 @@ namespace PelneRex.Resonance.ClientFramework.DecisionRuleDesigner
             : base()
         {
             IsTitleVisible = false;
-            WidgetSize = WidgetSize.DoubleWidth;
+            WidgetSize = WidgetSize.Wide;
             IsUsingAttachedObject = true;
             IsNameHeaderVisible = true;
             AreFileOptionsVisible = true;

@@ -14,15 +14,15 @@ using System.Xml.Linq;
 using PelneRex.Shared.Serialization;
 using System.Reflection;
 using PelneRex.Client.Exceptions;
-using PelneRex.Resonance.Client.ErrorCodes;
 using System.ServiceModel;
-using PelneRex.Shared.ErrorCodes;
+using PelneRex.Shared.Exceptions;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Resonance.ClientFramework.Helpers;
 
 namespace PelneRex.Resonance.ClientFramework.Designer
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Converts between a live designer canvas and a DesignerDiagram that can be saved, rebuilds
     /// canvases from saved diagrams, and renders a diagram offscreen as a clipboard image.
@@ -84,9 +84,9 @@ namespace PelneRex.Resonance.ClientFramework.Designer
                             linkGuid = designerContent.AttachedObject.ID;
                         }
                     }
-                    else if (designerContent.AttachedObject is ISupportsIDName && designerContent.AttachedObject != null)
+                    else if (designerContent.AttachedObject is ViewModels.ISupportsIDName && designerContent.AttachedObject != null)
                     {
-                        linkGuid = (designerContent.AttachedObject as ISupportsIDName).ID;
+                        linkGuid = (designerContent.AttachedObject as ViewModels.ISupportsIDName).ID;
                     }
                     else if (designerContent is DesignerNote)
                     {
@@ -236,7 +236,7 @@ namespace PelneRex.Resonance.ClientFramework.Designer
         /// retired icons load with the new ones.
         /// </summary>
         [Localizable(false)]
-        private static readonly Dictionary<string, string> ImageMigrationList = new Dictionary<string, string>() { { "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/database_64.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/batch_activity_64.png" }, { "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/headphones_64.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/trigger_operational_64.png" }, { "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/speech_balloon_64.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/interactive_activity_64.png" }, { "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/copy_next_64.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/export_activity_64.png" }, { "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/export_database_64.png", "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data_transfer_64.png" } };
+        private static readonly Dictionary<string, string> ImageMigrationList = new Dictionary<string, string>() { { "pack://application:,,,/PelneRex.Client;component/images/database_64.png", "pack://application:,,,/PelneRex.Client;component/images/batch_activity_64.png" }, { "pack://application:,,,/PelneRex.Client;component/images/headphones_64.png", "pack://application:,,,/PelneRex.Client;component/images/trigger_operational_64.png" }, { "pack://application:,,,/PelneRex.Client;component/images/speech_balloon_64.png", "pack://application:,,,/PelneRex.Client;component/images/interactive_activity_64.png" }, { "pack://application:,,,/PelneRex.Client;component/images/copy_next_64.png", "pack://application:,,,/PelneRex.Client;component/images/export_activity_64.png" }, { "pack://application:,,,/PelneRex.Client;component/images/export_database_64.png", "pack://application:,,,/PelneRex.Client;component/images/data_transfer_64.png" } };
 
 
         /// <summary>

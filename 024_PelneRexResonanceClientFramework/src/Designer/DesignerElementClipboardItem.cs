@@ -85,8 +85,8 @@ namespace PelneRex.Resonance.ClientFramework.Designer
                 // Uses the parent element's canvas position, because the parent is what sits on
                 // the canvas.
                 designerElementInfo.Position = new Point(
-                    Canvas.GetLeft(parentContent),
-                    Canvas.GetTop(parentContent));
+                    Canvas.GetLeft((UIElement)parentContent),
+                    Canvas.GetTop((UIElement)parentContent));
                 if (!firstElementSeen)
                 {
                     firstElementSeen = true;

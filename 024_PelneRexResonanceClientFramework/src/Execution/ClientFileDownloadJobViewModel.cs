@@ -29,7 +29,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
          : base(jobSummary, true, schedulePostActivity, false, true, true)
         {
             PostActivityName = "Download";
-            ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/window_64.png";
+            ViewResultsIcon = "/PelneRex.Client;component/images/window_64.png";
             ViewResultsDescription = PelneRex.Client.Globalization.Shared.Download;
         }
 
@@ -68,7 +68,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                     {
                         // Remote assets are not handled in this branch. When they carry a
                         // content-management item, the else-if below handles them.
-                        if (typedResults.SourceFile != null && typedResults.SourceFile.LocationType != AssetLocation.Remote)
+                        if (typedResults.SourceFile != null && typedResults.SourceFile.LocationType != AssetLocation.ExternalContentLocation)
                         {
                             this._fullExportFileAsset = typedResults.SourceFile;
 
@@ -76,7 +76,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             // unchanged, so "open folder" is not offered.
                             if (!String.IsNullOrEmpty(this.ExportFilePath))
                             {
-                                if (this._fullExportFileAsset.LocationType == AssetLocation.LocalMachine)
+                                if (this._fullExportFileAsset.LocationType == AssetLocation.ResonanceServer)
                                 {
                                     // A network download needs both IDs, because it is addressed
                                     // by the workflow instance and the activity, not by a folder.
@@ -92,7 +92,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                             this._fullExportFileAsset.FileName, 
                                             this.ExportFilePath);
                                         this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.OpenFolder;
-                                        this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+                                        this.ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
                                         this.HasResults = true;
                                     }
                                     else if (typedResults.SourceFile.FolderID == null)
@@ -110,7 +110,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                         fioHelper.Download(fileName, destinationFile, typedResults.SourceFile.FolderConfigName, typedResults.SourceFile.FolderID.Value, true);
 
                                         this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.OpenFolder;
-                                        this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+                                        this.ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
                                         this.HasResults = true;
                                     }
                                 }
@@ -129,7 +129,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                             {
                                                 UseBasicFTP = this._fullExportFileAsset.UseBasicFTP,
                                                 Host = this._fullExportFileAsset.FTPHost,
-                                                PortNumber = this._fullExportFileAsset.FTPPortNumber == null ? (double?)null : (double)Convert.ToInt32(this._fullExportFileAsset.FTPPortNumber),
+                                                PortNumber = this._fullExportFileAsset.FTPPortNumber == null ? (int?)null : Convert.ToInt32(this._fullExportFileAsset.FTPPortNumber),
                                                 UserName = this._fullExportFileAsset.FTPUserName,
                                                 Password = this._fullExportFileAsset.FTPPassword,
                                                 FTPProtocol = this._fullExportFileAsset.FTPProtocol,
@@ -145,7 +145,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                     }
 
                                     this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.OpenFolder;
-                                    this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+                                    this.ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
                                     this.HasResults = true;
                                 }
                             }
@@ -203,7 +203,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
 
                             // Update UI state.
                             this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.OpenFolder;
-                            this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+                            this.ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
                             this.HasResults = true;
                         }
                         else

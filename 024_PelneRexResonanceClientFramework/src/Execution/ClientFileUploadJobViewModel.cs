@@ -56,7 +56,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                     DestinationFolder = typedResults.DestinationFolder,
                                     FileName = typedResults.DestinationFileName,
                                     IsPubliclyAccessible = typedResults.IsPublicyAccessible,
-                                    IsZipFile = FileCompression.IsZipFile(new FileInfo(typedResults.SourceFileName).Extension)
+                                    IsZipFile = PelneRex.Resonance.Process.ClientJobs.FileCompression.IsZipFile(new FileInfo(typedResults.SourceFileName).Extension)
                                 };
                                 FileStreamAPIService.UploadExternalFileStream(args, fs);
                             }

@@ -16,7 +16,6 @@ using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.SelectionRules.Execution;
 using PelneRex.Resonance.SelectionRules.Criterion;
-using PelneRex.Resonance.SelectionRules.Tests;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
@@ -32,6 +31,7 @@ using Client = PelneRex.Client.Globalization;
 
 namespace PelneRex.Resonance.ClientFramework.Execution
 {
+    using Client = global::PelneRex.Client.Globalization;
     public static class ClientJobHelper
     {
         /// <summary>
@@ -140,7 +140,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         await Task.Delay(2000);
                         jobSummary = await ClientJobService.GetClientJobStatusAsync(requestResults.JobID.Value);
                     }
-                    while (jobSummary.Status == ClientJobStatus.Submitted || jobSummary.Status == ClientJobStatus.Running);
+                    while (jobSummary.Status == ClientJobStatus.WaitingExecution || jobSummary.Status == ClientJobStatus.Executing);
 
                     if (jobSummary.Status == ClientJobStatus.Completed)
                     {
@@ -232,8 +232,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             // Check the status of the job
                             jobSummary = await ClientJobService.GetClientJobStatusAsync(submittedJob.JobSummary.JobID);
                         }
-                        while (jobSummary.Status == ClientJobStatus.Submitted ||
-                               jobSummary.Status == ClientJobStatus.Running);
+                        while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                               jobSummary.Status == ClientJobStatus.Executing);
 
                         if (jobSummary.Status == ClientJobStatus.Completed)
                         {
@@ -331,8 +331,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             // Check the status of the job
                             jobSummary = await ClientJobService.GetClientJobStatusAsync(submittedJob.JobSummary.JobID);
                         }
-                        while (jobSummary.Status == ClientJobStatus.Submitted ||
-                               jobSummary.Status == ClientJobStatus.Running);
+                        while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                               jobSummary.Status == ClientJobStatus.Executing);
 
                         if (jobSummary.Status == ClientJobStatus.Completed)
                         {
@@ -427,8 +427,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             // Check the status of the job
                             jobSummary = await ClientJobService.GetClientJobStatusAsync(submittedJob.JobSummary.JobID);
                         }
-                        while (jobSummary.Status == ClientJobStatus.Submitted ||
-                               jobSummary.Status == ClientJobStatus.Running);
+                        while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                               jobSummary.Status == ClientJobStatus.Executing);
 
                         if (jobSummary.Status == ClientJobStatus.Completed)
                         {
@@ -524,8 +524,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             // Check the status of the job
                             jobSummary = await ClientJobService.GetClientJobStatusAsync(submittedJob.JobSummary.JobID);
                         }
-                        while (jobSummary.Status == ClientJobStatus.Submitted ||
-                               jobSummary.Status == ClientJobStatus.Running);
+                        while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                               jobSummary.Status == ClientJobStatus.Executing);
 
                         if (jobSummary.Status == ClientJobStatus.Completed)
                         {
@@ -616,8 +616,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         // Check the status of the job
                         jobSummary = await ClientJobService.GetClientJobStatusAsync(submittedJob.JobSummary.JobID);
                     }
-                    while (jobSummary.Status == ClientJobStatus.Submitted ||
-                           jobSummary.Status == ClientJobStatus.Running);
+                    while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                           jobSummary.Status == ClientJobStatus.Executing);
 
                     if (jobSummary.Status == ClientJobStatus.Completed)
                     {
@@ -699,8 +699,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         // Check the status of the job
                         jobSummary = await ClientJobService.GetClientJobStatusAsync(submittedJob.JobSummary.JobID);
                     }
-                    while (jobSummary.Status == ClientJobStatus.Submitted ||
-                           jobSummary.Status == ClientJobStatus.Running);
+                    while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                           jobSummary.Status == ClientJobStatus.Executing);
 
                     if (jobSummary.Status == ClientJobStatus.Completed)
                     {
@@ -785,8 +785,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         // Check the status of the job
                         jobSummary = await ClientJobService.GetClientJobStatusAsync(submittedJob.JobSummary.JobID);
                     }
-                    while (jobSummary.Status == ClientJobStatus.Submitted ||
-                           jobSummary.Status == ClientJobStatus.Running);
+                    while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                           jobSummary.Status == ClientJobStatus.Executing);
 
                     if (jobSummary.Status == ClientJobStatus.Completed)
                     {
@@ -878,8 +878,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         // Check the status of the job
                         jobSummary = await ClientJobService.GetClientJobStatusAsync(submittedJob.JobSummary.JobID);
                     }
-                    while (jobSummary.Status == ClientJobStatus.Submitted ||
-                           jobSummary.Status == ClientJobStatus.Running);
+                    while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                           jobSummary.Status == ClientJobStatus.Executing);
 
                     if (jobSummary.Status == ClientJobStatus.Completed)
                     {
@@ -957,8 +957,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         await Task.Delay(2000);
                         jobSummary = await ClientJobService.GetClientJobStatusAsync(submittedJob.JobSummary.JobID);
                     }
-                    while (jobSummary.Status == ClientJobStatus.Submitted ||
-                           jobSummary.Status == ClientJobStatus.Running);
+                    while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                           jobSummary.Status == ClientJobStatus.Executing);
 
                     if (jobSummary.Status == ClientJobStatus.Completed)
                     {
@@ -1025,8 +1025,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         Thread.Sleep(2000);
                         jobSummary = ClientJobService.GetClientJobStatus(submittedJob.JobSummary.JobID);
                     }
-                    while (jobSummary.Status == ClientJobStatus.Submitted ||
-                           jobSummary.Status == ClientJobStatus.Running);
+                    while (jobSummary.Status == ClientJobStatus.WaitingExecution ||
+                           jobSummary.Status == ClientJobStatus.Executing);
 
                     if (jobSummary.Status == ClientJobStatus.Completed)
                     {
@@ -1117,7 +1117,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                     // resets them if submission fails or returns null.
                     foreach (var list in managedLists)
                     {
-                        list.LoadStatus = ListState.Loading;
+                        list.LoadStatus = ListState.LoadRequested;
                     }
 
                     // Submit the job to the WebAPI via the ClientJobService
@@ -1185,7 +1185,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 ClientJobSummary? jobSummary = ClientJobService.GetClientJobStatus(submittedJob.JobSummary.JobID);
                 // Polling stops once the job leaves Submitted/Running or the 24 hour deadline
                 // passes. At 2 seconds per poll, that is at most about 43,200 status requests.
-                while ((jobSummary.Status == ClientJobStatus.Submitted || jobSummary.Status == ClientJobStatus.Running) && DateTime.Now < endTime)
+                while ((jobSummary.Status == ClientJobStatus.WaitingExecution || jobSummary.Status == ClientJobStatus.Executing) && DateTime.Now < endTime)
                 {
                     Thread.Sleep(2000);
                     jobSummary = ClientJobService.GetClientJobStatus(submittedJob.JobSummary.JobID);

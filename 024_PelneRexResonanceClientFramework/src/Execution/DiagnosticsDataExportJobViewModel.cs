@@ -10,6 +10,8 @@ using System.Diagnostics;
 
 namespace PelneRex.Resonance.ClientFramework.Execution
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// View model for a finished diagnostics export job. Execution downloads the exported file to
     /// ExportFileWithPath, and viewing results opens that file.
@@ -21,7 +23,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
         public DiagnosticsDataExportJobViewModel(ClientJobSummary jobSummary, bool schedulePostActivity) : base(jobSummary, true, schedulePostActivity, false, false, true)
         {
             PostActivityName = "Download";
-            ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/window_64.png";
+            ViewResultsIcon = "/PelneRex.Client;component/images/window_64.png";
             ViewResultsDescription = Client.Globalization.Shared.Download;
             IsPercentCompleteSupported = true;
         }
@@ -114,7 +116,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                 // After a successful download, the view-results entry is
                                 // relabelled with the open-folder text and icon.
                                 ViewResultsDescription = Client.Globalization.Shared.OpenFolder;
-                                ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+                                ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
                                 HasResults = true;
                             }
                         }

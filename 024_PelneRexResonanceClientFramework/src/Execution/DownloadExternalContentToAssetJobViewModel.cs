@@ -10,6 +10,8 @@ using System.Windows;
 
 namespace PelneRex.Resonance.ClientFramework.Execution
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// View model for a job that downloads external content into an asset. When the job finishes,
     /// the destination folder is refreshed. Viewing results opens the downloaded file.
@@ -18,7 +20,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
     {
         public DownloadExternalContentToAssetJobViewModel(ClientJobSummary jobSummary, bool schedulePostActivity) : base(jobSummary, true, schedulePostActivity, true, false, true)
         {
-            ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/window_64.png";
+            ViewResultsIcon = "/PelneRex.Client;component/images/window_64.png";
             ViewResultsDescription = Client.Globalization.Shared.OpenAsset;
         }
 

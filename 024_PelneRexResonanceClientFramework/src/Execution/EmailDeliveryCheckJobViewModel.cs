@@ -9,6 +9,7 @@ using System.Windows.Input;
 
 namespace PelneRex.Resonance.ClientFramework.Execution
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// View model for an e-mail delivery check job. No execution step is defined here; results are
     /// read from the server only when the user views them.

@@ -22,6 +22,7 @@ using Telerik.Windows.Controls.MaskedInput;
 
 namespace PelneRex.Resonance.ClientFramework.Execution
 {
+    using Shared = global::PelneRex.Client.Globalization.Shared;
     /// <summary>
     /// A panel that will allow the user to Test Send the current email offer
     /// </summary>
@@ -157,14 +158,14 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 // Let's make sure the offer has been saved (otherwise we won't have the correct object IDs available)
                 if (offerTemplate.AssociatedOffer.PersistanceState != ePersistanceState.Unchanged)
                 {
-                    RPDialog.Show(Shared.SendTestEmail, Shared.CurrentOfferMustBeSavedBeforeTestEmailsCanBeSent, icon: MessageBoxImage.Information);
+                    RPDialog.Show(Shared.SendTestEmail, Shared.CurrentOfferMustBeSavedBeforeTestEmailsCanBeSent, dialogImage: MessageBoxImage.Information);
                     return false;
                 }
 
                 // Make sure the order data is valid
                 if (offerTemplate.AssociatedOffer.IsValid == false)
                 {
-                    RPDialog.Show(Shared.SendTestEmail, Shared.CurrentOfferMustBeValidBeforeTestEmailsCanBeSent, icon: MessageBoxImage.Information);
+                    RPDialog.Show(Shared.SendTestEmail, Shared.CurrentOfferMustBeValidBeforeTestEmailsCanBeSent, dialogImage: MessageBoxImage.Information);
                     return false;
                 }
 
@@ -174,7 +175,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 // dialog.
                 if (availableChannels == null || availableChannels.Count == 0)
                 {
-                    RPDialog.Show(Shared.SendTestEmail, Shared.ThereAreNoChannelsConfiguredToSendTestEmailMessage, icon: MessageBoxImage.Information);
+                    RPDialog.Show(Shared.SendTestEmail, Shared.ThereAreNoChannelsConfiguredToSendTestEmailMessage, dialogImage: MessageBoxImage.Information);
                     return false;
                 }
 
@@ -336,7 +337,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 }
 
                 // Create a new Operational Trigger for the specified Channel
-                IOffer offer = new Offer()
+                Offer offer = new Offer()
                 {
                     Name = Shared.TestSend,
                 };
@@ -428,15 +429,15 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                     // This is not a simple send
                     switch (emailTemplate.ContentMode)
                     {
-                        case MultiPartMode.HtmlContent:
+                        case MultiPartMode.HTMLOnly:
                             description.Add(Shared.EmailsWillBeSentForHTMLOnlyContent);
                             break;
 
-                        case MultiPartMode.PlainText:
+                        case MultiPartMode.TextOnly:
                             description.Add(Shared.EmailsWillBeSentForTheTextOnlyContent);
                             break;
 
-                        case MultiPartMode.Both:
+                        case MultiPartMode.MultiPart:
                             description.Add(Shared.SeparateEmailsWillBeSentForTextOnlyAndHtmlContent);
                             break;
                     }
@@ -449,7 +450,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                     description,
                     Shared.ClickOkToSendTestEmailMessage,
                     MessageBoxButton.OKCancel, 
-                    icon: MessageBoxImage.Information);
+                    dialogImage: MessageBoxImage.Information);
             
                 // Did the user confirm the send test (did they click 'OK' or ENTER)
                 if (result == MessageBoxResult.OK)
@@ -526,8 +527,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         {
                             // Special handling for multi-part email Test Sends
                             // Check if we need to do the Text send
-                            if (emailTemplate.ContentMode == MultiPartMode.PlainText ||
-                                emailTemplate.ContentMode == MultiPartMode.Both)
+                            if (emailTemplate.ContentMode == MultiPartMode.TextOnly ||
+                                emailTemplate.ContentMode == MultiPartMode.MultiPart)
                             {
                                 TestSendDefinition testDefinition = new TestSendDefinition()
                                 {
@@ -560,8 +561,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             }
 
                             // Check if we need to do the HTML send
-                            if (emailTemplate.ContentMode == MultiPartMode.HtmlContent ||
-                                emailTemplate.ContentMode == MultiPartMode.Both)
+                            if (emailTemplate.ContentMode == MultiPartMode.HTMLOnly ||
+                                emailTemplate.ContentMode == MultiPartMode.MultiPart)
                             {
                                 TestSendDefinition testDefinition2 = new TestSendDefinition()
                                 {

@@ -22,7 +22,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 base(jobSummary, false, schedulePostActivity, true, false, true)
         {
             this.ViewResultsDescription = "Copy JSON response to clipboard"; 
-            this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/copy_64.png";
+            this.ViewResultsIcon = "/PelneRex.Client;component/images/copy_64.png";
             this.PostActivityName = "Copy JSON response to clipboard";
         }
 

@@ -44,7 +44,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
             )
         {
             this.PostActivityName = "Download";
-            this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/window_64.png";
+            this.ViewResultsIcon = "/PelneRex.Client;component/images/window_64.png";
             this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.Download;
         }
 

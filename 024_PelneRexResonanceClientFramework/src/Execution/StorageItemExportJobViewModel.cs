@@ -44,7 +44,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
             )
         {
             this.PostActivityName = "Download";
-            this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+            this.ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
             this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.Download;
         }
 
@@ -135,7 +135,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                 this.PercentComplete = 100.0;
 
                                 this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.OpenFolder;
-                                this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+                                this.ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
                                 this.HasResults = true;
                             }
                             else

@@ -33,7 +33,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
             )
         {
             this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.CopyResultsToClipboard;
-            this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/copy_64.png";
+            this.ViewResultsIcon = "/PelneRex.Client;component/images/copy_64.png";
         }
 
         #region Virtual methods

@@ -46,7 +46,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
             )
         {
             this.PostActivityName = "Import";
-            this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/copy_64.png";
+            this.ViewResultsIcon = "/PelneRex.Client;component/images/copy_64.png";
             this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.CopyResultsToClipboard;
         }
 
@@ -92,10 +92,9 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         }
 
                         // Call import
-                        _lastResults = PelneRex.Resonance.ClientFramework.Services.StorageItemService.ImportFilesWithDependenciesFromText(newFolder: newFolder,
-                                                                                                                                           modifiedFileExistsBehavior: result.ModifiedFileExistsBehavior,
-                                                                                                                                           previousVersionFileExistsBehavior: result.PreviousVersionFileExistsBehavior,
-                                                                                                                                           overrideProgressCallbackID: null);
+                        _lastResults = PelneRex.Resonance.ClientFramework.Services.StorageItemService.ImportFilesWithDependenciesFromText(newFolder,
+                                                                                                                                           result.ModifiedFileExistsBehavior,
+                                                                                                                                           result.PreviousVersionFileExistsBehavior);
 
                         // Schedule validate channels on server
                         var channelSettings = _lastResults.Where(res => res.FileType != null && res.FileType.Equals("Channels")).FirstOrDefault();
@@ -110,9 +109,8 @@ namespace PelneRex.Resonance.ClientFramework.Execution
 
                             // Channel validation runs as its own server job against the imported
                             // channel file.
-                            PelneRex.Resonance.ClientFramework.Services.ClientJobService.SubmitClientJob(fileID: channelFileToValidate,
-                                                                                                          launchMetadata: definition.GetXML(),
-                                                                                                          writeToClientEventLog: false);
+                            PelneRex.Resonance.ClientFramework.Services.ClientJobService.SubmitClientJob(channelFileToValidate,
+                                                                                                          definition.GetXML());
 
                             // Also need to update the channel tasks now so we can refresh the user with the new channels.
                             PelneRex.Resonance.ClientFramework.Services.OperationsAPIService.UpdateChannelTasks();

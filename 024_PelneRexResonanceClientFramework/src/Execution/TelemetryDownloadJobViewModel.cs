@@ -44,7 +44,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
             )
         {
             this.PostActivityName ="Download";
-            this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/window_64.png";
+            this.ViewResultsIcon = "/PelneRex.Client;component/images/window_64.png";
             this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.Download;
             // Unlike the similar view models, this one turns off re-execution from the start.
             this.CanReExecutePostActivity = false;
@@ -96,7 +96,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             File.WriteAllBytes(this.ExportFilePath, attachment);
 
                             this.ViewResultsDescription = PelneRex.Client.Globalization.Shared.OpenFolder;
-                            this.ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+                            this.ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
                             this.HasResults = true;
                         }
                         else

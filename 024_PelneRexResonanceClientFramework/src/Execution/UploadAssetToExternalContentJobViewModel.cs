@@ -18,7 +18,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
         public UploadAssetToExternalContentJobViewModel(global::PelneRex.Resonance.ClientJobs.ClientJobSummary jobSummary, bool schedulePostActivity)
             : base(jobSummary, true, schedulePostActivity, true, false, false)
         {
-            ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/files_64.png";
+            ViewResultsIcon = "/PelneRex.Client;component/images/files_64.png";
             PostActivityName = "Folder refresh";
             ViewResultsDescription = PelneRex.Client.Globalization.Shared.ViewExternalFileLocation;
         }

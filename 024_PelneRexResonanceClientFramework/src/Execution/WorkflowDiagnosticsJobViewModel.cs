@@ -25,7 +25,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
             : base(jobSummary, true, schedulePostActivity, false, true, true)
         {
             PostActivityName = "Download";
-            ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+            ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
             ViewResultsDescription = PelneRex.Client.Globalization.Shared.OpenFileLocation;
         }
 
@@ -80,7 +80,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                 // The description and icon are set again so that view shows the
                                 // file location after the download.
                                 ViewResultsDescription = PelneRex.Client.Globalization.Shared.OpenFileLocation;
-                                ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/folder_64.png";
+                                ViewResultsIcon = "/PelneRex.Client;component/images/folder_64.png";
                                 HasResults = true;
                             }
                             else

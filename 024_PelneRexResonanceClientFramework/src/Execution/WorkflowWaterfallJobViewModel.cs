@@ -1,6 +1,7 @@
 using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.Helpers;
+using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -22,7 +23,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
             : base(jobSummary, true, schedulePostActivity, false, true, true)
         {
             PostActivityName = "Download";
-            ViewResultsIcon = "/PelneRex.Resonance.ClientFramework;component/images/window_64.png";
+            ViewResultsIcon = "/PelneRex.Client;component/images/window_64.png";
             ViewResultsDescription = PelneRex.Client.Globalization.Shared.Download;
         }
 

@@ -1,6 +1,7 @@
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Resonance.Process.Interactions.Workflow;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -307,7 +307,7 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
                             factory.SetValue(TextBlock.TextTrimmingProperty, System.Windows.TextTrimming.CharacterEllipsis);
 
                             // Numbers are right-aligned so their digits line up across rows.
-                            if (column.DataType == ColumnDataType.DecimalType || column.DataType == ColumnDataType.IntegerType)
+                            if (column.DataType == ColumnDataType.Decimal || column.DataType == ColumnDataType.Integer)
                             {
                                 factory.SetValue(TextBlock.TextAlignmentProperty, TextAlignment.Right);
                             }
@@ -318,7 +318,7 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
 
                             // Text columns never get the invalid style. Every other type turns red
                             // when its value is marked invalid, and the tooltip shows the reason.
-                            if (column.DataType != ColumnDataType.TextType)
+                            if (column.DataType != ColumnDataType.String)
                             {
                                 DataTrigger dataTrigger = new DataTrigger
                                 {
@@ -355,7 +355,7 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
         /// </summary>
         private int GetColumnWidthByDataType(ColumnDataType dataType)
         {
-            if (dataType == ColumnDataType.TextType)
+            if (dataType == ColumnDataType.String)
             {
                 return 200;
             }

@@ -68,7 +68,7 @@ namespace PelneRex.Resonance.ClientFramework.FileApproval
             }
         }
 
-        public virtual string Icon { get { return "/PelneRex.Resonance.ClientFramework;component/images/confirmation_64.png"; } }
+        public virtual string Icon { get { return "/PelneRex.Client;component/images/confirmation_64.png"; } }
 
         /// <summary>
         /// Subclasses that support creating objects must override this member and ObjectType; the

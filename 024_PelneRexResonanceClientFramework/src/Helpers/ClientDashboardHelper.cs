@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers;
+using Client = global::PelneRex.Client;
 
 /// <summary>
 /// Helper class for loading personalized dashboards and page part configurations

@@ -19,6 +19,7 @@ using System.Reflection;
 using System.Threading;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers;
+using Client = global::PelneRex.Client;
 
 /// <summary>
 /// Plugin management helper methods for the client
@@ -91,12 +92,12 @@ public class ClientPluginHelper
             else if (option.Key == "Configuration")
             {
                 pageHost.CurrentSession.RecentNavigations.Add(ClientPlugins.AdminTaskID);
-                pageHost.NavigateToPage("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/AdministrationPage.xaml", PageNavigationMode.FindExistingTab);
+                pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/AdministrationPage.xaml", PageNavigationMode.FindExistingTab);
             }
             else if (option.Key == "Operations")
             {
                 pageHost.CurrentSession.RecentNavigations.Add(ClientPlugins.OperationsTaskID);
-                pageHost.NavigateToPage("pack://application:,,,/PelneRex.Resonance.Client;component/Pages/OperationsPage.xaml", PageNavigationMode.FindExistingTab);
+                pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/OperationsPage.xaml", PageNavigationMode.FindExistingTab);
             }
             else
             {
@@ -478,7 +479,7 @@ public class ClientPluginHelper
         }
         catch (System.Exception ex)
         {
-            installer.DownloadState = AssemblyDownloadState.Failed;
+            installer.DownloadState = AssemblyDownloadState.FailedToDownload;
             installer.DownloadFailureMessage = ex.Message;
             LoggerHelper.HandleException(ex);
             return false;
@@ -521,7 +522,7 @@ public class ClientPluginHelper
         }
         catch (System.Exception ex)
         {
-            clientZip.DownloadState = AssemblyDownloadState.Failed;
+            clientZip.DownloadState = AssemblyDownloadState.FailedToDownload;
             clientZip.DownloadFailureMessage = ex.Message;
             LoggerHelper.HandleException(ex);
             return false;

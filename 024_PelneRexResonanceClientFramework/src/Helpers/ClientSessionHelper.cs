@@ -1,10 +1,10 @@
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Shared.Serialization;
 using System.Windows;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers;
+using Client = global::PelneRex.Client;
 
 /// <summary>
 /// Helper class for acquiring the current ClientSession object

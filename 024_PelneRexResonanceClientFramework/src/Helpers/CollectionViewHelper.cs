@@ -19,7 +19,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         /// <param name="propertyName">The property to sort on.</param>
         /// <param name="direction">The direction.</param>
         /// <exception cref="HelperPelneRexException">Failed to apply sorting to the source object provided.</exception>
-        public static void ApplySorting(object source, string propertyName, ListSortDirection direction)
+        public static void ApplySorting(this object source, string propertyName, ListSortDirection direction)
         {
             try
             {

@@ -530,13 +530,13 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     // The cache name is the image ID plus its format extension, with ".jpg" used
                     // when there is no format. The same ID always maps to the same file in this
                     // folder.
-                    var imgFileName = baseFolderName + "\\" + iImgFile.ID.ToString() + iImgFile.ImageFormat.GetExtension(".jpg");
+                    var imgFileName = baseFolderName + "\\" + iImgFile.ID.ToString() + PelneRex.Resonance.Process.Interactions.Offers.ContentHelper.GetExtension(iImgFile.ImageFormat, ".jpg");
                     string imgFileNameInRPURL = imgFileName;
                     if (string.IsNullOrWhiteSpace(folderMappingHostName) == false)
                     {
                         // With a host mapping, the browser is given an https URL under that host
                         // that points at the same file name, instead of the local path.
-                        imgFileNameInRPURL = $"https://{folderMappingHostName}/{iImgFile.ID.ToString()}{iImgFile.ImageFormat.GetExtension(".jpg")}";
+                        imgFileNameInRPURL = $"https://{folderMappingHostName}/{iImgFile.ID.ToString()}{PelneRex.Resonance.Process.Interactions.Offers.ContentHelper.GetExtension(iImgFile.ImageFormat, ".jpg")}";
                     }
 
                     // The type pattern applies to the whole 'or', so only config and resource
@@ -580,7 +580,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
                             // JPG is the fallback when the item carries no format, matching the
                             // ".jpg" extension used for the file name.
-                            ImageAssetFormat outFormat = ImageAssetFormat.JPG;
+                            ImageAssetFormat outFormat = ImageAssetFormat.jpeg;
                             if (iImgFile.ImageFormat != null)
                             {
                                 outFormat = ((ImageAssetFormat)iImgFile.ImageFormat);
@@ -830,22 +830,22 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 var ms = new MemoryStream(imageArray);
                 switch (format)
                 {
-                    case ImageAssetFormat.JPG:
+                    case ImageAssetFormat.jpeg:
                         // OnDemand decoding keeps reading from the memory stream, so the stream is
                         // left open for the life of the returned frame. Only the first frame is
                         // returned. An unknown format returns null.
                         var jpegDecoder = new JpegBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return jpegDecoder.Frames[0];
-                    case ImageAssetFormat.BMP:
+                    case ImageAssetFormat.bmp:
                         var bmpDecoder = new BmpBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return bmpDecoder.Frames[0];
-                    case ImageAssetFormat.TIF:
+                    case ImageAssetFormat.tiff:
                         var tiffDecoder = new TiffBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return tiffDecoder.Frames[0];
-                    case ImageAssetFormat.GIF:
+                    case ImageAssetFormat.gif:
                         var gifDecoder = new GifBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return gifDecoder.Frames[0];
-                    case ImageAssetFormat.PNG:
+                    case ImageAssetFormat.png:
                         var pngDecoder = new PngBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return pngDecoder.Frames[0];
                     default:
@@ -865,21 +865,21 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 var ms = new MemoryStream(imageArray);
                 switch (format)
                 {
-                    case StreamImageFormat.JPG:
+                    case StreamImageFormat.jpeg:
                         // This matches the ImageAssetFormat overload, but failures are logged
                         // before they are rethrown.
                         var jpegDecoder = new JpegBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return jpegDecoder.Frames[0];
-                    case StreamImageFormat.BMP:
+                    case StreamImageFormat.bmp:
                         var bmpDecoder = new BmpBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return bmpDecoder.Frames[0];
-                    case StreamImageFormat.TIF:
+                    case StreamImageFormat.tiff:
                         var tiffDecoder = new TiffBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return tiffDecoder.Frames[0];
-                    case StreamImageFormat.GIF:
+                    case StreamImageFormat.gif:
                         var gifDecoder = new GifBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return gifDecoder.Frames[0];
-                    case StreamImageFormat.PNG:
+                    case StreamImageFormat.png:
                         var pngDecoder = new PngBitmapDecoder(ms, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.OnDemand);
                         return pngDecoder.Frames[0];
                     default:
@@ -918,17 +918,17 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         {
             switch (format)
             {
-                case ImageAssetFormat.JPG:
+                case ImageAssetFormat.jpeg:
                     JpegBitmapEncoder jpegEncoder = new JpegBitmapEncoder();
                     jpegEncoder.Frames.Add(BitmapFrame.Create(image));
                     jpegEncoder.Save(imageStream);
                     break;
-                case ImageAssetFormat.BMP:
+                case ImageAssetFormat.bmp:
                     BmpBitmapEncoder bmpEncoder = new BmpBitmapEncoder();
                     bmpEncoder.Frames.Add(BitmapFrame.Create(image));
                     bmpEncoder.Save(imageStream);
                     break;
-                case ImageAssetFormat.TIF:
+                case ImageAssetFormat.tiff:
                     TiffBitmapEncoder tiffEncoder = new TiffBitmapEncoder();
                     // TIFF files are saved with Zip compression and PNG files with interlacing.
                     // Other formats use the encoder defaults.
@@ -936,12 +936,12 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     tiffEncoder.Frames.Add(BitmapFrame.Create(image));
                     tiffEncoder.Save(imageStream);
                     break;
-                case ImageAssetFormat.GIF:
+                case ImageAssetFormat.gif:
                     GifBitmapEncoder gifEncoder = new GifBitmapEncoder();
                     gifEncoder.Frames.Add(BitmapFrame.Create(image));
                     gifEncoder.Save(imageStream);
                     break;
-                case ImageAssetFormat.PNG:
+                case ImageAssetFormat.png:
                     PngBitmapEncoder pngEncoder = new PngBitmapEncoder();
                     pngEncoder.Interlace = PngInterlaceOption.On;
                     pngEncoder.Frames.Add(BitmapFrame.Create(image));

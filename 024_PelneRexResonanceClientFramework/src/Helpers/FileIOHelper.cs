@@ -1,17 +1,14 @@
 using Newtonsoft.Json;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Services;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.FileIO;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.StorageProvider;
 using System;
 using System.IO;
 using System.Net.Http;
@@ -83,7 +80,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 // copy.
                 if (useDecompression)
                 {
-                    var tempFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"ResonanceDownload");
+                    var tempFilePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), @"ResonanceDownload");
                     if (!Directory.Exists(tempFilePath))
                     {
                         Directory.CreateDirectory(tempFilePath);
@@ -137,12 +134,12 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     bool isFolder = false;
 
                     // A destination with an extension is always treated as a file. Only an
-                    // extensionless path is checked on disk, and File.GetAttributes throws if that
+                    // extensionless path is checked on disk, and System.IO.File.GetAttributes throws if that
                     // path does not exist yet.
                     string extension = Path.GetExtension(destinationPath);
                     if (string.IsNullOrEmpty(extension))
                     {
-                        FileAttributes attr = File.GetAttributes(destinationPath);
+                        FileAttributes attr = System.IO.File.GetAttributes(destinationPath);
                         isFolder = (attr & FileAttributes.Directory) == FileAttributes.Directory;
                     }
 
@@ -168,11 +165,11 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     // counts as successful.
                     try
                     {
-                        File.Delete(compressedFileLocation);
+                        System.IO.File.Delete(compressedFileLocation);
                     }
                     catch (Exception ex)
                     {
-                        System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + '.' + "Download" + Environment.NewLine + ex);
+                        System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + '.' + "Download" + System.Environment.NewLine + ex);
                     }
 
                 }
@@ -213,7 +210,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 string compressedFileLocation = string.Empty;
                 if (useDecompression)
                 {
-                    var tempFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"ResonanceDownload");
+                    var tempFilePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), @"ResonanceDownload");
                     if (!Directory.Exists(tempFilePath))
                     {
                         Directory.CreateDirectory(tempFilePath);
@@ -259,7 +256,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     string extension = Path.GetExtension(destinationPath);
                     if (string.IsNullOrEmpty(extension))
                     {
-                        FileAttributes attr = File.GetAttributes(destinationPath);
+                        FileAttributes attr = System.IO.File.GetAttributes(destinationPath);
                         isFolder = (attr & FileAttributes.Directory) == FileAttributes.Directory;
                     }
 
@@ -279,11 +276,11 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
                     try
                     {
-                        File.Delete(compressedFileLocation);
+                        System.IO.File.Delete(compressedFileLocation);
                     }
                     catch (Exception ex)
                     {
-                        System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + '.' + "Download" + Environment.NewLine + ex);
+                        System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + '.' + "Download" + System.Environment.NewLine + ex);
                     }
                 }
             }
@@ -326,7 +323,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 string compressedFileLocation = string.Empty;
                 if (useDecompression)
                 {
-                    string tempFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"ResonanceDownload");
+                    string tempFilePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), @"ResonanceDownload");
                     if (!Directory.Exists(tempFilePath))
                     {
                         Directory.CreateDirectory(tempFilePath);
@@ -371,13 +368,13 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
                     try
                     {
-                        File.Delete(compressedFileLocation);
+                        System.IO.File.Delete(compressedFileLocation);
                     }
                     catch (Exception ex)
                     {
                         // A failed cleanup is traced as an error here, where the other methods
                         // only warn.
-                        System.Diagnostics.Trace.TraceError(typeof(FileIOHelper).FullName + Environment.NewLine + ex);
+                        System.Diagnostics.Trace.TraceError(typeof(FileIOHelper).FullName + System.Environment.NewLine + ex);
                     }
                 }
             }
@@ -419,7 +416,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     if (compressFile)
                     {
                         FileCompressor = null;
-                        var tempFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"ResonanceUpload");
+                        var tempFilePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), @"ResonanceUpload");
                         var tempFileName = Path.Combine(tempFilePath, originalFile.Name + ".gz");
                         // The compressor is kept in a field so a cancel request can reach it while
                         // compression runs.
@@ -455,7 +452,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                                 // no data sent. Any other failed compression falls back to sending
                                 // the original file.
                                 if (FileCompressor.Status == StreamStatus.Cancelled ||
-                                    FileCompressor.Status == StreamStatus.Aborted)
+                                    FileCompressor.Status == StreamStatus.Cancelled)
                                 {
                                     FileCompressor = null;
                                     return StreamStatus.Cancelled;
@@ -496,13 +493,12 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     switch (UploadStreamWithProgress.Status)
                     {
                         case StreamStatus.Cancelled:
-                        case StreamStatus.Aborted:
                             UploadStreamWithProgress = null;
                             return status;
-                        case StreamStatus.Timeout:
+                        case StreamStatus.Failed:
                             UploadStreamWithProgress = null;
                             return status;
-                        case StreamStatus.Success:
+                        case StreamStatus.Completed:
                             if (_useCompression)
                             {
                                 // Reported only after a successful compressed upload, once the
@@ -521,7 +517,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                             }
                             catch (Exception ex)
                             {
-                                System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + '.' + "UploadFile" + Environment.NewLine + ex);
+                                System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + '.' + "UploadFile" + System.Environment.NewLine + ex);
                             }
 
                             break;
@@ -545,7 +541,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         }
                         catch (Exception ex)
                         {
-                            System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + Environment.NewLine + ex);
+                            System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + System.Environment.NewLine + ex);
                         }
                     }
 
@@ -555,7 +551,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
 
 
-                return StreamStatus.Success;
+                return StreamStatus.Completed;
             }
             catch (Exception ex)
             {
@@ -587,7 +583,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     if (compressFile)
                     {
                         FileCompressor = null;
-                        var tempFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"ResonanceUpload");
+                        var tempFilePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), @"ResonanceUpload");
                         var tempFileName = Path.Combine(tempFilePath, originalFile.Name + ".gz");
                         FileCompressor = new FileCompression(path, tempFileName);
                         FileCompressor.ProgressChanged += download_ProgressChanged;
@@ -611,7 +607,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                             else
                             {
                                 if (FileCompressor.Status == StreamStatus.Cancelled ||
-                                    FileCompressor.Status == StreamStatus.Aborted)
+                                    FileCompressor.Status == StreamStatus.Cancelled)
                                 {
                                     FileCompressor = null;
                                     return StreamStatus.Cancelled;
@@ -647,13 +643,12 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     switch (UploadStreamWithProgress.Status)
                     {
                         case StreamStatus.Cancelled:
-                        case StreamStatus.Aborted:
                             UploadStreamWithProgress = null;
                             return status;
-                        case StreamStatus.Timeout:
+                        case StreamStatus.Failed:
                             UploadStreamWithProgress = null;
                             return status;
-                        case StreamStatus.Success:
+                        case StreamStatus.Completed:
                             if (_useCompression)
                             {
                                 download_ProgressChanged(this, new ProgressChangedEventArgs(100, 0, FileDecompressed));
@@ -667,7 +662,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                             }
                             catch (Exception ex)
                             {
-                                System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + '.' + "UploadFile" + Environment.NewLine + ex);
+                                System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + '.' + "UploadFile" + System.Environment.NewLine + ex);
                             }
 
                             break;
@@ -688,13 +683,13 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         }
                         catch (Exception ex)
                         {
-                            System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + Environment.NewLine + ex);
+                            System.Diagnostics.Trace.TraceWarning(typeof(FileIOHelper).FullName + System.Environment.NewLine + ex);
                         }
                     }
 
                     throw;
                 }
-                return StreamStatus.Success;
+                return StreamStatus.Completed;
             }
             catch (Exception ex)
             {
@@ -715,12 +710,12 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 return false;
             }
             if (FileCompressor != null &&
-                FileCompressor.Status == StreamStatus.Working)
+                FileCompressor.Status == StreamStatus.Streaming)
             {
                 return true;
             }
             if (UploadStreamWithProgress != null &&
-                UploadStreamWithProgress.Status == StreamStatus.Working)
+                UploadStreamWithProgress.Status == StreamStatus.Streaming)
             {
                 return true;
             }
@@ -735,7 +730,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         {
             bool success = false;
             if (FileCompressor != null &&
-                FileCompressor.Status == StreamStatus.Working)
+                FileCompressor.Status == StreamStatus.Streaming)
             {
                 success = FileCompressor.RequestCancel();
             }

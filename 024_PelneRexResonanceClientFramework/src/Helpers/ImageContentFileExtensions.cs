@@ -39,7 +39,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 var imageStream = file.GetImageArray();
                 if (imageStream != null && imageStream.Length > 0)
                 {
-                    var format = ImageAssetFormat.PNG;
+                    var format = ImageAssetFormat.png;
                     // This null check comes after file has already been dereferenced, so a null
                     // file throws before reaching it.
                     if (file != null)
@@ -59,11 +59,11 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         // A stored format that fails to decode is retried as PNG; if that also
                         // fails, the first exception is rethrown so the caller sees the original
                         // format's error, not the PNG one.
-                        if (format != ImageAssetFormat.PNG)
+                        if (format != ImageAssetFormat.png)
                         {
                             try
                             {
-                                image = DigitalAssetHelper.FromImageStream(imageStream, ImageAssetFormat.PNG);
+                                image = DigitalAssetHelper.FromImageStream(imageStream, ImageAssetFormat.png);
                             }
                             catch (Exception)
                             {
@@ -116,7 +116,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     file.Image = image;
                     // The full image keeps the file's own format (PNG when unset), while the
                     // thumbnail below is always PNG, matching how GetThumbnailImage decodes it.
-                    file.ImageStream = DigitalAssetHelper.SaveImageStream(image, file.ImageFormat ?? ImageAssetFormat.PNG);
+                    file.ImageStream = DigitalAssetHelper.SaveImageStream(image, file.ImageFormat ?? ImageAssetFormat.png);
 
                     // Set the thumbnail image as well. Determine what percentage we need to resize it to, based
                     // on trying to get it under 100 pixels high and wide.
@@ -146,7 +146,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         // Downscale it to a thumbnail.
                         var thumbnail = new System.Windows.Media.Imaging.TransformedBitmap(image, new System.Windows.Media.ScaleTransform(zp3, zp3));
                         file.ThumbNail = thumbnail;
-                        file.ImageThumbnailStream = DigitalAssetHelper.SaveImageStream(thumbnail, ImageAssetFormat.PNG);
+                        file.ImageThumbnailStream = DigitalAssetHelper.SaveImageStream(thumbnail, ImageAssetFormat.png);
                     }
                 }
             }
@@ -174,7 +174,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 {
                     // Thumbnail bytes are always decoded as PNG, regardless of the file's
                     // ImageFormat.
-                    var img = DigitalAssetHelper.FromImageStream(file.ImageThumbnailStream, ImageAssetFormat.PNG);
+                    var img = DigitalAssetHelper.FromImageStream(file.ImageThumbnailStream, ImageAssetFormat.png);
                     file.ThumbNail = img;
                     return img;
                 }
@@ -206,7 +206,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
                 if (file?.MasterThumbnail?.Length > 0)
                 {
-                    BitmapSource img = DigitalAssetHelper.FromImageStream(file.MasterThumbnail, ImageAssetFormat.PNG);
+                    BitmapSource img = DigitalAssetHelper.FromImageStream(file.MasterThumbnail, ImageAssetFormat.png);
                     file.MasterThumbnailImage = img;
                     return img;
                 }
@@ -238,7 +238,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 else
                 {
                     file.MasterThumbnailImage = image;
-                    file.MasterThumbnail = DigitalAssetHelper.SaveImageStream(image, ImageAssetFormat.PNG);
+                    file.MasterThumbnail = DigitalAssetHelper.SaveImageStream(image, ImageAssetFormat.png);
                 }
             }
             catch (Exception ex)
@@ -264,7 +264,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
                 if (file.DynamicContentThumbnail?.Length > 0)
                 {
-                    BitmapSource img = DigitalAssetHelper.FromImageStream(file.DynamicContentThumbnail, ImageAssetFormat.PNG);
+                    BitmapSource img = DigitalAssetHelper.FromImageStream(file.DynamicContentThumbnail, ImageAssetFormat.png);
                     file.DynamicContentThumbnailImage = img;
                     return img;
                 }
@@ -296,7 +296,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 else
                 {
                     file.DynamicContentThumbnailImage = image;
-                    file.DynamicContentThumbnail = DigitalAssetHelper.SaveImageStream(image, ImageAssetFormat.PNG);
+                    file.DynamicContentThumbnail = DigitalAssetHelper.SaveImageStream(image, ImageAssetFormat.png);
                 }
             }
             catch (Exception ex)
@@ -468,7 +468,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 // An empty array is not treated as missing here and goes to the decoder.
                 if (file.IconArray != null)
                 {
-                    var image = DigitalAssetHelper.FromImageStream(file.IconArray, ImageAssetFormat.PNG);
+                    var image = DigitalAssetHelper.FromImageStream(file.IconArray, ImageAssetFormat.png);
                     file.Icon = image;
                     return image;
                 }
@@ -516,7 +516,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         image = new System.Windows.Media.Imaging.TransformedBitmap(image, new System.Windows.Media.ScaleTransform(scalingPlug, scalingPlug));
                     }
 
-                    file.IconArray = DigitalAssetHelper.SaveImageStream(image, ImageAssetFormat.PNG);
+                    file.IconArray = DigitalAssetHelper.SaveImageStream(image, ImageAssetFormat.png);
                     // The cached icon is the scaled bitmap, so it matches the stored bytes rather
                     // than the image passed in.
                     file.Icon = image;
@@ -614,7 +614,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
                 if (file.LayoutBackgroundRaw != null && file.LayoutBackgroundRaw.Length > 0)
                 {
-                    var img = DigitalAssetHelper.FromImageStream(file.LayoutBackgroundRaw, ImageAssetFormat.PNG);
+                    var img = DigitalAssetHelper.FromImageStream(file.LayoutBackgroundRaw, ImageAssetFormat.png);
                     file.LayoutBackground = img;
                     return img;
                 }
@@ -679,7 +679,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     }
                     else
                     {
-                        file.LayoutBackgroundRaw = DigitalAssetHelper.SaveImageStream(image, ImageAssetFormat.PNG);
+                        file.LayoutBackgroundRaw = DigitalAssetHelper.SaveImageStream(image, ImageAssetFormat.png);
                     }
                 }
             }

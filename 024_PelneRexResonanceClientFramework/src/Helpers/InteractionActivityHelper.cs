@@ -12,7 +12,6 @@ using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.CustomerEngagement;
 using PelneRex.Resonance.Process.Interactions.Workflow;
-using PelneRex.Resonance.Process.Interactions.Workflow.ActivityModel;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.Shared.ExcelReporting;
@@ -39,85 +38,85 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             string haveImage;
             switch (activityType)
             {
-                case InteractionActivityType.Note:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/note_64.png";
+                case InteractionActivityType.DesignerNote:
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/note_64.png";
                     break;
                 case InteractionActivityType.Query:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data/play_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/data/play_64.png";
                     break;
                 case InteractionActivityType.QueryCached:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data/play_clock_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/data/play_clock_64.png";
                     break;
                 case InteractionActivityType.QueryRefreshed:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data/play_reload_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/data/play_reload_64.png";
                     break;
                 case InteractionActivityType.QueryAppend:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data/play_next_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/data/play_next_64.png";
                     break;
                 case InteractionActivityType.Trigger:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/trigger_operational_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/trigger_operational_64.png";
                     break;
                 case InteractionActivityType.BatchTask:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/batch_activity_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/batch_activity_64.png";
                     break;
                 case InteractionActivityType.Subprocess:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/interactive_activity_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/interactive_activity_64.png";
                     break;
                 case InteractionActivityType.QueryPausedAndRefreshed:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data/pause_reload_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/data/pause_reload_64.png";
                     break;
                 case InteractionActivityType.QueryPaused:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data/pause_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/data/pause_64.png";
                     break;
                 case InteractionActivityType.QueryStopped:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data/stop_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/data/stop_64.png";
                     break;
                 case InteractionActivityType.Export:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/export_activity_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/export_activity_64.png";
                     break;
                 case InteractionActivityType.Offer:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/offer_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/offer_64.png";
                     break;
                 case InteractionActivityType.TriggerCancel:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/template_mail_cancel_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/template_mail_cancel_64.png";
                     break;
                 case InteractionActivityType.FulfillmentInvoiceUpdate:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/invoice_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/invoice_64.png";
                     break;
                 case InteractionActivityType.Link:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/node_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/node_64.png";
                     break;
                 case InteractionActivityType.TriggerFlood:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/flood_mail_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/flood_mail_64.png";
                     break;
                 case InteractionActivityType.OfferDecision:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/offer_decision_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/offer_decision_64.png";
                     break;
                 case InteractionActivityType.FulfillmentList:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/messagelist_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/messagelist_64.png";
                     break;
                 case InteractionActivityType.OfferOperational:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/offer_operational_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/offer_operational_64.png";
                     break;
-                case InteractionActivityType.DataModelProject:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/dmproject_64.png";
+                case InteractionActivityType.DataManagementProject:
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/dmproject_64.png";
                     break;
                 case InteractionActivityType.JourneyReloadActivity:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/journeyactivity_next_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/journeyactivity_next_64.png";
                     break;
                 case InteractionActivityType.JourneyCachedActivity:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/journeyactivity_clock_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/journeyactivity_clock_64.png";
                     break;
                 case InteractionActivityType.JourneyRefreshActivity:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/journeyactivity_reload_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/journeyactivity_reload_64.png";
                     break;
 
                 case InteractionActivityType.JourneyTriggerActivity:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/data_transfer_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/data_transfer_64.png";
                     break;
 
                 default:
-                    haveImage = @"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/document_64.png";
+                    haveImage = @"pack://application:,,,/PelneRex.Client;component/images/document_64.png";
                     break;
             }
 
@@ -127,7 +126,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         /// <summary>
         /// Gets the additional channel execution ID on a channel result row
         /// </summary>
-        public static int? GetChannelExecutionID(ProcessInstance.ResultSet offerResultSet, ProcessInstance.ResultRow resultRow)
+        public static int? GetChannelExecutionID(Process.Base.ProcessInstance.ResultSet offerResultSet, Process.Base.ProcessInstance.ResultRow resultRow)
         {
             // Reads the "Channel Execution ID" value from the additional values on an offer result
             // row.
@@ -158,7 +157,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         /// Reads the "Supports Dynamic Content" flag from the additional values on an offer result
         /// row.
         /// </summary>
-        public static bool IsDynamicContentSupported(ProcessInstance.ResultSet offerResultSet, ProcessInstance.ResultRow resultRow)
+        public static bool IsDynamicContentSupported(Process.Base.ProcessInstance.ResultSet offerResultSet, Process.Base.ProcessInstance.ResultRow resultRow)
         {
             try
             {

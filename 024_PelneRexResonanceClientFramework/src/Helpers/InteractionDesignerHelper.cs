@@ -9,6 +9,7 @@ using PelneRex.Resonance.Process.WorkflowInteraction;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers
 {
+    using Shared = global::PelneRex.Client.Globalization.Shared;
     public class InteractionDesignerHelper
     {
         /// <summary>

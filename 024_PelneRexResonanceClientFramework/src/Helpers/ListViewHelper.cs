@@ -14,6 +14,7 @@ using PelneRex.Resonance.Process.SingleView;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers
 {
+    using Shared = global::PelneRex.Client.Globalization.Shared;
     public class ListViewHelper
     {
         public static void BindDatatableToResults(DataTable results, ListView destinationListView)
@@ -161,9 +162,9 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                                 // Only these numeric types are right aligned. Other types, or no
                                 // attribute at all, keep the default alignment.
                                 if (attribute.Attribute.DataType == Resonance.DatabaseObjects.ColumnDataType.Integer ||
-                                    attribute.Attribute.DataType == Resonance.DatabaseObjects.ColumnDataType.BigInt ||
-                                    attribute.Attribute.DataType == Resonance.DatabaseObjects.ColumnDataType.Bit ||
-                                    attribute.Attribute.DataType == Resonance.DatabaseObjects.ColumnDataType.Numeric)
+                                    attribute.Attribute.DataType == Resonance.DatabaseObjects.ColumnDataType.BigInteger ||
+                                    attribute.Attribute.DataType == Resonance.DatabaseObjects.ColumnDataType.Bool ||
+                                    attribute.Attribute.DataType == Resonance.DatabaseObjects.ColumnDataType.Decimal)
                                 {
                                     cellTemplateFactory.SetValue(TextBlock.TextAlignmentProperty, TextAlignment.Right);
                                 }

@@ -1,5 +1,4 @@
 using PelneRex.Client.Exceptions;
-using PelneRex.Client.Exceptions.ErrorCodes;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Shared.Lists;
 using PelneRex.Shared.ContentManagement;

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.ClientFramework.Common;
 using PelneRex.Resonance.Process.Planning;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Security;
@@ -7,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Helper methods for checking app permissions.
     /// </summary>

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Drawing;
 namespace PelneRex.Resonance.ClientFramework.Helpers
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Display and formatting helpers shared across the client.
     /// </summary>

@@ -1,6 +1,3 @@
-using PelneRex.Resonance.ClientFramework.Common;
-using PelneRex.Resonance.ClientFramework.SidebarViews;
-using PelneRex.Resonance.ClientFramework.Views;
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;

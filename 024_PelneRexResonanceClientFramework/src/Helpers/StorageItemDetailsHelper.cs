@@ -226,8 +226,8 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         if (dataflowTemplateDefinition.TransactionalDeduplicationPriorityField != null)
                         {
                             if (dataflowTemplateDefinition.TransactionalDeduplicationRule ==
-                                DataSampler.eDeduplicationRule.TakeMatchingRowFromPrioritySpecifiedTable
-                                || dataflowTemplateDefinition.TransactionalDeduplicationRule == DataSampler.eDeduplicationRule.TakeMatchingRowFromPrioritySpecifiedFields)
+                                DataSampler.eDeduplicationRule.AscendingPriorityField
+                                || dataflowTemplateDefinition.TransactionalDeduplicationRule == DataSampler.eDeduplicationRule.DescendingPriorityField)
                             {
                                 assetDetails.Add(new AssetSpecificDetails(nextFreeSpot++, "Transactional dedupe attribute", dataflowTemplateDefinition.TransactionalDeduplicationPriorityField.Name));
                             }
@@ -539,7 +539,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         {
                             if (!string.IsNullOrEmpty(metadataItem.Name))
                             {
-                                var value = metadataItem.Value;
+                                object value = metadataItem.Value;
                                 // A non-empty string that parses as a date is shown as a DateTime,
                                 // unless it also parses as a number, so numeric strings stay as
                                 // text.

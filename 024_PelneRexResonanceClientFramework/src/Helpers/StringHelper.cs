@@ -12,6 +12,7 @@ using System.Text.RegularExpressions;
 using System.Web;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers;
+using Shared = global::PelneRex.Client.Globalization.Shared;
 
 public partial class StringHelper
 {
@@ -182,7 +183,6 @@ public partial class StringHelper
         {
             case ColumnDataType.Date:
             case ColumnDataType.DateTime:
-            case ColumnDataType.DateTime2:
                 {
                     if (DateTime.TryParse(value, out var result3))
                     {
@@ -201,7 +201,7 @@ public partial class StringHelper
 
                     break;
                 }
-            case ColumnDataType.Int:
+            case ColumnDataType.Integer:
                 {
                     if (int.TryParse(value, out var result2))
                     {
@@ -210,7 +210,7 @@ public partial class StringHelper
 
                     break;
                 }
-            case ColumnDataType.BigInt:
+            case ColumnDataType.BigInteger:
                 {
                     if (long.TryParse(value, out var result5))
                     {
@@ -337,13 +337,13 @@ public partial class StringHelper
                         string text2 = null;
                         switch (recurrenceMultipleDaily.RecurrenceFrequency)
                         {
-                            case eRecurrenceMultipleDailyFrequency.Second:
+                            case eRecurrenceMultipleDailyFrequency.Seconds:
                                 text2 = "second";
                                 break;
-                            case eRecurrenceMultipleDailyFrequency.Minute:
+                            case eRecurrenceMultipleDailyFrequency.Minutes:
                                 text2 = "minute";
                                 break;
-                            case eRecurrenceMultipleDailyFrequency.Hour:
+                            case eRecurrenceMultipleDailyFrequency.Hours:
                                 text2 = "hour";
                                 break;
                         }
@@ -448,7 +448,7 @@ public partial class StringHelper
 
                     break;
                 }
-            case eRecurrenceType.NthWeekdayOfTheMonth:
+            case eRecurrenceType.TheNthDayOfEveryMonth:
                 {
                     if (recurrencePattern is RecurrenceNthWeekdayOfTheMonth { EveryNMonths: not null, ExecutionHour: not null, ExecutionMinute: not null } recurrenceNthWeekdayOfTheMonth)
                     {
@@ -470,7 +470,7 @@ public partial class StringHelper
                             eDayOfTheWeek.Friday => Shared.Friday, 
                             eDayOfTheWeek.Saturday => Shared.Saturday, 
                             eDayOfTheWeek.Sunday => Shared.Sunday, 
-                            eDayOfTheWeek.Weekday => Shared.Weekday, 
+                            eDayOfTheWeek.Workday => Shared.Weekday, 
                             eDayOfTheWeek.WeekendDay => Shared.WeekendDay, 
                             _ => recurrenceNthWeekdayOfTheMonth.DayOfTheWeek.ToString(), 
                         };
@@ -480,12 +480,12 @@ public partial class StringHelper
                         {
                             switch (recurrenceNthWeekdayOfTheMonth.DaysOffsetMode)
                             {
-                                case eOffsetMode.BackwardDays:
+                                case eOffsetMode.NDaysBefore:
                                     // An offset of 1, or any value below 2, is shown as a single
                                     // day: " offset by -1 day".
                                     text3 = ((recurrenceNthWeekdayOfTheMonth.DaysOffSet > 1) ? $" offset by -{recurrenceNthWeekdayOfTheMonth.DaysOffSet} days" : $" offset by {-1} day");
                                     break;
-                                case eOffsetMode.ForwardDays:
+                                case eOffsetMode.NDaysAfter:
                                     text3 = ((recurrenceNthWeekdayOfTheMonth.DaysOffSet > 1) ? $" offset by {recurrenceNthWeekdayOfTheMonth.DaysOffSet} days" : $" offset by {1} day");
                                     break;
                                 default:
@@ -514,23 +514,23 @@ public partial class StringHelper
         stringBuilder.Append(intervalAmount);
         switch (intervalType)
         {
-            case DatePart.Second:
+            case DatePart.Seconds:
                 // Only exactly 1 uses the singular, so 0 and -1 use the plural form.
                 stringBuilder.AppendFormat(" {0}", (intervalAmount == 1) ? Shared.Second : Shared.Seconds);
                 break;
-            case DatePart.Minute:
+            case DatePart.Minutes:
                 stringBuilder.AppendFormat(" {0}", (intervalAmount == 1) ? Shared.Minute : Shared.Minutes);
                 break;
-            case DatePart.Hour:
+            case DatePart.Hours:
                 stringBuilder.AppendFormat(" {0}", (intervalAmount == 1) ? Shared.Hour : Shared.Hours);
                 break;
-            case DatePart.Day:
+            case DatePart.Days:
                 stringBuilder.AppendFormat(" {0}", (intervalAmount == 1) ? Shared.Day : Shared.Days);
                 break;
-            case DatePart.DateOnly:
+            case DatePart.DaysIgnoreTime:
                 stringBuilder.AppendFormat(" {0} ({1})", (intervalAmount == 1) ? Shared.Day : Shared.Days, Shared.DateOnlyLowerCase);
                 break;
-            case DatePart.Month:
+            case DatePart.Months:
                 stringBuilder.AppendFormat(" {0}", (intervalAmount == 1) ? Shared.Month : Shared.Months);
                 break;
             case DatePart.Year:

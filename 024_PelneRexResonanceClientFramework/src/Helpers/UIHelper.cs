@@ -15,7 +15,6 @@ using System.Text;
 using System.Windows.Input;
 using System.Globalization;
 using System.Threading;
-using PelneRex.Globalization;
 using System.Windows.Media.Effects;
 using System.Windows.Shell;
 using PelneRex.Client.Exceptions;
@@ -28,10 +27,8 @@ using Telerik.Windows.Controls;
 using PelneRex.Resonance.DatabaseObjects;
 using System.IO.Packaging;
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Shared.Handlers;
+using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Storage;
 using Telerik.Windows.Controls.ChartView;
 using Window = System.Windows.Window;
@@ -41,7 +38,6 @@ using DrawingContext = System.Windows.Media.DrawingContext;
 using ColorConverter = System.Windows.Media.ColorConverter;
 using FlowDirection = System.Windows.FlowDirection;
 using Rectangle = System.Drawing.Rectangle;
-using PelneRex.Shared.Windows;
 using System.Windows.Interop;
 using PelneRex.Resonance.ClientFramework.Controls;
 
@@ -738,7 +734,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         /// Breadth-first per level: all direct children are checked before going into any of them,
         /// so a shallow match wins over a deeper one.
         /// </summary>
-        public static T? FindFirstChild<T>(FrameworkElement element) where T : FrameworkElement
+        public static T? FindFirstChild<T>(this FrameworkElement element) where T : FrameworkElement
         {
             int childCount = VisualTreeHelper.GetChildrenCount(element);
             var sub = new FrameworkElement[childCount];
@@ -770,7 +766,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             return default;
         }
 
-        public static T? FindFirstChild<T>(FrameworkElement element, string name) where T : FrameworkElement
+        public static T? FindFirstChild<T>(this FrameworkElement element, string name) where T : FrameworkElement
         {
             int childCount = VisualTreeHelper.GetChildrenCount(element);
             var sub = new FrameworkElement[childCount];
@@ -1046,7 +1042,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         /// Each value goes on its own line with indent spaces in front. The trailing line break is
         /// trimmed, and a null list gives an empty string.
         /// </summary>
-        public static string GetAsLines(List<string> values, int indent)
+        public static string GetAsLines(this List<string> values, int indent = 0)
         {
             try
             {
@@ -1115,7 +1111,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         /// Adds a space between a lowercase letter and the capital after it. "DataFlowName" becomes
         /// "Data Flow Name", while runs of capitals such as "SQLTable" are left alone.
         /// </summary>
-        public static string? SplitCamelCase(string text)
+        public static string? SplitCamelCase(this string text)
         {
             if (!string.IsNullOrEmpty(text))
             {
@@ -1138,10 +1134,10 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             {
                 return columnType switch
                 {
-                    ColumnDataType.Float or ColumnDataType.Numeric => typeof(double),
+                    ColumnDataType.Double or ColumnDataType.Decimal => typeof(double),
                     ColumnDataType.Integer => typeof(int),
-                    ColumnDataType.BigInt => typeof(long),
-                    ColumnDataType.Date or ColumnDataType.DateTime or ColumnDataType.VarDate => typeof(DateTime),
+                    ColumnDataType.BigInteger => typeof(long),
+                    ColumnDataType.Date or ColumnDataType.DateTime => typeof(DateTime),
                     _ => typeof(string),
                 };
             }
@@ -1348,10 +1344,35 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         #region Get Item By Type
 
         /// <summary>
+        /// Sets the combo box's width to fit its widest item (shown with the box's item template), plus
+        /// the box's padding and its drop-down button, so that the width does not change with the selection.
+        /// </summary>
+        public static void SetWidthFromItems(this ComboBox comboBox)
+        {
+            double widest = 0;
+            foreach (var item in comboBox.Items)
+            {
+                var container = new ComboBoxItem
+                {
+                    Content = item,
+                    ContentTemplate = comboBox.ItemTemplate,
+                    ContentTemplateSelector = comboBox.ItemTemplateSelector,
+                };
+                container.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                widest = Math.Max(widest, container.DesiredSize.Width);
+            }
+
+            if (widest > 0)
+            {
+                comboBox.Width = widest + comboBox.Padding.Left + comboBox.Padding.Right + SystemParameters.VerticalScrollBarWidth;
+            }
+        }
+
+        /// <summary>
         /// This method goes down the VisualTree of the provided element to find the Object
         /// that matches the Type passed in.
         /// </summary>
-        public static Visual? GetDescendantByType(Visual? element, Type type)
+        public static Visual? GetDescendantByType(this Visual? element, Type type)
         {
             if (element == null)
             {
@@ -1389,7 +1410,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         /// This method goes up the VisualTree to find the first element that matches the passed
         /// in type.
         /// </summary>
-        public static DependencyObject? GetParentByType(DependencyObject? element, Type type)
+        public static DependencyObject? GetParentByType(this DependencyObject? element, Type type)
         {
             if (element == null)
             {
@@ -1419,7 +1440,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             return null;
         }
 
-        public static T? GetParentByType<T>(DependencyObject? element) where T : DependencyObject
+        public static T? GetParentByType<T>(this DependencyObject? element) where T : DependencyObject
         {
             if (element == null)
             {
@@ -1675,7 +1696,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             {
                 button.Content = new ContentControl()
                 {
-                    Content = new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/" + image),
+                    Content = new Uri("pack://application:,,,/PelneRex.Client;component/images/" + image),
                     Style = (Style)target.FindResource("BrightImage"),
                     Height = 24,
                     Width = 24,
@@ -1685,7 +1706,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             {
                 button.Content = new Image()
                 {
-                    Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/" + image)),
+                    Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Client;component/images/" + image)),
                     Height=24
                 };
             }
@@ -2324,7 +2345,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
                 try
                 {
-                    Process.Start(psi);
+                    System.Diagnostics.Process.Start(psi);
                     return true;
                 }
                 catch (Win32Exception)

@@ -16,6 +16,7 @@ using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Static helpers for branding, stored user settings, map regions and default news feeds.
     /// Configured branding values win when set, and the built-in defaults are used otherwise.
@@ -82,7 +83,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
         public static string DefaultApplicationIcon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/logo/rp_boom_icon.ico"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/logo/rp_boom_icon.ico"; }
         }
 
         public static ImageSource ApplicationIconSource
@@ -95,7 +96,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
         public static string DefaultApplicationImage
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/logo/pelnerex_logo_light_large_new.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/logo/pelnerex_logo_light_large_new.png"; }
         }
 
         public static ImageSource ApplicationMainWindowIconSource
@@ -108,7 +109,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
         public static string DefaultApplicationLargeIconImage
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/logo/pelnerex_logo_dark_new.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/logo/pelnerex_logo_dark_new.png"; }
         }
 
         public static ImageSource ApplicationLargeIconImageSource
@@ -123,7 +124,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         
         public static string DefaultApplicationTitleImage
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/logo/pelnerex_logo_dark_new.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/logo/pelnerex_logo_dark_new.png"; }
         }
 
         public static ImageSource ApplicationTitleImageSource

@@ -3,6 +3,7 @@ using System.Windows;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// This listener runs a parameterless action for any weak event it receives, ignoring the
     /// sender and event args.

@@ -10,6 +10,8 @@ using System.Windows.Data;
 
 namespace PelneRex.Resonance.ClientFramework.OfferDesigner
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     public class OfferDesignerBase : ContentControl, IOfferTemplateDesigner, PelneRex.Shared.Plugins.IUserInterfacePlugin, INotifyPropertyChanged
     {
         #region Public Constructor
@@ -284,7 +286,7 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
 
                     string bindingpath = null;
                     Resonance.Process.Interactions.Offers.IOfferTemplate template = null;
-                    TextBoxBase textBox = null;
+                    System.Windows.Controls.Primitives.TextBoxBase textBox = null;
                     Resonance.Process.Interactions.Offers.ContentCell cell = null;
 
                     if (e.Source is TextBox)
@@ -720,7 +722,7 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
                 if (result != null)
                 {
                     /* Break up the data. */
-                    TextBoxBase textBox = null;
+                    System.Windows.Controls.Primitives.TextBoxBase textBox = null;
                     Resonance.Process.Interactions.Offers.IOfferTemplate template = null;
                     Resonance.Process.Interactions.Offers.ContentCell cell = null;
                     string bindingPath = null;

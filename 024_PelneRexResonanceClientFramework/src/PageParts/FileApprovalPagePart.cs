@@ -9,23 +9,22 @@ using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.ClientFramework.Storage;
-using PelneRex.Shared.FileApprovers;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared;
-using PelneRex.Client.StorageDevices;
 using System.Windows.Controls;
-using PelneRex.Shared.ErrorCodes;
-using PelneRex.Resonance.ClientFramework.Controls.UserInterests;
+using PelneRex.Shared.Exceptions;
 using System.Windows;
 
 namespace PelneRex.Resonance.ClientFramework.PageParts
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     [ResonancePlugin(
         "bd14a16c-2fa3-495d-81ff-d610e6bb2462",
         Type = "PagePart",
         TitleKey = "PelneRex.Client.Globalization.Shared.FileApproval",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/PageParts/FileApprovalPagePart.xaml",
+        XAMLFileName = "/PelneRex.Client;component/PageParts/FileApprovalPagePart.xaml",
         IsAdministrationRequired = false
         )]
     public partial class FileApprovalPagePart : PagePart
@@ -226,11 +225,11 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                             // The name check ignores case under the current culture.
                             if ((viewModel.ApprovalDetails.RequestingUser != null) && (viewModel.ApprovalDetails.RequestingUser.Equals(ClientSession.CurrentUsername, StringComparison.CurrentCultureIgnoreCase)))
                             {
-                                if ((viewModel.ApprovalDetails.CurrentState == ApprovalState.AwaitingApproval) || (viewModel.ApprovalDetails.CurrentState == ApprovalState.AwaitingReApproval))
+                                if ((viewModel.ApprovalDetails.CurrentState == ApprovalState.WaitingForApproval) || (viewModel.ApprovalDetails.CurrentState == ApprovalState.WaitingForApproval_PreviousVersionApproved))
                                 {
                                     WaitingFileApprovals.Add(viewModel);
                                 }
-                                else if ((viewModel.ApprovalDetails.CurrentState == ApprovalState.Approved) || (viewModel.ApprovalDetails.CurrentState == ApprovalState.Neutral) || (viewModel.ApprovalDetails.CurrentState == ApprovalState.Rejected))
+                                else if ((viewModel.ApprovalDetails.CurrentState == ApprovalState.Approved) || (viewModel.ApprovalDetails.CurrentState == ApprovalState.NotApproved) || (viewModel.ApprovalDetails.CurrentState == ApprovalState.ApprovalDenied))
                                 {
                                     CompleteFileApprovals.Add(viewModel);
                                 }
@@ -318,10 +317,10 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                         CurrentPage = 1,
                         States = new List<ApprovalState>()
                         {
-                            ApprovalState.AwaitingApproval,
-                            ApprovalState.AwaitingReApproval,
-                            ApprovalState.Rejected,
-                            ApprovalState.Neutral,
+                            ApprovalState.WaitingForApproval,
+                            ApprovalState.WaitingForApproval_PreviousVersionApproved,
+                            ApprovalState.ApprovalDenied,
+                            ApprovalState.NotApproved,
                             ApprovalState.Approved
                         },
                         IsCurrentUserToDoList = true,
@@ -398,7 +397,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
             });
             foreach (var result in results)
             {
-                result.ApprovalState = ApprovalState.AwaitingApproval;
+                result.ApprovalState = ApprovalState.WaitingForApproval;
                 this.ToApproveFileApprovals.Add(new FileApprovalViewModel(result));
             }
         }

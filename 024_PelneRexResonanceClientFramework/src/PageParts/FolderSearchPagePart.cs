@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PelneRex.Shared.Plugins;
+using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Shared.Storage;
 
 namespace PelneRex.Resonance.ClientFramework.PageParts
@@ -10,7 +11,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
         "04576c98-a12c-4697-ae3c-b912d805743e",
         Type = "PagePart",
         TitleKey = "PelneRex.Client.Globalization.Shared.FolderSearch",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/PageParts/FolderSearchPagePart.xaml",
+        XAMLFileName = "/PelneRex.Client;component/PageParts/FolderSearchPagePart.xaml",
         IsAdministrationRequired = false
         )]
     public partial class FolderSearchPagePart : PagePart
@@ -33,7 +34,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
 
             this.searchToolbox.Initialise(
                     PageHost.CurrentSession,
-                    "/PelneRex.Resonance.ClientFramework;component/PageParts/FolderSearchPagePart.xaml",
+                    "/PelneRex.Client;component/PageParts/FolderSearchPagePart.xaml",
                     rootFolders,
                     fileTypeNames);
 

@@ -29,7 +29,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
     [ResonancePlugin(
         "57e1796b-5fd7-4d99-b00e-f90cfead89f7",
         TitleKey = "PelneRex.Client.Globalization.Shared.Pulses",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/PageParts/PulseMessagePagePart.xaml",
+        XAMLFileName = "/PelneRex.Client;component/PageParts/PulseMessagePagePart.xaml",
         IsAdministrationRequired = false,
         Type = "PagePart"
     )]
@@ -275,8 +275,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                         Globalization.Shared.ConfirmDeletion,
                         Globalization.Shared.AreYouSureYouWantToDeleteSelectedPulse,
                         MessageBoxButton.OKCancel,
-                        headerErrorCode: null,
-                        image: MessageBoxImage.Information);
+                        dialogImage: MessageBoxImage.Information);
 
                 if (result == MessageBoxResult.OK)
                 {

@@ -1,11 +1,10 @@
 using PelneRex.Client.Exceptions;
-using PelneRex.Client.Globalization.Shared;
+using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Web.Http.Json;
 using System;
 using System.Threading.Tasks;
 using System.Windows;
@@ -18,7 +17,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
     /// <summary>
 	/// Interaction logic for RecentItemsPagePart.xaml
 	/// </summary>
-    [ResonancePlugin("ea39f626-a310-4ee8-9d0c-0065b56b4863", Type = "PagePart", TitleKey = "PelneRex.Client.Globalization.Shared.RecentItems", IsAdministrationRequired = false, XAMLFileName = @"/PelneRex.Resonance.ClientFramework;component/PageParts/RecentItemsPagePart.xaml")]
+    [ResonancePlugin("ea39f626-a310-4ee8-9d0c-0065b56b4863", Type = "PagePart", TitleKey = "PelneRex.Client.Globalization.Shared.RecentItems", IsAdministrationRequired = false, XAMLFileName = @"/PelneRex.Client;component/PageParts/RecentItemsPagePart.xaml")]
     public partial class RecentItemsPagePart : PagePart
     {
         /// <summary>
@@ -212,7 +211,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                     {
                         CurrentPage = 1,
                         PageSizeOverride = 20,
-                        ResultsOrder = SearchOrderBy.RecentlyCreated,
+                        ResultsOrder = SearchOrderBy.DateCreated,
                     };
 
                     var results = await StorageItemService.SearchFilesAsync(request);

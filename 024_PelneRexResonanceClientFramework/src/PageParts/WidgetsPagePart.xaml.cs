@@ -9,7 +9,6 @@ using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Resonance.ClientFramework.Widgets;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.ErrorCodes.Dc;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
@@ -18,8 +17,6 @@ using PelneRex.Resonance.SelectionRules;
 using PelneRex.Client.Exceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
-using PelneRex.Shared.Client.ErrorCode;
-using PelneRex.Shared.ErrorCodes.Session;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Personalization;
 using PelneRex.Shared.Plugins;
@@ -44,10 +41,11 @@ using PelneRex.Resonance.ClientFramework.Converters;
 
 namespace PelneRex.Resonance.ClientFramework.PageParts
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Interaction logic for WidgetsPagePart.xaml
     /// </summary>
-    [ResonancePlugin("63db3ebf-2230-4a3b-ab6e-6d836dec5a42", TitleKey = "PelneRex.Client.Globalization.Shared.Widgets", IsAdministrationRequired = false, Type = "PagePart", XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/PageParts/WidgetsPagePart.xaml")]
+    [ResonancePlugin("63db3ebf-2230-4a3b-ab6e-6d836dec5a42", TitleKey = "PelneRex.Client.Globalization.Shared.Widgets", IsAdministrationRequired = false, Type = "PagePart", XAMLFileName = "/PelneRex.Client;component/PageParts/WidgetsPagePart.xaml")]
     public partial class WidgetsPagePart : PagePart
     {
         /// <summary>
@@ -103,7 +101,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
 
         public static string PluginTypeName
         {
-            get { return "/PelneRex.Resonance.ClientFramework;component/PageParts/WidgetsPagePart.xaml"; }
+            get { return "/PelneRex.Client;component/PageParts/WidgetsPagePart.xaml"; }
         }
 
         public double WidgetHeight
@@ -838,7 +836,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
 
                     clientJobDetails.Summary = updatedSummary;
 
-                    if (updatedSummary.Status == ClientJobStatus.Successful || updatedSummary.Status == ClientJobStatus.Canceled)
+                    if (updatedSummary.Status == ClientJobStatus.Completed || updatedSummary.Status == ClientJobStatus.Canceled)
                     {
                         XElement results2 = PelneRex.Resonance.ClientFramework.Services.ClientJobService.GetClientJobResults(jobToRefresh.Summary.JobID, jobToRefresh.PageNumber, false);
                         if (results2 != null)
@@ -848,7 +846,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                             clientJobDetails.Results = results3;
                         }
                     }
-                    else if (updatedSummary.Status == ClientJobStatus.Error)
+                    else if (updatedSummary.Status == ClientJobStatus.Failed)
                     {
                         clientJobDetails.ClientJobLog = PelneRex.Resonance.ClientFramework.Services.ClientJobService.GetClientJobLog(jobToRefresh.Summary.JobID);
                     }
@@ -883,7 +881,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
 
                         if (widget != null)
                         {
-                            if (clientJobDetails.Summary.Status == ClientJobStatus.Successful || clientJobDetails.Summary.Status == ClientJobStatus.Canceled)
+                            if (clientJobDetails.Summary.Status == ClientJobStatus.Completed || clientJobDetails.Summary.Status == ClientJobStatus.Canceled)
                             {
                                 if (widget.ApplyAsyncResults(clientJobDetails.Summary, clientJobDetails.Results,
                                     clientJobDetails.Parameter))
@@ -894,7 +892,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                                     widget.SetIsRefreshing(false, clientJobDetails.Parameter);
                                 }
                             }
-                            else if (clientJobDetails.Summary.Status == ClientJobStatus.Error)
+                            else if (clientJobDetails.Summary.Status == ClientJobStatus.Failed)
                             {
                                 widget.SetIsRefreshing(false, clientJobDetails.Parameter);
                                 widget.AsyncRefreshFailed(clientJobDetails.Summary, clientJobDetails.ClientJobLog, clientJobDetails.Parameter);
@@ -906,8 +904,8 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                     // job has its results applied above but stays queued, so it is polled again on
                     // the next tick.
                     IEnumerable<int> jobsToRemove = clientJobDetailsList.Where(jobDetail =>
-                        jobDetail.Summary.Status == ClientJobStatus.Successful ||
-                        jobDetail.Summary.Status == ClientJobStatus.Error).Select(jobDetail => jobDetail.Summary.JobID);
+                        jobDetail.Summary.Status == ClientJobStatus.Completed ||
+                        jobDetail.Summary.Status == ClientJobStatus.Failed).Select(jobDetail => jobDetail.Summary.JobID);
 
                     foreach (int jobToRemove in jobsToRemove)
                     {
@@ -1173,7 +1171,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                 }
                 else if (e.Command == ResonanceCommands.SetWidgetSizeFitToWidth)
                 {
-                    (e.Parameter as WidgetControl).Widget.WidgetSize = WidgetSize.Fit;
+                    (e.Parameter as WidgetControl).Widget.WidgetSize = WidgetSize.FitToWidth;
                     SaveConfiguration();
                     RefreshPanelLayout();
                 }
@@ -1561,11 +1559,11 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
 
                                     // Category icons are chosen by comparing the localised title.
                                     // Other categories keep the task widget plugin icon.
-                                    if (widget.Title == PelneRex.Client.Globalization.Shared.Audience) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/audience_128.png"; }
-                                    else if (widget.Title == PelneRex.Client.Globalization.Shared.Content) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/content_128.png"; }
-                                    else if (widget.Title == PelneRex.Client.Globalization.Shared.Orchestration) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/orchestration_128.png"; }
-                                    else if (widget.Title == PelneRex.Client.Globalization.Shared.Reporting) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/reporting_128.png"; }
-                                    else if (widget.Title == PelneRex.Client.Globalization.Shared.Management) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/management_128.png"; }
+                                    if (widget.Title == PelneRex.Client.Globalization.Shared.Audience) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Client;component/images/altimages/audience_128.png"; }
+                                    else if (widget.Title == PelneRex.Client.Globalization.Shared.Content) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Client;component/images/altimages/content_128.png"; }
+                                    else if (widget.Title == PelneRex.Client.Globalization.Shared.Orchestration) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Client;component/images/altimages/orchestration_128.png"; }
+                                    else if (widget.Title == PelneRex.Client.Globalization.Shared.Reporting) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Client;component/images/altimages/reporting_128.png"; }
+                                    else if (widget.Title == PelneRex.Client.Globalization.Shared.Management) { taskWidgetCategoryIcon = "pack://application:,,,/PelneRex.Client;component/images/altimages/management_128.png"; }
 
                                     PreBuiltWidgets.Add(new PelneRex.Resonance.ClientFramework.ViewModels.ExtendedListItemViewModel() { Title = widget.Title, Description = PelneRex.Client.Globalization.Shared.TaskWidget, Icon = taskWidgetCategoryIcon, Tag = widget, Category = PelneRex.Client.Globalization.Shared.AddPreBuiltTasksWidget });
                                 }
@@ -1872,7 +1870,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                                 }
 
                                 // In case of Save As, that failed, restore saved object
-                                if (forceSaveAs && (saveObject.PersistanceState == Shared.Serialization.ePersistanceState.Modified) && (savedObject != saveObject))
+                                if (forceSaveAs && (saveObject.PersistanceState == Shared.Serialization.ePersistanceState.Edited) && (savedObject != saveObject))
                                     saveObject.RestoreSavePoint(CurrentSession.SessionObjects);
                             }
                         }
@@ -1982,7 +1980,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
             {
                 // Only rules in the Modified state are collected. Linked rules are walked
                 // recursively whatever their own state.
-                if (!rules.Contains(parentRule) && parentRule.PersistanceState == PelneRex.Shared.Serialization.ePersistanceState.Modified)
+                if (!rules.Contains(parentRule) && parentRule.PersistanceState == PelneRex.Shared.Serialization.ePersistanceState.Edited)
                     rules.Add(parentRule);
 
                 var dependentObjectsList = new List<DynamicDependendObject>();

@@ -33,7 +33,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/dashboard_128.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/altimages/dashboard_128.png";
             }
         }
         public override System.Windows.Media.Brush? SelectedTabBrush
@@ -47,7 +47,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/DashboardDesignerPage.xaml";
+                return "pack://application:,,,/PelneRex.Client;component/Pages/DashboardDesignerPage.xaml";
             }
         }
         public override bool CanUserAccess(User user)

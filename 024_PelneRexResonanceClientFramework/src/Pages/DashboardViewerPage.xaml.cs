@@ -28,7 +28,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
         {
             this.InitializeComponent();
 
-            _iconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/dashboard_128.png";
+            _iconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/dashboard_128.png";
         }
 
         #region Dependency Properties
@@ -133,7 +133,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/DashboardViewerPage.xaml";
+                return "pack://application:,,,/PelneRex.Client;component/Pages/DashboardViewerPage.xaml";
             }
         }
 

@@ -1,9 +1,7 @@
 using Microsoft.Win32;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.Properties;
 using PelneRex.Resonance.ClientFramework.Resources;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientFramework.Storage;
@@ -26,6 +24,7 @@ using System.Windows.Threading;
 
 namespace PelneRex.Resonance.ClientFramework.Pages
 {
+    using Globalization = global::PelneRex.Client.Globalization;
     public partial class ReportViewerPage : ClientPage
     {
         private readonly DispatcherTimer _waitTimer;
@@ -51,7 +50,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
         {
             InitializeComponent();
 
-            _iconImage = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/report_sub_128.png";
+            _iconImage = "pack://application:,,,/PelneRex.Client;component/images/altimages/report_sub_128.png";
 
             _waitTimer = new DispatcherTimer();
             _waitTimer.Interval = TimeSpan.FromSeconds(2.0);
@@ -184,7 +183,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
 
         public override string XamlFilename
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/ReportViewerPage.xaml"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/Pages/ReportViewerPage.xaml"; }
         }
 
         public override string ContextualHelpPageName
@@ -504,7 +503,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
                         Globalization.Shared.ReportValidation,
                         Globalization.Shared.ReportIsNotValidAndCannotBeSavedDueToTheFollowing + issues?.ToString(),
                         MessageBoxButton.OK,
-                        icon: MessageBoxImage.Information);
+                        dialogImage: MessageBoxImage.Information);
 
                     // Do not save.
                     return false;
@@ -524,7 +523,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
                 // Only an open edit copy with unsaved state needs a decision; with no edit copy,
                 // or a clean one, closing and cancelling go ahead.
                 if (CurrentEditReport != null &&
-                    CurrentEditReport.PersistanceState != ePersistanceState.Clean)
+                    CurrentEditReport.PersistanceState != ePersistanceState.Unchanged)
                 {
                     // On the recovery path no dialog is shown and closing always goes ahead; an
                     // invalid copy is dropped rather than stored, because saving it would fail.
@@ -543,7 +542,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
                                 Globalization.Shared.SaveChanges,
                                 string.Format(Globalization.Shared.DoYouWantToSaveChangesYouMadeToWithFormat, CurrentEditReport.Name),
                                 MessageBoxButton.YesNoCancel,
-                                icon: MessageBoxImage.Information))
+                                dialogImage: MessageBoxImage.Information))
                         {
                             case MessageBoxResult.Yes:
                                 // Closing goes ahead only if the save actually succeeded, so a

@@ -4,7 +4,6 @@ namespace PelneRex.Resonance.ClientFramework.Pulses
     using PelneRex.Client.Exceptions;
     using PelneRex.Shared;
     using PelneRex.Shared.Audit;
-    using PelneRex.Shared.ComponentModel;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
@@ -447,7 +446,7 @@ namespace PelneRex.Resonance.ClientFramework.Pulses
                     searchCriteria.Add(new SearchCriteria()
                     {
                         Field = SearchHelper.GetSearchField(searchFields, "PulseTimestamp"),
-                        Operator = ExpressionOperator.GreaterThan,
+                        Operator = ExpressionOperator.MoreThan,
                         Value = this._loadedDate,
                     });
                 }

@@ -1,5 +1,6 @@
 namespace PelneRex.Resonance.ClientFramework.Pulses
 {
+    using Client = global::PelneRex.Client;
     using PelneRex.Shared;
     using PelneRex.Shared.Personalization;
     using PelneRex.Shared.Storage;

@@ -7,7 +7,6 @@ using PelneRex.Shared;
 using PelneRex.Resonance.ClientFramework.PageParts;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.MODef;
 using Microsoft.Extensions.Logging;
 using System.Collections.ObjectModel;
 using System.Windows.Controls.Primitives;
@@ -17,19 +16,16 @@ using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Shared.Globalization;
 using PelneRex.Shared.Personalization;
-using PelneRex.Resonance.WebService;
 using PelneRex.Client.Globalization;
-using PelneRex.Common;
-using PelneRex.Resonance.Common;
 using System.Windows;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Shared.Audit.Mentions;
 using PelneRex.Client.Exceptions;
 using PelneRex.Shared.Exceptions;
-using PelneRex.ClientFramework.Common.Events.Controls;
 
 namespace PelneRex.Resonance.ClientFramework.Pulses
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// A pagepart model that shows messages people left on the pulse textmessage service.
     /// </summary>
@@ -179,7 +175,7 @@ namespace PelneRex.Resonance.ClientFramework.Pulses
                     MessageFilters.Add(new SearchCriteria
                     {
                         Field = SearchHelper.GetSearchField(searchFields, "PulseTimestamp"),
-                        Operator = ExpressionOperator.GreaterThanOrEqual,
+                        Operator = ExpressionOperator.MoreThanOrEqualTo,
                         Value = DateTime.Now.Subtract(TimeSpan.FromDays(durationInDays))
                     });
                 }

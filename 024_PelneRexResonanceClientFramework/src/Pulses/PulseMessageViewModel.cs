@@ -1,5 +1,4 @@
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.Serialization;
 using System.Windows.Media.Imaging;
@@ -47,7 +46,7 @@ namespace PelneRex.Resonance.ClientFramework.Pulses
                 {
                     // A missing or unreadable resource must not stop the message from being shown,
                     // so failures leave the picture empty.
-                    ProfileImageSource = new BitmapImage(new System.Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/server_64.png", System.UriKind.RelativeOrAbsolute));
+                    ProfileImageSource = new BitmapImage(new System.Uri("pack://application:,,,/PelneRex.Client;component/images/server_64.png", System.UriKind.RelativeOrAbsolute));
                 }
             }
             catch

@@ -10,7 +10,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using PelneRex.Resonance.ClientFramework.ResonanceEvents;
+using static PelneRex.Resonance.ClientFramework.ResonanceEvents;
 using System.Windows.Interop; 
 
 namespace PelneRex.Resonance.ClientFramework.Pulses
@@ -299,7 +299,7 @@ namespace PelneRex.Resonance.ClientFramework.Pulses
                             // Set inside the loop but cleared once in finally, so the wait cursor
                             // covers every attachment.
                             Mouse.OverrideCursor = Cursors.Wait;
-                            var routeArgs = new StorageItemRoutedEventArgs(ResonanceEvents.ResonanceEvents.RequestStorageItemEvent)
+                            var routeArgs = new StorageItemRoutedEventArgs(ResonanceEvents.RequestStorageItemEvent)
                             {
                                 StorageItemID = attachment.ObjectID,
                                 IsFolderStorageItem = false,

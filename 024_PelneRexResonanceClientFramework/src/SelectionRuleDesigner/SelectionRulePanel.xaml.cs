@@ -12,7 +12,6 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Resonance.ClientFramework.Widgets;
 using PelneRex.Shared;
 using PelneRex.Resonance.DatabaseObjects;
@@ -27,7 +26,6 @@ using PelneRex.Shared.Exceptions;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using Telerik.Windows.DragDrop;
 using PelneRex.Resonance.Decisions;
-using PelneRex.Resonance.Decisions.Execution;
 using PelneRex.Resonance.ClientFramework.ViewModels.RuleTesting;
 using Microsoft.Win32;
 using PelneRex.Resonance.Process.ClientJobs;
@@ -40,10 +38,8 @@ using PelneRex.Resonance.ClientFramework.DecisionRuleDesigner;
 using PelneRex.Resonance.ClientFramework.Modal;
 using PelneRex.Resonance.ClientFramework.Audiences;
 using PelneRex.Resonance.ClientFramework.SelectionRuleDesigner;
-using PelneRex.Resonance.Common.Decisions;
 using PelneRex.Client.Exceptions;
 using Telerik.Windows.Controls;
-using PelneRex.Client.ErrorCodes;
 using System.ComponentModel.DataAnnotations;
 using DragEventArgs = System.Windows.DragEventArgs;
 using Globalization = PelneRex.Client.Globalization;
@@ -307,7 +303,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                                     // Note that since we ALWAYS return the criteria for the parent if the position is top or bottom,
                                     // we are testing whether we are being dropped inside a criteria list element.
                                     // All other types of drop positions are fine.
-                                    if (possibleViewModel?.AttachedAssociation != null && possibleViewModel.AttachedAssociation.CriterionType == CriterionType.Criteria)
+                                    if (possibleViewModel?.AttachedAssociation != null && possibleViewModel.AttachedAssociation.CriterionType == CriterionType.CriteriaList)
                                     {
                                         canDrop = true;
                                     }
@@ -410,7 +406,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                                     e.Effects = DragDropEffects.None;
                                 }
                                 else if (dropPos == DropPosition.Inside
-                                    && (targetAssociation.AttachedAssociation.CriterionType == CriterionType.LinkedSelectionRule
+                                    && (targetAssociation.AttachedAssociation.CriterionType == CriterionType.SelectionRule
                                         || targetAssociation.AttachedAssociation.CriterionType == CriterionType.Attribute))
                                 {
                                     // You can't drop into the criterion immediately below an existing criterion,
@@ -1083,7 +1079,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
             {
                 // True only while the latest audience job is pending or running. Completed, failed
                 // or missing summaries give false.
-                return _LatestJobSummary != null && (_LatestJobSummary.Status == ClientJobStatus.Pending || _LatestJobSummary.Status == ClientJobStatus.Running);
+                return _LatestJobSummary != null && (_LatestJobSummary.Status == ClientJobStatus.WaitingExecution || _LatestJobSummary.Status == ClientJobStatus.Executing);
             }
         }
 
@@ -1380,15 +1376,15 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                         // Only criteria lists, database criteria and linked rules map to a type.
                         // Other association types stay NotSupported and cannot be dropped on the
                         // new-criteria panel.
-                        if (association.CriterionType == CriterionType.Criteria)
+                        if (association.CriterionType == CriterionType.CriteriaList)
                         {
                             this.CurrentDragObjectType = DragObjectType.CriteriaList;
                         }
-                        else if (association.CriterionType == CriterionType.Database)
+                        else if (association.CriterionType == CriterionType.Criterion)
                         {
                             this.CurrentDragObjectType = DragObjectType.Criterion;
                         }
-                        else if (association.CriterionType == CriterionType.LinkedSelectionRule)
+                        else if (association.CriterionType == CriterionType.SelectionRule)
                         {
                             this.CurrentDragObjectType = DragObjectType.LinkedRule;
                         }
@@ -1498,20 +1494,20 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
             // call uses Inside, so it returns the parent list itself, or the top-level rule when
             // the parent is the root.
             if (viewModel.AttachedAssociation != null
-                && viewModel.AttachedAssociation.CriterionType == CriterionType.Criteria
+                && viewModel.AttachedAssociation.CriterionType == CriterionType.CriteriaList
                 && viewModel.AttachedAssociation.Criterion is ICriteria
                 && (dropPosition == DropPosition.After || dropPosition == DropPosition.Before))
             {
                 return GetCriteriaContext(viewModel.Parent);
             }
             else if (viewModel.AttachedAssociation != null
-                    && viewModel.AttachedAssociation.CriterionType == CriterionType.Criteria
+                    && viewModel.AttachedAssociation.CriterionType == CriterionType.CriteriaList
                     && viewModel.AttachedAssociation.Criterion is ICriteria)
             {
                 return viewModel.AttachedAssociation.Criterion as ICriteria;
             }
             else if (viewModel.AttachedAssociation != null
-                && viewModel.AttachedAssociation.CriterionType == CriterionType.Database
+                && viewModel.AttachedAssociation.CriterionType == CriterionType.Criterion
                 && viewModel.AttachedAssociation.Parent is ICriteria)
             {
                 return viewModel.AttachedAssociation.Parent as ICriteria;
@@ -1730,8 +1726,8 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                 {
                     criteriaForDrop = this.AttachedRule;
                 }
-                else if (droppedViewModel.AttachedAssociation.CriterionType == CriterionType.Criteria
-                    || droppedViewModel.AttachedAssociation.CriterionType == CriterionType.LinkedSelectionRule)
+                else if (droppedViewModel.AttachedAssociation.CriterionType == CriterionType.CriteriaList
+                    || droppedViewModel.AttachedAssociation.CriterionType == CriterionType.SelectionRule)
                 {
                     // Middle or Inside on a list or linked rule puts the attribute inside it. Top
                     // and Bottom put it next to it, in the parent list.
@@ -1748,7 +1744,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                         }
                     }
                 }
-                else if (droppedViewModel.AttachedAssociation.CriterionType == CriterionType.Database)
+                else if (droppedViewModel.AttachedAssociation.CriterionType == CriterionType.Criterion)
                 {
                     var parentCriteria = droppedViewModel.AttachedAssociation.Parent as ICriteria;
                     if (parentCriteria != null)
@@ -1897,7 +1893,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
 
                 // Database criteria can move beside lists, database criteria and linked rules, or
                 // into a list. The source is removed only after the copy has been inserted.
-                if (source.CriterionType == CriterionType.Database
+                if (source.CriterionType == CriterionType.Criterion
                     && source.Parent is ICriteria)
                 {
                     // A null association means the destination is the root view model, so the
@@ -1907,9 +1903,9 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                         destinationView.AttachedRule.Add(criterionCopy);
                         (source.Parent as ICriteria).RemoveAssociation(source.ID);
                     }
-                    else if (criterion.CriterionType == CriterionType.Criteria
-                        || criterion.CriterionType == CriterionType.Database
-                        || criterion.CriterionType == CriterionType.LinkedSelectionRule)
+                    else if (criterion.CriterionType == CriterionType.CriteriaList
+                        || criterion.CriterionType == CriterionType.Criterion
+                        || criterion.CriterionType == CriterionType.SelectionRule)
                     {
                         if (destinationDropPosition == DragDropPosition.Top)
                         {
@@ -1943,8 +1939,8 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                 {
                     // Lists and linked rules are moved here. Database criteria were handled above,
                     // and other criterion types are not moved at all.
-                    if (source.CriterionType == CriterionType.Criteria
-                        || source.CriterionType == CriterionType.LinkedSelectionRule)
+                    if (source.CriterionType == CriterionType.CriteriaList
+                        || source.CriterionType == CriterionType.SelectionRule)
                     {
                         if (destinationDropPosition == DragDropPosition.Top)
                         {
@@ -2019,11 +2015,11 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                 {
                     if (this.AttachedRule != null)
                     {
-                        if (criterionCopy.CriterionType == CriterionType.Database)
+                        if (criterionCopy.CriterionType == CriterionType.Criterion)
                         {
                             this.AttachedRule.Add(criterionCopy);
                         }
-                        else if (criterionCopy.CriterionType == CriterionType.Criteria)
+                        else if (criterionCopy.CriterionType == CriterionType.CriteriaList)
                         {
                             this.AttachedRule.AddCriteria(criterionCopy.Criterion as ICriteria);
                         }
@@ -2035,13 +2031,13 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                         wasCutOrCopiedSuccessfully = true;
                     }
                 }
-                else if (destination.AttachedAssociation.CriterionType == CriterionType.Criteria)
+                else if (destination.AttachedAssociation.CriterionType == CriterionType.CriteriaList)
                 {
                     (destination.AttachedAssociation.Criterion as ICriteria).Add(criterionCopy);
                     destination.IsExpanded = true;
                     wasCutOrCopiedSuccessfully = true;
                 }
-                else if (destination.AttachedAssociation.CriterionType == CriterionType.LinkedSelectionRule)
+                else if (destination.AttachedAssociation.CriterionType == CriterionType.SelectionRule)
                 {
                     (destination.AttachedAssociation.Criterion as SelectionRule).Add(criterionCopy);
                     destination.IsExpanded = true;
@@ -2169,9 +2165,9 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
 
             if (parentCriteria.AttachedAssociation != null)
             {
-                if (parentCriteria.AttachedAssociation.CriterionType == CriterionType.Criteria
-                    || parentCriteria.AttachedAssociation.CriterionType == CriterionType.Database
-                    || parentCriteria.AttachedAssociation.CriterionType == CriterionType.LinkedSelectionRule)
+                if (parentCriteria.AttachedAssociation.CriterionType == CriterionType.CriteriaList
+                    || parentCriteria.AttachedAssociation.CriterionType == CriterionType.Criterion
+                    || parentCriteria.AttachedAssociation.CriterionType == CriterionType.SelectionRule)
                 {
                     var association = parentCriteria.AttachedAssociation;
 
@@ -2527,13 +2523,13 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                 var vm = GetAssociationViewModelFromSource(e.Source);
                 if (vm != null && vm.AttachedAssociation != null)
                 {
-                    if (vm.AttachedAssociation.InclusionRule == InclusionRule.Excluded)
+                    if (vm.AttachedAssociation.InclusionRule == InclusionRule.Exclude)
                     {
-                        vm.AttachedAssociation.InclusionRule = InclusionRule.Included;
+                        vm.AttachedAssociation.InclusionRule = InclusionRule.Include;
                     }
                     else
                     {
-                        vm.AttachedAssociation.InclusionRule = InclusionRule.Excluded;
+                        vm.AttachedAssociation.InclusionRule = InclusionRule.Exclude;
                     }
                 }
             }
@@ -2552,13 +2548,13 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                 // The AND/OR toggle is ignored on associations that do not show it.
                 if (vm != null && vm.AttachedAssociation != null && vm.AttachedAssociation.ShowAndOR)
                 {
-                    if (vm.AttachedAssociation.AndOr == AndOr.AND)
+                    if (vm.AttachedAssociation.AndOr == AndOr.And)
                     {
-                        vm.AttachedAssociation.AndOr = AndOr.OR;
+                        vm.AttachedAssociation.AndOr = AndOr.Or;
                     }
                     else
                     {
-                        vm.AttachedAssociation.AndOr = AndOr.AND;
+                        vm.AttachedAssociation.AndOr = AndOr.And;
                     }
                 }
             }
@@ -2730,7 +2726,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
             var viewModel = GetAssociationViewModelFromSource(source);
             if (viewModel != null
                 && viewModel.AttachedAssociation != null
-                && viewModel.AttachedAssociation.CriterionType == CriterionType.Criteria)
+                && viewModel.AttachedAssociation.CriterionType == CriterionType.CriteriaList)
             {
                 return viewModel.AttachedAssociation.Criterion as ICriteria;
             }
@@ -2821,7 +2817,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                     // Only lists and database criteria can be cut or copied; linked rules cannot.
                     if (viewModel != null
                         && viewModel.AttachedAssociation != null
-                        && (viewModel.AttachedAssociation.CriterionType == CriterionType.Criteria || viewModel.AttachedAssociation.CriterionType == CriterionType.Database)
+                        && (viewModel.AttachedAssociation.CriterionType == CriterionType.CriteriaList || viewModel.AttachedAssociation.CriterionType == CriterionType.Criterion)
                         )
                     {
                         if (e.Command == ApplicationCommands.Copy)
@@ -2845,7 +2841,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                         CriterionAssocViewModel destination = e.Parameter as CriterionAssocViewModel;
                         if (destination != null)
                         {
-                            if (!destination.AttachedAssociation.IsReadOnly && destination.AttachedAssociation.CriterionType == CriterionType.Criteria)
+                            if (!destination.AttachedAssociation.IsReadOnly && destination.AttachedAssociation.CriterionType == CriterionType.CriteriaList)
                             {
                                 e.CanExecute = true;
                             }
@@ -3223,7 +3219,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                 {
                     var itemViewModel = gridElement.DataContext as CriterionAssocViewModel;
                     if (itemViewModel != null
-                        && itemViewModel.AttachedAssociation?.CriterionType == CriterionType.Database
+                        && itemViewModel.AttachedAssociation?.CriterionType == CriterionType.Criterion
                         && itemViewModel.AttachedAssociation.Criterion != null)
                     {
 

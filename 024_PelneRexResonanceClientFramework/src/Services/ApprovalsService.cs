@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             // Uses the same route as a new request; only the Resend action keeps the current
             // approval unchanged.
-            return PerformAPIWebRequest<FileStorageItem>($"api/Approvals/{id}?action={ApprovalAction.Resend}", APIRequestVerb.Post, comments);
+            return PerformAPIWebRequest<FileStorageItem>($"api/Approvals/{id}?action={ApprovalAction.ResendRequest}", APIRequestVerb.Post, comments);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             // Cancel and Deny both end the workflow, but they send different actions that the
             // server handles separately.
-            return PerformAPIWebRequest<FileStorageItem>($"api/Approvals/{id}?action={ApprovalAction.Cancel}", APIRequestVerb.Post, comments);
+            return PerformAPIWebRequest<FileStorageItem>($"api/Approvals/{id}?action={ApprovalAction.CancelRequest}", APIRequestVerb.Post, comments);
         }
 
         /// <summary>

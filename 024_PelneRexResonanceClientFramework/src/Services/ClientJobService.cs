@@ -68,7 +68,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// is true the request asks the server to discard that page's results once read, so a
         /// second read of the same page may not return them.
         /// </summary>
-        public static XElement GetClientJobResults(int jobID, int pageNumber, bool deleteResultsAfterRead = false)
+        public static XElement GetClientJobResults(int jobID, int pageNumber = 1, bool deleteResultsAfterRead = false)
         {
             System.Collections.Specialized.NameValueCollection param = new NameValueCollection();
             param.Add("pageNumber", pageNumber.ToString());

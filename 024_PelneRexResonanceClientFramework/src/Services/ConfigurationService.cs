@@ -4,7 +4,6 @@ using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PelneRex.Resonance.Config;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.ProductUpdate;

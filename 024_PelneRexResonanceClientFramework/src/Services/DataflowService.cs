@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Process.Base.Activity;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Shared;

@@ -44,7 +44,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             };
 
             var result = PerformAPIWebRequest<DynamicContentCombinationResults>($"api/DigitalContent/DynamicCombinations",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 args);
 
             // A null result is turned into zero counts and a null list, so callers must check the
@@ -88,7 +88,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             }
 
             var result = PerformAPIWebRequest<string>($"api/DigitalContent/DynamicCombinations/Content",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 instance,
                 queryParams);
 
@@ -116,7 +116,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // routes differ only in the trailing segment, so keep the paths distinct when changing
             // them.
             var result = PerformAPIWebRequest<DynamicContentCombinationResults>($"api/DigitalContent/DynamicCombinations/Executed/{channelExecutionID.ToString()}",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 args);
 
             // This uses the same null handling as the design-time overload: zero counts and a null
@@ -144,7 +144,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // This is a GET with a null body. The execution ID in the route is the only input.
             var result = PerformAPIWebRequest<DynamicContentInstance>(
                 $"api/DigitalContent/DynamicCombinations/Executed/{channelExecutionID.ToString()}/SearchFilters",
-                APIRequestVerb.GET,
+                APIRequestVerb.Get,
                 null);
             return result;
         }
@@ -156,7 +156,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             DynamicContentInstance instance, out bool isHTML)
         {
             var result = PerformAPIWebRequest<DynamicContentInstanceContent>($"api/DigitalContent/DynamicCombinations/Executed/{channelExecutionID.ToString()}/Content",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 instance);
 
             // When there is no result, isHTML is reported as false and the content as null. A
@@ -192,7 +192,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
                 AggregateOnVersion = aggregateOnVersion,
             };
             var publishedObject = await PerformAPIWebRequestAsync<PublishedObject>($"api/DigitalContent/Published/{publishID.ToString()}/FullDetails",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 parms);
 
             return publishedObject;
@@ -211,7 +211,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // This route is keyed by file ID rather than publish ID, and the body carries only the
             // date range.
             var publishedObject = await PerformAPIWebRequestAsync<PublishedObject>($"api/DigitalContent/Published/Interaction/{fileID.ToString()}",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 parms);
 
             return publishedObject;
@@ -221,14 +221,14 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             // The sync and async forms hit the same route. Keep them in step when changing the
             // URL.
-            var publishedStatus = PerformAPIWebRequest<PublishedStatusInfo>($"api/DigitalContent/Published/{publishID}/Status", APIRequestVerb.GET);
+            var publishedStatus = PerformAPIWebRequest<PublishedStatusInfo>($"api/DigitalContent/Published/{publishID}/Status", APIRequestVerb.Get);
 
             return publishedStatus;
         }
 
         public static async Task<PublishedStatusInfo> GetLatestPublishedStatusAsync(Guid publishID)
         {
-            var publishedStatus = await PerformAPIWebRequestAsync<PublishedStatusInfo>($"api/DigitalContent/Published/{publishID}/Status", APIRequestVerb.GET);
+            var publishedStatus = await PerformAPIWebRequestAsync<PublishedStatusInfo>($"api/DigitalContent/Published/{publishID}/Status", APIRequestVerb.Get);
 
             return publishedStatus;
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static List<PublishedStatusInfo> GetLatestPublishedStatus(List<Guid> publishIDs)
         {
-            var publishedStatus = PerformAPIWebRequest<List<PublishedStatusInfo>>($"api/DigitalContent/Published/Status", APIRequestVerb.POST, publishIDs);
+            var publishedStatus = PerformAPIWebRequest<List<PublishedStatusInfo>>($"api/DigitalContent/Published/Status", APIRequestVerb.Post, publishIDs);
 
             return publishedStatus;
         }
@@ -249,27 +249,27 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // The bool is written into the query string with its default .NET formatting, for
             // example "False" or "True".
             var publishedObject = PerformAPIWebRequest<PublishedObject>($"api/DigitalContent/Published/{publishID}/History?returnLatestOnly={returnLatestOnly}",
-                APIRequestVerb.GET);
+                APIRequestVerb.Get);
 
             return publishedObject;
         }
 
         public static PublishedResults GetPublishedObjectResults(Guid publishID)
         {
-            var publishedObjectResults = PerformAPIWebRequest<PublishedResults>(string.Format("api/DigitalContent/Published/{0}/Results", publishID.ToString()), APIRequestVerb.GET);
+            var publishedObjectResults = PerformAPIWebRequest<PublishedResults>(string.Format("api/DigitalContent/Published/{0}/Results", publishID.ToString()), APIRequestVerb.Get);
             return publishedObjectResults;
         }
 
         public static async Task<PublishedResults> GetPublishedObjectResultsAsync(Guid publishID)
         {
-            var publishedObjectResults = await PerformAPIWebRequestAsync<PublishedResults>(string.Format("api/DigitalContent/Published/{0}/Results", publishID.ToString()), APIRequestVerb.GET);
+            var publishedObjectResults = await PerformAPIWebRequestAsync<PublishedResults>(string.Format("api/DigitalContent/Published/{0}/Results", publishID.ToString()), APIRequestVerb.Get);
             return publishedObjectResults;
         }
 
         public static async Task<PublishedObject> GetPublishedHistoryDetailsAsync(Guid publishID, bool returnLatestOnly = false)
         {
             var publishedObject = await PerformAPIWebRequestAsync<PublishedObject>($"api/DigitalContent/Published/{publishID}/History?returnLatestOnly={returnLatestOnly}",
-                APIRequestVerb.GET);
+                APIRequestVerb.Get);
 
             return publishedObject;
         }
@@ -292,7 +292,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // them addresses a different resource.
             var webChannelResources = PerformAPIWebRequest<WebChannelResources>(
                 string.Format("api/DigitalContent/WebOffer/{0}/{1}/Resources", offerID.ToString(), webTemplateID.ToString()), 
-                APIRequestVerb.GET);
+                APIRequestVerb.Get);
             return webChannelResources;
         }
 
@@ -303,7 +303,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             var webChannelIndexLinks = PerformAPIWebRequest<string>(
                 string.Format("api/DigitalContent/WebOffer/{0}/{1}/Links", offerID.ToString(), webTemplateID.ToString()), 
-                APIRequestVerb.GET);
+                APIRequestVerb.Get);
             return webChannelIndexLinks;
         }
 
@@ -317,7 +317,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             var args = new NameValueCollection();
             args["pageNumber"] = pageNumber.ToString();
             var results = PerformAPIWebRequest<PublishedObjectSearchResults>("api/DigitalContent/Published/Search",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 searchCriteria,
                 args);
             return results;
@@ -334,7 +334,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             args["pageNumber"] = pageNumber.ToString();
             args["pageSize"] = pageSize.ToString();
             var results = await PerformAPIWebRequestAsync<PublishedObjectSearchResults>("api/DigitalContent/Published/Search",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 searchCriteria,
                 args);
             return results;
@@ -348,7 +348,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // A POST is used so that the list of file IDs can go in the body. An empty list is
             // sent as it is.
             var results = PerformAPIWebRequest<List<RealtimeContextItem>>("api/DigitalContent/RealtimeContexts/Status",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 fileIDs);
             return results;
         }
@@ -359,7 +359,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         public async static Task<List<RealtimeContextItem>> GetRealtimeContextStatusAsync(List<Guid> fileIDs)
         {
             var results = await PerformAPIWebRequestAsync<List<RealtimeContextItem>>("api/DigitalContent/RealtimeContexts/Status",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 fileIDs);
             return results;
         }
@@ -370,7 +370,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         public static RealtimeContextSearchResults SearchRealtimeContexts(RealtimeContextSearchArgs searchCriteria)
         {
             var results = PerformAPIWebRequest<RealtimeContextSearchResults>("api/DigitalContent/RealtimeContexts/Search",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 searchCriteria);
             return results;
         }
@@ -383,7 +383,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // The server chooses the unique name. The given name is only the POST body, and the
             // client does no uniqueness check of its own.
             var result = PerformAPIWebRequest<string>("api/DigitalContent/RealtimeContexts/NextName",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 name);
             return result;
         }
@@ -394,7 +394,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         public async static Task<RealtimeContextSearchResults> SearchRealtimeContextsAsync(RealtimeContextSearchArgs searchCriteria)
         {
             var results = await PerformAPIWebRequestAsync<RealtimeContextSearchResults>("api/DigitalContent/RealtimeContexts/Search",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 searchCriteria);
             return results;
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             var args = new NameValueCollection();
             args["pageNumber"] = pageNumber.ToString();
             var results = PerformAPIWebRequest<PublishedObjectSearchResults>("api/DigitalContent/Published/Tracking/Search", 
-                APIRequestVerb.POST, 
+                APIRequestVerb.Post, 
                 searchCriteria,
                 args);
             return results;
@@ -423,7 +423,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             var args = new NameValueCollection();
             args["pageNumber"] = pageNumber.ToString();
             var results = await PerformAPIWebRequestAsync<PublishedObjectSearchResults>("api/DigitalContent/Published/Tracking/Search",
-                APIRequestVerb.POST,
+                APIRequestVerb.Post,
                 searchCriteria,
                 args);
             return results;
@@ -433,7 +433,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             // The encryptor object is posted whole. The server returns the localised password as a
             // string.
-            return PerformAPIWebRequest<string>($"api/DigitalContent/ContentCreationConnectors/LocalisePassword", APIRequestVerb.POST, passwordEncryptor);
+            return PerformAPIWebRequest<string>($"api/DigitalContent/ContentCreationConnectors/LocalisePassword", APIRequestVerb.Post, passwordEncryptor);
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // URLs is up to the server.
             return PerformAPIWebRequest<string>(
                 $"api/DigitalContent/URLS/Shorten/{webAdaptorID.ToString()}", 
-                APIRequestVerb.POST, 
+                APIRequestVerb.Post, 
                 content);
         }
         /// <summary>
@@ -457,7 +457,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // The version control ID is interpolated directly into the route, in Guid's default
             // format.
             return PerformAPIWebRequest<List<SmartAssetContextInfo>>($"api/DigitalContent/SmartAssets/{versionControlID}/Contexts",
-                APIRequestVerb.GET);
+                APIRequestVerb.Get);
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             // This is the async counterpart of the method above and uses the same route.
             return await PerformAPIWebRequestAsync<List<SmartAssetContextInfo>>($"api/DigitalContent/SmartAssets/{versionControlID}/Contexts",
-                APIRequestVerb.GET);
+                APIRequestVerb.Get);
         }
     }
 }

@@ -15,7 +15,6 @@ using PelneRex.Shared.ContentManagement;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared;
 using PelneRex.Shared.DatabaseTrust;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Audit.Telemetry;
 using PelneRex.Resonance.Process.WorkflowInteraction;
@@ -34,7 +33,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             try
             {
                 // Returns null, not an empty array, when the server sends no content.
-                using (var result = DownloadAPIWebRequest(String.Format("api/FileStream/Files/{0}/Attachment?getLatest={1}", id.ToString(), getLatest.ToString()), APIRequestVerb.GET))
+                using (var result = DownloadAPIWebRequest(String.Format("api/FileStream/Files/{0}/Attachment?getLatest={1}", id.ToString(), getLatest.ToString()), APIRequestVerb.Get))
                 {
                     if (result == null)
                         return null;
@@ -68,7 +67,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             // An empty response comes back as null, and the ConvertResultToMemoryStream call below
             // then hands a null to XElement.Load.
-            using (var memoryStream = DownloadAPIWebRequest($"api/FileStream/ClientJob/{jobID}/Results?deleteAfterRead={deleteResultsAfterRead}", APIRequestVerb.GET))
+            using (var memoryStream = DownloadAPIWebRequest($"api/FileStream/ClientJob/{jobID}/Results?deleteAfterRead={deleteResultsAfterRead}", APIRequestVerb.Get))
             {
                 using (var memoryResults = ConvertResultToMemoryStream(memoryStream))
                 {
@@ -84,7 +83,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             try
             {
-                using (var result = DownloadAPIWebRequest(String.Format("api/FileStream/ClientJob/{0}/Attachment", jobID.ToString()), APIRequestVerb.GET))
+                using (var result = DownloadAPIWebRequest(String.Format("api/FileStream/ClientJob/{0}/Attachment", jobID.ToString()), APIRequestVerb.Get))
                 {
                     using (var memoryStream = ConvertResultToMemoryStream(result))
                     {
@@ -106,7 +105,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             try
             {
-                using (var result = DownloadAPIWebRequest("api/FileStream/Telemetry", APIRequestVerb.POST, args))
+                using (var result = DownloadAPIWebRequest("api/FileStream/Telemetry", APIRequestVerb.Post, args))
                 {
                     using (var memoryStream = ConvertResultToMemoryStream(result))
                     {
@@ -130,7 +129,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             try
             {
-                using (var result = DownloadAPIWebRequest("api/FileStream/TriggerExecution", APIRequestVerb.POST, args))
+                using (var result = DownloadAPIWebRequest("api/FileStream/TriggerExecution", APIRequestVerb.Post, args))
                 {
                     using (var memoryStream = ConvertResultToMemoryStream(result))
                     {
@@ -157,7 +156,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             try
             {
-                using (var result = DownloadAPIWebRequest("api/FileStream/CurrentUser/ProfileImage", APIRequestVerb.GET))
+                using (var result = DownloadAPIWebRequest("api/FileStream/CurrentUser/ProfileImage", APIRequestVerb.Get))
                 {
                     return ConvertResultToMemoryStream(result);
                 }
@@ -171,7 +170,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
         public static MemoryStream LoadUserProfileImage(String userName)
         {
-            using (var result = DownloadAPIWebRequest("api/FileStream/User/ProfileImage?userName=" + Uri.EscapeDataString(userName ?? String.Empty), APIRequestVerb.GET))
+            using (var result = DownloadAPIWebRequest("api/FileStream/User/ProfileImage?userName=" + Uri.EscapeDataString(userName ?? String.Empty), APIRequestVerb.Get))
             {
                 return ConvertResultToMemoryStream(result);
             }
@@ -197,7 +196,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static Stream GetExternalFileStream(ExternalFileObject externalFileObject)
         {
-            return DownloadAPIWebRequest("api/FileStream/ExternalFiles/Download", APIRequestVerb.POST, externalFileObject);
+            return DownloadAPIWebRequest("api/FileStream/ExternalFiles/Download", APIRequestVerb.Post, externalFileObject);
         }
 
         /// <summary>
@@ -212,7 +211,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             // The response stream is copied and closed here, so the returned MemoryStream does not
             // tie up the connection. Its position is left at the end of the data.
-            var result = DownloadAPIWebRequest(String.Format("api/FileStream/Plugins/{0}", id.ToString()), APIRequestVerb.GET);
+            var result = DownloadAPIWebRequest(String.Format("api/FileStream/Plugins/{0}", id.ToString()), APIRequestVerb.Get);
             if (result == null)
                 return null;
             var memoryStream = new MemoryStream();
@@ -223,7 +222,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
         public static DatabaseTableCollection GetDatabaseCatalog(Guid databaseID)
         {
-            var result = DownloadAPIWebRequest($"api/FileStream/Catalog/{databaseID}", APIRequestVerb.GET);
+            var result = DownloadAPIWebRequest($"api/FileStream/Catalog/{databaseID}", APIRequestVerb.Get);
             if (result == null)
                 return null;
             using (var memoryStream = new MemoryStream())
@@ -248,7 +247,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             try
             {
-                var result = DownloadAPIWebRequest($"api/FileStream/Catalog/{databaseID}/TrustIndex", APIRequestVerb.GET);
+                var result = DownloadAPIWebRequest($"api/FileStream/Catalog/{databaseID}/TrustIndex", APIRequestVerb.Get);
                 if (result == null)
                     return null;
                 using (var memoryStream = new MemoryStream())
@@ -281,27 +280,27 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static Stream DownloadFile(FileDownloadRequest request, out RemoteFileInfoRequest fileInfo)
         {
-            return DownloadAPIWebRequest<RemoteFileInfoRequest>("api/FileStream/Files/Download", APIRequestVerb.POST, request, out fileInfo);
+            return DownloadAPIWebRequest<RemoteFileInfoRequest>("api/FileStream/Files/Download", APIRequestVerb.Post, request, out fileInfo);
         }
 
         public static Stream ClusterDownloadFile(ClusterFileDownloadRequest request, out RemoteClusterFileInfoRequest fileInfo)
         {
-            return DownloadAPIWebRequest<RemoteClusterFileInfoRequest>("api/FileStream/Files/ClusterDownload", APIRequestVerb.POST, request, out fileInfo);
+            return DownloadAPIWebRequest<RemoteClusterFileInfoRequest>("api/FileStream/Files/ClusterDownload", APIRequestVerb.Post, request, out fileInfo);
         }
 
         public static Stream DownloadClientInstaller(out RemoteFileInfoRequest fileInfo)
         {
-            return DownloadAPIWebRequest<RemoteFileInfoRequest>("api/FileStream/Files/ClientInstaller", APIRequestVerb.GET, null, out fileInfo);
+            return DownloadAPIWebRequest<RemoteFileInfoRequest>("api/FileStream/Files/ClientInstaller", APIRequestVerb.Get, null, out fileInfo);
         }
 
         public static Stream DownloadClientZip(out RemoteFileInfoRequest fileInfo)
         {
-            return DownloadAPIWebRequest<RemoteFileInfoRequest>("api/FileStream/Files/Client", APIRequestVerb.GET, null, out fileInfo);
+            return DownloadAPIWebRequest<RemoteFileInfoRequest>("api/FileStream/Files/Client", APIRequestVerb.Get, null, out fileInfo);
         }
 
         public static Stream DownloadWorkflowFile(WorkflowFileDownloadRequest request, out RemoteFileInfoRequest fileInfo)
         {
-            return DownloadAPIWebRequest<RemoteFileInfoRequest>("api/FileStream/WorkflowFiles/Download", APIRequestVerb.POST, request, out fileInfo);
+            return DownloadAPIWebRequest<RemoteFileInfoRequest>("api/FileStream/WorkflowFiles/Download", APIRequestVerb.Post, request, out fileInfo);
         }
 
         /// <summary>
@@ -434,7 +433,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// Returns the live response stream, or null when the body is empty. The Length check
         /// requires the content stream to report a length.
         /// </summary>
-        static private Stream DownloadAPIWebRequest(String uri, APIRequestVerb verb = APIRequestVerb.GET, Object messageBody = null)
+        static private Stream DownloadAPIWebRequest(String uri, APIRequestVerb verb = APIRequestVerb.Get, Object messageBody = null)
         {
             try
             {

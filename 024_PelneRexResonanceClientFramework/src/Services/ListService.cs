@@ -13,12 +13,12 @@ namespace PelneRex.Resonance.ClientFramework.Services
     {
         public static ListSynchItem GetListSynchItem(Guid workflowAssociationID)
         {
-            return PerformAPIWebRequest<ListSynchItem>($"api/Lists/{workflowAssociationID}", Web.Shared.APIRequestVerb.GET);
+            return PerformAPIWebRequest<ListSynchItem>($"api/Lists/{workflowAssociationID}", Web.Shared.APIRequestVerb.Get);
         }
 
         public static async Task<ListSynchItem> GetListSynchItemAsync(Guid workflowAssociationID)
         {
-            return await PerformAPIWebRequestAsync<ListSynchItem>($"api/Lists/{workflowAssociationID}", Web.Shared.APIRequestVerb.GET);
+            return await PerformAPIWebRequestAsync<ListSynchItem>($"api/Lists/{workflowAssociationID}", Web.Shared.APIRequestVerb.Get);
         }
 
         /// <summary>
@@ -26,22 +26,22 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static List<ListSynchItem> GetListSynchItems(List<Guid> workflowAssociationIDs)
         {
-            return PerformAPIWebRequest<List<ListSynchItem>>($"api/Lists", Web.Shared.APIRequestVerb.POST, workflowAssociationIDs);
+            return PerformAPIWebRequest<List<ListSynchItem>>($"api/Lists", Web.Shared.APIRequestVerb.Post, workflowAssociationIDs);
         }
 
         public static async Task<List<ListSynchItem>> GetListSynchItemsAsync(List<Guid> workflowAssociationIDs)
         {
-            return await PerformAPIWebRequestAsync<List<ListSynchItem>>($"api/Lists", Web.Shared.APIRequestVerb.POST, workflowAssociationIDs);
+            return await PerformAPIWebRequestAsync<List<ListSynchItem>>($"api/Lists", Web.Shared.APIRequestVerb.Post, workflowAssociationIDs);
         }
 
         public static ListSynchItem ActivateListSynch(Guid workflowAssociationID)
         {
-            return PerformAPIWebRequest<ListSynchItem>($"api/Lists/{workflowAssociationID}/Activate", Web.Shared.APIRequestVerb.POST);
+            return PerformAPIWebRequest<ListSynchItem>($"api/Lists/{workflowAssociationID}/Activate", Web.Shared.APIRequestVerb.Post);
         }
 
         public static ListSynchItem DeactivateListSynch(Guid workflowAssociationID)
         {
-            return PerformAPIWebRequest<ListSynchItem>($"api/Lists/{workflowAssociationID}/Deactivate", Web.Shared.APIRequestVerb.POST);
+            return PerformAPIWebRequest<ListSynchItem>($"api/Lists/{workflowAssociationID}/Deactivate", Web.Shared.APIRequestVerb.Post);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static Boolean DeleteListSynch(Guid workflowAssociationID)
         {
-            return PerformAPIWebRequest<Boolean>($"api/Lists/{workflowAssociationID}/Delete", Web.Shared.APIRequestVerb.POST);
+            return PerformAPIWebRequest<Boolean>($"api/Lists/{workflowAssociationID}/Delete", Web.Shared.APIRequestVerb.Post);
         }
 
         /// <summary>
@@ -57,17 +57,17 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static String GetNextUniqueName(String name)
         {
-            return PerformAPIWebRequest<String>($"api/Lists/NextName", Web.Shared.APIRequestVerb.POST, name);
+            return PerformAPIWebRequest<String>($"api/Lists/NextName", Web.Shared.APIRequestVerb.Post, name);
         }
 
         public static ListSynchSearchResults SearchListSynch(ListSynchSearchArgs args)
         {
-            return PerformAPIWebRequest<ListSynchSearchResults>("api/Lists/Search", Web.Shared.APIRequestVerb.POST, args);
+            return PerformAPIWebRequest<ListSynchSearchResults>("api/Lists/Search", Web.Shared.APIRequestVerb.Post, args);
         }
 
         public static async Task<ListSynchSearchResults> SearchListSynchAsync(ListSynchSearchArgs args)
         {
-            return await PerformAPIWebRequestAsync<ListSynchSearchResults>("api/Lists/Search", Web.Shared.APIRequestVerb.POST, args);
+            return await PerformAPIWebRequestAsync<ListSynchSearchResults>("api/Lists/Search", Web.Shared.APIRequestVerb.Post, args);
         }
     }
 }

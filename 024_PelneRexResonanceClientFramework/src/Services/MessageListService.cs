@@ -13,12 +13,12 @@ namespace PelneRex.Resonance.ClientFramework.Services
     {
         public static MessageListSearchResults SearchMessageLists(MessageListSearchParameters searchParameters)
         {
-            return PerformAPIWebRequest<MessageListSearchResults>("api/MessageLists/Search", Web.Shared.APIRequestVerb.POST, searchParameters);
+            return PerformAPIWebRequest<MessageListSearchResults>("api/MessageLists/Search", Web.Shared.APIRequestVerb.Post, searchParameters);
         }
 
         public static async Task<MessageListSearchResults> SearchMessageListsAsync(MessageListSearchParameters searchParameters)
         {
-            return await PerformAPIWebRequestAsync<MessageListSearchResults>("api/MessageLists/Search", Web.Shared.APIRequestVerb.POST, searchParameters);
+            return await PerformAPIWebRequestAsync<MessageListSearchResults>("api/MessageLists/Search", Web.Shared.APIRequestVerb.Post, searchParameters);
         }
 
         /// <summary>
@@ -27,32 +27,32 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static MessageListActivationDetails ActivateMessageList(Guid fileID, out MessageActivationStatus activationStatus)
         {
-            var result = PerformAPIWebRequest<MessageListActivationResult>($"api/MessageLists/{fileID}/Activate", Web.Shared.APIRequestVerb.PUT);
+            var result = PerformAPIWebRequest<MessageListActivationResult>($"api/MessageLists/{fileID}/Activate", Web.Shared.APIRequestVerb.Put);
             if (result != null)
             {
                 activationStatus = result.Status;
                 return result.Details;
             }
-            activationStatus = MessageActivationStatus.SuccessfullyDeactivated;
+            activationStatus = MessageActivationStatus.Deactivated;
             return null;
         }
 
         public static MessageListActivationDetails DeactivateMessageList(Guid fileID, out MessageActivationStatus activationStatus)
         {
-            var result = PerformAPIWebRequest<MessageListActivationResult>($"api/MessageLists/{fileID}/Deactivate", Web.Shared.APIRequestVerb.PUT);
+            var result = PerformAPIWebRequest<MessageListActivationResult>($"api/MessageLists/{fileID}/Deactivate", Web.Shared.APIRequestVerb.Put);
             if (result != null)
             {
                 activationStatus = result.Status;
                 return result.Details;
             }
             // A null result is reported as a successful deactivation with no details.
-            activationStatus = MessageActivationStatus.SuccessfullyDeactivated;
+            activationStatus = MessageActivationStatus.Deactivated;
             return null;
         }
 
         public static List<MessageListStatusItem> GetActivationDetails(List<Guid> staticIDs)
         {
-            return PerformAPIWebRequest<List<MessageListStatusItem>>("api/MessageLists/ActivationDetails", Web.Shared.APIRequestVerb.POST, staticIDs);
+            return PerformAPIWebRequest<List<MessageListStatusItem>>("api/MessageLists/ActivationDetails", Web.Shared.APIRequestVerb.Post, staticIDs);
         }
     }
 }

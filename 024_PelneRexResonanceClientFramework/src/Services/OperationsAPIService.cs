@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Mvc;
-using PelneRex.PoorMansTSqlFormatterLib;
 using PelneRex.Resonance.Process.Diagnostics;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Web.Shared;
@@ -54,7 +53,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             var result = await PerformAPIWebRequestAsync<List<DatabaseConnectionModel>>(
                 $"api/Operations/db-connections",
-                args: new NameValueCollection() {
+                queryParameters: new NameValueCollection() {
                     { "databaseID", databaseID.ToString() },
                     { "connectionState", connectionState.ToString() },
                     { "commandState", commandState.ToString() },
@@ -74,8 +73,8 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // escaping.
             var result = await PerformAPIWebRequestAsync<ActionResult>(
                 $"api\\Operations\\db-connections\\{executionServiceId}\\{connectionId}\\{connectionCommandId}\\{executionName}",
-                verb: APIRequestVerb.DELETE,
-                args: new NameValueCollection() {
+                verb: APIRequestVerb.Delete,
+                queryParameters: new NameValueCollection() {
                     { "fileId", fileId.ToString() },
                 });
             return result;
@@ -87,7 +86,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static List<IAuditItem> SearchAuditItems(List<SearchCriteria> searchCriteria, int pageNumber, out int numberOfPages)
         {
-            var result = PerformAPIWebRequest<AuditSearchResult>("api/Operations/AuditItems/Search", verb: APIRequestVerb.POST, searchCriteria, args: new NameValueCollection() { { "pageNumber", pageNumber.ToString() } });
+            var result = PerformAPIWebRequest<AuditSearchResult>("api/Operations/AuditItems/Search", verb: APIRequestVerb.Post, searchCriteria, args: new NameValueCollection() { { "pageNumber", pageNumber.ToString() } });
             if (result != null)
             {
                 numberOfPages = result.NumberOfPages;
@@ -122,12 +121,12 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
         public static PelneRex.Resonance.Execution.ExecutionSearchResults SearchExecutionSchedule(PelneRex.Resonance.Execution.ExecutionSearchArgs filterOptions)
         {
-            return PerformAPIWebRequest<PelneRex.Resonance.Execution.ExecutionSearchResults>("api/Operations/ExecutionServices/Schedule", APIRequestVerb.POST, filterOptions);
+            return PerformAPIWebRequest<PelneRex.Resonance.Execution.ExecutionSearchResults>("api/Operations/ExecutionServices/Schedule", APIRequestVerb.Post, filterOptions);
         }
 
         public static PelneRex.Resonance.Execution.ExecutionSearchResults SetClientExecutionServiceRules(bool workflowsEnabled, bool clientJobsEnabled, bool systemTasksEnabled)
         {
-            return PerformAPIWebRequest<PelneRex.Resonance.Execution.ExecutionSearchResults>($"api/Operations/ExecutionServices/Rules?workflowsEnabled={workflowsEnabled.ToString()}&clientJobsEnabled={clientJobsEnabled.ToString()}&systemTasksEnabled={systemTasksEnabled.ToString()}", APIRequestVerb.POST);
+            return PerformAPIWebRequest<PelneRex.Resonance.Execution.ExecutionSearchResults>($"api/Operations/ExecutionServices/Rules?workflowsEnabled={workflowsEnabled.ToString()}&clientJobsEnabled={clientJobsEnabled.ToString()}&systemTasksEnabled={systemTasksEnabled.ToString()}", APIRequestVerb.Post);
         }
 
         /// <summary>
@@ -143,14 +142,14 @@ namespace PelneRex.Resonance.ClientFramework.Services
             }
             else
             {
-                taskManagerHealth = eSystemHealth.Offline;
+                taskManagerHealth = eSystemHealth.Critical;
                 return null;
             }
         }
 
         public static SystemTaskCollection UpdateSystemTasks(SystemTaskCollection systemTasks)
         {
-            return PerformAPIWebRequest<SystemTaskCollection>("api/Operations/SystemTasks/All", verb: APIRequestVerb.PUT, systemTasks);
+            return PerformAPIWebRequest<SystemTaskCollection>("api/Operations/SystemTasks/All", verb: APIRequestVerb.Put, systemTasks);
         }
 
         /// <summary>
@@ -174,7 +173,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
         public static List<LogItem> SearchLogItems(List<SearchCriteria> searchCriteria, int pageNumber, out int numberOfPages)
         {
-            var result = PerformAPIWebRequest<LogItemSearchResult>("api/Operations/LogItems/Search", verb: APIRequestVerb.POST, searchCriteria, args: new NameValueCollection() { { "pageNumber", pageNumber.ToString() } });
+            var result = PerformAPIWebRequest<LogItemSearchResult>("api/Operations/LogItems/Search", verb: APIRequestVerb.Post, searchCriteria, args: new NameValueCollection() { { "pageNumber", pageNumber.ToString() } });
             if (result != null)
             {
                 numberOfPages = result.NumberOfPages;
@@ -193,7 +192,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static List<SQLTraceItem> SearchSQLTraceItems(List<SearchCriteria> searchCriteria, int pageNumber, out int numberOfPages, string orderByFieldName = null, bool orderAscending = false)
         {
-            var result = PerformAPIWebRequest<SQLTraceItemSearchResult>("api/Operations/SQLTraceItems/Search", verb: APIRequestVerb.POST, searchCriteria, args: new NameValueCollection() { { "pageNumber", pageNumber.ToString() }, { "orderByFieldName", orderByFieldName }, { "orderAscending", orderAscending.ToString() } });
+            var result = PerformAPIWebRequest<SQLTraceItemSearchResult>("api/Operations/SQLTraceItems/Search", verb: APIRequestVerb.Post, searchCriteria, args: new NameValueCollection() { { "pageNumber", pageNumber.ToString() }, { "orderByFieldName", orderByFieldName }, { "orderAscending", orderAscending.ToString() } });
             if (result != null)
             {
                 numberOfPages = result.NumberOfPages;
@@ -217,12 +216,12 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static void AddAuditItem(IAuditItem auditItem)
         {
-            PerformAPIWebRequest("api/Operations/AuditItems", verb: APIRequestVerb.POST, args: null, data: new AuditItemWrapper() { AuditItem = auditItem }, async: false);
+            PerformAPIWebRequest("api/Operations/AuditItems", verb: APIRequestVerb.Post, args: null, data: new AuditItemWrapper() { AuditItem = auditItem }, async: false);
         }
 
         public static void AddMetricItem(IMetricItem metricItem)
         {
-            PerformAPIWebRequest("api/Operations/MetricItems", verb: APIRequestVerb.POST, args: null, data: new MetricItemWrapper() { MetricItem = metricItem }, async: false);
+            PerformAPIWebRequest("api/Operations/MetricItems", verb: APIRequestVerb.Post, args: null, data: new MetricItemWrapper() { MetricItem = metricItem }, async: false);
         }
 
         /// <summary>
@@ -240,7 +239,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
                 {
                     // Posted with async true, so a true result does not by itself confirm the
                     // server stored the entry.
-                    if (!PerformAPIWebRequest("api/Operations/LogEntries", verb: APIRequestVerb.POST, args: null, data: logEntry, async: true))
+                    if (!PerformAPIWebRequest("api/Operations/LogEntries", verb: APIRequestVerb.Post, args: null, data: logEntry, async: true))
                     {
                         ClientLoggerAccess.FileLogger.LogMessage(logEntry, null);
                     }
@@ -271,17 +270,17 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
         public static void UpdateConfigurationValues(ConfigParameterCollection parameters)
         {
-            PerformAPIWebRequest("api/Configuration/Parameters", verb: APIRequestVerb.PUT, args: null, data: parameters, async: false);
+            PerformAPIWebRequest("api/Configuration/Parameters", verb: APIRequestVerb.Put, args: null, data: parameters, async: false);
         }
 
         public static SystemTask UpdateSystemTask(SystemTask task)
         {
-            return PerformAPIWebRequest<SystemTask>("api/Operations/SystemTasks", verb: APIRequestVerb.PUT, data: task);
+            return PerformAPIWebRequest<SystemTask>("api/Operations/SystemTasks", verb: APIRequestVerb.Put, data: task);
         }
 
         public static void UpdateChannelTasks()
         {
-            PerformAPIWebRequest("api/Operations/Channels/Tasks", verb: APIRequestVerb.POST, args: null, data: null, async: false);
+            PerformAPIWebRequest("api/Operations/Channels/Tasks", verb: APIRequestVerb.Post, args: null, data: null, async: false);
         }
 
         public static DiagnosticsHistoryRecord GetDiagnosticsSessionDetails()
@@ -291,7 +290,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
         public static DiagnosticsHistoryRecord StartDiagnostics(IDiagnosticsItem diagnosticItem)
         {
-            return PerformAPIWebRequest<DiagnosticsHistoryRecord>("api/Operations/DiagnosticMode/start", verb: APIRequestVerb.POST, data: new DiagnosticHistoryWrapper() { DiagnosticItem = diagnosticItem });
+            return PerformAPIWebRequest<DiagnosticsHistoryRecord>("api/Operations/DiagnosticMode/start", verb: APIRequestVerb.Post, data: new DiagnosticHistoryWrapper() { DiagnosticItem = diagnosticItem });
         }
 
         public static DiagnosticsHistoryRecord StopDiagnostics()

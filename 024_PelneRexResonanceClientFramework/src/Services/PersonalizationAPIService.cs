@@ -18,7 +18,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
         public static void SetRegisteredEvents(EventTypes eventTypes)
         {
-            PerformAPIWebRequest<EventTypes>("api/Personalization/Events", verb: Web.Shared.APIRequestVerb.PUT, data: eventTypes);
+            PerformAPIWebRequest<EventTypes>("api/Personalization/Events", verb: Web.Shared.APIRequestVerb.Put, data: eventTypes);
         }
                 
         /// <summary>
@@ -43,19 +43,19 @@ namespace PelneRex.Resonance.ClientFramework.Services
         public static void AddCurrentUserPagePartOverride(FileStorageItem pagepartOverride)
         {
             // The response is typed as EventTypes but discarded; only the PUT itself matters here.
-            PerformAPIWebRequest<EventTypes>("api/Personalization/DashboardPartOverride", verb: Web.Shared.APIRequestVerb.PUT, data: pagepartOverride);
+            PerformAPIWebRequest<EventTypes>("api/Personalization/DashboardPartOverride", verb: Web.Shared.APIRequestVerb.Put, data: pagepartOverride);
         }
 
         public static void RemoveCurrentUserPagePartOverride(Guid versionControlID)
         {
-            PerformAPIWebRequest<EventTypes>($"api/Personalization/DashboardPartOverride/{versionControlID}", verb: Web.Shared.APIRequestVerb.DELETE);
+            PerformAPIWebRequest<EventTypes>($"api/Personalization/DashboardPartOverride/{versionControlID}", verb: Web.Shared.APIRequestVerb.Delete);
         }
 
         public static InitializationParameters GetInitializationParameters(IntializationParameterRequest args)
         {
             // The route spelling "Intialization" must match the server's route exactly, so it must
             // not be corrected here alone.
-            return PerformAPIWebRequest<InitializationParameters>("api/Personalization/IntializationParameters", verb: Web.Shared.APIRequestVerb.POST, data: args);         
+            return PerformAPIWebRequest<InitializationParameters>("api/Personalization/IntializationParameters", verb: Web.Shared.APIRequestVerb.Post, data: args);         
         }
     }
 }

@@ -13,7 +13,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             // The NoSQL mode flag is sent so the server can filter plugins for the active database
             // mode.
-            return PerformAPIWebRequest<List<PluginInfo>>($"{"api/Plugins"}?isDocumentDBMode={ClientSession.IsInAnyNoSQLDatabaseMode.ToString()}", verb: Web.Shared.APIRequestVerb.POST, data: pluginTypes);
+            return PerformAPIWebRequest<List<PluginInfo>>($"{"api/Plugins"}?isDocumentDBMode={ClientSession.IsInAnyNoSQLDatabaseMode.ToString()}", verb: Web.Shared.APIRequestVerb.Post, data: pluginTypes);
         }
 
         public static List<PluginInfo> GetExternalContentToolPlugins()

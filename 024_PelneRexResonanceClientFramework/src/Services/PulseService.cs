@@ -1,7 +1,6 @@
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Shared;
 using PelneRex.Shared.Audit;
-using PelneRex.Shared.Audit.DatabaseAccess;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows.Controls;
@@ -16,7 +15,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
     { 
         public static void PostPulseMessage(PulseMessage pulse)
         {
-            PerformAPIWebRequest("api/Pulses", verb: Web.Shared.APIRequestVerb.POST, data: pulse, async: false);
+            PerformAPIWebRequest("api/Pulses", verb: Web.Shared.APIRequestVerb.Post, data: pulse, async: false);
         }
 
         public static List<PulseMessage> RefreshPulseMessages(List<SearchCriteria> searchCriteria, bool applyFolderPermissions, int mostRecentStandardMessageID, bool retreiveClusterMessages, int? mostRecentClusterMessageID)
@@ -27,7 +26,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             {
                 // mostRecentStandardMessageID is an incremental marker: only messages newer than
                 // it are requested. A null cluster marker is sent as an empty value.
-                return PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/Refresh", verb: Web.Shared.APIRequestVerb.POST, data: searchCriteria, args: new NameValueCollection() { { "applyFolderPermissions", applyFolderPermissions.ToString() }, { "mostRecentStandardMessageID", mostRecentStandardMessageID.ToString() }, { "retreiveClusterMessages", retreiveClusterMessages.ToString() }, { "mostRecentClusterMessageID", mostRecentClusterMessageID.ToString() } });
+                return PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/Refresh", verb: Web.Shared.APIRequestVerb.Post, data: searchCriteria, args: new NameValueCollection() { { "applyFolderPermissions", applyFolderPermissions.ToString() }, { "mostRecentStandardMessageID", mostRecentStandardMessageID.ToString() }, { "retreiveClusterMessages", retreiveClusterMessages.ToString() }, { "mostRecentClusterMessageID", mostRecentClusterMessageID.ToString() } });
             }
             else
             {
@@ -39,7 +38,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             if (!SearchHelperXaml.SuppressPulseSearch)
             {
-                return PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/Retrieve", verb: Web.Shared.APIRequestVerb.POST, data: searchCriteria, args: new NameValueCollection() { { "applyFolderPermissions", applyFolderPermissions.ToString() }, { "retreiveClusterMessages", retreiveClusterMessages.ToString() } });
+                return PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/Retrieve", verb: Web.Shared.APIRequestVerb.Post, data: searchCriteria, args: new NameValueCollection() { { "applyFolderPermissions", applyFolderPermissions.ToString() }, { "retreiveClusterMessages", retreiveClusterMessages.ToString() } });
             }
             else
             {
@@ -53,7 +52,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             {
                 // Paging goes backwards: currentOldestMessageID asks for messages older than the
                 // oldest one already held.
-                return PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/More", verb: Web.Shared.APIRequestVerb.POST, data: searchCriteria, args: new NameValueCollection() { { "applyFolderPermissions", applyFolderPermissions.ToString() }, { "currentOldestMessageID", currentOldestMessageID.ToString() } });
+                return PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/More", verb: Web.Shared.APIRequestVerb.Post, data: searchCriteria, args: new NameValueCollection() { { "applyFolderPermissions", applyFolderPermissions.ToString() }, { "currentOldestMessageID", currentOldestMessageID.ToString() } });
             }
             else
             {
@@ -66,19 +65,19 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static List<PulseMessage> RetreivePulsesOnAttachedFileType(List<string> fileTypes, int limit)
         {
-            return PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/ForFileTypes", verb: Web.Shared.APIRequestVerb.POST, data: fileTypes, args: new NameValueCollection() { { "limit", limit.ToString() } });
+            return PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/ForFileTypes", verb: Web.Shared.APIRequestVerb.Post, data: fileTypes, args: new NameValueCollection() { { "limit", limit.ToString() } });
         }
 
         public static void DeletePulseMessage(int messageID)
         {
-            PerformAPIWebRequest($"api/Pulses/{messageID}", verb: Web.Shared.APIRequestVerb.DELETE, async: false);
+            PerformAPIWebRequest($"api/Pulses/{messageID}", verb: Web.Shared.APIRequestVerb.Delete, async: false);
         }
 
         public static void ReplyToPulseMessage(PulseMessage pulse, PulseMessage replyToMessage)
         {
             // The reply is tied to the original thread by its thread ID, and the original sender's
             // name is passed along. A null replyToMessage throws before any request is sent.
-            PerformAPIWebRequest("api/Pulses", verb: Web.Shared.APIRequestVerb.POST, data: pulse, args: new NameValueCollection() { { "replyToMessageThreadID", replyToMessage.MessageThreadID.ToString() }, { "replyToUserName", replyToMessage.SenderUserName } }, async: false);
+            PerformAPIWebRequest("api/Pulses", verb: Web.Shared.APIRequestVerb.Post, data: pulse, args: new NameValueCollection() { { "replyToMessageThreadID", replyToMessage.MessageThreadID.ToString() }, { "replyToUserName", replyToMessage.SenderUserName } }, async: false);
         }
         
         public static List<PulseMessage> GetClusterPulseMessages()
@@ -88,7 +87,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
         public static void SuppressClusterPulseMessages(List<int> messageIDs)
         {
-            PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/SuppressCluster", verb: Web.Shared.APIRequestVerb.PUT, data: messageIDs);
+            PerformAPIWebRequest<List<PulseMessage>>("api/Pulses/SuppressCluster", verb: Web.Shared.APIRequestVerb.Put, data: messageIDs);
         }
     }
 }

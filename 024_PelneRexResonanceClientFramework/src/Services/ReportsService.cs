@@ -21,11 +21,11 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // the query, so the aggregate function is ignored.
             if (String.IsNullOrWhiteSpace(functionColumnName))
             {
-                return ServiceBase.PerformAPIWebRequest<SelectionResults>(String.Format("api/Reports/Widgets/SelectionCount/{0}/{1}?maxResults={2}", versionControlID.ToString(), frequency.ToString(), maxResultsCount), Resonance.Web.Shared.APIRequestVerb.GET);
+                return ServiceBase.PerformAPIWebRequest<SelectionResults>(String.Format("api/Reports/Widgets/SelectionCount/{0}/{1}?maxResults={2}", versionControlID.ToString(), frequency.ToString(), maxResultsCount), Resonance.Web.Shared.APIRequestVerb.Get);
             }
             // The column name is inserted without URL encoding, so it should not contain
             // characters such as '&', '#' or '?' that would alter the query string.
-            return ServiceBase.PerformAPIWebRequest<SelectionResults>(String.Format("api/Reports/Widgets/SelectionCount/{0}/{1}?function={2}&functionColumnName={3}&maxResults={4}", versionControlID.ToString(), frequency.ToString(), function.ToString(), functionColumnName, maxResultsCount), Resonance.Web.Shared.APIRequestVerb.GET);
+            return ServiceBase.PerformAPIWebRequest<SelectionResults>(String.Format("api/Reports/Widgets/SelectionCount/{0}/{1}?function={2}&functionColumnName={3}&maxResults={4}", versionControlID.ToString(), frequency.ToString(), function.ToString(), functionColumnName, maxResultsCount), Resonance.Web.Shared.APIRequestVerb.Get);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         public static List<SelectionResults> GetPersistedSelectionWidgetResults(string exekey)
         {
             // The execution key travels in the POST body rather than the URL path.
-            return ServiceBase.PerformAPIWebRequest<List<SelectionResults>>("api/Reports/Widgets/SelectionCount", Resonance.Web.Shared.APIRequestVerb.POST, exekey);
+            return ServiceBase.PerformAPIWebRequest<List<SelectionResults>>("api/Reports/Widgets/SelectionCount", Resonance.Web.Shared.APIRequestVerb.Post, exekey);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static Analyze.AnalyzeResults GetPersistedChartResults(string exekey)
         {
-            return ServiceBase.PerformAPIWebRequest<Analyze.AnalyzeResults>("api/Reports/Widgets/Charts", Resonance.Web.Shared.APIRequestVerb.POST, exekey);
+            return ServiceBase.PerformAPIWebRequest<Analyze.AnalyzeResults>("api/Reports/Widgets/Charts", Resonance.Web.Shared.APIRequestVerb.Post, exekey);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
             var results = ServiceBase.PerformAPIWebRequest<IEnumerable<FulfillmentStateResults>>(
                 "api/Reports/Widgets/ChannelOverview",
-                Resonance.Web.Shared.APIRequestVerb.POST,
+                Resonance.Web.Shared.APIRequestVerb.Post,
                 arguments);
 
             // Copies the response into a new list; if the request returns null, this constructor

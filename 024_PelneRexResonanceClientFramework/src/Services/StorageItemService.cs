@@ -16,7 +16,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
     {
         public static FileStorageItem SaveFile(FileStorageItem file)
         {
-            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/File", APIRequestVerb.POST, file);
+            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/File", APIRequestVerb.Post, file);
         }
         /// <summary>
         /// Every flag is sent explicitly, including those left at their defaults, so the server
@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             queryParameters.Add("isHiddenFile", isHiddenFile.ToString());
             queryParameters.Add("isClusterFile", isClusterFile.ToString());
             queryParameters.Add("saveAnyway", saveAnyway.ToString());
-            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/File", APIRequestVerb.POST, file, queryParameters);
+            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/File", APIRequestVerb.Post, file, queryParameters);
         }
         public static FileStorageItemWithDependencies GetFile(Guid fileID, bool getLatest, bool isClusterFile = false)
         {
@@ -40,7 +40,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // always fetched at the same version policy; they cannot be set separately here.
             queryParameters.Add("getDependencyLatest", getLatest.ToString());
             queryParameters.Add("isClusterFile", isClusterFile.ToString());
-            return PerformAPIWebRequest<FileStorageItemWithDependencies>($"api/FileSystem/Files/{fileID}", APIRequestVerb.GET, null, queryParameters);
+            return PerformAPIWebRequest<FileStorageItemWithDependencies>($"api/FileSystem/Files/{fileID}", APIRequestVerb.Get, null, queryParameters);
         }
         /// <summary>
         /// Unlike GetFile, this form sends no isClusterFile parameter, so the server's default
@@ -55,35 +55,35 @@ namespace PelneRex.Resonance.ClientFramework.Services
             queryParameters.Add("getDependencyLatest", getLatest.ToString());
             // ConfigureAwait(false) resumes off the caller's context, so code after awaiting this
             // must not touch WPF controls without dispatching.
-            return await PerformAPIWebRequestAsync<FileStorageItemWithDependencies>($"api/FileSystem/Files/{fileID}", APIRequestVerb.GET, null, queryParameters).ConfigureAwait(false);
+            return await PerformAPIWebRequestAsync<FileStorageItemWithDependencies>($"api/FileSystem/Files/{fileID}", APIRequestVerb.Get, null, queryParameters).ConfigureAwait(false);
         }
         public static ObservableCollection<FileStorageItemWithDependencies> GetFilesWithDependencies(IEnumerable<Guid> ids, bool getLatest)
         {
             // Wrapping the result in a new collection assumes the request returns a non-null
             // sequence; a null result makes the constructor throw an ArgumentNullException. The
             // same holds for every wrapper below that copies a result into a new collection.
-            return new ObservableCollection<FileStorageItemWithDependencies>(PerformAPIWebRequest<IEnumerable<FileStorageItemWithDependencies>>($"api/FileSystem/Files?getLatest={getLatest.ToString()}", APIRequestVerb.POST, ids));
+            return new ObservableCollection<FileStorageItemWithDependencies>(PerformAPIWebRequest<IEnumerable<FileStorageItemWithDependencies>>($"api/FileSystem/Files?getLatest={getLatest.ToString()}", APIRequestVerb.Post, ids));
         }
         public static FileStorageItem CopyFile(Guid idToCopy, Guid destinationFolderId, string newFileName, bool allowRename)
         {
             // The new name is URL-encoded so spaces or '&' in a file name stay one value; the Guid
             // and bool parts have no characters that need encoding.
-            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/{idToCopy.ToString()}/Copy?destinationFolderId={destinationFolderId.ToString()}&newFileName={HttpUtility.UrlEncode(newFileName)}&allowRename={allowRename.ToString()}", APIRequestVerb.GET, null);
+            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/{idToCopy.ToString()}/Copy?destinationFolderId={destinationFolderId.ToString()}&newFileName={HttpUtility.UrlEncode(newFileName)}&allowRename={allowRename.ToString()}", APIRequestVerb.Get, null);
         }
         public static ObservableCollection<FileSaveResult> SaveMultipleFiles(ObservableCollection<FileStorageItem> items, bool overwriteNewerVersion, bool overwriteFileWithSameName, bool stopOnError)
         {
-            return new ObservableCollection<FileSaveResult>(PerformAPIWebRequest<IEnumerable<FileSaveResult>>($"api/FileSystem/Files?overwriteNewerVersion={overwriteNewerVersion.ToString()}&overwriteFileWithSameName={overwriteFileWithSameName.ToString()}&stopOnError={stopOnError.ToString()}", APIRequestVerb.PUT, items));
+            return new ObservableCollection<FileSaveResult>(PerformAPIWebRequest<IEnumerable<FileSaveResult>>($"api/FileSystem/Files?overwriteNewerVersion={overwriteNewerVersion.ToString()}&overwriteFileWithSameName={overwriteFileWithSameName.ToString()}&stopOnError={stopOnError.ToString()}", APIRequestVerb.Put, items));
         }
         /// <summary>
         /// Recovery copies come back one page at a time; pageNumber is passed through unchanged.
         /// </summary>
         public static SearchResults GetRecoveryFiles(int pageNumber)
         {
-            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/Recovery?pageNumber={pageNumber}", APIRequestVerb.GET, null);
+            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/Recovery?pageNumber={pageNumber}", APIRequestVerb.Get, null);
         }
         public static List<FileSaveResult> SaveRecoveryFiles(List<FileStorageItem> items)
         {
-            return new List<FileSaveResult>(PerformAPIWebRequest<IEnumerable<FileSaveResult>>($"api/FileSystem/Files/Recovery", APIRequestVerb.PUT, items));
+            return new List<FileSaveResult>(PerformAPIWebRequest<IEnumerable<FileSaveResult>>($"api/FileSystem/Files/Recovery", APIRequestVerb.Put, items));
         }
         /// <summary>
         /// Removes all recovery copies; no IDs or filters are sent.
@@ -91,7 +91,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         public static void DeleteRecoveryFiles()
         {
             // The reply is read as SearchResults but discarded; only the DELETE's effect matters.
-            PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/Recovery", APIRequestVerb.DELETE, null);
+            PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/Recovery", APIRequestVerb.Delete, null);
         }
         public static ObservableCollection<FileSaveResult> MoveMultipleItems(ObservableCollection<Guid> idsToMove, Guid? destinationFolderId, bool retainOriginal, bool overwriteFileWithSameName, bool renameIfSameNameExists = false, bool saveAnyway = false)
         {
@@ -105,21 +105,21 @@ namespace PelneRex.Resonance.ClientFramework.Services
             {
                 url += $"&destinationFolderId={destinationFolderId.Value}";
             }
-            return new ObservableCollection<FileSaveResult>(PerformAPIWebRequest<IEnumerable<FileSaveResult>>(url, APIRequestVerb.POST, idsToMove));
+            return new ObservableCollection<FileSaveResult>(PerformAPIWebRequest<IEnumerable<FileSaveResult>>(url, APIRequestVerb.Post, idsToMove));
         }
         public static ObservableCollection<FileDeleteResult> DeleteMultipleStorageItems(ObservableCollection<Guid> idsToDelete, bool deletePermanently)
         {
-            return new ObservableCollection<FileDeleteResult>(PerformAPIWebRequest<IEnumerable<FileDeleteResult>>($"api/FileSystem/Folders/DeleteMultiple?deletePermanently={deletePermanently.ToString()}", APIRequestVerb.POST, idsToDelete));
+            return new ObservableCollection<FileDeleteResult>(PerformAPIWebRequest<IEnumerable<FileDeleteResult>>($"api/FileSystem/Folders/DeleteMultiple?deletePermanently={deletePermanently.ToString()}", APIRequestVerb.Post, idsToDelete));
         }
         public static FileStorageItem RollForward(Guid fileID)
         {
-            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/{fileID.ToString()}/RollForward", APIRequestVerb.GET, null);
+            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/{fileID.ToString()}/RollForward", APIRequestVerb.Get, null);
         }
         public static ObservableCollection<FileStorageItem> RestoreFile(Guid fileID, out ObservableCollection<string> issues)
         {
             // Restore returns a null outcome as a null collection; callers must check the return
             // before using it, even though issues is always set.
-            var restoreResults = PerformAPIWebRequest<RestoredFileDetails>($"api/FileSystem/Files/{fileID.ToString()}/Restore", APIRequestVerb.GET, null);
+            var restoreResults = PerformAPIWebRequest<RestoredFileDetails>($"api/FileSystem/Files/{fileID.ToString()}/Restore", APIRequestVerb.Get, null);
             // On every path the out parameter gets a fresh, non-null collection, so callers can
             // enumerate issues without a null check.
             if (restoreResults != null)
@@ -144,29 +144,29 @@ namespace PelneRex.Resonance.ClientFramework.Services
         }
         public static ObservableCollection<FileStorageItem> GetDeletedFiles(ObservableCollection<string> typeFilters)
         {
-            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>("api/FileSystem/Files/Deleted", APIRequestVerb.POST, typeFilters));
+            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>("api/FileSystem/Files/Deleted", APIRequestVerb.Post, typeFilters));
         }
         public static ObservableCollection<FileStorageItem> GetDeletedFiles(DeletedFileSearchArgs args)
         {
-            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>("api/FileSystem/Files/DeletedWithPaging", APIRequestVerb.POST, args));
+            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>("api/FileSystem/Files/DeletedWithPaging", APIRequestVerb.Post, args));
         }
         public static void ClearFileAttachment(Guid id)
         {
-            PerformAPIWebRequest($"api/FileSystem/Files/{id.ToString()}/Attachment", APIRequestVerb.DELETE, null);
+            PerformAPIWebRequest($"api/FileSystem/Files/{id.ToString()}/Attachment", APIRequestVerb.Delete, null);
         }
         public static ObservableCollection<FolderStorageItem> GetParentFolders(Guid folderID)
         {
-            return new ObservableCollection<FolderStorageItem>(PerformAPIWebRequest<IEnumerable<FolderStorageItem>>($"api/FileSystem/Folders/{folderID.ToString()}/Parents", APIRequestVerb.GET, null));
+            return new ObservableCollection<FolderStorageItem>(PerformAPIWebRequest<IEnumerable<FolderStorageItem>>($"api/FileSystem/Folders/{folderID.ToString()}/Parents", APIRequestVerb.Get, null));
         }
         public static FolderStorageItem GetFolderOnID(Guid folderID)
         {
-            return PerformAPIWebRequest<FolderStorageItem>($"api/FileSystem/Folders/{folderID.ToString()}", APIRequestVerb.GET, null);
+            return PerformAPIWebRequest<FolderStorageItem>($"api/FileSystem/Folders/{folderID.ToString()}", APIRequestVerb.Get, null);
         }
         public static FolderStorageItem GetFolderOnPath(string folderPath)
         {
             // The path travels in the request body rather than the URL, so separators and other
             // path characters need no encoding.
-            return PerformAPIWebRequest<FolderStorageItem>($"api/FileSystem/Folders/Path", APIRequestVerb.POST, folderPath, null);
+            return PerformAPIWebRequest<FolderStorageItem>($"api/FileSystem/Folders/Path", APIRequestVerb.Post, folderPath, null);
         }
         public static void SaveWikiPageID(Guid fileID, Guid? wikiPageID, string? externalURL = null)
         {
@@ -187,39 +187,39 @@ namespace PelneRex.Resonance.ClientFramework.Services
                 url += wikiPageID != null ? "&" : "?";
                 url += "externalURL=" + HttpUtility.UrlEncode(externalURL);
             }
-            PerformAPIWebRequest(url, APIRequestVerb.PUT, null);
+            PerformAPIWebRequest(url, APIRequestVerb.Put, null);
         }
         public static ContentManagementFileItem GetExternalContentFileDetails(ContentManagementFileItem file)
         {
-            return PerformAPIWebRequest<ContentManagementFileItem>($"api/FileSystem/External/Files", APIRequestVerb.POST, file, null);
+            return PerformAPIWebRequest<ContentManagementFileItem>($"api/FileSystem/External/Files", APIRequestVerb.Post, file, null);
         }
         public static async Task<ContentManagementFileItem> GetExternalContentFileDetailsAsync(ContentManagementFileItem file)
         {
-            return await PerformAPIWebRequestAsync<ContentManagementFileItem>($"api/FileSystem/External/Files", APIRequestVerb.POST, file, null).ConfigureAwait(false);
+            return await PerformAPIWebRequestAsync<ContentManagementFileItem>($"api/FileSystem/External/Files", APIRequestVerb.Post, file, null).ConfigureAwait(false);
         }
         public static FolderStorageItem CreateFolder(FolderStorageItem folder)
         {
-            return PerformAPIWebRequest<FolderStorageItem>($"api/FileSystem/Folders/Folder", APIRequestVerb.POST, folder);
+            return PerformAPIWebRequest<FolderStorageItem>($"api/FileSystem/Folders/Folder", APIRequestVerb.Post, folder);
         }
         public static List<FolderPathPart> CreateFolderPathsIfNotExist(List<FolderPathPart> folderPathParts, Guid parentFolderID)
         {
-            return PerformAPIWebRequest<List<FolderPathPart>>($"api/FileSystem/Folders/FolderPaths?parentFolderID={parentFolderID}", APIRequestVerb.POST, folderPathParts);
+            return PerformAPIWebRequest<List<FolderPathPart>>($"api/FileSystem/Folders/FolderPaths?parentFolderID={parentFolderID}", APIRequestVerb.Post, folderPathParts);
         }
         public static ContentManagementFolderItem CreateExternalFolder(ContentManagementFolderItem parentFolder, string folderName)
         {
             // The folder name goes into the path without encoding, so characters such as '/', '?'
             // or '#' in it change the address.
-            return PerformAPIWebRequest<ContentManagementFolderItem>($"api/FileSystem/External/Folders/{folderName}", APIRequestVerb.POST, parentFolder);
+            return PerformAPIWebRequest<ContentManagementFolderItem>($"api/FileSystem/External/Folders/{folderName}", APIRequestVerb.Post, parentFolder);
         }
         public static FolderStorageItem ModifyFolder(FolderStorageItem folderEdit)
         {
-            return PerformAPIWebRequest<FolderStorageItem>($"api/FileSystem/Folders/Folder", APIRequestVerb.PUT, folderEdit);
+            return PerformAPIWebRequest<FolderStorageItem>($"api/FileSystem/Folders/Folder", APIRequestVerb.Put, folderEdit);
         }
         public static FileStorageItem RenameFile(Guid id, string newName)
         {
             // Encoding keeps a name such as "a&b.txt" in the newName value instead of splitting it
             // into another parameter.
-            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/{id.ToString()}/Rename?newName={HttpUtility.UrlEncode(newName)}", APIRequestVerb.GET, null);
+            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/{id.ToString()}/Rename?newName={HttpUtility.UrlEncode(newName)}", APIRequestVerb.Get, null);
         }
         /// <summary>
         /// forceDelete travels as "True" or "False"; the bool result is the server's report of the
@@ -227,19 +227,19 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static bool DeleteFolder(Guid id, bool forceDelete)
         {
-            return PerformAPIWebRequest<bool>($"api/FileSystem/Folders/{id.ToString()}?forceDelete={forceDelete.ToString()}", APIRequestVerb.DELETE, null);
+            return PerformAPIWebRequest<bool>($"api/FileSystem/Folders/{id.ToString()}?forceDelete={forceDelete.ToString()}", APIRequestVerb.Delete, null);
         }
         public static void DeleteExternalFolder(ContentManagementFolderItem folder)
         {
-            PerformAPIWebRequest($"api/FileSystem/External/Folders/Delete", APIRequestVerb.POST, folder);
+            PerformAPIWebRequest($"api/FileSystem/External/Folders/Delete", APIRequestVerb.Post, folder);
         }
         public static ContentManagementFileItem GetExternalImageThumbnail(ContentManagementFileItem file)
         {
-            return PerformAPIWebRequest<ContentManagementFileItem>($"api/FileSystem/External/Files/Thumbnail", APIRequestVerb.POST, file);
+            return PerformAPIWebRequest<ContentManagementFileItem>($"api/FileSystem/External/Files/Thumbnail", APIRequestVerb.Post, file);
         }
         public static bool DeleteFile(Guid id)
         {
-            return PerformAPIWebRequest<bool>($"api/FileSystem/Files/{id.ToString()}", APIRequestVerb.DELETE, null);
+            return PerformAPIWebRequest<bool>($"api/FileSystem/Files/{id.ToString()}", APIRequestVerb.Delete, null);
         }
         /// <summary>
         /// includeFiles is accepted but not sent; only the folder and type filters reach the
@@ -247,7 +247,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static IEnumerable<IStorageItem> GetContentManagementFolderContents(IStorageItem folder, bool includeFiles, List<string> typeFilters)
         {
-            return PerformAPIWebRequest<IEnumerable<IStorageItem>>($"api/FileSystem/External/Folders/List", APIRequestVerb.POST, new ECPFolderListArg()
+            return PerformAPIWebRequest<IEnumerable<IStorageItem>>($"api/FileSystem/External/Folders/List", APIRequestVerb.Post, new ECPFolderListArg()
             {
                 Folder = folder,
                 TypeFilters = typeFilters
@@ -258,21 +258,21 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static ObservableCollection<string> GetContentManagementRootFolderNames(Guid connectorID)
         {
-            return new ObservableCollection<string>(PerformAPIWebRequest<IEnumerable<string>>($"api/FileSystem/External/Folders/{connectorID.ToString()}/Names", APIRequestVerb.GET, null));
+            return new ObservableCollection<string>(PerformAPIWebRequest<IEnumerable<string>>($"api/FileSystem/External/Folders/{connectorID.ToString()}/Names", APIRequestVerb.Get, null));
         }
         public static IEnumerable<IStorageItem> GetFolderContents(Guid folderID, bool includeFiles, ObservableCollection<string> typeFilters)
         {
-            return PerformAPIWebRequest<IEnumerable<IStorageItem>>($"api/FileSystem/Folders/{folderID.ToString()}/List?includeFiles={includeFiles.ToString()}", APIRequestVerb.POST, typeFilters);
+            return PerformAPIWebRequest<IEnumerable<IStorageItem>>($"api/FileSystem/Folders/{folderID.ToString()}/List?includeFiles={includeFiles.ToString()}", APIRequestVerb.Post, typeFilters);
         }
         public static ObservableCollection<FolderGroupPermission> GetFolderPermissions(Guid folderID)
         {
-            return new ObservableCollection<FolderGroupPermission>(PerformAPIWebRequest<IEnumerable<FolderGroupPermission>>($"api/FileSystem/Folders/{folderID.ToString()}/Permissions", APIRequestVerb.GET, null));
+            return new ObservableCollection<FolderGroupPermission>(PerformAPIWebRequest<IEnumerable<FolderGroupPermission>>($"api/FileSystem/Folders/{folderID.ToString()}/Permissions", APIRequestVerb.Get, null));
         }
         public static IEnumerable<IStorageItem> GetAllRootFolders()
         {
             // includeECP=true is always sent, so the root list also takes in external content
             // roots.
-            return PerformAPIWebRequest<IEnumerable<IStorageItem>>("api/FileSystem/Folders?includeECP=true", APIRequestVerb.GET, null);
+            return PerformAPIWebRequest<IEnumerable<IStorageItem>>("api/FileSystem/Folders?includeECP=true", APIRequestVerb.Get, null);
         }
         /// <summary>
         /// With lookupOnVersionControlID set, the ids are read as version-control IDs instead of
@@ -280,50 +280,50 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static ObservableCollection<FileStorageItem> GetFiles(ObservableCollection<Guid> ids, bool lookupOnVersionControlID = false)
         {
-            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>($"api/FileSystem/Files/FileInfo?lookupOnVersionControlID={lookupOnVersionControlID}", APIRequestVerb.POST, ids));
+            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>($"api/FileSystem/Files/FileInfo?lookupOnVersionControlID={lookupOnVersionControlID}", APIRequestVerb.Post, ids));
         }
         public static List<FileStorageItemMap> GetNewFiles(List<Guid> ids)
         {
-            return new List<FileStorageItemMap>(PerformAPIWebRequest<IEnumerable<FileStorageItemMap>>("api/FileSystem/Files/FileInfo/New", APIRequestVerb.POST, ids));
+            return new List<FileStorageItemMap>(PerformAPIWebRequest<IEnumerable<FileStorageItemMap>>("api/FileSystem/Files/FileInfo/New", APIRequestVerb.Post, ids));
         }
         public static FileStorageItem GetStorageDetails(Guid id, bool getLatest)
         {
-            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/{id.ToString()}/FileInfo?getLatest={getLatest.ToString()}", APIRequestVerb.GET, null);
+            return PerformAPIWebRequest<FileStorageItem>($"api/FileSystem/Files/{id.ToString()}/FileInfo?getLatest={getLatest.ToString()}", APIRequestVerb.Get, null);
         }
         public static async Task<FileStorageItem> GetStorageDetailsAsync(Guid id, bool getLatest)
         {
-            return await PerformAPIWebRequestAsync<FileStorageItem>($"api/FileSystem/Files/{id.ToString()}/FileInfo?getLatest={getLatest.ToString()}", APIRequestVerb.GET, null).ConfigureAwait(false);
+            return await PerformAPIWebRequestAsync<FileStorageItem>($"api/FileSystem/Files/{id.ToString()}/FileInfo?getLatest={getLatest.ToString()}", APIRequestVerb.Get, null).ConfigureAwait(false);
         }
         public static ObservableCollection<FileStorageItem> GetAllVersions(Guid versionsControlID, bool filterVersionsWithComments)
         {
-            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>($"api/FileSystem/Files/{versionsControlID}/History?filterOnComments={filterVersionsWithComments.ToString()}", APIRequestVerb.GET, null));
+            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>($"api/FileSystem/Files/{versionsControlID}/History?filterOnComments={filterVersionsWithComments.ToString()}", APIRequestVerb.Get, null));
         }
         public static async Task<ObservableCollection<FileStorageItem>> GetAllVersionsAsync(Guid versionsControlID, bool filterVersionsWithComments)
         {
             // As with the other wrappers, a null result would make the collection constructor
             // throw.
-            var result = await PerformAPIWebRequestAsync<IEnumerable<FileStorageItem>>($"api/FileSystem/Files/{versionsControlID}/History?filterOnComments={filterVersionsWithComments.ToString()}", APIRequestVerb.GET, null).ConfigureAwait(false);
+            var result = await PerformAPIWebRequestAsync<IEnumerable<FileStorageItem>>($"api/FileSystem/Files/{versionsControlID}/History?filterOnComments={filterVersionsWithComments.ToString()}", APIRequestVerb.Get, null).ConfigureAwait(false);
             return new ObservableCollection<FileStorageItem>(result);
         }
         public static async Task<SearchResults> SearchFilesAsync(SearchRequest searchRequest)
         {
-            return await PerformAPIWebRequestAsync<SearchResults>($"api/FileSystem/Files/Search", APIRequestVerb.POST, searchRequest).ConfigureAwait(false);
+            return await PerformAPIWebRequestAsync<SearchResults>($"api/FileSystem/Files/Search", APIRequestVerb.Post, searchRequest).ConfigureAwait(false);
         }
         public static SearchResults SearchFiles(SearchRequest searchRequest)
         {
-            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/Search", APIRequestVerb.POST, searchRequest);
+            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/Search", APIRequestVerb.Post, searchRequest);
         }
         public static async Task<SearchResults> SearchContentInFilesAsync(FileCatalogSearchRequest searchRequest)
         {
-            return await PerformAPIWebRequestAsync<SearchResults>($"api/FileSystem/Files/SearchContent", APIRequestVerb.POST, searchRequest).ConfigureAwait(false);
+            return await PerformAPIWebRequestAsync<SearchResults>($"api/FileSystem/Files/SearchContent", APIRequestVerb.Post, searchRequest).ConfigureAwait(false);
         }
         public static SearchResults SearchContentInFiles(SearchRequest searchRequest)
         {
-            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/SearchContent", APIRequestVerb.POST, searchRequest);
+            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/SearchContent", APIRequestVerb.Post, searchRequest);
         }
         public static SearchResults SearchFilesOnCatalog(FileCatalogSearchRequest searchRequest)
         {
-            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/Search/Catalog", APIRequestVerb.POST, searchRequest);
+            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/Files/Search/Catalog", APIRequestVerb.Post, searchRequest);
         }
         /// <summary>
         /// This sets ExternalContentFolder on the caller's request object, so the change is still
@@ -332,19 +332,19 @@ namespace PelneRex.Resonance.ClientFramework.Services
         public static SearchResults SearchContentManagementFiles(IStorageItem folder, SearchRequest searchRequest)
         {
             searchRequest.ExternalContentFolder = folder;
-            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/External/Files/Search", APIRequestVerb.POST, searchRequest);
+            return PerformAPIWebRequest<SearchResults>($"api/FileSystem/External/Files/Search", APIRequestVerb.Post, searchRequest);
         }
         public static void UpdateThumbnail(Guid id, byte[] thumbnail)
         {
-            PerformAPIWebRequest($"api/FileSystem/Files/{id.ToString()}/Thumbnail", APIRequestVerb.PUT, thumbnail);
+            PerformAPIWebRequest($"api/FileSystem/Files/{id.ToString()}/Thumbnail", APIRequestVerb.Put, thumbnail);
         }
         public static ObservableCollection<FolderStorageItem> UpdateFolderPermissions(Guid folderID, ObservableCollection<FolderGroupPermission> folderPermissions)
         {
-            return new ObservableCollection<FolderStorageItem>(PerformAPIWebRequest<IEnumerable<FolderStorageItem>>($"api/FileSystem/Folders/{folderID.ToString()}/Permissions", APIRequestVerb.PUT, folderPermissions));
+            return new ObservableCollection<FolderStorageItem>(PerformAPIWebRequest<IEnumerable<FolderStorageItem>>($"api/FileSystem/Folders/{folderID.ToString()}/Permissions", APIRequestVerb.Put, folderPermissions));
         }
         public static ObservableCollection<FolderStorageItem> UpdateFolderGroupPermissions(Guid folderID, Guid groupID, int accessLevel, bool propogateToSubFolders)
         {
-            return new ObservableCollection<FolderStorageItem>(PerformAPIWebRequest<IEnumerable<FolderStorageItem>>($"api/FileSystem/Folders/{folderID.ToString()}/Permissions/{groupID.ToString()}?accessLevel={accessLevel.ToString()}&propogateToSubFolders={propogateToSubFolders.ToString()}", APIRequestVerb.PUT, null));
+            return new ObservableCollection<FolderStorageItem>(PerformAPIWebRequest<IEnumerable<FolderStorageItem>>($"api/FileSystem/Folders/{folderID.ToString()}/Permissions/{groupID.ToString()}?accessLevel={accessLevel.ToString()}&propogateToSubFolders={propogateToSubFolders.ToString()}", APIRequestVerb.Put, null));
         }
         #region Import
         /// <summary>
@@ -358,7 +358,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
                 FolderPathID = folderPathID,
                 FilesNameToCheck = filenamesToCheck
             };
-            var fileExistsResults = await PerformAPIWebRequestAsync<IEnumerable<FileExistsResult>>("api/FileSystem/CheckFilesExist", APIRequestVerb.POST, fileExistsModel).ConfigureAwait(false);
+            var fileExistsResults = await PerformAPIWebRequestAsync<IEnumerable<FileExistsResult>>("api/FileSystem/CheckFilesExist", APIRequestVerb.Post, fileExistsModel).ConfigureAwait(false);
             return new ObservableCollection<FileExistsResult>(fileExistsResults);
         }
         public static async Task<ObservableCollection<FileImportResult>> ImportFilesWithDependenciesFromTextAsync(Guid folderPathID, ModifiedFileExistsBehavior modifiedFileBehaviour, PreviousVersionFileExistsBehavior previousFileBehaviour, List<string>? filenamesToImport = null)
@@ -367,7 +367,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // the listed files are brought in. A null or empty list leaves IgnoreDependencies
             // false and imports with dependencies.
             var model = new FileImportModel() { FolderPathID = folderPathID, FilesNameToImport = filenamesToImport, IgnoreDependencies = filenamesToImport is not null && filenamesToImport.Any(), ModifiedFileBehaviour = modifiedFileBehaviour, PreviousFileBehaviour = previousFileBehaviour };
-            var fileImportResults = await PerformAPIWebRequestAsync<IEnumerable<FileImportResult>>("api/FileSystem/Import", APIRequestVerb.POST, model).ConfigureAwait(false);
+            var fileImportResults = await PerformAPIWebRequestAsync<IEnumerable<FileImportResult>>("api/FileSystem/Import", APIRequestVerb.Post, model).ConfigureAwait(false);
             return new ObservableCollection<FileImportResult>(fileImportResults);
         }
         public static ObservableCollection<FileImportResult> ImportFilesWithDependenciesFromText(Guid folderPathID, ModifiedFileExistsBehavior modifiedFileBehaviour, PreviousVersionFileExistsBehavior previousFileBehaviour, List<string>? filenamesToImport = null)
@@ -375,20 +375,20 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // Same model as the async form: a non-empty name list sets IgnoreDependencies, a null
             // or empty list does not.
             var model = new FileImportModel() { FolderPathID = folderPathID, FilesNameToImport = filenamesToImport, IgnoreDependencies = filenamesToImport is not null && filenamesToImport.Any(), ModifiedFileBehaviour = modifiedFileBehaviour, PreviousFileBehaviour = previousFileBehaviour };
-            var fileImportResults = PerformAPIWebRequest<IEnumerable<FileImportResult>>("api/FileSystem/Import", APIRequestVerb.POST, model);
+            var fileImportResults = PerformAPIWebRequest<IEnumerable<FileImportResult>>("api/FileSystem/Import", APIRequestVerb.Post, model);
             return new ObservableCollection<FileImportResult>(fileImportResults);
         }
         #endregion
         public static void UpdateExternalContentFileMetaData(ContentManagementFileItem file)
         {
-            PerformAPIWebRequest($"api/FileSystem/External/Files/Metadata", APIRequestVerb.PUT, file);
+            PerformAPIWebRequest($"api/FileSystem/External/Files/Metadata", APIRequestVerb.Put, file);
         }
         /// <summary>
         /// Returns the server-issued ID; DeleteWorkingDirectory with the same ID removes it.
         /// </summary>
         public static Guid CreateWorkingDirectory()
         {
-            return PerformAPIWebRequest<Guid>("api/System/WorkingDirectories", APIRequestVerb.POST, null);
+            return PerformAPIWebRequest<Guid>("api/System/WorkingDirectories", APIRequestVerb.Post, null);
         }
         /// <summary>
         /// Returns the request task directly without awaiting, so exceptions show up when the
@@ -396,18 +396,18 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static Task<Guid> CreateWorkingDirectoryAsync()
         {
-            return PerformAPIWebRequestAsync<Guid>("api/System/WorkingDirectories", APIRequestVerb.POST, null);
+            return PerformAPIWebRequestAsync<Guid>("api/System/WorkingDirectories", APIRequestVerb.Post, null);
         }
         public static void DeleteWorkingDirectory(Guid id)
         {
-            PerformAPIWebRequest($"api/System/WorkingDirectories/{id}", APIRequestVerb.DELETE, null);
+            PerformAPIWebRequest($"api/System/WorkingDirectories/{id}", APIRequestVerb.Delete, null);
         }
         /// <summary>
         /// Same as CreateWorkingDirectoryAsync: the task is passed straight through.
         /// </summary>
         public static Task DeleteWorkingDirectoryAsync(Guid id)
         {
-            return PerformAPIWebRequestAsync($"api/System/WorkingDirectories/{id}", APIRequestVerb.DELETE, null);
+            return PerformAPIWebRequestAsync($"api/System/WorkingDirectories/{id}", APIRequestVerb.Delete, null);
         }
         /// <summary>
         /// The type filters go in the body, so what gets cleared depends on the filters sent; it is
@@ -415,11 +415,11 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// </summary>
         public static void EmptyRecycleBin(ObservableCollection<string> typeFilters)
         {
-            PerformAPIWebRequest($"api/FileSystem/Files/Deleted/DeleteAll", APIRequestVerb.POST, typeFilters);
+            PerformAPIWebRequest($"api/FileSystem/Files/Deleted/DeleteAll", APIRequestVerb.Post, typeFilters);
         }
         public static ObservableCollection<FileStorageItem> GetDependenciesOnFile(Guid versionControlID, bool includeLooseDependencies)
         {
-            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>($"api/FileSystem/Files/{versionControlID}/UsedInList?includeLooseDependencies={includeLooseDependencies}", APIRequestVerb.GET, null));
+            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>($"api/FileSystem/Files/{versionControlID}/UsedInList?includeLooseDependencies={includeLooseDependencies}", APIRequestVerb.Get, null));
         }
         public static ObservableCollection<FileStorageItem> FilterDependenciesOnAttributeValueUsage(AttributeFilterOnValueUsage attributeFilterValues, bool includeLooseDependencies)
         {
@@ -430,7 +430,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             // and CopyFile, which encode their names.
             url += $"&attributeValue={attributeFilterValues.AttributeValue}&attributeOperator={attributeFilterValues.AttributeOperator}&attributeDatatype={attributeFilterValues.AttributeDatatype}";
 
-            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>(url, APIRequestVerb.GET, null));
+            return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>(url, APIRequestVerb.Get, null));
         }
 
         #region Following
@@ -438,19 +438,19 @@ namespace PelneRex.Resonance.ClientFramework.Services
         public static bool IsFollowingFile(Guid versionControlID)
         {
             // Following is keyed on the version-control ID, not a single file version's ID.
-            return PerformAPIWebRequest<bool>($"api/FileSystem/Files/" + versionControlID.ToString() + "/Following", APIRequestVerb.GET, null);
+            return PerformAPIWebRequest<bool>($"api/FileSystem/Files/" + versionControlID.ToString() + "/Following", APIRequestVerb.Get, null);
         }
         public static void UpdateIsFollowing(Guid versionControlID, bool isFollowing)
         {
             // The wanted state is part of the path, for example ".../Following/True" or
             // ".../Following/False", so one POST either sets or clears it.
-            PerformAPIWebRequest($"api/FileSystem/Files/" + versionControlID.ToString() + "/Following/" + isFollowing.ToString(), APIRequestVerb.POST, null);
+            PerformAPIWebRequest($"api/FileSystem/Files/" + versionControlID.ToString() + "/Following/" + isFollowing.ToString(), APIRequestVerb.Post, null);
         }
 
         public static List<FileStorageItem> GetAllFollowedFiles()
         {
             // Returned as-is without copying, so a null reply reaches the caller as null.
-            return PerformAPIWebRequest < List<FileStorageItem>>($"api/FileSystem/Files/Following", APIRequestVerb.GET, null);
+            return PerformAPIWebRequest < List<FileStorageItem>>($"api/FileSystem/Files/Following", APIRequestVerb.Get, null);
         }
 
         #endregion

@@ -8,7 +8,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             // The answer comes from the backend for this user and folder pair; nothing is cached
             // here.
-            return PerformAPIWebRequest<bool>($"api/Users/{userID.ToString()}/Permissions/Folder/{folderID.ToString()}/Write", APIRequestVerb.GET);
+            return PerformAPIWebRequest<bool>($"api/Users/{userID.ToString()}/Permissions/Folder/{folderID.ToString()}/Write", APIRequestVerb.Get);
         }
     }
 }

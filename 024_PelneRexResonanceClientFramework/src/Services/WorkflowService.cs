@@ -1,7 +1,6 @@
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Resonance.Process.WorkflowInteraction.QueueHandling;
 using PelneRex.Resonance.Web.Shared;
 using PelneRex.Shared.Audit;
 using PelneRex.Shared.Storage;
@@ -27,7 +26,7 @@ public class WorkflowService : ServiceBase
     {
         // interactionName and workflowType are passed as given. A null value is handed to
         // PerformAPIWebRequest as is.
-        return PerformAPIWebRequest<WorkflowInfo>("api/Workflows", APIRequestVerb.POST, workflowAssociation, new() {
+        return PerformAPIWebRequest<WorkflowInfo>("api/Workflows", APIRequestVerb.Post, workflowAssociation, new() {
             { "interactionID", interactionID.ToString() },
             { "interactionName", interactionName },
             { "triggerImmediately", triggerImmediately.ToString() },
@@ -39,14 +38,14 @@ public class WorkflowService : ServiceBase
 
     public static WorkflowInfo ReactivateWorkflowAssociation(WorkflowAssociation workflowAssociation)
     {
-        return PerformAPIWebRequest<WorkflowInfo>("api/Workflows/Reactivate", APIRequestVerb.POST, workflowAssociation);
+        return PerformAPIWebRequest<WorkflowInfo>("api/Workflows/Reactivate", APIRequestVerb.Post, workflowAssociation);
     }
 
     public static List<WorkflowInfo> ActivateAllTriggers(Guid interactionID, bool isSandBox)
     {
         // isSandBox goes into the query string as "True" or "False". The list is materialised so
         // callers get a mutable List even when the server sends another sequence type.
-        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>($"api/Workflows/Interactions/{interactionID.ToString()}/Triggers?isSandBox={isSandBox.ToString()}", APIRequestVerb.POST);
+        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>($"api/Workflows/Interactions/{interactionID.ToString()}/Triggers?isSandBox={isSandBox.ToString()}", APIRequestVerb.Post);
         if (result != null)
         {
             return result.ToList();
@@ -59,7 +58,7 @@ public class WorkflowService : ServiceBase
 
     public static List<WorkflowInfo> DeactivateAllTriggers(Guid interactionID)
     {
-        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>($"api/Workflows/Interactions/{interactionID.ToString()}/Triggers/Deactivate", APIRequestVerb.POST);
+        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>($"api/Workflows/Interactions/{interactionID.ToString()}/Triggers/Deactivate", APIRequestVerb.Post);
         if (result != null)
         {
             return result.ToList();
@@ -70,7 +69,7 @@ public class WorkflowService : ServiceBase
 
     public static List<WorkflowInfo> StopAll(Guid interactionID)
     {
-        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>($"api/Workflows/Interactions/{interactionID.ToString()}/StopAll", APIRequestVerb.POST);
+        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>($"api/Workflows/Interactions/{interactionID.ToString()}/StopAll", APIRequestVerb.Post);
         if (result != null)
         {
             return result.ToList();
@@ -83,14 +82,14 @@ public class WorkflowService : ServiceBase
     {
         // The action name comes from the enum's ToString(), so renaming a TriggerAction member
         // changes the request the server receives.
-        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/{workflowAssociationID.ToString()}/Trigger?action={TriggerAction.FireTrigger.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/{workflowAssociationID.ToString()}/Trigger?action={TriggerAction.Fire.ToString()}", APIRequestVerb.Post);
     }
 
     public static WorkflowInfo DeactivateWorkflowAssociation(Guid workflowAssociationID)
     {
         // Deactivation uses the same Trigger endpoint as FireTrigger. Only the action query value
         // differs.
-        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/{workflowAssociationID.ToString()}/Trigger?action={TriggerAction.DeactivateTrigger.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/{workflowAssociationID.ToString()}/Trigger?action={TriggerAction.Deactivate.ToString()}", APIRequestVerb.Post);
     }
 
     public static WorkflowInfo RollbackWorkflowAssociationInstance(int workflowAssociationInstanceID)
@@ -98,63 +97,63 @@ public class WorkflowService : ServiceBase
         // Rollback, Play, Pause and Stop all POST to the same instance URL. The WorkflowAction
         // name in the query picks the operation, so those enum names must match what the server
         // expects.
-        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}?action={WorkflowAction.Rollback.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}?action={WorkflowAction.Rollback.ToString()}", APIRequestVerb.Post);
     }
 
     public static WorkflowInfo RequestPlayWorkflow(int workflowAssociationInstanceID)
     {
-        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}?action={WorkflowAction.Play.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}?action={WorkflowAction.Play.ToString()}", APIRequestVerb.Post);
     }
 
     public static WorkflowInfo RequestPauseWorkflow(int workflowAssociationInstanceID)
     {
-        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}?action={WorkflowAction.Pause.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}?action={WorkflowAction.Pause.ToString()}", APIRequestVerb.Post);
     }
 
     public static WorkflowInfo RequestStopWorkflow(int workflowAssociationInstanceID)
     {
-        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}?action={WorkflowAction.Stop.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}?action={WorkflowAction.Stop.ToString()}", APIRequestVerb.Post);
     }
 
     public static DataflowStatusSummary RequestPlayActivity(int workflowAssociationInstanceID, Guid activityID)
     {
         // Activity Play, Pause, Stop and SkipForward share one URL. The WorkflowActivityAction
         // member name picks the operation.
-        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}?action={WorkflowActivityAction.Play.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}?action={WorkflowActivityAction.Play.ToString()}", APIRequestVerb.Post);
     }
 
     public static DataflowStatusSummary RequestPauseActivity(int workflowAssociationInstanceID, Guid activityID)
     {
-        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}?action={WorkflowActivityAction.Pause.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}?action={WorkflowActivityAction.Pause.ToString()}", APIRequestVerb.Post);
     }
 
     public static DataflowStatusSummary RequestStopActivity(int workflowAssociationInstanceID, Guid activityID)
     {
-        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}?action={WorkflowActivityAction.Stop.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}?action={WorkflowActivityAction.Stop.ToString()}", APIRequestVerb.Post);
     }
 
     public static DataflowStatusSummary RequestSkipForwardInteractiveActivity(int workflowAssociationInstanceID, Guid activityID)
     {
-        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}?action={WorkflowActivityAction.SkipForward.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}?action={WorkflowActivityAction.Skip.ToString()}", APIRequestVerb.Post);
     }
 
     public static ActivityInfo RequestFireTriggerActivity(int workflowAssociationInstanceID, Guid activityID)
     {
         // Posts to the Triggers path with no action parameter. It returns ActivityInfo rather than
         // a status summary.
-        return PerformAPIWebRequest<ActivityInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Triggers/{activityID.ToString()}", APIRequestVerb.POST);
+        return PerformAPIWebRequest<ActivityInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Triggers/{activityID.ToString()}", APIRequestVerb.Post);
     }
 
     public static DataflowStatusSummary GetActivityStatusSummary(int workflowAssociationInstanceID, Guid activityID)
     {
         // Same URL as the activity actions but sent as a GET with no action, so it only reads the
         // summary.
-        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}", APIRequestVerb.GET);
+        return PerformAPIWebRequest<DataflowStatusSummary>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}", APIRequestVerb.Get);
     }
 
     public static List<InstanceSummary> GetActivityStatusSummaryBreakdown(int workflowAssociationInstanceID, Guid activityID)
     {
-        var result = PerformAPIWebRequest<IEnumerable<InstanceSummary>>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/Breakdown", APIRequestVerb.GET);
+        var result = PerformAPIWebRequest<IEnumerable<InstanceSummary>>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/Breakdown", APIRequestVerb.Get);
         if (result != null)
         {
             return result.ToList();
@@ -167,7 +166,7 @@ public class WorkflowService : ServiceBase
     {
         // POST is used so the list of IDs can travel in the body. It is a read, even though the
         // verb is POST.
-        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>("api/Workflows/Interactions/Interaction", APIRequestVerb.POST, workflowAssociationIDs);
+        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>("api/Workflows/Interactions/Interaction", APIRequestVerb.Post, workflowAssociationIDs);
         if (result != null)
         {
             return result.ToList();
@@ -179,7 +178,7 @@ public class WorkflowService : ServiceBase
     public static async Task<List<WorkflowInfo>> GetLatestInteractionStatusAsync(List<Guid> workflowAssociationIDs)
     {
         // Async twin of GetLatestInteractionStatus with the same null-to-empty handling.
-        var result = await PerformAPIWebRequestAsync<IEnumerable<WorkflowInfo>>("api/Workflows/Interactions/Interaction", APIRequestVerb.POST, workflowAssociationIDs);
+        var result = await PerformAPIWebRequestAsync<IEnumerable<WorkflowInfo>>("api/Workflows/Interactions/Interaction", APIRequestVerb.Post, workflowAssociationIDs);
         if (result != null)
         {
             return result.ToList();
@@ -190,7 +189,7 @@ public class WorkflowService : ServiceBase
 
     public static WorkflowInfo GetWorkflowAssociationInstanceSummary(int workflowAssociationInstanceID)
     {
-        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}", APIRequestVerb.GET);
+        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}", APIRequestVerb.Get);
     }
 
     /// <summary>
@@ -199,7 +198,7 @@ public class WorkflowService : ServiceBase
     /// </summary>
     public static async Task<WorflowSummarySearchResults> GetWorkflowFileSummariesAsync(WorkflowSummarySearchDetails details)
     {
-        var result = await PerformAPIWebRequestAsync<WorflowSummarySearchResults>("api/Workflows/Search/Files", APIRequestVerb.POST, details);
+        var result = await PerformAPIWebRequestAsync<WorflowSummarySearchResults>("api/Workflows/Search/Files", APIRequestVerb.Post, details);
         return result;
     }
 
@@ -209,7 +208,7 @@ public class WorkflowService : ServiceBase
     /// </summary>
     public static List<WorkflowFileSummary> GetWorkflowFileSummaries(WorkflowSummarySearchDetails details, out int totalNoPages, out int currentPage)
     {
-        var results = PerformAPIWebRequest<WorflowSummarySearchResults>("api/Workflows/Search/Files", APIRequestVerb.POST, details);
+        var results = PerformAPIWebRequest<WorflowSummarySearchResults>("api/Workflows/Search/Files", APIRequestVerb.Post, details);
         if (results != null)
         {
             totalNoPages = results!.TotalNumberOfPages;
@@ -228,12 +227,12 @@ public class WorkflowService : ServiceBase
     {
         // The route segment is a version control ID. It shares the Interactions path with the
         // interaction-ID calls below.
-        return PerformAPIWebRequest<InteractionWorkflowInstances>($"api/Workflows/Interactions/{versionControlID.ToString()}", APIRequestVerb.GET);
+        return PerformAPIWebRequest<InteractionWorkflowInstances>($"api/Workflows/Interactions/{versionControlID.ToString()}", APIRequestVerb.Get);
     }
 
     public static List<InteractionWorkflowInfo> GetWorkflowInfoForInteraction(Guid interactionID)
     {
-        var result = PerformAPIWebRequest<IEnumerable<InteractionWorkflowInfo>>($"api/Workflows/Interactions/{interactionID.ToString()}/WorkflowAssociations", APIRequestVerb.GET);
+        var result = PerformAPIWebRequest<IEnumerable<InteractionWorkflowInfo>>($"api/Workflows/Interactions/{interactionID.ToString()}/WorkflowAssociations", APIRequestVerb.Get);
         if (result != null)
         {
             return result.ToList();
@@ -244,12 +243,12 @@ public class WorkflowService : ServiceBase
 
     public static InstanceResults GetActivityResults(int workflowAssociationInstanceID, Guid activityID)
     {
-        return PerformAPIWebRequest<InstanceResults>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/Results", APIRequestVerb.GET);
+        return PerformAPIWebRequest<InstanceResults>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/Results", APIRequestVerb.Get);
     }
 
     public static List<BroadcastActivityResults> GetBroadcastActivityResults(int workflowAssociationInstanceID, Guid activityID)
     {
-        var result = PerformAPIWebRequest<IEnumerable<BroadcastActivityResults>>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/BroadcastResults", APIRequestVerb.GET);
+        var result = PerformAPIWebRequest<IEnumerable<BroadcastActivityResults>>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/BroadcastResults", APIRequestVerb.Get);
         if (result != null)
         {
             return result.ToList();
@@ -260,7 +259,7 @@ public class WorkflowService : ServiceBase
 
     public static List<InstanceAsset> GetActivityAssets(int workflowAssociationInstanceID, Guid activityID)
     {
-        var result = PerformAPIWebRequest<IEnumerable<InstanceAsset>>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/Assets", APIRequestVerb.GET);
+        var result = PerformAPIWebRequest<IEnumerable<InstanceAsset>>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/Assets", APIRequestVerb.Get);
         if (result != null)
         {
             return result.ToList();
@@ -272,22 +271,22 @@ public class WorkflowService : ServiceBase
     public static string GetActivityLog(int workflowAssociationInstanceID, Guid activityID)
     {
         // The log comes back as a single string. It may be null when the server sends nothing.
-        return PerformAPIWebRequest<string>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/Log", APIRequestVerb.GET);
+        return PerformAPIWebRequest<string>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/Log", APIRequestVerb.Get);
     }
 
     public static string GetWorkflowInstanceLog(int workflowAssociationInstanceID)
     {
-        return PerformAPIWebRequest<string>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Log", APIRequestVerb.GET);
+        return PerformAPIWebRequest<string>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Log", APIRequestVerb.Get);
     }
 
     public static string GetBroadcastActivityLog(int workflowAssociationInstanceID, Guid activityID)
     {
-        return PerformAPIWebRequest<string>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/BroadcastLog", APIRequestVerb.GET);
+        return PerformAPIWebRequest<string>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/BroadcastLog", APIRequestVerb.Get);
     }
 
     public static List<SQLTraceItem> GetActivitySQLTrace(int workflowAssociationInstanceID, Guid activityID)
     {
-        var result = PerformAPIWebRequest<IEnumerable<SQLTraceItem>>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/SQLTrace", APIRequestVerb.GET);
+        var result = PerformAPIWebRequest<IEnumerable<SQLTraceItem>>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Activities/{activityID.ToString()}/SQLTrace", APIRequestVerb.Get);
         if (result != null)
         {
             return result.ToList();
@@ -299,7 +298,7 @@ public class WorkflowService : ServiceBase
     public static List<WorkflowInfo> SearchWorkflowInstances(List<PelneRex.Shared.SearchCriteria> searchCriteria)
     {
         // The criteria list is sent in the body. A null response becomes an empty list.
-        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>("api/Workflows/Search", APIRequestVerb.POST, searchCriteria);
+        var result = PerformAPIWebRequest<IEnumerable<WorkflowInfo>>("api/Workflows/Search", APIRequestVerb.Post, searchCriteria);
         if (result != null)
         {
             return result.ToList();
@@ -312,27 +311,27 @@ public class WorkflowService : ServiceBase
     {
         // pageNumber is put into the query with the default int formatting. The args go in the
         // body.
-        return PerformAPIWebRequest<TriggerSearchResults>($"api/Workflows/Triggers/Search?pageNumber={pageNumber}", APIRequestVerb.POST, args);
+        return PerformAPIWebRequest<TriggerSearchResults>($"api/Workflows/Triggers/Search?pageNumber={pageNumber}", APIRequestVerb.Post, args);
     }
 
     public static List<Process.Triggers.TriggerPlannedSchedule> GetListOfTriggerFireTimes(Guid workflowAssociationID, int numberOfSchedules)
     {
         // This call and its async twin pass the response through unchanged, so a missing schedule
         // arrives as null, not as an empty list.
-        return PerformAPIWebRequest<List<Process.Triggers.TriggerPlannedSchedule>>($"api/Workflows/{workflowAssociationID.ToString()}/Trigger/Schedule?numberOfSchedules={numberOfSchedules.ToString()}", APIRequestVerb.GET);
+        return PerformAPIWebRequest<List<Process.Triggers.TriggerPlannedSchedule>>($"api/Workflows/{workflowAssociationID.ToString()}/Trigger/Schedule?numberOfSchedules={numberOfSchedules.ToString()}", APIRequestVerb.Get);
     }
 
     public static async Task<List<Process.Triggers.TriggerPlannedSchedule>> GetListOfTriggerFireTimesAsync(Guid workflowAssociationID, int numberOfSchedules)
     {
         // Passes an explicit null body for the GET, unlike the sync version, which relies on the
         // default parameter.
-        var result = await PerformAPIWebRequestAsync<List<Process.Triggers.TriggerPlannedSchedule>>($"api/Workflows/{workflowAssociationID.ToString()}/Trigger/Schedule?numberOfSchedules={numberOfSchedules.ToString()}", APIRequestVerb.GET, null);
+        var result = await PerformAPIWebRequestAsync<List<Process.Triggers.TriggerPlannedSchedule>>($"api/Workflows/{workflowAssociationID.ToString()}/Trigger/Schedule?numberOfSchedules={numberOfSchedules.ToString()}", APIRequestVerb.Get, null);
         return result;
     }
 
     public static async Task<TriggerSearchResults> SearchTriggersAsync(TriggerSeachArgs args, int pageNumber)
     {
-        var result = await PerformAPIWebRequestAsync<TriggerSearchResults>($"api/Workflows/Triggers/Search?pageNumber={pageNumber}", APIRequestVerb.POST, args);
+        var result = await PerformAPIWebRequestAsync<TriggerSearchResults>($"api/Workflows/Triggers/Search?pageNumber={pageNumber}", APIRequestVerb.Post, args);
         return result;
     }
 
@@ -340,12 +339,12 @@ public class WorkflowService : ServiceBase
     {
         // Sends the enum name of the status as a PUT. The server applies it directly rather than
         // through a play, pause or stop action.
-        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Status?status={status.ToString()}", APIRequestVerb.PUT);
+        return PerformAPIWebRequest<WorkflowInfo>($"api/Workflows/Instances/{workflowAssociationInstanceID.ToString()}/Status?status={status.ToString()}", APIRequestVerb.Put);
     }
 
     public static List<FulfillmentStateResults> GetFulfillmentStateCounts(FulfillmentResultsSearchArgs searchArgs)
     {
-        var result = PerformAPIWebRequest<IEnumerable<FulfillmentStateResults>>("api/Workflows/StateResults", APIRequestVerb.POST, searchArgs);
+        var result = PerformAPIWebRequest<IEnumerable<FulfillmentStateResults>>("api/Workflows/StateResults", APIRequestVerb.Post, searchArgs);
         if (result != null)
         {
             return result.ToList();

@@ -93,17 +93,17 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                 if (this.Value is Enum e)
                 {
                     // Deduplication rules and audit export modes get friendly labels.
-                    // EarliestFirst shows as "Ascending" and LatestFirst as "Descending".
+                    // Ascending priority shows as "Ascending" and descending priority as "Descending".
                     switch (this.Value)
                     {
                         case eDeduplicationRule rule:
                             switch (rule)
                             {
-                                case eDeduplicationRule.EarliestFirst:
+                                case eDeduplicationRule.AscendingPriorityField:
                                     return "Ascending";
-                                case eDeduplicationRule.LatestFirst:
+                                case eDeduplicationRule.DescendingPriorityField:
                                     return "Descending";
-                                case eDeduplicationRule.None:
+                                case eDeduplicationRule.NoDeduplication:
                                     return "None";
                                 case eDeduplicationRule.Random:
                                     return "Random";
@@ -112,13 +112,13 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                         case AuditExportMode auditExportModes:
                             switch (auditExportModes)
                             {
-                                case PelneRex.Resonance.Process.Dataflow.AuditExportMode.Production:
+                                case PelneRex.Resonance.Process.Dataflow.AuditExportMode.InProdOnly:
                                     return "In production only";
-                                case PelneRex.Resonance.Process.Dataflow.AuditExportMode.TestAndProduction:
+                                case PelneRex.Resonance.Process.Dataflow.AuditExportMode.InTestAndProd:
                                     return "In test and production";
-                                case PelneRex.Resonance.Process.Dataflow.AuditExportMode.Test:
+                                case PelneRex.Resonance.Process.Dataflow.AuditExportMode.InTestOnly:
                                     return "In test only";
-                                case PelneRex.Resonance.Process.Dataflow.AuditExportMode.None:
+                                case PelneRex.Resonance.Process.Dataflow.AuditExportMode.NoAuditFiles:
                                     return "Never";
                             }
                             break;

@@ -1,4 +1,4 @@
-using PelneRex.Shared.Exceptions.DependantFileUserException;
+using static PelneRex.Shared.Exceptions.DependantFileUserException;
 
 namespace PelneRex.Resonance.ClientFramework.Storage;
 

@@ -127,7 +127,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
         /// <summary>
         /// Filtered data based on template, non-template or both
         /// </summary>
-        public static readonly DependencyProperty TemplateFileFilterProperty = DependencyProperty.Register("TemplateFileFilter", typeof(TemplateFilterEnum), typeof(SearchToolbox), new PropertyMetadata(TemplateFilterEnum.BOTH));
+        public static readonly DependencyProperty TemplateFileFilterProperty = DependencyProperty.Register("TemplateFileFilter", typeof(TemplateFilterEnum), typeof(SearchToolbox), new PropertyMetadata(TemplateFilterEnum.NoFilter));
 
         /// <summary>
         /// Identifies when the search tool is within a widget
@@ -145,7 +145,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
         /// <summary>
         /// Identifies what mode to search for.
         /// </summary>
-        public static readonly DependencyProperty SearchModeProperty = DependencyProperty.Register("SearchMode", typeof(SearchMode), typeof(SearchToolbox), new PropertyMetadata(SearchMode.Search));
+        public static readonly DependencyProperty SearchModeProperty = DependencyProperty.Register("SearchMode", typeof(SearchMode), typeof(SearchToolbox), new PropertyMetadata(SearchMode.File));
 
         /// <summary>
         /// Identifies the StorageItemDoubleClicked routed event.
@@ -1322,13 +1322,13 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                                 searchParams.FileMetaSearchCriteria.Add(new SearchCriteria
                                 {
                                     Field = new SearchField { FieldName = "width", FieldDataType = FieldDataType.Integer },
-                                    Operator = ExpressionOperator.Equal,
+                                    Operator = ExpressionOperator.EqualTo,
                                     Value = exactImageWidthEditor.Value
                                 });
                                 searchParams.FileMetaSearchCriteria.Add(new SearchCriteria
                                 {
                                     Field = new SearchField { FieldName = "height", FieldDataType = FieldDataType.Integer },
-                                    Operator = ExpressionOperator.Equal,
+                                    Operator = ExpressionOperator.EqualTo,
                                     Value = exactImageHeightEditor.Value
                                 });
                                 break;
@@ -1343,7 +1343,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                         searchParams.FileMetaSearchCriteria.Add(new SearchCriteria
                         {
                             Field = new SearchField { FieldName = "dbID", FieldDataType = FieldDataType.Guid },
-                            Operator = ExpressionOperator.Equal,
+                            Operator = ExpressionOperator.EqualTo,
                             Value = (Guid)selectedDatabase.Tag
                         });
                     }
@@ -1458,7 +1458,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     SearchResultItemViewModel searchResultItem = (sender as FrameworkElement).DataContext as SearchResultItemViewModel;
                     if (searchResultItem.StorageItem != null)
                     {
-                        (searchResultItem.StorageItem as FileStorageItem).OnPropertyChanged("WikiPageID");
+                        searchResultItem.RaisePropertyChanged("WikiPageID");
                     }
                 }
 
@@ -1692,7 +1692,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                 ObservableCollection<FolderStorageItem> rootFolders = StorageItemHelper.GetRootFolders(CurrentSession);
                 if (rootFolders != null)
                 {
-                    bool isSearchMode = SearchMode == SearchMode.Search;
+                    bool isSearchMode = SearchMode == SearchMode.File;
                     // Only Search mode lets the dialog offer its extra search options, such as
                     // recent items.
                     FolderExplorer folderExplorer = new FolderExplorer(CurrentSession, rootFolders, isSearchMode, isSearchMode, false, false, true) { Owner = Application.Current.MainWindow };

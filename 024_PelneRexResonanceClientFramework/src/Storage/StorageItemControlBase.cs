@@ -1,5 +1,6 @@
 namespace PelneRex.Resonance.ClientFramework.Storage
 {
+    using Shared = global::PelneRex.Client.Globalization.Shared;
     using PelneRex.Client.Exceptions;
     using PelneRex.Client.Globalization;
     using PelneRex.Shared;
@@ -11,7 +12,6 @@ namespace PelneRex.Resonance.ClientFramework.Storage
     using PelneRex.Resonance.ClientFramework.Services;
     using PelneRex.Resonance.ClientFramework.ViewModels;
     using PelneRex.Shared.ContentManagement;
-    using PelneRex.Shared.Interfaces;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

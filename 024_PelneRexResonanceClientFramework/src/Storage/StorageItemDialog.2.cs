@@ -6,33 +6,28 @@ using System.Linq;
 using System.Windows.Controls;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Resonance.ClientFramework.Services;
-using PelneRex.Resonance.ClientFramework.Views;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using PelneRex.Resonance.ClientFramework.Storage;
 using Telerik.Windows.Controls;
 using PelneRex.Shared.Storage;
-using Telerik.Windows.Controls.Navigation;
 using System.ComponentModel;
 using Microsoft.Win32;
 using System.Windows.Threading;
-using Telerik.Windows.Data;
 using System.Windows.Shapes;
 using System.Windows.Shell;
 using PelneRex.Resonance.Web.Shared;
-using PelneRex.Resonance.ClientFramework.Lookups;
 using PelneRex.Resonance.ClientFramework.Controls;
 using System.Windows.Controls.Primitives;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.Helpers.Entity;
 using PelneRex.Shared;
 using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Resonance.ClientFramework.Utilities;
 using System.Windows.Documents;
 
 namespace PelneRex.Resonance.ClientFramework.Storage;
+using Shared = global::PelneRex.Client.Globalization.Shared;
 
 public partial class StorageItemDialog : Window, INotifyPropertyChanged
 {
@@ -462,7 +457,7 @@ public partial class StorageItemDialog : Window, INotifyPropertyChanged
                         SearchFailed = OnSearchFailed,
                         CurrentPage = CurrentPage,
                         OrderByFolderName = false,
-                        TemplateFilter = TemplateFilterEnum.None
+                        TemplateFilter = TemplateFilterEnum.NoFilter
                     };
 
                     // Index 0 never adds a specific type. In that case the default type filters
@@ -488,7 +483,7 @@ public partial class StorageItemDialog : Window, INotifyPropertyChanged
                         LastSearchParams.FileMetaSearchCriteria.Add(new SearchCriteria
                         {
                             Field = new SearchField { FieldName = "dbID", FieldDataType = FieldDataType.String },
-                            Operator = ExpressionOperator.Equal,
+                            Operator = ExpressionOperator.EqualTo,
                             Value = databaseID
                         });
                     }
@@ -509,13 +504,13 @@ public partial class StorageItemDialog : Window, INotifyPropertyChanged
                                 LastSearchParams.FileMetaSearchCriteria.Add(new SearchCriteria
                                 {
                                     Field = new SearchField { FieldName = "width", FieldDataType = FieldDataType.Integer },
-                                    Operator = ExpressionOperator.Equal,
+                                    Operator = ExpressionOperator.EqualTo,
                                     Value = exactImageWidthEditor.Value
                                 });
                                 LastSearchParams.FileMetaSearchCriteria.Add(new SearchCriteria
                                 {
                                     Field = new SearchField { FieldName = "height", FieldDataType = FieldDataType.Integer },
-                                    Operator = ExpressionOperator.Equal,
+                                    Operator = ExpressionOperator.EqualTo,
                                     Value = exactImageHeightEditor.Value
                                 });
                                 break;

@@ -1,17 +1,10 @@
 using PelneRex.Client.Globalization;
-using PelneRex.Client.Resources;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.Input;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.ClientFramework.Wait;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.Databases;
-using PelneRex.Resonance.EDMWS;
-using PelneRex.Resonance.FileObjects;
 using PelneRex.Shared;
 using PelneRex.Shared.Storage;
-using PelneRex.Telerik.Controls;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -22,14 +15,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Threading;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Client.Exceptions;
-using PelneRex.Resonance.ClientFramework.Storage.FileSearch;
-using PelneRex.Resonance.ClientFramework.Utility;
 using System.Collections.ObjectModel;
 
 namespace PelneRex.Resonance.ClientFramework.Storage
 {
+    using Client = global::PelneRex.Client;
     public partial class StorageItemDialog : Window, INotifyPropertyChanged
     {
         #region Init
@@ -739,7 +730,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                 this.subFileTypeComboBox.SelectedIndex > 0 ||
                 this.IsSpecificDatabaseSelected ||
                 (this.imageSizeComboBox.SelectedItem is ImageSizeSearchOption imageSearchOption &&
-                 imageSearchOption.OptionType != ImageSizeSearchOptionType.None) ||
+                 imageSearchOption.OptionType != ImageSizeOptionType.None) ||
                 !string.IsNullOrWhiteSpace(this.tagSearchTextBox.Text);
         }
 

@@ -1,11 +1,5 @@
 using PelneRex.Client.Exceptions;
-using PelneRex.Client.Globalization.ViewModel;
-using PelneRex.Plugin.Models;
-using PelneRex.Resonance.Admin;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.Contract;
-using PelneRex.Resonance.Plugin;
-using PelneRex.Resonance.Workspace;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Exceptions;
@@ -13,8 +7,6 @@ using PelneRex.Shared.Globalization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
 using PelneRex.Shared.Utilities;
-using PelneRex.Shared.Web.ClientAccess;
-using PelneRex.Shared.Web.ContentManagement;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -26,10 +18,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using Telerik.Windows.Controls;
 using Microsoft.Extensions.Options;
-using PelneRex.Client.Exceptions.Exceptions.HealthCheck;
-using PelneRex.Resonance.ClientFramework.Models;
-using PelneRex.Shared.SessionStorage.Storage;
-using PelneRex.Client.Exceptions.Exceptions.Files;
 
 namespace PelneRex.Resonance.ClientFramework.Storage
 {
@@ -646,11 +634,11 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                         StorageItemViewModel model = element.DataContext as StorageItemViewModel;
                         if (model != null)
                         {
-                            // Double-clicking a file finishes the dialog only in FileChooser or
+                            // Double-clicking a file finishes the dialog only in Open or
                             // ManageFileSystem mode. Double-clicking a folder opens it: inside a
                             // folder it is selected as a child in the tree, and in favourites it
                             // is navigated to by path.
-                            if ((Mode == StorageItemDialogMode.FileChooser ||
+                            if ((Mode == StorageItemDialogMode.Open ||
                                 Mode == StorageItemDialogMode.ManageFileSystem) &&
                                 model.StorageItem is FileStorageItem)
                             {

@@ -7,22 +7,13 @@ namespace PelneRex.Resonance.ClientFramework.Storage
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
-    using ArgentData = System.Tuple<bool, Shared.ErrorCodes.ErrorCode, string, string, System.Collections.Generic.Dictionary<string, string[]>>;
     using System.Linq;
     using PelneRex.Shared;
-    using PelneRex.Shared.Resource;
     using PelneRex.Shared.Storage;
-    using PelneRex.Resonance.ClientFramework.Log;
     using PelneRex.Resonance.ClientFramework.ViewModels;
-    using PelneRex.Resonance.ClientFramework.ViewModels.ItemViewModels;
-    using PelneRex.Resonance.ClientFramework.ViewModels.SelectorViewModels;
     using PelneRex.Resonance.ClientFramework.Controls;
     using PelneRex.Shared.Security;
-    using PelneRex.Shared.Session.Services;
-    using PelneRex.Resonance.ClientFramework.Session;
-    using PelneRex.Shared.Session.Session;
     using PelneRex.Shared.ContentManagement;
-    using PelneRex.Shared.Transfer;
 
     public partial class StorageItemDialog : Window, INotifyPropertyChanged
     {

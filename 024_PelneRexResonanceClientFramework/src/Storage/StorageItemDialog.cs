@@ -88,6 +88,10 @@ public partial class StorageItemDialog : Window
         Open,
         SaveAs,
         ManageFileSystem,
+        Save,
+        OpenFolder,
+        OpenFile,
+        OpenFiles,
     }
 
     /// <summary>

@@ -6,9 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using System.Windows;
-using PelneRex.Resonance.DatabaseObjects.Enums;
 using System.Collections.ObjectModel;
-using PelneRex.Resonance.WebSecurityServices;
 using PelneRex.Shared;
 using PelneRex.Resonance.ClientFramework.Converters;
 using PelneRex.Shared.Storage;
@@ -23,42 +21,19 @@ using System.Diagnostics.Contracts;
 using PelneRex.Resonance.ClientFramework.Controls;
 using Telerik.Windows.Controls;
 using System.Windows.Input;
-using PelneRex.Resonance.ClientFramework.ViewModels.TreeView;
-using PelneRex.Resonance.ClientFramework.ViewModels.Users;
-using PelneRex.Resonance.ClientFramework.ViewModels.TreeView.Users;
-using PelneRex.Resonance.ClientFramework.ViewModels.ListView;
 using PelneRex.Shared.Security;
-using PelneRex.Shared.Query;
 using PelneRex.Shared.SessionStorage;
-using PelneRex.Resonance.ClientFramework.Logging;
 using System.Windows.Threading;
-using PelneRex.Resonance.ClientFramework.Linguistics;
 using Microsoft.Extensions.Logging;
 using System.Threading.Tasks;
-using PelneRex.Client.ErrorCodes;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Exceptions;
 using System.Runtime.InteropServices;
-using PelneRex.Shared.Import;
-using PelneRex.Resonance.SearchingProvider;
 using PelneRex.Client.Exceptions;
-using PelneRex.Shared.Analytics.Events;
 
 namespace PelneRex.Resonance.ClientFramework.Storage
 {
     public partial class StorageItemDialog : Window, INotifyPropertyChanged
     {
-        #region Enums
-        public enum StorageItemDialogMode
-        {
-            Save,
-            OpenFolder,
-            OpenFile,
-            SaveAs,
-            OpenFiles
-        }
-        #endregion
-
         #region Properties
         // Cache to prevent re-sorting after selecting a file with the sorting direction is not changed.
         private string _lastHeaderNameClicked;
@@ -82,7 +57,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
 
         private List<Guid> _storageItemsToCopy;
 
-        private DeletedFilesSortOrder _deletedItemsSortOrder = DeletedFilesSortOrder.NewestFirst;
+        private DeletedFilesSortOrder _deletedItemsSortOrder = DeletedFilesSortOrder.DateDeletedDescending;
         private int _deletedItemsCurrentPage = 0;
 
         private TaskCompletionSource<FilesExistResult> _filesExistResultTcs;

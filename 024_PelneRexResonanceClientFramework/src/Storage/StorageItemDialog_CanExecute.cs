@@ -124,11 +124,10 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                 }
                 else if (e.Command == StorageItemDialog.ViewStorageItemHistory)
                 {
-                    // Only one history window may be open at a time, so the command is disabled
-                    // while it is open.
+                    // The history shows in the file info window's history tab (as on the
+                    // administration page), so one local item selected is enough.
                     if (filesListView.SelectedItems.Count == 1 &&
-                        (filesListView.SelectedItem is StorageItemViewModel && !(filesListView.SelectedItem as StorageItemViewModel).IsFromExternalContent) &&
-                        !StorageItemVersionWindow.IsAlreadyOpen)
+                        (filesListView.SelectedItem is StorageItemViewModel && !(filesListView.SelectedItem as StorageItemViewModel).IsFromExternalContent))
                     {
                         e.CanExecute = true;
                     }

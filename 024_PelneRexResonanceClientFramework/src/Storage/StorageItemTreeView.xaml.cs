@@ -24,18 +24,17 @@ using Telerik.Windows.DragDrop;
 using Telerik.Windows.DragDrop.Behaviors;
 using PelneRex.Client.Exceptions;
 using System.Windows.Media.Animation;
-using System.Windows.Interactivity;
-using PelneRex.Shared.Request;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Client.Globalization;
 using System.Windows.Controls.Ribbon;
-using Telerik.Windows.Controls.TreeListView;
 using Telerik.Windows.Controls.GridView;
 using ResonanceCommands = PelneRex.Resonance.ClientFramework.ResonanceCommands;
 
 namespace PelneRex.Resonance.ClientFramework.Storage
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Interaction logic for StorageItemTreeView.xaml
     /// </summary>
@@ -102,8 +101,8 @@ namespace PelneRex.Resonance.ClientFramework.Storage
         /// </summary>
         public event ResonanceEvents.TreeViewModelRoutedEventHandler AfterViewModelChanged
         {
-            add { AddHandler(Resonance.ResonanceEvents.AfterViewModelChangedEvent, value); }
-            remove { RemoveHandler(Resonance.ResonanceEvents.AfterViewModelChangedEvent, value); }
+            add { AddHandler(ResonanceEvents.AfterViewModelChangedEvent, value); }
+            remove { RemoveHandler(ResonanceEvents.AfterViewModelChangedEvent, value); }
         }
 
         /// <summary>
@@ -899,7 +898,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                 // The wait cursor is cleared in the finally block, including when the refresh
                 // throws.
                 Mouse.OverrideCursor = Cursors.Wait;
-                Resonance.ResonanceCommands.RefreshFolderContents.Execute(param, this);
+                ResonanceCommands.RefreshFolderContents.Execute(param, this);
 
                 if (folder == this.RootViewModel)
                 {
@@ -1546,7 +1545,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                         e.CanExecute = true;
                     }
                 }
-                else if (e.Command == Resonance.ResonanceCommands.MoveFiles && e.Parameter is TreeViewItemViewModel && !this.IsInAdminMode)
+                else if (e.Command == ResonanceCommands.MoveFiles && e.Parameter is TreeViewItemViewModel && !this.IsInAdminMode)
                 {
                     TreeViewItemViewModel viewModel = (TreeViewItemViewModel)e.Parameter;
                     if ((viewModel is FileViewModel && (viewModel as FileViewModel).IsFromExternalContent == false) ||
@@ -1643,7 +1642,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     viewModel.OriginalName = viewModel.Name;
                     viewModel.IsInEditMode = true;
                 }
-                else if (e.Command == Resonance.ResonanceCommands.MoveFiles)
+                else if (e.Command == ResonanceCommands.MoveFiles)
                 {
                     Control_MoveItem((TreeViewItemViewModel)e.Parameter);
                 }
@@ -1790,7 +1789,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                 // Adding is skipped when the folder is already a favourite, and removing (below)
                 // is skipped when it is not.
                 if (!CurrentSession.FavouriteItems.FolderExists(folder.ID))
-                    Resonance.ResonanceCommands.FavouriteFolder.Execute(folder, Application.Current.MainWindow);
+                    ResonanceCommands.FavouriteFolder.Execute(folder, Application.Current.MainWindow);
             }
             catch (Exception exception)
             {
@@ -1807,7 +1806,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
             try
             {
                 if (CurrentSession.FavouriteItems.FolderExists(folder.ID))
-                    Resonance.ResonanceCommands.RemoveFavouriteFolder.Execute(folder, Application.Current.MainWindow);
+                    ResonanceCommands.RemoveFavouriteFolder.Execute(folder, Application.Current.MainWindow);
             }
             catch (Exception exception)
             {
@@ -2007,7 +2006,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
         /// </summary>
         /// <param name="sender"> The sender </param>
         /// <param name="e"> Event Args </param>
-        private void OnGiveFeedback(object sender, GiveFeedbackEventArgs e)
+        private void OnGiveFeedback(object sender, Telerik.Windows.DragDrop.GiveFeedbackEventArgs e)
         {
             e.SetCursor(Cursors.Arrow);
             e.Handled = true;
@@ -2142,7 +2141,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     {
                         viewModel.NameAfterRename = sourceTextBox.Text;
                         viewModel.IsInEditMode = false;
-                        Resonance.ResonanceCommands.RenameStorageItem.Execute(sourceTextBox.DataContext, this);
+                        ResonanceCommands.RenameStorageItem.Execute(sourceTextBox.DataContext, this);
                         e.Handled = true;
                     }
                 }
@@ -2172,7 +2171,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     {
                         viewModel.NameAfterRename = sourceTextBox.Text;
                         viewModel.IsInEditMode = false;
-                        Resonance.ResonanceCommands.RenameStorageItem.Execute(sourceTextBox.DataContext, this);
+                        ResonanceCommands.RenameStorageItem.Execute(sourceTextBox.DataContext, this);
                     }
                 }
             }
@@ -2327,7 +2326,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     if (viewModel is FileViewModel && (viewModel as FileViewModel).StorageItem != null)
                     {
                         // Only files are opened. The double-click event is raised for folders too.
-                        Resonance.ResonanceCommands.OpenStorageItem.Execute((viewModel as FileViewModel).StorageItem, this);
+                        ResonanceCommands.OpenStorageItem.Execute((viewModel as FileViewModel).StorageItem, this);
                     }
                     // Fire this event regardless of folder or file
                     this.RaiseEvent(new RoutedEventArgs(ItemDoubleClickedEvent));

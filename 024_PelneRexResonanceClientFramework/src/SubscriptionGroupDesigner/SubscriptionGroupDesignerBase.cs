@@ -8,6 +8,7 @@ using System.Windows.Controls;
 
 namespace PelneRex.Resonance.ClientFramework.SubscriptionGroupDesigner
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Base for subscription-group designers. Members that describe the supported group type throw
     /// NotSupportedException until a subclass overrides them.

@@ -8,6 +8,7 @@ using System.Windows.Input;
 
 namespace PelneRex.Resonance.ClientFramework.TenantTemplate
 {
+    using Shared = global::PelneRex.Shared;
     public partial class TenantTemplateDialog : Window, System.ComponentModel.INotifyPropertyChanged
     {
         PelneRex.Resonance.Process.ClientJobs.ExportGoldenTenant _exportGoldenTenant;
@@ -203,7 +204,7 @@ namespace PelneRex.Resonance.ClientFramework.TenantTemplate
                             job.ExportFolderPath = jobDescription.ExportFolder;
                             // The audit entry and the dialog closing happen only after the job has
                             // been submitted.
-                            this._currentSession.AddAuditItem(new Shared.Audit.AuditItemObjectExecution(jobDescription, "Export", jobDescription.JobType));
+                            this._currentSession.AddAuditItem(new PelneRex.Shared.Audit.AuditItemObjectExecution(jobDescription, "Export", jobDescription.JobType));
                             this.DialogResult = true;
                         }
 

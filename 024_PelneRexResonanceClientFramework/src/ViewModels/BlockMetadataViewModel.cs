@@ -10,6 +10,7 @@ using PelneRex.Resonance.Shared.Lists;
 using PelneRex.Shared.Storage;
 
 namespace PelneRex.Resonance.ClientFramework.ViewModels;
+using Client = global::PelneRex.Client;
 
 /// <summary>
 /// View model for one metadata item on a block, resolving its effective value from the block's
@@ -570,7 +571,8 @@ public class BlockMetadataViewModel : INotifyPropertyChanged
     {
         get
         {
-            return this.MetaItem.MetaItemDataType;
+            // MetaItemDataType numbers its members as ColumnDataType does.
+            return (ColumnDataType)this.MetaItem.MetaItemDataType;
         }
     }
 

@@ -8,6 +8,7 @@ using PelneRex.Resonance.Shared.Lists;
 using PelneRex.Shared.Storage;
 
 namespace PelneRex.Resonance.ClientFramework.ViewModels;
+using Client = global::PelneRex.Client;
 
 /// <summary>
 /// Bulk edit row for one metadata item; holds the value locally and writes nothing to any block
@@ -87,7 +88,8 @@ public class BulkEditMetadataViewModel : INotifyPropertyChanged
     {
         get
         {
-            return this.MetaItem.MetaItemDataType;
+            // MetaItemDataType numbers its members as ColumnDataType does.
+            return (ColumnDataType)this.MetaItem.MetaItemDataType;
         }
     }
 

@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
                     return;
                 }
             }
-            if (rowInfo.ValueType == RowInfoValueType.Integer)
+            if (rowInfo.ValueType == RowInfoValueType.Long)
             {
                 if (rowInfo.LongValue != null)
                 {

@@ -8,6 +8,7 @@ using PelneRex.Resonance.Process.SingleView;
 
 namespace PelneRex.Resonance.ClientFramework.ViewModels
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Wraps one attribute group and mirrors its attributes as child view models, kept sorted by
     /// Order.

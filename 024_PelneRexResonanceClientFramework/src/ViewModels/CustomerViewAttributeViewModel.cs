@@ -4,6 +4,7 @@ using PelneRex.Resonance.Process.SingleView;
 
 namespace PelneRex.Resonance.ClientFramework.ViewModels
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Wraps one attribute for display inside its group's tree node.
     /// </summary>

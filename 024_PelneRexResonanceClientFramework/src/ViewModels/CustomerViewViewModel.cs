@@ -10,6 +10,7 @@ using PelneRex.Resonance.Process.SingleView;
 
 namespace PelneRex.Resonance.ClientFramework.ViewModels
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Wraps a customer view for a tree and mirrors its attribute groups as child view models, kept
     /// sorted by Order.

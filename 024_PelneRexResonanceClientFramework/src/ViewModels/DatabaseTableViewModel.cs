@@ -5,6 +5,7 @@ using System.ComponentModel;
 
 namespace PelneRex.Resonance.ClientFramework.ViewModels
 {
+    using Shared = global::PelneRex.Shared;
     /// <summary>
     /// Tree node for a database table; it is created with no parent.
     /// </summary>

@@ -9,5 +9,7 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
         PendingLoadRequest,
         Loading,
         Loaded,
+        NotLoaded,
+        EmulateComplete,
     }
 }

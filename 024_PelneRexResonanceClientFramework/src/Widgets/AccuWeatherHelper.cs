@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using PelneRex.Client.Exceptions;
-using PelneRex.Resonance.WidgetFramework.Models;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Shared.Helpers.Safe;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -17,14 +17,16 @@ using PelneRex.Resonance.Process.Interactions.Channels.Execution;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     [ResonancePlugin(
         "f3eecf72-d497-4618-b692-78ee5bbd2218",
         TitleKey = "PelneRex.Client.Globalization.Shared.ChannelOverview",
         DescriptionKey = "PelneRex.Client.Globalization.Shared.ViewAndCompareHistoricalChannelStateResults",
         IsAdministrationRequired = false,
         Type = "Widget",
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/channel_overview.png",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/ChannelOverviewWidgetControl.xaml",
+        Icon = "/PelneRex.Client;component/images/widgets/channel_overview.png",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/ChannelOverviewWidgetControl.xaml",
         IsDocumentDatabaseEnabled = true)]
     public partial class ChannelOverviewWidgetControl : WidgetControl
     {
@@ -180,7 +182,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
 
         public override PelneRex.Shared.Serialization.ISerializor CreateNewObjectInstance()
         {
-            return new ChannelOverviewWidget { Title = Client.Globalization.Shared.ChannelOverview as string, WidgetSize = Shared.Personalization.WidgetSize.Medium };
+            return new ChannelOverviewWidget { Title = Client.Globalization.Shared.ChannelOverview as string, WidgetSize = Shared.Personalization.WidgetSize.Normal };
         }
 
         public override void Refresh()
@@ -649,16 +651,16 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                         CategoricalSeries targetChartSeries;
                         switch (matchingReportMetric.ChartSeriesStyle)
                         {
-                            case Analyze.ReportChartSeriesStyle.LINE:
+                            case Analyze.ReportChartSeriesStyle.Line:
                                 targetChartSeries = new LineSeries();
                                 break;
-                            case Analyze.ReportChartSeriesStyle.AREA:
+                            case Analyze.ReportChartSeriesStyle.Area:
                                 targetChartSeries = new AreaSeries();
                                 break;
-                            case Analyze.ReportChartSeriesStyle.SLINE:
+                            case Analyze.ReportChartSeriesStyle.Spline:
                                 targetChartSeries = new SplineSeries();
                                 break;
-                            case Analyze.ReportChartSeriesStyle.SAREA:
+                            case Analyze.ReportChartSeriesStyle.SplineArea:
                                 targetChartSeries = new SplineAreaSeries();
                                 break;
                             default:

@@ -1,5 +1,4 @@
 #nullable disable
-using Microsoft.AspNetCore.Mvc;
 using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.Analyze;
 using PelneRex.Resonance.Attribute;
@@ -13,7 +12,6 @@ using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.SelectionRules;
-using PelneRex.Resonance.Versioning.Packages.BabelReference.Reform;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Order;
@@ -36,6 +34,7 @@ using Telerik.Windows.Controls.HeatMap;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Interaction logic for ChartWidgetControl.xaml
     /// </summary>
@@ -44,9 +43,9 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         Title = "Chart",
         Description = "Display a chart using data from the database",
         IsAdministrationRequired = false,
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/chart.png",
+        Icon = "/PelneRex.Client;component/images/widgets/chart.png",
         Type = "Widget",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/ChartWidgetControl.xaml",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/ChartWidgetControl.xaml",
         IsDocumentDatabaseEnabled = true)]
     public partial class ChartWidgetControl : WidgetControl
     {
@@ -185,7 +184,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                                 IsFullSet = true,
                                 Definition = new AnalyzeDefinition()
                                 {
-                                    Attribute = new AttributeConstant("Value", ColumnDataType.Text)
+                                    Attribute = new AttributeConstant("Value", ColumnDataType.String)
                                 }
                             };
 
@@ -324,7 +323,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                                     analyzeDefinition.Name = Client.Globalization.Shared.ChartWidgetRefresh;
                                     analyzeDefinition.Description = string.Format(Client.Globalization.Shared.RefreshTheChartWidgetWithFormat, this.LastRefreshWidget.Title);
 
-                                    if (this.AdditionalFilter != null && this.AdditionalFilter.PersistanceState != ePersistanceState.Saved)
+                                    if (this.AdditionalFilter != null && this.AdditionalFilter.PersistanceState != ePersistanceState.Unchanged)
                                     {
                                         // Do not persist the results when the additional filter is an unsaved rule.
                                         analyzeDefinition.PersistedResultsMode = ResultsPersistenceMode.NotPersisted;
@@ -1250,7 +1249,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                                 this.CanShowPieChart = false;
                             }
 
-                            if (!(this.IsShowingSmallChartSeries && this.CanShowPieChart) || (this.ThisWidget.IsInEditMode == false && this.ThisWidget?.DerivedWidgetSize != WidgetControlSizeOption.Full) || (this.ThisWidget.IsInEditMode && this.ThisWidget?.WidgetSize != WidgetControlSizeOption.Full))
+                            if (!(this.IsShowingSmallChartSeries && this.CanShowPieChart) || (this.ThisWidget.IsInEditMode == false && this.ThisWidget?.DerivedWidgetSize != WidgetSize.FitToWidth) || (this.ThisWidget.IsInEditMode && this.ThisWidget?.WidgetSize != WidgetSize.FitToWidth))
                             {
                                 BarSeries barSeries = new BarSeries
                                 {
@@ -1267,7 +1266,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                                 SeriesLegendSettings seriesLegendSettings = new SeriesLegendSettings()
                                 {
                                     Title = series.DisplayName,
-                                    MarkerGeometry = (RectangleGeometry)this.FindResource("LineSeriesLegendGeometry")
+                                    MarkerGeometry = (System.Windows.Media.RectangleGeometry)this.FindResource("LineSeriesLegendGeometry")
                                 };
 
                                 if (series is CategoricalStrokedSeries)
@@ -1373,7 +1372,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
 
                 if (attribute == null ||
                     attribute.DataType == ColumnDataType.Image ||
-                    attribute.DataType == ColumnDataType.Boolean)
+                    attribute.DataType == ColumnDataType.Bool)
                 {
                     this.AvailableAggregations = new List<string>();
                 }
@@ -1382,7 +1381,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                     List<string> availableAggregations = new List<string>();
                     if (functionAttribute != null &&
                         functionAttribute.DataType != ColumnDataType.Image &&
-                        functionAttribute.DataType != ColumnDataType.Boolean)
+                        functionAttribute.DataType != ColumnDataType.Bool)
                     {
                         availableAggregations.Add("Count of Attribute values");
                         switch (functionAttribute.DataType)
@@ -1390,11 +1389,11 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                             case ColumnDataType.Date:
                             case ColumnDataType.Time:
                             case ColumnDataType.DateTime:
-                            case ColumnDataType.Text:
+                            case ColumnDataType.String:
                                 availableAggregations.Add("Count Distinct");
                                 break;
-                            case ColumnDataType.Currency:
-                            case ColumnDataType.Number:
+                            case ColumnDataType.Money:
+                            case ColumnDataType.Decimal:
                             case ColumnDataType.TimeSpan:
                             case ColumnDataType.TimeZone:
                                 availableAggregations.Add("Count Distinct");

@@ -1,4 +1,3 @@
-using PelneRex.Resonance.ClientFramework.Coloring;
 using PelneRex.Resonance.SelectionRules.Execution;
 using System.Windows;
 using System.Windows.Media;

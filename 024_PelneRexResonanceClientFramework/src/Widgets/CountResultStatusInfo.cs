@@ -3,6 +3,7 @@ using PelneRex.Resonance.SelectionRules.Execution;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Name and Status of a count series, kept as plain settable values so a widget can show them
     /// without holding the series.

@@ -29,20 +29,20 @@ using PelneRex.Shared;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Storage;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Resonance.Analyze;
 using PelneRex.Resonance.ClientFramework.Execution;
-using PelneRex.Resonance.Attribute.AttributeAggregate;
+using static PelneRex.Resonance.Attribute.AttributeAggregate;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Globalization = global::PelneRex.Client.Globalization;
     [ResonancePlugin("a1ee109a-3c83-406e-9fa8-6a188e840925",
         TitleKey = "PelneRex.Client.Globalization.Shared.CountResults",
         DescriptionKey = "PelneRex.Client.Globalization.Shared.BuildUpViewAndCompareResultsBasedOnRuleCountsOverTime",
         IsAdministrationRequired = false,
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/count_results.png",
+        Icon = "/PelneRex.Client;component/images/widgets/count_results.png",
         Type = "Widget",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/CountResultsWidgetControl.xaml",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/CountResultsWidgetControl.xaml",
         IsDocumentDatabaseEnabled = true
         )]
     public partial class CountResultsWidgetControl : WidgetControl
@@ -520,7 +520,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                     };
                     // A persisted filter is sent by ID only. An unsaved filter has no usable ID,
                     // so the whole rule object is sent instead.
-                    if (this.AdditionalFilter.PersistanceState == ePersistanceState.Persisted)
+                    if (this.AdditionalFilter.PersistanceState == ePersistanceState.Unchanged)
                     {
                         visualizationRequest.AdditionalFilterID = this.AdditionalFilter.ID;
                     }

@@ -5,6 +5,7 @@ using PelneRex.Shared.Personalization;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// A widget that provides a file approval list.
     /// </summary>

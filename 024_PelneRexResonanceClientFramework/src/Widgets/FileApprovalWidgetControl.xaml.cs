@@ -1,9 +1,7 @@
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.PageParts;
-using PelneRex.Resonance.ClientFramework.Workspace;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Tasks;
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -12,6 +10,7 @@ using PelneRex.Client.Exceptions;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// User control for file approval widget.
     /// </summary>
@@ -20,9 +19,9 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         TitleKey = "PelneRex.Client.Globalization.Shared.FileApproval",
         DescriptionKey = "PelneRex.Client.Globalization.Shared.ProvideQuickAccessToFilesAwaitingApproval",
         IsAdministrationRequired = false,
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/file_approval.png",
+        Icon = "/PelneRex.Client;component/images/widgets/file_approval.png",
         Type = "Widget",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/FileApprovalWidgetControl.xaml",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/FileApprovalWidgetControl.xaml",
         IsDocumentDatabaseEnabled = true)]
     public partial class FileApprovalWidgetControl : WidgetControl
     {

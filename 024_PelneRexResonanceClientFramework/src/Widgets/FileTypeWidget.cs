@@ -6,6 +6,7 @@ using System;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// A widget that shows information about a file type.
     /// </summary>

@@ -16,6 +16,8 @@ using PelneRex.Shared.Plugins;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Interaction logic for FileTypeWidget.xaml
     /// </summary>
@@ -24,10 +26,10 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         Type = "Widget",   
         TitleKey = "PelneRex.Client.Globalization.Shared.FileType", 
         DescriptionKey = "PelneRex.Client.Globalization.Shared.EnableQuickAccessToSpecificFileTypeAndSeeRecentlyAccessedFilesRecentlySavedFilesOrRecentWikiPages",      
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/FileTypeWidgetControl.xaml",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/FileTypeWidgetControl.xaml",
         IsAdministrationRequired = false,
         IsDocumentDatabaseEnabled = true,
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/file_type.png")]
+        Icon = "/PelneRex.Client;component/images/widgets/file_type.png")]
     public partial class FileTypeWidgetControl : WidgetControl
     {
         public static readonly DependencyProperty FileTypeTaskControlItemProperty = DependencyProperty.Register("FileTypeTaskControlItem", typeof(TaskControlItem), typeof(FileTypeWidgetControl), new PropertyMetadata(null));
@@ -265,7 +267,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                     var searchRequest = new SearchRequest()
                     {
                         TypeFilters = new List<string>() { widget.FileTypeName },
-                        ResultsOrder = SearchOrderBy.LastModified,
+                        ResultsOrder = SearchOrderBy.DateModified,
                         PageSizeOverride = 10
                     };
                     var searchResults = StorageItemService.SearchFiles(searchRequest);

@@ -19,7 +19,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
             this.DefaultTitle = "Files";
             // The default search key is the control's XAML pack URI, so each widget starts from
             // the same stored search unless a saved value replaces it.
-            this.UniqueDefaultSearchID = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Widgets/FolderSearchWidgetControl.xaml";
+            this.UniqueDefaultSearchID = "pack://application:,,,/PelneRex.Client;component/Widgets/FolderSearchWidgetControl.xaml";
             this.IsTitleVisible = false;
             this.AllowedFileTypes = new ObservableCollection<string>();
         }

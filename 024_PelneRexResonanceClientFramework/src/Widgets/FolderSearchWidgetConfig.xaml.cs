@@ -1,7 +1,6 @@
 using PelneRex.Resonance.ClientFramework;
 using System.Windows;
 using System.Windows.Controls;
-using Telerik.Windows.Data;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {

@@ -4,16 +4,18 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using PelneRex.Client.ErrorCodes;
+using PelneRex.Client.Exceptions;
 using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
 using System.Windows.Input;
 using UIHelper = PelneRex.Resonance.ClientFramework.Helpers.UIHelper;
 using PelneRex.Shared.Storage;
 using PelneRex.Resonance.ClientFramework.Storage;
+using PelneRex.Shared.Plugins;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Interaction logic for FolderSearchWidgetControl.xaml
     /// </summary>
@@ -22,9 +24,9 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
          Title = "Files",
          Description = "Provides access to the file system",
          IsAdministrationRequired = false,
-         Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/file_type.png",
+         Icon = "/PelneRex.Client;component/images/widgets/file_type.png",
          Type = "Widget",
-         XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/FolderSearchWidgetControl.xaml",
+         XAMLFileName = "/PelneRex.Client;component/Widgets/FolderSearchWidgetControl.xaml",
          IsDocumentDatabaseEnabled = true)]
     public partial class FolderSearchWidgetControl : WidgetControl
     {

@@ -1,10 +1,8 @@
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.PageParts;
-using PelneRex.Resonance.ClientFramework.Styling;
 using PelneRex.Shared;
 using PelneRex.Shared.Personalization;
 using PelneRex.Shared.Plugins;
-using PelneRex.Shared.Styling;
 using System;
 using System.Windows;
 using System.Windows.Controls;

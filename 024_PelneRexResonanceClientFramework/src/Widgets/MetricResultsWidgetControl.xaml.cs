@@ -5,28 +5,24 @@ using System.Windows.Controls;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared.Plugins;
-using PelneRex.Client.ErrorCodes;
+using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.PoorMansTSqlFormatterLib;
-using PelneRex.PoorMansTSqlFormatterLib.Formatters;
-using PelneRex.PoorMansTSqlFormatterLib.Parsers;
-using PelneRex.PoorMansTSqlFormatterLib.Tokenizers;
 using Telerik.Windows.Controls.ChartView;
 using System.Windows.Interop;
 using System.Printing;
-using PelneRex.Resonance.ClientFramework.Output;
 using Microsoft.Win32;
 using System.Windows.Markup;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     [ResonancePlugin(
         "c8ca3e46-3b3d-4e43-925c-49754d413e61",
         TitleKey = "PelneRex.Client.Globalization.Shared.MetricResults",
         IsAdministrationRequired = false,
         IsEnabledByDefault = false,
         Type = "Widget",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/MetricResultsWidgetControl.xaml",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/MetricResultsWidgetControl.xaml",
         IsDocumentDatabaseEnabled = true)]
     public partial class MetricResultsWidgetControl : WidgetControl
     {

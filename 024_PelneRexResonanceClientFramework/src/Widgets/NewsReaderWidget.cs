@@ -1,10 +1,11 @@
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Shared.Personalization;
-using PelneRex.Shared.Styling;
 using System.Windows;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// News feed widget; persisted fields carry short serializer keys, so renaming a key loses
     /// saved settings.

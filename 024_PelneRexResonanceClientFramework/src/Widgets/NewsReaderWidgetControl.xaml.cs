@@ -3,7 +3,6 @@ using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Styling;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,6 +14,7 @@ using System.Windows.Documents;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Interaction logic for NewsReaderWidgetControl.xaml
     /// </summary>
@@ -23,9 +23,9 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         TitleKey = "PelneRex.Client.Globalization.Shared.NewsReader",
         DescriptionKey = "PelneRex.Client.Globalization.Shared.ViewAnRSSFeedFromASelectedWebSite",
         IsAdministrationRequired = false,
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/news_reader.png",
+        Icon = "/PelneRex.Client;component/images/widgets/news_reader.png",
         Type = "Widget",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/NewsReaderWidgetControl.xaml",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/NewsReaderWidgetControl.xaml",
         IsDocumentDatabaseEnabled = true)]
     public partial class NewsReaderWidgetControl : WidgetControl
     {
@@ -216,7 +216,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                             {
                                 UseShellExecute = true
                             };
-                            Process.Start(ps);
+                            System.Diagnostics.Process.Start(ps);
                         }
                     }
                     else

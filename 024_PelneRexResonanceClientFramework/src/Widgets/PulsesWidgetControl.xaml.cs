@@ -1,12 +1,5 @@
-using PelneRex.PackageManager.Helpers;
 using PelneRex.Client.Exceptions;
-using PelneRex.Resonance.ClientFramework.Context;
-using PelneRex.Resonance.ClientFramework.Extensions;
 using PelneRex.Resonance.ClientFramework.Pulses;
-using PelneRex.Resonance.ClientFramework.Utilities;
-using PelneRex.Resonance.Datalink;
-using PelneRex.Resonance.Datalink.Enums;
-using PelneRex.Resonance.Datalink.Services;
 using PelneRex.Shared;
 using PelneRex.Shared.Personalization;
 using PelneRex.Shared.Plugins;
@@ -23,9 +16,9 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         TitleKey = "PelneRex.Client.Globalization.Shared.Pulses",
         DescriptionKey = "PelneRex.Client.Globalization.Shared.ProvidesAccessToRPISInBuiltCollaborationTool",
         IsAdministrationRequired = false,
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/pulses.png",
+        Icon = "/PelneRex.Client;component/images/widgets/pulses.png",
         Type = "Widget",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/PulsesWidgetControl.xaml",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/PulsesWidgetControl.xaml",
         IsDocumentDatabaseEnabled = true)]
     public partial class PulsesWidgetControl : WidgetControl
     {

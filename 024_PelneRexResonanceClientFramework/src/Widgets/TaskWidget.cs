@@ -1,6 +1,5 @@
 using PelneRex.Client.Validation;
 using PelneRex.Client.Globalization;
-using PelneRex.Resonance.Datalink.Rules;
 using PelneRex.Shared;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Personalization;
@@ -41,7 +40,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
             }
         }
 
-        public override bool SupportsValidation
+        public bool SupportsValidation
         {
             get
             {

@@ -1,6 +1,5 @@
 using PelneRex.Client;
 using PelneRex.Client.Globalization;
-using PelneRex.Client.Widgets;
 using PelneRex.Resonance.ClientFramework.Behaviors;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Helpers;
@@ -22,6 +21,9 @@ using Telerik.Windows.Controls;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Shared = global::PelneRex.Shared;
+    using Client = global::PelneRex.Client;
+    using Globalization = global::PelneRex.Client.Globalization;
     /// <summary>
     /// This control provides a way for a user to list items that they can quickly access. Tasks can either activate pages or
     /// they can be used to quickly access files. If you use a Task in a page (or a Dashboard) - when your users click the
@@ -34,8 +36,8 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         Type = "Widget",
         TitleKey = "PelneRex.Client.Globalization.Shared.Tasks",
         DescriptionKey = "PelneRex.Client.Globalization.Shared.DisplayAListOfFilesAndOrTasksForQuickAccess",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/TaskWidgetControl.xaml",
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/tasks.png",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/TaskWidgetControl.xaml",
+        Icon = "/PelneRex.Client;component/images/widgets/tasks.png",
         IsAdministrationRequired = false,
         IsDocumentDatabaseEnabled = true)]
     public partial class TaskWidgetControl
@@ -85,7 +87,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
             return new TaskWidget
             {
                 Title = Globalization.Shared.Tasks,
-                WidgetSize = WidgetSize.TwoColumn,
+                WidgetSize = WidgetSize.Wide,
                 TaskButtonDisplayMode = TaskButtonDisplayMode.Icon
             };
         }
@@ -113,7 +115,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                             selectionRuleTask.TaskControlName = "Rule";
                             // Every migrated "Selection Rule" task gets the rule designer icon,
                             // whatever icon it was saved with.
-                            selectionRuleTask.ImageSource = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/rule_designer_64.png";
+                            selectionRuleTask.ImageSource = "pack://application:,,,/PelneRex.Client;component/images/rule_designer_64.png";
                             // Only "CreateItem" changes its option key. Other option keys keep
                             // their names and are looked up under the "Rule" control as they are.
                             if (selectionRuleTask.TaskOptionName == "CreateItem")

@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
             // Runs before LocationDetails is set, so the default title is the generic "Weather"
             // text.
             this.UpdateDefaultTitle();
-            this.WidgetSize = WidgetSize.Large;
+            this.WidgetSize = WidgetSize.Wide;
             this.IsEditModeSupported = true;
             this.IsNameHeaderVisible = false;
             // Three default clocks. Only the machine's local zone is shown at first; the other two

@@ -4,7 +4,6 @@ using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Order;
 using PelneRex.Shared.Personalization;
 using PelneRex.Shared.Plugins;
-using PelneRex.Shared.Reflection;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
@@ -21,13 +20,14 @@ using System.Windows.Threading;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     [ResonancePlugin("0898df5d-df8d-40f0-9e2d-55dd4ae5f3ee",
         TitleKey = "PelneRex.Client.Globalization.Shared.TimeAndWeather",
         DescriptionKey = "PelneRex.Client.Globalization.Shared.ViewCurrentTimesAndWeatherFromAroundWorld",
         IsAdministrationRequired = false,
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/widgets/weather.png",
+        Icon = "/PelneRex.Client;component/images/widgets/weather.png",
         Type = "Widget",
-        XAMLFileName = "/PelneRex.Resonance.ClientFramework;component/Widgets/WeatherWidgetControl.xaml",
+        XAMLFileName = "/PelneRex.Client;component/Widgets/WeatherWidgetControl.xaml",
         IsDocumentDatabaseEnabled = true
         )]
     public partial class WeatherWidgetControl : WidgetControl
@@ -845,7 +845,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                             if (widget.WidgetSize == WidgetSize.Minimal ||
                                 widget.WidgetSize == WidgetSize.Small)
                             {
-                                if (widget.WeatherWidgetConstrainedWidthDisplayMode == WeatherWidgetConstrainedWidthBehaviour.Automatic)
+                                if (widget.WeatherWidgetConstrainedWidthDisplayMode == WeatherWidgetConstrainedWidthDisplayMode.Weather)
                                 {
                                     return isWeather ? Visibility.Visible : Visibility.Collapsed;
                                 }
@@ -869,7 +869,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                                 }
                                 else
                                 {
-                                    if (widget.WeatherWidgetConstrainedWidthDisplayMode == WeatherWidgetConstrainedWidthBehaviour.Automatic)
+                                    if (widget.WeatherWidgetConstrainedWidthDisplayMode == WeatherWidgetConstrainedWidthDisplayMode.Weather)
                                     {
                                         return isWeather ? Visibility.Visible : Visibility.Collapsed;
                                     }

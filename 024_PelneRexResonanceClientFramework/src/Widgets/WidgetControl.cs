@@ -21,6 +21,7 @@ using System;
 
 namespace PelneRex.Resonance.ClientFramework.Widgets
 {
+    using Client = global::PelneRex.Client;
     /// <summary>
     /// Widget control base class
     /// </summary>
@@ -118,7 +119,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
 
         public static readonly DependencyProperty IconProperty = DependencyProperty.Register (
             "Icon", typeof ( string ), typeof ( WidgetControl ),
-            new PropertyMetadata ( "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/info_64.png" ) );
+            new PropertyMetadata ( "pack://application:,,,/PelneRex.Client;component/images/info_64.png" ) );
 
         public static readonly DependencyProperty IsRefreshSupportedProperty = DependencyProperty.Register (
             "IsRefreshSupported", typeof ( bool ), typeof ( WidgetControl ),
@@ -1517,7 +1518,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
             {
                 if ( jobSummary != null )
                 {
-                    if ( jobSummary.Status == ClientJobStatus.COMPLETED )
+                    if ( jobSummary.Status == ClientJobStatus.Completed )
                     {
                         this.SetCurrentValue ( HasLastRefreshFailedProperty, false );
                         this.SetCurrentValue ( LastCompletedRefreshDateProperty, jobSummary.LastEvent );

@@ -85,10 +85,10 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                         // to Inside, which shows no before or after indicator.
                         if (firstDraggedItem == destinationItem)
                         {
-                            _lastDropPosition = ItemDropPosition.Inside;
+                            _lastDropPosition = ItemDropPosition.None;
                             if (destinationItem != null)
                             {
-                                destinationItem.DragOverPosition = ItemDropPosition.Inside;
+                                destinationItem.DragOverPosition = ItemDropPosition.None;
                             }
                             return false;
                         }
@@ -98,15 +98,15 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                         // keeps its slot at the end.
                         if (WidgetDropVisualProvider.IsOverLeftHandSide)
                         {
-                            _lastDropPosition = ItemDropPosition.BeforeItem;
+                            _lastDropPosition = ItemDropPosition.Before;
                         }
                         else if (destinationItem is not AddNewWidget)
                         {
-                            _lastDropPosition = ItemDropPosition.AfterItem;
+                            _lastDropPosition = ItemDropPosition.After;
                         }
                         else
                         {
-                            _lastDropPosition = ItemDropPosition.Inside;
+                            _lastDropPosition = ItemDropPosition.None;
 
                             return false;
                         }
@@ -117,7 +117,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                     // Clear all states
                     foreach (var item in destinationItems)
                     {
-                        item.DragOverPosition = ItemDropPosition.Inside;
+                        item.DragOverPosition = ItemDropPosition.None;
                     }    
                 }
             }
@@ -132,7 +132,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                 // Clear all states
                 foreach (var item in state.DestinationItemsSource.Cast<IWidget>())
                 {
-                    item.DragOverPosition = ItemDropPosition.Inside;
+                    item.DragOverPosition = ItemDropPosition.None;
                 }
 
                 var sourceItems = state.DraggedItems;
@@ -151,7 +151,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                         }
 
                         // The user drops the item after (in terms of index) the item being dragged.
-                        if (_lastDropPosition == ItemDropPosition.AfterItem)
+                        if (_lastDropPosition == ItemDropPosition.After)
                         {
                             // The position chosen in CanDrop is reused here, so Drop depends on
                             // CanDrop having run for the same hover. A drop on the right half

@@ -8,20 +8,15 @@ using PelneRex.Resonance.ClientFramework.Wiki;
 using System.Windows.Controls.Primitives;
 using PelneRex.Client.Exceptions;
 using PelneRex.Shared;
-using PelneRex.Shared.AppMessages.Exceptions;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.General;
-using ResonanceData.WCFServices.ServiceResponses;
 using System.Xml.Serialization;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.ClientFramework.Storage;
 using PelneRex.Shared.Storage;
 using PelneRex.Client.Globalization;
 using PelneRex.Shared.Security;
-using PelneRex.Shared.AppMessages;
-using PelneRex.Resonance.ClientFramework.Cache;
-using PelneRex.Client.ErrorCodes;
 
 namespace PelneRex.Resonance.ClientFramework.Wiki
 {
@@ -138,7 +133,7 @@ namespace PelneRex.Resonance.ClientFramework.Wiki
                     // The designer page reads the file from the "createNewItem" key, so the key
                     // must match what that page expects.
                     parameters.Add("createNewItem", CurrentFile);
-                    ClientSessionHelper.ClientPageHost.NavigateToPage("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Pages/WikiDesignerPage.xaml", parameters, PageNavigationMode.OpenInNewTab);
+                    ClientSessionHelper.ClientPageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/WikiDesignerPage.xaml", parameters, PageNavigationMode.OpenInNewTab);
 
                     // Set our successful result
                     DialogResult = true;
@@ -235,7 +230,7 @@ namespace PelneRex.Resonance.ClientFramework.Wiki
                 if (CurrentFile.ID == ClientPlugins.OperationsFakeFileID)
                 {
                     // Writing null to the configuration value clears the operations page link.
-                    ClientSessionHelper.CurrentSession.UpdateConfigValue("OperationsWikiPageID", null);
+                    ClientSessionHelper.CurrentSession.UpdateConfigValue<FileStorageItem?>("OperationsWikiPageID", null);
                     UIHelper.SetStatusBarText(PelneRex.Client.Globalization.Shared.LinkedPageHasBeenClearedForTheOperationsPage);
                 }
                 else

@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using PelneRex.Shared;
-using PelneRex.Shared.AppMessages.Exceptions;
-using PelneRex.Resonance.ClientFramework.CachedItems;
 using PelneRex.Resonance.Process.General;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Client.Exceptions;

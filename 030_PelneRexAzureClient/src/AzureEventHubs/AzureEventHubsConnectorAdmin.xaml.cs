@@ -18,8 +18,8 @@ namespace PelneRex.Azure.Client.AzureEventHubs
         Title = "Azure event hubs connector admin",
         IsAdministrationRequired = false,
         Type = "QueueConnectorAdminDesigner",
-        Icon = "pack://application:,,,/PelneRex.Azure.Client;component/AzureEventHubs/images/event_hubs _64.png",
-        XAMLFileName = "/PelneRex.Azure.Client;component/AzureEventHubs/AzureEventHubsConnectorAdmin.xaml")]
+        Icon = "pack://application:,,,/PelneRex.Client;component/AzureEventHubs/images/event_hubs _64.png",
+        XAMLFileName = "/PelneRex.Client;component/AzureEventHubs/AzureEventHubsConnectorAdmin.xaml")]
     public partial class AzureEventHubsConnectorAdmin : QueueConnectorAdminBase
     {
         /// <summary>
@@ -47,7 +47,7 @@ namespace PelneRex.Azure.Client.AzureEventHubs
             {
                 // This path contains a space before "_64" and must stay identical to the resource
                 // name and to the Icon path in the ResonancePlugin attribute.
-                return "pack://application:,,,/PelneRex.Azure.Client;component/AzureEventHubs/images/event_hubs _64.png";
+                return "pack://application:,,,/PelneRex.Client;component/AzureEventHubs/images/event_hubs _64.png";
             }
         }
 

@@ -25,8 +25,8 @@ namespace PelneRex.Azure.Client.AzureNotificationHub
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.AzureNotificationChannelAdministrationSettings",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "/PelneRex.Azure.Client;component/AzureNotificationHub/WindowsAzureChannelAdmin.xaml",
-        Icon = "pack://application:,,,/PelneRex.Azure.Client;component/AzureNotificationHub/images/azure_64.png")]
+        XAMLFileName = "/PelneRex.Client;component/AzureNotificationHub/WindowsAzureChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/AzureNotificationHub/images/azure_64.png")]
     public partial class WindowsAzureChannelAdmin : ChannelAdminBase
     {
         // read-only field for the background worker that loads the registered tags.
@@ -95,7 +95,7 @@ namespace PelneRex.Azure.Client.AzureNotificationHub
             {
                 // This must stay identical to the Icon path in the ResonancePlugin attribute so
                 // the registered plug-in and the live instance show the same image.
-                return "pack://application:,,,/PelneRex.Azure.Client;component/AzureNotificationHub/images/azure_64.png";
+                return "pack://application:,,,/PelneRex.Client;component/AzureNotificationHub/images/azure_64.png";
             }
         }
 

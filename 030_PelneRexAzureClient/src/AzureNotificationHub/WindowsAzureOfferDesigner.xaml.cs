@@ -26,9 +26,9 @@ namespace PelneRex.Azure.Client.AzureNotificationHub
         Title = "Azure Notification offer designer",
         IsAdministrationRequired = false,
         Type = "",
-        XAMLFileName = "/PelneRex.Azure.Client;component/AzureNotificationHub/WindowsAzureOfferDesigner.xaml",
+        XAMLFileName = "/PelneRex.Client;component/AzureNotificationHub/WindowsAzureOfferDesigner.xaml",
         UserInterfaceObjectType = "PelneRex.Azure.Shared.AzureNotificationHub.WindowsAzurePostTemplate, PelneRex.Azure.Shared",
-        Icon = "pack://application:,,,/PelneRex.Azure.Client;component/AzureNotificationHub/images/azure_64.png")]
+        Icon = "pack://application:,,,/PelneRex.Client;component/AzureNotificationHub/images/azure_64.png")]
     public partial class WindowsAzureOfferDesigner : OfferDesignerBase
     {
         // read-only field for the background worker that loads the registered tags.
@@ -111,7 +111,7 @@ namespace PelneRex.Azure.Client.AzureNotificationHub
             get
             {
                 // This must stay identical to the Icon path in the ResonancePlugin attribute.
-                return "pack://application:,,,/PelneRex.Azure.Client;component/AzureNotificationHub/images/azure_64.png";
+                return "pack://application:,,,/PelneRex.Client;component/AzureNotificationHub/images/azure_64.png";
             }
         }
 

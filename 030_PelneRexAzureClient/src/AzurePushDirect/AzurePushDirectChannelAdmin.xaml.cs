@@ -13,10 +13,10 @@ using PelneRex.Shared.Serialization;
 [ResonancePlugin(
     "51fbd14d-7ea3-40e2-b546-1b4059b1c175",
     Type = "ChannelAdminDesigner",
-    Icon = "pack://application:,,,/PelneRex.Azure.Client;component/AzurePushDirect/images/azure_64.png",
+    Icon = "pack://application:,,,/PelneRex.Client;component/AzurePushDirect/images/azure_64.png",
     TitleKey = "PelneRex.Plugins.Globalization.Shared.AzurePushDirectChannelAdmin",
     DescriptionKey = "PelneRex.Plugins.Globalization.Shared.AzurePushDirect",
-    XAMLFileName = "/PelneRex.Azure.Client;component/AzurePushDirect/AzurePushDirectChannelAdmin.xaml",
+    XAMLFileName = "/PelneRex.Client;component/AzurePushDirect/AzurePushDirectChannelAdmin.xaml",
     IsAdministrationRequired = false)]
 public partial class AzurePushDirectChannelAdmin : ChannelAdminBase
 {
@@ -30,7 +30,7 @@ public partial class AzurePushDirectChannelAdmin : ChannelAdminBase
     /// <summary>
     /// Same pack URI as the Icon in the ResonancePlugin attribute; keep the two in step.
     /// </summary>
-    public override string Icon => "pack://application:,,,/PelneRex.Azure.Client;component/AzurePushDirect/images/azure_64.png";
+    public override string Icon => "pack://application:,,,/PelneRex.Client;component/AzurePushDirect/images/azure_64.png";
 
     /// <summary>
     /// The wording the shared channel screens use for this channel's contact key, singular and

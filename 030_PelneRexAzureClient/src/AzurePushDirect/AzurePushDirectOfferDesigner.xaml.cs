@@ -20,9 +20,9 @@ using PelneRex.Shared.Storage;
 [ResonancePlugin(
     "ceffda6d-2b01-4e51-b351-a089c2b347a0",
     Type = "",
-    Icon = "pack://application:,,,/PelneRex.Azure.Client;component/AzurePushDirect/images/azure_64.png",
+    Icon = "pack://application:,,,/PelneRex.Client;component/AzurePushDirect/images/azure_64.png",
     TitleKey = "PelneRex.Plugins.Globalization.Shared.AzurePushDirectOfferDesigner",
-    XAMLFileName = "/PelneRex.Azure.Client;component/AzurePushDirect/AzurePushDirectOfferDesigner.xaml",
+    XAMLFileName = "/PelneRex.Client;component/AzurePushDirect/AzurePushDirectOfferDesigner.xaml",
     UserInterfaceObjectType = "PelneRex.Azure.Shared.AzurePushDirect.AzurePushDirectTemplate, PelneRex.Azure.Shared",
     IsAdministrationRequired = false)]
 public partial class AzurePushDirectOfferDesigner : OfferDesignerBase
@@ -34,7 +34,7 @@ public partial class AzurePushDirectOfferDesigner : OfferDesignerBase
 
     public override string DisplayName => PelneRex.Plugins.Globalization.Shared.AzurePushDirect;
 
-    public override string Icon => "pack://application:,,,/PelneRex.Azure.Client;component/AzurePushDirect/images/azure_64.png";
+    public override string Icon => "pack://application:,,,/PelneRex.Client;component/AzurePushDirect/images/azure_64.png";
 
     public override string TemplateName => "Azure Push Direct Template";
 

@@ -9,14 +9,13 @@ using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.QueueConnectorAdmin;
-using PelneRex.Resonance.Common;
 using PelneRex.Resonance.Process;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 
-[ResonancePlugin("5930A451-ECF7-4622-B984-A6D73F3D6D4F", Type = "QueueConnectorAdminDesigner", Icon = "pack://application:,,,/PelneRex.Azure.Client;component/AzureQueue/images/azurestorage_64.png", IsAdministrationRequired = false, TitleKey = "PelneRex.Plugins.Globalization.Shared.AzureServiceBusQueueConnectorAdmin", XAMLFileName = "/PelneRex.Azure.Client;component/AzureQueue/AzureServiceBusQueueConnectorAdmin.xaml")]
+[ResonancePlugin("5930A451-ECF7-4622-B984-A6D73F3D6D4F", Type = "QueueConnectorAdminDesigner", Icon = "pack://application:,,,/PelneRex.Client;component/AzureQueue/images/azurestorage_64.png", IsAdministrationRequired = false, TitleKey = "PelneRex.Plugins.Globalization.Shared.AzureServiceBusQueueConnectorAdmin", XAMLFileName = "/PelneRex.Client;component/AzureQueue/AzureServiceBusQueueConnectorAdmin.xaml")]
 public partial class AzureServiceBusQueueConnectorAdmin : QueueConnectorAdminBase
 {
     public AzureServiceBusQueueConnectorAdmin()
@@ -29,7 +28,7 @@ public partial class AzureServiceBusQueueConnectorAdmin : QueueConnectorAdminBas
     /// <summary>
     /// Same pack URI as the Icon in the ResonancePlugin attribute; change both together.
     /// </summary>
-    public override string Icon => "pack://application:,,,/PelneRex.Azure.Client;component/AzureQueue/images/azurestorage_64.png";
+    public override string Icon => "pack://application:,,,/PelneRex.Client;component/AzureQueue/images/azurestorage_64.png";
 
     /// <summary>
     /// Any failure in building the connector is rethrown as a plugin-specific exception with the

@@ -17,8 +17,8 @@ namespace PelneRex.Azure.Client.AzureStorage
         TitleKey = "PelneRex.Plugins.Globalization.Shared.AzureStorageContentConnectorAdmin",
         IsAdministrationRequired = false,
         Type = "ContentConnectorAdminDesigner",
-        Icon = "pack://application:,,,/PelneRex.Azure.Client;component/AzureStorage/images/azurestorage_64.png",
-        XAMLFileName = "/PelneRex.Azure.Client;component/AzureStorage/AzureStorageConnectorAdmin.xaml")]
+        Icon = "pack://application:,,,/PelneRex.Client;component/AzureStorage/images/azurestorage_64.png",
+        XAMLFileName = "/PelneRex.Client;component/AzureStorage/AzureStorageConnectorAdmin.xaml")]
     public partial class AzureStorageConnectorAdmin : ContentConnectorAdminBase
     {
         private bool _hasKeyVaultProvider;
@@ -73,7 +73,7 @@ namespace PelneRex.Azure.Client.AzureStorage
             {
                 // This URI is the same as the Icon in the ResonancePlugin attribute; change both
                 // together.
-                return "pack://application:,,,/PelneRex.Azure.Client;component/AzureStorage/images/azurestorage_64.png";
+                return "pack://application:,,,/PelneRex.Client;component/AzureStorage/images/azurestorage_64.png";
             }
         }
 

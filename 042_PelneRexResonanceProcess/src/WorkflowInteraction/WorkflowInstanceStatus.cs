@@ -47,5 +47,22 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
 
         FailedToRetrieveStatus,
         Queued,
+
+        // Statuses that the client's status converters show and that have no counterpart above (added at the end).
+        Testing,
+        Starting,
+        FailedToStart,
+        ActivationBlocked,
+        CancelFailed,
+        Starting_Pilot,
+        CompletedZeroPopulation,
+        AwaitingMessageProcessing,
+        CompletedWithWarnings,
+        PilotCompleted,
+        Launched,
+        Starting_JourneyActivity,
+        WaitForFirstMessageReport,
+        Cloned,
+        Ready,
     }
 }

@@ -1,12 +1,11 @@
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.Interactions.Channels;
-using PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.Helpers;
 using PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.ViewModels;
 using PelneRex.Resonance.ClientFramework.PageParts;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
+using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Plugins;
 using Telerik.Windows.Controls;
 using System;
@@ -28,7 +27,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts
         TitleKey = "PelneRex.Plugins.Globalization.Shared.Facebook",
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.FacebookDashboardPart",
         Type = "PagePart",
-        XAMLFileName = "/PelneRex.Resonance.FacebookClient;component/PageParts/FacebookPagePart.xaml")]
+        XAMLFileName = "/PelneRex.Client;component/PageParts/FacebookPagePart.xaml")]
     public partial class FacebookPagePart : PagePart
     {
         #region Fields
@@ -38,7 +37,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts
         private readonly BackgroundWorker _facebookAddPostBackgroundWorker;
         private IChannel _selectedChannel;
         private PostSortType _selectedSortType;
-        private FacebookPage _selectedPage;
+        private ViewModels.FacebookPage _selectedPage;
         private bool _isUpdatedAutomatically;
         private bool _isBusy;
         private bool _isConfigured;
@@ -113,7 +112,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts
             }
         }
 
-        public FacebookPage SelectedPage
+        public ViewModels.FacebookPage SelectedPage
         {
             get { return this._selectedPage; }
             set
@@ -450,12 +449,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts
 
                 // Sorting ascending and then inserting each post at position 0 leaves the newest
                 // post at the top. For example, times 1, 2 and 3 end up as 3, 2, 1.
-                newPosts = _selectedSortType == PostSortType.UpdateTime ? new ObservableCollection<FacebookPost>(from p in newPosts orderby p.Updated_Time select p) : new ObservableCollection<FacebookPost>(from p in newPosts orderby p.Created_Time select p);
+                newPosts = _selectedSortType == PostSortType.MostRecent ? new ObservableCollection<FacebookPost>(from p in newPosts orderby p.Updated_Time select p) : new ObservableCollection<FacebookPost>(from p in newPosts orderby p.Created_Time select p);
 
                 foreach (var post in newPosts)
                 {
                     var existingPost = FacebookPosts.FirstOrDefault(p => p.PostId == post.PostId);
-                    if (_selectedSortType == PostSortType.UpdateTime)
+                    if (_selectedSortType == PostSortType.MostRecent)
                     {
                         if (existingPost != null)
                         {
@@ -581,7 +580,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts
                 bool sortPostByCreatedTime = true;
                 var helper = FacebookHelper.Create();
 
-                if (this._selectedSortType == PostSortType.UpdateTime)
+                if (this._selectedSortType == PostSortType.MostRecent)
                     sortPostByCreatedTime = false;
 
                 var results = new object[2];
@@ -627,7 +626,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts
                     return newPosts;
                 }
 
-                var sortPostByCreatedTime = this._selectedSortType != PostSortType.UpdateTime;
+                var sortPostByCreatedTime = this._selectedSortType != PostSortType.MostRecent;
                 // Items with a blank PostId are skipped when choosing the oldest shown post,
                 // because it is the paging anchor.
                 var lastPost = this.FacebookPosts.Where(rec => !string.IsNullOrWhiteSpace(rec.PostId)).Last();

@@ -86,7 +86,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts
                         _currentPage = configParameter.FacebookPage.PageName;
                     
                     // Any other SortType leaves _isTopStories at its previous value.
-                    if (configParameter.SortType == PostSortType.TopStories)
+                    if (configParameter.SortType == PostSortType.TopMost)
                         _isTopStories = true;
                     else if (configParameter.SortType == PostSortType.MostRecent)
                         _isTopStories = false;
@@ -112,7 +112,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts
             {
                 // The saved configuration comes from the view model; the fields below only feed a
                 // later cancel.
-                config.SetSerializorValue("FacebookConfigParam", ActiveViewModel.GetConfigParam());
+                config.SetSerializorValue<PagePartConfigItemSerializorObject>("FacebookConfigParam", ActiveViewModel.GetConfigParam());
                 
                 _currentChannel = FacebookChannelComboBox.Text;
                 _currentPage = PageComboBox.Text;

@@ -1,7 +1,5 @@
 using PelneRex.Amazon.Server.AWSQueue;
-using PelneRex.Amazon.Shared.AWSQueue;
 using PelneRex.Plugins.Globalization;
-using PelneRex.Resonance.ClientFramework.Extensions;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Shared;
 using PelneRex.Shared.Globalization;
@@ -15,7 +13,7 @@ namespace PelneRex.Amazon.Client.AWSQueue;
 /// <summary>
 /// Interaction logic for AWSQueueConnectorAdmin.xaml
 /// </summary>
-[ResonancePlugin("B0A69DA9-ACC1-4471-AE9C-45A632FFF4D3", TitleKey = "PelneRex.Plugins.Globalization.Shared.AmazonSimpleQueueServiceQueueConnectorAdmin", IsAdministrationRequired = false, Type = "QueueConnectorAdminDesigner", Icon = "pack://application:,,,/PelneRex.Amazon.Client;component/AWSQueue/images/images/amazon_sqs_64.png", XAMLFileName = "/PelneRex.Amazon.Client;component/AWSQueue/AWSQueueConnectorAdmin.xaml")]
+[ResonancePlugin("B0A69DA9-ACC1-4471-AE9C-45A632FFF4D3", TitleKey = "PelneRex.Plugins.Globalization.Shared.AmazonSimpleQueueServiceQueueConnectorAdmin", IsAdministrationRequired = false, Type = "QueueConnectorAdminDesigner", Icon = "pack://application:,,,/PelneRex.Client;component/AWSQueue/images/images/amazon_sqs_64.png", XAMLFileName = "/PelneRex.Client;component/AWSQueue/AWSQueueConnectorAdmin.xaml")]
 public partial class AWSQueueConnectorAdmin
 {
     private bool _hasKeyVaultProvider;
@@ -46,7 +44,7 @@ public partial class AWSQueueConnectorAdmin
 
     public override string DisplayName => PelneRex.Plugins.Globalization.Shared.AmazonSimpleQueueService;
 
-    public override string Icon => "pack://application:,,,/PelneRex.Amazon.Client;component/AWSQueue/images/amazon_sqs_64.png";
+    public override string Icon => "pack://application:,,,/PelneRex.Client;component/AWSQueue/images/amazon_sqs_64.png";
 
     /// <summary>
     /// Creates the SQSQueueConnector object instance to be used in the plug-in administration tool.

@@ -21,8 +21,8 @@ namespace PelneRex.Amazon.Client.AmazonS3
         TitleKey = "PelneRex.Plugins.Globalization.Shared.AWSS3ContentConnectorAdmin",
         IsAdministrationRequired = false,
         Type = "ContentConnectorAdminDesigner",
-        Icon = "pack://application:,,,/PelneRex.Amazon.Client;component/AmazonS3/images/AWS_S3_64.png",
-        XAMLFileName = "/PelneRex.Amazon.Client;component/AmazonS3/AWSConnectorAdmin.xaml")]
+        Icon = "pack://application:,,,/PelneRex.Client;component/AmazonS3/images/AWS_S3_64.png",
+        XAMLFileName = "/PelneRex.Client;component/AmazonS3/AWSConnectorAdmin.xaml")]
     public partial class AWSConnectorAdmin : Resonance.ClientFramework.ContentConnectorAdmin.ContentConnectorAdminBase
     {
         /// <summary>
@@ -56,7 +56,7 @@ namespace PelneRex.Amazon.Client.AmazonS3
         }
 
         public override string DisplayName => PelneRex.Plugins.Globalization.Shared.AmazonWebServicesS3;
-        public override string Icon => "pack://application:,,,/PelneRex.Amazon.Client;component/AmazonS3/images/AWS_S3_64.png";
+        public override string Icon => "pack://application:,,,/PelneRex.Client;component/AmazonS3/images/AWS_S3_64.png";
         /// <summary>
         /// Gives the host a fresh connector for the create flow; any construction failure is
         /// rethrown as the connector-specific exception with the original as inner exception.

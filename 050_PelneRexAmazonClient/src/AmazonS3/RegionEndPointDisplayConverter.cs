@@ -1,6 +1,7 @@
 using PelneRex.Amazon.Shared.AmazonS3;
 using System;
 using System.Windows.Data;
+using PelneRex.Plugins.Enums;
 
 namespace PelneRex.Amazon.Client.AmazonS3
 {

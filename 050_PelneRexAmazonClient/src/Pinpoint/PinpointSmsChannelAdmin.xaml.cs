@@ -42,7 +42,7 @@ public partial class PinpointSmsChannelAdmin
 
     public override string DisplayName => "AWS End User Messaging";
 
-    public override string Icon => "pack://application:,,,/PelneRex.Amazon.Client;component/Pinpoint/images/pinpoint_300x300.png";
+    public override string Icon => "pack://application:,,,/PelneRex.Client;component/Pinpoint/images/pinpoint_300x300.png";
 
     public override string ContactKeyName => "Phone Number";
 

@@ -12,15 +12,12 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Input;
 using PelneRex.Client.Exceptions;
-using PelneRex.Resonance.Common.Helpers;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.ClientFramework.Execution;
-using PelneRex.Shared.ErrorCodes.Shared;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared.Audit;
 
 namespace PelneRex.Resonance.Client.Administration
@@ -28,8 +25,8 @@ namespace PelneRex.Resonance.Client.Administration
     [ResonancePlugin("87744ff7-d9ee-471e-ba9b-067054c71ea0",
         TitleKey = "PelneRex.Client.Globalization.Shared.DatabaseKeys",
         Type = "AdminPage",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/AdministrationPages/DatabaseKeysAdminPage.xaml",
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/keys_64.png")]
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/AdministrationPages/DatabaseKeysAdminPage.xaml",
+        Icon = "/PelneRex.Client;component/images/keys_64.png")]
     public partial class DatabaseKeysAdminPage : AdministrationBasePage
     {
         /// <summary>
@@ -69,7 +66,7 @@ namespace PelneRex.Resonance.Client.Administration
         public static string Category => PelneRex.Client.Globalization.Shared.Database;
 
         public static List<ClientDatabaseMode> SupportedDatabaseModes =>
-            new List<ClientDatabaseMode>() { ClientDatabaseMode.NotLinked, ClientDatabaseMode.Online };
+            new List<ClientDatabaseMode>() { ClientDatabaseMode.SQL, ClientDatabaseMode.NoSQLWithSQLAux };
 
         public override void InitialiseAfterShown()
         {
@@ -174,7 +171,7 @@ namespace PelneRex.Resonance.Client.Administration
                     // Keys that already exist in the database are only marked Deleted, so the save
                     // removes them. Keys that were never saved are simply dropped from the
                     // collection.
-                    if (key.PersistanceState != ePersistanceState.New)
+                    if (key.PersistanceState != ePersistanceState.Added)
                     {
                         key.PersistanceState = ePersistanceState.Deleted;
                     }

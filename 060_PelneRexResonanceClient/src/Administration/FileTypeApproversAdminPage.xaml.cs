@@ -29,8 +29,8 @@ namespace PelneRex.Resonance.Client.Administration
     [ResonancePlugin("9eb03dc0-cb59-49cd-94db-fe517bb1f379",
         TitleKey = "PelneRex.Client.Globalization.Shared.FileTypeApproval",
         Type = "AdminPage",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/AdministrationPages/FileTypeApproversAdminPage.xaml",
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/confirmation_64.png"
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/AdministrationPages/FileTypeApproversAdminPage.xaml",
+        Icon = "/PelneRex.Client;component/images/confirmation_64.png"
     )]
     public partial class FileTypeApproversAdminPage : AdministrationBasePage
     {
@@ -83,8 +83,8 @@ namespace PelneRex.Resonance.Client.Administration
                     }
 
                     // Check for edits
-                    if (originalPersistanceState == ePersistanceState.Unmodified
-                        && items.PersistanceState != ePersistanceState.Unmodified)
+                    if (originalPersistanceState == ePersistanceState.Unchanged
+                        && items.PersistanceState != ePersistanceState.Unchanged)
                     {
                         // Only runs on the transition from unmodified to modified, so edits made
                         // by the getter are pushed up once rather than on every read.
@@ -247,7 +247,7 @@ namespace PelneRex.Resonance.Client.Administration
 
                         // Updates the client-wide approver lookup so other parts of the client see
                         // the saved settings.
-                        ClientPlugins.RefreshFileTypeApprovers(CurrentSession);
+                        global::PelneRex.Resonance.ClientFramework.ClientPlugins.RefreshFileTypeApprovers(CurrentSession);
 
                         // Update the status bar:
                         UIHelper.SetStatusBarText(Shared.FileTypeApprovalChangesHaveBeenSaved);

@@ -33,8 +33,8 @@ namespace PelneRex.Resonance.Client.Administration
     [ResonancePlugin(
         "abf9ac30-bced-49de-b3ca-4f9b84e7f8b8",
         Type = "AdminPage",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/AdministrationPages/WebAnalyticsAdminPage.xaml",
-        Icon = "/PelneRex.Resonance.ClientFramework;component/images/webstats_64.png",
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/AdministrationPages/WebAnalyticsAdminPage.xaml",
+        Icon = "/PelneRex.Client;component/images/webstats_64.png",
         TitleKey = "PelneRex.Client.Globalization.Shared.WebAdapters")]
     public partial class WebAnalyticsAdminPage : AdministrationBasePage
     {
@@ -564,13 +564,13 @@ namespace PelneRex.Resonance.Client.Administration
                 {
                     // Adapters that were never saved are removed outright. Saved ones are only
                     // marked for deletion, so the next SaveChanges deletes them on the server.
-                    if (adapter.PersistanceState == ePersistanceState.New)
+                    if (adapter.PersistanceState == ePersistanceState.Added)
                     {
                         this.CurrentAdaptors.Objects.Remove(adapter);
                     }
                     else
                     {
-                        adapter.PersistanceState = ePersistanceState.Delete;
+                        adapter.PersistanceState = ePersistanceState.Deleted;
                     }
                 }
 
@@ -592,7 +592,7 @@ namespace PelneRex.Resonance.Client.Administration
                     Name = String.Format(Shared.TestAdapterConnectivityWithFormat, adapter.Name),
                     Description = String.Format(Shared.TestsConnectivitySettingsForExternalAddressesAndThirdPartyServicesForAdapterWithFormat, adapter.Name),
                     ObjectID = adapter.ID,
-                    ObjectType = CollectionType.WebAdapter
+                    ObjectType = CollectionType.WebAdapters
                 };
                 // The test runs as a client job under the collection's version control ID,
                 // identified by the adapter's ID.
@@ -674,7 +674,7 @@ namespace PelneRex.Resonance.Client.Administration
                             // there are any, and a generic message is shown otherwise.
                             if (!definition.IsValid)
                             {
-                                var lines = UIHelper.GetAsLines(definition.ValidationIssues);
+                                var lines = UIHelper.GetAsLines(definition.ValidationIssues, 0);
                                 if (lines.Length > 0)
                                 {
                                     RPDialog.Show(
@@ -789,6 +789,19 @@ namespace PelneRex.Resonance.Client.Administration
             {
                 AppMessageExceptionHandler.HandleUIException(ex);
             }
+        }
+
+        /// <summary>
+        /// Shows above the designer that the selected adaptor comes from a plugin that is no longer loaded
+        /// (ClientPluginHelper.IsItemPluginDeprecated); null clears the notice.
+        /// </summary>
+        private void UpdateSelectedItemDeprecation(IWebAdaptor adaptor)
+        {
+            bool isDeprecated = adaptor != null && ClientPluginHelper.IsItemPluginDeprecated(this.CurrentSession, adaptor.GetType());
+            this.deprecatedPluginBorder.Child = isDeprecated
+                ? new TextBlock { Text = $"The plugin of {adaptor.Name} is no longer supported.", Margin = new Thickness(4) }
+                : null;
+            this.deprecatedPluginBorder.Visibility = isDeprecated ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void adaptorsList_SelectionChanged(object sender, SelectionChangedEventArgs e)

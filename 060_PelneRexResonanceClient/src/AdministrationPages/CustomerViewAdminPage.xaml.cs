@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using PelneRex.Client.Exceptions;
-using PelneRex.Plugins.ErrorCodes;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Administration;
 using PelneRex.Resonance.ClientFramework.Controls;
@@ -17,13 +17,13 @@ using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.SingleView;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using PelneRexClient = PelneRex.Client.Globalization.Shared;
 
 namespace PelneRex.Resonance.Client.AdministrationPages;
+using Shared = global::PelneRex.Shared;
 
 /// <summary>
 /// Interaction logic for CustomerViewAdminPage.xaml
@@ -32,8 +32,8 @@ namespace PelneRex.Resonance.Client.AdministrationPages;
     "f65b2f28-bc7e-43d7-823a-f0bb2e58173b",
     TitleKey = "PelneRex.Client.Globalization.Shared.CustomerViews",
     Type = "AdminPage",
-    XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/AdministrationPages/CustomerViewAdminPage.xaml",
-    Icon = "/PelneRex.Resonance.ClientFramework;component/images/wizard_64.png"
+    XAMLFileName = "pack://application:,,,/PelneRex.Client;component/AdministrationPages/CustomerViewAdminPage.xaml",
+    Icon = "/PelneRex.Client;component/images/wizard_64.png"
     )]
 public partial class CustomerViewAdminPage : AdministrationBasePage
 {
@@ -234,7 +234,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
             {
                 Bullet = new Image()
                 {
-                    Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/copy_64.png")),
+                    Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/PelneRex.Client;component/images/copy_64.png")),
                     Height = 20,
                 },
                 Child = new TextBlock()
@@ -255,7 +255,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
         try
         {
             // Get the definitions that can be output.
-            if (CurrentSession.ClientSummary.DatabaseMode == PelneRex.Shared.ClientAccess.ClientDatabaseMode.SqlServer)
+            if (CurrentSession.ClientSummary.DatabaseMode == PelneRex.Shared.ClientAccess.ClientDatabaseMode.SQL)
             {
                 // In SQL Server mode only the dataflow definitions are loaded; in other modes only
                 // the document definitions. The combo box for the other mode therefore has no
@@ -387,7 +387,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                 }
                 else
                 {
-                    RPDialog.Show(PelneRexClient.ValidationIssues, PelneRexClient.OneOrMoreOfCustomerViewsCannotBeSavedDueToFollowingIssuesWithColon, issues, PelneRexClient.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, windowIcon: MessageBoxImage.Information);
+                    RPDialog.Show(PelneRexClient.ValidationIssues, PelneRexClient.OneOrMoreOfCustomerViewsCannotBeSavedDueToFollowingIssuesWithColon, issues, PelneRexClient.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, dialogImage: MessageBoxImage.Information);
                 }
 
                 return false;
@@ -510,11 +510,11 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                     }
                 }
             }
-            else if (e.Command == ResonanceCommands.CloneItem && SelectedCustomerView != null && SelectedCustomerView.PersistanceState == ePersistanceState.Committed)
+            else if (e.Command == ResonanceCommands.CloneItem && SelectedCustomerView != null && SelectedCustomerView.PersistanceState == ePersistanceState.Unchanged)
             {
                 e.CanExecute = true;
             }
-            else if (e.Command == AdministrationCommands.ExportItem && SelectedCustomerView != null && SelectedCustomerView.PersistanceState == ePersistanceState.Committed)
+            else if (e.Command == AdministrationCommands.ExportItem && SelectedCustomerView != null && SelectedCustomerView.PersistanceState == ePersistanceState.Unchanged)
             {
                 e.CanExecute = true;
             }
@@ -669,7 +669,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                 // Views that already exist on the server are only marked Deleted, so the save can
                 // remove them there. Views that are still new were never saved, so they are simply
                 // dropped from the collection.
-                if (item.PersistanceState != ePersistanceState.New)
+                if (item.PersistanceState != ePersistanceState.Added)
                 {
                     item.PersistanceState = ePersistanceState.Deleted;
                     continue;
@@ -695,8 +695,8 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
             {
                 var newGroup = new CustomerViewAttributeGroup {
                     Name = CollectionHelper.GetUniqueName(PelneRexClient.NewGroup, SelectedCustomerView.AttributeGroups, true),
-                    ViewType = AttributeGroupViewType.List,
-                    GroupType = AttributeGroupType.Recipient
+                    ViewType = AttributeGroupViewType.PropertiesView,
+                    GroupType = AttributeGroupType.CustomerDetails
                 };
                 SelectedCustomerView.AttributeGroups.Add(newGroup);
                 // The view model child for the new group is looked up by ID. If it is not found,
@@ -723,7 +723,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
             if (parentGroupViewModel != null)
             {
                 var newAttribute = new CustomerViewAttribute {
-                    AttributeType = AttributeType.Text
+                    AttributeType = AttributeType.Other
                 };
                 // The model is changed first. The view model child is found afterwards by the new
                 // attribute's ID, then expanded and selected.
@@ -838,14 +838,14 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                         // invalid but lists nothing, a generic message is shown instead.
                         if (!definition.IsValid)
                         {
-                            var validationIssues = UIHelper.GetAsLines(definition.ValidationIssues);
+                            var validationIssues = UIHelper.GetAsLines(definition.ValidationIssues, 0);
                             if (validationIssues.Length > 0)
                             {
                                 RPDialog.Show(
                                     PelneRexClient.ExportValidation,
                                     String.Format(PelneRexClient.ExportCannotBeCreatedDueToFollowingWithFormat, validationIssues),
                                     MessageBoxButton.OK,
-                                    windowIcon: MessageBoxImage.Information);
+                                    dialogImage: MessageBoxImage.Information);
                             }
                             else
                             {
@@ -853,7 +853,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                                     PelneRexClient.ExportValidation,
                                     PelneRexClient.ExportCannotBeCreatedAsItIsNotValid,
                                     MessageBoxButton.OK,
-                                    windowIcon: MessageBoxImage.Information);
+                                    dialogImage: MessageBoxImage.Information);
                             }
                         }
                         else
@@ -1061,7 +1061,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                     invalidAttributes,
                     null,
                     MessageBoxButton.OK,
-                    windowIcon: MessageBoxImage.Information);
+                    dialogImage: MessageBoxImage.Information);
             }
         }
         catch (Exception ex)

@@ -13,7 +13,7 @@ using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Administration;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.ResonanceEvents;
+using static PelneRex.Resonance.ClientFramework.ResonanceEvents;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Process.DocumentAudiences;
 using PelneRex.Resonance.Shared.Lists;
@@ -26,7 +26,7 @@ using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Client.AdministrationPages
 {
-    [PelneRex.Shared.Plugins.ResonancePlugin("6e86857b-f825-45ad-8dc5-4ce3fb0c868d", TitleKey = "PelneRex.Client.Globalization.Shared.DocDBOfferHistoryDefinitions", Icon = "/PelneRex.Resonance.ClientFramework;component/images/database_nosql_history_64.png", Type = "AdminPage", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/AdministrationPages/DocumentDatabaseOfferHistoryAdminPage.xaml")]
+    [PelneRex.Shared.Plugins.ResonancePlugin("6e86857b-f825-45ad-8dc5-4ce3fb0c868d", TitleKey = "PelneRex.Client.Globalization.Shared.DocDBOfferHistoryDefinitions", Icon = "/PelneRex.Client;component/images/database_nosql_history_64.png", Type = "AdminPage", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/AdministrationPages/DocumentDatabaseOfferHistoryAdminPage.xaml")]
     public partial class DocumentDatabaseOfferHistoryAdminPage : AdministrationBasePage
     {
         private DocumentDatabaseDefinitions _availableDocumentDefinitions = null;
@@ -168,7 +168,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                     {
                     Bullet = new Image()
                     {
-                        Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/copy_64.png")),
+                        Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Client;component/images/copy_64.png")),
                         Height = 20
                     }
                     };
@@ -295,7 +295,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 }
                 else
                 {
-                    RPDialog.Show(PelneRex.Client.Globalization.Shared.ValidationIssues, PelneRex.Client.Globalization.Shared.MoreDefinitionsCannotSavedFollowingIssues, validationErrors, PelneRex.Client.Globalization.Shared.PleaseCorrectTheseIssuesBeforeTryingAgain, icon: MessageBoxImage.Information);
+                    RPDialog.Show(PelneRex.Client.Globalization.Shared.ValidationIssues, PelneRex.Client.Globalization.Shared.MoreDefinitionsCannotSavedFollowingIssues, validationErrors, PelneRex.Client.Globalization.Shared.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, dialogImage: MessageBoxImage.Information);
                     return false;
                 }
             }
@@ -320,7 +320,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
 
         public static string Category { get { return PelneRex.Client.Globalization.Shared.Database; } }
 
-        public static List<ClientDatabaseMode> SupportedDatabaseModes { get { return new List<ClientDatabaseMode>() { ClientDatabaseMode.MasterMode, ClientDatabaseMode.SatelliteMode }; } }
+        public static List<ClientDatabaseMode> SupportedDatabaseModes { get { return new List<ClientDatabaseMode>() { ClientDatabaseMode.NoSQL, ClientDatabaseMode.NoSQLWithSQLAux }; } }
 
         public void Control_AddNewItem()
         {
@@ -413,8 +413,8 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                     // Definitions that have never been saved are dropped from the collection
                     // outright, since there is nothing on the server to delete. Saved ones are
                     // only marked Deleting, so the removal happens on the next save.
-                    if (selectedItem.PersistanceState != ePersistanceState.Adding)
-                        selectedItem.PersistanceState = ePersistanceState.Deleting;
+                    if (selectedItem.PersistanceState != ePersistanceState.Added)
+                        selectedItem.PersistanceState = ePersistanceState.Deleted;
                     else
                         this.CurrentDefinitions.Objects.Remove(selectedItem);
                 }
@@ -472,7 +472,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 {
                     // Cloning is allowed only for a single definition already in the Saved state.
                     // Definitions that are new, modified or marked for deletion cannot be cloned.
-                    if (this.definitionsList.SelectedItems.Count == 1 && this.definitionsList.SelectedItem is DocumentOfferHistoryDefinition && (this.definitionsList.SelectedItem as DocumentOfferHistoryDefinition).PersistanceState == ePersistanceState.Saved)
+                    if (this.definitionsList.SelectedItems.Count == 1 && this.definitionsList.SelectedItem is DocumentOfferHistoryDefinition && (this.definitionsList.SelectedItem as DocumentOfferHistoryDefinition).PersistanceState == ePersistanceState.Unchanged)
                         e.CanExecute = true;
                 }
                 else if ((e.Command == ResonanceCommands.RemoveItem) && e.Parameter is AttributeParameter)

@@ -15,7 +15,6 @@ using PelneRex.Resonance.Shared;
 using System;
 using System.Windows.Controls;
 using PelneRex.Resonance.ClientFramework.Execution;
-using PelneRex.Resonance.Shared.Web;
 using PelneRex.Shared;
 using System.Windows.Data;
 using PelneRex.Shared.Audit;
@@ -31,7 +30,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
     /// <summary>
     /// Interaction logic for FTPLocationsAdminPage.xaml
     /// </summary>
-    [ResonancePlugin("d1fa90fc-c273-4df0-a48b-7d113f7578f9", TitleKey = "PelneRex.Client.Globalization.Shared.FtpLocations", Type = "AdminPage", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/AdministrationPages/FTPLocationsAdminPage.xaml", Icon = "/PelneRex.Resonance.ClientFramework;component/images/ftp_site_64.png")]
+    [ResonancePlugin("d1fa90fc-c273-4df0-a48b-7d113f7578f9", TitleKey = "PelneRex.Client.Globalization.Shared.FtpLocations", Type = "AdminPage", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/AdministrationPages/FTPLocationsAdminPage.xaml", Icon = "/PelneRex.Client;component/images/ftp_site_64.png")]
     public partial class FTPLocationsAdminPage : AdministrationBasePage
     {
         public FTPLocationsAdminPage()
@@ -261,7 +260,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 foreach (FTPLocation location in locationsToDelete)
                 {
                     // Don't delete it, just mark it for deletion if it's persistent.
-                    if (location.PersistanceState != ePersistanceState.New)
+                    if (location.PersistanceState != ePersistanceState.Added)
                     {
                         // Persisted locations stay in the collection, marked Deleted, so that the
                         // next save removes them on the server.
@@ -336,7 +335,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                     Name = string.Format(Shared.TestFtpLocationConnectivityWithFormat, ftpLocation.Name),
                     Description = string.Format(Shared.TestsConnectivitySettingsForExternalAddressesAndThirdPartyServicesForFTPLocation, ftpLocation.Name),
                     ObjectID = ftpLocation.ID,
-                    ObjectType = CollectionType.FtpLocations
+                    ObjectType = CollectionType.FTPLocations
                 };
 
                 // The test job is tied to the collection's version control ID and runs
@@ -344,8 +343,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 this.CurrentSession.ClientJobService.SubmitJob(
                     this.CurrentLocations.VersionControlID.Value,
                     jobDef,
-                    executeImmediately: true,
-                    showResultsIfComplete: true
+                    true
                 );
             }
             catch (Exception e)
@@ -394,11 +392,11 @@ namespace PelneRex.Resonance.Client.AdministrationPages
 
                                 if (issuesText.Length > 0)
                                 {
-                                    RPDialog.Show(Shared.ExportValidation, string.Format(Shared.ExportCannotBeCreatedDueToFollowingWithFormat, issuesText), MessageBoxButton.OK, false, image: System.Windows.MessageBoxImage.Information);
+                                    RPDialog.Show(Shared.ExportValidation, string.Format(Shared.ExportCannotBeCreatedDueToFollowingWithFormat, issuesText), MessageBoxButton.OK, false, dialogImage: System.Windows.MessageBoxImage.Information);
                                 }
                                 else
                                 {
-                                    RPDialog.Show(Shared.ExportValidation, Shared.ExportCannotBeCreatedAsItIsNotValid, MessageBoxButton.OK, false, image: System.Windows.MessageBoxImage.Information);
+                                    RPDialog.Show(Shared.ExportValidation, Shared.ExportCannotBeCreatedAsItIsNotValid, MessageBoxButton.OK, false, dialogImage: System.Windows.MessageBoxImage.Information);
                                 }
                             }
                             else
@@ -408,8 +406,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                                 var exportItemJob = (ConfigurationItemExportJobViewModel)this.CurrentSession.ClientJobService.SubmitJob(
                                     exportItemDef.ID,
                                     exportItemDef,
-                                    executeImmediately: true,
-                                    showResultsIfComplete: true
+                                    true
                                 );
                                 exportItemJob.ExportFolderPath = exportItemDef.Folder;
                                 // An audit entry is added only after the job has been submitted.
@@ -475,7 +472,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                     {
                         // Nothing is sent to the server while any validation issue remains. The
                         // user sees the whole list of issues at once.
-                        RPDialog.Show(Shared.ValidationIssues, Shared.OneOrMoreOfFtpLocationsCannotBeSavedDueToFollowingIssuesWithColon, validationIssues, Shared.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, false, image: System.Windows.MessageBoxImage.Information);
+                        RPDialog.Show(Shared.ValidationIssues, Shared.OneOrMoreOfFtpLocationsCannotBeSavedDueToFollowingIssuesWithColon, validationIssues, Shared.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, false, dialogImage: System.Windows.MessageBoxImage.Information);
 
                         return false;
                     }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -16,7 +17,6 @@ using PelneRex.Resonance.ClientFramework.Execution;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientFramework.Storage;
-using PelneRex.Resonance.Common.Controls;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Shared.Lists;
@@ -36,8 +36,8 @@ namespace PelneRex.Resonance.Client.AdministrationPages
     [ResonancePlugin("3adbed37-af25-4d83-a7e1-26633616c7a5",
     TitleKey = "PelneRex.Client.Globalization.Shared.AttributeLists",
     Type = "AdminPage",
-    XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/AdministrationPages/MetadataListsAdminPage.xaml",
-    Icon = "/PelneRex.Resonance.ClientFramework;component/images/metadata_64.png")]
+    XAMLFileName = "pack://application:,,,/PelneRex.Client;component/AdministrationPages/MetadataListsAdminPage.xaml",
+    Icon = "/PelneRex.Client;component/images/metadata_64.png")]
     public partial class MetadataListsAdminPage : AdministrationBasePage
     {
         /// <summary>
@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
         //Create Parameter Attributes - this creates some parameter attributes for each of the items in 
         //  an attribute list.
         public static RoutedCommand CreateParameterAttributes =
-                new RoutedCommand("CreateParameterAttributes", typeof(DatabaseDecisionCachedAttributesAdminPage));
+                new RoutedCommand("CreateParameterAttributes", typeof(MetadataListsAdminPage));
 
         public static RoutedCommand ShowUsageReport =
                 new RoutedCommand("ShowUsageReport", typeof(MetadataListsAdminPage));
@@ -113,7 +113,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 List<Button> buttons = new List<Button>();
 
                 BulletDecorator bulletDecorator = new BulletDecorator();
-                bulletDecorator.Bullet = new Image() { Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/info_of_media_64.png")), Height = 20.0 };
+                bulletDecorator.Bullet = new Image() { Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Client;component/images/info_of_media_64.png")), Height = 20.0 };
                 bulletDecorator.Child = new TextBlock() { VerticalAlignment = VerticalAlignment.Center, Text = PelneRex.Client.Globalization.Shared.CreateParameterAttributes, Margin = new Thickness(4.0, 2.0, 2.0, 2.0) };
 
                 // CommandTarget is this page, so the command routes to this page's bindings and
@@ -144,7 +144,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                     ToolTip = PelneRex.Client.Globalization.Shared.ViewUsageWithEllipsis,
                     Content = new BulletDecorator()
                     {
-                        Bullet = new Image() { Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/zoom_64.png")), Height = 20.0 },
+                        Bullet = new Image() { Source = new BitmapImage(new Uri("pack://application:,,,/PelneRex.Client;component/images/zoom_64.png")), Height = 20.0 },
                         Child = new TextBlock() { VerticalAlignment = VerticalAlignment.Center, Text = PelneRex.Client.Globalization.Shared.Usage, Margin = new Thickness(4.0, 2.0, 2.0, 2.0) }
                     }
                 };
@@ -328,7 +328,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                     }
                     else
                     {
-                        RPDialog.Show(Shared.ValidationIssues, Shared.OneOrMoreOfAttributeListsCannotBeSavedDueToFollowingIssues + ":", issues, Shared.PleaseCorrectTheseIssuesBeforeTryingAgain);
+                        RPDialog.Show(Shared.ValidationIssues, Shared.OneOrMoreOfAttributeListsCannotBeSavedDueToFollowingIssues + ":", issues, Shared.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK);
                         return false;
                     }
                 }
@@ -589,7 +589,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 // next commit sends the deletion.
                 foreach (MetaItems managedList in selected)
                 {
-                    if (managedList.IsNew == false)
+                    if (managedList.PersistanceState != PelneRex.Shared.Serialization.ePersistanceState.Added)
                     {
                         managedList.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Deleted;
                     }
@@ -623,7 +623,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
 
                     if (rootFolders != null)
                     {
-                        var explorer = new FolderExplorer(this.CurrentSession, rootFolders, showFiles: false, allowsMultiSelect: false, showAttributeEditor: false, allowGoBackOnSameFolder: false, recursivelyLoadFilesAndFolders: true);
+                        var explorer = new FolderExplorer(this.CurrentSession, rootFolders);
 
                         // An empty LastFolderID means no folder has been remembered, so the
                         // explorer opens with no preset choice.
@@ -754,7 +754,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                                 // The job view model is given the export path so the folder is
                                 // known once the job finishes. The submission is then recorded in
                                 // the audit log.
-                                var exportJob = this.CurrentSession.ClientJobService.SubmitJob(definition.ID, definition) as ConfigurationItemExportJobViewModel;
+                                var exportJob = this.CurrentSession.ClientJobService.SubmitJob(definition.ID, definition, true) as ConfigurationItemExportJobViewModel;
                                 exportJob.ExportFolderPath = definition.Folder;                                
                                 this.CurrentSession.AddAuditItem(new PelneRex.Shared.Audit.AuditItemObjectExecution(definition, "Export", definition.JobType));
                             }

@@ -10,6 +10,7 @@ using System.Windows.Data;
 
 namespace PelneRex.Resonance.Client.AdministrationPages
 {
+    using Shared = global::PelneRex.Client.Globalization.Shared;
     public class SQLDefinitionTableBaseDisplayNameConverter : IMultiValueConverter
     {
         private static readonly InfoTextConverter InfoTextConverter = new InfoTextConverter();

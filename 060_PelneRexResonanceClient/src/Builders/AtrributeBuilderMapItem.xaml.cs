@@ -6,8 +6,6 @@ namespace PelneRex.Resonance.Client.Builders
     using PelneRex.Resonance.ClientFramework;
     using PelneRex.Resonance.ClientFramework.Controls;
     using PelneRex.Resonance.DatabaseObjects;
-    using PelneRex.Resonance.DatabaseObjects.Attributes;
-    using PelneRex.Resonance.Web.Shared.Attributes;
     using PelneRex.Shared;
     using PelneRex.Shared.Serialization;
     using Telerik.Windows.Controls;
@@ -19,6 +17,7 @@ namespace PelneRex.Resonance.Client.Builders
     using System.Windows.Documents;
     using System.Windows.Input;
     using PelneRex.Resonance.ClientFramework.Helpers;
+    using PelneRex.Shared.Exceptions;
 
     /// <summary>
     /// User control for editing attribute build parameters
@@ -70,12 +69,12 @@ namespace PelneRex.Resonance.Client.Builders
                 return Enum.GetValues(typeof(ColumnDataType))
                     .Cast<ColumnDataType>()
                     .Where(value =>
-                        value == ColumnDataType.Int ||
+                        value == ColumnDataType.Integer ||
                         value == ColumnDataType.Money ||
                         value == ColumnDataType.DateTime ||
-                        value == ColumnDataType.Bit ||
-                        value == ColumnDataType.Guid ||
-                        value == ColumnDataType.NVarChar ||
+                        value == ColumnDataType.Bool ||
+                        value == ColumnDataType.GUID ||
+                        value == ColumnDataType.String ||
                         value == ColumnDataType.Decimal)
                     .OrderBy(value => value.ToString());
             }

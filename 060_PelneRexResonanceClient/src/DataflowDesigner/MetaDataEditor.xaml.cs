@@ -15,12 +15,9 @@ namespace PelneRex.Resonance.Client.DataflowDesigner
     using PelneRex.Resonance.ClientFramework.ViewModels;
     using PelneRex.Resonance.Interactions;
     using PelneRex.Resonance.Parameter;
-    using PelneRex.Resonance.Profiles.RootProfile;
     using PelneRex.Resonance.Shared.Lists;
     using PelneRex.Shared;
-    using PelneRex.Shared.Extensions;
     using PelneRex.Shared.Storage;
-    using Serialization;
 
     /// <summary>
     /// Interaction logic for MetaDataEditor.xaml.
@@ -226,7 +223,7 @@ namespace PelneRex.Resonance.Client.DataflowDesigner
                         && list.List != null
                         && list.List.LoadStatus == ListState.Loaded)
                     {
-                        list.List.LoadStatus = ListState.None;
+                        list.List.LoadStatus = ListState.NotLoaded;
                     }
 
                     // The parent item is looked up in the original list, not the merged copy, so

@@ -10,16 +10,16 @@ namespace PelneRex.Resonance.Client.DataflowDesigner
     /// Maps a block type plus a string parameter to whether the designer shows one optional
     /// setting; used one way only.
     /// </summary>
-    [System.Windows.Data.ValueConversion(typeof(PelneRex.Resonance.Process.ProcessBlockType), typeof(bool))]
+    [System.Windows.Data.ValueConversion(typeof(PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType), typeof(bool))]
     public class ProcessBlockTypeConverter : System.Windows.Data.IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // A null value or any value that is not a ProcessBlockType yields false rather than
             // throwing.
-            if (value is PelneRex.Resonance.Process.ProcessBlockType)
+            if (value is PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType)
             {
-                var block = (PelneRex.Resonance.Process.ProcessBlockType)value;
+                var block = (PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType)value;
                 var argument = parameter as string;
                 // Each parameter names one optional setting; an unknown parameter, or a block type
                 // not listed under it, falls through to false, so the setting stays hidden.
@@ -27,11 +27,11 @@ namespace PelneRex.Resonance.Client.DataflowDesigner
                 {
                     switch (block)
                     {
-                        case PelneRex.Resonance.Process.ProcessBlockType.SplitRuleBlock:
-                        case PelneRex.Resonance.Process.ProcessBlockType.DataProcessingBlock:
-                        case PelneRex.Resonance.Process.ProcessBlockType.ModelScoringBlock:
-                        case PelneRex.Resonance.Process.ProcessBlockType.DocumentModelScoringBlock:
-                        case PelneRex.Resonance.Process.ProcessBlockType.DocumentSplitRuleBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.SplitRuleBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.DataProcessingBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.ModelScoringBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.DocumentModelScoringBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.DocumentSplitRuleBlock:
                             return true;
                     }
                 }
@@ -39,8 +39,8 @@ namespace PelneRex.Resonance.Client.DataflowDesigner
                 {
                     switch (block)
                     {
-                        case PelneRex.Resonance.Process.ProcessBlockType.SplitRuleBlock:
-                        case PelneRex.Resonance.Process.ProcessBlockType.DocumentSplitRuleBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.SplitRuleBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.DocumentSplitRuleBlock:
                             return true;
                     }
                 }
@@ -48,9 +48,9 @@ namespace PelneRex.Resonance.Client.DataflowDesigner
                 {
                     switch (block)
                     {
-                        case PelneRex.Resonance.Process.ProcessBlockType.DataProcessingBlock:
-                        case PelneRex.Resonance.Process.ProcessBlockType.ModelScoringBlock:
-                        case PelneRex.Resonance.Process.ProcessBlockType.DocumentModelScoringBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.DataProcessingBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.ModelScoringBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.DocumentModelScoringBlock:
                             return true;
                     }
                 }
@@ -60,8 +60,8 @@ namespace PelneRex.Resonance.Client.DataflowDesigner
                 {
                     switch (block)
                     {
-                        case PelneRex.Resonance.Process.ProcessBlockType.EmbeddedDataflowBlock:
-                        case PelneRex.Resonance.Process.ProcessBlockType.CellListBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.EmbeddedDataflowBlock:
+                        case PelneRex.Resonance.Client.DataflowDesigner.ProcessBlockType.CellListBlock:
                             return true;
                     }
                 }

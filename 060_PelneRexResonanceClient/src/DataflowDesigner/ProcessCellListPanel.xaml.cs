@@ -1,17 +1,13 @@
 using PelneRex.Resonance.ClientFramework.Controls;
-using PelneRex.Resonance.Client.ErrorCodes;
 using PelneRex.Shared.Serialization;
-using PelneRex.Resonance.Process.DataflowDesignerCommon;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Shared.ErrorCodes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Client.Exceptions;
 
 namespace PelneRex.Resonance.Client.DataflowDesigner

@@ -1,12 +1,8 @@
 using Microsoft.Win32;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.DecisionRuleDesigner;
 using PelneRex.Resonance.ClientFramework.Widgets;
-using PelneRex.Resonance.Common;
-using PelneRex.Resonance.Common.Files;
-using PelneRex.Resonance.Common.Widgets;
 
 namespace PelneRex.Resonance.Client.DecisionRuleDesigner
 {

@@ -1,5 +1,4 @@
 using PelneRex.Resonance.Decisions;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Personalization;
 
 namespace PelneRex.Resonance.Client.DecisionRuleDesigner
@@ -9,7 +8,7 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
     public DecisionScorecardWidget()
     {
       IsTitleVisible = false;
-      WidgetSize = WidgetSize.Fixed;
+      WidgetSize = WidgetSize.Normal;
       IsUsingAttachedObject = true;
       this.IsNameHeaderVisible = true;
       this.AreFileOptionsVisible = true;

@@ -1,23 +1,18 @@
 using Microsoft.Win32;
-using PelneRex.Client.ErrorCodes;
 using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.ClientFramework.Args;
-using PelneRex.Resonance.ClientFramework.ClientServices;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.DecisionRuleDesigner;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.ResonanceEvents;
+using static PelneRex.Resonance.ClientFramework.ResonanceEvents;
 using PelneRex.Resonance.ClientFramework.Widgets;
 using PelneRex.Resonance.Decisions;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared;
-using PelneRex.Shared.ErrorCodes;
 using PelneRex.Shared.Personalization;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
-using PelneRex.Shared.Web;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -29,7 +24,7 @@ using System.Windows.Input;
 
 namespace PelneRex.Resonance.Client.DecisionRuleDesigner
 {
-  [ResonancePlugin("af1123d1-3e71-42fe-b66e-5ed6e967ef4b", Title = "Decision Scorecard", Description = "Provide weightings for realtime decisions, then leverage the results to make content decisions", IsAdministrationRequired = false, Type = "DecisionRulePanel", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/DecisionRuleDesigner/DecisionScorecardWidgetControl.xaml", UserInterfaceObjectType = "PelneRex.Resonance.Decisions.DecisionScorecard, PelneRex.Resonance.Common", Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/scorecard_64.png")]
+  [ResonancePlugin("af1123d1-3e71-42fe-b66e-5ed6e967ef4b", Title = "Decision Scorecard", Description = "Provide weightings for realtime decisions, then leverage the results to make content decisions", IsAdministrationRequired = false, Type = "DecisionRulePanel", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/DecisionRuleDesigner/DecisionScorecardWidgetControl.xaml", UserInterfaceObjectType = "PelneRex.Resonance.Decisions.DecisionScorecard, PelneRex.Resonance.Common", Icon = "pack://application:,,,/PelneRex.Client;component/images/scorecard_64.png")]
   public partial class DecisionScorecardWidgetControl : WidgetControl
   {
     public DecisionScorecardWidgetControl()
@@ -116,7 +111,7 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
       }
     }
 
-    private void Control_RemoveDecisionWeight(DecisionWeight decisionWeight)
+    private void Control_RemoveDecisionWeight(DecisionScorecardWeight decisionWeight)
     {
       try
       {
@@ -147,7 +142,7 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
         {
           // RemoveItem is enabled only when the command parameter is a weight; otherwise
           // CanExecute keeps its default of false.
-          if (e.Parameter is DecisionWeight)
+          if (e.Parameter is DecisionScorecardWeight)
             e.CanExecute = true;
         }
       }
@@ -163,14 +158,14 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
       {
         if (e.Command == ResonanceCommands.AddNewItem)
         {
-          DecisionWeight decisionWeight = new DecisionWeight();
+          DecisionScorecardWeight decisionWeight = new DecisionScorecardWeight();
           // Assumes a scorecard is attached; if none is, the null dereference is caught below and
           // reported as a UI error.
           this.AttachedScorecard!.Weights.Add(decisionWeight);
         }
         else if (e.Command == ResonanceCommands.RemoveItem)
         {
-          Control_RemoveDecisionWeight((DecisionWeight)e.Parameter);
+          Control_RemoveDecisionWeight((DecisionScorecardWeight)e.Parameter);
         }
       }
       catch (Exception ex)
@@ -193,7 +188,7 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
           {
             // Only choosers whose data context is a weight row are checked; other choosers inside
             // this control pass through.
-            if (src.DataContext is DecisionWeight decisionWeight)
+            if (src.DataContext is DecisionScorecardWeight decisionWeight)
             {
               if (e.SerializorObject is IDecisionRule decisionRule)
               {
@@ -282,7 +277,7 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
             // rules are counted rather than stopping the loop.
             if (AttachedScorecard!.CanAddRule(decisionRule))
             {
-              var newDecisionWeight = new DecisionWeight()
+              var newDecisionWeight = new DecisionScorecardWeight()
               {
                 Rule = decisionRule
               };

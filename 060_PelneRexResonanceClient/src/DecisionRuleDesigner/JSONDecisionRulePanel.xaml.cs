@@ -21,10 +21,10 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
         TitleKey = "PelneRex.Client.Globalization.Shared.Json",
             IsAdministrationRequired = false,
             Type = "DecisionRulePanel",
-            Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_json_64.png",
+            Icon = "pack://application:,,,/PelneRex.Client;component/images/kernel_json_64.png",
             Description = "Make realtime content decisions based on JSON data in a visitor’s profile",
             UserInterfaceObjectType = "PelneRex.Resonance.Decisions.JSONDecisionRule, PelneRex.Resonance.Common",
-            XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/DecisionRuleDesigner/JSONDecisionRulePanel.xaml")]
+            XAMLFileName = "pack://application:,,,/PelneRex.Client;component/DecisionRuleDesigner/JSONDecisionRulePanel.xaml")]
     public partial class JSONDecisionRulePanel : WidgetControl
     {
         /// <summary>

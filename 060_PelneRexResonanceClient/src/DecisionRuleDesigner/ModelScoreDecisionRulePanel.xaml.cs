@@ -22,10 +22,10 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
             TitleKey = "PelneRex.Client.Globalization.Shared.ModelScore",
             IsAdministrationRequired = false,
             Type = "DecisionRulePanel",
-            Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernal_modelscore_64.png",
+            Icon = "pack://application:,,,/PelneRex.Client;component/images/kernal_modelscore_64.png",
             Description = "Make realtime content decisions based on a visitor’s model score, as sourced from AML",
             UserInterfaceObjectType = "PelneRex.Resonance.Decisions.ModelScoreDecisionRule, PelneRex.Resonance.Common",
-            XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/DecisionRuleDesigner/ModelScoreDecisionRulePanel.xaml")]
+            XAMLFileName = "pack://application:,,,/PelneRex.Client;component/DecisionRuleDesigner/ModelScoreDecisionRulePanel.xaml")]
     public partial class ModelScoreDecisionRulePanel : WidgetControl
     {
         /// <summary>

@@ -22,10 +22,10 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
         TitleKey = "Orchestration",
         IsAdministrationRequired = false,
         Type = "DecisionRulePanel",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_content_64.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/kernel_content_64.png",
         Description = "Make realtime content decisions based on previous receipt of NORTALIA communications",
         UserInterfaceObjectType = "PelneRex.Resonance.Interactions.OrchestrationDecisionRule, PelneRex.Resonance.Process",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/DecisionRuleDesigner/OrchestrationDecisionRulePanel.xaml")]
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/DecisionRuleDesigner/OrchestrationDecisionRulePanel.xaml")]
     public partial class OrchestrationDecisionRulePanel : WidgetControl
     {
         /// <summary>

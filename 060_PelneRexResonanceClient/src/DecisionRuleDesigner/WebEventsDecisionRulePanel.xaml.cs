@@ -26,10 +26,10 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
             TitleKey = nameof(PelneRex.Client.Globalization.Shared.Web),
             IsAdministrationRequired = false,
             Type = "DecisionRulePanel",
-            Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_lightning_64.png",
+            Icon = "pack://application:,,,/PelneRex.Client;component/images/kernel_lightning_64.png",
             Description = "Make realtime content decisions based on date, event, geolocation or web behavior",
             UserInterfaceObjectType = "PelneRex.Resonance.Process.Interactions.Web.WebDecisionRule, PelneRex.Resonance.Process",
-            XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/DecisionRuleDesigner/WebEventsDecisionRulePanel.xaml")]
+            XAMLFileName = "pack://application:,,,/PelneRex.Client;component/DecisionRuleDesigner/WebEventsDecisionRulePanel.xaml")]
     public partial class WebEventsDecisionRulePanel : WidgetControl
     {
         #region constructor
@@ -113,7 +113,7 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
 
                 // A new rule on the widget needs a fresh tracker list; a size change needs only a
                 // relayout.
-                if (e.PropertyName == nameof(Widget.DecisionRule))
+                if (e.PropertyName == nameof(Widget.AttachedObject))
                 {
                     this.UpdateLists();
                 }

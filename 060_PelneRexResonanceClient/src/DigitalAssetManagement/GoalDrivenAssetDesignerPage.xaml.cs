@@ -10,7 +10,7 @@ using Telerik.Windows.Controls;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.ResonanceEvents;
+using static PelneRex.Resonance.ClientFramework.ResonanceEvents;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
@@ -150,7 +150,7 @@ namespace PelneRex.Resonance.Client.DigitalAssetManagement
             this.IsPublishedAllowed = this.CurrentSession.CurrentUser.HasPermission("Smart Asset - Goal - Design");
 
             // Configure GoalDrivenAssetModes.
-            this.AvailableGoalDrivenAssetModes = new List<GoalDrivenAssetMode>() { GoalDrivenAssetMode.Simple };
+            this.AvailableGoalDrivenAssetModes = new List<GoalDrivenAssetMode>() { GoalDrivenAssetMode.ABTesting };
         }
 
         public override void OnCurrentItemChanged()
@@ -164,7 +164,7 @@ namespace PelneRex.Resonance.Client.DigitalAssetManagement
             }
 
             // Perform defaults for new content item.
-            if (this.CurrentItem.PersistanceState == ePersistanceState.New && goalDrivenAsset != null)
+            if (this.CurrentItem.PersistanceState == ePersistanceState.Added && goalDrivenAsset != null)
             {
                 // Setup default primary tracker
                 goalDrivenAsset.GoalWebAdapter =

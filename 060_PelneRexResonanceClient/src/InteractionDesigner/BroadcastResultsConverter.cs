@@ -34,7 +34,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                 {
                     // Default icon, used when no channel list is set or no channel matches the
                     // activity's channel ID.
-                    object imageSourceToUse = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/node_64.png";
+                    object imageSourceToUse = "pack://application:,,,/PelneRex.Client;component/images/node_64.png";
 
                     if (this.Channels != null)
                     {

@@ -5,5 +5,6 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
 {
     public partial class ConfigPanelContainer : UserControl, INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
     }
 }

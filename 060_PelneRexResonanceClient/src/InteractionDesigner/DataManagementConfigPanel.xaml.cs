@@ -1,17 +1,11 @@
 using PelneRex.Client.Exceptions;
-using PelneRex.Client.Officer;
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.ClientFramework.Attributes;
-using PelneRex.Resonance.ClientFramework.Globalisation;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Shared.DataManagement;
 using PelneRex.Shared;
-using PelneRex.Shared.Attributes;
 using PelneRex.Shared.Exceptions;
-using PelneRex.Shared.Helpers;
-using PelneRex.Shared.Officer;
 using System;
 using System.ComponentModel;
 using System.Windows;

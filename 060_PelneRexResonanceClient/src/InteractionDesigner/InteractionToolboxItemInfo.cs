@@ -38,11 +38,11 @@ public class InteractionToolboxItemInfo
     }
 
     /// <summary>
-    /// The block type is always RefreshDataManagementConnect, so callers pass only the project.
+    /// The block type is always DataManagementProject, so callers pass only the project.
     /// </summary>
     public InteractionToolboxItemInfo(DataManagementProject dataManagementProject)
     {
-        this.BlockType = InteractionActivityType.RefreshDataManagementConnect;
+        this.BlockType = InteractionActivityType.DataManagementProject;
         this.DataManagementProject = dataManagementProject;
     }
 }

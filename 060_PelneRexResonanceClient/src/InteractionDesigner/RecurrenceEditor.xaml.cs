@@ -213,24 +213,24 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                 }
                 else if (weeklyTabItem.IsSelected)
                 {
-                    if (RecurrenceType != eRecurrenceType.Weekly)
+                    if (RecurrenceType != eRecurrenceType.DaysOfTheWeek)
                     {
-                        RecurrenceType = eRecurrenceType.Weekly;
+                        RecurrenceType = eRecurrenceType.DaysOfTheWeek;
                     }
 
                 }
                 else if (monthlyTabItem.IsSelected && dayOfMonthOption.IsChecked.Value)
                 {
-                    if (RecurrenceType != eRecurrenceType.DayOfMonth)
+                    if (RecurrenceType != eRecurrenceType.DayOfTheMonth)
                     {
-                        RecurrenceType = eRecurrenceType.DayOfMonth;
+                        RecurrenceType = eRecurrenceType.DayOfTheMonth;
                     }
                 }
                 else if (monthlyTabItem.IsSelected && weekdayOfMonthOption.IsChecked.Value)
                 {
-                    if (RecurrenceType != eRecurrenceType.WeekdayOfMonth)
+                    if (RecurrenceType != eRecurrenceType.TheNthDayOfEveryMonth)
                     {
-                        RecurrenceType = eRecurrenceType.WeekdayOfMonth;
+                        RecurrenceType = eRecurrenceType.TheNthDayOfEveryMonth;
                     }
                 }
                 else if (manualTabItem.IsSelected)
@@ -278,16 +278,16 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                         this.dailyTabItem.IsSelected = true;
                         this.multiDayOption.IsChecked = true;
                         break;
-                    case eRecurrenceType.Weekly:
+                    case eRecurrenceType.DaysOfTheWeek:
                         // We don't have the days selected control, so if the user has Weekdays or
                         // Weekends selected we lose that fidelity. I'm not sure it matters.
                         this.weeklyTabItem.IsSelected = true;
                         break;
-                    case eRecurrenceType.DayOfMonth:
+                    case eRecurrenceType.DayOfTheMonth:
                         this.monthlyTabItem.IsSelected = true;
                         this.dayOfMonthOption.IsChecked = true;
                         break;
-                    case eRecurrenceType.WeekdayOfMonth:
+                    case eRecurrenceType.TheNthDayOfEveryMonth:
                         this.monthlyTabItem.IsSelected = true;
                         this.weekdayOfMonthOption.IsChecked = true;
                         break;
@@ -322,9 +322,9 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     RecurrenceFrequency = eRecurrenceMultipleDailyFrequency.Hours
                 },
                 eRecurrenceType.Daily => new RecurrenceDaily(),
-                eRecurrenceType.Weekly => new RecurrenceDaysOfTheWeek(),
-                eRecurrenceType.DayOfMonth => new RecurrenceDayOfTheMonth(),
-                eRecurrenceType.WeekdayOfMonth => new RecurrenceNthWeekdayOfTheMonth(),
+                eRecurrenceType.DaysOfTheWeek => new RecurrenceDaysOfTheWeek(),
+                eRecurrenceType.DayOfTheMonth => new RecurrenceDayOfTheMonth(),
+                eRecurrenceType.TheNthDayOfEveryMonth => new RecurrenceNthWeekdayOfTheMonth(),
                 eRecurrenceType.Manual => new RecurrenceManual(),
                 _ => new RecurrenceDaily(),
             };
@@ -447,7 +447,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
             {
                 if (!_suppressChecked)
                 {
-                    this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.Weekly);
+                    this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.DaysOfTheWeek);
                     if (AutoGeneratePattern)
                     {
                         GeneratePattern();
@@ -473,11 +473,11 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                 {
                     if (this.dayOfMonthOption.IsChecked.HasValue && this.dayOfMonthOption.IsChecked.Value)
                     {
-                        this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.DayOfMonth);
+                        this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.DayOfTheMonth);
                     }
                     else if (this.weekdayOfMonthOption.IsChecked.HasValue && this.weekdayOfMonthOption.IsChecked.Value)
                     {
-                        this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.WeekdayOfMonth);
+                        this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.TheNthDayOfEveryMonth);
                     }
                     else
                     {
@@ -525,7 +525,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
             {
                 if (!_suppressChecked)
                 {
-                    this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.DayOfMonth);
+                    this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.DayOfTheMonth);
                     if (AutoGeneratePattern)
                     {
                         GeneratePattern();
@@ -544,7 +544,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
             {
                 if (!_suppressChecked)
                 {
-                    this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.WeekdayOfMonth);
+                    this.SetCurrentValue(RecurrenceTypeProperty, eRecurrenceType.TheNthDayOfEveryMonth);
                     if (AutoGeneratePattern)
                     {
                         GeneratePattern();

@@ -110,7 +110,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                         {
                             FillColor = colors.ElementAt(colorIndex++).FillColor,
                             Tag = metricResult,
-                            IconSource = "/PelneRex.Resonance.ClientFramework;component/images/node_64.png",
+                            IconSource = "/PelneRex.Client;component/images/node_64.png",
                             IsPercentVisible = false
                         });
                         if (colorIndex >= colors.Count)

@@ -5,7 +5,6 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
     using PelneRex.Resonance.ClientFramework;
     using PelneRex.Resonance.ClientFramework.Helpers;
     using PelneRex.Resonance.ClientFramework.Services;
-    using PelneRex.Resonance.Common;
     using PelneRex.Resonance.Decisions;
     using PelneRex.Resonance.Interactions;
     using PelneRex.Resonance.Process.Interactions;
@@ -61,7 +60,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                 InteractionActivityPanel panel = this.DataContext as InteractionActivityPanel;
                 if (panel != null)
                 {
-                    if (panel.Mode == ActivityItemAssociationMode.AssociationMode)
+                    if (panel.Mode == InteractionActivityPanelMode.TriggerPanel)
                     {
                         if (panel.AttachedAssociation != null)
                         {
@@ -185,7 +184,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                 InteractionActivityPanel panel = this.DataContext as InteractionActivityPanel;
                 if (panel != null)
                 {
-                    if (panel.Mode == ActivityItemAssociationMode.AssociationMode)
+                    if (panel.Mode == InteractionActivityPanelMode.TriggerPanel)
                     {
                         if (panel.AttachedAssociation != null)
                         {
@@ -253,7 +252,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                 // The collection is sorted by name in place, so the filtered list below keeps
                 // alphabetical order.
                 CollectionViewHelper.ApplySorting(dbs, "Name", ListSortDirection.Ascending);
-                var available = dbs.Where(c => c.Source == CALSource.CDP).ToList();
+                var available = dbs.Where(c => c.Source == CALSource.NoSQLDefinition).ToList();
                 // The "<Not Set>" entry is added only when there is at least one real list, so an
                 // empty source leaves the choice empty and UseCalsEnabled false.
                 if (available.Any())
@@ -262,7 +261,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     {
                         ID = Guid.Empty,
                         Name = "<Not Set>",
-                        Source = CALSource.CDP
+                        Source = CALSource.NoSQLDefinition
                     });
                 }
                 this.AvailableCALs = available;
@@ -270,7 +269,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                 InteractionActivityPanel panel = this.DataContext as InteractionActivityPanel;
                 if (panel != null)
                 {
-                    if (panel.Mode == ActivityItemAssociationMode.AssociationMode)
+                    if (panel.Mode == InteractionActivityPanelMode.TriggerPanel)
                     {
                         if (panel.AttachedAssociation != null)
                         {
@@ -325,7 +324,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
             try
             {
                 if (e.NewValue is InteractionActivityPanel panel
-                    && panel.Mode == ActivityItemAssociationMode.AssociationMode
+                    && panel.Mode == InteractionActivityPanelMode.TriggerPanel
                     && panel.AttachedAssociation != null)
                 {
                     WorkflowAssociation association = panel.AttachedAssociation;

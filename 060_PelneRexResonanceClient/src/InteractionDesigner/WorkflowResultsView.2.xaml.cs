@@ -10,12 +10,9 @@ using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Resonance.Process.Base;
-using PelneRex.Resonance.Process.Describable;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.WorkflowInteraction;
-using PelneRex.Shared.ErrorCodes;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.ScheduleView;
 using Globalization = PelneRex.Client.Globalization;
 
 namespace PelneRex.Resonance.Client.InteractionDesigner
@@ -659,12 +656,12 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     // the load is pending do not queue it again.
                     if (logTabItem != null && logTabItem.IsSelected == true && SelectedActivity.InstanceLogState == ResultLoadState.NotLoaded)
                     {
-                        SelectedActivity.InstanceLogState = ResultLoadState.Queued;
+                        SelectedActivity.InstanceLogState = ResultLoadState.PendingLoadRequest;
                         StartLoadingResults(SelectedActivity);
                     }
                     else if (sqlTraceLogTabItem != null && sqlTraceLogTabItem.IsSelected == true && SelectedActivity.InstanceSQLTraceLogState == ResultLoadState.NotLoaded)
                     {
-                        SelectedActivity.InstanceSQLTraceLogState = ResultLoadState.Queued;
+                        SelectedActivity.InstanceSQLTraceLogState = ResultLoadState.PendingLoadRequest;
                         StartLoadingResults(SelectedActivity);
                     }
                 }

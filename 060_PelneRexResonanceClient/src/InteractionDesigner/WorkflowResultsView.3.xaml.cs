@@ -13,8 +13,6 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
     using System.Windows.Documents;
     using System.Windows.Input;
     using PelneRex.Shared.Serialization;
-    using PelneRex.Resonance.Common;
-    using PelneRex.Resonance.Client.Designers;
     using PelneRex.Resonance.ClientFramework;
     using PelneRex.Shared.Exceptions;
     using PelneRex.Shared;
@@ -27,12 +25,9 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
     using PelneRex.Resonance.ClientFramework.Helpers;
     using Telerik.Windows.Controls;
     using PelneRex.Resonance.ClientFramework.ViewModels;
-    using PelneRex.Resonance.Process.Interactions.Activity;
-    using PelneRex.Resonance.Process.Common;
     using PelneRex.Resonance.Process.Triggers;
     using PelneRex.Resonance.Process.WorkflowInteraction;
     using Telerik.Windows.Controls.ChartView;
-    using PelneRex.Resonance.Process.Interactions.Activity.Decision;
     using PelneRex.Resonance.ClientFramework.Execution;
 
     /// <summary>

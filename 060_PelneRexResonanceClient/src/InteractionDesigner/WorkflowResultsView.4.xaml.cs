@@ -7,28 +7,21 @@ using System.Collections.ObjectModel;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
 using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
-using PelneRex.Resonance.Community;
 using PelneRex.Shared;
 using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Resonance.ClientFramework.Utility;
 using System.Diagnostics;
 using System;
 using System.Windows.Input;
 using System.Linq;
-using PelneRex.Shared.Workspace;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Data;
 using System.Xml;
 using System.Windows.Navigation;
 using ICSharpCode.AvalonEdit.Highlighting.Xshd;
 using ICSharpCode.AvalonEdit.Highlighting;
 using PelneRex.Resonance.ClientFramework.Security;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Processor;
 using System.IO;
 using System.Diagnostics.CodeAnalysis;
-using PelneRex.Resonance.Process.Dataflow.ProcessBlock.BindingBlock;
-using PelneRex.Resonance.Process.Dataflow.ProcessBlock.BindingBlock.BindingBlockModel;
 using PelneRex.Shared.Audit;
 
 namespace PelneRex.Resonance.Client.InteractionDesigner
@@ -300,7 +293,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                 // definition already set.
                 if (this.sqlTraceTextEditor.SyntaxHighlighting == null)
                 {
-                    var xshdResource = System.Windows.Application.GetResourceStream(new Uri("pack://application:,,,/PelneRex.Resonance.ClientFramework;component/Resources/AvalonSQLSyntax.xshd", UriKind.RelativeOrAbsolute));
+                    var xshdResource = System.Windows.Application.GetResourceStream(new Uri("pack://application:,,,/PelneRex.Client;component/Resources/AvalonSQLSyntax.xshd", UriKind.RelativeOrAbsolute));
                     if (xshdResource != null)
                     {
                         using (XmlTextReader reader = new XmlTextReader(xshdResource.Stream!))

@@ -71,7 +71,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     Name = PelneRex.Client.Globalization.Shared.Manual,
                     Title = PelneRex.Client.Globalization.Shared.Manual,
                     Description = PelneRex.Client.Globalization.Shared.UseAManualTrigger,
-                    Icon = "/PelneRex.Resonance.ClientFramework;component/images/play_64.png",
+                    Icon = "/PelneRex.Client;component/images/play_64.png",
                     Tag = new TriggerManual()
                 });
                 leafNodeTypes.Add(new ExtendedListItemViewModel
@@ -79,7 +79,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     Name = PelneRex.Client.Globalization.Shared.Scheduled,
                     Title = PelneRex.Client.Globalization.Shared.Scheduled,
                     Description = PelneRex.Client.Globalization.Shared.UseAScheduledTrigger,
-                    Icon = "/PelneRex.Resonance.ClientFramework;component/images/clock_64.png",
+                    Icon = "/PelneRex.Client;component/images/clock_64.png",
                     Tag = new TriggerScheduleOnce() { ExecutionTime = DateTime.Now }
                 });
                 // Items are later looked up by the names "Manual" and "Scheduled", so the

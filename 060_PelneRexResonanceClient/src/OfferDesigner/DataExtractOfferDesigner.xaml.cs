@@ -28,8 +28,8 @@ namespace PelneRex.Resonance.Client.OfferDesigner
         TitleKey = "PelneRex.Client.Globalization.Shared.DataExtract",
         IsAdministrationRequired = false,
         Type = "OfferTemplateDesigner",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mail_64.png",
-        XAMLFileName = "/PelneRex.Resonance.Client;component/OfferDesigner/DataExtractOfferDesigner.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/mail_64.png",
+        XAMLFileName = "/PelneRex.Client;component/OfferDesigner/DataExtractOfferDesigner.xaml",
         UserInterfaceObjectType = "PelneRex.Resonance.Process.Interactions.Offers.DataExtractTemplate, PelneRex.Resonance.Process",
         IsDocumentDatabaseEnabled = true)]
     public partial class DataExtractOfferDesigner : OfferDesignerBase
@@ -85,7 +85,7 @@ namespace PelneRex.Resonance.Client.OfferDesigner
         /// <value>The icon.</value>
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/mail_64.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/mail_64.png"; }
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace PelneRex.Resonance.Client.OfferDesigner
 
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/kernel_data_64.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/kernel_data_64.png"; }
         }
 
         public override string TemplateName

@@ -186,7 +186,7 @@ namespace PelneRex.Resonance.Client.Pages
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/scv_nav_128.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/altimages/scv_nav_128.png";
             }
         }
 
@@ -202,7 +202,7 @@ namespace PelneRex.Resonance.Client.Pages
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/CustomerViewPage.xaml";
+                return "pack://application:,,,/PelneRex.Client;component/Pages/CustomerViewPage.xaml";
             }
         }
 
@@ -247,7 +247,7 @@ namespace PelneRex.Resonance.Client.Pages
 
             var customerViews = (CustomerViews)this.CurrentSession.GetObjectCollection(
                 typeof(CustomerViews),
-                allVersions: false);
+                false);
             // Takes a name-ordered copy of the session collection. The original collection is kept
             // for GetDefault below.
             this.CustomerViews = customerViews.OrderBy(view => view.Name).ToList();
@@ -441,7 +441,7 @@ namespace PelneRex.Resonance.Client.Pages
                     {
                         stringBuilder.AppendLine(customerViewAttributeGroup.Name);
                         stringBuilder.AppendLine();
-                        if (customerViewAttributeGroup.ViewType == AttributeGroupViewType.ListOfAttributes)
+                        if (customerViewAttributeGroup.ViewType == AttributeGroupViewType.PropertiesView)
                         {
                             // Stack
                             if (customerViewAttributeGroup.ResultRows.Any())
@@ -482,7 +482,7 @@ namespace PelneRex.Resonance.Client.Pages
                             }
                             stringBuilder.AppendLine();
                         }
-                        else if (customerViewAttributeGroup.ViewType == AttributeGroupViewType.TabularData)
+                        else if (customerViewAttributeGroup.ViewType == AttributeGroupViewType.TableView)
                         {
                             if (customerViewAttributeGroup.ResultRows.Any())
                             {
@@ -564,16 +564,16 @@ namespace PelneRex.Resonance.Client.Pages
                         var typeName = string.Empty;
                         switch (customerViewEvent.EventType)
                         {
-                            case CustomerViewEventType.ActivityTakenImport:
+                            case CustomerViewEventType.InteractionActivity:
                                 typeName = "Fulfillment activity";
                                 break;
-                            case CustomerViewEventType.StateImport:
+                            case CustomerViewEventType.InteractionEvent:
                                 typeName = "Fulfillment state";
                                 break;
-                            case CustomerViewEventType.VisitImport:
+                            case CustomerViewEventType.PageVisit:
                                 typeName = "Page visit";
                                 break;
-                            case CustomerViewEventType.RealTimeDecision:
+                            case CustomerViewEventType.RealtimeEvent:
                                 typeName = "Realtime decision";
                                 break;
                         }
@@ -626,7 +626,7 @@ namespace PelneRex.Resonance.Client.Pages
                 {
                     if (originalCustomerViewAttributeGroup.IsEnabledForSearches)
                     {
-                        availableAttributeGroups.Add((CustomerViewAttributeGroup)originalCustomerViewAttributeGroup.CopySerializorObject(shallowCopy: false));
+                        availableAttributeGroups.Add((CustomerViewAttributeGroup)originalCustomerViewAttributeGroup.CopySerializorObject());
                     }
                 }
 

@@ -49,7 +49,7 @@ namespace PelneRex.Resonance.Client.Pages
 				
 				if (publishSerializorTypeName == "Landing Page")
 				{
-					keyResultList = (values[1] as List<PublishedResultSummary>).Where(prs => prs.PublishObjectType == PublishedObjectType.LandingPage || prs.PublishObjectType == PublishedObjectType.GoalWebForm);
+					keyResultList = (values[1] as List<PublishedResultSummary>).Where(prs => prs.PublishObjectType == PublishedObjectType.LandingPage || prs.PublishObjectType == PublishedObjectType.WebForm);
 				}
 				else if (publishSerializorTypeName == "Interaction")
 				{
@@ -59,7 +59,7 @@ namespace PelneRex.Resonance.Client.Pages
 				{
 					// Any type name other than "Landing Page" or "Interaction" falls here, and
 					// goal rows are left out.
-					keyResultList = (values[1] as List<PublishedResultSummary>).Where(prs => (prs.PublishObjectType == PublishedObjectType.Sendout || prs.PublishObjectType == PublishedObjectType.Generic || prs.PublishObjectType == PublishedObjectType.RealtimeDecision) && !prs.IsGoal);
+					keyResultList = (values[1] as List<PublishedResultSummary>).Where(prs => (prs.PublishObjectType == PublishedObjectType.OutboundMessage || prs.PublishObjectType == PublishedObjectType.GoalDrivenContent || prs.PublishObjectType == PublishedObjectType.RealtimeDecision) && !prs.IsGoal);
 				}
 
 				var instanceResultList = (List<PublishedResultSummary>)values[2];

@@ -47,7 +47,7 @@ namespace PelneRex.Resonance.Client.Pages
                     {
                         case DynamicContentMode.Attribute:
                             return "attribute";
-                        case DynamicContentMode.AudienceSegment:
+                        case DynamicContentMode.DataflowTemplate:
                             return "audiencesegment";
                         case DynamicContentMode.Tag:
                             return "tag";

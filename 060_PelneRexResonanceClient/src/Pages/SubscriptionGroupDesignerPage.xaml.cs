@@ -1,17 +1,11 @@
-using PelneRex.Client.Controls;
 using PelneRex.Client.Globalization;
-using PelneRex.Client.Resources;
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.ClientFramework.Documents;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientFramework.SubscriptionGroupDesigner;
-using PelneRex.Resonance.Common.Client.Interfaces;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared.Help;
-using PelneRex.Shared.Operations;
 using PelneRex.Shared.Plugins;
-using PelneRex.Shared.Progress;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
 using PelneRex.Resonance.ClientFramework.Storage;
@@ -24,18 +18,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System.ComponentModel.Design;
-using PelneRex.Resonance.Common;
-using PelneRex.Shared.Shapes.StyleSheets;
-using PelneRex.Shared.Shapes;
-using PelneRex.Resonance.ClientFramework.Controls.IntuitiveCanvas;
-using PelneRex.Resonance.ClientFramework.Documents.Diff;
-using PelneRex.Resonance.ClientFramework.Documents.TreeViewModels;
-using PelneRex.Resonance.ClientFramework.Documents.UndoRedo;
-using PelneRex.Resonance.ClientFramework.Extensions;
-using PelneRex.Resonance.ClientFramework.Menu;
-using PelneRex.Resonance.ClientFramework.Storage.NewEntity;
 using PelneRex.Resonance.ClientFramework.Pages;
-using PelneRex.Resonance.Client.Exceptions;
 using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.Client.Pages;
 
@@ -199,7 +182,7 @@ namespace PelneRex.Resonance.Client.Pages
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/altimages/subscription_groups_128.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/altimages/subscription_groups_128.png";
             }
         }
 
@@ -221,7 +204,7 @@ namespace PelneRex.Resonance.Client.Pages
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/SubscriptionGroupDesignerPage.xaml";
+                return "pack://application:,,,/PelneRex.Client;component/Pages/SubscriptionGroupDesignerPage.xaml";
             }
         }
 

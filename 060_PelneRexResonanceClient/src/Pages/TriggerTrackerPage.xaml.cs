@@ -1,6 +1,6 @@
 namespace PelneRex.Resonance.Client.Pages
 {
-    using Microsoft.Win32;
+    using global::Microsoft.Win32;
     using PelneRex.Client.Exceptions;
     using PelneRex.Resonance.ClientFramework;
     using PelneRex.Resonance.ClientFramework.Controls;
@@ -12,7 +12,6 @@ namespace PelneRex.Resonance.Client.Pages
     using PelneRex.Resonance.ClientJobs;
     using PelneRex.Resonance.Interactions;
     using PelneRex.Resonance.Process.ClientJobs;
-    using PelneRex.Resonance.Process.Interactions.Channel;
     using PelneRex.Resonance.Process.Interactions.Workflow;
     using PelneRex.Resonance.Process.WorkflowInteraction;
     using PelneRex.Shared;
@@ -297,11 +296,11 @@ namespace PelneRex.Resonance.Client.Pages
             }
             else if (CurrentTestTriggersOption!.Value == "ProductionOnly")
             {
-                TriggerSearchCriteria!.TestProdSwitch = TestProdMode.ProdOnly;
+                TriggerSearchCriteria!.TestProdSwitch = TestProdMode.ProductionOnly;
             }
             else
             {
-                TriggerSearchCriteria!.TestProdSwitch = TestProdMode.Both;
+                TriggerSearchCriteria!.TestProdSwitch = TestProdMode.TestAndProdiction;
             }
 
             TriggerSearchCriteria!.OrderByNextCheckDate = CurrentSortOrder!.Value == "NextCheckDate";
@@ -327,7 +326,7 @@ namespace PelneRex.Resonance.Client.Pages
             }
         }
 
-        public override string IconImage => "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/report_play_64.png";
+        public override string IconImage => "pack://application:,,,/PelneRex.Client;component/images/report_play_64.png";
 
         public override Brush? SelectedTabBrush
         {
@@ -341,7 +340,7 @@ namespace PelneRex.Resonance.Client.Pages
         {
             get
             {
-                return "pack://application:,,,/PelneRex.Resonance.Client;component/Pages/TriggerTrackerPage.xaml";
+                return "pack://application:,,,/PelneRex.Client;component/Pages/TriggerTrackerPage.xaml";
             }
         }
 
@@ -664,7 +663,7 @@ namespace PelneRex.Resonance.Client.Pages
                 Interaction interaction = (Interaction)StorageItemHelper.LoadSerializorObject(this.CurrentSession, searchItem.InteractionID);
                 WorkflowResultsViewerParams parameters = new WorkflowResultsViewerParams
                 {
-                    Mode = WorkflowResultsMode.JustTriggers,
+                    Mode = WorkflowResultsMode.Association,
                     WorkflowContainer = (IWorkflowContainer)interaction,
                     Association = interaction.GetWorkflowAssociation(searchItem.WorkflowAssociationID),
                 };

@@ -3,11 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.ClientFramework.RibbonGroups;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.ClientFramework.Views;
 using PelneRex.Resonance.ClientFramework.QueueConnectorAdmin;
-using PelneRex.Resonance.ClientFramework.ToolViews;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Queues;
@@ -47,7 +44,7 @@ namespace PelneRex.Resonance.Client.QueueConnectorAdmin
             {
                 // The icon uses a full pack URI. The web events view uses a component-relative
                 // path instead.
-                return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/messages_64.png";
+                return "pack://application:,,,/PelneRex.Client;component/images/messages_64.png";
             }
         }
 

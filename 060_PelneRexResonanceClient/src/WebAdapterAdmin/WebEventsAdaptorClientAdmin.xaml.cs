@@ -8,18 +8,13 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Globalization;
-using PelneRex.Plugins.WebAdapters;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.AdaptorDesigner;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.ClientFramework.Views;
 using PelneRex.Resonance.ClientFramework.ViewModels;
-using PelneRex.Resonance.Process.Exceptions;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.WebAnalytics;
-using PelneRex.Resonance.Process.Plugins.Adaptors;
-using PelneRex.Resonance.Process.Serializors;
 using PelneRex.Resonance.WebAnalytics;
 using PelneRex.Resonance.WebAnalytics.WebEvents;
 using PelneRex.Shared;
@@ -38,7 +33,7 @@ namespace PelneRex.Resonance.Client.WebAdapterAdmin
         Title = "Web Events adaptor admin",
         IsAdministrationRequired = false,
         Type = "WebAdaptorDesigner",
-        XAMLFileName = "/PelneRex.Resonance.Client;component/WebAdapterAdmin/WebEventsAdaptorClientAdmin.xaml")]
+        XAMLFileName = "/PelneRex.Client;component/WebAdapterAdmin/WebEventsAdaptorClientAdmin.xaml")]
     public partial class WebEventsAdaptorClientAdmin : WebAdaptorDesignerBase
     {
         #region [==== Markup =================================================================================]
@@ -69,7 +64,7 @@ namespace PelneRex.Resonance.Client.WebAdapterAdmin
         {
             get
             {
-                return "/PelneRex.Resonance.ClientFramework;component/images/webstats_64.png";
+                return "/PelneRex.Client;component/images/webstats_64.png";
             }
         }
         #endregion

@@ -20,9 +20,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
         TitleKey = "PelneRex.Plugins.Globalization.Shared.SalesforceMarketingCloudDataTransfer",
         IsAdministrationRequired = false,
         Type = "ChannelAdminDesigner",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.ExactTargetClient;component/EmailDataTransfer/EmailDataTransferChannelAdmin.xaml",
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/EmailDataTransfer/EmailDataTransferChannelAdmin.xaml",
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.SalesforceMarketingCloudDataTransfer",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ExactTargetClient;component/EmailDataTransfer/Images/exacttarget_transfer_64.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/EmailDataTransfer/Images/exacttarget_transfer_64.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class EmailDataTransferChannelAdmin : ChannelAdminBase
     {
@@ -48,7 +48,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
 
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ExactTargetClient;component/EmailDataTransfer/Images/exacttarget_transfer_64.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/EmailDataTransfer/Images/exacttarget_transfer_64.png"; }
         }
 
         public override string ContactKeyName
@@ -167,13 +167,13 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                 int selectedIndex;
                 switch (channel.APIProxy)
                 {
-                    case ExactTargetAPIProxy.BusinessUnits:
+                    case ExactTargetAPIProxy.S4:
                         selectedIndex = 1;
                         break;
-                    case ExactTargetAPIProxy.Impersonation:
+                    case ExactTargetAPIProxy.S6:
                         selectedIndex = 2;
                         break;
-                    case ExactTargetAPIProxy.OAuth2ClientCredentials:
+                    case ExactTargetAPIProxy.Custom:
                         selectedIndex = 3;
                         break;
                     default:
@@ -240,16 +240,16 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                 switch (ApiUrlComboBox.SelectedIndex)
                 {
                     case 1:
-                        proxy = ExactTargetAPIProxy.BusinessUnits;
+                        proxy = ExactTargetAPIProxy.S4;
                         break;
                     case 2:
-                        proxy = ExactTargetAPIProxy.Impersonation;
+                        proxy = ExactTargetAPIProxy.S6;
                         break;
                     case 3:
-                        proxy = ExactTargetAPIProxy.OAuth2ClientCredentials;
+                        proxy = ExactTargetAPIProxy.Custom;
                         break;
                     default:
-                        proxy = ExactTargetAPIProxy.Default;
+                        proxy = ExactTargetAPIProxy.Standard;
                         break;
                 }
 

@@ -13,16 +13,10 @@ using PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
-using PelneRex.Resonance.Process.Services.Client;
-using PelneRex.Resonance.Process.Services.Local;
 using PelneRex.Shared;
-using PelneRex.Shared.ClientFramework;
-using PelneRex.Shared.ClientFramework.Services;
-using PelneRex.Shared.Execution.Client;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Storage;
-using PelneRex.Shared.Utility;
 
 namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
 {
@@ -36,9 +30,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
         Type = "OfferTemplateDesigner", 
         TitleKey = "PelneRex.Plugins.Globalization.Shared.SalesforceMarketingCloudDataTransferOfferDesigner",
         DescriptionKey = "PelneRex.Plugins.Globalization.Shared.ExactTargetDataTransfer",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.ExactTargetClient;component/EmailDataTransfer/EmailDataTransferOfferDesigner.xaml", 
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/EmailDataTransfer/EmailDataTransferOfferDesigner.xaml", 
         UserInterfaceObjectType = "PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer.EmailDataTransferTemplate, PelneRex.Resonance.ExactTarget", IsAdministrationRequired = false,
-        Icon = "pack://application:,,,/PelneRex.Resonance.ExactTargetClient;component/EmailDataTransfer/Images/exacttarget_transfer_64.png",
+        Icon = "pack://application:,,,/PelneRex.Client;component/EmailDataTransfer/Images/exacttarget_transfer_64.png",
         IsDocumentDatabaseEnabled = true)]
     public partial class EmailDataTransferOfferDesigner : OfferDesignerBase
     {
@@ -52,8 +46,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
         public static Dictionary<ImportDefinitionUpdateType, string> UpdateTypes = new Dictionary<ImportDefinitionUpdateType, string>
         {
             { ImportDefinitionUpdateType.Overwrite, Shared.Overwrite},
-            { ImportDefinitionUpdateType.Add, Shared.AddOnly},
-            { ImportDefinitionUpdateType.Update, Shared.UpdateOnly},
+            { ImportDefinitionUpdateType.AddAndDoNotUpdate, Shared.AddOnly},
+            { ImportDefinitionUpdateType.UpdateButDoNotAdd, Shared.UpdateOnly},
             { ImportDefinitionUpdateType.AddAndUpdate, Shared.AddAndUpdate}
         };
 
@@ -80,7 +74,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
 
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ExactTargetClient;component/EmailDataTransfer/Images/exacttarget_transfer_64.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/EmailDataTransfer/Images/exacttarget_transfer_64.png"; }
 
         }
 
@@ -222,7 +216,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
             }
         }
 
-        [Localizable(false)]
+        [System.ComponentModel.Localizable(false)]
         private void AttributesList_Drop(object sender, DragEventArgs e)
         {
             try

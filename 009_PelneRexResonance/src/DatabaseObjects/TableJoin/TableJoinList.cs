@@ -92,6 +92,42 @@ namespace PelneRex.Resonance.DatabaseObjects.TableJoin
             Add(copy);
         }
 
+        /// <summary>
+        /// The tables that <paramref name="table"/> has a join with (matched by table name, without case), each once;
+        /// with <paramref name="recursive"/> also the tables joined to those, and so on; with
+        /// <paramref name="includeTable"/> the table itself comes first.
+        /// </summary>
+        public DatabaseTableCollection GetJoinedTables(DatabaseTable table, bool recursive, bool includeTable)
+        {
+            var result = new DatabaseTableCollection();
+            var seen = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { table.TableName };
+            if (includeTable)
+            {
+                result.Add(table);
+            }
+            var pending = new Queue<DatabaseTable>();
+            pending.Enqueue(table);
+            while (pending.Count > 0)
+            {
+                DatabaseTable current = pending.Dequeue();
+                foreach (ITableJoin join in this)
+                {
+                    DatabaseTable? other = string.Equals(join.Table1?.TableName, current.TableName, StringComparison.OrdinalIgnoreCase) ? join.Table2
+                        : string.Equals(join.Table2?.TableName, current.TableName, StringComparison.OrdinalIgnoreCase) ? join.Table1
+                        : null;
+                    if (other != null && seen.Add(other.TableName))
+                    {
+                        result.Add(other);
+                        if (recursive)
+                        {
+                            pending.Enqueue(other);
+                        }
+                    }
+                }
+            }
+            return result;
+        }
+
         public bool JoinExists(string tableName1, string tableName2)
         {
             return GetJoin(tableName1, tableName2) != null;

@@ -138,6 +138,38 @@ namespace PelneRex.Resonance.Shared.ExcelReporting
         }
 
         /// <summary>
+        /// Adds one sheet row for each of <paramref name="rows"/>: its cells from the first column (numbers
+        /// as number cells, texts as text), each in its own style or <paramref name="style"/>, then its
+        /// trailing empty cells in the row's trailing style or <paramref name="style"/>.
+        /// </summary>
+        public void AddRowValues(List<ExcelRowInsert> rows, ExcelCellStyle style)
+        {
+            foreach (var rowInsert in rows)
+            {
+                var row = this.BuildExcelWorksheet_AddRow(rowInsert.Cells.Count + rowInsert.TrailingRows);
+                int column = 0;
+                foreach (var cell in rowInsert.Cells)
+                {
+                    if (cell.IsNumber)
+                    {
+                        this.BuildExcelWorksheet_AddCellValue(row, column, cell.Value, cell.StyleOverride ?? style);
+                    }
+                    else
+                    {
+                        this.BuildExcelWorksheet_AddInlineStr(row, column, cell.Value, cell.StyleOverride ?? style);
+                    }
+
+                    column++;
+                }
+
+                for (int i = 0; i < rowInsert.TrailingRows; i++)
+                {
+                    this.BuildExcelWorksheet_AddInlineStr(row, column++, string.Empty, rowInsert.TrailingColumnsStyleOverride ?? style, false);
+                }
+            }
+        }
+
+        /// <summary>
         /// Marks the sheet complete; rows may still be written but the sheet is ready to be packaged.
         /// </summary>
         public void Finalise()

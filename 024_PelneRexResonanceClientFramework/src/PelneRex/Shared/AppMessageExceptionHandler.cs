@@ -51,11 +51,11 @@ namespace PelneRex.Shared
                                 {
                                     if (ex is PermissionDeniedUserException)
                                     {
-                                        mainWindow.ShowTopMessagePopup(ex.GetErrorMessage(), UserMessageSeverity.Critical, ex);
+                                        mainWindow.ShowTopMessagePopup(ExceptionHelper.GetErrorMessage(ex), UserMessageSeverity.Critical, ex);
                                     }
                                     else if (ex is UserException)
                                     {
-                                        var text = ex.GetErrorMessage();
+                                        var text = ExceptionHelper.GetErrorMessage(ex);
                                         if (text?.ToLower().StartsWith("fail") == true)
                                         {
                                             mainWindow.ShowTopMessagePopup(text, UserMessageSeverity.Critical, ex);
@@ -67,7 +67,7 @@ namespace PelneRex.Shared
                                     }
                                     else
                                     {
-                                        mainWindow.ShowTopMessagePopup(ex.GetErrorMessage(), UserMessageSeverity.Critical, ex);
+                                        mainWindow.ShowTopMessagePopup(ExceptionHelper.GetErrorMessage(ex), UserMessageSeverity.Critical, ex);
                                     }
                                 }
                             }

@@ -585,7 +585,7 @@ namespace PelneRex.Resonance.Process.ClientJobs.DataProjects
 
                 // Zip input is decompressed, and the project FileName is switched to the extracted
                 // file so later steps use that file.
-                if (this.Definition.Project?.Instance?.Options != null && FileCompression.IsZipFile(fileInfo.Extension))
+                if (this.Definition.Project?.Instance?.Options != null && ClientJobs.FileCompression.IsZipFile(fileInfo.Extension))
                 {
                     var path = DataProjectExecutionHelper.GetZipPath(opsConnection);
                     var password = DataProjectExecutionHelper.GetZipPassword(opsConnection);

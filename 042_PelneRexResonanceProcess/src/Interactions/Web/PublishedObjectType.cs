@@ -26,5 +26,17 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         FulfillmentActivity,
         OutboundOffer,
         RealtimeContext,
+
+        // Published kinds that the client's icon converter names and that have no counterpart above (added at the end).
+        FixedWidthSite,
+        LandingPageForm,
+        InteractionStatistics,
+        LandingPageChannelKeyword,
+        LandingPageMessageSlot,
+        PushNotificationChannelKeyword,
+        SmsMessageChannelKeyword,
+        SmsOperatorChannelKeyword,
+        Campaign,
+        CampaignActivity,
     }
 }

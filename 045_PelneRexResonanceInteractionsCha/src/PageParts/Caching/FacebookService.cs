@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using PelneRex.Resonance.Interactions.Channels.Facebook.Workers;
 using PelneRex.Resonance.Process.Interactions.Channels;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.Caching;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.Helpers;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.ViewModels
 {

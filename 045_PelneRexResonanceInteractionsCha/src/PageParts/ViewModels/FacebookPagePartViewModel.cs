@@ -6,7 +6,6 @@ using System.Linq;
 using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.Helpers;
 using PelneRex.Resonance.Process;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Shared;

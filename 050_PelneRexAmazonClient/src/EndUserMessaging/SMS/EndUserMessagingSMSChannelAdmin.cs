@@ -42,7 +42,7 @@ public partial class EndUserMessagingSMSChannelAdmin
 
     public override string DisplayName => "AWS End User Messaging";
 
-    public override string Icon => "pack://application:,,,/PelneRex.Amazon.Client;component/EndUserMessaging/images/endusermessaging_logo.png";
+    public override string Icon => "pack://application:,,,/PelneRex.Client;component/EndUserMessaging/images/endusermessaging_logo.png";
     public override string ContactKeyName => "Phone Number";
 
     public override string ContactKeyPluralName => "Phone Numbers";

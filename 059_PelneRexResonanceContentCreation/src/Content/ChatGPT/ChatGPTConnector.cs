@@ -72,7 +72,7 @@ namespace PelneRex.Resonance.ContentCreation.Content.ChatGPT
         /// </summary>
         public string ModelName { get; set; }
 
-        public ContentCreationConnectorType ConnectorType => ContentCreationConnectorType.AzureOpenAI;
+        public ContentCreationConnectorType ConnectorType => ContentCreationConnectorType.ChatGPT;
 
         public string PromptText
         {

@@ -73,7 +73,7 @@ namespace PelneRex.Resonance.ContentCreation.Content.Writer
             }
         }
 
-        public ContentCreationConnectorType ConnectorType => ContentCreationConnectorType.CommercialAPI;
+        public ContentCreationConnectorType ConnectorType => ContentCreationConnectorType.Writer;
 
         /// <summary>
         /// Neither Model nor ModelName raises a change notification and neither carries a
@@ -188,7 +188,7 @@ namespace PelneRex.Resonance.ContentCreation.Content.Writer
             };
             // Passes an absolute URL, so the HttpClient base address does not affect the final
             // address.
-            return await PerformAPIWebRequestJSON<CompletionsResponse>($"{BaseUrl}/completions", Web.Shared.APIRequestVerb.POST, completionsPayload);
+            return await PerformAPIWebRequestJSON<CompletionsResponse>($"{BaseUrl}/completions", Web.Shared.APIRequestVerb.Post, completionsPayload);
         }
 
         /// <summary>

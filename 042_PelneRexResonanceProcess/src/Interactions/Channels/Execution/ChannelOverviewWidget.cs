@@ -49,6 +49,15 @@ namespace PelneRex.Resonance.Process.Interactions.Channels.Execution
 
         private bool _areLegendsCumulative;
 
+        /// <summary>
+        /// Lets the widget's control announce a change of a collection property (ReportMetrics) whose
+        /// items it edited in place.
+        /// </summary>
+        public new void RaisePropertyChanged(string propertyName)
+        {
+            base.RaisePropertyChanged(propertyName);
+        }
+
         public ChannelOverviewWidget()
         {
             // Assigned through the property so the collection-changed handler is attached from the

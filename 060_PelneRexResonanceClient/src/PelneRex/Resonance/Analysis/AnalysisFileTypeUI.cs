@@ -1,5 +1,4 @@
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Utilities;

@@ -2,7 +2,6 @@ using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.Analyze;
 using PelneRex.Resonance.Analysis.WordCloud;
 using PelneRex.Resonance.ClientFramework;
-using PelneRex.Resonance.ClientFramework.Analysis;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.SelectionRules;
@@ -22,6 +21,7 @@ using System.Windows.Media;
 
 namespace PelneRex.Resonance.Analysis
 {
+    using Shared = global::PelneRex.Plugins.Globalization.Shared;
     /// <summary>
     /// Interaction logic for WordCloudPanelDesigner.xaml
     /// </summary>
@@ -30,9 +30,9 @@ namespace PelneRex.Resonance.Analysis
         Description = "Visualize an attribute's values such that the size of each value indicates its frequency",
         IsAdministrationRequired = false,
         Type = "AnalysisPanelDesigner",
-        XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/Analysis/WordCloudPanelDesigner.xaml",
+        XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Analysis/WordCloudPanelDesigner.xaml",
         UserInterfaceObjectType = "PelneRex.Resonance.Analysis.WordCloudAnalysisPanel, PelneRex.Resonance.Common",
-        Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/clouds_64.png")]
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/clouds_64.png")]
     public partial class WordCloudPanelDesigner : AnalysisPanelDesigner
     {
         #region Fields
@@ -59,7 +59,7 @@ namespace PelneRex.Resonance.Analysis
         {
             InitializeComponent();
 
-            Icon = "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/clouds_64.png";
+            Icon = "pack://application:,,,/PelneRex.Client;component/images/clouds_64.png";
             // The order of this list matters: CreateNewObjectInstance reads index 1 for the colour
             // range of a new panel.
             this.ColorRanges = new List<HeatMapInfo>()
@@ -176,7 +176,7 @@ namespace PelneRex.Resonance.Analysis
             };
         }
 
-        public override string DesignerResourceDictionarySource => "pack://application:,,,/PelneRex.Resonance.Client;component/Analysis/WordCloudPanelResources.xaml";
+        public override string DesignerResourceDictionarySource => "pack://application:,,,/PelneRex.Client;component/Analysis/WordCloudPanelResources.xaml";
 
         public override string DisplayName => Shared.WordCloud;
 
@@ -250,7 +250,7 @@ namespace PelneRex.Resonance.Analysis
         /// </summary>
         public override bool ApplyAsyncResults(ClientJobSummary jobSummary, IClientJobResults results, string? parameter = null)
         {
-            if (jobSummary.Status == ClientJobStatus.Success)
+            if (jobSummary.Status == ClientJobStatus.Completed)
             {
                 if (results is WordCountResults resultItems)
                 {

@@ -19,10 +19,11 @@ using PelneRex.Resonance.ClientFramework.ViewModels;
 
 namespace PelneRex.Resonance.FileApproval
 {
+    using Shared = global::PelneRex.Shared;
     [ResonancePlugin(
         "c8d4724f-778f-4d7e-ad50-a9bb7b684319",
         Type = "FileApproverAdminDesigner",
-        XAMLFileName="pack://application:,,,/PelneRex.Resonance.Client;component/UserApproval/UserApprovalFileApproverAdmin.xaml",
+        XAMLFileName="pack://application:,,,/PelneRex.Client;component/UserApproval/UserApprovalFileApproverAdmin.xaml",
         IsAdministrationRequired=false)]
     public partial class UserApprovalFileApproverAdmin : Resonance.ClientFramework.FileApproval.FileApproverAdminBase
     {
@@ -57,7 +58,7 @@ namespace PelneRex.Resonance.FileApproval
 
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/confirmation_64.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/confirmation_64.png"; }
         }
 
         public override Type ObjectType

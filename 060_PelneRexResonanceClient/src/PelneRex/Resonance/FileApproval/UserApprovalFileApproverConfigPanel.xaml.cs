@@ -1,7 +1,6 @@
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.FileApproval;
 using PelneRex.Resonance.ClientFramework.Helpers;
-using PelneRex.Resonance.Common;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Plugins;
@@ -16,7 +15,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.FileApproval
 {
-    [ResonancePlugin("e1ef383e-0171-4da7-9cb0-356201a8a7dd", IsAdministrationRequired = false, Type = "FileApproverConfigPanel", XAMLFileName = "pack://application:,,,/PelneRex.Resonance.Client;component/UserApproval/UserApprovalFileApproverConfigPanel.xaml")]
+    [ResonancePlugin("e1ef383e-0171-4da7-9cb0-356201a8a7dd", IsAdministrationRequired = false, Type = "FileApproverConfigPanel", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/UserApproval/UserApprovalFileApproverConfigPanel.xaml")]
     /// <summary>
     /// Interaction logic for UserApprovalFileApproverConfigPanel.xaml
     /// </summary>
@@ -35,7 +34,7 @@ namespace PelneRex.Resonance.FileApproval
         }
         public override string Icon
         {
-            get { return "pack://application:,,,/PelneRex.Resonance.ClientFramework;component/images/confirmation_64.png"; }
+            get { return "pack://application:,,,/PelneRex.Client;component/images/confirmation_64.png"; }
         }
 
         public override Type ObjectType
@@ -85,7 +84,7 @@ namespace PelneRex.Resonance.FileApproval
                 {
                     // The approver is looked up from the file's type name each time, so a changed
                     // configuration shows on the next refresh.
-                    var approver = ClientPlugins.FileTypeApprovers.GetApprover(CurrentFile.TypeName);
+                    var approver = global::PelneRex.Resonance.ClientFramework.ClientPlugins.FileTypeApprovers.GetApprover(CurrentFile.TypeName);
                     if (approver is FileApproverUsergroup)
                     {
                         var usergroupApprover = (FileApproverUsergroup)approver;

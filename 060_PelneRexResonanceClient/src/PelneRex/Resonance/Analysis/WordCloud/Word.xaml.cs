@@ -51,7 +51,7 @@ namespace PelneRex.Resonance.Analysis.WordCloud
         public string GetCaption()
         {
             // Get the count caption, ex: "2 - occurrences".
-            string countCaption = $"{Occurrences} - {Shared.OccurrencesLowerCase}";
+            string countCaption = $"{Occurrences} - {PelneRex.Plugins.Globalization.Shared.OccurrencesLowerCase}";
 
             // Return the final caption.
             return countCaption;

@@ -1,0 +1,24 @@
+using PelneRex.Shared.Order;
+
+namespace PelneRex.Resonance.ClientFramework.Widgets
+{
+    /// <summary>
+    /// One category of a chart widget's series: its label (the chart's category and the track ball's
+    /// header) and its value, kept in the order the results came in.
+    /// </summary>
+    public class TelerikChartLabelViewModel : IOrderedObject
+    {
+        public string? ChartLabel { get; set; }
+
+        public decimal Value { get; set; }
+
+        public int Order { get; set; }
+
+        public bool IsFixedOrder { get; set; }
+
+        public override string? ToString()
+        {
+            return this.ChartLabel;
+        }
+    }
+}
