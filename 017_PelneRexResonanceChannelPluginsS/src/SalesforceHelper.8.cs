@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.IO.Compression;
 using System.Runtime.ConstrainedExecution;
-using LumenWorks.Framework.IO.Csv;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using PelneRex.Resonance.DatabaseObjects;
@@ -12,7 +11,6 @@ using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared;
 using HttpWebRequest = System.Net.HttpWebRequest;
 using XmlTextReader = System.Xml.XmlTextReader;
-using MoveMappingsToModel = PelneRex.Resonance.ChannelPlugins.Salesforce.Program.MoveMappingsToModel;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {

@@ -1,0 +1,32 @@
+// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil) that the first commit lacks:
+// written from its callers in this folder, with only the members they use.
+namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("PelneRex", "stand-in")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:enterprise.soap.sforce.com")]
+    public partial class DescribeSObjectResult : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string nameField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("name");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil) that the first commit lacks:
+// written from its callers in this folder, with only the members they use.
+namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("PelneRex", "stand-in")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:enterprise.soap.sforce.com")]
+    public partial class SessionHeader : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private string sessionIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string sessionId {
+            get {
+                return this.sessionIdField;
+            }
+            set {
+                this.sessionIdField = value;
+                this.RaisePropertyChanged("sessionId");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil) that the first commit lacks:
+// written from its callers in this folder, with only the members they use.
+namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexMetaData {
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("PelneRex", "stand-in")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="checkRetrieveStatus", WrapperNamespace="http://soap.sforce.com/2006/04/metadata", IsWrapped=true)]
+    public partial class checkRetrieveStatusRequest {
+
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://soap.sforce.com/2006/04/metadata")]
+        public SessionHeader SessionHeader;
+
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://soap.sforce.com/2006/04/metadata")]
+        public CallOptions CallOptions;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://soap.sforce.com/2006/04/metadata", Order=0)]
+        public string asyncProcessId;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://soap.sforce.com/2006/04/metadata", Order=1)]
+        public bool includeZip;
+
+        public checkRetrieveStatusRequest() {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil) that the first commit lacks:
+// written from its callers in this folder, with only the members they use.
+namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexMetaData {
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("PelneRex", "stand-in")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="describeMetadata", WrapperNamespace="http://soap.sforce.com/2006/04/metadata", IsWrapped=true)]
+    public partial class describeMetadataRequest {
+
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://soap.sforce.com/2006/04/metadata")]
+        public SessionHeader SessionHeader;
+
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://soap.sforce.com/2006/04/metadata")]
+        public CallOptions CallOptions;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://soap.sforce.com/2006/04/metadata", Order=0)]
+        public double asOfVersion;
+
+        public describeMetadataRequest() {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil) that the first commit lacks:
+// written from its callers in this folder, with only the members they use.
+namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexMetaData {
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("PelneRex", "stand-in")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="updateMetadataResponse", WrapperNamespace="http://soap.sforce.com/2006/04/metadata", IsWrapped=true)]
+    public partial class updateMetadataResponse {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://soap.sforce.com/2006/04/metadata", Order=0)]
+        public SaveResult[] result;
+
+        public updateMetadataResponse() {
+        }
+    }
+}
