@@ -637,6 +637,15 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
         }
 
+        /// <summary>
+        /// A connection with the stored AuthToken (authorisation must have completed first), as
+        /// GetAdminPages builds it; used by the client's Facebook feed page part to read the Graph API.
+        /// </summary>
+        public FacebookConnection GetNewFacebookConnection()
+        {
+            return new FacebookConnection(this.ClientID!, this.ClientSecret!, this.AuthToken!, this.RedirectUri!, this.PermissionScope!);
+        }
+
         public List<FacebookPage> GetAdminPages()
         {
             try

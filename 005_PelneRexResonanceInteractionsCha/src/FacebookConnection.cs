@@ -593,6 +593,23 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// <param name="id">The unique id of the post.</param>
         /// <param name="pageToken">The token used to access the pages wall.</param>
         /// <returns></returns>
+        /// <summary>
+        /// A GET on the connection's Graph API version (e.g. "{pageId}/feed?fields=..."), with the
+        /// connection's token; the raw JSON reply. Read by the client's Facebook feed page part.
+        /// </summary>
+        public string GetGraphJson(string relativeUrl)
+        {
+            try
+            {
+                return _oAuthFacebook.WebGetRequest(GraphApiUrl + relativeUrl.TrimStart('/'));
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.HandleException(ex, "Business Error");
+                throw;
+            }
+        }
+
         public XElement GetPostInfo(string id, string pageToken)
         {
             try

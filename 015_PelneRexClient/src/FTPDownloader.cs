@@ -1,6 +1,8 @@
 using FluentFTP;
+using Renci.SshNet;
+using Renci.SshNet.Common;
 using PelneRex.Client.Exceptions;
-using PelneRex.Resonance.Client.Concurrency;
+using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.Shared;
@@ -27,7 +29,7 @@ namespace PelneRex.Client
                 }
 
                 // Anything other than SFTP, plain FTP and FTPS alike, goes through FluentFTP.
-                if (ftpLocation.FTPProtocol != FtpProtocolType.Sftp)
+                if (ftpLocation.FTPProtocol != FtpProtocolType.SFTP)
                 {
                     // Port 0 leaves the choice to the library until a configured port overrides
                     // it.
@@ -49,12 +51,17 @@ namespace PelneRex.Client
                             };
                         }
 
-                        if (ftpLocation.FTPProtocol == FtpProtocolType.Ftps)
+                        if (ftpLocation.FTPProtocol == FtpProtocolType.FTPS)
                         {
                             // Only TLS 1.2 and 1.3 are allowed for FTPS.
                             ftpClient.Config = new FtpConfig()
                             {
-                                EncryptionMode = ftpLocation.EncryptionType,
+                                EncryptionMode = ftpLocation.EncryptionType switch
+                                {
+                                    FtpEncryption.Implicit => FtpEncryptionMode.Implicit,
+                                    FtpEncryption.Explicit => FtpEncryptionMode.Explicit,
+                                    _ => FtpEncryptionMode.None,
+                                },
                                 SslProtocols = SslProtocols.Tls12 | SslProtocols.Tls13,
                                 SocketKeepAlive = false,
                                 ValidateAnyCertificate = false,
@@ -69,24 +76,21 @@ namespace PelneRex.Client
                 }
                 else
                 {
-                    using (var sftpClient = new Rebex.Net.Sftp())
+                    // SFTP through SSH.NET (the first commit used Rebex, a paid package): port 22 unless
+                    // one is configured; log-on with the location's user name and decrypted password.
+                    var port = ftpLocation.PortNumber.HasValue ? Convert.ToInt32(ftpLocation.PortNumber.Value) : 22;
+                    using (var sftpClient = new SftpClient(ftpLocation.Host, port, ftpLocation.UserName, ftpLocation.Password.GetDecryptedPassword()))
                     {
-                        if (ftpLocation.PortNumber.HasValue)
-                        {
-                            sftpClient.Connect(ftpLocation.Host, Convert.ToInt32(ftpLocation.PortNumber.Value));
-                        }
-                        else
-                        {
-                            sftpClient.Connect(ftpLocation.Host);
-                        }
+                        sftpClient.Connect();
 
-                        sftpClient.Login(ftpLocation.UserName, ftpLocation.Password.GetDecryptedPassword());
-
-                        sftpClient.GetFile(remotePath, localPath);
+                        using (var localFile = System.IO.File.Create(localPath))
+                        {
+                            sftpClient.DownloadFile(remotePath, localFile);
+                        }
                     }
                 }
             }
-            catch (Rebex.Net.SftpException ex)
+            catch (SshException ex)
             {
                 // SFTP errors become a user-facing error that carries only the message; other
                 // failures are logged and rethrown unchanged.

@@ -146,10 +146,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             template.CustomAudienceTemplate.SelectedChannelName = template.FacebookChannel.Name;
                         }
-                        // In Replace mode, changing the channel discards audiences fetched for the
-                        // previous channel. An already-empty list is left alone, which avoids a
-                        // redundant change notification.
-                        if (template.CustomAudienceTemplate.CustomAudienceOperation == CustomAudienceMode.Replace)
+                        // In the modes that work on existing audiences (Append, Delete: this version's
+                        // counterpart of the other version's Replace), changing the channel discards
+                        // audiences fetched for the previous channel. An already-empty list is left
+                        // alone, which avoids a redundant change notification.
+                        if (template.CustomAudienceTemplate.CustomAudienceOperation != CustomAudienceMode.New)
                         {
                             if (this.CustomAudiences == null || this.CustomAudiences.Count > 0)
                             {

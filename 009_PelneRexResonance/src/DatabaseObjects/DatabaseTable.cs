@@ -19,6 +19,8 @@ namespace PelneRex.Resonance.DatabaseObjects
         private string? _displayName;
         private Guid _databaseID;
         private bool _isSynonym;
+        private string _icon = string.Empty;
+        private bool _isCommonTable;
         private List<DatabaseColumn> _databaseColumns = new List<DatabaseColumn>();
 
         public DatabaseTable()
@@ -116,6 +118,38 @@ namespace PelneRex.Resonance.DatabaseObjects
                 }
                 _isSynonym = value;
                 RaisePropertyChanged("IsSynonym");
+            }
+        }
+
+        /// <summary>The name of the icon shown for the table (set for common tables; op_DatabaseTables.Icon).</summary>
+        [SerializorProperty("ico")]
+        public string Icon
+        {
+            get { return _icon; }
+            set
+            {
+                if (_icon == value)
+                {
+                    return;
+                }
+                _icon = value ?? string.Empty;
+                RaisePropertyChanged("Icon");
+            }
+        }
+
+        /// <summary>Whether the table is one of the common tables offered first to the users (op_DatabaseTables.IsCommonTable).</summary>
+        [SerializorProperty("ict")]
+        public bool IsCommonTable
+        {
+            get { return _isCommonTable; }
+            set
+            {
+                if (_isCommonTable == value)
+                {
+                    return;
+                }
+                _isCommonTable = value;
+                RaisePropertyChanged("IsCommonTable");
             }
         }
 

@@ -25,6 +25,14 @@ namespace PelneRex.Resonance.DatabaseObjects
             }
         }
 
+        /// <summary>The tables marked as common (IsCommonTable), in a new collection of the same database.</summary>
+        public DatabaseTableCollection GetCommonTables()
+        {
+            var common = new DatabaseTableCollection() { DatabaseID = this.DatabaseID, LastUpdated = this.LastUpdated };
+            common.AddRange(this.Where(t => t != null && t.IsCommonTable));
+            return common;
+        }
+
         /// <summary>The table of that name (compared without case), or null.</summary>
         public DatabaseTable? ItemByTableName(string tableName)
         {

@@ -30,6 +30,9 @@ namespace PelneRex.Resonance.Decisions
         /// <summary>Type-specific details, written by the rule that offers the item.</summary>
         public XElement? CustomDetails { get; set; }
 
+        /// <summary>The tuple value of an item that stands for a tuple (copied with the item by the designer).</summary>
+        public PelneRex.Resonance.QueryGenerator.TupleValue? TupleValue { get; set; }
+
         public string ParameterNameOverride { get; set; } = string.Empty;
 
         public List<string>? PreDefinedValues { get; set; }

@@ -65,6 +65,8 @@ namespace PelneRex.Resonance.SelectionRules
         SelectionRule,
         CriteriaList,
         Criterion,
-        BasicRule
+        BasicRule,
+        /// <summary>A primary criterion with a linked child criterion (shown as a criteria list).</summary>
+        PrimaryWithLinkedChild
     }
 }

@@ -502,6 +502,25 @@ namespace PelneRex.Resonance.Shared
             }
         }
 
+        /// <summary>
+        /// The database the template reads from (as DatabaseID): the document definition's for a NoSQL
+        /// template, else the derived resolution level's, else the first attribute's that names one.
+        /// </summary>
+        public Database? SourceDatabase
+        {
+            get
+            {
+                if (_isDocumentDatabase && _documentDefinition != null)
+                {
+                    return _documentDefinition.SourceDatabase;
+                }
+                return GetDerivedResolutionLevel()?.SourceDatabase
+                    ?? Attributes.Where(a => a?.Attribute != null)
+                        .Select(a => a.Attribute.SourceDatabase)
+                        .FirstOrDefault(d => d != null);
+            }
+        }
+
         #endregion
 
         #region Deduplication and sampling

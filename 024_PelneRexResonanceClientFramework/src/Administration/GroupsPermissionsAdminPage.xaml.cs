@@ -340,8 +340,8 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     var target = CollectionHelper.GetUniqueName(
                         "Clone of " + CurrentUserGroup.Name,
                         UserGroups,
-                        requirePadNumbers: true,
-                        padFromZero: false);
+                        addSpaceBetweenName: true,
+                        alwaysAddSuffix: false);
 
                     var clone = AccountService.CloneGroup(CurrentUserGroup.ID, target);
                     // The list reloads and selects the new clone, which the server has already

@@ -485,8 +485,9 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                 {
                     newValue.PropertyChanged += this.CurrentUser_PropertyChanged;
 
-                    newValue.Groups.ApplySorting();
-                    newValue.Permissions.ApplySorting();
+                    // An empty property name sorts the names themselves.
+                    newValue.Groups.ApplySorting(string.Empty, ListSortDirection.Ascending);
+                    newValue.Permissions.ApplySorting(string.Empty, ListSortDirection.Ascending);
 
                     // A failure to load the picture falls back to the default image instead of
                     // stopping the user from being shown.

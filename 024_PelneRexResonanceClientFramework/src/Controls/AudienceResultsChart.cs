@@ -1,4 +1,5 @@
 using PelneRex.Resonance.ClientFramework.ViewModels;
+using PelneRex.Resonance.ClientFramework.Widgets;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared;
 using PelneRex.Shared.Order;

@@ -244,7 +244,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 return;
             }
 
-            var jobElement = ClientJobService.GetClientJobResults(id, jobResultIndex: 1, includeExtraResults: false);
+            var jobElement = ClientJobService.GetClientJobResults(id, 1, false);
             if (jobElement == null)
             {
                 return;
@@ -431,7 +431,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 {
                     if (servicesRule.VersionControlID != null)
                     {
-                        if (!this.DatabaseRule.CheckExecutionPermissions(SelectionRuleWaterfallReport))
+                        if (!PermissionHelper.CheckExecutionPermissions(this.DatabaseRule, SelectionRuleWaterfallReport))
                         {
                             throw PermissionDeniedUserException.UserPermissions();
                         }
@@ -448,11 +448,11 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             var view = (SelectionRuleWaterfallJobViewModel)this.CurrentSession.ClientJobService.SubmitJob(
                                 servicesRule.VersionControlID.Value,
                                 def,
-                                waitForJob: false,
-                                runInBackground: false,
-                                errorHandling: null);
+                                showJobs: false,
+                                schedulePostActivity: false,
+                                attachment: null);
                             
-                            this.CurrentSession.AddAuditItem(new AuditItemObjectExecution(this.DatabaseRule, execDefName: "Waterfall"));
+                            this.CurrentSession.AddAuditItem(new AuditItemObjectExecution(this.DatabaseRule, "Waterfall"));
 
                             // The order matters. A new root is built and its counts are reset
                             // before the job ID is stored and polling starts. The first results

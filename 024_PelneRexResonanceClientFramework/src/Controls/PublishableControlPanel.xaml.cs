@@ -209,6 +209,24 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         }
 
         /// <summary>
+        /// The kind of publish request the item is submitted under, from its type: the kinds the
+        /// publish job handles (web page, realtime content, rule, inbound message list, engagement
+        /// group); anything else goes as a web page request, whose validation (file name, site)
+        /// or the job itself reports what is missing.
+        /// </summary>
+        private static PublishObjectType GetPublishObjectType(IPublishable? publishable)
+        {
+            return publishable switch
+            {
+                PelneRex.Resonance.Process.Messages.MessageListInbound => PublishObjectType.MessageList,
+                IWebDynamicContent => PublishObjectType.RealtimeContent,
+                PelneRex.Resonance.Decisions.IRule => PublishObjectType.Rule,
+                PelneRex.Resonance.Process.CustomerEngagement.EngagementGroup => PublishObjectType.EngagementGroup,
+                _ => PublishObjectType.WebPage,
+            };
+        }
+
+        /// <summary>
         /// Saves any pending changes first and publishes only when the item then reports NoChanges,
         /// so the job always works on the stored version.
         /// </summary>
@@ -243,7 +261,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
                 var request = new PublishRequestDefinition
                 {
-                    ObjectToPublishType = PublishObjectType.WebContentManagement_PublishVersionControlItem,
+                    ObjectToPublishType = GetPublishObjectType(this.PublishableObject),
                     PublishableObject = this.PublishableObject,
                 };
 
@@ -262,7 +280,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     session.ClientJobService.SubmitJob(
                         this.PublishableObject.VersionControlID!.Value,
                         request,
-                        groupJobsWithTheSameName: true);
+                        showJobs: false);
 
                     session.AddAuditItem(new AuditItemObjectExecution(this.PublishableObject, "Publish"));
 
@@ -346,7 +364,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     session.ClientJobService.SubmitJob(
                         this.PublishableObject.VersionControlID!.Value,
                         request,
-                        groupJobsWithTheSameName: true);
+                        showJobs: false);
 
                     // Audited only once the job is submitted; if the user cancels, nothing is
                     // written.

@@ -303,9 +303,9 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 var embeddedImages = DigitalAssetHelper.CreatePreviewImageFolder(
                     ClientSessionHelper.CurrentSession,
                     htmlContent,
-                    preferHighResolutionImages: false, 
-                    filenameAsRelativePath: false,
-                    appendToPaths: FolderMappingHostName,
+                    includeMultiMedia: false,
+                    useAssetUrLs: false,
+                    folderMappingHostName: FolderMappingHostName,
                     out folder);
 
                 var parameters = new TextPreviewParameters(previewParameters, embeddedImages, systemDateFormat);
@@ -342,9 +342,9 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     var embeddedImages = DigitalAssetHelper.CreatePreviewImageFolder(
                         ClientSessionHelper.CurrentSession,
                         htmlContent,
-                        preferHighResolutionImages: false,
-                        filenameAsRelativePath: false,
-                        appendToPaths: FolderMappingHostName,
+                        includeMultiMedia: false,
+                        useAssetUrLs: false,
+                        folderMappingHostName: FolderMappingHostName,
                         out folder);
 
                     // Extract the preview text for this content.
@@ -602,6 +602,24 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             {
                 throw new Client.Exceptions.ControlPelneRexException("Failed to navigate to the URL specified", e);
             }
+        }
+
+        /// <summary>
+        /// Navigates with headers given as HTTP header lines ("Name: value", one a line, as
+        /// ServiceBase.GetWebHttpHeader returns them).
+        /// </summary>
+        public bool Navigate(string url, string additionalHeaders)
+        {
+            var headers = new Dictionary<string, string>();
+            foreach (var line in (additionalHeaders ?? string.Empty).Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int colon = line.IndexOf(':');
+                if (colon > 0)
+                {
+                    headers[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
+                }
+            }
+            return this.Navigate(url, headers);
         }
 
         public bool Navigate(string url, Dictionary<string, string> additionalHeaders)

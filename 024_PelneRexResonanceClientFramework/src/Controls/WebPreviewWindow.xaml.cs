@@ -246,10 +246,10 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     var imageURLs = DigitalAssetHelper.CreatePreviewImageFolder(
                         ClientSessionHelper.CurrentSession,
                         WebPage.HTMLBody,
-                        relativeImageUrls: true,
-                        skipImagesWithoutLocalPath: false,
-                        localServerName:"nortalia7.filesystem.local", 
-                        imageFolder:out previewFolderPath);
+                        includeMultiMedia: false,
+                        useAssetUrLs: false,
+                        folderMappingHostName: WebBrowserControl.FolderMappingHostName,
+                        baseFolderName: out previewFolderPath);
 
                     string apiBaseAddress = ClientSession.APIBaseAddress;
 
@@ -279,7 +279,9 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         apiBaseAddress,
                         new List<string>(),
                         extraParams,
-                        showDynamicContentOverlays: this.showPreviewOverlaysToggleButton.IsChecked == true);
+                        clientID: null,
+                        webTemplateDefaultContentID: 0,
+                        showPreviewOverlays: this.showPreviewOverlaysToggleButton.IsChecked == true);
 
                     this.previewWebBrowser.SetHTML(webPageHTML,previewFolderPath);
                 }

@@ -1,4 +1,4 @@
-using PelneRex.Resonance.ClientFramework.Helpers;
+﻿using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs;
@@ -112,7 +112,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             if (!string.IsNullOrEmpty(ExportFileWithPath))
                             {
                                 var diagnosticDataExportDownloadHelper = new FileIOHelper(currentSession);
-                                diagnosticDataExportDownloadHelper.ClusterDownload(diagnosticsDataExportResult.ExportFileName, ExportFileWithPath);
+                                diagnosticDataExportDownloadHelper.ClusterDownload(diagnosticsDataExportResult.ExportFileName, ExportFileWithPath, null);
                                 // After a successful download, the view-results entry is
                                 // relabelled with the open-folder text and icon.
                                 ViewResultsDescription = Client.Globalization.Shared.OpenFolder;

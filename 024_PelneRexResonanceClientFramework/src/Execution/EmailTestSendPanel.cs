@@ -1,4 +1,4 @@
-using PelneRex.Client.Exceptions;
+﻿using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.Converters;
 using PelneRex.Resonance.ClientFramework.ViewModels;
@@ -630,10 +630,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         _offerTemplate.AssociatedOffer.VersionControlID.Value,
                         fulfillmentTestDefinition,
                         true,
-                        true,
-                        onPreJobCompletionMethod:null,
-                        onDelayCompletionCheckForClientJobToCheckForOtherIssues:false,
-                        showInProgressMessageToUser:true);
+                        true);
 
                     // Add audit record
                     _currentSession.AddAuditItem(new AuditItemObjectExecution(_offerTemplate.AssociatedOffer, "Test Email"));

@@ -1,4 +1,4 @@
-namespace PelneRex.Resonance.ClientFramework.Execution
+﻿namespace PelneRex.Resonance.ClientFramework.Execution
 {
     using PelneRex.Client.Exceptions;
     using PelneRex.Resonance.ClientFramework.Helpers;
@@ -107,11 +107,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
 
                                     // The export folder ID tells the download which server working
                                     // directory the file comes from.
-                                    helper.Download(remotePath: remotePath,
-                                                    localPath: Path.Combine(DestinationPath, fileName), 
-                                                    progressAction: null, 
-                                                    fileSourceOrigin: result.ExportFolderID, 
-                                                    setModifiedDates: false);
+                                    helper.Download(serverFileName: remotePath, destinationPath: Path.Combine(DestinationPath, fileName), serverConfigName: null, serverFolderID: result.ExportFolderID);
                                     i++;
                                     // During the loop progress is a fraction from 0 to 1, for
                                     // example 3 of 4 files gives 0.75, but it is set to 100.0 at

@@ -1,4 +1,4 @@
-namespace PelneRex.Resonance.ClientFramework.Execution
+﻿namespace PelneRex.Resonance.ClientFramework.Execution
 {
     using PelneRex.Client.Exceptions;
     using PelneRex.Resonance.ClientFramework.Helpers;
@@ -81,10 +81,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         foreach (var fileName in result.SourceFileNames)
                         {
                             FileIOHelper helper = new FileIOHelper(currentSession);
-                            helper.UploadFile(filePath: fileName,
-                                              isJobResults: true,
-                                              fileDestinationOrigin: newFolder,
-                                              progressAction: "");
+                            helper.UploadFile(path: fileName, compressFile: true, folderID: newFolder);
                             i++;
                             // This is the first half of the percent complete since we've just completed
                             // the uploading of the files. The server will now import these files in NEW.

@@ -1,4 +1,4 @@
-using PelneRex.Client.Exceptions;
+﻿using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientJobs;
@@ -90,11 +90,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 }
 
                 string localPath = Path.Combine(this.ExportFolderPath, Path.GetFileName(result.ExportFileName.Replace("/", "\\")));
-                new FileIOHelper(currentSession).Download(remotePath: result.ExportFileName,
-                                                          localPath: localPath,
-                                                          progressAction: null,
-                                                          fileSourceOrigin: result.FolderID,
-                                                          setModifiedDates: false);
+                new FileIOHelper(currentSession).Download(serverFileName: result.ExportFileName, destinationPath: localPath, serverConfigName: null, serverFolderID: result.FolderID);
                 try
                 {
                     StorageItemService.DeleteWorkingDirectory(result.FolderID);

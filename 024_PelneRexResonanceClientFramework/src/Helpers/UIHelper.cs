@@ -610,7 +610,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             return changed;
         }
 
-        public static void SetWindowSize(Window window, double percentOfCurrentScreen, bool reCenter = false)
+        public static void SetWindowSize(this Window window, double percentOfCurrentScreen, bool reCenter = false)
         {
             // Only fractions strictly between 0.1 and 1 are applied. Any other value leaves the
             // window unchanged.
@@ -634,7 +634,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             }
         }
 
-        public static void SetWindowSize(Window window, System.Windows.Size newSize, bool reCenter = false)
+        public static void SetWindowSize(this Window window, System.Windows.Size newSize, bool reCenter = false)
         {
             if (window != null)
             {

@@ -249,14 +249,16 @@ namespace PelneRex.Resonance.ClientFramework.Pulses
                             request.SearchCriteria,
                             request.ApplyFolderPermissions,
                             request.CurrentLatestMessageID,
-                            lastClusterMessageID: _latestClusterMessageID);
+                            retreiveClusterMessages: true,
+                            mostRecentClusterMessageID: _latestClusterMessageID);
                         response.InsertBeforeExisting = true;
                     }
                     else
                     {
                         response.LoadedMessages = Services.PulseService.RetreivePulseMessages(
                             request.SearchCriteria,
-                            request.ApplyFolderPermissions);
+                            request.ApplyFolderPermissions,
+                            retreiveClusterMessages: true);
                     }
                 }
                 catch (Exception ex)

@@ -24,7 +24,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             PerformAPIWebRequest($"api/Cluster/Client/{clientID}/AuxiliaryDatabases", APIRequestVerb.Put, auxDatabases);
         }
 
-        public static DatabaseMapping.ValidateDatabaseResult ExecuteDatabaseTest(Guid clientID, PelneRex.Resonance.DatabaseMapping.ValidateDatabaseArgs args)
+        public static DatabaseMapping.ValidateDatabaseResult ExecuteDatabaseTest(Guid clientID, PelneRex.Resonance.ValidateDatabaseArgs args)
         {
             return PerformAPIWebRequest<DatabaseMapping.ValidateDatabaseResult>($"api/Cluster/Client/{clientID}/DatabaseTest", APIRequestVerb.Post, args);
         }

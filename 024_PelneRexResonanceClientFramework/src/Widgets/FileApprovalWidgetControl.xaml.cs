@@ -116,8 +116,8 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
             {
                 if (this.fileApprovalPagePart.PageHost != null)
                 {
-                    // Reloads the list only and leaves the widgets in the page part as they are.
-                    this.fileApprovalPagePart.Refresh(forceReloadWidgets: false);
+                    // Reloads the list only, showing the page part's wait overlay while it loads.
+                    this.fileApprovalPagePart.Refresh(showWaitOverlay: true);
                 }
             }
             catch(Exception ex)

@@ -16,6 +16,9 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
 
         public bool IsFixedOrder { get; set; }
 
+        /// <summary>The item the category was made from (the audience results chart keeps its result row here).</summary>
+        public object? Tag { get; set; }
+
         public override string? ToString()
         {
             return this.ChartLabel;

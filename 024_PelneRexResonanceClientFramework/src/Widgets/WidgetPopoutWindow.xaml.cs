@@ -59,7 +59,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                 {
                     // False means the user chose to keep the window open, and Window_Closing
                     // cancels the close.
-                    return widgetsPagePart.CheckForDirtyWorkspace(keepRecoveryFile: false);
+                    return widgetsPagePart.CheckForDirtyWorkspace(useRecoveryStorage: false);
                 }
 
                 return true;

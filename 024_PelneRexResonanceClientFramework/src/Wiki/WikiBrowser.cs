@@ -5,6 +5,7 @@ using System.Windows.Navigation;
 using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.Process.General;
 using PelneRex.Shared.Serialization;
+using PelneRex.Shared.Storage;
 
 namespace PelneRex.Resonance.ClientFramework.Wiki
 {
@@ -37,6 +38,24 @@ namespace PelneRex.Resonance.ClientFramework.Wiki
 
         public ClientSession? CurrentSession { get; set; }
 
+        /// <summary>The ID of the wiki page shown, or null when none is (an external page, or cleared).</summary>
+        public Guid? CurrentPageID => _currentPageID;
+
+        /// <summary>
+        /// Whether the page shown is the session's default wiki page (config value "DefaultWikiPage");
+        /// set on every navigation and by <see cref="UpdateViewingDefaultWikiPage"/>.
+        /// </summary>
+        public bool IsViewingDefaultWikiPage { get; private set; }
+
+        /// <summary>
+        /// Checks again whether the page shown is the default wiki page (call it after the default changed).
+        /// </summary>
+        public void UpdateViewingDefaultWikiPage()
+        {
+            var defaultWikiFile = _currentPageID.HasValue ? this.CurrentSession?.GetConfigRawValueOrDefault<FileStorageItem>("DefaultWikiPage") : null;
+            this.IsViewingDefaultWikiPage = defaultWikiFile != null && defaultWikiFile.VersionControlID == _currentPageID!.Value;
+        }
+
         /// <summary>
         /// Loads the wiki page of this ID and shows its content.
         /// </summary>
@@ -54,6 +73,7 @@ namespace PelneRex.Resonance.ClientFramework.Wiki
                 _currentExternalURL = null;
                 string html = page?.Content?.Content ?? string.Empty;
                 _browser.NavigateToString(string.IsNullOrEmpty(html) ? "<html><body></body></html>" : html);
+                this.UpdateViewingDefaultWikiPage();
             }
             catch (Exception exp)
             {
@@ -65,6 +85,7 @@ namespace PelneRex.Resonance.ClientFramework.Wiki
         {
             _currentPageID = null;
             _currentExternalURL = externalURL;
+            this.IsViewingDefaultWikiPage = false;
             _browser.Navigate(new Uri(externalURL, UriKind.Absolute));
         }
 
@@ -77,6 +98,7 @@ namespace PelneRex.Resonance.ClientFramework.Wiki
             {
                 _currentPageID = null;
                 _currentExternalURL = null;
+                this.IsViewingDefaultWikiPage = false;
                 _browser.NavigateToString("<html><body></body></html>");
             }
             catch (Exception exp)

@@ -63,6 +63,36 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         public int? OfferExecutionID { get; set; }
 
         /// <summary>
+        /// The interaction the data workflow belongs to.
+        /// </summary>
+        [DataMember]
+        public Guid InteractionID { get; set; }
+
+        /// <summary>
+        /// The host (execution service) running the data workflow, if any.
+        /// </summary>
+        [DataMember]
+        public int? HostID { get; set; }
+
+        /// <summary>
+        /// The block of the process the data workflow is in.
+        /// </summary>
+        [DataMember]
+        public string ActiveBlock { get; set; }
+
+        /// <summary>
+        /// The user who started the data workflow.
+        /// </summary>
+        [DataMember]
+        public string InitiatingUser { get; set; }
+
+        /// <summary>
+        /// The process instance's own state as stored (DataflowStatus is the status derived from it).
+        /// </summary>
+        [DataMember]
+        public string DataflowInternalStatus { get; set; }
+
+        /// <summary>
         /// The run's stored results; only read when the caller asks for them.
         /// </summary>
         [DataMember]

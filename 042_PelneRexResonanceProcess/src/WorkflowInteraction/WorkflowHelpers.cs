@@ -278,7 +278,12 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 DataflowReferenceNo = dataWorkflow.ProcessInstanceRefNo,
                 Initialised = dataWorkflow.TriggeredTimestamp,
                 LastEvent = dataWorkflow.LastEventTimestamp,
-                HasAssets = dataWorkflow.HasAssets
+                HasAssets = dataWorkflow.HasAssets,
+                InteractionID = dataWorkflow.InteractionID,
+                HostID = dataWorkflow.HostID,
+                ActiveBlock = dataWorkflow.ActiveBlock,
+                InitiatingUser = dataWorkflow.UserName,
+                DataflowInternalStatus = dataWorkflow.ProcessInstanceStatus
             };
             InstanceResults results = null;
             try

@@ -22,6 +22,7 @@ using System.Windows.Threading;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts
 {
+    using PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.Helpers;
     [ResonancePlugin(
         "DDDB5BBB-E17C-46E2-B34E-564A285D8414",
         TitleKey = "PelneRex.Plugins.Globalization.Shared.Facebook",

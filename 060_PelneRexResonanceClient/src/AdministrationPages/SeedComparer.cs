@@ -23,7 +23,9 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 }
                 else
                 {
-                    num = Comparer.Default.Compare(left.Name, right.Name);
+                    // This version's Seed has no name (only its attribute values): without an
+                    // attribute to sort by, two seeds compare equal and keep their order.
+                    num = 0;
                 }
             }
             else

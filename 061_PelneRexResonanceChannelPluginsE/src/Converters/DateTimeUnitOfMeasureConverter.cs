@@ -7,7 +7,7 @@ using PelneRex.Shared.Exceptions;
 namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.Converters;
 
 /// <summary>
-/// Displays the enum name as text. Null is shown as the name of None, and any other type throws.
+/// Displays the enum name as text. Null is shown as "None", and any other type throws.
 /// The conversion is one-way.
 /// </summary>
 public class DateTimeUnitOfMeasureConverter : IValueConverter
@@ -22,7 +22,8 @@ public class DateTimeUnitOfMeasureConverter : IValueConverter
 
         if (value == null)
         {
-            return DateTimeUnitOfMeasure.None.ToString();
+            // This version's DateTimeUnitOfMeasure (the partner API's) has no None member: show the same text.
+            return "None";
         }
 
         throw PelneRexException.NotSupportedException(nameof(this.Convert));

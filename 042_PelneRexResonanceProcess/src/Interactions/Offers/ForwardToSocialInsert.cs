@@ -71,16 +71,54 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
       }
     }
 
+    private Guid? _cellID;
+
     /// <summary>
-    /// The layout cell whose content holds this button (null when the content has no layout);
-    /// its shared region is what the button shares when not the entire content is shared.
+    /// The ID of the cell chosen in the editor as the one to share; null when none was chosen.
     /// </summary>
-    public ContentCell Cell { get; private set; }
+    [SerializorProperty("cID")]
+    public Guid? CellID
+    {
+      get { return _cellID; }
+      set
+      {
+        if (_cellID == value)
+        {
+          return;
+        }
+        _cellID = value;
+        this.RaisePropertyChanged("CellID");
+      }
+    }
+
+    private ContentCell _cell;
+
+    /// <summary>
+    /// The layout cell whose shared region the button shares when not the entire content is
+    /// shared: the chosen cell, else the cell whose content holds this button (null when the
+    /// content has no layout). Setting it keeps CellID in step.
+    /// </summary>
+    public ContentCell Cell
+    {
+      get { return _cell; }
+      set
+      {
+        if (_cell == value)
+        {
+          return;
+        }
+        _cell = value;
+        this.RaisePropertyChanged("Cell");
+        this.CellID = value?.ID;
+      }
+    }
 
     public override void SetCell(ContentLayout layout)
     {
-      this.Cell = layout?.Cells?.FirstOrDefault(cell =>
-        cell.Content is ITextContent text && text.GetEmbeddedObjects<IContentInsert>().Contains(this));
+      _cell = _cellID != null
+        ? layout?.Cells?.FirstOrDefault(cell => cell.ID == _cellID)
+        : layout?.Cells?.FirstOrDefault(cell =>
+            cell.Content is ITextContent text && text.GetEmbeddedObjects<IContentInsert>().Contains(this));
     }
 
     public override HTMLContent GenerateHTML()

@@ -24,7 +24,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
     /// notification addresses, and keeps their back-references pointing to this instance through
     /// collection change handlers.
     /// </summary>
-    public class WebFormContent : DigitalContentBase, IPublishable
+    public class WebFormContent : DigitalContentBase, IPublishable, IAttributeParameterSource
     {
         /// <summary>
         /// Relative path of the form processor. GetHTML writes it as the form action and both

@@ -3,6 +3,7 @@ using System.Xml.Serialization;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.ViewModels
 {
+    using PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.Helpers;
     using PelneRex.Plugins.Globalization;
 
     /// <summary>

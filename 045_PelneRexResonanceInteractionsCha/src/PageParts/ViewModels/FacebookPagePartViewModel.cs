@@ -13,6 +13,7 @@ using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.ViewModels
 {
+    using PelneRex.Resonance.Interactions.Channels.Facebook.PageParts.Helpers;
     /// <summary>
     /// The view model for the FacebookPagePart configuration.
     /// </summary>

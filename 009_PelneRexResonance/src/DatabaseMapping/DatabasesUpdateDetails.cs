@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace PelneRex.Resonance.DatabaseMapping
+{
+    /// <summary>
+    /// Answer of GET api/Databases/LastUpdateDates (DatabasesService.GetDatabaseUpdateDates). No caller of this
+    /// version reads a member of it and the server route is not given in this program, so it carries none yet.
+    /// </summary>
+    [DataContract]
+    public class DatabasesUpdateDetails
+    {
+    }
+}
