@@ -93,6 +93,34 @@ namespace PelneRex.Resonance.SelectionRules
 
         public override SelectionRule GetSelectionRule() => this;
 
+        /// <summary>
+        /// The rule's own persistance state; when that is Unchanged, Edited if a selection rule it depends on
+        /// (a linked rule, found through the rule's dynamic dependants) has unsaved changes. Used by the client to
+        /// ask whether a rule shown in a widget has anything to save.
+        /// </summary>
+        public ePersistanceState CombinedPersistanceState
+        {
+            get
+            {
+                if (PersistanceState != ePersistanceState.Unchanged)
+                {
+                    return PersistanceState;
+                }
+                var dependants = new List<DynamicDependendObject>();
+                GetDynamicDependantObjects(dependants, true, false);
+                foreach (DynamicDependendObject dependant in dependants)
+                {
+                    if (!ReferenceEquals(dependant.SerializorObject, this)
+                        && dependant.SerializorObject is SelectionRule rule
+                        && rule.PersistanceState != ePersistanceState.Unchanged)
+                    {
+                        return ePersistanceState.Edited;
+                    }
+                }
+                return ePersistanceState.Unchanged;
+            }
+        }
+
         /// <summary>Every table that the rule's criteria read, its own table first.</summary>
         public DatabaseTableCollection GetReferencedTables()
         {

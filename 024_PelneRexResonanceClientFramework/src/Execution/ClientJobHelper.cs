@@ -3,7 +3,6 @@ using PelneRex.Shared;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
-using PelneRex.Resonance.ClientFramework.ViewModels.Execution;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Process.ClientJobs;
@@ -56,7 +55,9 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 // skipped.
                 if (element.Values != null)
                 {
-                    foreach (var item in element.Values)
+                    System.Collections.IEnumerable items = element.Values is System.Collections.IEnumerable list && element.Values is not string
+                        ? list : new object[] { element.Values };
+                    foreach (var item in items)
                     {
                         if (item != null)
                         {

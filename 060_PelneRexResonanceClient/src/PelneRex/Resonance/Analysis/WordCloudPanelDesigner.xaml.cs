@@ -2,6 +2,7 @@ using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.Analyze;
 using PelneRex.Resonance.Analysis.WordCloud;
 using PelneRex.Resonance.ClientFramework;
+using PelneRex.Resonance.ClientFramework.Analysis;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.SelectionRules;

@@ -1,0 +1,140 @@
+using System;
+using System.Windows;
+using System.Windows.Input;
+using PelneRex.Resonance.ClientFramework;
+using PelneRex.Resonance.ClientFramework.Controls;
+using PelneRex.Resonance.ClientFramework.Execution;
+using PelneRex.Shared;
+
+namespace PelneRex.Resonance.Client
+{
+    /// <summary>
+    /// The handler's state and its ICommandHandler entry points: one instance for the application
+    /// (MainWindow takes <see cref="ThisInstance"/> and initialises it with itself as page host and
+    /// its session), Executed dispatching each handled command to its Control_ method, and the
+    /// closing of the tool windows the handler owns.
+    /// </summary>
+    public partial class ResonanceCommandHandler
+    {
+        private IClientPageHost _pageHost = null!;
+        private ClientSession _currentSession = null!;
+        private ClientJobsWindow? _clientJobsWindow;
+        private MetaDataEditorWindow? _metaDataEditorWindow;
+
+        /// <summary>The application's single command handler.</summary>
+        public static ResonanceCommandHandler ThisInstance { get; } = new ResonanceCommandHandler();
+
+        /// <summary>
+        /// The jobs window, built on first use and owned by the main window; rebuilt after
+        /// Control_HideClientJobs or OnApplicationClosed dropped it.
+        /// </summary>
+        private ClientJobsWindow ClientJobsWindow
+        {
+            get
+            {
+                if (_clientJobsWindow == null)
+                {
+                    _clientJobsWindow = new ClientJobsWindow(_currentSession) { Owner = Application.Current.MainWindow };
+                }
+
+                return _clientJobsWindow;
+            }
+        }
+
+        /// <summary>
+        /// The metadata / parameter editor window. A closed editor is not reused: it is dropped and
+        /// rebuilt (as DataflowDesignerPage does with its own editor).
+        /// </summary>
+        private MetaDataEditorWindow MetaDataEditorWindow
+        {
+            get
+            {
+                if (_metaDataEditorWindow != null && _metaDataEditorWindow.HasClosed)
+                {
+                    _metaDataEditorWindow.Close();
+                    _metaDataEditorWindow = null;
+                }
+
+                if (_metaDataEditorWindow == null)
+                {
+                    _metaDataEditorWindow = new MetaDataEditorWindow() { Owner = Application.Current.MainWindow };
+                }
+
+                return _metaDataEditorWindow;
+            }
+        }
+
+        /// <summary>Keeps the page host and session the handlers navigate and load with.</summary>
+        public void Initialise(IClientPageHost pageHost, ClientSession currentSession)
+        {
+            _pageHost = pageHost ?? throw new ArgumentNullException(nameof(pageHost));
+            _currentSession = currentSession ?? throw new ArgumentNullException(nameof(currentSession));
+        }
+
+        /// <summary>
+        /// Runs the handler of the command. Only commands that have a Control_ handler are handled;
+        /// any other command is left unhandled (e.Handled stays false) for another binding.
+        /// </summary>
+        public void Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            Action<ExecutedRoutedEventArgs>? handler = null;
+            var command = e.Command;
+            if (command == ResonanceCommands.OpenRealtimeHub) handler = this.Control_OpenRealtimeHub;
+            else if (command == ResonanceCommands.CreateAndLinkNewStorageItem) handler = this.Control_CreateAndLinkNewStorageItem;
+            else if (command == ResonanceCommands.CreateAndLinkPlaceholderStorageItem) handler = this.Control_CreateAndLinkPlaceholderStorageItem;
+            else if (command == ResonanceCommands.NavigateToRecentItem) handler = this.Control_NavigateToRecentItem;
+            else if (command == ResonanceCommands.ChooseFolder) handler = this.Control_ChooseFolder;
+            else if (command == ResonanceCommands.ChooseDatabaseItem) handler = this.Control_ChooseDatabaseItem;
+            else if (command == ResonanceCommands.ChooseAttribute) handler = this.Control_ChooseAttribute;
+            else if (command == ResonanceCommands.ShowClientJobs) handler = this.Control_ShowClientJobs;
+            else if (command == ResonanceCommands.HideClientJobs) handler = this.Control_HideClientJobs;
+            else if (command == ResonanceCommands.ShowMetadataEditor) handler = this.Control_ShowMetadataEditor;
+            else if (command == ResonanceCommands.ShowParameterEditor) handler = this.Control_ShowParameterEditor;
+            else if (command == ResonanceCommands.ShowAboutWindow) handler = this.Control_ShowAboutWindow;
+            else if (command == ResonanceCommands.ShowApplyLicenseWindow) handler = this.Control_ShowApplyLicenseWindow;
+            else if (command == ResonanceCommands.NavigateToPage) handler = this.Control_NavigateToPage;
+            else if (command == ResonanceCommands.NavigateToLocalItem) handler = this.Control_NavigateToLocalItem;
+            else if (command == ResonanceCommands.NavigateToUserProfilePage) handler = this.Control_NavigateToUserProfilePage;
+            else if (command == ResonanceCommands.LogServerTraceMessage) handler = this.Control_LogServerTraceMessage;
+
+            if (handler == null)
+            {
+                return;
+            }
+
+            e.Handled = true;
+            try
+            {
+                handler(e);
+            }
+            catch (Exception ex)
+            {
+                AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
+            }
+        }
+
+        /// <summary>
+        /// Closes the tool windows that belong to the open file (the metadata / parameter editor);
+        /// MainWindow calls this when the shown page changes or closes.
+        /// </summary>
+        public void CloseOpenFileToolWindows()
+        {
+            if (_metaDataEditorWindow != null)
+            {
+                _metaDataEditorWindow.Close();
+                _metaDataEditorWindow = null;
+            }
+        }
+
+        /// <summary>Closes every window the handler owns when the application closes.</summary>
+        public void OnApplicationClosed()
+        {
+            this.CloseOpenFileToolWindows();
+            if (_clientJobsWindow != null)
+            {
+                _clientJobsWindow.Close();
+                _clientJobsWindow = null;
+            }
+        }
+    }
+}
