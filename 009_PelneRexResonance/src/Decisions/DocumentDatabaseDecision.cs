@@ -42,6 +42,10 @@ namespace PelneRex.Resonance.Decisions
         [SerializorProperty("objP")]
         public string ObjectPathName { get; set; } = string.Empty;
 
+        /// <summary>Whether the decision's waterfall counts are run (the waterfall window opens only then).</summary>
+        [SerializorProperty("wfCnt")]
+        public bool IsWaterfallCountEnabled { get; set; }
+
         public Guid? DatabaseID => _documentDefinition?.DatabaseID;
 
         public Guid? DatabaseCollectionID => _documentDefinition?.ID;

@@ -67,6 +67,12 @@ namespace PelneRex.Resonance.SelectionRules
         Criterion,
         BasicRule,
         /// <summary>A primary criterion with a linked child criterion (shown as a criteria list).</summary>
-        PrimaryWithLinkedChild
+        PrimaryWithLinkedChild,
+        /// <summary>A link to another table (not configured as a criterion).</summary>
+        Link,
+        /// <summary>A free SQL query (not configured as a criterion).</summary>
+        FreeQuery,
+        /// <summary>A nested rule (not configured as a criterion).</summary>
+        Rule
     }
 }

@@ -11,4 +11,6 @@ public enum ePersistanceState
     Edited,
     Unloaded,
     Readonly,
+    /// <summary>An object that is saved every time, whatever its edits (it has no stored versions to open).</summary>
+    AlwaysSave,
 }

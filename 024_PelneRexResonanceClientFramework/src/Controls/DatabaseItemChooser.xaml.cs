@@ -60,7 +60,9 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         {
             Table,
             ColumnFromSingleTable,
-            Column
+            Column,
+            /// <summary>A column chosen for an object that states its own requirements.</summary>
+            SerializorWithRequirements
         }
 
         /// <summary>
