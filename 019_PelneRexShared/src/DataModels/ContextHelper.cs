@@ -5,6 +5,9 @@ using PelneRex.Shared.DataModels.ClientAudit;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.DataModels.Logging;
 using PelneRex.Shared.DataModels.Reporting;
+using PelneRex.Shared.Configuration;
+using PelneRex.Shared.Configuration.Core;
+using global::Microsoft.EntityFrameworkCore.Infrastructure;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,16 +20,40 @@ namespace PelneRex.Shared.DataModels
     /// <summary>
     /// Creates the EF contexts over the cluster (Pulse), operational, audit, logging and reporting
     /// databases, each with its OpsDatabaseContextHelper, and runs raw commands and stored
-    /// procedures through them. Values always travel as parameters.
+    /// procedures through them. Values always travel as parameters. The databases are PostgreSQL
+    /// when the connection string carries the "PostgreSQL:" prefix or the operational database type
+    /// (NORTALIA:OperationalDatabaseType, see AppSettingsConfig) is a PostgreSQL one, else SQL Server.
     /// </summary>
     [Localizable(false)]
     public static class ContextHelper
     {
         /// <summary>
+        /// The system databases keep SQL Server's datetime semantics: their timestamp columns take
+        /// UTC and local values alike, as the code writes both. Set as the library loads, before
+        /// Npgsql reads it.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void UseUnzonedTimestamps()
+        {
+            AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
+        }
+
+        /// <summary>
         /// The SQL helper for the given connection string.
         /// </summary>
         public static IOpsDatabaseContextHelper GetContextHelper(string connectionString)
         {
+            var databaseType = connectionString?.StartsWith("PostgreSQL:", StringComparison.InvariantCultureIgnoreCase) == true
+                ? OperationalDatabaseTypes.PostgreSQL
+                : AppSettingsConfig.OperationalDatabaseType;
+            if (databaseType.IsPostgres())
+            {
+                return new OpsDatabaseContextHelperPostgreSQL
+                {
+                    ConnectionString = NpgsqlConnectionStringDefaults.Apply(connectionString.RemoveLegacyConnectionStringPrefix()),
+                    UseWorkloadIdentity = databaseType.UsesWorkloadIdentity()
+                };
+            }
             return new OpsDatabaseContextHelperSQLServer { ConnectionString = connectionString };
         }
 
@@ -45,8 +72,9 @@ namespace PelneRex.Shared.DataModels
         /// </summary>
         public static PulseContext GetPulseContext(string connectionString, bool disableRetryOnFailure = false, int? commandTimeout = null)
         {
-            var context = new PulseContext(BuildOptions<PulseContext>(connectionString, disableRetryOnFailure, commandTimeout));
-            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            var helper = GetContextHelper(connectionString);
+            var context = new PulseContext(BuildOptions<PulseContext>(helper, disableRetryOnFailure, commandTimeout));
+            context.OpsDatabaseContextHelper = helper;
             return context;
         }
 
@@ -55,8 +83,9 @@ namespace PelneRex.Shared.DataModels
         /// </summary>
         public static PulseContextSpecialized GetSpecializedPulseContext(string connectionString)
         {
-            var context = new PulseContextSpecialized(BuildOptions<PulseContextSpecialized>(connectionString, false, null));
-            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            var helper = GetContextHelper(connectionString);
+            var context = new PulseContextSpecialized(BuildOptions<PulseContextSpecialized>(helper, false, null));
+            context.OpsDatabaseContextHelper = helper;
             return context;
         }
 
@@ -66,8 +95,9 @@ namespace PelneRex.Shared.DataModels
         /// </summary>
         public static ClientOpsContext GetClientOpsContext(string connectionString, bool disableRetryOnFailure = false, bool readUncommitted = false)
         {
-            var context = new ClientOpsContext(BuildOptions<ClientOpsContext>(connectionString, disableRetryOnFailure, null));
-            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            var helper = GetContextHelper(connectionString);
+            var context = new ClientOpsContext(BuildOptions<ClientOpsContext>(helper, disableRetryOnFailure, null));
+            context.OpsDatabaseContextHelper = helper;
             if (readUncommitted)
             {
                 context.SetIsolationLevelReadCommitted();
@@ -80,8 +110,9 @@ namespace PelneRex.Shared.DataModels
         /// </summary>
         public static ClientAuditContext GetClientAuditContext(this string connectionString, bool disableRetryOnFailure = false)
         {
-            var context = new ClientAuditContext(BuildOptions<ClientAuditContext>(connectionString, disableRetryOnFailure, null));
-            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            var helper = GetContextHelper(connectionString);
+            var context = new ClientAuditContext(BuildOptions<ClientAuditContext>(helper, disableRetryOnFailure, null));
+            context.OpsDatabaseContextHelper = helper;
             return context;
         }
 
@@ -90,8 +121,9 @@ namespace PelneRex.Shared.DataModels
         /// </summary>
         public static LoggingContext GetLoggingContext(string connectionString)
         {
-            var context = new LoggingContext(BuildOptions<LoggingContext>(connectionString, false, null));
-            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            var helper = GetContextHelper(connectionString);
+            var context = new LoggingContext(BuildOptions<LoggingContext>(helper, false, null));
+            context.OpsDatabaseContextHelper = helper;
             return context;
         }
 
@@ -100,16 +132,41 @@ namespace PelneRex.Shared.DataModels
         /// </summary>
         public static ClientReportingContext GetClientReportingContext(string connectionString)
         {
-            var context = new ClientReportingContext(BuildOptions<ClientReportingContext>(connectionString, false, null));
-            context.OpsDatabaseContextHelper = GetContextHelper(connectionString);
+            var helper = GetContextHelper(connectionString);
+            var context = new ClientReportingContext(BuildOptions<ClientReportingContext>(helper, false, null));
+            context.OpsDatabaseContextHelper = helper;
             return context;
         }
 
-        private static DbContextOptions<TContext> BuildOptions<TContext>(string connectionString, bool disableRetryOnFailure, int? commandTimeout)
+        private static DbContextOptions<TContext> BuildOptions<TContext>(IOpsDatabaseContextHelper helper, bool disableRetryOnFailure, int? commandTimeout)
             where TContext : DbContext
         {
             var builder = new DbContextOptionsBuilder<TContext>();
-            builder.UseSqlServer(connectionString, sql =>
+            if (helper is OpsDatabaseContextHelperPostgreSQL postgres)
+            {
+                Action<global::Npgsql.EntityFrameworkCore.PostgreSQL.Infrastructure.NpgsqlDbContextOptionsBuilder> npgsql = pg =>
+                {
+                    if (!disableRetryOnFailure)
+                    {
+                        pg.EnableRetryOnFailure();
+                    }
+                    if (commandTimeout.HasValue)
+                    {
+                        pg.CommandTimeout(commandTimeout.Value);
+                    }
+                };
+                if (postgres.UseWorkloadIdentity)
+                {
+                    builder.UseNpgsql((global::System.Data.Common.DbConnection)postgres.GetConnection(), true, npgsql);
+                }
+                else
+                {
+                    builder.UseNpgsql(postgres.ConnectionString, npgsql);
+                }
+                builder.ReplaceService<IModelCustomizer, PostgreSQLModelCustomizer>();
+                return builder.Options;
+            }
+            builder.UseSqlServer(helper.ConnectionString, sql =>
             {
                 if (!disableRetryOnFailure)
                 {

@@ -1,9 +1,6 @@
-using System.Collections.Concurrent;
 using System.Data;
 using System.Text;
 using System.Text.RegularExpressions;
-using Azure.Core;
-using Azure.Identity;
 using Npgsql;
 
 namespace PelneRex.Shared.DataModels
@@ -11,15 +8,24 @@ namespace PelneRex.Shared.DataModels
     /// <summary>
     /// The PostgreSQL statements and connections of an operational database (the counterpart of
     /// OpsDatabaseContextHelperSQLServer). With UseWorkloadIdentity the connection signs in with
-    /// the machine's Azure identity (an access token as the password) instead of a stored password.
+    /// the machine's Cloud SQL workload identity (CloudSqlAuthHelper) instead of a stored password.
     /// </summary>
     public class OpsDatabaseContextHelperPostgreSQL : IOpsDatabaseContextHelper
     {
-        private const string AzureDatabaseTokenScope = "https://ossrdbms-aad.database.windows.net/.default";
-
-        private static readonly ConcurrentDictionary<string, NpgsqlDataSource> IdentityDataSources = new ConcurrentDictionary<string, NpgsqlDataSource>();
-
         public string ConnectionString { get; set; }
+
+        /// <summary>
+        /// The values of the file search conditions this helper built (GetFileMetaSearchString,
+        /// GetFileMetaAllAttributeSearchString), in the order of their {0}, {1}, ... placeholders;
+        /// the query that runs the conditions takes them (see StorageDataContext) and clears them.
+        /// </summary>
+        public List<object> SearchParameters { get; } = new List<object>();
+
+        private string AddSearchParameter(object value)
+        {
+            SearchParameters.Add(value);
+            return "{" + (SearchParameters.Count - 1) + "}";
+        }
 
         /// <summary>
         /// Whether the connection signs in with the machine's Azure (workload) identity.
@@ -38,24 +44,9 @@ namespace PelneRex.Shared.DataModels
 
         public IDbConnection GetConnection()
         {
-            if (!UseWorkloadIdentity)
-            {
-                return new NpgsqlConnection(ConnectionString);
-            }
-
-            // One data source per connection string, so the token is fetched once and refreshed
-            // before it runs out rather than on every connection.
-            var dataSource = IdentityDataSources.GetOrAdd(ConnectionString, connectionString =>
-            {
-                var credential = new DefaultAzureCredential();
-                var builder = new NpgsqlDataSourceBuilder(connectionString);
-                builder.UsePeriodicPasswordProvider(
-                    async (_, cancellationToken) => (await credential.GetTokenAsync(new TokenRequestContext(new[] { AzureDatabaseTokenScope }), cancellationToken).ConfigureAwait(false)).Token,
-                    TimeSpan.FromMinutes(45),
-                    TimeSpan.FromSeconds(10));
-                return builder.Build();
-            });
-            return dataSource.CreateConnection();
+            return UseWorkloadIdentity
+                ? CloudSqlAuthHelper.GetOrCreateDataSource(ConnectionString).CreateConnection()
+                : new NpgsqlConnection(ConnectionString);
         }
 
         public IDbCommand GetCommand(IDbConnection connection, string commandSQL)
@@ -79,11 +70,14 @@ namespace PelneRex.Shared.DataModels
         }
 
         /// <summary>
-        /// A call of a database function returning rows, e.g. SELECT * FROM "dbo"."proc"(@p1, @p2).
+        /// A call of a database function with its arguments by name: the "@a = @a, @b = @b" of
+        /// ContextHelper becomes SELECT * FROM proc(a => @a, b => @b). The name stays unquoted, as
+        /// the functions are created (stored in lower case).
         /// </summary>
         public string GetStoreProcedureQuery(string procedureName, string paramString)
         {
-            return "SELECT * FROM \"dbo\".\"" + procedureName + "\"(" + paramString + ")";
+            var arguments = Regex.Replace(paramString ?? string.Empty, @"@(\w+)\s*=\s*@(\w+)", "$1 => @$2");
+            return "SELECT * FROM " + procedureName + "(" + arguments + ")";
         }
 
         public void AddInputParameter(IDbCommand cmd, string key, object value)
@@ -173,15 +167,16 @@ namespace PelneRex.Shared.DataModels
             return converted;
         }
 
+        /// <summary>
+        /// Whether a node's element or attribute holds the value: the value (a parameter, or else
+        /// nonParameterValue as a literal) is compared with the texts the path selects, so it never
+        /// becomes part of the XPath.
+        /// </summary>
         public string GetXPathExistsFunction(string xmlFieldName, string nodeName, string elementName, string value, bool isExists, bool isParameter, string nonParameterValue)
         {
-            // The value is joined into the path as a quoted string literal; a parameter is
-            // concatenated so it stays a parameter.
-            var path = isParameter
-                ? $"'//{nodeName}[{elementName} = \"' || {value} || '\"]'"
-                : $"'//{nodeName}[{elementName} = \"{value?.Replace("'", "''")}\"]'";
-
-            return $"xpath_exists({path}, \"{xmlFieldName}\"::xml) = {(isExists ? "true" : "false")}";
+            var path = elementName.StartsWith("@") ? $"//{nodeName}/{elementName}" : $"//{nodeName}/{elementName}/text()";
+            var compared = isParameter ? value : "'" + nonParameterValue?.Replace("'", "''") + "'";
+            return $"({compared} = ANY (CAST(xpath('{path}', \"{xmlFieldName}\"::xml) AS text[]))) = {(isExists ? "true" : "false")}";
         }
 
         public string GetSQLStringContains(string fieldName, string value)
@@ -237,17 +232,15 @@ namespace PelneRex.Shared.DataModels
                     builder.Append(" AND ");
                 }
 
-                var val = criteria.Value.ToString();
+                object val = criteria.Value.ToString();
                 var dataType = "varchar(100)";
                 switch (criteria.Field.FieldDataType)
                 {
                     case FieldDataType.Guid:
                         dataType = "uuid";
-                        val = "'" + val?.Replace("'", "''") + "'";
                         break;
                     case FieldDataType.Decimal:
                         dataType = "real";
-                        val = "'" + val?.Replace("'", "''") + "'";
                         break;
                     case FieldDataType.DateTime:
                         dataType = "date";
@@ -259,20 +252,25 @@ namespace PelneRex.Shared.DataModels
                         {
                             val = !criteria.Field.PerformUTCDataConversion ? dateTime.ToString("yyyy-MM-dd") : dateTime.ToUniversalTime().ToString("yyyy-MM-dd");
                         }
-                        val = "'" + val?.Replace("'", "''") + "'";
                         break;
                     case FieldDataType.String:
-                        val = string.Format(criteria.Operator == ExpressionOperator.Contains ? "'%{0}%'" : "'{0}'", val?.Replace("'", "''"));
+                        if (criteria.Operator == ExpressionOperator.Contains)
+                        {
+                            val = "%" + val + "%";
+                        }
                         break;
                     case FieldDataType.Integer:
                         dataType = "integer";
-                        val = "'" + val?.Replace("'", "''") + "'";
                         break;
                     case FieldDataType.Boolean:
                         dataType = "boolean";
-                        val = criteria.Value is bool boolVal ? (boolVal ? "true" : "false") : "'" + val?.Replace("'", "''") + "'";
+                        if (criteria.Value is bool boolVal)
+                        {
+                            val = boolVal ? "true" : "false";
+                        }
                         break;
                 }
+                var parameter = $"CAST({AddSearchParameter(val)} AS {dataType})";
 
                 var searchString = "=";
                 switch (criteria.Operator)
@@ -298,8 +296,8 @@ namespace PelneRex.Shared.DataModels
                         break;
                 }
 
-                var attribute = $"((xpath('/fileMeta/@{criteria.Field.FieldName?.Replace(" ", string.Empty)}', f.\"FileMeta\"::xml))[1]::text)::{dataType}";
-                builder.Append($"{attribute}{searchString}{val}");
+                var attribute = $"((xpath('/fileMeta/@{criteria.Field.FieldName?.Replace(" ", string.Empty).Replace("'", "''")}', f.\"FileMeta\"::xml))[1]::text)::{dataType}";
+                builder.Append($"{attribute}{searchString}{parameter}");
                 if (criteria.Operator == ExpressionOperator.NotEqualTo)
                 {
                     builder.Append($" OR {attribute} IS NULL)");
@@ -314,7 +312,7 @@ namespace PelneRex.Shared.DataModels
 
         public string GetFileMetaAllAttributeSearchString(string searchString)
         {
-            return "EXISTS (SELECT 1 FROM \"op_Files\" fM CROSS JOIN LATERAL unnest(xpath('/fileMeta/@*', fM.\"FileMeta\"::xml)) AS t(c) WHERE f.\"ID\" = fM.\"ID\" AND fM.\"IsLatest\" = true AND fM.\"IsDeleted\" = false AND STRPOS(t.c::text, '" + searchString?.Replace("'", "''") + "') > 0)";
+            return "EXISTS (SELECT 1 FROM \"op_Files\" fM CROSS JOIN LATERAL unnest(xpath('/fileMeta/@*', fM.\"FileMeta\"::xml)) AS t(c) WHERE f.\"ID\" = fM.\"ID\" AND fM.\"IsLatest\" = true AND fM.\"IsDeleted\" = false AND STRPOS(t.c::text, " + AddSearchParameter(searchString ?? string.Empty) + ") > 0)";
         }
 
         public string GetHousekeepingBatchDeleteQuery(string tableName, string keyName, string dateFieldName, string paramName, int limit)

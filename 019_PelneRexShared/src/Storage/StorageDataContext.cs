@@ -1246,9 +1246,13 @@ namespace PelneRex.Shared.Storage
         /// </summary>
         private IQueryable<Guid> FilteredFileIDs(string organizationNodeSearch, string tagFilter)
         {
+            // The values in the filter travel as the helper's search parameters, where it has any.
+            var searchParameters = (_context.OpsDatabaseContextHelper as OpsDatabaseContextHelperPostgreSQL)?.SearchParameters;
+            var values = searchParameters?.ToArray() ?? Array.Empty<object>();
+            searchParameters?.Clear();
             IQueryable<File> files = string.IsNullOrWhiteSpace(tagFilter)
                 ? _context.Files.AsNoTracking()
-                : _context.Files.FromSqlRaw("SELECT f.* FROM op_Files f WHERE " + tagFilter).AsNoTracking();
+                : _context.Files.FromSqlRaw("SELECT f.* FROM " + (_context.OpsDatabaseContextHelper?.WrapDatabaseObject("op_Files") ?? "op_Files") + " f WHERE " + tagFilter, values).AsNoTracking();
             files = files.Where(f => f.IsLatest && !f.IsDeleted);
             if (!string.IsNullOrWhiteSpace(organizationNodeSearch))
             {

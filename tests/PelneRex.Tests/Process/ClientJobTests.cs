@@ -1,28 +1,21 @@
-using Microsoft.Data.Sqlite;
-using Microsoft.EntityFrameworkCore;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs.Administration;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
+using PelneRex.Tests.Shared;
 using Xunit;
 
 namespace PelneRex.Tests.Process;
 
 public sealed class ClientJobTests : IDisposable
 {
-    private readonly SqliteConnection _connection = new("DataSource=:memory:;Foreign Keys=False");
+    private readonly TestDatabase _database = new();
 
-    public ClientJobTests()
-    {
-        _connection.Open();
-        using var context = NewContext();
-        context.Database.ExecuteSqlRaw(context.Database.GenerateCreateScript().Replace("(max)", string.Empty));
-    }
+    private ClientOpsContext NewContext() => ContextHelper.GetClientOpsContext(_database.ConnectionString);
 
-    private ClientOpsContext NewContext() => new(new DbContextOptionsBuilder<ClientOpsContext>().UseSqlite(_connection).Options);
-
-    public void Dispose() => _connection.Dispose();
+    public void Dispose() => _database.Dispose();
 
     [Fact]
     public void Submitted_job_is_loaded_from_its_record_run_and_its_results_read_back()

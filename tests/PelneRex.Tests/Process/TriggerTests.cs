@@ -1,29 +1,22 @@
-using Microsoft.Data.Sqlite;
-using Microsoft.EntityFrameworkCore;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Resonance.Process.WorkflowInteraction;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
+using PelneRex.Tests.Shared;
 using Xunit;
 
 namespace PelneRex.Tests.Process;
 
 public sealed class TriggerTests : IDisposable
 {
-    private readonly SqliteConnection _connection = new("DataSource=:memory:;Foreign Keys=False");
+    private readonly TestDatabase _database = new();
     private readonly Guid _interactionID = Guid.NewGuid();
 
-    public TriggerTests()
-    {
-        _connection.Open();
-        using var context = NewContext();
-        context.Database.ExecuteSqlRaw(context.Database.GenerateCreateScript().Replace("(max)", string.Empty));
-    }
+    private ClientOpsContext NewContext() => ContextHelper.GetClientOpsContext(_database.ConnectionString);
 
-    private ClientOpsContext NewContext() => new(new DbContextOptionsBuilder<ClientOpsContext>().UseSqlite(_connection).Options);
-
-    public void Dispose() => _connection.Dispose();
+    public void Dispose() => _database.Dispose();
 
     /// <summary>A workflow of one delay, started by a one-off schedule.</summary>
     private WorkflowAssociation Association(DateTime dueUtc)

@@ -1,5 +1,4 @@
-using Microsoft.Data.Sqlite;
-using Microsoft.EntityFrameworkCore;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.RealtimeProfile;
 using PelneRex.Shared.Storage;
@@ -9,21 +8,11 @@ namespace PelneRex.Tests.Shared;
 
 public sealed class FileStoreTests : IDisposable
 {
-    // The ops database's schema comes from its own scripts, not from the EF model, whose navigation-only relationships
-    // (such as a file's attribute values) are not enforced there either.
-    private readonly SqliteConnection _connection = new("DataSource=:memory:;Foreign Keys=False");
+    private readonly TestDatabase _database = new();
 
-    public FileStoreTests()
-    {
-        _connection.Open();
-        // The model's column types are SQL Server's; SQLite takes them by affinity except for "(max)" lengths.
-        using var context = NewContext();
-        context.Database.ExecuteSqlRaw(context.Database.GenerateCreateScript().Replace("(max)", string.Empty));
-    }
+    private ClientOpsContext NewContext() => ContextHelper.GetClientOpsContext(_database.ConnectionString);
 
-    private ClientOpsContext NewContext() => new(new DbContextOptionsBuilder<ClientOpsContext>().UseSqlite(_connection).Options);
-
-    public void Dispose() => _connection.Dispose();
+    public void Dispose() => _database.Dispose();
 
     [Fact]
     public void Stored_object_and_attachment_read_back_from_a_fresh_context()

@@ -1,0 +1,18 @@
+-- The procedures the operational code runs through ContextHelper.ExecuteStoreProcedureVoid, as functions (named unquoted, so stored in lower case, as the install aid looks them up) whose
+-- arguments are named as the callers name them (InteractionWorkflowDataContext).
+
+-- Removes the completed runs of a workflow association that has a later run, with their data workflows.
+CREATE OR REPLACE FUNCTION op_HousekeepCompletedRecurringWorkflows() RETURNS void LANGUAGE sql AS $$
+DELETE FROM "op_DataWorkflows" d USING "op_InteractionWorkflows" w
+WHERE d."WorkflowAssociationInstanceID" = w."WorkflowAssociationInstanceID" AND w."Status" = 'Completed'
+  AND EXISTS (SELECT 1 FROM "op_InteractionWorkflows" n WHERE n."WorkflowAssociationID" = w."WorkflowAssociationID" AND n."WorkflowAssociationInstanceID" > w."WorkflowAssociationInstanceID");
+DELETE FROM "op_InteractionWorkflows" w
+WHERE w."Status" = 'Completed'
+  AND EXISTS (SELECT 1 FROM "op_InteractionWorkflows" n WHERE n."WorkflowAssociationID" = w."WorkflowAssociationID" AND n."WorkflowAssociationInstanceID" > w."WorkflowAssociationInstanceID");
+$$;
+
+-- Stamps the time of the last event on the run of a workflow instance.
+CREATE OR REPLACE FUNCTION op_InteractionWorkflows_UpdateLastEventTimestamp(workflowinstanceid uuid, workflowassociationid uuid, lasteventtimestamp timestamp) RETURNS void LANGUAGE sql AS $$
+UPDATE "op_InteractionWorkflows" SET "LastEventTimestamp" = lasteventtimestamp
+WHERE "WorkflowInstanceID" = workflowinstanceid AND "WorkflowAssociationID" = workflowassociationid;
+$$;
