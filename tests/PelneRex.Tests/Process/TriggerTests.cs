@@ -4,6 +4,7 @@ using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Tests.Shared;
 using Xunit;
 
@@ -75,5 +76,31 @@ public sealed class TriggerTests : IDisposable
         Assert.Equal(1, dueFired);
         Assert.Null(due.LastFired);
         Assert.False(due.HasExpired);
+    }
+
+    [Fact]
+    public void Trigger_service_housekeeping_removes_long_inactive_triggers_and_keeps_active_ones()
+    {
+        using var cluster = new TestDatabase("Pulse");
+        op_InteractionTrigger Stored(bool active, DateTime lastEvent) => new()
+        {
+            TriggerID = Guid.NewGuid(), WorkflowAssociationID = Guid.NewGuid(), InteractionID = _interactionID, IsActive = active, IsInitialized = true,
+            TriggerType = "Scheduled", LastEvent = lastEvent, NextScheduleCheck = DateTime.UtcNow.AddDays(1)
+        };
+        var stale = Stored(false, DateTime.UtcNow.AddDays(-60));
+        var recent = Stored(false, DateTime.UtcNow.AddDays(-5));
+        var active = Stored(true, DateTime.UtcNow.AddDays(-60));
+        using (var context = ContextHelper.GetPulseContext(cluster.ConnectionString))
+        {
+            context.InteractionTriggers.AddRange(stale, recent, active);
+            context.SaveChanges();
+        }
+
+        Assert.Empty(TriggerPersistence.GetTriggersToFire(cluster.ConnectionString, 30, true));
+
+        using (var context = ContextHelper.GetPulseContext(cluster.ConnectionString))
+        {
+            Assert.Equal(new[] { recent.TriggerID, active.TriggerID }.OrderBy(id => id), context.InteractionTriggers.Select(t => t.TriggerID).AsEnumerable().OrderBy(id => id));
+        }
     }
 }
