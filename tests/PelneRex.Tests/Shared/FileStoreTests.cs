@@ -2,6 +2,8 @@ using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.RealtimeProfile;
 using PelneRex.Shared.Storage;
+using System.Xml.Linq;
+using PelneRex.Shared;
 using Xunit;
 
 namespace PelneRex.Tests.Shared;
@@ -36,5 +38,33 @@ public sealed class FileStoreTests : IDisposable
             Assert.Equal(new byte[] { 1, 2, 3 }, store.RetreiveFileAttachment(fileID));
             Assert.Equal("Weather", ((PluginsProfile)store.GetSerializationObject(fileID)).PluginName);
         }
+    }
+
+    /// <summary>The program's callers hand in the data dictionary's fields; none is known here, so meta fields are text.</summary>
+    private sealed class NoKnownFields : IMetadataLoader
+    {
+        public SearchField? GetSearchField(string elementName) => null;
+    }
+
+    [Fact]
+    public void Tag_and_meta_search_find_the_files_whose_meta_attributes_match_a_value_with_a_quote()
+    {
+        using var context = NewContext();
+        var store = new StorageDataContext(context);
+        store.CreateFolder(new FolderStorageItem { Name = "Root" }, "jane", out var folder);
+        FileStorageItem Save(string name, string region)
+        {
+            var item = new FileStorageItem(new PluginsProfile { PluginName = name }) { Name = name, FileMeta = new XElement("fileMeta", new XAttribute("Region", region)) };
+            return store.SaveNewFile(item, "jane", folder.ID);
+        }
+        var north = Save("North", "O'Neil");
+        Save("South", "South");
+
+        string[] Found(string search) => FileSearchHelper.PerformSearch(store, new SearchRequest { SearchString = search }, 20, null, new NoKnownFields())
+            .Results.Select(r => r.Name).ToArray();
+
+        Assert.Equal(new[] { north.Name }, Found("tagname:O'Neil"));
+        Assert.Equal(new[] { north.Name }, Found("meta:Region=O'Neil"));
+        Assert.Empty(Found("tagname:West"));
     }
 }
