@@ -1,29 +1,20 @@
-using Microsoft.Data.Sqlite;
-using Microsoft.EntityFrameworkCore;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.RealtimeProfile;
 using PelneRex.Shared.Storage;
+using System.Xml.Linq;
+using PelneRex.Shared;
 using Xunit;
 
 namespace PelneRex.Tests.Shared;
 
 public sealed class FileStoreTests : IDisposable
 {
-    // The ops database's schema comes from its own scripts, not from the EF model, whose navigation-only relationships
-    // (such as a file's attribute values) are not enforced there either.
-    private readonly SqliteConnection _connection = new("DataSource=:memory:;Foreign Keys=False");
+    private readonly TestDatabase _database = new();
 
-    public FileStoreTests()
-    {
-        _connection.Open();
-        // The model's column types are SQL Server's; SQLite takes them by affinity except for "(max)" lengths.
-        using var context = NewContext();
-        context.Database.ExecuteSqlRaw(context.Database.GenerateCreateScript().Replace("(max)", string.Empty));
-    }
+    private ClientOpsContext NewContext() => ContextHelper.GetClientOpsContext(_database.ConnectionString);
 
-    private ClientOpsContext NewContext() => new(new DbContextOptionsBuilder<ClientOpsContext>().UseSqlite(_connection).Options);
-
-    public void Dispose() => _connection.Dispose();
+    public void Dispose() => _database.Dispose();
 
     [Fact]
     public void Stored_object_and_attachment_read_back_from_a_fresh_context()
@@ -47,5 +38,33 @@ public sealed class FileStoreTests : IDisposable
             Assert.Equal(new byte[] { 1, 2, 3 }, store.RetreiveFileAttachment(fileID));
             Assert.Equal("Weather", ((PluginsProfile)store.GetSerializationObject(fileID)).PluginName);
         }
+    }
+
+    /// <summary>The program's callers hand in the data dictionary's fields; none is known here, so meta fields are text.</summary>
+    private sealed class NoKnownFields : IMetadataLoader
+    {
+        public SearchField? GetSearchField(string elementName) => null;
+    }
+
+    [Fact]
+    public void Tag_and_meta_search_find_the_files_whose_meta_attributes_match_a_value_with_a_quote()
+    {
+        using var context = NewContext();
+        var store = new StorageDataContext(context);
+        store.CreateFolder(new FolderStorageItem { Name = "Root" }, "jane", out var folder);
+        FileStorageItem Save(string name, string region)
+        {
+            var item = new FileStorageItem(new PluginsProfile { PluginName = name }) { Name = name, FileMeta = new XElement("fileMeta", new XAttribute("Region", region)) };
+            return store.SaveNewFile(item, "jane", folder.ID);
+        }
+        var north = Save("North", "O'Neil");
+        Save("South", "South");
+
+        string[] Found(string search) => FileSearchHelper.PerformSearch(store, new SearchRequest { SearchString = search }, 20, null, new NoKnownFields())
+            .Results.Select(r => r.Name).ToArray();
+
+        Assert.Equal(new[] { north.Name }, Found("tagname:O'Neil"));
+        Assert.Equal(new[] { north.Name }, Found("meta:Region=O'Neil"));
+        Assert.Empty(Found("tagname:West"));
     }
 }
