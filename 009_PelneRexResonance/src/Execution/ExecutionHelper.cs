@@ -97,6 +97,22 @@ namespace PelneRex.Resonance.Execution
         }
 
         /// <summary>
+        /// Adds a schedule for a command of an active plan (one whose parent commands have completed, or
+        /// the plan's final command), queued to run now (or at its start date) with the given initial state.
+        /// </summary>
+        public static Guid AddPlanSchedule(string clientAccess, Guid clientID, Guid planInstanceID, int? workflowAssociationInstanceID,
+            ICommandObject command, ISerializor initialState)
+        {
+            using (var context = ContextHelper.GetPulseContext(clientAccess))
+            {
+                var schedule = CreateSchedule(clientID, command, planInstanceID, workflowAssociationInstanceID, initialState);
+                context.NortaliaExecutionSchedule.Add(schedule);
+                context.SaveChanges();
+                return schedule.ExecutionId;
+            }
+        }
+
+        /// <summary>
         /// Activates a plan: stores the plan run (plan XML, the custom state it was activated with, the
         /// interaction it belongs to) and queues a schedule for each of its initial commands, each with the
         /// initial state the command takes from the custom state. Returns the plan's state.
