@@ -1,0 +1,101 @@
+using System.Xml.Linq;
+using PelneRex.Resonance.ClientJobs;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.Interactions;
+using PelneRex.Resonance.Process.Dataflow;
+using PelneRex.Resonance.Process.Helpers;
+using PelneRex.Resonance.Process.Interactions;
+using PelneRex.Shared;
+using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.Serialization;
+
+namespace PelneRex.Server;
+
+/// <summary>
+/// The typed commands that stand in for the requests of the API host (not in this program) that
+/// give these services their work. Each calls the program's own entry:
+///   activate &lt;client id&gt; &lt;workflow association .xml&gt; [interaction name]
+///   submit &lt;client id&gt; &lt;client job definition .xml&gt;
+///   dataflow &lt;client id&gt; &lt;data flow template .xml&gt;
+///   exit
+/// </summary>
+public sealed class ServerCommands
+{
+    private readonly ServerHost _host;
+    private readonly TextWriter _output;
+
+    public ServerCommands(ServerHost host, TextWriter output)
+    {
+        _host = host;
+        _output = output;
+    }
+
+    public const string Usage = "commands: activate <client id> <association.xml> [interaction name] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | exit";
+
+    /// <summary>
+    /// Runs one typed line; false when it was exit.
+    /// </summary>
+    public bool Run(string line)
+    {
+        var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+        if (words.Length == 0)
+        {
+            return true;
+        }
+        if (words[0] == "exit")
+        {
+            return false;
+        }
+        try
+        {
+            if (words.Length < 3 || !Guid.TryParse(words[1], out var clientID))
+            {
+                _output.WriteLine(Usage);
+                return true;
+            }
+            var xml = XElement.Load(words[2]);
+            switch (words[0])
+            {
+                case "activate":
+                    var association = Deserializor.Deserialize<WorkflowAssociation>(xml);
+                    var name = words.Length > 3 ? string.Join(' ', words.Skip(3)) : association.Name;
+                    var info = Context(clientID).ActivateWorkflowAssociation(ClientAccessHelper.GetConnectionStrings(clientID, AppSettingsConfig.OperationalDatabase),
+                        new WorkflowActivationArguments(Guid.NewGuid(), name, association, "Interaction"));
+                    _output.WriteLine($"workflow run {info?.WorkflowAssociationInstanceID}: {info?.Status}");
+                    break;
+                case "submit":
+                    var summary = Context(clientID).SubmitClientJob(new ClientJobSubmitRequest { ObjectID = Guid.NewGuid(), JobDefinitionSurrogate = xml });
+                    _output.WriteLine($"client job {summary.JobID}: {summary.Status}");
+                    break;
+                case "dataflow":
+                    var template = (DataflowTemplate)Deserializor.Deserialize(xml);
+                    var connectionDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientID, null, false,
+                        new DatabaseConnectionContext { ExecutionName = "Data flow", ClientID = clientID });
+                    var manager = new Resonance.Process.ProcessManager.ProcessManager(connectionDetails, connectionDetails.ConnectionStrings.GetFileOutputWriter())
+                    {
+                        CommandInvoker = _host.CommandInvoker
+                    };
+                    var instanceID = manager.AddProcessInstance(template.GetInstance());
+                    manager.TriggerProcessInstance(instanceID);
+                    _output.WriteLine($"data flow {template.Name}: {manager.GetProcessInstance(instanceID).CurrentState}");
+                    break;
+                default:
+                    _output.WriteLine(Usage);
+                    break;
+            }
+        }
+        catch (Exception ex)
+        {
+            _output.WriteLine("error: " + ex.Message);
+        }
+        return true;
+    }
+
+    private static APIContext Context(Guid clientID) => new APIContext
+    {
+        ClientID = clientID,
+        ClusterConnectionString = AppSettingsConfig.OperationalDatabase,
+        UserName = Environment.UserName
+    };
+}
