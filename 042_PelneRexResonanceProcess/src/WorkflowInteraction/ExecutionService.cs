@@ -434,7 +434,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             if (status == ExecutionStatus.Completed.ToString())
             {
                 _serviceMetrics.IncrementCounter(command is JobCommandObject ? AvailableServiceMetrics.Execution_Client_Jobs_Completed_Count
-                    : command.ActivityID != Guid.Empty ? AvailableServiceMetrics.Execution_Workflows_Completed_Count
+                    : command != null && command.ActivityID != Guid.Empty ? AvailableServiceMetrics.Execution_Workflows_Completed_Count
                     : AvailableServiceMetrics.Execution_Tasks_Completed_Count);
             }
             else if (status == ExecutionStatus.Suspended.ToString())
