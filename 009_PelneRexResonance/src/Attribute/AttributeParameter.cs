@@ -43,6 +43,11 @@ namespace PelneRex.Resonance.Attribute
         [SerializorProperty("dai")]
         public Guid? DocumentAttributeID { get; set; }
 
+        /// <summary>
+        /// The database column that the parameter stands for, when it is bound to one.
+        /// </summary>
+        public AttributeColumn? DatabaseColumn { get; set; }
+
         /// <summary>The dotted path of that element inside the document.</summary>
         [SerializorProperty("dp")]
         public string? DocumentPath { get; set; }
