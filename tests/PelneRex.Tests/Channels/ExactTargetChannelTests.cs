@@ -1,0 +1,49 @@
+using System.Text.Json;
+using PelneRex.Plugins.Exceptions;
+using PelneRex.Resonance.ChannelPlugins.ExactTarget;
+using PelneRex.Shared.Plugins;
+using PelneRex.Tests.Plugins;
+using Xunit;
+
+namespace PelneRex.Tests.Channels;
+
+public class ExactTargetChannelTests
+{
+    private static ChannelExactTargetEmail Channel(string url)
+    {
+        var channel = Assert.IsType<ChannelExactTargetEmail>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.ExactTarget", "PelneRex.Resonance.ChannelPlugins.ExactTarget.ChannelExactTargetEmail"));
+        channel.ServiceAddress = url + "Service.asmx";
+        channel.APIProxy = ExactTargetAPIProxy.Custom;
+        channel.UseOAuthAuthentication = true;
+        channel.OauthClientId = "client" + Guid.NewGuid().ToString("N");
+        channel.OauthClientSecret.ClearTextPassword = "secret";
+        channel.AccountMid = "7001";
+        return channel;
+    }
+
+    [Fact]
+    public void Soap_client_of_an_OAuth_channel_takes_its_token_from_the_service_first()
+    {
+        using var server = new LoopbackServer(_ => (200, "{\"access_token\":\"TOKEN\",\"expires_in\":1080}"));
+        var channel = Channel(server.Url);
+
+        var client = ExactTargetHelper.GetExactTargetClient(channel);
+
+        var request = Assert.Single(server.Requests);
+        Assert.Equal(("POST", "/v2/token"), (request.Method, request.PathAndQuery));
+        using var body = JsonDocument.Parse(request.Body);
+        Assert.Equal(("client_credentials", channel.OauthClientId, "secret", "7001"), (body.RootElement.GetProperty("grant_type").GetString(), body.RootElement.GetProperty("client_id").GetString(),
+            body.RootElement.GetProperty("client_secret").GetString(), body.RootElement.GetProperty("account_id").GetString()));
+        Assert.Equal(new Uri(channel.ServiceAddress), client.Endpoint.Address.Uri);
+    }
+
+    [Fact]
+    public void Refused_token_request_fails_with_the_service_error()
+    {
+        using var server = new LoopbackServer(_ => (401, "{\"error\":\"invalid_client\",\"error_description\":\"Bad secret\"}"));
+
+        var error = Assert.Throws<ExactTargetPelneRexException>(() => ExactTargetHelper.GetExactTargetClient(Channel(server.Url)));
+
+        Assert.Contains("Error Code: invalid_client, Error Description: Bad secret", error.Message);
+    }
+}
