@@ -611,6 +611,30 @@ namespace PelneRex.Plugins.Globalization {
         /// <summary>
         ///   Looks up a localized string similar to Key Events:.
         /// </summary>
+        public static string FileInfo {
+            get {
+                return ResourceManager.GetString("FileInfo", resourceCulture);
+            }
+        }
+        
+        public static string MoveAttributeDownOneStep {
+            get {
+                return ResourceManager.GetString("MoveAttributeDownOneStep", resourceCulture);
+            }
+        }
+        
+        public static string MoveAttributeUpOneStep {
+            get {
+                return ResourceManager.GetString("MoveAttributeUpOneStep", resourceCulture);
+            }
+        }
+        
+        public static string KeyAttributes {
+            get {
+                return ResourceManager.GetString("KeyAttributes", resourceCulture);
+            }
+        }
+        
         public static string KeyEventsWithColon {
             get {
                 return ResourceManager.GetString("KeyEventsWithColon", resourceCulture);
