@@ -54,12 +54,12 @@ namespace PelneRex.Shared.Exceptions
         /// rather than "DynamicMessage".
         /// </summary>
         [ExceptionDisplay(
-            "Shared-DataManagement-0000000",
-            "0000000",
-            "Shared",
-            "DataManagement",
-            "WithMessage",
-            "DataManagementException")]
+            exceptionCode: "Shared-DataManagement-0000000",
+            resourceId: "0000000",
+            resourceGroupName: "Shared",
+            resourceFileName: "DataManagement",
+            resourceKey: "WithMessage",
+            exceptionClass: "DataManagementException")]
         public static DataManagementException WithMessage(
             string message)
         {
@@ -87,12 +87,12 @@ namespace PelneRex.Shared.Exceptions
         /// code and its text.
         /// </summary>
         [ExceptionDisplay(
-            "Shared-DataManagement-7149AD49",
-            "7149AD49",
-            "Shared",
-            "DataManagement",
-            "DMOAPIJobCompletedWithErrors",
-            "DataManagementException")]
+            exceptionCode: "Shared-DataManagement-7149AD49",
+            resourceId: "7149AD49",
+            resourceGroupName: "Shared",
+            resourceFileName: "DataManagement",
+            resourceKey: "DMOAPIJobCompletedWithErrors",
+            exceptionClass: "DataManagementException")]
         public static DataManagementException DMOAPIJobCompletedWithErrors(
             )
         {
@@ -121,12 +121,12 @@ namespace PelneRex.Shared.Exceptions
         }
 
         [ExceptionDisplay(
-            "Shared-DataManagement-19222E16",
-            "19222E16",
-            "Shared",
-            "DataManagement",
-            "ErrorConnectingToDataManagementOAPIWebService",
-            "DataManagementException")]
+            exceptionCode: "Shared-DataManagement-19222E16",
+            resourceId: "19222E16",
+            resourceGroupName: "Shared",
+            resourceFileName: "DataManagement",
+            resourceKey: "ErrorConnectingToDataManagementOAPIWebService",
+            exceptionClass: "DataManagementException")]
         public static DataManagementException ErrorConnectingToDataManagementOAPIWebService(
             )
         {
@@ -146,12 +146,12 @@ namespace PelneRex.Shared.Exceptions
         }
 
         [ExceptionDisplay(
-            "Shared-DataManagement-4C635D21",
-            "4C635D21",
-            "Shared",
-            "DataManagement",
-            "ErrorLoadingDMProjectsNoProjectIDAvailable",
-            "DataManagementException")]
+            exceptionCode: "Shared-DataManagement-4C635D21",
+            resourceId: "4C635D21",
+            resourceGroupName: "Shared",
+            resourceFileName: "DataManagement",
+            resourceKey: "ErrorLoadingDMProjectsNoProjectIDAvailable",
+            exceptionClass: "DataManagementException")]
         public static DataManagementException ErrorLoadingDMProjectsNoProjectIDAvailable(
             )
         {
@@ -171,12 +171,12 @@ namespace PelneRex.Shared.Exceptions
         }
 
         [ExceptionDisplay(
-            "Shared-DataManagement-E737424B",
-            "E737424B",
-            "Shared",
-            "DataManagement",
-            "ErrorRunningDMProject",
-            "DataManagementException")]
+            exceptionCode: "Shared-DataManagement-E737424B",
+            resourceId: "E737424B",
+            resourceGroupName: "Shared",
+            resourceFileName: "DataManagement",
+            resourceKey: "ErrorRunningDMProject",
+            exceptionClass: "DataManagementException")]
         public static DataManagementException ErrorRunningDMProject(
             System.Exception exception)
         {
@@ -198,12 +198,12 @@ namespace PelneRex.Shared.Exceptions
         }
 
         [ExceptionDisplay(
-            "Shared-DataManagement-9C256ECB",
-            "9C256ECB",
-            "Shared",
-            "DataManagement",
-            "ErrorRunningTheDataProject",
-            "DataManagementException")]
+            exceptionCode: "Shared-DataManagement-9C256ECB",
+            resourceId: "9C256ECB",
+            resourceGroupName: "Shared",
+            resourceFileName: "DataManagement",
+            resourceKey: "ErrorRunningTheDataProject",
+            exceptionClass: "DataManagementException")]
         public static DataManagementException ErrorRunningTheDataProject(
             System.Exception exception)
         {
@@ -224,12 +224,12 @@ namespace PelneRex.Shared.Exceptions
         }
 
         [ExceptionDisplay(
-            "Shared-DataManagement-AE597B87",
-            "AE597B87",
-            "Shared",
-            "DataManagement",
-            "JobCompletedWithErrors",
-            "DataManagementException")]
+            exceptionCode: "Shared-DataManagement-AE597B87",
+            resourceId: "AE597B87",
+            resourceGroupName: "Shared",
+            resourceFileName: "DataManagement",
+            resourceKey: "JobCompletedWithErrors",
+            exceptionClass: "DataManagementException")]
         public static DataManagementException JobCompletedWithErrors(
             )
         {

@@ -156,12 +156,12 @@ namespace PelneRex.Shared.Exceptions
         }
 
         [ExceptionDisplay(
-            "Shared-DependantFile-0000000",
-            "0000000",
-            "Shared",
-            "DependantFile",
-            "WithMessage",
-            "DependantFileUserException")]
+            exceptionCode: "Shared-DependantFile-0000000",
+            resourceId: "0000000",
+            resourceGroupName: "Shared",
+            resourceFileName: "DependantFile",
+            resourceKey: "WithMessage",
+            exceptionClass: "DependantFileUserException")]
         public static DependantFileUserException WithMessage(
             string message)
         {
@@ -184,12 +184,12 @@ namespace PelneRex.Shared.Exceptions
         /// The resource key must match the generated property and the GetString key below.
         /// </summary>
         [ExceptionDisplay(
-            "Shared-DependantFile-DB6B9772",
-            "DB6B9772",
-            "Shared",
-            "DependantFile",
-            "FileHasDependentFiles",
-            "DependantFileUserException")]
+            exceptionCode: "Shared-DependantFile-DB6B9772",
+            resourceId: "DB6B9772",
+            resourceGroupName: "Shared",
+            resourceFileName: "DependantFile",
+            resourceKey: "FileHasDependentFiles",
+            exceptionClass: "DependantFileUserException")]
         public static DependantFileUserException FileHasDependentFiles(
             object arg0)
         {

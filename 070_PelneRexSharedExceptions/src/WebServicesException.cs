@@ -55,7 +55,7 @@ namespace PelneRex.Shared.Exceptions
         /// message is supplied by the caller and not taken from the resource file. For that reason
         /// no InvariantMessage is produced.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-0000000", "0000000", "Shared", "WebServices", "WithMessage", "WebServicesException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-0000000", "0000000", "Shared", "WebServices", "WithMessage", "WebServicesException")]
         public static WebServicesException WithMessage(string message)
         {
             // AddMetadata is applied to the fully built instance and its result is returned. Every
@@ -78,7 +78,7 @@ namespace PelneRex.Shared.Exceptions
 		/// side changes, the other must change too, or the attribute will describe an error this
 		/// method no longer produces.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-6E13C1D8", "6E13C1D8", "Shared", "WebServices", "ApplicationPoolCouldNotBeLoaded", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-6E13C1D8", "6E13C1D8", "Shared", "WebServices", "ApplicationPoolCouldNotBeLoaded", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException ApplicationPoolCouldNotBeLoaded(object arg0)
         {
@@ -110,7 +110,7 @@ namespace PelneRex.Shared.Exceptions
             return exception.AddMetadata();
         }
 #pragma warning restore CS1591
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-5D615859", "5D615859", "Shared", "WebServices", "ApplicationPoolDoesNotExist", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-5D615859", "5D615859", "Shared", "WebServices", "ApplicationPoolDoesNotExist", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException ApplicationPoolDoesNotExist(object arg0)
         {
@@ -131,7 +131,7 @@ namespace PelneRex.Shared.Exceptions
             return exception.AddMetadata();
         }
 #pragma warning restore CS1591
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-6C37931B", "6C37931B", "Shared", "WebServices", "ApplicationPoolSpecifiedDoesNotExist", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-6C37931B", "6C37931B", "Shared", "WebServices", "ApplicationPoolSpecifiedDoesNotExist", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException ApplicationPoolSpecifiedDoesNotExist(object arg0)
         {
@@ -155,7 +155,7 @@ namespace PelneRex.Shared.Exceptions
 		/// Takes no arguments, so the resource text is used as is. Braces in it are never
 		/// interpreted.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-65040E14", "65040E14", "Shared", "WebServices", "CouldNoConnectToIISToCreateNewSite", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-65040E14", "65040E14", "Shared", "WebServices", "CouldNoConnectToIISToCreateNewSite", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException CouldNoConnectToIISToCreateNewSite()
         {
@@ -181,7 +181,7 @@ namespace PelneRex.Shared.Exceptions
 		/// Two arguments, filling {0} and {1} in order. Swapping them at a call site swaps them in
 		/// both messages.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-9905F551", "9905F551", "Shared", "WebServices", "CouldNotDeleteServiceErrorCode", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-9905F551", "9905F551", "Shared", "WebServices", "CouldNotDeleteServiceErrorCode", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException CouldNotDeleteServiceErrorCode(object arg0, object arg1)
         {
@@ -204,7 +204,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// One argument filling {0} in both messages.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-AD9954BC", "AD9954BC", "Shared", "WebServices", "CouldNotFindSiteIDForSiteName", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-AD9954BC", "AD9954BC", "Shared", "WebServices", "CouldNotFindSiteIDForSiteName", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException CouldNotFindSiteIDForSiteName(object arg0)
         {
@@ -225,7 +225,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Two arguments, for {0} and {1}. Both messages format them in the same order.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-31B6A079", "31B6A079", "Shared", "WebServices", "CouldNotFindSiteOnIISServer", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-31B6A079", "31B6A079", "Shared", "WebServices", "CouldNotFindSiteOnIISServer", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException CouldNotFindSiteOnIISServer(object arg0, object arg1)
         {
@@ -246,7 +246,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Parameterless. The resource text is copied without formatting.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-8EE43124", "8EE43124", "Shared", "WebServices", "CreateNewSiteMethodReturnedNoSiteID", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-8EE43124", "8EE43124", "Shared", "WebServices", "CreateNewSiteMethodReturnedNoSiteID", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException CreateNewSiteMethodReturnedNoSiteID()
         {
@@ -268,7 +268,7 @@ namespace PelneRex.Shared.Exceptions
 		/// The caught exception comes first and the message argument second. Mixing up the order at
 		/// a call site will not compile unless the first value is an Exception.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-2181E5F5", "2181E5F5", "Shared", "WebServices", "FailedSetDescriptionForService", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-2181E5F5", "2181E5F5", "Shared", "WebServices", "FailedSetDescriptionForService", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedSetDescriptionForService(Exception exception, object arg0)
         {
@@ -295,7 +295,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception and formats two arguments.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-F86E79DC", "F86E79DC", "Shared", "WebServices", "FailedToAssignVirtualDirectoryToApplicationPool", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-F86E79DC", "F86E79DC", "Shared", "WebServices", "FailedToAssignVirtualDirectoryToApplicationPool", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToAssignVirtualDirectoryToApplicationPool(Exception exception, object arg0, object arg1)
         {
@@ -317,7 +317,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-E3BD871F", "E3BD871F", "Shared", "WebServices", "FailedToCheckIfPortNumberIsCurrentlyInUseWithinIIS", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-E3BD871F", "E3BD871F", "Shared", "WebServices", "FailedToCheckIfPortNumberIsCurrentlyInUseWithinIIS", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToCheckIfPortNumberIsCurrentlyInUseWithinIIS(Exception exception, object arg0)
         {
@@ -338,7 +338,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-AB8EA683", "AB8EA683", "Shared", "WebServices", "FailedToCheckWhetherVirtualDirectoryExists", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-AB8EA683", "AB8EA683", "Shared", "WebServices", "FailedToCheckWhetherVirtualDirectoryExists", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToCheckWhetherVirtualDirectoryExists(Exception exception, object arg0)
         {
@@ -359,7 +359,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-9CD3AD79", "9CD3AD79", "Shared", "WebServices", "FailedToCreateAppPoolInIISWithTheName", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-9CD3AD79", "9CD3AD79", "Shared", "WebServices", "FailedToCreateAppPoolInIISWithTheName", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToCreateAppPoolInIISWithTheName(Exception exception, object arg0)
         {
@@ -380,7 +380,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. Two arguments fill {0} and {1}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-189451B", "189451B", "Shared", "WebServices", "FailedToCreateTheVirtualDirectoryUsingPhysicalPath", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-189451B", "189451B", "Shared", "WebServices", "FailedToCreateTheVirtualDirectoryUsingPhysicalPath", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToCreateTheVirtualDirectoryUsingPhysicalPath(Exception exception, object arg0, object arg1)
         {
@@ -403,7 +403,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. The message text is fixed and takes no arguments.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-15965AA9", "15965AA9", "Shared", "WebServices", "FailedToDiscoverIIS6ApplicationSettings", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-15965AA9", "15965AA9", "Shared", "WebServices", "FailedToDiscoverIIS6ApplicationSettings", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToDiscoverIIS6ApplicationSettings(Exception exception)
         {
@@ -425,7 +425,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. The message text is fixed.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-F33D9DA4", "F33D9DA4", "Shared", "WebServices", "FailedToDiscoverIIS7ApplicationSettings", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-F33D9DA4", "F33D9DA4", "Shared", "WebServices", "FailedToDiscoverIIS7ApplicationSettings", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToDiscoverIIS7ApplicationSettings(Exception exception)
         {
@@ -446,7 +446,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// No inner exception. One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-8CB442DB", "8CB442DB", "Shared", "WebServices", "FailedToFindVirtualDirectorySpecified", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-8CB442DB", "8CB442DB", "Shared", "WebServices", "FailedToFindVirtualDirectorySpecified", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToFindVirtualDirectorySpecified(object arg0)
         {
@@ -467,7 +467,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. Two arguments fill {0} and {1}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-FAA46749", "FAA46749", "Shared", "WebServices", "FailedToGetStatusForSiteOnIISServer", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-FAA46749", "FAA46749", "Shared", "WebServices", "FailedToGetStatusForSiteOnIISServer", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToGetStatusForSiteOnIISServer(Exception exception, object arg0, object arg1)
         {
@@ -488,7 +488,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// No inner exception. Two arguments fill {0} and {1} in order.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-A8ADD21D", "A8ADD21D", "Shared", "WebServices", "FailedToInstallServiceErrorCode", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-A8ADD21D", "A8ADD21D", "Shared", "WebServices", "FailedToInstallServiceErrorCode", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToInstallServiceErrorCode(object arg0, object arg1)
         {
@@ -509,7 +509,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-6AC3056C", "6AC3056C", "Shared", "WebServices", "FailedToLookForSiteThatMatchesApplicationProvided", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-6AC3056C", "6AC3056C", "Shared", "WebServices", "FailedToLookForSiteThatMatchesApplicationProvided", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToLookForSiteThatMatchesApplicationProvided(Exception exception, object arg0)
         {
@@ -530,7 +530,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-3D2EF6DA", "3D2EF6DA", "Shared", "WebServices", "FailedToSetReadAccessAndAnonymousAccessOnSite", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-3D2EF6DA", "3D2EF6DA", "Shared", "WebServices", "FailedToSetReadAccessAndAnonymousAccessOnSite", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToSetReadAccessAndAnonymousAccessOnSite(Exception exception, object arg0)
         {
@@ -551,7 +551,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. Two arguments fill {0} and {1}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-A005E841", "A005E841", "Shared", "WebServices", "FailedToSetSecureHTTPSBindingsToOnSite", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-A005E841", "A005E841", "Shared", "WebServices", "FailedToSetSecureHTTPSBindingsToOnSite", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException FailedToSetSecureHTTPSBindingsToOnSite(Exception exception, object arg0, object arg1)
         {
@@ -573,7 +573,7 @@ namespace PelneRex.Shared.Exceptions
 		/// One argument fills {0}. The text takes whatever value the caller passes, and nothing is
 		/// checked here.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-E7307095", "E7307095", "Shared", "WebServices", "HelperClassOnlyWorksWithIISVersionAndAbove", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-E7307095", "E7307095", "Shared", "WebServices", "HelperClassOnlyWorksWithIISVersionAndAbove", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException HelperClassOnlyWorksWithIISVersionAndAbove(object arg0)
         {
@@ -594,7 +594,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Parameterless. The text is fixed.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-95727EC4", "95727EC4", "Shared", "WebServices", "IdentityTypeMustBeLocalSystemLocalServiceOrNetworkService", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-95727EC4", "95727EC4", "Shared", "WebServices", "IdentityTypeMustBeLocalSystemLocalServiceOrNetworkService", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException IdentityTypeMustBeLocalSystemLocalServiceOrNetworkService()
         {
@@ -615,7 +615,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Wraps a caught exception. The message text is fixed.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-7E938261", "7E938261", "Shared", "WebServices", "IISSiteWasCreatedButTheSiteIDWasNotRecognized", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-7E938261", "7E938261", "Shared", "WebServices", "IISSiteWasCreatedButTheSiteIDWasNotRecognized", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException IISSiteWasCreatedButTheSiteIDWasNotRecognized(Exception exception)
         {
@@ -636,7 +636,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Parameterless. The text is fixed.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-352A7308", "352A7308", "Shared", "WebServices", "PleaseUseSetAppPoolIdentityAppPoolNameUsernamePasswordToSetACustomIdentity", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-352A7308", "352A7308", "Shared", "WebServices", "PleaseUseSetAppPoolIdentityAppPoolNameUsernamePasswordToSetACustomIdentity", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException PleaseUseSetAppPoolIdentityAppPoolNameUsernamePasswordToSetACustomIdentity()
         {
@@ -657,7 +657,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-AC7ADEEA", "AC7ADEEA", "Shared", "WebServices", "ServiceCannotBeUninstalledAsItIsNotInstalled", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-AC7ADEEA", "AC7ADEEA", "Shared", "WebServices", "ServiceCannotBeUninstalledAsItIsNotInstalled", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException ServiceCannotBeUninstalledAsItIsNotInstalled(object arg0)
         {
@@ -678,7 +678,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Parameterless. The text is fixed.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-57473BFD", "57473BFD", "Shared", "WebServices", "SiteAlreadyExists", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-57473BFD", "57473BFD", "Shared", "WebServices", "SiteAlreadyExists", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException SiteAlreadyExists()
         {
@@ -699,7 +699,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Parameterless. The text is fixed.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-568FEF7C", "568FEF7C", "Shared", "WebServices", "SiteDoesNotExist", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-568FEF7C", "568FEF7C", "Shared", "WebServices", "SiteDoesNotExist", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException SiteDoesNotExist()
         {
@@ -720,7 +720,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-9C08C363", "9C08C363", "Shared", "WebServices", "SiteIDWasFoundForSiteNameButItWasNotALong", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-9C08C363", "9C08C363", "Shared", "WebServices", "SiteIDWasFoundForSiteNameButItWasNotALong", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException SiteIDWasFoundForSiteNameButItWasNotALong(object arg0)
         {
@@ -741,7 +741,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Two arguments fill {0} and {1} in order.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-10C8FFBF", "10C8FFBF", "Shared", "WebServices", "SiteOnIISServerDoesNotExist", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-10C8FFBF", "10C8FFBF", "Shared", "WebServices", "SiteOnIISServerDoesNotExist", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException SiteOnIISServerDoesNotExist(object arg0, object arg1)
         {
@@ -762,7 +762,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-F6E81CAE", "F6E81CAE", "Shared", "WebServices", "SiteWasCreatedButCouldnotBeLoadedFromIIS", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-F6E81CAE", "F6E81CAE", "Shared", "WebServices", "SiteWasCreatedButCouldnotBeLoadedFromIIS", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException SiteWasCreatedButCouldnotBeLoadedFromIIS(object arg0)
         {
@@ -783,7 +783,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Parameterless. The text is fixed.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-257FBED4", "257FBED4", "Shared", "WebServices", "VirtualDirectoryCanOnlyBeCreatedInSiteOrVirtualDirectoryNode", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-257FBED4", "257FBED4", "Shared", "WebServices", "VirtualDirectoryCanOnlyBeCreatedInSiteOrVirtualDirectoryNode", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException VirtualDirectoryCanOnlyBeCreatedInSiteOrVirtualDirectoryNode()
         {
@@ -804,7 +804,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// Parameterless. The text is fixed.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-53E52717", "53E52717", "Shared", "WebServices", "VirtualDirectoryDoesNotExist", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-53E52717", "53E52717", "Shared", "WebServices", "VirtualDirectoryDoesNotExist", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException VirtualDirectoryDoesNotExist()
         {
@@ -825,7 +825,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-FBB52B73", "FBB52B73", "Shared", "WebServices", "VirtualDirectoryNameSpecifiedIsNotAVirtualDirectory", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-FBB52B73", "FBB52B73", "Shared", "WebServices", "VirtualDirectoryNameSpecifiedIsNotAVirtualDirectory", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException VirtualDirectoryNameSpecifiedIsNotAVirtualDirectory(object arg0)
         {
@@ -846,7 +846,7 @@ namespace PelneRex.Shared.Exceptions
 		/// <summary>
 		/// One argument fills {0}.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Shared-WebServices-6740208E", "6740208E", "Shared", "WebServices", "VirtualDirectorySpecifiedCannotBeAssignedToAnApplicationPool", "WebServicesException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Shared-WebServices-6740208E", "6740208E", "Shared", "WebServices", "VirtualDirectorySpecifiedCannotBeAssignedToAnApplicationPool", "WebServicesException")]
 #pragma warning disable CS1591
         public static WebServicesException VirtualDirectorySpecifiedCannotBeAssignedToAnApplicationPool(object arg0)
         {

@@ -60,12 +60,12 @@ namespace PelneRex.Client.Exceptions
         /// and the thrown exception disagree.
         /// </summary>
         [ExceptionDisplay(
-            "Client-Administration-0000000",
-            "0000000",
-            "Client",
-            "Administration",
-            "WithMessage",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-0000000",
+            localCode: "0000000",
+            group: "Client",
+            file: "Administration",
+            key: "WithMessage",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException WithMessage(string message)
         {
             // Uses the caller's message text with the generic code and the "DynamicMessage" key.
@@ -92,12 +92,12 @@ namespace PelneRex.Client.Exceptions
         /// step with the body.
         /// </summary>
         [ExceptionDisplay(
-            "Client-Administration-A7205C9A",
-            "A7205C9A",
-            "Client",
-            "Administration",
-            "FailedToAddCurrentUserToGroupsSpecified",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-A7205C9A",
+            localCode: "A7205C9A",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToAddCurrentUserToGroupsSpecified",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToAddCurrentUserToGroupsSpecified(System.Exception exception)
         {
             // The object initializer runs after the constructor, so these values replace the
@@ -123,12 +123,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-DE8D1FE0",
-            "DE8D1FE0",
-            "Client",
-            "Administration",
-            "FailedToAddNewGroup",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-DE8D1FE0",
+            localCode: "DE8D1FE0",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToAddNewGroup",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToAddNewGroup(System.Exception exception)
         {
             // The localized text comes from the resource property, and the caught exception
@@ -145,12 +145,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-8609A8DF",
-            "8609A8DF",
-            "Client",
-            "Administration",
-            "FailedToAddNewRootLevelTag",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-8609A8DF",
+            localCode: "8609A8DF",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToAddNewRootLevelTag",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToAddNewRootLevelTag(System.Exception exception)
         {
             // Only root-level tag creation maps to this code. Non-root tags use the code of
@@ -167,12 +167,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-6ABB2343",
-            "6ABB2343",
-            "Client",
-            "Administration",
-            "FailedToAddNewTag",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-6ABB2343",
+            localCode: "6ABB2343",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToAddNewTag",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToAddNewTag(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -187,12 +187,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-34658966",
-            "34658966",
-            "Client",
-            "Administration",
-            "FailedToAddNewUser",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-34658966",
+            localCode: "34658966",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToAddNewUser",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToAddNewUser(System.Exception exception)
         {
             // The code differs from the one used when CreateUser returns without throwing. See
@@ -209,12 +209,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-D64521FE",
-            "D64521FE",
-            "Client",
-            "Administration",
-            "FailedToAddNewUserRole",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-D64521FE",
+            localCode: "D64521FE",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToAddNewUserRole",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToAddNewUserRole(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -229,12 +229,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-539EB944",
-            "539EB944",
-            "Client",
-            "Administration",
-            "FailedToCheckIfTagsAreValid",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-539EB944",
+            localCode: "539EB944",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToCheckIfTagsAreValid",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToCheckIfTagsAreValid(System.Exception exception)
         {
             // The caught failure is wrapped as the cause. This message reports the validation
@@ -251,12 +251,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-69AADA30",
-            "69AADA30",
-            "Client",
-            "Administration",
-            "FailedToDeleteSelectedGroups",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-69AADA30",
+            localCode: "69AADA30",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToDeleteSelectedGroups",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToDeleteSelectedGroups(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -271,12 +271,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-5AC3A020",
-            "5AC3A020",
-            "Client",
-            "Administration",
-            "FailedToDeleteSelectedTag",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-5AC3A020",
+            localCode: "5AC3A020",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToDeleteSelectedTag",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToDeleteSelectedTag(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -291,12 +291,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-966FB1F4",
-            "966FB1F4",
-            "Client",
-            "Administration",
-            "FailedToDeleteSelectedUserRoles",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-966FB1F4",
+            localCode: "966FB1F4",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToDeleteSelectedUserRoles",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToDeleteSelectedUserRoles(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -311,12 +311,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-570F8AB0",
-            "570F8AB0",
-            "Client",
-            "Administration",
-            "FailedToDeleteSelectedUsers",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-570F8AB0",
+            localCode: "570F8AB0",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToDeleteSelectedUsers",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToDeleteSelectedUsers(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -331,12 +331,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-86274AB4",
-            "86274AB4",
-            "Client",
-            "Administration",
-            "FailedToDeleteTagProvided",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-86274AB4",
+            localCode: "86274AB4",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToDeleteTagProvided",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToDeleteTagProvided(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -351,12 +351,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-B3EA9710",
-            "B3EA9710",
-            "Client",
-            "Administration",
-            "FailedToDetermineIfTagsHaveBeenModifiedOnThisPage",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-B3EA9710",
+            localCode: "B3EA9710",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToDetermineIfTagsHaveBeenModifiedOnThisPage",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToDetermineIfTagsHaveBeenModifiedOnThisPage(System.Exception exception)
         {
             // This code and the one in FailedToDetermineIfTagsHaveChanged are separate resource
@@ -373,12 +373,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-A8368D5F",
-            "A8368D5F",
-            "Client",
-            "Administration",
-            "FailedToDetermineIfTagsHaveChanged",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-A8368D5F",
+            localCode: "A8368D5F",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToDetermineIfTagsHaveChanged",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToDetermineIfTagsHaveChanged(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -393,12 +393,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-7DB4492E",
-            "7DB4492E",
-            "Client",
-            "Administration",
-            "FailedToEditExistingGroup",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-7DB4492E",
+            localCode: "7DB4492E",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToEditExistingGroup",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToEditExistingGroup(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -413,12 +413,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-B2E7704F",
-            "B2E7704F",
-            "Client",
-            "Administration",
-            "FailedToHandleChangeInCurrentUser",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-B2E7704F",
+            localCode: "B2E7704F",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToHandleChangeInCurrentUser",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToHandleChangeInCurrentUser(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -433,12 +433,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-D4A66DBD",
-            "D4A66DBD",
-            "Client",
-            "Administration",
-            "FailedToInitializeConfigurationConfigurationPageAfterItHasBeenShown",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-D4A66DBD",
+            localCode: "D4A66DBD",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToInitializeConfigurationConfigurationPageAfterItHasBeenShown",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToInitializeConfigurationConfigurationPageAfterItHasBeenShown(System.Exception exception)
         {
             // The key name is used exactly as spelled, including the repeated word. Resource
@@ -455,12 +455,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-AEB31E6C",
-            "AEB31E6C",
-            "Client",
-            "Administration",
-            "FailedToInitializeUserConfigurationPageAfterItHasBeenShown",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-AEB31E6C",
+            localCode: "AEB31E6C",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToInitializeUserConfigurationPageAfterItHasBeenShown",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToInitializeUserConfigurationPageAfterItHasBeenShown(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -475,12 +475,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-C29C2524",
-            "C29C2524",
-            "Client",
-            "Administration",
-            "FailedToIntiailseUserGroupsConfigurationPage",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-C29C2524",
+            localCode: "C29C2524",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToIntiailseUserGroupsConfigurationPage",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToIntiailseUserGroupsConfigurationPage(System.Exception exception)
         {
             // The key spelling must match the resource entry character for character. Correcting
@@ -497,12 +497,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-2CA64789",
-            "2CA64789",
-            "Client",
-            "Administration",
-            "FailedToManageSelectedUser",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-2CA64789",
+            localCode: "2CA64789",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToManageSelectedUser",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToManageSelectedUser(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -517,12 +517,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-D6F8A88C",
-            "D6F8A88C",
-            "Client",
-            "Administration",
-            "FailedToPropogatePeristanceStateInformation",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-D6F8A88C",
+            localCode: "D6F8A88C",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToPropogatePeristanceStateInformation",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToPropogatePeristanceStateInformation(System.Exception exception)
         {
             // The key spelling must match the resource entry character for character.
@@ -538,12 +538,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-7CEB44F8",
-            "7CEB44F8",
-            "Client",
-            "Administration",
-            "FailedToRemoveUserFromSelectedGroups",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-7CEB44F8",
+            localCode: "7CEB44F8",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToRemoveUserFromSelectedGroups",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToRemoveUserFromSelectedGroups(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -558,12 +558,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-39768574",
-            "39768574",
-            "Client",
-            "Administration",
-            "FailedToRetrieveTagsFromServer",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-39768574",
+            localCode: "39768574",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToRetrieveTagsFromServer",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToRetrieveTagsFromServer(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -578,12 +578,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-AD21035C",
-            "AD21035C",
-            "Client",
-            "Administration",
-            "FailedToSaveChanges",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-AD21035C",
+            localCode: "AD21035C",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToSaveChanges",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToSaveChanges(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -598,12 +598,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-B686305F",
-            "B686305F",
-            "Client",
-            "Administration",
-            "FailedToSetGroupDetails",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-B686305F",
+            localCode: "B686305F",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToSetGroupDetails",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToSetGroupDetails(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -618,12 +618,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-C4D5527A",
-            "C4D5527A",
-            "Client",
-            "Administration",
-            "FailedToUpdateEditArea",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-C4D5527A",
+            localCode: "C4D5527A",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToUpdateEditArea",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToUpdateEditArea(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -638,12 +638,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-9A48991C",
-            "9A48991C",
-            "Client",
-            "Administration",
-            "FailedToUpdateListOfPermissionsForCurrentUserGroup",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-9A48991C",
+            localCode: "9A48991C",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToUpdateListOfPermissionsForCurrentUserGroup",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToUpdateListOfPermissionsForCurrentUserGroup(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -658,12 +658,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-95DA7258",
-            "95DA7258",
-            "Client",
-            "Administration",
-            "FailedToUpdateSelectedDetails",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-95DA7258",
+            localCode: "95DA7258",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToUpdateSelectedDetails",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToUpdateSelectedDetails(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -678,12 +678,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-FBC25F98",
-            "FBC25F98",
-            "Client",
-            "Administration",
-            "FailedToUpdateTagsOnServer",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-FBC25F98",
+            localCode: "FBC25F98",
+            group: "Client",
+            file: "Administration",
+            key: "FailedToUpdateTagsOnServer",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException FailedToUpdateTagsOnServer(System.Exception exception)
         {
             var ex = new AdministrationPelneRexException(
@@ -698,12 +698,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-2323FABD",
-            "2323FABD",
-            "Client",
-            "Administration",
-            "QueryAfterWhereClauseWithColon",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-2323FABD",
+            localCode: "2323FABD",
+            group: "Client",
+            file: "Administration",
+            key: "QueryAfterWhereClauseWithColon",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException QueryAfterWhereClauseWithColon()
         {
             // This factory has no inner exception, because it reports a condition detected
@@ -720,12 +720,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-4776C07C",
-            "4776C07C",
-            "Client",
-            "Administration",
-            "UserFailedToBeCreatedNoExceptionWasThrownFromCreateuser",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-4776C07C",
+            localCode: "4776C07C",
+            group: "Client",
+            file: "Administration",
+            key: "UserFailedToBeCreatedNoExceptionWasThrownFromCreateuser",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException UserFailedToBeCreatedNoExceptionWasThrownFromCreateuser()
         {
             // This factory is for a failure reported without an exception, so no cause is
@@ -741,12 +741,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-93DAB080",
-            "93DAB080",
-            "Client",
-            "Administration",
-            "UserFailedToBeUpdatedNoExceptionWasThrownFromUpdateuserdetails",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-93DAB080",
+            localCode: "93DAB080",
+            group: "Client",
+            file: "Administration",
+            key: "UserFailedToBeUpdatedNoExceptionWasThrownFromUpdateuserdetails",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException UserFailedToBeUpdatedNoExceptionWasThrownFromUpdateuserdetails()
         {
             // No cause is attached. It covers an update that failed without throwing.
@@ -761,12 +761,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-BE179003",
-            "BE179003",
-            "Client",
-            "Administration",
-            "UserGroupFailedToBeCreatedNoExceptionWasThrownFromCreategroup",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-BE179003",
+            localCode: "BE179003",
+            group: "Client",
+            file: "Administration",
+            key: "UserGroupFailedToBeCreatedNoExceptionWasThrownFromCreategroup",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException UserGroupFailedToBeCreatedNoExceptionWasThrownFromCreategroup()
         {
             // No cause is attached. It covers group creation that failed without throwing.
@@ -781,12 +781,12 @@ namespace PelneRex.Client.Exceptions
         }
 
         [ExceptionDisplay(
-            "Client-Administration-44470EC",
-            "44470EC",
-            "Client",
-            "Administration",
-            "UsersAndUserGroupsWereNotLoadedButNoExceptionWasGenerated",
-            "AdministrationPelneRexException")]
+            exceptionCode: "Client-Administration-44470EC",
+            localCode: "44470EC",
+            group: "Client",
+            file: "Administration",
+            key: "UsersAndUserGroupsWereNotLoadedButNoExceptionWasGenerated",
+            exceptionClass: "AdministrationPelneRexException")]
         public static AdministrationPelneRexException UsersAndUserGroupsWereNotLoadedButNoExceptionWasGenerated()
         {
             // No cause is attached. The localCode has seven characters, and the ExceptionCode

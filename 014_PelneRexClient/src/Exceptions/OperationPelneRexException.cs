@@ -50,7 +50,7 @@ namespace PelneRex.Client.Exceptions
         /// The 0000000 code marks a free-text message rather than a catalogued error. The
         /// attribute's second argument is the code's suffix and its fifth is the factory name.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Operation-0000000", "0000000", "Client", "Operation", "WithMessage", "OperationPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Operation-0000000", "0000000", "Client", "Operation", "WithMessage", "OperationPelneRexException")]
         public static OperationPelneRexException WithMessage(string message)
         {
             // Factories return through AddMetadata, so every path that builds this exception gets
@@ -67,7 +67,7 @@ namespace PelneRex.Client.Exceptions
             return new OperationPelneRexException(message, exception).AddMetadata();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Operation-B72709B9", "B72709B9", "Client", "Operation", "FailedToApplySortingToWorkflowSummaryTreeView", "OperationPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Operation-B72709B9", "B72709B9", "Client", "Operation", "FailedToApplySortingToWorkflowSummaryTreeView", "OperationPelneRexException")]
         public static OperationPelneRexException FailedToApplySortingToWorkflowSummaryTreeView(Exception exception)
         {
             // The code here must match the one in the ExceptionDisplay attribute above. The
@@ -84,7 +84,7 @@ namespace PelneRex.Client.Exceptions
             return ex.AddMetadata();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Operation-FB24941A", "FB24941A", "Client", "Operation", "FailedToFindOperationsPageHost", "OperationPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Operation-FB24941A", "FB24941A", "Client", "Operation", "FailedToFindOperationsPageHost", "OperationPelneRexException")]
         public static OperationPelneRexException FailedToFindOperationsPageHost()
         {
             // Takes no inner exception. This factory signals a condition found by the caller, not
@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             return ex.AddMetadata();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Operation-8BDC67ED", "8BDC67ED", "Client", "Operation", "FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem", "OperationPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Operation-8BDC67ED", "8BDC67ED", "Client", "Operation", "FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem", "OperationPelneRexException")]
         public static OperationPelneRexException FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem(Exception exception)
         {
             var ex = new OperationPelneRexException(PelneRexExceptions.Operation.FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem, exception) { ExceptionCode = "Client-Operation-8BDC67ED", ResourceKey = "FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem", ResourceFileName = "Operation", ResourceGroupName = "Client" };
@@ -108,7 +108,7 @@ namespace PelneRex.Client.Exceptions
             return ex.AddMetadata();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Operation-9389422A", "9389422A", "Client", "Operation", "FailedToRetrieveLatestWorkflowManagersStatus", "OperationPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Operation-9389422A", "9389422A", "Client", "Operation", "FailedToRetrieveLatestWorkflowManagersStatus", "OperationPelneRexException")]
         public static OperationPelneRexException FailedToRetrieveLatestWorkflowManagersStatus(Exception exception)
         {
             var ex = new OperationPelneRexException(PelneRexExceptions.Operation.FailedToRetrieveLatestWorkflowManagersStatus, exception) { ExceptionCode = "Client-Operation-9389422A", ResourceKey = "FailedToRetrieveLatestWorkflowManagersStatus", ResourceFileName = "Operation", ResourceGroupName = "Client" };
@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
             return ex.AddMetadata();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Operation-8EB7A307", "8EB7A307", "Client", "Operation", "ForceWorkflowStatusCompletedButNoUpdatedWorkflowInfoWasProvided", "OperationPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Operation-8EB7A307", "8EB7A307", "Client", "Operation", "ForceWorkflowStatusCompletedButNoUpdatedWorkflowInfoWasProvided", "OperationPelneRexException")]
         public static OperationPelneRexException ForceWorkflowStatusCompletedButNoUpdatedWorkflowInfoWasProvided()
         {
             // Raised when a forced status change reports completion without supplying the updated
@@ -132,7 +132,7 @@ namespace PelneRex.Client.Exceptions
             return ex.AddMetadata();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Operation-C9A08BD4", "C9A08BD4", "Client", "Operation", "LogRefreshCompletedButNoResultOrErrorWasReturned", "OperationPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Operation-C9A08BD4", "C9A08BD4", "Client", "Operation", "LogRefreshCompletedButNoResultOrErrorWasReturned", "OperationPelneRexException")]
         public static OperationPelneRexException LogRefreshCompletedButNoResultOrErrorWasReturned()
         {
             // Raised when a refresh finished with neither a result nor an error, so there is

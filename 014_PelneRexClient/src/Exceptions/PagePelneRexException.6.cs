@@ -14,7 +14,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to get list of file ids on message list designer page because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-1C7A4BFB", "1C7A4BFB", "Client", "Page", nameof(FailedToGetListOfFileIdsOnMessageListDesignerPage), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-1C7A4BFB", "1C7A4BFB", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToGetListOfFileIdsOnMessageListDesignerPage), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToGetListOfFileIdsOnMessageListDesignerPage(Exception exception)
         {
             // The code string is written twice, in the attribute and here, and the two must stay
@@ -40,7 +40,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to get list of file ids on metric designer page because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-A845E84E", "A845E84E", "Client", "Page", nameof(FailedToGetListOfFileIdsOnMetricDesignerPage), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-A845E84E", "A845E84E", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToGetListOfFileIdsOnMetricDesignerPage), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToGetListOfFileIdsOnMetricDesignerPage(Exception exception)
         {
             // The message comes from the property of the same name on the Page resources, which
@@ -62,7 +62,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to get list of file ids on rule designer page because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-DFA34184", "DFA34184", "Client", "Page", nameof(FailedToGetListOfFileIdsOnRuleDesignerPage), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-DFA34184", "DFA34184", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToGetListOfFileIdsOnRuleDesignerPage), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToGetListOfFileIdsOnRuleDesignerPage(Exception exception)
         {
             // The group "Client" and file "Page" must match the attribute arguments, or the stored
@@ -81,7 +81,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to handle afternavigateto method on operations page because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-AC9EF92D", "AC9EF92D", "Client", "Page", nameof(FailedToHandleAfternavigatetoMethodOnOperationsPage), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-AC9EF92D", "AC9EF92D", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToHandleAfternavigatetoMethodOnOperationsPage), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToHandleAfternavigatetoMethodOnOperationsPage(Exception exception)
         {
             // The spelling "Afternavigateto" is part of the key, so it has to match the resource
@@ -98,7 +98,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to handle arguments provided to plan schedule page after navigating to it because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-394015B3", "394015B3", "Client", "Page", nameof(FailedToHandleArgumentsProvidedToPlanSchedulePageAfterNavigatingToIt), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-394015B3", "394015B3", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToHandleArgumentsProvidedToPlanSchedulePageAfterNavigatingToIt), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToHandleArgumentsProvidedToPlanSchedulePageAfterNavigatingToIt(Exception exception)
         {
             // The method name is long, and because it is the resource key, the entry name must be
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to handle change of data project because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-4A7890D6", "4A7890D6", "Client", "Page", nameof(FailedToHandleChangeOfDataProject), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-4A7890D6", "4A7890D6", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToHandleChangeOfDataProject), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToHandleChangeOfDataProject(Exception exception)
         {
             // The inner exception argument is the cause. A null passes straight into the
@@ -131,7 +131,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to handle current item changing because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-4E89FE1", "4E89FE1", "Client", "Page", nameof(FailedToHandleCurrentItemChanging), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-4E89FE1", "4E89FE1", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToHandleCurrentItemChanging), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToHandleCurrentItemChanging(Exception exception)
         {
             // This code's hex part has seven digits rather than eight. Keep it exactly as the
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to handle initialization parameters passed to data project designer page because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-6EB85178", "6EB85178", "Client", "Page", nameof(FailedToHandleInitializationParametersPassedToDataProjectDesignerPage), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-6EB85178", "6EB85178", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToHandleInitializationParametersPassedToDataProjectDesignerPage), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToHandleInitializationParametersPassedToDataProjectDesignerPage(Exception exception)
         {
             // The code, key, file and group values here mirror the attribute above. Change them
@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to handle navigating to dashboard designer page via after navigate to because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-69DD78B7", "69DD78B7", "Client", "Page", nameof(FailedToHandleNavigatingToDashboardDesignerPageViaAfterNavigateTo), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-69DD78B7", "69DD78B7", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToHandleNavigatingToDashboardDesignerPageViaAfterNavigateTo), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToHandleNavigatingToDashboardDesignerPageViaAfterNavigateTo(Exception exception)
         {
             // "ViaAfterNavigateTo" is part of the resource key, so keep it spelled exactly as in
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to handle property change from current item because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-268A6BE9", "268A6BE9", "Client", "Page", nameof(FailedToHandlePropertyChangeFromCurrentItem), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-268A6BE9", "268A6BE9", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToHandlePropertyChangeFromCurrentItem), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToHandlePropertyChangeFromCurrentItem(Exception exception)
         {
             // The code here mirrors the attribute and must stay equal to it.
@@ -197,7 +197,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to handle the current item changing because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-37C1D190", "37C1D190", "Client", "Page", nameof(FailedToHandleTheCurrentItemChanging), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-37C1D190", "37C1D190", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToHandleTheCurrentItemChanging), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToHandleTheCurrentItemChanging(Exception exception)
         {
             // This code is distinct from the one for FailedToHandleCurrentItemChanging even though
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to handle when the current wiki page has changed because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-1C882CB5", "1C882CB5", "Client", "Page", nameof(FailedToHandleWhenTheCurrentWikiPageHasChanged), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-1C882CB5", "1C882CB5", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToHandleWhenTheCurrentWikiPageHasChanged), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToHandleWhenTheCurrentWikiPageHasChanged(Exception exception)
         {
             // The code, key, file and group values here mirror the attribute above. Change them
@@ -229,7 +229,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize audience designer page after it has been shown because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-C3B972BC", "C3B972BC", "Client", "Page", nameof(FailedToInitializeAudienceDesignerPageAfterItHasBeenShown), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-C3B972BC", "C3B972BC", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeAudienceDesignerPageAfterItHasBeenShown), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeAudienceDesignerPageAfterItHasBeenShown(Exception exception)
         {
             // The "After" and "Before" variants for the audience designer page carry different
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize audience designer page before it has been shown because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-D825D4AD", "D825D4AD", "Client", "Page", nameof(FailedToInitializeAudienceDesignerPageBeforeItHasBeenShown), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-D825D4AD", "D825D4AD", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeAudienceDesignerPageBeforeItHasBeenShown), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeAudienceDesignerPageBeforeItHasBeenShown(Exception exception)
         {
             // This is the "Before" counterpart of the method above, with its own code and key.
@@ -258,7 +258,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize definition tab because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-5A3CA318", "5A3CA318", "Client", "Page", nameof(FailedToInitializeDefinitionTab), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-5A3CA318", "5A3CA318", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeDefinitionTab), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeDefinitionTab(Exception exception)
         {
             // The code here mirrors the attribute, so edit both together.
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize designer before it has been shown because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-B0752AF8", "B0752AF8", "Client", "Page", nameof(FailedToInitializeDesignerBeforeItHasBeenShown), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-B0752AF8", "B0752AF8", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeDesignerBeforeItHasBeenShown), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeDesignerBeforeItHasBeenShown(Exception exception)
         {
             // The code, key, file and group values here mirror the attribute above. Change them
@@ -287,7 +287,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize designer toolbox because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-72BB30F8", "72BB30F8", "Client", "Page", nameof(FailedToInitializeDesignerToolbox), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-72BB30F8", "72BB30F8", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeDesignerToolbox), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeDesignerToolbox(Exception exception)
         {
             // The code here mirrors the attribute, so edit both together.
@@ -301,7 +301,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize execution tab because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-175E2EC1", "175E2EC1", "Client", "Page", nameof(FailedToInitializeExecutionTab), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-175E2EC1", "175E2EC1", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeExecutionTab), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeExecutionTab(Exception exception)
         {
             // The code here mirrors the attribute, so edit both together.
@@ -315,7 +315,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize history tab because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-24EEEE49", "24EEEE49", "Client", "Page", nameof(FailedToInitializeHistoryTab), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-24EEEE49", "24EEEE49", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeHistoryTab), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeHistoryTab(Exception exception)
         {
             // The code here mirrors the attribute, so edit both together.
@@ -329,7 +329,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize interaction designer page after it has been shown because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-178FF61E", "178FF61E", "Client", "Page", nameof(FailedToInitializeInteractionDesignerPageAfterItHasBeenShown), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-178FF61E", "178FF61E", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeInteractionDesignerPageAfterItHasBeenShown), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeInteractionDesignerPageAfterItHasBeenShown(Exception exception)
         {
             // Only the "After" variant exists for this page, so it has a single code.
@@ -343,7 +343,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize offer template designers for current offer because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-CDD832A4", "CDD832A4", "Client", "Page", nameof(FailedToInitializeOfferTemplateDesignersForCurrentOffer), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-CDD832A4", "CDD832A4", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeOfferTemplateDesignersForCurrentOffer), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeOfferTemplateDesignersForCurrentOffer(Exception exception)
         {
             // The code, key, file and group values here mirror the attribute above. Change them
@@ -358,7 +358,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize operational page after it has been shown because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-954E6591", "954E6591", "Client", "Page", nameof(FailedToInitializeOperationalPageAfterItHasBeenShown), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-954E6591", "954E6591", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeOperationalPageAfterItHasBeenShown), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeOperationalPageAfterItHasBeenShown(Exception exception)
         {
             // The code, key, file and group values here mirror the attribute above. Change them
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize operations form before it has been shown because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-5554DACB", "5554DACB", "Client", "Page", nameof(FailedToInitializeOperationsFormBeforeItHasBeenShown), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-5554DACB", "5554DACB", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializeOperationsFormBeforeItHasBeenShown), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializeOperationsFormBeforeItHasBeenShown(Exception exception)
         {
             // The code here mirrors the attribute, so edit both together.
@@ -387,7 +387,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize page because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-B6445C03", "B6445C03", "Client", "Page", nameof(FailedToInitializePage), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-B6445C03", "B6445C03", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializePage), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializePage(Exception exception)
         {
             // This is the general page failure. The "After" and "Before" variants below carry
@@ -402,7 +402,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize page after it has been shown because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-7B0DFA7D", "7B0DFA7D", "Client", "Page", nameof(FailedToInitializePageAfterItHasBeenShown), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-7B0DFA7D", "7B0DFA7D", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializePageAfterItHasBeenShown), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializePageAfterItHasBeenShown(Exception exception)
         {
             // The code here mirrors the attribute, so edit both together.
@@ -416,7 +416,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Thrown when a page fails to initialize page before it has been shown because of an error.
         /// </summary>
-        [ExceptionDisplay("Client-Page-B254FE7E", "B254FE7E", "Client", "Page", nameof(FailedToInitializePageBeforeItHasBeenShown), nameof(PagePelneRexException))]
+        [ExceptionDisplay("Client-Page-B254FE7E", "B254FE7E", resourceGroupName: "Client", resourceFileName: "Page", resourceKeyName: nameof(FailedToInitializePageBeforeItHasBeenShown), resourceTypeName: nameof(PagePelneRexException))]
         public static PagePelneRexException FailedToInitializePageBeforeItHasBeenShown(Exception exception)
         {
             // The code here mirrors the attribute, so edit both together.

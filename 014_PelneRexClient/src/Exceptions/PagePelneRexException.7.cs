@@ -8,7 +8,7 @@ namespace PelneRex.Client.Exceptions
         /// attribute and the body are separate copies, so editing one without the other makes
         /// displayed and thrown codes differ.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-5FA19F3B", "5FA19F3B", "Client", "Page", "FailedToInitializePlanSchedulePageAfterItHasBeenShown", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-5FA19F3B", "5FA19F3B", "Client", "Page", "FailedToInitializePlanSchedulePageAfterItHasBeenShown", "PagePelneRexException")]
         public static PagePelneRexException FailedToInitializePlanSchedulePageAfterItHasBeenShown(global::System.Exception exception)
         {
             // The Message is the localized text from the Page resources for the current resource
@@ -38,7 +38,7 @@ namespace PelneRex.Client.Exceptions
         /// This code has seven hex digits, not eight, as do 1638CD1 and 3395412 further down.
         /// Anything that parses or validates these codes must not assume a fixed length.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-E7E7738", "E7E7738", "Client", "Page", "FailedToInitializePlanSchedulePageBeforeItHasBeenShown", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-E7E7738", "E7E7738", "Client", "Page", "FailedToInitializePlanSchedulePageBeforeItHasBeenShown", "PagePelneRexException")]
         public static PagePelneRexException FailedToInitializePlanSchedulePageBeforeItHasBeenShown(global::System.Exception exception)
         {
             // The before-shown and after-shown variants for the plan schedule page have separate
@@ -51,7 +51,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-E2D0F580", "E2D0F580", "Client", "Page", "FailedToInitializeReportingPageBeforeItHasBeenShown", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-E2D0F580", "E2D0F580", "Client", "Page", "FailedToInitializeReportingPageBeforeItHasBeenShown", "PagePelneRexException")]
         public static PagePelneRexException FailedToInitializeReportingPageBeforeItHasBeenShown(global::System.Exception exception)
         {
             // Only a before-shown factory exists for the reporting page. A failure after showing
@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-CF9C1B49", "CF9C1B49", "Client", "Page", "FailedToInitializeSearchComboboxes", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-CF9C1B49", "CF9C1B49", "Client", "Page", "FailedToInitializeSearchComboboxes", "PagePelneRexException")]
         public static PagePelneRexException FailedToInitializeSearchComboboxes(global::System.Exception exception)
         {
             // Every factory in this file repeats the same steps: build with message and cause, set
@@ -77,7 +77,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-C9800DB4", "C9800DB4", "Client", "Page", "FailedToInitializeTheDashboardViewerPage", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-C9800DB4", "C9800DB4", "Client", "Page", "FailedToInitializeTheDashboardViewerPage", "PagePelneRexException")]
         public static PagePelneRexException FailedToInitializeTheDashboardViewerPage(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializeTheDashboardViewerPage, exception) { ExceptionCode = "Client-Page-C9800DB4", ResourceKey = "FailedToInitializeTheDashboardViewerPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -87,7 +87,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-1638CD1", "1638CD1", "Client", "Page", "FailedToInitializeTheDesignerToolbox", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-1638CD1", "1638CD1", "Client", "Page", "FailedToInitializeTheDesignerToolbox", "PagePelneRexException")]
         public static PagePelneRexException FailedToInitializeTheDesignerToolbox(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializeTheDesignerToolbox, exception) { ExceptionCode = "Client-Page-1638CD1", ResourceKey = "FailedToInitializeTheDesignerToolbox", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-F5663B88", "F5663B88", "Client", "Page", "FailedToInitializeThePage", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-F5663B88", "F5663B88", "Client", "Page", "FailedToInitializeThePage", "PagePelneRexException")]
         public static PagePelneRexException FailedToInitializeThePage(global::System.Exception exception)
         {
             // This is the general page initialization entry. The more specific page factories
@@ -110,7 +110,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-B7D1F76B", "B7D1F76B", "Client", "Page", "FailedToInitializeTheWikiDesignerPage", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-B7D1F76B", "B7D1F76B", "Client", "Page", "FailedToInitializeTheWikiDesignerPage", "PagePelneRexException")]
         public static PagePelneRexException FailedToInitializeTheWikiDesignerPage(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializeTheWikiDesignerPage, exception) { ExceptionCode = "Client-Page-B7D1F76B", ResourceKey = "FailedToInitializeTheWikiDesignerPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
         /// attribute, ResourceKey and the GetString key all use this exact spelling. Correcting it
         /// in one place alone makes the resource lookup miss.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-C79021C1", "C79021C1", "Client", "Page", "FailedToIntialisePageAfterItHasBeenShown", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-C79021C1", "C79021C1", "Client", "Page", "FailedToIntialisePageAfterItHasBeenShown", "PagePelneRexException")]
         public static PagePelneRexException FailedToIntialisePageAfterItHasBeenShown(global::System.Exception exception)
         {
             // This after-shown factory pairs with the before-shown one below. Keep their codes
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
         /// all four places together, and in every culture's resource file, or GetString returns
         /// null.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-30696CAC", "30696CAC", "Client", "Page", "FailedToIntialisePageBeforeItHasBeenShown", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-30696CAC", "30696CAC", "Client", "Page", "FailedToIntialisePageBeforeItHasBeenShown", "PagePelneRexException")]
         public static PagePelneRexException FailedToIntialisePageBeforeItHasBeenShown(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToIntialisePageBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-30696CAC", ResourceKey = "FailedToIntialisePageBeforeItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -156,7 +156,7 @@ namespace PelneRex.Client.Exceptions
         /// This uses the same "Intialise" spelling. The attribute name, the method name and the
         /// resource key are tied together by string, and no compile-time check links them.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-B8A7ACD2", "B8A7ACD2", "Client", "Page", "FailedToIntialisePageToTestAudience", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-B8A7ACD2", "B8A7ACD2", "Client", "Page", "FailedToIntialisePageToTestAudience", "PagePelneRexException")]
         public static PagePelneRexException FailedToIntialisePageToTestAudience(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToIntialisePageToTestAudience, exception) { ExceptionCode = "Client-Page-B8A7ACD2", ResourceKey = "FailedToIntialisePageToTestAudience", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-89062AEE", "89062AEE", "Client", "Page", "FailedToLoadDependentInnerPlansForProvidedPlanViewModel", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-89062AEE", "89062AEE", "Client", "Page", "FailedToLoadDependentInnerPlansForProvidedPlanViewModel", "PagePelneRexException")]
         public static PagePelneRexException FailedToLoadDependentInnerPlansForProvidedPlanViewModel(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadDependentInnerPlansForProvidedPlanViewModel, exception) { ExceptionCode = "Client-Page-89062AEE", ResourceKey = "FailedToLoadDependentInnerPlansForProvidedPlanViewModel", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-976C347C", "976C347C", "Client", "Page", "FailedToLoadInnerPlanForPlanViewModelProvided", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-976C347C", "976C347C", "Client", "Page", "FailedToLoadInnerPlanForPlanViewModelProvided", "PagePelneRexException")]
         public static PagePelneRexException FailedToLoadInnerPlanForPlanViewModelProvided(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadInnerPlanForPlanViewModelProvided, exception) { ExceptionCode = "Client-Page-976C347C", ResourceKey = "FailedToLoadInnerPlanForPlanViewModelProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -190,7 +190,7 @@ namespace PelneRex.Client.Exceptions
         /// The legacy workspace and the current workspace (below) have separate codes and keys.
         /// Callers should pick the factory that matches the workspace kind being loaded.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-D472F55D", "D472F55D", "Client", "Page", "FailedToLoadLegacyWorkspaceProvided", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-D472F55D", "D472F55D", "Client", "Page", "FailedToLoadLegacyWorkspaceProvided", "PagePelneRexException")]
         public static PagePelneRexException FailedToLoadLegacyWorkspaceProvided(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadLegacyWorkspaceProvided, exception) { ExceptionCode = "Client-Page-D472F55D", ResourceKey = "FailedToLoadLegacyWorkspaceProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
         /// a cause must not route it through arg0, where only its ToString text would survive
         /// inside the message.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-3395412", "3395412", "Client", "Page", "FailedToLoadOfferDesignerPlugin", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-3395412", "3395412", "Client", "Page", "FailedToLoadOfferDesignerPlugin", "PagePelneRexException")]
         public static PagePelneRexException FailedToLoadOfferDesignerPlugin(global::System.Object arg0)
         {
             // This factory takes no inner exception, so the failure is described only through arg0
@@ -226,7 +226,7 @@ namespace PelneRex.Client.Exceptions
         /// The cause passed here should be the exception from the plugin that failed. The message
         /// text does not name the plugin, because this factory takes no format argument.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-6546A3C8", "6546A3C8", "Client", "Page", "FailedToLoadOneOfSubscriptionGroupDesignerPlugins", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-6546A3C8", "6546A3C8", "Client", "Page", "FailedToLoadOneOfSubscriptionGroupDesignerPlugins", "PagePelneRexException")]
         public static PagePelneRexException FailedToLoadOneOfSubscriptionGroupDesignerPlugins(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadOneOfSubscriptionGroupDesignerPlugins, exception) { ExceptionCode = "Client-Page-6546A3C8", ResourceKey = "FailedToLoadOneOfSubscriptionGroupDesignerPlugins", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -236,7 +236,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-281D1EFE", "281D1EFE", "Client", "Page", "FailedToLoadResultsForAttachedMessageList", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-281D1EFE", "281D1EFE", "Client", "Page", "FailedToLoadResultsForAttachedMessageList", "PagePelneRexException")]
         public static PagePelneRexException FailedToLoadResultsForAttachedMessageList(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadResultsForAttachedMessageList, exception) { ExceptionCode = "Client-Page-281D1EFE", ResourceKey = "FailedToLoadResultsForAttachedMessageList", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
         /// The attribute lists the method name, which has no trace of arg0. The display side
         /// identifies the entry by key alone, whatever the argument holds.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-20C8FDE9", "20C8FDE9", "Client", "Page", "FailedToLoadTheConfigurationPagePlugin", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-20C8FDE9", "20C8FDE9", "Client", "Page", "FailedToLoadTheConfigurationPagePlugin", "PagePelneRexException")]
         public static PagePelneRexException FailedToLoadTheConfigurationPagePlugin(global::System.Exception exception, global::System.Object arg0)
         {
             // This is the only factory here that takes both an inner exception and a format
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
         /// This is the current workspace counterpart of the legacy factory above. The two must keep
         /// distinct codes so the failing path can be identified.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-207A2BFC", "207A2BFC", "Client", "Page", "FailedToLoadWorkspaceProvided", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-207A2BFC", "207A2BFC", "Client", "Page", "FailedToLoadWorkspaceProvided", "PagePelneRexException")]
         public static PagePelneRexException FailedToLoadWorkspaceProvided(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadWorkspaceProvided, exception) { ExceptionCode = "Client-Page-207A2BFC", ResourceKey = "FailedToLoadWorkspaceProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -282,7 +282,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-77990535", "77990535", "Client", "Page", "FailedToNavigateToTheSpecifiedAdministrationNode", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-77990535", "77990535", "Client", "Page", "FailedToNavigateToTheSpecifiedAdministrationNode", "PagePelneRexException")]
         public static PagePelneRexException FailedToNavigateToTheSpecifiedAdministrationNode(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToNavigateToTheSpecifiedAdministrationNode, exception) { ExceptionCode = "Client-Page-77990535", ResourceKey = "FailedToNavigateToTheSpecifiedAdministrationNode", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions
         /// The block is not part of the message. Only the inner exception describes what was being
         /// pasted.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-DA8DAA1B", "DA8DAA1B", "Client", "Page", "FailedToPasteTheBlockProvidedOntoTheAudienceCanvas", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-DA8DAA1B", "DA8DAA1B", "Client", "Page", "FailedToPasteTheBlockProvidedOntoTheAudienceCanvas", "PagePelneRexException")]
         public static PagePelneRexException FailedToPasteTheBlockProvidedOntoTheAudienceCanvas(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToPasteTheBlockProvidedOntoTheAudienceCanvas, exception) { ExceptionCode = "Client-Page-DA8DAA1B", ResourceKey = "FailedToPasteTheBlockProvidedOntoTheAudienceCanvas", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-856D8F04", "856D8F04", "Client", "Page", "FailedToPreviewFile", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-856D8F04", "856D8F04", "Client", "Page", "FailedToPreviewFile", "PagePelneRexException")]
         public static PagePelneRexException FailedToPreviewFile(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToPreviewFile, exception) { ExceptionCode = "Client-Page-856D8F04", ResourceKey = "FailedToPreviewFile", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -320,7 +320,7 @@ namespace PelneRex.Client.Exceptions
         /// This is raised before saving. Passing the original exception keeps the reason the save
         /// could not go ahead.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-A43DCD6C", "A43DCD6C", "Client", "Page", "FailedToProcessEngagementWhiteboardBeforeItIsSaved", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-A43DCD6C", "A43DCD6C", "Client", "Page", "FailedToProcessEngagementWhiteboardBeforeItIsSaved", "PagePelneRexException")]
         public static PagePelneRexException FailedToProcessEngagementWhiteboardBeforeItIsSaved(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToProcessEngagementWhiteboardBeforeItIsSaved, exception) { ExceptionCode = "Client-Page-A43DCD6C", ResourceKey = "FailedToProcessEngagementWhiteboardBeforeItIsSaved", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -334,7 +334,7 @@ namespace PelneRex.Client.Exceptions
         /// This factory carries no panel identifier. Callers wanting the panel named must rely on
         /// the inner exception or on the metadata added at the end.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-6530304F", "6530304F", "Client", "Page", "FailedToRefreshPanel", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-6530304F", "6530304F", "Client", "Page", "FailedToRefreshPanel", "PagePelneRexException")]
         public static PagePelneRexException FailedToRefreshPanel(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToRefreshPanel, exception) { ExceptionCode = "Client-Page-6530304F", ResourceKey = "FailedToRefreshPanel", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -344,7 +344,7 @@ namespace PelneRex.Client.Exceptions
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-DF4CE25E", "DF4CE25E", "Client", "Page", "FailedToRefreshTheListOfStandardBackgroundImages", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-DF4CE25E", "DF4CE25E", "Client", "Page", "FailedToRefreshTheListOfStandardBackgroundImages", "PagePelneRexException")]
         public static PagePelneRexException FailedToRefreshTheListOfStandardBackgroundImages(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToRefreshTheListOfStandardBackgroundImages, exception) { ExceptionCode = "Client-Page-DF4CE25E", ResourceKey = "FailedToRefreshTheListOfStandardBackgroundImages", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -358,7 +358,7 @@ namespace PelneRex.Client.Exceptions
         /// The plan is not formatted into the text. The resource text is used as it stands, with no
         /// String.Format, so braces in it are kept literally.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-69BC799A", "69BC799A", "Client", "Page", "FailedToRemovePlanProvidedFromChart", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-69BC799A", "69BC799A", "Client", "Page", "FailedToRemovePlanProvidedFromChart", "PagePelneRexException")]
         public static PagePelneRexException FailedToRemovePlanProvidedFromChart(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToRemovePlanProvidedFromChart, exception) { ExceptionCode = "Client-Page-69BC799A", ResourceKey = "FailedToRemovePlanProvidedFromChart", ResourceFileName = "Page", ResourceGroupName = "Client" };
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
         /// formatting. Adding a placeholder to it would show up literally in the message instead of
         /// being filled.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Page-9D4ED402", "9D4ED402", "Client", "Page", "FailedToRemoveSelectedAttributes", "PagePelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Client-Page-9D4ED402", "9D4ED402", "Client", "Page", "FailedToRemoveSelectedAttributes", "PagePelneRexException")]
         public static PagePelneRexException FailedToRemoveSelectedAttributes(global::System.Exception exception)
         {
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToRemoveSelectedAttributes, exception) { ExceptionCode = "Client-Page-9D4ED402", ResourceKey = "FailedToRemoveSelectedAttributes", ResourceFileName = "Page", ResourceGroupName = "Client" };

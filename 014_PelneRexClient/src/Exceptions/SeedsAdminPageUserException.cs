@@ -38,7 +38,7 @@ namespace PelneRex.Client.Exceptions
 		/// The display attribute repeats the code set in the constructors; both must change
 		/// together.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SeedsAdminPage-0000000", "0000000", "Client", "SeedsAdminPage", "WithMessage", "SeedsAdminPageUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-SeedsAdminPage-0000000", "0000000", "Client", "SeedsAdminPage", "WithMessage", "SeedsAdminPageUserException")]
 		public static SeedsAdminPageUserException WithMessage(string message)
         {
             return new SeedsAdminPageUserException(message)

@@ -36,7 +36,7 @@ namespace PelneRex.Client.Exceptions
 		/// The generic code "Client-SelectionRuleDesigner-0000000" is shared by all free-text
 		/// errors, so they cannot be told apart by code.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-0000000", "0000000", "Client", "SelectionRuleDesigner", "WithMessage", "SelectionRuleDesignerUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-0000000", "0000000", "Client", "SelectionRuleDesigner", "WithMessage", "SelectionRuleDesignerUserException")]
 		public static SelectionRuleDesignerUserException WithMessage(string message)
         {
             return new SelectionRuleDesignerUserException(message)
@@ -54,7 +54,7 @@ namespace PelneRex.Client.Exceptions
 		/// must match exactly; a typo in one leaves the others pointing at a different or missing
 		/// entry.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-9B8324D5", "9B8324D5", "Client", "SelectionRuleDesigner", "CannotDropSelectionRuleOntoItself", "SelectionRuleDesignerUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-9B8324D5", "9B8324D5", "Client", "SelectionRuleDesigner", "CannotDropSelectionRuleOntoItself", "SelectionRuleDesignerUserException")]
 		public static SelectionRuleDesignerUserException CannotDropSelectionRuleOntoItself()
         {
             // The initializer runs after the constructor, so it overwrites the generic "0000000"
@@ -84,7 +84,7 @@ namespace PelneRex.Client.Exceptions
 		/// The caught exception becomes InnerException, so its detail stays available while the
 		/// user sees the localized text.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-A1D5613D", "A1D5613D", "Client", "SelectionRuleDesigner", "FailedToEmbedSelectionRule", "SelectionRuleDesignerUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-A1D5613D", "A1D5613D", "Client", "SelectionRuleDesigner", "FailedToEmbedSelectionRule", "SelectionRuleDesignerUserException")]
 		public static SelectionRuleDesignerUserException FailedToEmbedSelectionRule(Exception exception)
         {
             var userException = new SelectionRuleDesignerUserException(Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.FailedToEmbedSelectionRule, exception)
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
 		/// Raised as an error even though the situation is empty rather than failing, so callers
 		/// can reuse the normal error display path.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-8D2B2410", "8D2B2410", "Client", "SelectionRuleDesigner", "ThereAreNoWarningMessagesToDisplay", "SelectionRuleDesignerUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-8D2B2410", "8D2B2410", "Client", "SelectionRuleDesigner", "ThereAreNoWarningMessagesToDisplay", "SelectionRuleDesignerUserException")]
 		public static SelectionRuleDesignerUserException ThereAreNoWarningMessagesToDisplay()
         {
             var userException = new SelectionRuleDesignerUserException(Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ThereAreNoWarningMessagesToDisplay)
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
                 .AddMetadata();
         }
     
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-43335E55", "43335E55", "Client", "SelectionRuleDesigner", "ThisRuleCannotBeAddedToThisSelectionRule", "SelectionRuleDesignerUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-43335E55", "43335E55", "Client", "SelectionRuleDesigner", "ThisRuleCannotBeAddedToThisSelectionRule", "SelectionRuleDesignerUserException")]
 		public static SelectionRuleDesignerUserException ThisRuleCannotBeAddedToThisSelectionRule()
         {
             var userException = new SelectionRuleDesignerUserException(Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ThisRuleCannotBeAddedToThisSelectionRule)

@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
 		/// Free-text service errors all share "Client-Service-0000000" and carry no invariant
 		/// message.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-0000000", "0000000", "Client", "Service", "WithMessage", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-0000000", "0000000", "Client", "Service", "WithMessage", "ServiceUserException")]
 		public static ServiceUserException WithMessage(string message)
         {
             return new ServiceUserException(message)
@@ -52,7 +52,7 @@ namespace PelneRex.Client.Exceptions
 		/// Every fixed-code factory below follows one pattern: localized message, explicit code and
 		/// key, invariant copy only for a non-invariant culture, then AddMetadata.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-69AD9893", "69AD9893", "Client", "Service", "CurrentLoginSessionCouldNotBeRefreshed", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-69AD9893", "69AD9893", "Client", "Service", "CurrentLoginSessionCouldNotBeRefreshed", "ServiceUserException")]
 		public static ServiceUserException CurrentLoginSessionCouldNotBeRefreshed()
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.CurrentLoginSessionCouldNotBeRefreshed)
@@ -74,7 +74,7 @@ namespace PelneRex.Client.Exceptions
 		/// The inner exception holds the validation failure; the message shown to the user stays
 		/// the fixed resource text.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-BACD0158", "BACD0158", "Client", "Service", "FailedToValidateLoginSettings", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-BACD0158", "BACD0158", "Client", "Service", "FailedToValidateLoginSettings", "ServiceUserException")]
 		public static ServiceUserException FailedToValidateLoginSettings(Exception exception)
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.FailedToValidateLoginSettings, exception)
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
 		/// Kept distinct from OneOrMoreLoginSettingsAreEmpty so the two cases get separate codes,
 		/// 95B42494 and 196ECC21.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-95B42494", "95B42494", "Client", "Service", "LoginSettingsAreCurrentlyBlank", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-95B42494", "95B42494", "Client", "Service", "LoginSettingsAreCurrentlyBlank", "ServiceUserException")]
 		public static ServiceUserException LoginSettingsAreCurrentlyBlank()
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.LoginSettingsAreCurrentlyBlank)
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
                 .AddMetadata();
         }
     
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-196ECC21", "196ECC21", "Client", "Service", "OneOrMoreLoginSettingsAreEmpty", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-196ECC21", "196ECC21", "Client", "Service", "OneOrMoreLoginSettingsAreEmpty", "ServiceUserException")]
 		public static ServiceUserException OneOrMoreLoginSettingsAreEmpty()
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.OneOrMoreLoginSettingsAreEmpty)
@@ -136,7 +136,7 @@ namespace PelneRex.Client.Exceptions
 		/// The method name, ResourceKey and GetString key are the same long identifier and must
 		/// stay identical; renaming only one breaks the lookup or the attribute mapping.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-DA5E2176", "DA5E2176", "Client", "Service", "ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-DA5E2176", "DA5E2176", "Client", "Service", "ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator", "ServiceUserException")]
 		public static ServiceUserException ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator(Exception exception)
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator, exception)
@@ -158,7 +158,7 @@ namespace PelneRex.Client.Exceptions
 		/// Distinct code from SignInWasCanceledByUserOrAccessWasDenied, which covers cases where
 		/// cancel and denial cannot be separated.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-5FCF86A8", "5FCF86A8", "Client", "Service", "SignInWasCanceledByUser", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-5FCF86A8", "5FCF86A8", "Client", "Service", "SignInWasCanceledByUser", "ServiceUserException")]
 		public static ServiceUserException SignInWasCanceledByUser()
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.SignInWasCanceledByUser)
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
                 .AddMetadata();
         }
     
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-9041E6A7", "9041E6A7", "Client", "Service", "SignInWasCanceledByUserOrAccessWasDenied", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-9041E6A7", "9041E6A7", "Client", "Service", "SignInWasCanceledByUserOrAccessWasDenied", "ServiceUserException")]
 		public static ServiceUserException SignInWasCanceledByUserOrAccessWasDenied()
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.SignInWasCanceledByUserOrAccessWasDenied)
@@ -194,7 +194,7 @@ namespace PelneRex.Client.Exceptions
                 .AddMetadata();
         }
     
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-DC6BD436", "DC6BD436", "Client", "Service", "UnableToAuthenticateUser", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-DC6BD436", "DC6BD436", "Client", "Service", "UnableToAuthenticateUser", "ServiceUserException")]
 		public static ServiceUserException UnableToAuthenticateUser()
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.UnableToAuthenticateUser)
@@ -216,7 +216,7 @@ namespace PelneRex.Client.Exceptions
 		/// This code has seven hex digits, not eight like the others; callers matching codes by
 		/// length or pattern must allow that.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-30D5B47", "30D5B47", "Client", "Service", "UsernameOrPasswordIsIncorrect", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-30D5B47", "30D5B47", "Client", "Service", "UsernameOrPasswordIsIncorrect", "ServiceUserException")]
 		public static ServiceUserException UsernameOrPasswordIsIncorrect()
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.UsernameOrPasswordIsIncorrect)
@@ -238,7 +238,7 @@ namespace PelneRex.Client.Exceptions
 		/// Separate codes for unapproved and locked-out accounts let callers react to each state
 		/// without parsing message text.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-A5BBAA92", "A5BBAA92", "Client", "Service", "YourAccountHasNotBeenApprovedToLogin", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-A5BBAA92", "A5BBAA92", "Client", "Service", "YourAccountHasNotBeenApprovedToLogin", "ServiceUserException")]
 		public static ServiceUserException YourAccountHasNotBeenApprovedToLogin()
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.YourAccountHasNotBeenApprovedToLogin)
@@ -256,7 +256,7 @@ namespace PelneRex.Client.Exceptions
                 .AddMetadata();
         }
     
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-36E25728", "36E25728", "Client", "Service", "YourAccountIsCurrentlyLockedOut", "ServiceUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-Service-36E25728", "36E25728", "Client", "Service", "YourAccountIsCurrentlyLockedOut", "ServiceUserException")]
 		public static ServiceUserException YourAccountIsCurrentlyLockedOut()
         {
             var userException = new ServiceUserException(Client.Exceptions.Globalization.UserExceptions.Service.YourAccountIsCurrentlyLockedOut)

@@ -38,7 +38,7 @@ namespace PelneRex.Client.Exceptions
 		/// The attribute code must equal the one set in the constructors, or displayed and thrown
 		/// codes disagree.
 		/// </summary>
-		[global::PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SessionObjects-0000000", "0000000", "Client", "SessionObjects", "WithMessage", "SessionObjectsUserException")]
+		[global::PelneRex.Shared.ExceptionDisplay("Client-SessionObjects-0000000", "0000000", "Client", "SessionObjects", "WithMessage", "SessionObjectsUserException")]
 		public static SessionObjectsUserException WithMessage(string message)
         {
             return new SessionObjectsUserException(message)

@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create WidgetPelneRexException that communicates the given message.
 		/// </summary>
 		/// <param name="message">The message to communicate in the exception.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-0000000", "0000000", "Client", "Widget", "WithMessage", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-0000000", "0000000", "Client", "Widget", "WithMessage", "WidgetPelneRexException")]
 		public static WidgetPelneRexException WithMessage(string message)
 		{
 			// This factory keeps the generic code and "DynamicMessage" key from the constructor.
@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
 		/// <summary>
 		/// Create Client-Widget-8E998B17: AccuWeatherHelperWasNotInitializedBeforeRefreshWasAttempted.
 		/// </summary>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-8E998B17", "8E998B17", "Client", "Widget", "AccuWeatherHelperWasNotInitializedBeforeRefreshWasAttempted", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-8E998B17", "8E998B17", "Client", "Widget", "AccuWeatherHelperWasNotInitializedBeforeRefreshWasAttempted", "WidgetPelneRexException")]
 		public static WidgetPelneRexException AccuWeatherHelperWasNotInitializedBeforeRefreshWasAttempted()
 		{
 			// The message is read from the generated resource property for the current Widget
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
 		/// <summary>
 		/// Create Client-Widget-B0F4F7EA: ConfigurationQuandlStockMarketPricesAPICredentialsNotFound.
 		/// </summary>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-B0F4F7EA", "B0F4F7EA", "Client", "Widget", "ConfigurationQuandlStockMarketPricesAPICredentialsNotFound", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-B0F4F7EA", "B0F4F7EA", "Client", "Widget", "ConfigurationQuandlStockMarketPricesAPICredentialsNotFound", "WidgetPelneRexException")]
 		public static WidgetPelneRexException ConfigurationQuandlStockMarketPricesAPICredentialsNotFound()
 		{
 			// This failure takes no inner exception. It is raised on its own when the stock price
@@ -151,7 +151,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-40D96C6C: FailedToDetermineCurrentTaskControlOptionFromTaskWidgetOptionProvided.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-40D96C6C", "40D96C6C", "Client", "Widget", "FailedToDetermineCurrentTaskControlOptionFromTaskWidgetOptionProvided", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-40D96C6C", "40D96C6C", "Client", "Widget", "FailedToDetermineCurrentTaskControlOptionFromTaskWidgetOptionProvided", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToDetermineCurrentTaskControlOptionFromTaskWidgetOptionProvided(Exception exception)
 		{
 			// The caller's exception becomes InnerException through the base constructor, so the
@@ -173,7 +173,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-BE794484: FailedToDetermineTheWidgetsPagePartContainerFromTheStorageItemProvided.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-BE794484", "BE794484", "Client", "Widget", "FailedToDetermineTheWidgetsPagePartContainerFromTheStorageItemProvided", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-BE794484", "BE794484", "Client", "Widget", "FailedToDetermineTheWidgetsPagePartContainerFromTheStorageItemProvided", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToDetermineTheWidgetsPagePartContainerFromTheStorageItemProvided(Exception exception)
 		{
 			// The storage item's original failure is kept as InnerException. Only the outer code
@@ -193,7 +193,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-D13FAE1E: FailedToGetListOfDefaultShareAttachmentsFromChartWidgetControl.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-D13FAE1E", "D13FAE1E", "Client", "Widget", "FailedToGetListOfDefaultShareAttachmentsFromChartWidgetControl", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-D13FAE1E", "D13FAE1E", "Client", "Widget", "FailedToGetListOfDefaultShareAttachmentsFromChartWidgetControl", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToGetListOfDefaultShareAttachmentsFromChartWidgetControl(Exception exception)
 		{
 			// The wrapped exception comes from the chart widget's share attachment lookup and is
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-B0EE9420: FailedToHandleChartWidgetChangingDuringConfiguration.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-B0EE9420", "B0EE9420", "Client", "Widget", "FailedToHandleChartWidgetChangingDuringConfiguration", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-B0EE9420", "B0EE9420", "Client", "Widget", "FailedToHandleChartWidgetChangingDuringConfiguration", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToHandleChartWidgetChangingDuringConfiguration(Exception exception)
 		{
 			// The wrapping pattern is the same as above. The key, method name and attribute name
@@ -233,7 +233,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-73FC01A2: FailedToHandleFullContextChangeWithinWidgetsViewer.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-73FC01A2", "73FC01A2", "Client", "Widget", "FailedToHandleFullContextChangeWithinWidgetsViewer", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-73FC01A2", "73FC01A2", "Client", "Widget", "FailedToHandleFullContextChangeWithinWidgetsViewer", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToHandleFullContextChangeWithinWidgetsViewer(Exception exception)
 		{
 			// Full context changes and individual item changes in the widgets viewer have separate
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-9C89F87: FailedToHandleIndividualItemContextChangeWithinWidgetsViewer.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-9C89F87", "9C89F87", "Client", "Widget", "FailedToHandleIndividualItemContextChangeWithinWidgetsViewer", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-9C89F87", "9C89F87", "Client", "Widget", "FailedToHandleIndividualItemContextChangeWithinWidgetsViewer", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToHandleIndividualItemContextChangeWithinWidgetsViewer(Exception exception)
 		{
 			// This code's suffix has seven characters, not eight. It must be copied exactly as
@@ -275,7 +275,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-643BFC27: FailedToHandleNewsReaderWidgetChanging.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-643BFC27", "643BFC27", "Client", "Widget", "FailedToHandleNewsReaderWidgetChanging", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-643BFC27", "643BFC27", "Client", "Widget", "FailedToHandleNewsReaderWidgetChanging", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToHandleNewsReaderWidgetChanging(Exception exception)
 		{
 			// The news reader widget's failure is wrapped as InnerException under its own code.
@@ -294,7 +294,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-7DAABCF: FailedToOpenTaskControlObject.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-7DAABCF", "7DAABCF", "Client", "Widget", "FailedToOpenTaskControlObject", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-7DAABCF", "7DAABCF", "Client", "Widget", "FailedToOpenTaskControlObject", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToOpenTaskControlObject(Exception exception)
 		{
 			// This suffix also has seven characters. It must be kept as written in both the
@@ -315,7 +315,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-20B0FE58: FailedToRefreshFileTypeWidgetControl.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-20B0FE58", "20B0FE58", "Client", "Widget", "FailedToRefreshFileTypeWidgetControl", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-20B0FE58", "20B0FE58", "Client", "Widget", "FailedToRefreshFileTypeWidgetControl", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToRefreshFileTypeWidgetControl(Exception exception)
 		{
 			// The file type widget's refresh failure is kept as InnerException.
@@ -334,7 +334,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-8255F15A: FailedToRetrieveAnExternalLinkForCurrentDailyForecast.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-8255F15A", "8255F15A", "Client", "Widget", "FailedToRetrieveAnExternalLinkForCurrentDailyForecast", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-8255F15A", "8255F15A", "Client", "Widget", "FailedToRetrieveAnExternalLinkForCurrentDailyForecast", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToRetrieveAnExternalLinkForCurrentDailyForecast(Exception exception)
 		{
 			// The forecast link failure is wrapped so that the widget code sits on top of the
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-1ACD120B: FailedToSetHeatmapPalette.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-1ACD120B", "1ACD120B", "Client", "Widget", "FailedToSetHeatmapPalette", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-1ACD120B", "1ACD120B", "Client", "Widget", "FailedToSetHeatmapPalette", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToSetHeatmapPalette(Exception exception)
 		{
 			// The heatmap palette failure keeps the caller's exception as InnerException.
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-D83BD490: FailedToShowTheColorChooserForTheSelectedIndicatorLine.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-D83BD490", "D83BD490", "Client", "Widget", "FailedToShowTheColorChooserForTheSelectedIndicatorLine", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-D83BD490", "D83BD490", "Client", "Widget", "FailedToShowTheColorChooserForTheSelectedIndicatorLine", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToShowTheColorChooserForTheSelectedIndicatorLine(Exception exception)
 		{
 			// The color chooser failure for an indicator line gets its own code and keeps the
@@ -393,7 +393,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-E47B7CE6: FailedToUpdateAvailableMetricsAfterTheWidgetHasChanged.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-E47B7CE6", "E47B7CE6", "Client", "Widget", "FailedToUpdateAvailableMetricsAfterTheWidgetHasChanged", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-E47B7CE6", "E47B7CE6", "Client", "Widget", "FailedToUpdateAvailableMetricsAfterTheWidgetHasChanged", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToUpdateAvailableMetricsAfterTheWidgetHasChanged(Exception exception)
 		{
 			// This code is separate from the one for FailedToUpdateTheAvailableMetrics further
@@ -414,7 +414,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-73E28083: FailedToUpdateListOfAvailableTaskControlItems.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-73E28083", "73E28083", "Client", "Widget", "FailedToUpdateListOfAvailableTaskControlItems", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-73E28083", "73E28083", "Client", "Widget", "FailedToUpdateListOfAvailableTaskControlItems", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToUpdateListOfAvailableTaskControlItems(Exception exception)
 		{
 			// The task control list failure is wrapped with its cause kept as InnerException.
@@ -433,7 +433,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-15274813: FailedToUpdateListOfRecentItems.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-15274813", "15274813", "Client", "Widget", "FailedToUpdateListOfRecentItems", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-15274813", "15274813", "Client", "Widget", "FailedToUpdateListOfRecentItems", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToUpdateListOfRecentItems(Exception exception)
 		{
 			// The recent items failure is wrapped under its own code.
@@ -452,7 +452,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-F74274C6: FailedToUpdateTheAvailableAggregrationsForTheChartWidget.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-F74274C6", "F74274C6", "Client", "Widget", "FailedToUpdateTheAvailableAggregrationsForTheChartWidget", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-F74274C6", "F74274C6", "Client", "Widget", "FailedToUpdateTheAvailableAggregrationsForTheChartWidget", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToUpdateTheAvailableAggregrationsForTheChartWidget(Exception exception)
 		{
 			// The key keeps the spelling "Aggregrations" as it stands. The method name, key,
@@ -474,7 +474,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-74C865DE: FailedToUpdateTheAvailableMetrics.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-74C865DE", "74C865DE", "Client", "Widget", "FailedToUpdateTheAvailableMetrics", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-74C865DE", "74C865DE", "Client", "Widget", "FailedToUpdateTheAvailableMetrics", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToUpdateTheAvailableMetrics(Exception exception)
 		{
 			// This is the general metrics failure. It is distinct from the after-widget-change
@@ -494,7 +494,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-633B3D63: FailedToUpdateTheChartWithTheLatestSeriesData.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-633B3D63", "633B3D63", "Client", "Widget", "FailedToUpdateTheChartWithTheLatestSeriesData", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-633B3D63", "633B3D63", "Client", "Widget", "FailedToUpdateTheChartWithTheLatestSeriesData", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToUpdateTheChartWithTheLatestSeriesData(Exception exception)
 		{
 			// The chart series update failure keeps the original exception as InnerException.
@@ -513,7 +513,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-B120B2: FailedToUpdateTheFiltersComboboxWithNewSetOfFileTypeFilters.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-B120B2", "B120B2", "Client", "Widget", "FailedToUpdateTheFiltersComboboxWithNewSetOfFileTypeFilters", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-B120B2", "B120B2", "Client", "Widget", "FailedToUpdateTheFiltersComboboxWithNewSetOfFileTypeFilters", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToUpdateTheFiltersComboboxWithNewSetOfFileTypeFilters(Exception exception)
 		{
 			// This suffix has only six characters. It must be kept exactly as written in both this
@@ -535,7 +535,7 @@ namespace PelneRex.Client.Exceptions
 		/// Create Client-Widget-FBC22F1D: FailedToUpdateTheWidgetsUsingTheCurrentDashboard.
 		/// </summary>
 		/// <param name="exception">The inner exception the represents this problem.</param>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-FBC22F1D", "FBC22F1D", "Client", "Widget", "FailedToUpdateTheWidgetsUsingTheCurrentDashboard", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-FBC22F1D", "FBC22F1D", "Client", "Widget", "FailedToUpdateTheWidgetsUsingTheCurrentDashboard", "WidgetPelneRexException")]
 		public static WidgetPelneRexException FailedToUpdateTheWidgetsUsingTheCurrentDashboard(Exception exception)
 		{
 			// The dashboard-wide widget update failure is wrapped under its own code.
@@ -553,7 +553,7 @@ namespace PelneRex.Client.Exceptions
 		/// <summary>
 		/// Create Client-Widget-AF621619: NoFileWasProvidedToRetrieveWidgetsFrom.
 		/// </summary>
-		[PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Widget-AF621619", "AF621619", "Client", "Widget", "NoFileWasProvidedToRetrieveWidgetsFrom", "WidgetPelneRexException")]
+		[PelneRex.Shared.ExceptionDisplay("Client-Widget-AF621619", "AF621619", "Client", "Widget", "NoFileWasProvidedToRetrieveWidgetsFrom", "WidgetPelneRexException")]
 		public static WidgetPelneRexException NoFileWasProvidedToRetrieveWidgetsFrom()
 		{
 			// This failure takes no inner exception. It reports that no file was given to read

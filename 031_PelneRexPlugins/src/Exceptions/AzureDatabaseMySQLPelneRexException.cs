@@ -28,7 +28,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
     /// Gets a exception with a customized message in the 
     /// Plugins-AzureDatabaseMySQL group.
     /// </summary>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzureDatabaseMySQL-0000000", "0000000", "Plugins", "AzureDatabaseMySQL", "WithMessage", "AzureDatabaseMySQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzureDatabaseMySQL-0000000", "0000000", "Plugins", "AzureDatabaseMySQL", "WithMessage", "AzureDatabaseMySQLPelneRexException")]
     public static AzureDatabaseMySQLPelneRexException WithMessage(string message)
     {
         // AddMetadata returns the base type, so the cast restores the concrete type the caller
@@ -51,7 +51,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: AggregateAttributeTableRequiresPrimaryKeyToBeConfigured
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzureDatabaseMySQL-8AA53A14", "8AA53A14", "Plugins", "AzureDatabaseMySQL", "AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", "AzureDatabaseMySQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzureDatabaseMySQL-8AA53A14", "8AA53A14", "Plugins", "AzureDatabaseMySQL", "AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", "AzureDatabaseMySQLPelneRexException")]
     public static AzureDatabaseMySQLPelneRexException AggregateAttributeTableRequiresPrimaryKeyToBeConfigured()
     {
         // The message comes from the culture-specific resource accessor. The object initializer
@@ -83,7 +83,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: NoAttributeKeyValueIsSpecified
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzureDatabaseMySQL-22857481", "22857481", "Plugins", "AzureDatabaseMySQL", "NoAttributeKeyValueIsSpecified", "AzureDatabaseMySQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzureDatabaseMySQL-22857481", "22857481", "Plugins", "AzureDatabaseMySQL", "NoAttributeKeyValueIsSpecified", "AzureDatabaseMySQLPelneRexException")]
     public static AzureDatabaseMySQLPelneRexException NoAttributeKeyValueIsSpecified()
     {
         var ex = new AzureDatabaseMySQLPelneRexException(PelneRexExceptions.AzureDatabaseMySQL.NoAttributeKeyValueIsSpecified) 
@@ -106,7 +106,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: NoMapColumnIsSpecified
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzureDatabaseMySQL-13B37DBB", "13B37DBB", "Plugins", "AzureDatabaseMySQL", "NoMapColumnIsSpecified", "AzureDatabaseMySQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzureDatabaseMySQL-13B37DBB", "13B37DBB", "Plugins", "AzureDatabaseMySQL", "NoMapColumnIsSpecified", "AzureDatabaseMySQLPelneRexException")]
     public static AzureDatabaseMySQLPelneRexException NoMapColumnIsSpecified()
     {
         var ex = new AzureDatabaseMySQLPelneRexException(PelneRexExceptions.AzureDatabaseMySQL.NoMapColumnIsSpecified) 
@@ -130,7 +130,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: NoPrimaryKeyIsDefinedForTable
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzureDatabaseMySQL-BB2A0BC0", "BB2A0BC0", "Plugins", "AzureDatabaseMySQL", "NoPrimaryKeyIsDefinedForTable", "AzureDatabaseMySQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzureDatabaseMySQL-BB2A0BC0", "BB2A0BC0", "Plugins", "AzureDatabaseMySQL", "NoPrimaryKeyIsDefinedForTable", "AzureDatabaseMySQLPelneRexException")]
     public static AzureDatabaseMySQLPelneRexException NoPrimaryKeyIsDefinedForTable(object arg0)
     {
         // The table name is formatted into the localised template. If the template has no {0} the

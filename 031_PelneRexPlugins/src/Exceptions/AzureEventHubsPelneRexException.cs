@@ -26,7 +26,7 @@ public class AzureEventHubsPelneRexException : PelneRexException
     /// Gets a exception with a customized message in the 
     /// Plugins-AzureEventHubs group.
     /// </summary>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzureEventHubs-0000000", "0000000", "Plugins", "AzureEventHubs", "WithMessage", "AzureEventHubsPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzureEventHubs-0000000", "0000000", "Plugins", "AzureEventHubs", "WithMessage", "AzureEventHubsPelneRexException")]
     public static AzureEventHubsPelneRexException WithMessage(string message)
     {
         // The custom message is kept verbatim. No invariant copy is produced because there is no
@@ -46,7 +46,7 @@ public class AzureEventHubsPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: FailedToCreateANewAzureEventHubsConnectorObject
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzureEventHubs-44109044", "44109044", "Plugins", "AzureEventHubs", "FailedToCreateANewAzureEventHubsConnectorObject", "AzureEventHubsPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzureEventHubs-44109044", "44109044", "Plugins", "AzureEventHubs", "FailedToCreateANewAzureEventHubsConnectorObject", "AzureEventHubsPelneRexException")]
     public static AzureEventHubsPelneRexException FailedToCreateANewAzureEventHubsConnectorObject(System.Exception exception)
     {
         // The causing exception becomes the inner exception, so its stack and message stay

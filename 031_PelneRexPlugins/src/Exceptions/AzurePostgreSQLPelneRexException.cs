@@ -26,7 +26,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
     /// Gets a exception with a customized message in the 
     /// Plugins-AzurePostgreSQL group.
     /// </summary>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzurePostgreSQL-0000000", "0000000", "Plugins", "AzurePostgreSQL", "WithMessage", "AzurePostgreSQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzurePostgreSQL-0000000", "0000000", "Plugins", "AzurePostgreSQL", "WithMessage", "AzurePostgreSQLPelneRexException")]
     public static AzurePostgreSQLPelneRexException WithMessage(string message)
     {
         // The cast is needed because AddMetadata returns the base type.
@@ -48,7 +48,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzurePostgreSQL-1FD202BB", "1FD202BB", "Plugins", "AzurePostgreSQL", "AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", "AzurePostgreSQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzurePostgreSQL-1FD202BB", "1FD202BB", "Plugins", "AzurePostgreSQL", "AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", "AzurePostgreSQLPelneRexException")]
     public static AzurePostgreSQLPelneRexException AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured()
     {
         // The resource key here contains "A" (RequiresAPrimaryKey), unlike the MySQL key, so the
@@ -78,7 +78,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: NoAttributeKeyValueIsSpecified
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzurePostgreSQL-22857481", "22857481", "Plugins", "AzurePostgreSQL", "NoAttributeKeyValueIsSpecified", "AzurePostgreSQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzurePostgreSQL-22857481", "22857481", "Plugins", "AzurePostgreSQL", "NoAttributeKeyValueIsSpecified", "AzurePostgreSQLPelneRexException")]
     public static AzurePostgreSQLPelneRexException NoAttributeKeyValueIsSpecified()
     {
         var ex = new AzurePostgreSQLPelneRexException(PelneRexExceptions.AzurePostgreSQL.NoAttributeKeyValueIsSpecified) 
@@ -101,7 +101,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: NoMapColumnIsSpecified
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzurePostgreSQL-13B37DBB", "13B37DBB", "Plugins", "AzurePostgreSQL", "NoMapColumnIsSpecified", "AzurePostgreSQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzurePostgreSQL-13B37DBB", "13B37DBB", "Plugins", "AzurePostgreSQL", "NoMapColumnIsSpecified", "AzurePostgreSQLPelneRexException")]
     public static AzurePostgreSQLPelneRexException NoMapColumnIsSpecified()
     {
         // The code suffix 13B37DBB is shared with the MySQL factory of the same name. The group
@@ -127,7 +127,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzurePostgreSQL-89870875", "89870875", "Plugins", "AzurePostgreSQL", "NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", "AzurePostgreSQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzurePostgreSQL-89870875", "89870875", "Plugins", "AzurePostgreSQL", "NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", "AzurePostgreSQLPelneRexException")]
     public static AzurePostgreSQLPelneRexException NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries(object arg0)
     {
         // Unlike the MySQL counterpart, this resource key includes the explanatory sentence, so it
@@ -154,7 +154,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
     /// <remarks>
     /// Localized resource name: ResolutionLevelNotFound
     /// </remarks>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-AzurePostgreSQL-FC239E9B", "FC239E9B", "Plugins", "AzurePostgreSQL", "ResolutionLevelNotFound", "AzurePostgreSQLPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-AzurePostgreSQL-FC239E9B", "FC239E9B", "Plugins", "AzurePostgreSQL", "ResolutionLevelNotFound", "AzurePostgreSQLPelneRexException")]
     public static AzurePostgreSQLPelneRexException ResolutionLevelNotFound()
     {
         // No formatting argument: the message names no specific resolution level.

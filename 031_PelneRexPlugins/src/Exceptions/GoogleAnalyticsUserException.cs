@@ -53,11 +53,11 @@ namespace PelneRex.Plugins.Exceptions
         /// code changes in one place, change it in the other as well.
         /// </summary>
         [ExceptionDisplay(
-            "Plugins-GoogleAnalytics-0000000",
-            "0000000",
-            "Plugins",
-            "GoogleAnalytics",
-            "WithMessage",
+            exceptionCode: "Plugins-GoogleAnalytics-0000000",
+            hashCode: "0000000",
+            area: "Plugins",
+            group: "GoogleAnalytics",
+            key: "WithMessage",
             "GoogleAnalyticsUserException")]
         public static GoogleAnalyticsUserException WithMessage(string message)
         {
@@ -80,11 +80,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleAnalytics-438C1357",
-            "438C1357",
-            "Plugins",
-            "GoogleAnalytics",
-            "MetaDataShouldNotBeEmpty",
+            exceptionCode: "Plugins-GoogleAnalytics-438C1357",
+            hashCode: "438C1357",
+            area: "Plugins",
+            group: "GoogleAnalytics",
+            key: "MetaDataShouldNotBeEmpty",
             "GoogleAnalyticsUserException")]
         public static GoogleAnalyticsUserException MetaDataShouldNotBeEmpty()
         {
@@ -108,11 +108,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleAnalytics-80A4B42D",
-            "80A4B42D",
-            "Plugins",
-            "GoogleAnalytics",
-            "MetaTagUsedMoreThanOnce",
+            exceptionCode: "Plugins-GoogleAnalytics-80A4B42D",
+            hashCode: "80A4B42D",
+            area: "Plugins",
+            group: "GoogleAnalytics",
+            key: "MetaTagUsedMoreThanOnce",
             "GoogleAnalyticsUserException")]
         public static GoogleAnalyticsUserException MetaTagUsedMoreThanOnce(object arg0)
         {
@@ -137,11 +137,11 @@ namespace PelneRex.Plugins.Exceptions
         /// This hash has seven characters, not eight. The exception code takes it as it stands.
         /// </summary>
         [ExceptionDisplay(
-            "Plugins-GoogleAnalytics-C45D63B",
-            "C45D63B",
-            "Plugins",
-            "GoogleAnalytics",
-            "PleaseEnterTheCodeProvidedByGoogle",
+            exceptionCode: "Plugins-GoogleAnalytics-C45D63B",
+            hashCode: "C45D63B",
+            area: "Plugins",
+            group: "GoogleAnalytics",
+            key: "PleaseEnterTheCodeProvidedByGoogle",
             "GoogleAnalyticsUserException")]
         public static GoogleAnalyticsUserException PleaseEnterTheCodeProvidedByGoogle()
         {
@@ -158,11 +158,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleAnalytics-CFE378DD",
-            "CFE378DD",
-            "Plugins",
-            "GoogleAnalytics",
-            "TheCodeYouHaveEnteredIsNotValid",
+            exceptionCode: "Plugins-GoogleAnalytics-CFE378DD",
+            hashCode: "CFE378DD",
+            area: "Plugins",
+            group: "GoogleAnalytics",
+            key: "TheCodeYouHaveEnteredIsNotValid",
             "GoogleAnalyticsUserException")]
         public static GoogleAnalyticsUserException TheCodeYouHaveEnteredIsNotValid(Exception exception)
         {

@@ -46,11 +46,11 @@ namespace PelneRex.Plugins.Exceptions
         /// The hash "0000000" marks free-text messages that have no fixed resource entry.
         /// </summary>
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-0000000",
-            "0000000",
-            "Plugins",
-            "GoogleBigQuery",
-            "WithMessage",
+            exceptionCode: "Plugins-GoogleBigQuery-0000000",
+            hashCode: "0000000",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "WithMessage",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException WithMessage(string message)
         {
@@ -76,11 +76,11 @@ namespace PelneRex.Plugins.Exceptions
         /// attribute, in the property name and in two string literals.
         /// </summary>
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-18B30C0E",
-            "18B30C0E",
-            "Plugins",
-            "GoogleBigQuery",
-            "AttributeColumnCannotBeUsedInThisContextAsItHoldsAListOfComplexTypesOfRecordsThatIsNotCurrentlySupported",
+            exceptionCode: "Plugins-GoogleBigQuery-18B30C0E",
+            hashCode: "18B30C0E",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "AttributeColumnCannotBeUsedInThisContextAsItHoldsAListOfComplexTypesOfRecordsThatIsNotCurrentlySupported",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException AttributeColumnCannotBeUsedInThisContextAsItHoldsAListOfComplexTypesOfRecordsThatIsNotCurrentlySupported(object arg0)
         {
@@ -109,11 +109,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-1A551C2D",
-            "1A551C2D",
-            "Plugins",
-            "GoogleBigQuery",
-            "AttributeTypeDoesNotSupportGetingValues",
+            exceptionCode: "Plugins-GoogleBigQuery-1A551C2D",
+            hashCode: "1A551C2D",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "AttributeTypeDoesNotSupportGetingValues",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException AttributeTypeDoesNotSupportGetingValues(object arg0)
         {
@@ -136,11 +136,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-C726982D",
-            "C726982D",
-            "Plugins",
-            "GoogleBigQuery",
-            "ForGoogleBigQueryMapAttributesMustBeBasedOnStringColumnsContainingValidJSON",
+            exceptionCode: "Plugins-GoogleBigQuery-C726982D",
+            hashCode: "C726982D",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "ForGoogleBigQueryMapAttributesMustBeBasedOnStringColumnsContainingValidJSON",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException ForGoogleBigQueryMapAttributesMustBeBasedOnStringColumnsContainingValidJSON()
         {
@@ -165,11 +165,11 @@ namespace PelneRex.Plugins.Exceptions
         /// is edited, check that all three values still agree with each other.
         /// </summary>
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-B6316861",
-            "B6316861",
-            "Plugins",
-            "GoogleBigQuery",
-            "GreaterThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery",
+            exceptionCode: "Plugins-GoogleBigQuery-B6316861",
+            hashCode: "B6316861",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "GreaterThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException GreaterThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery(object arg0)
         {
@@ -190,11 +190,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-128247FA",
-            "128247FA",
-            "Plugins",
-            "GoogleBigQuery",
-            "GreaterThanOrEqualOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery",
+            exceptionCode: "Plugins-GoogleBigQuery-128247FA",
+            hashCode: "128247FA",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "GreaterThanOrEqualOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException GreaterThanOrEqualOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery(object arg0)
         {
@@ -215,11 +215,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-D66869F4",
-            "D66869F4",
-            "Plugins",
-            "GoogleBigQuery",
-            "LessThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery",
+            exceptionCode: "Plugins-GoogleBigQuery-D66869F4",
+            hashCode: "D66869F4",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "LessThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException LessThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery(object arg0)
         {
@@ -240,11 +240,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-1DC1F866",
-            "1DC1F866",
-            "Plugins",
-            "GoogleBigQuery",
-            "LessThanOrEqualToOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery",
+            exceptionCode: "Plugins-GoogleBigQuery-1DC1F866",
+            hashCode: "1DC1F866",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "LessThanOrEqualToOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException LessThanOrEqualToOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery(object arg0)
         {
@@ -270,11 +270,11 @@ namespace PelneRex.Plugins.Exceptions
         /// character.
         /// </summary>
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-46C1CA23",
-            "46C1CA23",
-            "Plugins",
-            "GoogleBigQuery",
-            "NthingIsNotNotSupportedWithGoggleBigQuery",
+            exceptionCode: "Plugins-GoogleBigQuery-46C1CA23",
+            hashCode: "46C1CA23",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "NthingIsNotNotSupportedWithGoggleBigQuery",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException NthingIsNotNotSupportedWithGoggleBigQuery()
         {
@@ -292,11 +292,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-E0BF8EA0",
-            "E0BF8EA0",
-            "Plugins",
-            "GoogleBigQuery",
-            "TheQueryIsNotSupportedInGoogleBigQuery",
+            exceptionCode: "Plugins-GoogleBigQuery-E0BF8EA0",
+            hashCode: "E0BF8EA0",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "TheQueryIsNotSupportedInGoogleBigQuery",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException TheQueryIsNotSupportedInGoogleBigQuery()
         {
@@ -314,11 +314,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigQuery-B7BE06B4",
-            "B7BE06B4",
-            "Plugins",
-            "GoogleBigQuery",
-            "ThisAttributeComparisonIsNotCurrentlySupported",
+            exceptionCode: "Plugins-GoogleBigQuery-B7BE06B4",
+            hashCode: "B7BE06B4",
+            area: "Plugins",
+            group: "GoogleBigQuery",
+            key: "ThisAttributeComparisonIsNotCurrentlySupported",
             "GoogleBigQueryUserException")]
         public static GoogleBigQueryUserException ThisAttributeComparisonIsNotCurrentlySupported()
         {

@@ -42,11 +42,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigTable-0000000",
-            "0000000",
-            "Plugins",
-            "GoogleBigTable",
-            "WithMessage",
+            exceptionCode: "Plugins-GoogleBigTable-0000000",
+            hashCode: "0000000",
+            area: "Plugins",
+            group: "GoogleBigTable",
+            key: "WithMessage",
             "GoogleBigTableUserException")]
         public static GoogleBigTableUserException WithMessage(string message)
         {
@@ -72,11 +72,11 @@ namespace PelneRex.Plugins.Exceptions
         /// to eight.
         /// </summary>
         [ExceptionDisplay(
-            "Plugins-GoogleBigTable-7F8482E",
-            "7F8482E",
-            "Plugins",
-            "GoogleBigTable",
-            "AttributeAggregateJoinNotFound",
+            exceptionCode: "Plugins-GoogleBigTable-7F8482E",
+            hashCode: "7F8482E",
+            area: "Plugins",
+            group: "GoogleBigTable",
+            key: "AttributeAggregateJoinNotFound",
             "GoogleBigTableUserException")]
         public static GoogleBigTableUserException AttributeAggregateJoinNotFound()
         {
@@ -97,11 +97,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigTable-6DB5E31C",
-            "6DB5E31C",
-            "Plugins",
-            "GoogleBigTable",
-            "AttributeComparisonIsNotCurrentlySupported",
+            exceptionCode: "Plugins-GoogleBigTable-6DB5E31C",
+            hashCode: "6DB5E31C",
+            area: "Plugins",
+            group: "GoogleBigTable",
+            key: "AttributeComparisonIsNotCurrentlySupported",
             "GoogleBigTableUserException")]
         public static GoogleBigTableUserException AttributeComparisonIsNotCurrentlySupported()
         {
@@ -119,11 +119,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigTable-478E9261",
-            "478E9261",
-            "Plugins",
-            "GoogleBigTable",
-            "AttributeTypeDoesNotSupportGettingValues",
+            exceptionCode: "Plugins-GoogleBigTable-478E9261",
+            hashCode: "478E9261",
+            area: "Plugins",
+            group: "GoogleBigTable",
+            key: "AttributeTypeDoesNotSupportGettingValues",
             "GoogleBigTableUserException")]
         public static GoogleBigTableUserException AttributeTypeDoesNotSupportGettingValues(object arg0)
         {
@@ -146,11 +146,11 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         [ExceptionDisplay(
-            "Plugins-GoogleBigTable-B9E4E20F",
-            "B9E4E20F",
-            "Plugins",
-            "GoogleBigTable",
-            "QueryIsNotSupportedInGoogleBigTable",
+            exceptionCode: "Plugins-GoogleBigTable-B9E4E20F",
+            hashCode: "B9E4E20F",
+            area: "Plugins",
+            group: "GoogleBigTable",
+            key: "QueryIsNotSupportedInGoogleBigTable",
             "GoogleBigTableUserException")]
         public static GoogleBigTableUserException QueryIsNotSupportedInGoogleBigTable()
         {

@@ -50,12 +50,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 	/// so the catalog and the thrown instance agree.
 	/// </summary>
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-0000000",
-		"0000000",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(WithMessage),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-0000000",
+		Number = "0000000",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(WithMessage),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException WithMessage(string message) => new GoogleDataStorePelneRexException(message).AddMetadata();
 	
 	/// <summary>
@@ -65,12 +65,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 	public static GoogleDataStorePelneRexException WithMessage(string message, Exception exception) => new GoogleDataStorePelneRexException(message, exception).AddMetadata();
 	
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-60186479",
-		"60186479",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(AtLeastOneGroupByAttributeIsRequired),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-60186479",
+		Number = "60186479",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(AtLeastOneGroupByAttributeIsRequired),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException AtLeastOneGroupByAttributeIsRequired()
 	{
 		// The message is read from the localized resource class, so it follows that class's
@@ -96,12 +96,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-5D1B3F14",
-		"5D1B3F14",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(CollectionName0DoesNotExistsWithFormat),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-5D1B3F14",
+		Number = "5D1B3F14",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(CollectionName0DoesNotExistsWithFormat),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException CollectionName0DoesNotExistsWithFormat(object arg0)
 	{
 		// The message is formatted from the localized template with arg0. A null arg0 formats as
@@ -123,12 +123,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-73181364",
-		"73181364",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(DataStoreNamespaceDoesNotExists),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-73181364",
+		Number = "73181364",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(DataStoreNamespaceDoesNotExists),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException DataStoreNamespaceDoesNotExists()
 	{
 		var e = new GoogleDataStorePelneRexException(PelneRexExceptions.GoogleDataStore.DataStoreNamespaceDoesNotExists)
@@ -148,12 +148,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 	/// either spelling.
 	/// </summary>
 	[ExceptionDisplayAttribute(
-		"Plugins-GoogleDataStore-8E45FBD5",
-		"8E45FBD5",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(DataStoreNamespaceWithNameDoesNotExists),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-8E45FBD5",
+		Number = "8E45FBD5",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(DataStoreNamespaceWithNameDoesNotExists),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException DataStoreNamespaceWithNameDoesNotExists(object arg0)
 	{
 		// The same format rules apply as for CollectionName0DoesNotExistsWithFormat: arg0 fills
@@ -171,12 +171,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-4038667B",
-		"4038667B",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(GoogleProjectIdIsMissing),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-4038667B",
+		Number = "4038667B",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(GoogleProjectIdIsMissing),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException GoogleProjectIdIsMissing()
 	{
 		var e = new GoogleDataStorePelneRexException(PelneRexExceptions.GoogleDataStore.GoogleProjectIdIsMissing)
@@ -197,12 +197,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 	/// and the initializer.
 	/// </summary>
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-48DCBCE",
-		"48DCBCE",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-48DCBCE",
+		Number = "48DCBCE",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations()
 	{
 		var e = new GoogleDataStorePelneRexException(PelneRexExceptions.GoogleDataStore.MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations)
@@ -218,12 +218,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-15A6A7D",
-		"15A6A7D",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(OnlyNumericTypeValuesAreAllowed),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-15A6A7D",
+		Number = "15A6A7D",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(OnlyNumericTypeValuesAreAllowed),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException OnlyNumericTypeValuesAreAllowed()
 	{
 		var e = new GoogleDataStorePelneRexException(PelneRexExceptions.GoogleDataStore.OnlyNumericTypeValuesAreAllowed)
@@ -239,12 +239,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-38876204",
-		"38876204",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(OnlyScalarTypeValuesAreAllowed),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-38876204",
+		Number = "38876204",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(OnlyScalarTypeValuesAreAllowed),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException OnlyScalarTypeValuesAreAllowed()
 	{
 		var e = new GoogleDataStorePelneRexException(PelneRexExceptions.GoogleDataStore.OnlyScalarTypeValuesAreAllowed)
@@ -260,12 +260,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-506D329C",
-		"506D329C",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(OnlyScalarValuesAreAllowed),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-506D329C",
+		Number = "506D329C",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(OnlyScalarValuesAreAllowed),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException OnlyScalarValuesAreAllowed()
 	{
 		var e = new GoogleDataStorePelneRexException(PelneRexExceptions.GoogleDataStore.OnlyScalarValuesAreAllowed)
@@ -281,12 +281,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-84EF555D",
-		"84EF555D",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(PropertyWithName0NotFound),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-84EF555D",
+		Number = "84EF555D",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(PropertyWithName0NotFound),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException PropertyWithName0NotFound(object arg0)
 	{
 		// arg0 fills {0} in the localized template. The invariant branch below formats the same
@@ -304,12 +304,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-CE6E7329",
-		"CE6E7329",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(PropertyWithNamePropertyNameNotFound),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-CE6E7329",
+		Number = "CE6E7329",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(PropertyWithNamePropertyNameNotFound),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException PropertyWithNamePropertyNameNotFound()
 	{
 		// This one takes no argument, so the message is the resource text exactly as stored, with
@@ -327,12 +327,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-E6109BFF",
-		"E6109BFF",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(TheMongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-E6109BFF",
+		Number = "E6109BFF",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(TheMongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException TheMongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations()
 	{
 		// This key differs from MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations and
@@ -350,12 +350,12 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplay(
-		"Plugins-GoogleDataStore-2AEA1B47",
-		"2AEA1B47",
-		"Plugins",
-		"GoogleDataStore",
-		nameof(UnexpectedDecisionRuleType),
-		nameof(GoogleDataStorePelneRexException))]
+		Code = "Plugins-GoogleDataStore-2AEA1B47",
+		Number = "2AEA1B47",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDataStore",
+		ResourceKey = nameof(UnexpectedDecisionRuleType),
+		ExceptionTypeName = nameof(GoogleDataStorePelneRexException))]
 	public static GoogleDataStorePelneRexException UnexpectedDecisionRuleType()
 	{
 		var e = new GoogleDataStorePelneRexException(PelneRexExceptions.GoogleDataStore.UnexpectedDecisionRuleType)

@@ -40,12 +40,12 @@ public class GoogleDrivePelneRexException : PelneRexException
 	}
 
 	[ExceptionDisplay(
-		"Plugins-GoogleDrive-0000000",
-		"0000000",
-		"Plugins",
-		"GoogleDrive",
-		nameof(WithMessage),
-		nameof(GoogleDrivePelneRexException))]
+		Code = "Plugins-GoogleDrive-0000000",
+		Number = "0000000",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDrive",
+		ResourceKey = nameof(WithMessage),
+		ExceptionTypeName = nameof(GoogleDrivePelneRexException))]
 	public static GoogleDrivePelneRexException WithMessage(string message) => new GoogleDrivePelneRexException(message).AddMetadata();
 	
 	/// <summary>
@@ -55,12 +55,12 @@ public class GoogleDrivePelneRexException : PelneRexException
 	public static GoogleDrivePelneRexException WithMessage(string message, Exception exception) => new GoogleDrivePelneRexException(message, exception).AddMetadata();
 	
 	[ExceptionDisplayAttribute(
-		"Plugins-GoogleDrive-7AEDE302",
-		"7AEDE302",
-		"Plugins",
-		"GoogleDrive",
-		nameof(FailedToCreateANewGoogleDriveConnectorObject),
-		nameof(GoogleDrivePelneRexException))]
+		Code = "Plugins-GoogleDrive-7AEDE302",
+		Number = "7AEDE302",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDrive",
+		ResourceKey = nameof(FailedToCreateANewGoogleDriveConnectorObject),
+		ExceptionTypeName = nameof(GoogleDrivePelneRexException))]
 	public static GoogleDrivePelneRexException FailedToCreateANewGoogleDriveConnectorObject(Exception exception)
 	{
 		// The caught exception becomes InnerException, and the message comes from the resource
@@ -81,12 +81,12 @@ public class GoogleDrivePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplayAttribute(
-		"Plugins-GoogleDrive-CEC8C482",
-		"CEC8C482",
-		"Plugins",
-		"GoogleDrive",
-		nameof(FailedToCreateFolder),
-		nameof(GoogleDrivePelneRexException))]
+		Code = "Plugins-GoogleDrive-CEC8C482",
+		Number = "CEC8C482",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDrive",
+		ResourceKey = nameof(FailedToCreateFolder),
+		ExceptionTypeName = nameof(GoogleDrivePelneRexException))]
 	public static GoogleDrivePelneRexException FailedToCreateFolder(Exception exception)
 	{
 		var e = new GoogleDrivePelneRexException(PelneRexExceptions.GoogleDrive.FailedToCreateFolder, exception)
@@ -102,12 +102,12 @@ public class GoogleDrivePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplayAttribute(
-		"Plugins-GoogleDrive-5535224C",
-		"5535224C",
-		"Plugins",
-		"GoogleDrive",
-		nameof(FailedToCreateSubfolder),
-		nameof(GoogleDrivePelneRexException))]
+		Code = "Plugins-GoogleDrive-5535224C",
+		Number = "5535224C",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDrive",
+		ResourceKey = nameof(FailedToCreateSubfolder),
+		ExceptionTypeName = nameof(GoogleDrivePelneRexException))]
 	public static GoogleDrivePelneRexException FailedToCreateSubfolder(Exception exception)
 	{
 		var e = new GoogleDrivePelneRexException(PelneRexExceptions.GoogleDrive.FailedToCreateSubfolder, exception)
@@ -123,12 +123,12 @@ public class GoogleDrivePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplayAttribute(
-		"Plugins-GoogleDrive-BD6C3A28",
-		"BD6C3A28",
-		"Plugins",
-		"GoogleDrive",
-		nameof(FailedToDownloadFile),
-		nameof(GoogleDrivePelneRexException))]
+		Code = "Plugins-GoogleDrive-BD6C3A28",
+		Number = "BD6C3A28",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDrive",
+		ResourceKey = nameof(FailedToDownloadFile),
+		ExceptionTypeName = nameof(GoogleDrivePelneRexException))]
 	public static GoogleDrivePelneRexException FailedToDownloadFile()
 	{
 		// Unlike the other "FailedTo" factories, this one takes no cause, so the thrown error has
@@ -150,12 +150,12 @@ public class GoogleDrivePelneRexException : PelneRexException
 	/// in the attribute and the initializer.
 	/// </summary>
 	[ExceptionDisplayAttribute(
-		"Plugins-GoogleDrive-9104E4E",
-		"9104E4E",
-		"Plugins",
-		"GoogleDrive",
-		nameof(FailedToLoadCreateFolder),
-		nameof(GoogleDrivePelneRexException))]
+		Code = "Plugins-GoogleDrive-9104E4E",
+		Number = "9104E4E",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDrive",
+		ResourceKey = nameof(FailedToLoadCreateFolder),
+		ExceptionTypeName = nameof(GoogleDrivePelneRexException))]
 	public static GoogleDrivePelneRexException FailedToLoadCreateFolder(Exception exception)
 	{
 		var e = new GoogleDrivePelneRexException(PelneRexExceptions.GoogleDrive.FailedToLoadCreateFolder, exception)
@@ -171,12 +171,12 @@ public class GoogleDrivePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplayAttribute(
-		"Plugins-GoogleDrive-575B5F15",
-		"575B5F15",
-		"Plugins",
-		"GoogleDrive",
-		nameof(FolderWithNameAlreadyExists),
-		nameof(GoogleDrivePelneRexException))]
+		Code = "Plugins-GoogleDrive-575B5F15",
+		Number = "575B5F15",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDrive",
+		ResourceKey = nameof(FolderWithNameAlreadyExists),
+		ExceptionTypeName = nameof(GoogleDrivePelneRexException))]
 	public static GoogleDrivePelneRexException FolderWithNameAlreadyExists(object arg0)
 	{
 		// arg0 is substituted into {0}. A null arg0 formats as an empty string, and a placeholder
@@ -195,12 +195,12 @@ public class GoogleDrivePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplayAttribute(
-		"Plugins-GoogleDrive-F6EB0E2E",
-		"F6EB0E2E",
-		"Plugins",
-		"GoogleDrive",
-		nameof(RootFolderWithNameNotFound),
-		nameof(GoogleDrivePelneRexException))]
+		Code = "Plugins-GoogleDrive-F6EB0E2E",
+		Number = "F6EB0E2E",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDrive",
+		ResourceKey = nameof(RootFolderWithNameNotFound),
+		ExceptionTypeName = nameof(GoogleDrivePelneRexException))]
 	public static GoogleDrivePelneRexException RootFolderWithNameNotFound(object arg0)
 	{
 		// The same rules apply as for FolderWithNameAlreadyExists: one argument fills {0} in both
@@ -218,12 +218,12 @@ public class GoogleDrivePelneRexException : PelneRexException
 		return e.AddMetadata();
 	}
 	[ExceptionDisplayAttribute(
-		"Plugins-GoogleDrive-638668FF",
-		"638668FF",
-		"Plugins",
-		"GoogleDrive",
-		nameof(UnexpectedResponseFromGoogleAuthenticationNoAccessToken),
-		nameof(GoogleDrivePelneRexException))]
+		Code = "Plugins-GoogleDrive-638668FF",
+		Number = "638668FF",
+		ResourceGroupName = "Plugins",
+		ResourceFileName = "GoogleDrive",
+		ResourceKey = nameof(UnexpectedResponseFromGoogleAuthenticationNoAccessToken),
+		ExceptionTypeName = nameof(GoogleDrivePelneRexException))]
 	public static GoogleDrivePelneRexException UnexpectedResponseFromGoogleAuthenticationNoAccessToken()
 	{
 		var e = new GoogleDrivePelneRexException(PelneRexExceptions.GoogleDrive.UnexpectedResponseFromGoogleAuthenticationNoAccessToken)

@@ -46,7 +46,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
     /// name; these values must stay equal to the ExceptionCode and resource names assigned in the
     /// body, or the display metadata and the thrown exception will disagree.
     /// </summary>
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-0000000", "0000000", "Plugins", "PluginShared", "WithMessage", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-0000000", "0000000", "Plugins", "PluginShared", "WithMessage", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException WithMessage(string message)
     {
         // Caller text is used as-is, so no invariant-language copy is produced for this path.
@@ -65,7 +65,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return new PluginSharedPelneRexException(message, exception).AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-C55D1914", "C55D1914", "Plugins", "PluginShared", "BufferSizeTooSmall", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-C55D1914", "C55D1914", "Plugins", "PluginShared", "BufferSizeTooSmall", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException BufferSizeTooSmall()
     {
         // Reading the localized property resolves the text for the culture set on the resource
@@ -95,7 +95,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-FF3BE3D7", "FF3BE3D7", "Plugins", "PluginShared", "CampaignListNameUsedToSendListrakEmailCampaign", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-FF3BE3D7", "FF3BE3D7", "Plugins", "PluginShared", "CampaignListNameUsedToSendListrakEmailCampaign", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException CampaignListNameUsedToSendListrakEmailCampaign()
     {
         // The message takes no arguments, so whatever misuse is reported carries no details about
@@ -116,7 +116,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-56901F1B", "56901F1B", "Plugins", "PluginShared", "CannotAccessDisposedObject", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-56901F1B", "56901F1B", "Plugins", "PluginShared", "CannotAccessDisposedObject", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException CannotAccessDisposedObject(object arg0)
     {
         // Formatting happens once per language: the localized template here and the
@@ -141,7 +141,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-9553ADC9", "9553ADC9", "Plugins", "PluginShared", "CannotReadRecordAtIndex", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-9553ADC9", "9553ADC9", "Plugins", "PluginShared", "CannotReadRecordAtIndex", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException CannotReadRecordAtIndex(object arg0)
     {
         var result = new PluginSharedPelneRexException(string.Format(PelneRexExceptions.PluginShared.CannotReadRecordAtIndex, arg0))
@@ -160,7 +160,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-17B940AC", "17B940AC", "Plugins", "PluginShared", "EnumerationVersionCheckFailed", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-17B940AC", "17B940AC", "Plugins", "PluginShared", "EnumerationVersionCheckFailed", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException EnumerationVersionCheckFailed()
     {
         var result = new PluginSharedPelneRexException(PelneRexExceptions.PluginShared.EnumerationVersionCheckFailed)
@@ -179,7 +179,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-EC5AFE07", "EC5AFE07", "Plugins", "PluginShared", "FailedToSetEncodingOriginalEncodingStringOriginalExceptionMessage", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-EC5AFE07", "EC5AFE07", "Plugins", "PluginShared", "FailedToSetEncodingOriginalEncodingStringOriginalExceptionMessage", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException FailedToSetEncodingOriginalEncodingStringOriginalExceptionMessage(object arg0, object arg1, object arg2)
     {
         // Three arguments fill placeholders {0} to {2}; a template with a placeholder index above
@@ -200,7 +200,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-9438C09E", "9438C09E", "Plugins", "PluginShared", "FastHashIsFullAndCanTAddMoreKeys", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-9438C09E", "9438C09E", "Plugins", "PluginShared", "FastHashIsFullAndCanTAddMoreKeys", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException FastHashIsFullAndCanTAddMoreKeys()
     {
         var result = new PluginSharedPelneRexException(PelneRexExceptions.PluginShared.FastHashIsFullAndCanTAddMoreKeys)
@@ -219,7 +219,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-63A4595C", "63A4595C", "Plugins", "PluginShared", "FieldHeaderNotFound", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-63A4595C", "63A4595C", "Plugins", "PluginShared", "FieldHeaderNotFound", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException FieldHeaderNotFound(object arg0)
     {
         var result = new PluginSharedPelneRexException(string.Format(PelneRexExceptions.PluginShared.FieldHeaderNotFound, arg0))
@@ -238,7 +238,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-A66E9840", "A66E9840", "Plugins", "PluginShared", "FieldIndexOutOfRange", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-A66E9840", "A66E9840", "Plugins", "PluginShared", "FieldIndexOutOfRange", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException FieldIndexOutOfRange(object arg0)
     {
         var result = new PluginSharedPelneRexException(string.Format(PelneRexExceptions.PluginShared.FieldIndexOutOfRange, arg0))
@@ -257,7 +257,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-75F7BE7E", "75F7BE7E", "Plugins", "PluginShared", "MalformedCsvException", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-75F7BE7E", "75F7BE7E", "Plugins", "PluginShared", "MalformedCsvException", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException MalformedCsvException(object arg0, object arg1, object arg2, object arg3)
     {
         // Four arguments fill placeholders {0} to {3}. Null arguments format as empty text rather
@@ -278,7 +278,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-8CED3887", "8CED3887", "Plugins", "PluginShared", "MissingFieldActionNotSupported", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-8CED3887", "8CED3887", "Plugins", "PluginShared", "MissingFieldActionNotSupported", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException MissingFieldActionNotSupported(object arg0)
     {
         var result = new PluginSharedPelneRexException(string.Format(PelneRexExceptions.PluginShared.MissingFieldActionNotSupported, arg0))
@@ -297,7 +297,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-DE89B585", "DE89B585", "Plugins", "PluginShared", "NoCurrentRecord", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-DE89B585", "DE89B585", "Plugins", "PluginShared", "NoCurrentRecord", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException NoCurrentRecord()
     {
         var result = new PluginSharedPelneRexException(PelneRexExceptions.PluginShared.NoCurrentRecord)
@@ -316,7 +316,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-135DF7B1", "135DF7B1", "Plugins", "PluginShared", "NoHeaders", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-135DF7B1", "135DF7B1", "Plugins", "PluginShared", "NoHeaders", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException NoHeaders()
     {
         var result = new PluginSharedPelneRexException(PelneRexExceptions.PluginShared.NoHeaders)
@@ -335,7 +335,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-999F1A1D", "999F1A1D", "Plugins", "PluginShared", "NotEnoughSpaceInArray", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-999F1A1D", "999F1A1D", "Plugins", "PluginShared", "NotEnoughSpaceInArray", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException NotEnoughSpaceInArray()
     {
         var result = new PluginSharedPelneRexException(PelneRexExceptions.PluginShared.NotEnoughSpaceInArray)
@@ -354,7 +354,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-AF1D4632", "AF1D4632", "Plugins", "PluginShared", "NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-AF1D4632", "AF1D4632", "Plugins", "PluginShared", "NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile()
     {
         var result = new PluginSharedPelneRexException(PelneRexExceptions.PluginShared.NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile)
@@ -373,7 +373,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-4AA83A3F", "4AA83A3F", "Plugins", "PluginShared", "ParseErrorActionInvalidInsideParseErrorEvent", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-4AA83A3F", "4AA83A3F", "Plugins", "PluginShared", "ParseErrorActionInvalidInsideParseErrorEvent", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException ParseErrorActionInvalidInsideParseErrorEvent(System.Exception exception, object arg0)
     {
         // The caught exception goes to the base constructor as InnerException, which keeps the
@@ -396,7 +396,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-1AF888C6", "1AF888C6", "Plugins", "PluginShared", "ParseErrorActionNotSupported", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-1AF888C6", "1AF888C6", "Plugins", "PluginShared", "ParseErrorActionNotSupported", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException ParseErrorActionNotSupported(System.Exception exception, object arg0)
     {
         // Same shape as the factory above, with the exception first and the format argument
@@ -418,7 +418,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         return result.AddMetadata();
     }
 
-    [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PluginShared-D458AEFB", "D458AEFB", "Plugins", "PluginShared", "ReaderClosed", "PluginSharedPelneRexException")]
+    [PelneRex.Shared.ExceptionDisplay("Plugins-PluginShared-D458AEFB", "D458AEFB", "Plugins", "PluginShared", "ReaderClosed", "PluginSharedPelneRexException")]
     public static PluginSharedPelneRexException ReaderClosed()
     {
         var result = new PluginSharedPelneRexException(PelneRexExceptions.PluginShared.ReaderClosed)

@@ -51,7 +51,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Create an exception with the specified message.
         /// </summary>
         /// <param name="message">The message.</param>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PostgreSQL-0000000", "0000000", "Plugins", "PostgreSQL", "WithMessage", "PostgreSQLPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-PostgreSQL-0000000", "0000000", "Plugins", "PostgreSQL", "WithMessage", "PostgreSQLPelneRexException")]
         public static PostgreSQLPelneRexException WithMessage(string message)
         {
             // AddMetadata runs last on the finished object, so it sees the generic code and key
@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// Create the exception raised when an aggregate attribute table has no primary key configured.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PostgreSQL-8AA53A14", "8AA53A14", "Plugins", "PostgreSQL", "AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", "PostgreSQLPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-PostgreSQL-8AA53A14", "8AA53A14", "Plugins", "PostgreSQL", "AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", "PostgreSQLPelneRexException")]
         public static PostgreSQLPelneRexException AggregateAttributeTableRequiresPrimaryKeyToBeConfigured()
         {
             // The property read here returns the message for the resource class's Culture, so
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// Create the exception raised when no attribute key value is specified.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PostgreSQL-22857481", "22857481", "Plugins", "PostgreSQL", "NoAttributeKeyValueIsSpecified", "PostgreSQLPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-PostgreSQL-22857481", "22857481", "Plugins", "PostgreSQL", "NoAttributeKeyValueIsSpecified", "PostgreSQLPelneRexException")]
         public static PostgreSQLPelneRexException NoAttributeKeyValueIsSpecified()
         {
             var ret = new PostgreSQLPelneRexException(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.NoAttributeKeyValueIsSpecified);
@@ -125,7 +125,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// Create the exception raised when no map column is specified.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PostgreSQL-13B37DBB", "13B37DBB", "Plugins", "PostgreSQL", "NoMapColumnIsSpecified", "PostgreSQLPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-PostgreSQL-13B37DBB", "13B37DBB", "Plugins", "PostgreSQL", "NoMapColumnIsSpecified", "PostgreSQLPelneRexException")]
         public static PostgreSQLPelneRexException NoMapColumnIsSpecified()
         {
             var ret = new PostgreSQLPelneRexException(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.NoMapColumnIsSpecified);
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Create the exception raised when no primary key is defined for a table.
         /// </summary>
         /// <param name="arg0">The value formatted into the message.</param>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PostgreSQL-BB2A0BC0", "BB2A0BC0", "Plugins", "PostgreSQL", "NoPrimaryKeyIsDefinedForTable", "PostgreSQLPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-PostgreSQL-BB2A0BC0", "BB2A0BC0", "Plugins", "PostgreSQL", "NoPrimaryKeyIsDefinedForTable", "PostgreSQLPelneRexException")]
         public static PostgreSQLPelneRexException NoPrimaryKeyIsDefinedForTable(object arg0)
         {
             // string.Format throws FormatException if the resource text has a placeholder beyond
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Create the exception raised when a named resource is not found.
         /// </summary>
         /// <param name="arg0">The value formatted into the message.</param>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PostgreSQL-C9878362", "C9878362", "Plugins", "PostgreSQL", "ResourceWithNameNotFound", "PostgreSQLPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-PostgreSQL-C9878362", "C9878362", "Plugins", "PostgreSQL", "ResourceWithNameNotFound", "PostgreSQLPelneRexException")]
         public static PostgreSQLPelneRexException ResourceWithNameNotFound(object arg0)
         {
             // The name is formatted into the localized text; the resource must keep exactly one

@@ -50,7 +50,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Create an exception with the specified message.
         /// </summary>
         /// <param name="message">The message.</param>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PurlAdapter-0000000", "0000000", "Plugins", "PurlAdapter", "WithMessage", "PurlAdapterPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-PurlAdapter-0000000", "0000000", "Plugins", "PurlAdapter", "WithMessage", "PurlAdapterPelneRexException")]
         public static PurlAdapterPelneRexException WithMessage(string message)
         {
             // Only this overload carries the ExceptionDisplay attribute, so it is the one listed
@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Create the exception raised when a new PURL adapter object could not be created.
         /// </summary>
         /// <param name="exception">The inner exception.</param>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PurlAdapter-B31215E4", "B31215E4", "Plugins", "PurlAdapter", "FailedToCreateANewPURLAdapterObject", "PurlAdapterPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-PurlAdapter-B31215E4", "B31215E4", "Plugins", "PurlAdapter", "FailedToCreateANewPURLAdapterObject", "PurlAdapterPelneRexException")]
         public static PurlAdapterPelneRexException FailedToCreateANewPURLAdapterObject(System.Exception exception)
         {
             // The inner exception is passed on so that the underlying construction failure stays
@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Create the exception raised when a unique parameter name could not be obtained.
         /// </summary>
         /// <param name="exception">The inner exception.</param>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-PurlAdapter-FCFCF602", "FCFCF602", "Plugins", "PurlAdapter", "FailedToGetAUniqueParameterName", "PurlAdapterPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-PurlAdapter-FCFCF602", "FCFCF602", "Plugins", "PurlAdapter", "FailedToGetAUniqueParameterName", "PurlAdapterPelneRexException")]
         public static PurlAdapterPelneRexException FailedToGetAUniqueParameterName(System.Exception exception)
         {
             // The inner exception passes through unchanged; this factory adds no details of its

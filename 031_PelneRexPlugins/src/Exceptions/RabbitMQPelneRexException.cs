@@ -46,7 +46,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Create an exception with the specified message.
         /// </summary>
         /// <param name="message">The message.</param>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-RabbitMQ-0000000", "0000000", "Plugins", "RabbitMQ", "WithMessage", "RabbitMQPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-RabbitMQ-0000000", "0000000", "Plugins", "RabbitMQ", "WithMessage", "RabbitMQPelneRexException")]
         public static RabbitMQPelneRexException WithMessage(string message)
         {
             // AddMetadata is called with the concrete type, so the returned value keeps the
@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Create the exception raised when a new RabbitMQ connector object could not be created.
         /// </summary>
         /// <param name="exception">The inner exception.</param>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-RabbitMQ-D14B78A9", "D14B78A9", "Plugins", "RabbitMQ", "FailedToCreateANewRabbitMQConnectorObject", "RabbitMQPelneRexException")]
+        [global::PelneRex.Shared.ExceptionDisplay("Plugins-RabbitMQ-D14B78A9", "D14B78A9", "Plugins", "RabbitMQ", "FailedToCreateANewRabbitMQConnectorObject", "RabbitMQPelneRexException")]
         public static RabbitMQPelneRexException FailedToCreateANewRabbitMQConnectorObject(System.Exception exception)
         {
             // The connector failure is wrapped as the inner exception, with the localized fixed

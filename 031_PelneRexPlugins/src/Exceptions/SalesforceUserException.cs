@@ -41,7 +41,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The display attribute repeats the code, group, file and method name literally, so it
         /// must be edited in step with the code set in the constructors.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-Salesforce-0000000", "0000000", "Plugins", "Salesforce", "WithMessage", "SalesforceUserException")]
+        [Shared.ExceptionDisplay("Plugins-Salesforce-0000000", "0000000", "Plugins", "Salesforce", "WithMessage", "SalesforceUserException")]
         public static SalesforceUserException WithMessage(string message)
         {
             return new SalesforceUserException(message).AddMetadata<SalesforceUserException>();
@@ -56,7 +56,7 @@ namespace PelneRex.Plugins.Exceptions
             return new SalesforceUserException(message, exception).AddMetadata<SalesforceUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-Salesforce-A1B651CE", "A1B651CE", "Plugins", "Salesforce", "SalesforceChannelIsRequiredForThisAction", "SalesforceUserException")]
+        [Shared.ExceptionDisplay("Plugins-Salesforce-A1B651CE", "A1B651CE", "Plugins", "Salesforce", "SalesforceChannelIsRequiredForThisAction", "SalesforceUserException")]
         public static SalesforceUserException SalesforceChannelIsRequiredForThisAction()
         {
             // The message is read through the resource class in its current culture, while the
@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
             return ex.AddMetadata<SalesforceUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-Salesforce-F967A84E", "F967A84E", "Plugins", "Salesforce", "TheCurrentDataWarehouseDoesNotSupportIncrementingRPContactID", "SalesforceUserException")]
+        [Shared.ExceptionDisplay("Plugins-Salesforce-F967A84E", "F967A84E", "Plugins", "Salesforce", "TheCurrentDataWarehouseDoesNotSupportIncrementingRPContactID", "SalesforceUserException")]
         public static SalesforceUserException TheCurrentDataWarehouseDoesNotSupportIncrementingRPContactID()
         {
             // Same pattern as above. The code suffix, the resource key and the attribute must all

@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Only this overload is registered for display. Both overloads yield the same default
         /// code.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SendGrid-0000000", "0000000", "Plugins", "SendGrid", "WithMessage", "SendGridUserException")]
+        [Shared.ExceptionDisplay("Plugins-SendGrid-0000000", "0000000", "Plugins", "SendGrid", "WithMessage", "SendGridUserException")]
         public static SendGridUserException WithMessage(string message)
         {
             return new SendGridUserException(message).AddMetadata<SendGridUserException>();
@@ -50,7 +50,7 @@ namespace PelneRex.Plugins.Exceptions
             return new SendGridUserException(message, exception).AddMetadata<SendGridUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SendGrid-D7DE1C25", "D7DE1C25", "Plugins", "SendGrid", "EventsExternalFolderMustBeSelected", "SendGridUserException")]
+        [Shared.ExceptionDisplay("Plugins-SendGrid-D7DE1C25", "D7DE1C25", "Plugins", "SendGrid", "EventsExternalFolderMustBeSelected", "SendGridUserException")]
         public static SendGridUserException EventsExternalFolderMustBeSelected()
         {
             // The localized message comes from the resource property. The initializer then
@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Separate code and key from EventsExternalFolderMustBeSelected. The two must not be
         /// merged without changing both codes.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SendGrid-913482AA", "913482AA", "Plugins", "SendGrid", "PleaseSelectEventsExternalFolder", "SendGridUserException")]
+        [Shared.ExceptionDisplay("Plugins-SendGrid-913482AA", "913482AA", "Plugins", "SendGrid", "PleaseSelectEventsExternalFolder", "SendGridUserException")]
         public static SendGridUserException PleaseSelectEventsExternalFolder()
         {
             var ex = new SendGridUserException(SendGrid.PleaseSelectEventsExternalFolder)
@@ -98,7 +98,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The attribute name, the resource key and the looked-up string must match exactly, or the
         /// lookup fails for that key.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SendGrid-6E603F55", "6E603F55", "Plugins", "SendGrid", "SelectedSendgridAPIVersionIsNotSupportedForDataConnectors", "SendGridUserException")]
+        [Shared.ExceptionDisplay("Plugins-SendGrid-6E603F55", "6E603F55", "Plugins", "SendGrid", "SelectedSendgridAPIVersionIsNotSupportedForDataConnectors", "SendGridUserException")]
         public static SendGridUserException SelectedSendgridAPIVersionIsNotSupportedForDataConnectors()
         {
             var ex = new SendGridUserException(SendGrid.SelectedSendgridAPIVersionIsNotSupportedForDataConnectors)

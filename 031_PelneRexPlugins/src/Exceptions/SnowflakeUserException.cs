@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Free-text factory. The message is used as given and is not localized, so ResourceKey
         /// stays DynamicMessage.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-Snowflake-0000000", "0000000", "Plugins", "Snowflake", "WithMessage", "SnowflakeUserException")]
+        [Shared.ExceptionDisplay("Plugins-Snowflake-0000000", "0000000", "Plugins", "Snowflake", "WithMessage", "SnowflakeUserException")]
         public static SnowflakeUserException WithMessage(string message)
         {
             return new SnowflakeUserException(message).AddMetadata<SnowflakeUserException>();
@@ -50,7 +50,7 @@ namespace PelneRex.Plugins.Exceptions
             return new SnowflakeUserException(message, exception).AddMetadata<SnowflakeUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-Snowflake-AA51750C", "AA51750C", "Plugins", "Snowflake", "ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", "SnowflakeUserException")]
+        [Shared.ExceptionDisplay("Plugins-Snowflake-AA51750C", "AA51750C", "Plugins", "Snowflake", "ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", "SnowflakeUserException")]
         public static SnowflakeUserException ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON()
         {
             // The initializer overrides the defaults with the AA51750C code and the matching key

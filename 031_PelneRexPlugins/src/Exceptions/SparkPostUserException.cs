@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Only the single-argument overload has a display attribute. The overload with an inner
         /// exception shares its code.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SparkPost-0000000", "0000000", "Plugins", "SparkPost", "WithMessage", "SparkPostUserException")]
+        [Shared.ExceptionDisplay("Plugins-SparkPost-0000000", "0000000", "Plugins", "SparkPost", "WithMessage", "SparkPostUserException")]
         public static SparkPostUserException WithMessage(string message)
         {
             return new SparkPostUserException(message).AddMetadata<SparkPostUserException>();

@@ -38,7 +38,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// The display attribute registers the free-text factory under the generic 0000000 code.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SurveyGizmo-0000000", "0000000", "Plugins", "SurveyGizmo", "WithMessage", "SurveyGizmoUserException")]
+        [Shared.ExceptionDisplay("Plugins-SurveyGizmo-0000000", "0000000", "Plugins", "SurveyGizmo", "WithMessage", "SurveyGizmoUserException")]
         public static SurveyGizmoUserException WithMessage(string message)
         {
             return new SurveyGizmoUserException(message).AddMetadata<SurveyGizmoUserException>();
@@ -49,7 +49,7 @@ namespace PelneRex.Plugins.Exceptions
             return new SurveyGizmoUserException(message, exception).AddMetadata<SurveyGizmoUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SurveyGizmo-E4CCCA5F", "E4CCCA5F", "Plugins", "SurveyGizmo", "ConfiguredSurveyGizmoSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", "SurveyGizmoUserException")]
+        [Shared.ExceptionDisplay("Plugins-SurveyGizmo-E4CCCA5F", "E4CCCA5F", "Plugins", "SurveyGizmo", "ConfiguredSurveyGizmoSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", "SurveyGizmoUserException")]
         public static SurveyGizmoUserException ConfiguredSurveyGizmoSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel()
         {
             // The initializer replaces the defaults with the E4CCCA5F code and key. The attribute
@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             return ex.AddMetadata<SurveyGizmoUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SurveyGizmo-85344ADA", "85344ADA", "Plugins", "SurveyGizmo", "SurveyWithIdNotFound", "SurveyGizmoUserException")]
+        [Shared.ExceptionDisplay("Plugins-SurveyGizmo-85344ADA", "85344ADA", "Plugins", "SurveyGizmo", "SurveyWithIdNotFound", "SurveyGizmoUserException")]
         public static SurveyGizmoUserException SurveyWithIdNotFound(System.Object arg0)
         {
             // The resource string is a format pattern filled with arg0. For example, with arg0 of
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             return ex.AddMetadata<SurveyGizmoUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SurveyGizmo-E8626EC8", "E8626EC8", "Plugins", "SurveyGizmo", "TheConfiguredAlchemeSubscriptionGroupChannelDoesNotMatchTheCurrentExistingChannel", "SurveyGizmoUserException")]
+        [Shared.ExceptionDisplay("Plugins-SurveyGizmo-E8626EC8", "E8626EC8", "Plugins", "SurveyGizmo", "TheConfiguredAlchemeSubscriptionGroupChannelDoesNotMatchTheCurrentExistingChannel", "SurveyGizmoUserException")]
         public static SurveyGizmoUserException TheConfiguredAlchemeSubscriptionGroupChannelDoesNotMatchTheCurrentExistingChannel()
         {
             // A separate entry from E4CCCA5F, with its own code and key. Both exist side by side.
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             return ex.AddMetadata<SurveyGizmoUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-SurveyGizmo-E8C05E97", "E8C05E97", "Plugins", "SurveyGizmo", "UnableToLoadSurveysPleaseSeeLogsForMoreDetails", "SurveyGizmoUserException")]
+        [Shared.ExceptionDisplay("Plugins-SurveyGizmo-E8C05E97", "E8C05E97", "Plugins", "SurveyGizmo", "UnableToLoadSurveysPleaseSeeLogsForMoreDetails", "SurveyGizmoUserException")]
         public static SurveyGizmoUserException UnableToLoadSurveysPleaseSeeLogsForMoreDetails(System.Exception exception)
         {
             // The caught exception is passed on as InnerException, while the user sees only the

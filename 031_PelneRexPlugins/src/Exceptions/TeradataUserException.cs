@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Free-text factory registered under the generic code. The message is not looked up in
         /// resources.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-Teradata-0000000", "0000000", "Plugins", "Teradata", "WithMessage", "TeradataUserException")]
+        [Shared.ExceptionDisplay("Plugins-Teradata-0000000", "0000000", "Plugins", "Teradata", "WithMessage", "TeradataUserException")]
         public static TeradataUserException WithMessage(string message)
         {
             return new TeradataUserException(message).AddMetadata<TeradataUserException>();
@@ -50,7 +50,7 @@ namespace PelneRex.Plugins.Exceptions
             return new TeradataUserException(message, exception).AddMetadata<TeradataUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-Teradata-6DB5E31C", "6DB5E31C", "Plugins", "Teradata", "AttributeComparisonIsNotCurrentlySupported", "TeradataUserException")]
+        [Shared.ExceptionDisplay("Plugins-Teradata-6DB5E31C", "6DB5E31C", "Plugins", "Teradata", "AttributeComparisonIsNotCurrentlySupported", "TeradataUserException")]
         public static TeradataUserException AttributeComparisonIsNotCurrentlySupported()
         {
             // The initializer sets the 6DB5E31C code and key after the constructor defaults, so

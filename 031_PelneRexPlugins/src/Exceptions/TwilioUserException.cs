@@ -38,7 +38,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// Only this overload carries the display registration for the generic code.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-Twilio-0000000", "0000000", "Plugins", "Twilio", "WithMessage", "TwilioUserException")]
+        [Shared.ExceptionDisplay("Plugins-Twilio-0000000", "0000000", "Plugins", "Twilio", "WithMessage", "TwilioUserException")]
         public static TwilioUserException WithMessage(string message)
         {
             return new TwilioUserException(message).AddMetadata<TwilioUserException>();
@@ -49,7 +49,7 @@ namespace PelneRex.Plugins.Exceptions
             return new TwilioUserException(message, exception).AddMetadata<TwilioUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Plugins-Twilio-C13E5F8B", "C13E5F8B", "Plugins", "Twilio", "TwilioNotifyTemplateIsNotProvided", "TwilioUserException")]
+        [Shared.ExceptionDisplay("Plugins-Twilio-C13E5F8B", "C13E5F8B", "Plugins", "Twilio", "TwilioNotifyTemplateIsNotProvided", "TwilioUserException")]
         public static TwilioUserException TwilioNotifyTemplateIsNotProvided()
         {
             // The message comes from the current resource culture. The initializer sets the

@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The display attribute registers the generic code for this factory. The two-argument
         /// overload relies on the same entry.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Plugins-UrbanAirship-0000000", "0000000", "Plugins", "UrbanAirship", "WithMessage", "UrbanAirshipUserException")]
+        [Shared.ExceptionDisplay("Plugins-UrbanAirship-0000000", "0000000", "Plugins", "UrbanAirship", "WithMessage", "UrbanAirshipUserException")]
         public static UrbanAirshipUserException WithMessage(string message)
         {
             return new UrbanAirshipUserException(message).AddMetadata<UrbanAirshipUserException>();

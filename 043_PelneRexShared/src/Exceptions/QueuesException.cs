@@ -36,12 +36,12 @@ namespace PelneRex.Shared.Exceptions
         }
 
         [ExceptionDisplay(
- "Shared-Queues-0000000",
- "0000000",
- "Shared",
- "Queues",
- "WithMessage",
- "QueuesException")]
+ code: "Shared-Queues-0000000",
+ suffix: "0000000",
+ group: "Shared",
+ file: "Queues",
+ identifier: "WithMessage",
+ exceptionClassName: "QueuesException")]
         public static QueuesException WithMessage(string message)
         {
             // Metadata is added only after construction, so the resource fields are already set
@@ -61,12 +61,12 @@ namespace PelneRex.Shared.Exceptions
         /// method body.
         /// </summary>
         [ExceptionDisplay(
- "Shared-Queues-E77CC5B",
- "E77CC5B",
- "Shared",
- "Queues",
- "UnableToReadFromQueuePleaseCheckQueuePathIsCorrect",
- "QueuesException")]
+ code: "Shared-Queues-E77CC5B",
+ suffix: "E77CC5B",
+ group: "Shared",
+ file: "Queues",
+ identifier: "UnableToReadFromQueuePleaseCheckQueuePathIsCorrect",
+ exceptionClassName: "QueuesException")]
         public static QueuesException UnableToReadFromQueuePleaseCheckQueuePathIsCorrect(Exception exception)
         {
             // The initializer runs after the constructor, so these values replace the

@@ -60,12 +60,12 @@ namespace PelneRex.Shared.Exceptions
         /// </summary>
         /// <param name="message">Exception message describing why exception is thrown</param>
         [ExceptionDisplay(
-            "Shared-UserApproval-0000000",
-            "0000000",
-            "Shared",
-            "UserApproval",
-            "WithMessage",
-            "UserApprovalException")]
+            code: "Shared-UserApproval-0000000",
+            errorCode: "0000000",
+            @project: "Shared",
+            @file: "UserApproval",
+            method: "WithMessage",
+            name: "UserApprovalException")]
         public static UserApprovalException WithMessage(
             string message)
         {
@@ -95,12 +95,12 @@ namespace PelneRex.Shared.Exceptions
         /// Exception: Shared-UserApproval-4914327C|4914327C|Shared|UserApproval|FailedToCreateNewFileApproverUserGroupObject|Create FileApproverUserGroup object failed with exception {0}
         /// </summary>
         [ExceptionDisplay(
-            "Shared-UserApproval-4914327C",
-            "4914327C",
-            "Shared",
-            "UserApproval",
-            "FailedToCreateNewFileApproverUserGroupObject",
-            nameof(UserApprovalException))]
+            code: "Shared-UserApproval-4914327C",
+            errorCode: "4914327C",
+            @project: "Shared",
+            @file: "UserApproval",
+            method: "FailedToCreateNewFileApproverUserGroupObject",
+            name: nameof(UserApprovalException))]
         public static UserApprovalException FailedToCreateNewFileApproverUserGroupObject(System.Exception exception)
         {
             // The object initializer runs after the base constructor, so these values overwrite
@@ -134,12 +134,12 @@ namespace PelneRex.Shared.Exceptions
         /// Exception: Shared-UserApproval-A7624725|A7624725|Shared|UserApproval|FailedToHandleChangeInCurrentFileApprover|Handling changes in current file approver failed with exception {0}
         /// </summary>
         [ExceptionDisplay(
-            "Shared-UserApproval-A7624725",
-            "A7624725",
-            "Shared",
-            "UserApproval",
-            "FailedToHandleChangeInCurrentFileApprover",
-            nameof(UserApprovalException))]
+            code: "Shared-UserApproval-A7624725",
+            errorCode: "A7624725",
+            @project: "Shared",
+            @file: "UserApproval",
+            method: "FailedToHandleChangeInCurrentFileApprover",
+            name: nameof(UserApprovalException))]
         public static UserApprovalException FailedToHandleChangeInCurrentFileApprover(System.Exception exception)
         {
             // The ExceptionCode here must stay identical to the code in the ExceptionDisplay
@@ -166,12 +166,12 @@ namespace PelneRex.Shared.Exceptions
         /// Exception: Shared-UserApproval-AE7D3F38|AE7D3F38|Shared|UserApproval|FailedToLoadListOfSystemUserGroupsAfterUserApprovalAdminDesignerLoaded|Failed to list system user groups when loaded window {0}
         /// </summary>
         [ExceptionDisplay(
-            "Shared-UserApproval-AE7D3F38",
-            "AE7D3F38",
-            "Shared",
-            "UserApproval",
-            "FailedToLoadListOfSystemUserGroupsAfterUserApprovalAdminDesignerLoaded",
-            nameof(UserApprovalException))]
+            code: "Shared-UserApproval-AE7D3F38",
+            errorCode: "AE7D3F38",
+            @project: "Shared",
+            @file: "UserApproval",
+            method: "FailedToLoadListOfSystemUserGroupsAfterUserApprovalAdminDesignerLoaded",
+            name: nameof(UserApprovalException))]
         public static UserApprovalException FailedToLoadListOfSystemUserGroupsAfterUserApprovalAdminDesignerLoaded(System.Exception exception)
         {
             // The resource message's {0} placeholder is not filled here; the text is passed to the
@@ -198,12 +198,12 @@ namespace PelneRex.Shared.Exceptions
         /// Exception: Shared-UserApproval-3315CF26|3315CF26|Shared|UserApproval|FailedToRefreshDetailsOfUserApprovalPanel|Refreshing details of user approval panel failed with exception {0}
         /// </summary>
         [ExceptionDisplay(
-            "Shared-UserApproval-3315CF26",
-            "3315CF26",
-            "Shared",
-            "UserApproval",
-            "FailedToRefreshDetailsOfUserApprovalPanel",
-            nameof(UserApprovalException))]
+            code: "Shared-UserApproval-3315CF26",
+            errorCode: "3315CF26",
+            @project: "Shared",
+            @file: "UserApproval",
+            method: "FailedToRefreshDetailsOfUserApprovalPanel",
+            name: nameof(UserApprovalException))]
         public static UserApprovalException FailedToRefreshDetailsOfUserApprovalPanel(System.Exception exception)
         {
             // The ResourceKey string must equal the resource property name used in the message
@@ -229,12 +229,12 @@ namespace PelneRex.Shared.Exceptions
         /// Exception: Shared-UserApproval-84FA072B|84FA072B|Shared|UserApproval|FailedToUpdateListOfUserGroupsUsingCurrentFileApprover|Updating list of user groups using current file approver failed with exception {0}
         /// </summary>
         [ExceptionDisplay(
-            "Shared-UserApproval-84FA072B",
-            "84FA072B",
-            "Shared",
-            "UserApproval",
-            "FailedToUpdateListOfUserGroupsUsingCurrentFileApprover",
-            nameof(UserApprovalException))]
+            code: "Shared-UserApproval-84FA072B",
+            errorCode: "84FA072B",
+            @project: "Shared",
+            @file: "UserApproval",
+            method: "FailedToUpdateListOfUserGroupsUsingCurrentFileApprover",
+            name: nameof(UserApprovalException))]
         public static UserApprovalException FailedToUpdateListOfUserGroupsUsingCurrentFileApprover(System.Exception exception)
         {
             // To add a new error, copy this pattern with a fresh code in both the attribute and

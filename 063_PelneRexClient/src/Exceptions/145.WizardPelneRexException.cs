@@ -58,7 +58,7 @@ namespace PelneRex.Client.Exceptions
         /// Provides a dynamic error message to the end user.
         /// </summary>
         /// <param name="message">The message to show the end user.</param>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wizard-0000000",
             "0000000",
             "Client",
@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
         /// This exception is used to show the following error in English: "The activity panel for the current workflow activity is not an absolute URI: {name}"
         /// </summary>
         /// <param name="name">This variable is provided to your exception in the Exception Documentator. It can be specified in the notes of your exception.</param>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wizard-AC23A7E6",
             "AC23A7E6",
             "Client",
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "Couldn't add wizard activity {context}."
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wizard-FF040EF8",
             "FF040EF8",
             "Client",
@@ -156,7 +156,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "Could not continue to the next activity in the wizard. {stack}: {message}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wizard-B8C14652",
             "B8C14652",
             "Client",
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "Wasn't able to determine if the wizard chooser activity can complete. {stack}: {message}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wizard-6B6DAD06",
             "6B6DAD06",
             "Client",
@@ -214,7 +214,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "Couldn't go back to previous activity in workflow. {message}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wizard-41673394",
             "41673394",
             "Client",
@@ -243,7 +243,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "Couldn't initialize workflow panel: {stack}: {message}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wizard-6D6F0565",
             "6D6F0565",
             "Client",
@@ -273,7 +273,7 @@ namespace PelneRex.Client.Exceptions
         /// This exception is used to show the following error in English: "No wizard activity panel could be loaded from the Xaml URI path provided: {name}"
         /// </summary>
         /// <param name="name">This variable is provided to your exception in the Exception Documentator. It can be specified in the notes of your exception.</param>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wizard-52F05DD8",
             "52F05DD8",
             "Client",

@@ -59,7 +59,7 @@ namespace PelneRex.Client.Exceptions
         /// Provides a dynamic error message to the end user.
         /// </summary>
         /// <param name="message">The message to show the end user.</param>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wiki-0000000",
             "0000000",
             "Client",
@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the error raised when the linked files could not be cleared.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wiki-BADD99B5",
             "BADD99B5",
             "Client",
@@ -129,7 +129,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "The mobile/HTML browser could not be cleared."
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wiki-C5373FA5",
             "C5373FA5",
             "Client",
@@ -158,7 +158,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "Could not navigate to wiki page: {stack}: {message}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wiki-773C0A80",
             "773C0A80",
             "Client",
@@ -187,7 +187,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "The mobile/HTML browser could not refresh the current page being viewed."
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wiki-F1FE5775",
             "F1FE5775",
             "Client",
@@ -216,7 +216,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "Couldn't update IsViewingDefaultWikiPage state: {message}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wiki-D01917E8",
             "D01917E8",
             "Client",
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "Couldn't update linked files for the current wiki page being viewed in the browser: {message}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-Wiki-C17147B2",
             "C17147B2",
             "Client",

@@ -58,7 +58,7 @@ namespace PelneRex.Client.Exceptions
         /// Provides a dynamic error message to the end user.
         /// </summary>
         /// <param name="message">The message to show the end user.</param>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-XamlToHtmlParser-0000000",
             "0000000",
             "Client",
@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
         /// This exception is used to show the following error in English: "Assertion failed: {condition}, We should never be able to reach this!"
         /// </summary>
         /// <param name="condition">This variable is provided to your exception in the Exception Documentator.</param>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-XamlToHtmlParser-EFE05780",
             "EFE05780",
             "Client",
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This exception is used to show the following error in English: "GetNextCharacter() method called at the end of the stream!"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [PelneRex.Shared.ExceptionDisplay(
             "Client-XamlToHtmlParser-EA1BED3B",
             "EA1BED3B",
             "Client",

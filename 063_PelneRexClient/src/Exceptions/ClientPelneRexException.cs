@@ -55,7 +55,7 @@ namespace PelneRex.Client.Exceptions
         /// and the other attribute fields repeat the resource file, group, factory and class names
         /// so the catalogue can be built without running the factories.
         /// </summary>
-        [ExceptionDisplay("Client-Client-0000000", "0000000", "Client", "Client", "WithMessage", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-0000000", ShortCode = "0000000", GroupName = "Client", FileName="Client", MethodName="WithMessage", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException WithMessage(string message)
         {
             return new ClientPelneRexException(message).AddMetadata<ClientPelneRexException>();
@@ -70,7 +70,7 @@ namespace PelneRex.Client.Exceptions
             return new ClientPelneRexException(message, exception).AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-FCB5611E", "FCB5611E", "Client", "Client", "AnErrorOccurredWhileAttemptingToResetThePassword", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-FCB5611E", ShortCode = "FCB5611E", GroupName = "Client", FileName="Client", MethodName="AnErrorOccurredWhileAttemptingToResetThePassword", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException AnErrorOccurredWhileAttemptingToResetThePassword(Exception exception)
         {
             var message = PelneRexExceptions.Client.AnErrorOccurredWhileAttemptingToResetThePassword;
@@ -90,7 +90,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A4297242", "A4297242", "Client", "Client", "AnErrorOccurredWhilePopulatingServerCombobox", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A4297242", ShortCode = "A4297242", GroupName = "Client", FileName="Client", MethodName="AnErrorOccurredWhilePopulatingServerCombobox", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException AnErrorOccurredWhilePopulatingServerCombobox(Exception exception)
         {
             var message = PelneRexExceptions.Client.AnErrorOccurredWhilePopulatingServerCombobox;
@@ -99,7 +99,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-7C6C8BFC", "7C6C8BFC", "Client", "Client", "AnErrorOccurredWhileShowingClientChooserPopup", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-7C6C8BFC", ShortCode = "7C6C8BFC", GroupName = "Client", FileName="Client", MethodName="AnErrorOccurredWhileShowingClientChooserPopup", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException AnErrorOccurredWhileShowingClientChooserPopup(Exception exception)
         {
             var message = PelneRexExceptions.Client.AnErrorOccurredWhileShowingClientChooserPopup;
@@ -108,7 +108,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-9419336F", "9419336F", "Client", "Client", "AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-9419336F", ShortCode = "9419336F", GroupName = "Client", FileName="Client", MethodName="AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker()
         {
             var message = PelneRexExceptions.Client.AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker;
@@ -117,7 +117,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-B29AED9B", "B29AED9B", "Client", "Client", "ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-B29AED9B", ShortCode = "B29AED9B", GroupName = "Client", FileName="Client", MethodName="ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary()
         {
             var message = PelneRexExceptions.Client.ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary;
@@ -126,7 +126,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-9719FD48", "9719FD48", "Client", "Client", "ConfigurationParameterCouldNotBeFound", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-9719FD48", ShortCode = "9719FD48", GroupName = "Client", FileName="Client", MethodName="ConfigurationParameterCouldNotBeFound", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException ConfigurationParameterCouldNotBeFound(object arg0)
         {
             // The resource text is a composite format string filled with arg0. A null arg0 formats
@@ -141,7 +141,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-9A4E6505", "9A4E6505", "Client", "Client", "ErrorOccurredWhileFindingFileTypeUIInfo", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-9A4E6505", ShortCode = "9A4E6505", GroupName = "Client", FileName="Client", MethodName="ErrorOccurredWhileFindingFileTypeUIInfo", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException ErrorOccurredWhileFindingFileTypeUIInfo(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.ErrorOccurredWhileFindingFileTypeUIInfo, arg0);
@@ -154,7 +154,7 @@ namespace PelneRex.Client.Exceptions
         /// The code suffix has seven hex digits rather than eight. ShortCode copies it exactly as
         /// written, so nothing should rely on a fixed suffix length.
         /// </summary>
-        [ExceptionDisplay("Client-Client-36B057E", "36B057E", "Client", "Client", "FailedDetermineCurrentUserAccessFileType", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-36B057E", ShortCode = "36B057E", GroupName = "Client", FileName="Client", MethodName="FailedDetermineCurrentUserAccessFileType", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedDetermineCurrentUserAccessFileType(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedDetermineCurrentUserAccessFileType, arg0);
@@ -163,7 +163,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-C95A2281", "C95A2281", "Client", "Client", "FailedToAddViewModelToCurrentSelection", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-C95A2281", ShortCode = "C95A2281", GroupName = "Client", FileName="Client", MethodName="FailedToAddViewModelToCurrentSelection", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToAddViewModelToCurrentSelection(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToAddViewModelToCurrentSelection;
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-59836D47", "59836D47", "Client", "Client", "FailedToApplyChangesMadeToAttributeValues", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-59836D47", ShortCode = "59836D47", GroupName = "Client", FileName="Client", MethodName="FailedToApplyChangesMadeToAttributeValues", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToApplyChangesMadeToAttributeValues(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToApplyChangesMadeToAttributeValues;
@@ -181,7 +181,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-2FB962AD", "2FB962AD", "Client", "Client", "FailedToBrowseToDashboardPageProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-2FB962AD", ShortCode = "2FB962AD", GroupName = "Client", FileName="Client", MethodName="FailedToBrowseToDashboardPageProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToBrowseToDashboardPageProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToBrowseToDashboardPageProvided;
@@ -190,7 +190,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-D56321DE", "D56321DE", "Client", "Client", "FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-D56321DE", ShortCode = "D56321DE", GroupName = "Client", FileName="Client", MethodName="FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox;
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-FE840EF5", "FE840EF5", "Client", "Client", "FailedToCallUpFileStorageDialogToManageFileSystem", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-FE840EF5", ShortCode = "FE840EF5", GroupName = "Client", FileName="Client", MethodName="FailedToCallUpFileStorageDialogToManageFileSystem", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCallUpFileStorageDialogToManageFileSystem(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCallUpFileStorageDialogToManageFileSystem;
@@ -208,7 +208,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-CAADD335", "CAADD335", "Client", "Client", "FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-CAADD335", ShortCode = "CAADD335", GroupName = "Client", FileName="Client", MethodName="FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile;
@@ -217,7 +217,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-35F8CC01", "35F8CC01", "Client", "Client", "FailedToCancelCutOperation", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-35F8CC01", ShortCode = "35F8CC01", GroupName = "Client", FileName="Client", MethodName="FailedToCancelCutOperation", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCancelCutOperation(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCancelCutOperation;
@@ -226,7 +226,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-891B0606", "891B0606", "Client", "Client", "FailedToCancelTheCurrentWizardWorkflow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-891B0606", ShortCode = "891B0606", GroupName = "Client", FileName="Client", MethodName="FailedToCancelTheCurrentWizardWorkflow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCancelTheCurrentWizardWorkflow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCancelTheCurrentWizardWorkflow;
@@ -235,7 +235,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-C6E3DD76", "C6E3DD76", "Client", "Client", "FailedToCancelWizardWorkflow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-C6E3DD76", ShortCode = "C6E3DD76", GroupName = "Client", FileName="Client", MethodName="FailedToCancelWizardWorkflow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCancelWizardWorkflow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCancelWizardWorkflow;
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-1D6A3369", "1D6A3369", "Client", "Client", "FailedToChangeAdornerBrush", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-1D6A3369", ShortCode = "1D6A3369", GroupName = "Client", FileName="Client", MethodName="FailedToChangeAdornerBrush", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToChangeAdornerBrush(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToChangeAdornerBrush;
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-2AAA836A", "2AAA836A", "Client", "Client", "FailedToChangeDragAdornerText", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-2AAA836A", ShortCode = "2AAA836A", GroupName = "Client", FileName="Client", MethodName="FailedToChangeDragAdornerText", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToChangeDragAdornerText(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToChangeDragAdornerText;
@@ -266,7 +266,7 @@ namespace PelneRex.Client.Exceptions
         /// The suffix here also has seven digits. Lookups by ExceptionCode must compare the whole
         /// string rather than pad it.
         /// </summary>
-        [ExceptionDisplay("Client-Client-C57EED7", "C57EED7", "Client", "Client", "FailedToCheckForSavedItemsBeforeClosingPage", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-C57EED7", ShortCode = "C57EED7", GroupName = "Client", FileName="Client", MethodName="FailedToCheckForSavedItemsBeforeClosingPage", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCheckForSavedItemsBeforeClosingPage(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCheckForSavedItemsBeforeClosingPage;
@@ -275,7 +275,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A1E4275B", "A1E4275B", "Client", "Client", "FailedToCheckForTheFileRollForwardCompleteBroadcastParameter", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A1E4275B", ShortCode = "A1E4275B", GroupName = "Client", FileName="Client", MethodName="FailedToCheckForTheFileRollForwardCompleteBroadcastParameter", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCheckForTheFileRollForwardCompleteBroadcastParameter(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCheckForTheFileRollForwardCompleteBroadcastParameter;
@@ -284,7 +284,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-3DE24265", "3DE24265", "Client", "Client", "FailedToCheckThisConfigurationPageForChanges", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-3DE24265", ShortCode = "3DE24265", GroupName = "Client", FileName="Client", MethodName="FailedToCheckThisConfigurationPageForChanges", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCheckThisConfigurationPageForChanges(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCheckThisConfigurationPageForChanges;
@@ -293,7 +293,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-383AC185", "383AC185", "Client", "Client", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-383AC185", ShortCode = "383AC185", GroupName = "Client", FileName="Client", MethodName="FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage;
@@ -302,7 +302,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-35CA9695", "35CA9695", "Client", "Client", "FailedToChooseDatabaseItem", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-35CA9695", ShortCode = "35CA9695", GroupName = "Client", FileName="Client", MethodName="FailedToChooseDatabaseItem", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToChooseDatabaseItem(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToChooseDatabaseItem;
@@ -311,7 +311,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-97ED7F46", "97ED7F46", "Client", "Client", "FailedToChooseFolderUsingFolderExplorer", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-97ED7F46", ShortCode = "97ED7F46", GroupName = "Client", FileName="Client", MethodName="FailedToChooseFolderUsingFolderExplorer", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToChooseFolderUsingFolderExplorer(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToChooseFolderUsingFolderExplorer;
@@ -320,7 +320,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-EA5FBF6F", "EA5FBF6F", "Client", "Client", "FailedToChooseSerializor", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-EA5FBF6F", ShortCode = "EA5FBF6F", GroupName = "Client", FileName="Client", MethodName="FailedToChooseSerializor", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToChooseSerializor(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToChooseSerializor;
@@ -329,7 +329,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-D0364809", "D0364809", "Client", "Client", "FailedToChooseStorageItemForChooser", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-D0364809", ShortCode = "D0364809", GroupName = "Client", FileName="Client", MethodName="FailedToChooseStorageItemForChooser", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToChooseStorageItemForChooser(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToChooseStorageItemForChooser;
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-D5190DA5", "D5190DA5", "Client", "Client", "FailedToClearMouseHoverForEntireCriteriaTree", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-D5190DA5", ShortCode = "D5190DA5", GroupName = "Client", FileName="Client", MethodName="FailedToClearMouseHoverForEntireCriteriaTree", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToClearMouseHoverForEntireCriteriaTree(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToClearMouseHoverForEntireCriteriaTree;
@@ -347,7 +347,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-DE68F654", "DE68F654", "Client", "Client", "FailedToClearMouseHoverForViewModelProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-DE68F654", ShortCode = "DE68F654", GroupName = "Client", FileName="Client", MethodName="FailedToClearMouseHoverForViewModelProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToClearMouseHoverForViewModelProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToClearMouseHoverForViewModelProvided;
@@ -356,7 +356,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-CB89521D", "CB89521D", "Client", "Client", "FailedToClearSelection", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-CB89521D", ShortCode = "CB89521D", GroupName = "Client", FileName="Client", MethodName="FailedToClearSelection", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToClearSelection(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToClearSelection;
@@ -365,7 +365,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-55F0E10A", "55F0E10A", "Client", "Client", "FailedToClearTheLinkedPageFromTheCurrentFile", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-55F0E10A", ShortCode = "55F0E10A", GroupName = "Client", FileName="Client", MethodName="FailedToClearTheLinkedPageFromTheCurrentFile", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToClearTheLinkedPageFromTheCurrentFile(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToClearTheLinkedPageFromTheCurrentFile;
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-9929CA62", "9929CA62", "Client", "Client", "FailedToCloseTheOpenFileToolWindows", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-9929CA62", ShortCode = "9929CA62", GroupName = "Client", FileName="Client", MethodName="FailedToCloseTheOpenFileToolWindows", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCloseTheOpenFileToolWindows(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCloseTheOpenFileToolWindows;
@@ -383,7 +383,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-3C9FBFBC", "3C9FBFBC", "Client", "Client", "FailedToConfigureAttributeProvidedUsingAttributeBuilder", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-3C9FBFBC", ShortCode = "3C9FBFBC", GroupName = "Client", FileName="Client", MethodName="FailedToConfigureAttributeProvidedUsingAttributeBuilder", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToConfigureAttributeProvidedUsingAttributeBuilder(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToConfigureAttributeProvidedUsingAttributeBuilder;
@@ -392,7 +392,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-2DCB77AD", "2DCB77AD", "Client", "Client", "FailedToConvertObjectToItsAssetDetails", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-2DCB77AD", ShortCode = "2DCB77AD", GroupName = "Client", FileName="Client", MethodName="FailedToConvertObjectToItsAssetDetails", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToConvertObjectToItsAssetDetails(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToConvertObjectToItsAssetDetails;
@@ -401,7 +401,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-71A2682D", "71A2682D", "Client", "Client", "FailedToCopyContentsOfGridToClipboard", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-71A2682D", ShortCode = "71A2682D", GroupName = "Client", FileName="Client", MethodName="FailedToCopyContentsOfGridToClipboard", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCopyContentsOfGridToClipboard(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCopyContentsOfGridToClipboard;
@@ -410,7 +410,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A05CD2A0", "A05CD2A0", "Client", "Client", "FailedToCopyItem", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A05CD2A0", ShortCode = "A05CD2A0", GroupName = "Client", FileName="Client", MethodName="FailedToCopyItem", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCopyItem(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCopyItem;
@@ -419,7 +419,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-F7E74A4", "F7E74A4", "Client", "Client", "FailedToCreateNewFolder", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-F7E74A4", ShortCode = "F7E74A4", GroupName = "Client", FileName="Client", MethodName="FailedToCreateNewFolder", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCreateNewFolder(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCreateNewFolder;
@@ -428,7 +428,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-FDC3041F", "FDC3041F", "Client", "Client", "FailedToCreateNewItemToLinkBackToThisStorageItemChooser", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-FDC3041F", ShortCode = "FDC3041F", GroupName = "Client", FileName="Client", MethodName="FailedToCreateNewItemToLinkBackToThisStorageItemChooser", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCreateNewItemToLinkBackToThisStorageItemChooser(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCreateNewItemToLinkBackToThisStorageItemChooser;
@@ -437,7 +437,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-9AA136FA", "9AA136FA", "Client", "Client", "FailedToCreateNewMsmqConnectorObject", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-9AA136FA", ShortCode = "9AA136FA", GroupName = "Client", FileName="Client", MethodName="FailedToCreateNewMsmqConnectorObject", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCreateNewMsmqConnectorObject(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCreateNewMsmqConnectorObject;
@@ -446,7 +446,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-4A56D08A", "4A56D08A", "Client", "Client", "FailedToCreateNewWikiPageBasedOnFileStorageItemProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-4A56D08A", ShortCode = "4A56D08A", GroupName = "Client", FileName="Client", MethodName="FailedToCreateNewWikiPageBasedOnFileStorageItemProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCreateNewWikiPageBasedOnFileStorageItemProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCreateNewWikiPageBasedOnFileStorageItemProvided;
@@ -455,7 +455,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-23D89BD", "23D89BD", "Client", "Client", "FailedToCreatePlaceholderFile", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-23D89BD", ShortCode = "23D89BD", GroupName = "Client", FileName="Client", MethodName="FailedToCreatePlaceholderFile", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToCreatePlaceholderFile(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToCreatePlaceholderFile;
@@ -464,7 +464,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-289E95E4", "289E95E4", "Client", "Client", "FailedToDeleteFileProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-289E95E4", ShortCode = "289E95E4", GroupName = "Client", FileName="Client", MethodName="FailedToDeleteFileProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToDeleteFileProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToDeleteFileProvided;
@@ -473,7 +473,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-7B963DC2", "7B963DC2", "Client", "Client", "FailedToDeleteFolderProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-7B963DC2", ShortCode = "7B963DC2", GroupName = "Client", FileName="Client", MethodName="FailedToDeleteFolderProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToDeleteFolderProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToDeleteFolderProvided;
@@ -482,7 +482,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-1900A9D7", "1900A9D7", "Client", "Client", "FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-1900A9D7", ShortCode = "1900A9D7", GroupName = "Client", FileName="Client", MethodName="FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog, arg0);
@@ -491,7 +491,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-C7F3B095", "C7F3B095", "Client", "Client", "FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-C7F3B095", ShortCode = "C7F3B095", GroupName = "Client", FileName="Client", MethodName="FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt, arg0);
@@ -500,7 +500,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-E4DD6A3A", "E4DD6A3A", "Client", "Client", "FailedToDetermineIfFileTypeSupportsCreateAndLinkOption", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-E4DD6A3A", ShortCode = "E4DD6A3A", GroupName = "Client", FileName="Client", MethodName="FailedToDetermineIfFileTypeSupportsCreateAndLinkOption", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToDetermineIfFileTypeSupportsCreateAndLinkOption(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfFileTypeSupportsCreateAndLinkOption, arg0);
@@ -509,7 +509,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-CCC54DE", "CCC54DE", "Client", "Client", "FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-CCC54DE", ShortCode = "CCC54DE", GroupName = "Client", FileName="Client", MethodName="FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened, arg0);
@@ -518,7 +518,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-86256B83", "86256B83", "Client", "Client", "FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-86256B83", ShortCode = "86256B83", GroupName = "Client", FileName="Client", MethodName="FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption, arg0);
@@ -527,7 +527,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-9C8AF347", "9C8AF347", "Client", "Client", "FailedToDetermineIfThisPageContainsStorageItemProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-9C8AF347", ShortCode = "9C8AF347", GroupName = "Client", FileName="Client", MethodName="FailedToDetermineIfThisPageContainsStorageItemProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToDetermineIfThisPageContainsStorageItemProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToDetermineIfThisPageContainsStorageItemProvided;
@@ -536,7 +536,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-6B2195E3", "6B2195E3", "Client", "Client", "FailedToEnterEditMode", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-6B2195E3", ShortCode = "6B2195E3", GroupName = "Client", FileName="Client", MethodName="FailedToEnterEditMode", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToEnterEditMode(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToEnterEditMode;
@@ -545,7 +545,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-7EEC313B", "7EEC313B", "Client", "Client", "FailedToExitEditMode", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-7EEC313B", ShortCode = "7EEC313B", GroupName = "Client", FileName="Client", MethodName="FailedToExitEditMode", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToExitEditMode(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToExitEditMode;
@@ -554,7 +554,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-13C7983C", "13C7983C", "Client", "Client", "FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-13C7983C", ShortCode = "13C7983C", GroupName = "Client", FileName="Client", MethodName="FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab;
@@ -563,7 +563,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-ABB0084E", "ABB0084E", "Client", "Client", "FailedToFindCurrentFileContextWithinSerializorClientPage", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-ABB0084E", ShortCode = "ABB0084E", GroupName = "Client", FileName="Client", MethodName="FailedToFindCurrentFileContextWithinSerializorClientPage", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToFindCurrentFileContextWithinSerializorClientPage(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToFindCurrentFileContextWithinSerializorClientPage;
@@ -572,7 +572,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-BC62F7DE", "BC62F7DE", "Client", "Client", "FailedToFindDestinationPageForFileProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-BC62F7DE", ShortCode = "BC62F7DE", GroupName = "Client", FileName="Client", MethodName="FailedToFindDestinationPageForFileProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToFindDestinationPageForFileProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToFindDestinationPageForFileProvided;
@@ -581,7 +581,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A6B18C96", "A6B18C96", "Client", "Client", "FailedToFindFileTypeUiInfoForFileType", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A6B18C96", ShortCode = "A6B18C96", GroupName = "Client", FileName="Client", MethodName="FailedToFindFileTypeUiInfoForFileType", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToFindFileTypeUiInfoForFileType(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToFindFileTypeUiInfoForFileType, arg0);
@@ -590,7 +590,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-69657DD2", "69657DD2", "Client", "Client", "FailedToFindTheFileTypeInfoForTypeName", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-69657DD2", ShortCode = "69657DD2", GroupName = "Client", FileName="Client", MethodName="FailedToFindTheFileTypeInfoForTypeName", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToFindTheFileTypeInfoForTypeName(object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToFindTheFileTypeInfoForTypeName, arg0);
@@ -599,7 +599,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-98149C8B", "98149C8B", "Client", "Client", "FailedToFindTheTreeviewItemForTheSpecifiedItem", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-98149C8B", ShortCode = "98149C8B", GroupName = "Client", FileName="Client", MethodName="FailedToFindTheTreeviewItemForTheSpecifiedItem", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToFindTheTreeviewItemForTheSpecifiedItem(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToFindTheTreeviewItemForTheSpecifiedItem;
@@ -608,7 +608,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-EB007D00", "EB007D00", "Client", "Client", "FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-EB007D00", ShortCode = "EB007D00", GroupName = "Client", FileName="Client", MethodName="FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided;
@@ -617,7 +617,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-DC4CC445", "DC4CC445", "Client", "Client", "FailedToHandleConfigurationBeingAppliedOnPagePart", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-DC4CC445", ShortCode = "DC4CC445", GroupName = "Client", FileName="Client", MethodName="FailedToHandleConfigurationBeingAppliedOnPagePart", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToHandleConfigurationBeingAppliedOnPagePart(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToHandleConfigurationBeingAppliedOnPagePart;
@@ -626,7 +626,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-27489521", "27489521", "Client", "Client", "FailedToHandleDashboardContextChangeForItem", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-27489521", ShortCode = "27489521", GroupName = "Client", FileName="Client", MethodName="FailedToHandleDashboardContextChangeForItem", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToHandleDashboardContextChangeForItem(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToHandleDashboardContextChangeForItem, arg0);
@@ -635,7 +635,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A2DBB95B", "A2DBB95B", "Client", "Client", "FailedToHandleDashboardContextChangeForNewContext", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A2DBB95B", ShortCode = "A2DBB95B", GroupName = "Client", FileName="Client", MethodName="FailedToHandleDashboardContextChangeForNewContext", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToHandleDashboardContextChangeForNewContext(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToHandleDashboardContextChangeForNewContext;
@@ -644,7 +644,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-DC907A37", "DC907A37", "Client", "Client", "FailedToHideSegmentSummaryWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-DC907A37", ShortCode = "DC907A37", GroupName = "Client", FileName="Client", MethodName="FailedToHideSegmentSummaryWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToHideSegmentSummaryWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToHideSegmentSummaryWindow;
@@ -653,7 +653,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-3978074", "3978074", "Client", "Client", "FailedToHideTheVisualDragAdorner", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-3978074", ShortCode = "3978074", GroupName = "Client", FileName="Client", MethodName="FailedToHideTheVisualDragAdorner", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToHideTheVisualDragAdorner(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToHideTheVisualDragAdorner;
@@ -662,7 +662,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-B6A0444B", "B6A0444B", "Client", "Client", "FailedToInitializeConfigurationPage", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-B6A0444B", ShortCode = "B6A0444B", GroupName = "Client", FileName="Client", MethodName="FailedToInitializeConfigurationPage", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToInitializeConfigurationPage(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToInitializeConfigurationPage;
@@ -671,7 +671,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-7B0DFA7D", "7B0DFA7D", "Client", "Client", "FailedToInitializePageAfterItHasBeenShown", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-7B0DFA7D", ShortCode = "7B0DFA7D", GroupName = "Client", FileName="Client", MethodName="FailedToInitializePageAfterItHasBeenShown", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToInitializePageAfterItHasBeenShown(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToInitializePageAfterItHasBeenShown;
@@ -680,7 +680,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-854D32C1", "854D32C1", "Client", "Client", "FailedToInitializeProfileimagesClass", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-854D32C1", ShortCode = "854D32C1", GroupName = "Client", FileName="Client", MethodName="FailedToInitializeProfileimagesClass", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToInitializeProfileimagesClass(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToInitializeProfileimagesClass;
@@ -689,7 +689,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-15CE234A", "15CE234A", "Client", "Client", "FailedToLinkSelectedFileToSelectedWikiPage", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-15CE234A", ShortCode = "15CE234A", GroupName = "Client", FileName="Client", MethodName="FailedToLinkSelectedFileToSelectedWikiPage", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToLinkSelectedFileToSelectedWikiPage(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToLinkSelectedFileToSelectedWikiPage;
@@ -698,7 +698,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-1856ABEA", "1856ABEA", "Client", "Client", "FailedToLoadPageIntoMainTabControl", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-1856ABEA", ShortCode = "1856ABEA", GroupName = "Client", FileName="Client", MethodName="FailedToLoadPageIntoMainTabControl", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToLoadPageIntoMainTabControl(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToLoadPageIntoMainTabControl;
@@ -707,7 +707,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-6CC337A0", "6CC337A0", "Client", "Client", "FailedToLoadProfileImage", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-6CC337A0", ShortCode = "6CC337A0", GroupName = "Client", FileName="Client", MethodName="FailedToLoadProfileImage", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToLoadProfileImage(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToLoadProfileImage;
@@ -716,7 +716,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A187486A", "A187486A", "Client", "Client", "FailedToLoadRecentSearchesFromXml", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A187486A", ShortCode = "A187486A", GroupName = "Client", FileName="Client", MethodName="FailedToLoadRecentSearchesFromXml", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToLoadRecentSearchesFromXml(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToLoadRecentSearchesFromXml;
@@ -725,7 +725,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-2D761999", "2D761999", "Client", "Client", "FailedToLoadRootFoldersWithEclipsis", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-2D761999", ShortCode = "2D761999", GroupName = "Client", FileName="Client", MethodName="FailedToLoadRootFoldersWithEclipsis", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToLoadRootFoldersWithEclipsis(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToLoadRootFoldersWithEclipsis;
@@ -734,7 +734,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A2033410", "A2033410", "Client", "Client", "FailedToLoadSerializorObjectInBackgroundThread", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A2033410", ShortCode = "A2033410", GroupName = "Client", FileName="Client", MethodName="FailedToLoadSerializorObjectInBackgroundThread", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToLoadSerializorObjectInBackgroundThread(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToLoadSerializorObjectInBackgroundThread;
@@ -743,7 +743,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-547857B0", "547857B0", "Client", "Client", "FailedToMoveCriterionWithinCriteriaTree", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-547857B0", ShortCode = "547857B0", GroupName = "Client", FileName="Client", MethodName="FailedToMoveCriterionWithinCriteriaTree", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToMoveCriterionWithinCriteriaTree(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToMoveCriterionWithinCriteriaTree;
@@ -752,7 +752,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A8298CD8", "A8298CD8", "Client", "Client", "FailedToNavigateToPageDetailsProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A8298CD8", ShortCode = "A8298CD8", GroupName = "Client", FileName="Client", MethodName="FailedToNavigateToPageDetailsProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToNavigateToPageDetailsProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToNavigateToPageDetailsProvided;
@@ -761,7 +761,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-4158C1F1", "4158C1F1", "Client", "Client", "FailedToNavigateToRecentItemProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-4158C1F1", ShortCode = "4158C1F1", GroupName = "Client", FileName="Client", MethodName="FailedToNavigateToRecentItemProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToNavigateToRecentItemProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToNavigateToRecentItemProvided;
@@ -770,7 +770,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-44C12C2C", "44C12C2C", "Client", "Client", "FailedToOpenDataViewer", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-44C12C2C", ShortCode = "44C12C2C", GroupName = "Client", FileName="Client", MethodName="FailedToOpenDataViewer", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToOpenDataViewer(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToOpenDataViewer;
@@ -779,7 +779,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-12988A86", "12988A86", "Client", "Client", "FailedToOpenFileProvidedInPlanningPage", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-12988A86", ShortCode = "12988A86", GroupName = "Client", FileName="Client", MethodName="FailedToOpenFileProvidedInPlanningPage", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToOpenFileProvidedInPlanningPage(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToOpenFileProvidedInPlanningPage;
@@ -788,7 +788,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-3EB83C2D", "3EB83C2D", "Client", "Client", "FailedToOpenIserializorObjectProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-3EB83C2D", ShortCode = "3EB83C2D", GroupName = "Client", FileName="Client", MethodName="FailedToOpenIserializorObjectProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToOpenIserializorObjectProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToOpenIserializorObjectProvided;
@@ -797,7 +797,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-E3D96A3A", "E3D96A3A", "Client", "Client", "FailedToOpenPulseMessageBrowser", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-E3D96A3A", ShortCode = "E3D96A3A", GroupName = "Client", FileName="Client", MethodName="FailedToOpenPulseMessageBrowser", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToOpenPulseMessageBrowser(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToOpenPulseMessageBrowser;
@@ -806,7 +806,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-4A2C3D30", "4A2C3D30", "Client", "Client", "FailedToOpenSpecifiedStorageItemIdProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-4A2C3D30", ShortCode = "4A2C3D30", GroupName = "Client", FileName="Client", MethodName="FailedToOpenSpecifiedStorageItemIdProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToOpenSpecifiedStorageItemIdProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToOpenSpecifiedStorageItemIdProvided;
@@ -815,7 +815,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-5C56A2C2", "5C56A2C2", "Client", "Client", "FailedToOpenStorageItemIdProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-5C56A2C2", ShortCode = "5C56A2C2", GroupName = "Client", FileName="Client", MethodName="FailedToOpenStorageItemIdProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToOpenStorageItemIdProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToOpenStorageItemIdProvided;
@@ -824,7 +824,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-2B6478E3", "2B6478E3", "Client", "Client", "FailedToOpenStorageItemProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-2B6478E3", ShortCode = "2B6478E3", GroupName = "Client", FileName="Client", MethodName="FailedToOpenStorageItemProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToOpenStorageItemProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToOpenStorageItemProvided;
@@ -833,7 +833,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-1E17A5B8", "1E17A5B8", "Client", "Client", "FailedToOpenTheWidgetsViewer", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-1E17A5B8", ShortCode = "1E17A5B8", GroupName = "Client", FileName="Client", MethodName="FailedToOpenTheWidgetsViewer", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToOpenTheWidgetsViewer(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToOpenTheWidgetsViewer;
@@ -842,7 +842,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-84A633C5", "84A633C5", "Client", "Client", "FailedToPerformBackgroundInitializationForThisPage", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-84A633C5", ShortCode = "84A633C5", GroupName = "Client", FileName="Client", MethodName="FailedToPerformBackgroundInitializationForThisPage", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToPerformBackgroundInitializationForThisPage(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToPerformBackgroundInitializationForThisPage;
@@ -851,7 +851,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-5EA665F8", "5EA665F8", "Client", "Client", "FailedToRefreshAttributes", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-5EA665F8", ShortCode = "5EA665F8", GroupName = "Client", FileName="Client", MethodName="FailedToRefreshAttributes", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRefreshAttributes(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRefreshAttributes;
@@ -860,7 +860,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-58C5FD41", "58C5FD41", "Client", "Client", "FailedToRefreshFolderContents", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-58C5FD41", ShortCode = "58C5FD41", GroupName = "Client", FileName="Client", MethodName="FailedToRefreshFolderContents", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRefreshFolderContents(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRefreshFolderContents;
@@ -869,7 +869,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-C062A9F9", "C062A9F9", "Client", "Client", "FailedToRefreshGroupsAndPermissionsFromServer", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-C062A9F9", ShortCode = "C062A9F9", GroupName = "Client", FileName="Client", MethodName="FailedToRefreshGroupsAndPermissionsFromServer", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRefreshGroupsAndPermissionsFromServer(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRefreshGroupsAndPermissionsFromServer;
@@ -878,7 +878,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-16DF2EA5", "16DF2EA5", "Client", "Client", "FailedToRefreshLogInTheViewer", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-16DF2EA5", ShortCode = "16DF2EA5", GroupName = "Client", FileName="Client", MethodName="FailedToRefreshLogInTheViewer", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRefreshLogInTheViewer(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRefreshLogInTheViewer;
@@ -887,7 +887,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-863E04BF", "863E04BF", "Client", "Client", "FailedToRefreshProfileImageForUser", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-863E04BF", ShortCode = "863E04BF", GroupName = "Client", FileName="Client", MethodName="FailedToRefreshProfileImageForUser", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRefreshProfileImageForUser(Exception exception, object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToRefreshProfileImageForUser, arg0);
@@ -896,7 +896,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-23C123DD", "23C123DD", "Client", "Client", "FailedToRefreshValues", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-23C123DD", ShortCode = "23C123DD", GroupName = "Client", FileName="Client", MethodName="FailedToRefreshValues", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRefreshValues(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRefreshValues;
@@ -905,7 +905,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A9D5EFFF", "A9D5EFFF", "Client", "Client", "FailedToRemoveFileProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A9D5EFFF", ShortCode = "A9D5EFFF", GroupName = "Client", FileName="Client", MethodName="FailedToRemoveFileProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRemoveFileProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRemoveFileProvided;
@@ -914,7 +914,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-4142A3DB", "4142A3DB", "Client", "Client", "FailedToRenameStorageItemProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-4142A3DB", ShortCode = "4142A3DB", GroupName = "Client", FileName="Client", MethodName="FailedToRenameStorageItemProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRenameStorageItemProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRenameStorageItemProvided;
@@ -923,7 +923,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-B7843597", "B7843597", "Client", "Client", "FailedToRenderDashboardCellProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-B7843597", ShortCode = "B7843597", GroupName = "Client", FileName="Client", MethodName="FailedToRenderDashboardCellProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRenderDashboardCellProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRenderDashboardCellProvided;
@@ -932,7 +932,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-20BBC449", "20BBC449", "Client", "Client", "FailedToRenderDashboardProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-20BBC449", ShortCode = "20BBC449", GroupName = "Client", FileName="Client", MethodName="FailedToRenderDashboardProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRenderDashboardProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRenderDashboardProvided;
@@ -941,7 +941,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-FF74E366", "FF74E366", "Client", "Client", "FailedToRequestFileApproval", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-FF74E366", ShortCode = "FF74E366", GroupName = "Client", FileName="Client", MethodName="FailedToRequestFileApproval", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRequestFileApproval(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRequestFileApproval;
@@ -950,7 +950,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-15F97DBA", "15F97DBA", "Client", "Client", "FailedToRetrieveContentsOfFolderProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-15F97DBA", ShortCode = "15F97DBA", GroupName = "Client", FileName="Client", MethodName="FailedToRetrieveContentsOfFolderProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRetrieveContentsOfFolderProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveContentsOfFolderProvided;
@@ -959,7 +959,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-61E1E3BE", "61E1E3BE", "Client", "Client", "FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-61E1E3BE", ShortCode = "61E1E3BE", GroupName = "Client", FileName="Client", MethodName="FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters;
@@ -968,7 +968,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-8F3B55CD", "8F3B55CD", "Client", "Client", "FailedToRetrieveSerializorObject", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-8F3B55CD", ShortCode = "8F3B55CD", GroupName = "Client", FileName="Client", MethodName="FailedToRetrieveSerializorObject", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRetrieveSerializorObject(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveSerializorObject;
@@ -977,7 +977,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-E1631579", "E1631579", "Client", "Client", "FailedToRetrieveTheLogFromTheServer", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-E1631579", ShortCode = "E1631579", GroupName = "Client", FileName="Client", MethodName="FailedToRetrieveTheLogFromTheServer", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRetrieveTheLogFromTheServer(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveTheLogFromTheServer;
@@ -986,7 +986,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-6C041BB", "6C041BB", "Client", "Client", "FailedToRetrieveXmlForRecentSearches", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-6C041BB", ShortCode = "6C041BB", GroupName = "Client", FileName="Client", MethodName="FailedToRetrieveXmlForRecentSearches", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRetrieveXmlForRecentSearches(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveXmlForRecentSearches;
@@ -995,7 +995,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-BBC5DBCA", "BBC5DBCA", "Client", "Client", "FailedToReturnListOfCommonTaskControlItems", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-BBC5DBCA", ShortCode = "BBC5DBCA", GroupName = "Client", FileName="Client", MethodName="FailedToReturnListOfCommonTaskControlItems", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToReturnListOfCommonTaskControlItems(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToReturnListOfCommonTaskControlItems;
@@ -1004,7 +1004,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-28013FEE", "28013FEE", "Client", "Client", "FailedToReturnProfileImageForGivenUsername", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-28013FEE", ShortCode = "28013FEE", GroupName = "Client", FileName="Client", MethodName="FailedToReturnProfileImageForGivenUsername", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToReturnProfileImageForGivenUsername(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToReturnProfileImageForGivenUsername;
@@ -1013,7 +1013,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-ACBF178E", "ACBF178E", "Client", "Client", "FailedToReturnTaskControlItemFromTaskControlName", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-ACBF178E", ShortCode = "ACBF178E", GroupName = "Client", FileName="Client", MethodName="FailedToReturnTaskControlItemFromTaskControlName", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToReturnTaskControlItemFromTaskControlName(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToReturnTaskControlItemFromTaskControlName;
@@ -1022,7 +1022,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-E5CAA79F", "E5CAA79F", "Client", "Client", "FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-E5CAA79F", ShortCode = "E5CAA79F", GroupName = "Client", FileName="Client", MethodName="FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided;
@@ -1031,7 +1031,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-247FEDDC", "247FEDDC", "Client", "Client", "FailedToReturnXmlForBrowserPages", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-247FEDDC", ShortCode = "247FEDDC", GroupName = "Client", FileName="Client", MethodName="FailedToReturnXmlForBrowserPages", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToReturnXmlForBrowserPages(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToReturnXmlForBrowserPages;
@@ -1040,7 +1040,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A8A4338C", "A8A4338C", "Client", "Client", "FailedToRevertAdornerBackToOriginalBrush", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A8A4338C", ShortCode = "A8A4338C", GroupName = "Client", FileName="Client", MethodName="FailedToRevertAdornerBackToOriginalBrush", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRevertAdornerBackToOriginalBrush(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRevertAdornerBackToOriginalBrush;
@@ -1049,7 +1049,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-8DF9925A", "8DF9925A", "Client", "Client", "FailedToRollStorageItemForward", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-8DF9925A", ShortCode = "8DF9925A", GroupName = "Client", FileName="Client", MethodName="FailedToRollStorageItemForward", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRollStorageItemForward(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRollStorageItemForward;
@@ -1058,7 +1058,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-63A84695", "63A84695", "Client", "Client", "FailedToRunCreationAnimationOnSelectionRule", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-63A84695", ShortCode = "63A84695", GroupName = "Client", FileName="Client", MethodName="FailedToRunCreationAnimationOnSelectionRule", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToRunCreationAnimationOnSelectionRule(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToRunCreationAnimationOnSelectionRule;
@@ -1067,7 +1067,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-1B180783", "1B180783", "Client", "Client", "FailedToSaveSpecificVersionAsNewFile", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-1B180783", ShortCode = "1B180783", GroupName = "Client", FileName="Client", MethodName="FailedToSaveSpecificVersionAsNewFile", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToSaveSpecificVersionAsNewFile(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToSaveSpecificVersionAsNewFile;
@@ -1076,7 +1076,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-E1C992EC", "E1C992EC", "Client", "Client", "FailedToShowAboutResonanceWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-E1C992EC", ShortCode = "E1C992EC", GroupName = "Client", FileName="Client", MethodName="FailedToShowAboutResonanceWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToShowAboutResonanceWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToShowAboutResonanceWindow;
@@ -1085,7 +1085,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-B377B9C4", "B377B9C4", "Client", "Client", "FailedToShowAttributeTranslationWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-B377B9C4", ShortCode = "B377B9C4", GroupName = "Client", FileName="Client", MethodName="FailedToShowAttributeTranslationWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToShowAttributeTranslationWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToShowAttributeTranslationWindow;
@@ -1094,7 +1094,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A4AF520E", "A4AF520E", "Client", "Client", "FailedToShowCreateMultipleAttributesWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A4AF520E", ShortCode = "A4AF520E", GroupName = "Client", FileName="Client", MethodName="FailedToShowCreateMultipleAttributesWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToShowCreateMultipleAttributesWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToShowCreateMultipleAttributesWindow;
@@ -1103,7 +1103,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-4E0D6372", "4E0D6372", "Client", "Client", "FailedToShowDragAdorner", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-4E0D6372", ShortCode = "4E0D6372", GroupName = "Client", FileName="Client", MethodName="FailedToShowDragAdorner", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToShowDragAdorner(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToShowDragAdorner;
@@ -1112,7 +1112,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-D0ABCA4E", "D0ABCA4E", "Client", "Client", "FailedToStartNewVisualDragOnMainWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-D0ABCA4E", ShortCode = "D0ABCA4E", GroupName = "Client", FileName="Client", MethodName="FailedToStartNewVisualDragOnMainWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToStartNewVisualDragOnMainWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToStartNewVisualDragOnMainWindow;
@@ -1121,7 +1121,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-8C2CB564", "8C2CB564", "Client", "Client", "FailedToStartTheWizardWorkflowProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-8C2CB564", ShortCode = "8C2CB564", GroupName = "Client", FileName="Client", MethodName="FailedToStartTheWizardWorkflowProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToStartTheWizardWorkflowProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToStartTheWizardWorkflowProvided;
@@ -1130,7 +1130,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-AC7D4A5C", "AC7D4A5C", "Client", "Client", "FailedToStartWizardWorkflow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-AC7D4A5C", ShortCode = "AC7D4A5C", GroupName = "Client", FileName="Client", MethodName="FailedToStartWizardWorkflow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToStartWizardWorkflow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToStartWizardWorkflow;
@@ -1139,7 +1139,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-6DB3D7E0", "6DB3D7E0", "Client", "Client", "FailedToStopTheVisualDragOnTheMainWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-6DB3D7E0", ShortCode = "6DB3D7E0", GroupName = "Client", FileName="Client", MethodName="FailedToStopTheVisualDragOnTheMainWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToStopTheVisualDragOnTheMainWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToStopTheVisualDragOnTheMainWindow;
@@ -1148,7 +1148,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-17E8FA0", "17E8FA0", "Client", "Client", "FailedToTrimAnyExcessRecentItemsFromCollection", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-17E8FA0", ShortCode = "17E8FA0", GroupName = "Client", FileName="Client", MethodName="FailedToTrimAnyExcessRecentItemsFromCollection", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToTrimAnyExcessRecentItemsFromCollection(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToTrimAnyExcessRecentItemsFromCollection;
@@ -1157,7 +1157,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-87CC228A", "87CC228A", "Client", "Client", "FailedToUpdateApproverConfigurationPanel", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-87CC228A", ShortCode = "87CC228A", GroupName = "Client", FileName="Client", MethodName="FailedToUpdateApproverConfigurationPanel", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToUpdateApproverConfigurationPanel(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToUpdateApproverConfigurationPanel;
@@ -1166,7 +1166,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-7748F570", "7748F570", "Client", "Client", "FailedToUpdateCommonTableIcons", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-7748F570", ShortCode = "7748F570", GroupName = "Client", FileName="Client", MethodName="FailedToUpdateCommonTableIcons", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToUpdateCommonTableIcons(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToUpdateCommonTableIcons;
@@ -1175,7 +1175,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-DC7DBFD2", "DC7DBFD2", "Client", "Client", "FailedToUpdateDragObject", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-DC7DBFD2", ShortCode = "DC7DBFD2", GroupName = "Client", FileName="Client", MethodName="FailedToUpdateDragObject", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToUpdateDragObject(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToUpdateDragObject;
@@ -1184,7 +1184,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-59D6715B", "59D6715B", "Client", "Client", "FailedToViewAudienceInstanceProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-59D6715B", ShortCode = "59D6715B", GroupName = "Client", FileName="Client", MethodName="FailedToViewAudienceInstanceProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToViewAudienceInstanceProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToViewAudienceInstanceProvided;
@@ -1193,7 +1193,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-1C9AA5C6", "1C9AA5C6", "Client", "Client", "FailedToViewDetailedResultsForItemProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-1C9AA5C6", ShortCode = "1C9AA5C6", GroupName = "Client", FileName="Client", MethodName="FailedToViewDetailedResultsForItemProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToViewDetailedResultsForItemProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToViewDetailedResultsForItemProvided;
@@ -1202,7 +1202,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-BE46F45D", "BE46F45D", "Client", "Client", "FailedToViewFolderSecurityWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-BE46F45D", ShortCode = "BE46F45D", GroupName = "Client", FileName="Client", MethodName="FailedToViewFolderSecurityWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToViewFolderSecurityWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToViewFolderSecurityWindow;
@@ -1211,7 +1211,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-FEE457D4", "FEE457D4", "Client", "Client", "FailedToViewHelpWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-FEE457D4", ShortCode = "FEE457D4", GroupName = "Client", FileName="Client", MethodName="FailedToViewHelpWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToViewHelpWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToViewHelpWindow;
@@ -1220,7 +1220,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-7149E309", "7149E309", "Client", "Client", "FailedToViewInteractionReport", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-7149E309", ShortCode = "7149E309", GroupName = "Client", FileName="Client", MethodName="FailedToViewInteractionReport", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToViewInteractionReport(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToViewInteractionReport;
@@ -1229,7 +1229,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-3957DD19", "3957DD19", "Client", "Client", "FailedToViewSelectedFileInFileInfoWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-3957DD19", ShortCode = "3957DD19", GroupName = "Client", FileName="Client", MethodName="FailedToViewSelectedFileInFileInfoWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToViewSelectedFileInFileInfoWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToViewSelectedFileInFileInfoWindow;
@@ -1238,7 +1238,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-6611C6E2", "6611C6E2", "Client", "Client", "FailedToViewWorkflowInstanceProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-6611C6E2", ShortCode = "6611C6E2", GroupName = "Client", FileName="Client", MethodName="FailedToViewWorkflowInstanceProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToViewWorkflowInstanceProvided(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToViewWorkflowInstanceProvided;
@@ -1247,7 +1247,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-A624C4F0", "A624C4F0", "Client", "Client", "FailedToViewWorkflowResultsWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-A624C4F0", ShortCode = "A624C4F0", GroupName = "Client", FileName="Client", MethodName="FailedToViewWorkflowResultsWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FailedToViewWorkflowResultsWindow(Exception exception)
         {
             var message = PelneRexExceptions.Client.FailedToViewWorkflowResultsWindow;
@@ -1256,7 +1256,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-6914C993", "6914C993", "Client", "Client", "FileWasDeletedButItDoesntHaveFolder", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-6914C993", ShortCode = "6914C993", GroupName = "Client", FileName="Client", MethodName="FileWasDeletedButItDoesntHaveFolder", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FileWasDeletedButItDoesntHaveFolder()
         {
             var message = PelneRexExceptions.Client.FileWasDeletedButItDoesntHaveFolder;
@@ -1265,7 +1265,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-58FD32A3", "58FD32A3", "Client", "Client", "FolderWasDeletedButItDoesntHaveParentFolder", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-58FD32A3", ShortCode = "58FD32A3", GroupName = "Client", FileName="Client", MethodName="FolderWasDeletedButItDoesntHaveParentFolder", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException FolderWasDeletedButItDoesntHaveParentFolder()
         {
             var message = PelneRexExceptions.Client.FolderWasDeletedButItDoesntHaveParentFolder;
@@ -1278,7 +1278,7 @@ namespace PelneRex.Client.Exceptions
         /// No inner exception and no argument, so the catalogue text is the only information
         /// carried. Code and key are kept in step as in every other factory.
         /// </summary>
-        [ExceptionDisplay("Client-Client-BFBF75D6", "BFBF75D6", "Client", "Client", "MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-BFBF75D6", ShortCode = "BFBF75D6", GroupName = "Client", FileName="Client", MethodName="MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction()
         {
             var message = PelneRexExceptions.Client.MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction;
@@ -1287,7 +1287,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-65FD25A7", "65FD25A7", "Client", "Client", "NoDatabasesCollectionFound", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-65FD25A7", ShortCode = "65FD25A7", GroupName = "Client", FileName="Client", MethodName="NoDatabasesCollectionFound", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException NoDatabasesCollectionFound()
         {
             var message = PelneRexExceptions.Client.NoDatabasesCollectionFound;
@@ -1296,7 +1296,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-2C7FED3", "2C7FED3", "Client", "Client", "NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-2C7FED3", ShortCode = "2C7FED3", GroupName = "Client", FileName="Client", MethodName="NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided()
         {
             var message = PelneRexExceptions.Client.NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided;
@@ -1305,7 +1305,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-1BC6E24A", "1BC6E24A", "Client", "Client", "NoValidParameterWasPassedToOpenTheWidgetsViewerWindow", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-1BC6E24A", ShortCode = "1BC6E24A", GroupName = "Client", FileName="Client", MethodName="NoValidParameterWasPassedToOpenTheWidgetsViewerWindow", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException NoValidParameterWasPassedToOpenTheWidgetsViewerWindow()
         {
             var message = PelneRexExceptions.Client.NoValidParameterWasPassedToOpenTheWidgetsViewerWindow;
@@ -1314,7 +1314,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-755C7D16", "755C7D16", "Client", "Client", "ObjectOfTypeNeedsToBeGridviewToSupportColumncollection", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-755C7D16", ShortCode = "755C7D16", GroupName = "Client", FileName="Client", MethodName="ObjectOfTypeNeedsToBeGridviewToSupportColumncollection", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException ObjectOfTypeNeedsToBeGridviewToSupportColumncollection(object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.ObjectOfTypeNeedsToBeGridviewToSupportColumncollection, arg0);
@@ -1323,7 +1323,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-CA2DD019", "CA2DD019", "Client", "Client", "PagehostProvidedDoesNotContainInstantiatedClientSession", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-CA2DD019", ShortCode = "CA2DD019", GroupName = "Client", FileName="Client", MethodName="PagehostProvidedDoesNotContainInstantiatedClientSession", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException PagehostProvidedDoesNotContainInstantiatedClientSession()
         {
             var message = PelneRexExceptions.Client.PagehostProvidedDoesNotContainInstantiatedClientSession;
@@ -1332,7 +1332,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-ADDAA7A7", "ADDAA7A7", "Client", "Client", "PlaceholderFilesCannotBeCreatedForThisFileType", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-ADDAA7A7", ShortCode = "ADDAA7A7", GroupName = "Client", FileName="Client", MethodName="PlaceholderFilesCannotBeCreatedForThisFileType", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException PlaceholderFilesCannotBeCreatedForThisFileType()
         {
             var message = PelneRexExceptions.Client.PlaceholderFilesCannotBeCreatedForThisFileType;
@@ -1341,7 +1341,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-548F3A5A", "548F3A5A", "Client", "Client", "StorageItemProvidedToOpenWasNotFile", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-548F3A5A", ShortCode = "548F3A5A", GroupName = "Client", FileName="Client", MethodName="StorageItemProvidedToOpenWasNotFile", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException StorageItemProvidedToOpenWasNotFile()
         {
             var message = PelneRexExceptions.Client.StorageItemProvidedToOpenWasNotFile;
@@ -1350,7 +1350,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-881E5DD6", "881E5DD6", "Client", "Client", "StorageItemProvidedToOpenWasNotIserializorObject", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-881E5DD6", ShortCode = "881E5DD6", GroupName = "Client", FileName="Client", MethodName="StorageItemProvidedToOpenWasNotIserializorObject", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException StorageItemProvidedToOpenWasNotIserializorObject()
         {
             var message = PelneRexExceptions.Client.StorageItemProvidedToOpenWasNotIserializorObject;
@@ -1359,7 +1359,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-1F5C3AF4", "1F5C3AF4", "Client", "Client", "TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-1F5C3AF4", ShortCode = "1F5C3AF4", GroupName = "Client", FileName="Client", MethodName="TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading()
         {
             var message = PelneRexExceptions.Client.TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading;
@@ -1368,7 +1368,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-4F7F192D", "4F7F192D", "Client", "Client", "TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-4F7F192D", ShortCode = "4F7F192D", GroupName = "Client", FileName="Client", MethodName="TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate()
         {
             var message = PelneRexExceptions.Client.TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate;
@@ -1377,7 +1377,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-656D26F7", "656D26F7", "Client", "Client", "UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-656D26F7", ShortCode = "656D26F7", GroupName = "Client", FileName="Client", MethodName="UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction()
         {
             var message = PelneRexExceptions.Client.UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction;
@@ -1386,7 +1386,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-2DA52F69", "2DA52F69", "Client", "Client", "UserSettingWasNotFound", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-2DA52F69", ShortCode = "2DA52F69", GroupName = "Client", FileName="Client", MethodName="UserSettingWasNotFound", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException UserSettingWasNotFound(object arg0)
         {
             var message = string.Format(PelneRexExceptions.Client.UserSettingWasNotFound, arg0);
@@ -1395,7 +1395,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-C8AE6B16", "C8AE6B16", "Client", "Client", "ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-C8AE6B16", ShortCode = "C8AE6B16", GroupName = "Client", FileName="Client", MethodName="ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam()
         {
             var message = PelneRexExceptions.Client.ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam;
@@ -1404,7 +1404,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<ClientPelneRexException>();
         }
 
-        [ExceptionDisplay("Client-Client-286B2880", "286B2880", "Client", "Client", "ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter", "ClientPelneRexException")]
+        [ExceptionDisplay(ExceptionCode = "Client-Client-286B2880", ShortCode = "286B2880", GroupName = "Client", FileName="Client", MethodName="ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter", ClassName="ClientPelneRexException")]
         public static ClientPelneRexException ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter()
         {
             var message = PelneRexExceptions.Client.ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter;

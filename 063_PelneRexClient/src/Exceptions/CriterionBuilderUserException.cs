@@ -39,7 +39,7 @@ namespace PelneRex.Client.Exceptions
         /// The attribute repeats the code, its suffix, group, file and method name; keep it matched
         /// to the values set in the constructors when any of them is renamed.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-CriterionBuilder-0000000", "0000000", "Client", "CriterionBuilder", "WithMessage", "CriterionBuilderUserException")]
+        [Shared.ExceptionDisplay("Client-CriterionBuilder-0000000", "0000000", "Client", "CriterionBuilder", "WithMessage", "CriterionBuilderUserException")]
         public static CriterionBuilderUserException WithMessage(string message)
         {
             return new CriterionBuilderUserException(message).AddMetadata<CriterionBuilderUserException>();

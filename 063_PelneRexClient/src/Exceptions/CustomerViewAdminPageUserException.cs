@@ -39,7 +39,7 @@ namespace PelneRex.Client.Exceptions
         /// The attribute strings must match the constructor values; both encode the generic
         /// "0000000" code for this screen.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-CustomerViewAdminPage-0000000", "0000000", "Client", "CustomerViewAdminPage", "WithMessage", "CustomerViewAdminPageUserException")]
+        [Shared.ExceptionDisplay("Client-CustomerViewAdminPage-0000000", "0000000", "Client", "CustomerViewAdminPage", "WithMessage", "CustomerViewAdminPageUserException")]
         public static CustomerViewAdminPageUserException WithMessage(string message)
         {
             return new CustomerViewAdminPageUserException(message).AddMetadata<CustomerViewAdminPageUserException>();

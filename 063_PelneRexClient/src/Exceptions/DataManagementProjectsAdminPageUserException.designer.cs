@@ -28,7 +28,7 @@ namespace PelneRex.Client.Exceptions
             ExceptionCode = "Client-DataManagementProjectsAdminPage-0000000";
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataManagementProjectsAdminPage-0000000", "0000000", "Client", "DataManagementProjectsAdminPage", "WithMessage", "DataManagementProjectsAdminPageUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataManagementProjectsAdminPage-0000000", "0000000", "Client", "DataManagementProjectsAdminPage", "WithMessage", "DataManagementProjectsAdminPageUserException")]
         public static DataManagementProjectsAdminPageUserException WithMessage(string message)
         {
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataManagementProjectsAdminPageUserException>(new DataManagementProjectsAdminPageUserException(message));

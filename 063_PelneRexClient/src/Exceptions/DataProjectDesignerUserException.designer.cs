@@ -28,7 +28,7 @@ namespace PelneRex.Client.Exceptions
             ExceptionCode = "Client-DataProjectDesigner-0000000";
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-0000000", "0000000", "Client", "DataProjectDesigner", "WithMessage", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-0000000", "0000000", "Client", "DataProjectDesigner", "WithMessage", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException WithMessage(string message)
         {
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(new DataProjectDesignerUserException(message));
@@ -39,7 +39,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(new DataProjectDesignerUserException(message, exception));
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-B89DE6D0", "B89DE6D0", "Client", "DataProjectDesigner", "CurrentDataProjectHasNotBeenInitializedToPreviewFile", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-B89DE6D0", "B89DE6D0", "Client", "DataProjectDesigner", "CurrentDataProjectHasNotBeenInitializedToPreviewFile", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException CurrentDataProjectHasNotBeenInitializedToPreviewFile()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.CurrentDataProjectHasNotBeenInitializedToPreviewFile;
@@ -57,7 +57,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-B8A4D008", "B8A4D008", "Client", "DataProjectDesigner", "FailedToAddNewJoinKeyPair", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-B8A4D008", "B8A4D008", "Client", "DataProjectDesigner", "FailedToAddNewJoinKeyPair", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException FailedToAddNewJoinKeyPair(Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.FailedToAddNewJoinKeyPair;
@@ -75,7 +75,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception2);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-6961A43", "6961A43", "Client", "DataProjectDesigner", "FailedToRemoveSelectedJoinKeyPairs", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-6961A43", "6961A43", "Client", "DataProjectDesigner", "FailedToRemoveSelectedJoinKeyPairs", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException FailedToRemoveSelectedJoinKeyPairs(Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.FailedToRemoveSelectedJoinKeyPairs;
@@ -93,7 +93,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception2);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-CE58B5D4", "CE58B5D4", "Client", "DataProjectDesigner", "FilePreviewIsEmptySoNoLoadPreviewCanBeGenerated", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-CE58B5D4", "CE58B5D4", "Client", "DataProjectDesigner", "FilePreviewIsEmptySoNoLoadPreviewCanBeGenerated", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException FilePreviewIsEmptySoNoLoadPreviewCanBeGenerated()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.FilePreviewIsEmptySoNoLoadPreviewCanBeGenerated;
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-D664890E", "D664890E", "Client", "DataProjectDesigner", "FileToAnalyzeIsEmptyOrCouldNotBeFound", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-D664890E", "D664890E", "Client", "DataProjectDesigner", "FileToAnalyzeIsEmptyOrCouldNotBeFound", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException FileToAnalyzeIsEmptyOrCouldNotBeFound()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.FileToAnalyzeIsEmptyOrCouldNotBeFound;
@@ -129,7 +129,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-ADEC843E", "ADEC843E", "Client", "DataProjectDesigner", "FileToPreviewIsEmptyOrCouldNotBeFound", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-ADEC843E", "ADEC843E", "Client", "DataProjectDesigner", "FileToPreviewIsEmptyOrCouldNotBeFound", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException FileToPreviewIsEmptyOrCouldNotBeFound()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.FileToPreviewIsEmptyOrCouldNotBeFound;
@@ -147,7 +147,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-D100ED91", "D100ED91", "Client", "DataProjectDesigner", "NoFileNameIsAvailableForDataProjectProjectToPreview", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-D100ED91", "D100ED91", "Client", "DataProjectDesigner", "NoFileNameIsAvailableForDataProjectProjectToPreview", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException NoFileNameIsAvailableForDataProjectProjectToPreview()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.NoFileNameIsAvailableForDataProjectProjectToPreview;
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-7328C2B5", "7328C2B5", "Client", "DataProjectDesigner", "PleaseEnsureThatTheExpiryDateIsGreaterThanOrEqualTheCurrentDate", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-7328C2B5", "7328C2B5", "Client", "DataProjectDesigner", "PleaseEnsureThatTheExpiryDateIsGreaterThanOrEqualTheCurrentDate", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException PleaseEnsureThatTheExpiryDateIsGreaterThanOrEqualTheCurrentDate()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.PleaseEnsureThatTheExpiryDateIsGreaterThanOrEqualTheCurrentDate;
@@ -183,7 +183,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DataProjectDesigner-1FA173C7", "1FA173C7", "Client", "DataProjectDesigner", "SelectAwsEcp", "DataProjectDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DataProjectDesigner-1FA173C7", "1FA173C7", "Client", "DataProjectDesigner", "SelectAwsEcp", "DataProjectDesignerUserException")]
         public static DataProjectDesignerUserException SelectAwsEcp()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.SelectAwsEcp;

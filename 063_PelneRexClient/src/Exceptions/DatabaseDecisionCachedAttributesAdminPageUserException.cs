@@ -39,7 +39,7 @@ namespace PelneRex.Client.Exceptions
         /// The attribute describes the one-argument factory and must repeat the same code, group
         /// and file strings as the constructors.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-DatabaseDecisionCachedAttributesAdminPage-0000000", "0000000", "Client", "DatabaseDecisionCachedAttributesAdminPage", "WithMessage", "DatabaseDecisionCachedAttributesAdminPageUserException")]
+        [Shared.ExceptionDisplay("Client-DatabaseDecisionCachedAttributesAdminPage-0000000", "0000000", "Client", "DatabaseDecisionCachedAttributesAdminPage", "WithMessage", "DatabaseDecisionCachedAttributesAdminPageUserException")]
         public static DatabaseDecisionCachedAttributesAdminPageUserException WithMessage(string message)
         {
             return new DatabaseDecisionCachedAttributesAdminPageUserException(message).AddMetadata<DatabaseDecisionCachedAttributesAdminPageUserException>();

@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
             ExceptionCode = "Client-DataflowDefinitionsAdminPage-0000000";
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDefinitionsAdminPage-0000000", "0000000", "Client", "DataflowDefinitionsAdminPage", "WithMessage", "DataflowDefinitionsAdminPageUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDefinitionsAdminPage-0000000", "0000000", "Client", "DataflowDefinitionsAdminPage", "WithMessage", "DataflowDefinitionsAdminPageUserException")]
         public static DataflowDefinitionsAdminPageUserException WithMessage(string message)
         {
             return new DataflowDefinitionsAdminPageUserException(message).AddMetadata<DataflowDefinitionsAdminPageUserException>();

@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
             ExceptionCode = "Client-DataflowDesignerPage-0000000";
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesignerPage-0000000", "0000000", "Client", "DataflowDesignerPage", "WithMessage", "DataflowDesignerPageUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesignerPage-0000000", "0000000", "Client", "DataflowDesignerPage", "WithMessage", "DataflowDesignerPageUserException")]
         public static DataflowDesignerPageUserException WithMessage(string message)
         {
             return new DataflowDesignerPageUserException(message).AddMetadata<DataflowDesignerPageUserException>();
@@ -50,7 +50,7 @@ namespace PelneRex.Client.Exceptions
         /// The suffix matches the DataflowDesigner one, but the full code differs by file name, so
         /// both can be told apart.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesignerPage-BF54982D", "BF54982D", "Client", "DataflowDesignerPage", "AudienceBlockYouAreTryingToConnectToAlreadyHasParent", "DataflowDesignerPageUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesignerPage-BF54982D", "BF54982D", "Client", "DataflowDesignerPage", "AudienceBlockYouAreTryingToConnectToAlreadyHasParent", "DataflowDesignerPageUserException")]
         public static DataflowDesignerPageUserException AudienceBlockYouAreTryingToConnectToAlreadyHasParent()
         {
             // Text is read from this screen's own resource class, not the DataflowDesigner one,
@@ -73,7 +73,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<DataflowDesignerPageUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesignerPage-A6F127F6", "A6F127F6", "Client", "DataflowDesignerPage", "NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", "DataflowDesignerPageUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesignerPage-A6F127F6", "A6F127F6", "Client", "DataflowDesignerPage", "NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", "DataflowDesignerPageUserException")]
         public static DataflowDesignerPageUserException NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage()
         {
             var message = Globalization.UserExceptions.DataflowDesignerPage.NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage;
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
         /// This code also uses the seven-character suffix, the same in the attribute and in the
         /// initializer.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesignerPage-A25AF85", "A25AF85", "Client", "DataflowDesignerPage", "OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", "DataflowDesignerPageUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesignerPage-A25AF85", "A25AF85", "Client", "DataflowDesignerPage", "OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", "DataflowDesignerPageUserException")]
         public static DataflowDesignerPageUserException OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks()
         {
             var message = Globalization.UserExceptions.DataflowDesignerPage.OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks;
@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<DataflowDesignerPageUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesignerPage-D3CBD97F", "D3CBD97F", "Client", "DataflowDesignerPage", "SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", "DataflowDesignerPageUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesignerPage-D3CBD97F", "D3CBD97F", "Client", "DataflowDesignerPage", "SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", "DataflowDesignerPageUserException")]
         public static DataflowDesignerPageUserException SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen()
         {
             var message = Globalization.UserExceptions.DataflowDesignerPage.SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen;
@@ -138,7 +138,7 @@ namespace PelneRex.Client.Exceptions
         /// The initializer runs after the constructor, so this specific code and key replace the
         /// generic defaults.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesignerPage-E73977E6", "E73977E6", "Client", "DataflowDesignerPage", "ThisBlockTypeIsNotSupported", "DataflowDesignerPageUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesignerPage-E73977E6", "E73977E6", "Client", "DataflowDesignerPage", "ThisBlockTypeIsNotSupported", "DataflowDesignerPageUserException")]
         public static DataflowDesignerPageUserException ThisBlockTypeIsNotSupported()
         {
             var message = Globalization.UserExceptions.DataflowDesignerPage.ThisBlockTypeIsNotSupported;

@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
             ExceptionCode = "Client-DataflowDesigner-0000000";
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesigner-0000000", "0000000", "Client", "DataflowDesigner", "WithMessage", "DataflowDesignerUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesigner-0000000", "0000000", "Client", "DataflowDesigner", "WithMessage", "DataflowDesignerUserException")]
         public static DataflowDesignerUserException WithMessage(string message)
         {
             return new DataflowDesignerUserException(message).AddMetadata<DataflowDesignerUserException>();
@@ -50,7 +50,7 @@ namespace PelneRex.Client.Exceptions
         /// Each named factory's attribute gives the same code suffix and resource key that its
         /// initializer sets; the two must stay identical.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesigner-BF54982D", "BF54982D", "Client", "DataflowDesigner", "AudienceBlockYouAreTryingToConnectToAlreadyHasParent", "DataflowDesignerUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesigner-BF54982D", "BF54982D", "Client", "DataflowDesigner", "AudienceBlockYouAreTryingToConnectToAlreadyHasParent", "DataflowDesignerUserException")]
         public static DataflowDesignerUserException AudienceBlockYouAreTryingToConnectToAlreadyHasParent()
         {
             // The property returns the text in the resource class's current culture, which is what
@@ -83,7 +83,7 @@ namespace PelneRex.Client.Exceptions
         /// The failure that caused this is passed on as the inner exception so its details are not
         /// lost.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesigner-3C4339C2", "3C4339C2", "Client", "DataflowDesigner", "FailedToShowMetadataEditorToConfigureParametersForAudienceActivity", "DataflowDesignerUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesigner-3C4339C2", "3C4339C2", "Client", "DataflowDesigner", "FailedToShowMetadataEditorToConfigureParametersForAudienceActivity", "DataflowDesignerUserException")]
         public static DataflowDesignerUserException FailedToShowMetadataEditorToConfigureParametersForAudienceActivity(System.Exception exception)
         {
             var message = Globalization.UserExceptions.DataflowDesigner.FailedToShowMetadataEditorToConfigureParametersForAudienceActivity;
@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<DataflowDesignerUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesigner-742D25B9", "742D25B9", "Client", "DataflowDesigner", "FailedToShowMetadataEditorToConfigureTestParametersForSelectionRule", "DataflowDesignerUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesigner-742D25B9", "742D25B9", "Client", "DataflowDesigner", "FailedToShowMetadataEditorToConfigureTestParametersForSelectionRule", "DataflowDesignerUserException")]
         public static DataflowDesignerUserException FailedToShowMetadataEditorToConfigureTestParametersForSelectionRule(System.Exception exception)
         {
             var message = Globalization.UserExceptions.DataflowDesigner.FailedToShowMetadataEditorToConfigureTestParametersForSelectionRule;
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<DataflowDesignerUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesigner-D4100604", "D4100604", "Client", "DataflowDesigner", "FailedToShowTheMetadataEditorToConfigureTestPlaceholdersForTheSelectionRulePanelProvided", "DataflowDesignerUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesigner-D4100604", "D4100604", "Client", "DataflowDesigner", "FailedToShowTheMetadataEditorToConfigureTestPlaceholdersForTheSelectionRulePanelProvided", "DataflowDesignerUserException")]
         public static DataflowDesignerUserException FailedToShowTheMetadataEditorToConfigureTestPlaceholdersForTheSelectionRulePanelProvided(System.Exception exception)
         {
             var message = Globalization.UserExceptions.DataflowDesigner.FailedToShowTheMetadataEditorToConfigureTestPlaceholdersForTheSelectionRulePanelProvided;
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<DataflowDesignerUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesigner-A6F127F6", "A6F127F6", "Client", "DataflowDesigner", "NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", "DataflowDesignerUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesigner-A6F127F6", "A6F127F6", "Client", "DataflowDesigner", "NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", "DataflowDesignerUserException")]
         public static DataflowDesignerUserException NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage()
         {
             var message = Globalization.UserExceptions.DataflowDesigner.NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage;
@@ -163,7 +163,7 @@ namespace PelneRex.Client.Exceptions
         /// The suffix "A25AF85" has seven characters, like the generic "0000000", while the other
         /// named codes here have eight; code and attribute agree, so look it up as written.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesigner-A25AF85", "A25AF85", "Client", "DataflowDesigner", "OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", "DataflowDesignerUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesigner-A25AF85", "A25AF85", "Client", "DataflowDesigner", "OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", "DataflowDesignerUserException")]
         public static DataflowDesignerUserException OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks()
         {
             var message = Globalization.UserExceptions.DataflowDesigner.OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks;
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             return e.AddMetadata<DataflowDesignerUserException>();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesigner-D3CBD97F", "D3CBD97F", "Client", "DataflowDesigner", "SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", "DataflowDesignerUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesigner-D3CBD97F", "D3CBD97F", "Client", "DataflowDesigner", "SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", "DataflowDesignerUserException")]
         public static DataflowDesignerUserException SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen()
         {
             var message = Globalization.UserExceptions.DataflowDesigner.SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen;
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
         /// Same pattern as the other named factories: resource text, fixed code and key, invariant
         /// copy only for a non-invariant culture.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowDesigner-E73977E6", "E73977E6", "Client", "DataflowDesigner", "ThisBlockTypeIsNotSupported", "DataflowDesignerUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowDesigner-E73977E6", "E73977E6", "Client", "DataflowDesigner", "ThisBlockTypeIsNotSupported", "DataflowDesignerUserException")]
         public static DataflowDesignerUserException ThisBlockTypeIsNotSupported()
         {
             var message = Globalization.UserExceptions.DataflowDesigner.ThisBlockTypeIsNotSupported;

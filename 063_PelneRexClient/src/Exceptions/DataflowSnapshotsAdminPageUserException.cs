@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
             ExceptionCode = "Client-DataflowSnapshotsAdminPage-0000000";
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Client-DataflowSnapshotsAdminPage-0000000", "0000000", "Client", "DataflowSnapshotsAdminPage", "WithMessage", "DataflowSnapshotsAdminPageUserException")]
+        [Shared.ExceptionDisplay("Client-DataflowSnapshotsAdminPage-0000000", "0000000", "Client", "DataflowSnapshotsAdminPage", "WithMessage", "DataflowSnapshotsAdminPageUserException")]
         public static DataflowSnapshotsAdminPageUserException WithMessage(string message)
         {
             return new DataflowSnapshotsAdminPageUserException(message).AddMetadata<DataflowSnapshotsAdminPageUserException>();

@@ -28,7 +28,7 @@ namespace PelneRex.Client.Exceptions
             ExceptionCode = "Client-DecisionRuleDesigner-0000000";
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DecisionRuleDesigner-0000000", "0000000", "Client", "DecisionRuleDesigner", "WithMessage", "DecisionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DecisionRuleDesigner-0000000", "0000000", "Client", "DecisionRuleDesigner", "WithMessage", "DecisionRuleDesignerUserException")]
         public static DecisionRuleDesignerUserException WithMessage(string message)
         {
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(new DecisionRuleDesignerUserException(message));
@@ -39,7 +39,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(new DecisionRuleDesignerUserException(message, exception));
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DecisionRuleDesigner-526626D9", "526626D9", "Client", "DecisionRuleDesigner", "FailedToAddANewCriteriaGroupToTheCurrentRule", "DecisionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DecisionRuleDesigner-526626D9", "526626D9", "Client", "DecisionRuleDesigner", "FailedToAddANewCriteriaGroupToTheCurrentRule", "DecisionRuleDesignerUserException")]
         public static DecisionRuleDesignerUserException FailedToAddANewCriteriaGroupToTheCurrentRule(Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.FailedToAddANewCriteriaGroupToTheCurrentRule;
@@ -57,7 +57,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception2);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DecisionRuleDesigner-5430EB39", "5430EB39", "Client", "DecisionRuleDesigner", "FailedToConvertTheBasicSelectionRuleToAStandardSelectionRule", "DecisionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DecisionRuleDesigner-5430EB39", "5430EB39", "Client", "DecisionRuleDesigner", "FailedToConvertTheBasicSelectionRuleToAStandardSelectionRule", "DecisionRuleDesignerUserException")]
         public static DecisionRuleDesignerUserException FailedToConvertTheBasicSelectionRuleToAStandardSelectionRule(Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.FailedToConvertTheBasicSelectionRuleToAStandardSelectionRule;
@@ -75,7 +75,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception2);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DecisionRuleDesigner-1AFE48A0", "1AFE48A0", "Client", "DecisionRuleDesigner", "FailedToRemoveSelectedItem", "DecisionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DecisionRuleDesigner-1AFE48A0", "1AFE48A0", "Client", "DecisionRuleDesigner", "FailedToRemoveSelectedItem", "DecisionRuleDesignerUserException")]
         public static DecisionRuleDesignerUserException FailedToRemoveSelectedItem(Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.FailedToRemoveSelectedItem;
@@ -93,7 +93,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception2);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DecisionRuleDesigner-CA1B5D2F", "CA1B5D2F", "Client", "DecisionRuleDesigner", "FailedToRemoveSelectedWeight", "DecisionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DecisionRuleDesigner-CA1B5D2F", "CA1B5D2F", "Client", "DecisionRuleDesigner", "FailedToRemoveSelectedWeight", "DecisionRuleDesignerUserException")]
         public static DecisionRuleDesignerUserException FailedToRemoveSelectedWeight(Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.FailedToRemoveSelectedWeight;
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception2);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DecisionRuleDesigner-97DB0270", "97DB0270", "Client", "DecisionRuleDesigner", "SelectedItemCannotBeAdded", "DecisionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DecisionRuleDesigner-97DB0270", "97DB0270", "Client", "DecisionRuleDesigner", "SelectedItemCannotBeAdded", "DecisionRuleDesignerUserException")]
         public static DecisionRuleDesignerUserException SelectedItemCannotBeAdded()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.SelectedItemCannotBeAdded;
@@ -129,7 +129,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DecisionRuleDesigner-E866FFD3", "E866FFD3", "Client", "DecisionRuleDesigner", "SelectedItemCannotBeAddedWithMessage", "DecisionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DecisionRuleDesigner-E866FFD3", "E866FFD3", "Client", "DecisionRuleDesigner", "SelectedItemCannotBeAddedWithMessage", "DecisionRuleDesignerUserException")]
         public static DecisionRuleDesignerUserException SelectedItemCannotBeAddedWithMessage(object arg0)
         {
             var message = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.SelectedItemCannotBeAddedWithMessage, arg0);
@@ -147,7 +147,7 @@ namespace PelneRex.Client.Exceptions
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-DecisionRuleDesigner-BE4B7D81", "BE4B7D81", "Client", "DecisionRuleDesigner", "ThisBasicSelectionRuleCannotBeConvertedToAStandardSelectionRule", "DecisionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-DecisionRuleDesigner-BE4B7D81", "BE4B7D81", "Client", "DecisionRuleDesigner", "ThisBasicSelectionRuleCannotBeConvertedToAStandardSelectionRule", "DecisionRuleDesignerUserException")]
         public static DecisionRuleDesignerUserException ThisBasicSelectionRuleCannotBeConvertedToAStandardSelectionRule()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ThisBasicSelectionRuleCannotBeConvertedToAStandardSelectionRule;

@@ -52,7 +52,7 @@ namespace PelneRex.Client.Exceptions
         /// The code in the attribute matches the one the constructors set. If either changes, the
         /// other has to change with it.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-0000000", "0000000", "Client", "MetricDesigner", "WithMessage", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-0000000", "0000000", "Client", "MetricDesigner", "WithMessage", "MetricDesignerUserException")]
         public static MetricDesignerUserException WithMessage(string message)
         {
             return new MetricDesignerUserException(message)
@@ -75,7 +75,7 @@ namespace PelneRex.Client.Exceptions
         /// GetString name. Renaming only one of them breaks the link between the code shown to the
         /// user and its message.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-C0689F45", "C0689F45", "Client", "MetricDesigner", "AddingThisMetricWillResultInCircularReference", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-C0689F45", "C0689F45", "Client", "MetricDesigner", "AddingThisMetricWillResultInCircularReference", "MetricDesignerUserException")]
         public static MetricDesignerUserException AddingThisMetricWillResultInCircularReference()
         {
             // This reads the text through the generated resource property, which uses the class's
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
         /// This wraps a failure while applying fulfillment option changes. The cause goes to
         /// InnerException and the user sees only the resource text.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-E26C2D01", "E26C2D01", "Client", "MetricDesigner", "FailedToApplyChangesMadeToFulfillmentOptions", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-E26C2D01", "E26C2D01", "Client", "MetricDesigner", "FailedToApplyChangesMadeToFulfillmentOptions", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToApplyChangesMadeToFulfillmentOptions(global::System.Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.FailedToApplyChangesMadeToFulfillmentOptions;
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
         /// arg0 and arg1 fill the placeholders of the resource text, which by its name are the
         /// source and target of the copy. Both messages use the same two arguments.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-FB58398D", "FB58398D", "Client", "MetricDesigner", "FailedToCopyAllValueOverridesFromTo", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-FB58398D", "FB58398D", "Client", "MetricDesigner", "FailedToCopyAllValueOverridesFromTo", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToCopyAllValueOverridesFromTo(global::System.Exception exception, object arg0, object arg1)
         {
             // string.Format throws FormatException if the resource text has a placeholder beyond
@@ -156,7 +156,7 @@ namespace PelneRex.Client.Exceptions
         /// This is raised when writing the current results to the clipboard fails. The clipboard
         /// error stays available as InnerException.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-51D5A231", "51D5A231", "Client", "MetricDesigner", "FailedToCopyCurrentResultsToClipboard", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-51D5A231", "51D5A231", "Client", "MetricDesigner", "FailedToCopyCurrentResultsToClipboard", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToCopyCurrentResultsToClipboard(global::System.Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.FailedToCopyCurrentResultsToClipboard;
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Exceptions
         /// This code has one character fewer than the others. The attribute and the initializer
         /// must still carry the same value.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-564E073", "564E073", "Client", "MetricDesigner", "FailedToCopyCurrentViewOverridesFromTo", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-564E073", "564E073", "Client", "MetricDesigner", "FailedToCopyCurrentViewOverridesFromTo", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToCopyCurrentViewOverridesFromTo(global::System.Exception exception, object arg0, object arg1)
         {
             // The same formatting rules apply as for the value override copy: exactly two
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
         /// This covers a failed export of metric results to Excel. A missing Excel installation has
         /// its own error, UnableToFindInstalledCopyOfExcel, with no inner exception.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-B0AC9846", "B0AC9846", "Client", "MetricDesigner", "FailedToExportMetricResultsToExcel", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-B0AC9846", "B0AC9846", "Client", "MetricDesigner", "FailedToExportMetricResultsToExcel", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToExportMetricResultsToExcel(global::System.Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.FailedToExportMetricResultsToExcel;
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
         /// This covers a failed import of results from Excel. The underlying error is kept as
         /// InnerException.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-997E5A26", "997E5A26", "Client", "MetricDesigner", "FailedToImportResultsFromExcel", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-997E5A26", "997E5A26", "Client", "MetricDesigner", "FailedToImportResultsFromExcel", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToImportResultsFromExcel(global::System.Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.FailedToImportResultsFromExcel;
@@ -246,7 +246,7 @@ namespace PelneRex.Client.Exceptions
         /// Compared with FailedToApplyChangesMadeToFulfillmentOptions, this one has a different
         /// code and key, so each can be told apart in reports.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-9ECE6C27", "9ECE6C27", "Client", "MetricDesigner", "FailedToManageFulfillmentOptions", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-9ECE6C27", "9ECE6C27", "Client", "MetricDesigner", "FailedToManageFulfillmentOptions", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToManageFulfillmentOptions(global::System.Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.FailedToManageFulfillmentOptions;
@@ -267,7 +267,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This wraps a failure during a refresh of objects and the update of results.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-E1B2F1A7", "E1B2F1A7", "Client", "MetricDesigner", "FailedToRefreshObjectsAndUpdateResults", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-E1B2F1A7", "E1B2F1A7", "Client", "MetricDesigner", "FailedToRefreshObjectsAndUpdateResults", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToRefreshObjectsAndUpdateResults(global::System.Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.FailedToRefreshObjectsAndUpdateResults;
@@ -288,7 +288,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This wraps a failure while updating plan results.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-4AD18026", "4AD18026", "Client", "MetricDesigner", "FailedToUpdatePlanResults", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-4AD18026", "4AD18026", "Client", "MetricDesigner", "FailedToUpdatePlanResults", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToUpdatePlanResults(global::System.Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.FailedToUpdatePlanResults;
@@ -309,7 +309,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This wraps a failure while opening the dashboard linked to the current results.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-B82C5484", "B82C5484", "Client", "MetricDesigner", "FailedToViewDashboardAssociatedWithTheseResults", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-B82C5484", "B82C5484", "Client", "MetricDesigner", "FailedToViewDashboardAssociatedWithTheseResults", "MetricDesignerUserException")]
         public static MetricDesignerUserException FailedToViewDashboardAssociatedWithTheseResults(global::System.Exception exception)
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.FailedToViewDashboardAssociatedWithTheseResults;
@@ -330,7 +330,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This takes no inner exception. It reports a state the user can fix, not a failure.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-A9FCF905", "A9FCF905", "Client", "MetricDesigner", "NoPlanFulfillmentDefinitionsHaveBeenDefined", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-A9FCF905", "A9FCF905", "Client", "MetricDesigner", "NoPlanFulfillmentDefinitionsHaveBeenDefined", "MetricDesignerUserException")]
         public static MetricDesignerUserException NoPlanFulfillmentDefinitionsHaveBeenDefined()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.NoPlanFulfillmentDefinitionsHaveBeenDefined;
@@ -352,7 +352,7 @@ namespace PelneRex.Client.Exceptions
         /// This has no arguments and no inner exception. It reports that no results are on display,
         /// so there is nothing to copy.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-D84C6E07", "D84C6E07", "Client", "MetricDesigner", "NoResultsAreCurrentlyBeingDisplayedToCopy", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-D84C6E07", "D84C6E07", "Client", "MetricDesigner", "NoResultsAreCurrentlyBeingDisplayedToCopy", "MetricDesignerUserException")]
         public static MetricDesignerUserException NoResultsAreCurrentlyBeingDisplayedToCopy()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.NoResultsAreCurrentlyBeingDisplayedToCopy;
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
         /// This is raised while a refresh is still running. It carries no cause, because nothing
         /// has failed.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-62CFDBD3", "62CFDBD3", "Client", "MetricDesigner", "PleaseWaitUntilCurrentRefreshCompletesBeforeTryingAgain", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-62CFDBD3", "62CFDBD3", "Client", "MetricDesigner", "PleaseWaitUntilCurrentRefreshCompletesBeforeTryingAgain", "MetricDesignerUserException")]
         public static MetricDesignerUserException PleaseWaitUntilCurrentRefreshCompletesBeforeTryingAgain()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.PleaseWaitUntilCurrentRefreshCompletesBeforeTryingAgain;
@@ -396,7 +396,7 @@ namespace PelneRex.Client.Exceptions
         /// This reports that the current results hold no categories to copy. It has its own code,
         /// separate from the other "nothing to copy" errors.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-FE18E2D9", "FE18E2D9", "Client", "MetricDesigner", "ThereAreNoCategoriesInCurrentResultsToCopy", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-FE18E2D9", "FE18E2D9", "Client", "MetricDesigner", "ThereAreNoCategoriesInCurrentResultsToCopy", "MetricDesignerUserException")]
         public static MetricDesignerUserException ThereAreNoCategoriesInCurrentResultsToCopy()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ThereAreNoCategoriesInCurrentResultsToCopy;
@@ -418,7 +418,7 @@ namespace PelneRex.Client.Exceptions
         /// This reports that nothing is displayed for the clipboard. Its code differs from
         /// NoResultsAreCurrentlyBeingDisplayedToCopy even though the wording is close.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-B3795F9F", "B3795F9F", "Client", "MetricDesigner", "ThereIsNothingCurrentlyDisplayedToCopyToClipboard", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-B3795F9F", "B3795F9F", "Client", "MetricDesigner", "ThereIsNothingCurrentlyDisplayedToCopyToClipboard", "MetricDesignerUserException")]
         public static MetricDesignerUserException ThereIsNothingCurrentlyDisplayedToCopyToClipboard()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ThereIsNothingCurrentlyDisplayedToCopyToClipboard;
@@ -439,7 +439,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This has no inner exception, so no details of the failed lookup are kept.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-EE807636", "EE807636", "Client", "MetricDesigner", "UnableToFindInstalledCopyOfExcel", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-EE807636", "EE807636", "Client", "MetricDesigner", "UnableToFindInstalledCopyOfExcel", "MetricDesignerUserException")]
         public static MetricDesignerUserException UnableToFindInstalledCopyOfExcel()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.UnableToFindInstalledCopyOfExcel;
@@ -461,7 +461,7 @@ namespace PelneRex.Client.Exceptions
         /// This reports that the value of this metric cannot be overridden. It has no arguments, so
         /// the message cannot name the metric.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplayAttribute("Client-MetricDesigner-9B2B13A0", "9B2B13A0", "Client", "MetricDesigner", "ValueForThisMetricCannotBeOverridden", "MetricDesignerUserException")]
+        [Shared.ExceptionDisplayAttribute("Client-MetricDesigner-9B2B13A0", "9B2B13A0", "Client", "MetricDesigner", "ValueForThisMetricCannotBeOverridden", "MetricDesignerUserException")]
         public static MetricDesignerUserException ValueForThisMetricCannotBeOverridden()
         {
             var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ValueForThisMetricCannotBeOverridden;

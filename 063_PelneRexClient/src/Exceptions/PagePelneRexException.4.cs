@@ -13,7 +13,7 @@ namespace PelneRex.Client.Exceptions
         /// "Client-Page-B5049356". Keep the attribute and the initializer in step when a code
         /// changes.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-B5049356", "B5049356", "Client", "Page", "FailedToDetermineIfAssociationIsValidAtRuntime", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-B5049356", "B5049356", "Client", "Page", "FailedToDetermineIfAssociationIsValidAtRuntime", "PagePelneRexException")]
         public static PagePelneRexException FailedToDetermineIfAssociationIsValidAtRuntime(global::System.Exception exception)
         {
             // The generated resource property resolves the text through the resource class's
@@ -42,7 +42,7 @@ namespace PelneRex.Client.Exceptions
         /// The suffix is the part of the code after "Client-Page-". It must be unique within the
         /// class, because two factories sharing a code would be indistinguishable once logged.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-F72A710C", "F72A710C", "Client", "Page", "FailedToCheckWhetherInteractionDesignerPageContainsStorageItem", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-F72A710C", "F72A710C", "Client", "Page", "FailedToCheckWhetherInteractionDesignerPageContainsStorageItem", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWhetherInteractionDesignerPageContainsStorageItem(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWhetherInteractionDesignerPageContainsStorageItem;
@@ -60,7 +60,7 @@ namespace PelneRex.Client.Exceptions
         /// This has its own code, A2A8AD0E, distinct from F72A710C above, even though the wording
         /// nearly matches.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-A2A8AD0E", "A2A8AD0E", "Client", "Page", "FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-A2A8AD0E", "A2A8AD0E", "Client", "Page", "FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem;
@@ -78,7 +78,7 @@ namespace PelneRex.Client.Exceptions
         /// This is the engagement group counterpart of the interaction designer check. It keeps its
         /// own code and key.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-6E25CC9A", "6E25CC9A", "Client", "Page", "FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-6E25CC9A", "6E25CC9A", "Client", "Page", "FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem;
@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
         /// This factory and the next two form a set of three workspace-membership checks, for the
         /// rule, metric and realtime decision workspaces. Each has a separate code.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-BFDC8155", "BFDC8155", "Client", "Page", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-BFDC8155", "BFDC8155", "Client", "Page", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace;
@@ -112,7 +112,7 @@ namespace PelneRex.Client.Exceptions
         /// This covers the metric workspace. Its code is BC813853, not the rule workspace's
         /// BFDC8155.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-BC813853", "BC813853", "Client", "Page", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-BC813853", "BC813853", "Client", "Page", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace;
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
         /// This covers the realtime decision workspace. Its key is the longest in the set and must
         /// match the resource entry exactly.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-57B69730", "57B69730", "Client", "Page", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-57B69730", "57B69730", "Client", "Page", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace;
@@ -144,7 +144,7 @@ namespace PelneRex.Client.Exceptions
         /// The name keeps "AndorSave" as written, and that exact spelling is also the resource key.
         /// Correcting the case in only one place would break the lookup.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-4F41657E", "4F41657E", "Client", "Page", "FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-4F41657E", "4F41657E", "Client", "Page", "FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience;
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
         /// This is the general dirty-item check. The next two factories cover the metric and
         /// realtime decision cases with their own codes.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-16AFDA18", "16AFDA18", "Client", "Page", "FailedToCheckWorkspaceForAnyDirtyItems", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-16AFDA18", "16AFDA18", "Client", "Page", "FailedToCheckWorkspaceForAnyDirtyItems", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWorkspaceForAnyDirtyItems(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWorkspaceForAnyDirtyItems;
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This covers the metric case of the dirty-workspace checks.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-12602CA9", "12602CA9", "Client", "Page", "FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-12602CA9", "12602CA9", "Client", "Page", "FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved;
@@ -191,7 +191,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This covers the realtime decision case of the dirty-workspace checks.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-69927438", "69927438", "Client", "Page", "FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-69927438", "69927438", "Client", "Page", "FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved", "PagePelneRexException")]
         public static PagePelneRexException FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved;
@@ -207,7 +207,7 @@ namespace PelneRex.Client.Exceptions
         /// This is raised around page close. Because the factory only builds and returns the
         /// exception, the caller decides whether the close goes on.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-83C67A13", "83C67A13", "Client", "Page", "FailedToCleanUpPageBeforeItIsClosed", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-83C67A13", "83C67A13", "Client", "Page", "FailedToCleanUpPageBeforeItIsClosed", "PagePelneRexException")]
         public static PagePelneRexException FailedToCleanUpPageBeforeItIsClosed(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCleanUpPageBeforeItIsClosed;
@@ -223,7 +223,7 @@ namespace PelneRex.Client.Exceptions
         /// The code suffix is 5BDCC2E4, and the same string appears in the attribute and in
         /// ExceptionCode.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-5BDCC2E4", "5BDCC2E4", "Client", "Page", "FailedToClearDragEffect", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-5BDCC2E4", "5BDCC2E4", "Client", "Page", "FailedToClearDragEffect", "PagePelneRexException")]
         public static PagePelneRexException FailedToClearDragEffect(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToClearDragEffect;
@@ -238,7 +238,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// The key spells "Gridview" with a lower-case v, matching the method and resource names.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-93A7FEE6", "93A7FEE6", "Client", "Page", "FailedToClearGridview", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-93A7FEE6", "93A7FEE6", "Client", "Page", "FailedToClearGridview", "PagePelneRexException")]
         public static PagePelneRexException FailedToClearGridview(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToClearGridview;
@@ -254,7 +254,7 @@ namespace PelneRex.Client.Exceptions
         /// This is raised for tool-window cleanup when the page loses focus. The wording is carried
         /// only by the resource text.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-8D728E7E", "8D728E7E", "Client", "Page", "FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-8D728E7E", "8D728E7E", "Client", "Page", "FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus", "PagePelneRexException")]
         public static PagePelneRexException FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus;
@@ -270,7 +270,7 @@ namespace PelneRex.Client.Exceptions
         /// The suffix here has seven characters, BA8E80B. The code string is compared as written,
         /// so it must stay identical in the attribute and in the initializer.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-BA8E80B", "BA8E80B", "Client", "Page", "FailedToConvertCriteriaListToSelectionRule", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-BA8E80B", "BA8E80B", "Client", "Page", "FailedToConvertCriteriaListToSelectionRule", "PagePelneRexException")]
         public static PagePelneRexException FailedToConvertCriteriaListToSelectionRule(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToConvertCriteriaListToSelectionRule;
@@ -287,7 +287,7 @@ namespace PelneRex.Client.Exceptions
         /// This suffix also has seven characters, A482FF7. Copy it exactly when referring to this
         /// code elsewhere.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-A482FF7", "A482FF7", "Client", "Page", "FailedToCreateMessageListDesignerPage", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-A482FF7", "A482FF7", "Client", "Page", "FailedToCreateMessageListDesignerPage", "PagePelneRexException")]
         public static PagePelneRexException FailedToCreateMessageListDesignerPage(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCreateMessageListDesignerPage;
@@ -300,7 +300,7 @@ namespace PelneRex.Client.Exceptions
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-73D2BA64", "73D2BA64", "Client", "Page", "FailedToCreateNewCellList", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-73D2BA64", "73D2BA64", "Client", "Page", "FailedToCreateNewCellList", "PagePelneRexException")]
         public static PagePelneRexException FailedToCreateNewCellList(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCreateNewCellList;
@@ -312,7 +312,7 @@ namespace PelneRex.Client.Exceptions
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-57254060", "57254060", "Client", "Page", "FailedToCreateNewEngagementWhiteboard", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-57254060", "57254060", "Client", "Page", "FailedToCreateNewEngagementWhiteboard", "PagePelneRexException")]
         public static PagePelneRexException FailedToCreateNewEngagementWhiteboard(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCreateNewEngagementWhiteboard;
@@ -328,7 +328,7 @@ namespace PelneRex.Client.Exceptions
         /// FailedToCreateNewItem and FailedToCreateTheNewItem further down are separate entries
         /// with separate codes, 4A367FD5 and E3DF8342.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-4A367FD5", "4A367FD5", "Client", "Page", "FailedToCreateNewItem", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-4A367FD5", "4A367FD5", "Client", "Page", "FailedToCreateNewItem", "PagePelneRexException")]
         public static PagePelneRexException FailedToCreateNewItem(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCreateNewItem;
@@ -340,7 +340,7 @@ namespace PelneRex.Client.Exceptions
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-B82D0827", "B82D0827", "Client", "Page", "FailedToCreateNewRuleFromAttributeProvided", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-B82D0827", "B82D0827", "Client", "Page", "FailedToCreateNewRuleFromAttributeProvided", "PagePelneRexException")]
         public static PagePelneRexException FailedToCreateNewRuleFromAttributeProvided(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCreateNewRuleFromAttributeProvided;
@@ -352,7 +352,7 @@ namespace PelneRex.Client.Exceptions
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-A009538A", "A009538A", "Client", "Page", "FailedToCreateRuleDesignerPage", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-A009538A", "A009538A", "Client", "Page", "FailedToCreateRuleDesignerPage", "PagePelneRexException")]
         public static PagePelneRexException FailedToCreateRuleDesignerPage(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCreateRuleDesignerPage;
@@ -367,7 +367,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// This is the "The" variant of item creation, with its own resource key and code.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-E3DF8342", "E3DF8342", "Client", "Page", "FailedToCreateTheNewItem", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-E3DF8342", "E3DF8342", "Client", "Page", "FailedToCreateTheNewItem", "PagePelneRexException")]
         public static PagePelneRexException FailedToCreateTheNewItem(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCreateTheNewItem;
@@ -379,7 +379,7 @@ namespace PelneRex.Client.Exceptions
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-3008C276", "3008C276", "Client", "Page", "FailedToCreateTheNewWikiPage", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-3008C276", "3008C276", "Client", "Page", "FailedToCreateTheNewWikiPage", "PagePelneRexException")]
         public static PagePelneRexException FailedToCreateTheNewWikiPage(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToCreateTheNewWikiPage;
@@ -395,7 +395,7 @@ namespace PelneRex.Client.Exceptions
         /// The resource key for this factory is the same string as the method name, as with every
         /// other factory in the class.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute("Client-Page-1FE9A318", "1FE9A318", "Client", "Page", "FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved", "PagePelneRexException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute("Client-Page-1FE9A318", "1FE9A318", "Client", "Page", "FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved", "PagePelneRexException")]
         public static PagePelneRexException FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved(global::System.Exception exception)
         {
             string text = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved;

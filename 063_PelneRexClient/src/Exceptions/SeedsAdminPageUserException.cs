@@ -37,7 +37,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with a custom message, which you can supply dynamically.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SeedsAdminPage-0000000", "0000000", "Client", "SeedsAdminPage", "WithMessage", "SeedsAdminPageUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-SeedsAdminPage-0000000", "0000000", "Client", "SeedsAdminPage", "WithMessage", "SeedsAdminPageUserException")]
         public static SeedsAdminPageUserException WithMessage(string message)
         {
             var exc = new SeedsAdminPageUserException(message);

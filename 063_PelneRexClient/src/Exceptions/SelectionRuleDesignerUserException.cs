@@ -37,7 +37,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with a custom message, which you can supply dynamically.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-0000000", "0000000", "Client", "SelectionRuleDesigner", "WithMessage", "SelectionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-0000000", "0000000", "Client", "SelectionRuleDesigner", "WithMessage", "SelectionRuleDesignerUserException")]
         public static SelectionRuleDesignerUserException WithMessage(string message)
         {
             var exc = new SelectionRuleDesignerUserException(message);
@@ -54,7 +54,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "You cannot drop a selection rule containing the setting onto itself."
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-9B8324D5", "9B8324D5", "Client", "SelectionRuleDesigner", "CannotDropSelectionRuleOntoItself", "SelectionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-9B8324D5", "9B8324D5", "Client", "SelectionRuleDesigner", "CannotDropSelectionRuleOntoItself", "SelectionRuleDesignerUserException")]
         public static SelectionRuleDesignerUserException CannotDropSelectionRuleOntoItself()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.CannotDropSelectionRuleOntoItself;
@@ -73,7 +73,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Failed to convert selection rule into settings: {0}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-A1D5613D", "A1D5613D", "Client", "SelectionRuleDesigner", "FailedToEmbedSelectionRule", "SelectionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-A1D5613D", "A1D5613D", "Client", "SelectionRuleDesigner", "FailedToEmbedSelectionRule", "SelectionRuleDesignerUserException")]
         public static SelectionRuleDesignerUserException FailedToEmbedSelectionRule(Exception exception)
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.FailedToEmbedSelectionRule;
@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "There are no warning messages to display for this selection rule."
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-8D2B2410", "8D2B2410", "Client", "SelectionRuleDesigner", "ThereAreNoWarningMessagesToDisplay", "SelectionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-8D2B2410", "8D2B2410", "Client", "SelectionRuleDesigner", "ThereAreNoWarningMessagesToDisplay", "SelectionRuleDesignerUserException")]
         public static SelectionRuleDesignerUserException ThereAreNoWarningMessagesToDisplay()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ThereAreNoWarningMessagesToDisplay;
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "This rule cannot be added to this selection rule."
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SelectionRuleDesigner-43335E55", "43335E55", "Client", "SelectionRuleDesigner", "ThisRuleCannotBeAddedToThisSelectionRule", "SelectionRuleDesignerUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-43335E55", "43335E55", "Client", "SelectionRuleDesigner", "ThisRuleCannotBeAddedToThisSelectionRule", "SelectionRuleDesignerUserException")]
         public static SelectionRuleDesignerUserException ThisRuleCannotBeAddedToThisSelectionRule()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ThisRuleCannotBeAddedToThisSelectionRule;

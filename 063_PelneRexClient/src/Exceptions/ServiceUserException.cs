@@ -37,7 +37,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with a custom message, which you can supply dynamically.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-0000000", "0000000", "Client", "Service", "WithMessage", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-0000000", "0000000", "Client", "Service", "WithMessage", "ServiceUserException")]
         public static ServiceUserException WithMessage(string message)
         {
             var exc = new ServiceUserException(message);
@@ -54,7 +54,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException stating that the current login session could not be refreshed and will not be restored on the next start.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-69AD9893", "69AD9893", "Client", "Service", "CurrentLoginSessionCouldNotBeRefreshed", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-69AD9893", "69AD9893", "Client", "Service", "CurrentLoginSessionCouldNotBeRefreshed", "ServiceUserException")]
         public static ServiceUserException CurrentLoginSessionCouldNotBeRefreshed()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.CurrentLoginSessionCouldNotBeRefreshed;
@@ -73,7 +73,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Unable to authenticate your user, due to a service malfunction or incorrectly configured login settings in your client: {0}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-BACD0158", "BACD0158", "Client", "Service", "FailedToValidateLoginSettings", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-BACD0158", "BACD0158", "Client", "Service", "FailedToValidateLoginSettings", "ServiceUserException")]
         public static ServiceUserException FailedToValidateLoginSettings(Exception exception)
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.FailedToValidateLoginSettings;
@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Settings have not been configured for this client to allow the user to be authenticated. Please say the following to your client administrator: Current login settings blank: {0}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-95B42494", "95B42494", "Client", "Service", "LoginSettingsAreCurrentlyBlank", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-95B42494", "95B42494", "Client", "Service", "LoginSettingsAreCurrentlyBlank", "ServiceUserException")]
         public static ServiceUserException LoginSettingsAreCurrentlyBlank()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.LoginSettingsAreCurrentlyBlank;
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Settings have not been fully configured for this client to allow the user to be authenticated. Please say the following to your client administrator: One or more login settings have empty values: {0}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-196ECC21", "196ECC21", "Client", "Service", "OneOrMoreLoginSettingsAreEmpty", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-196ECC21", "196ECC21", "Client", "Service", "OneOrMoreLoginSettingsAreEmpty", "ServiceUserException")]
         public static ServiceUserException OneOrMoreLoginSettingsAreEmpty()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.OneOrMoreLoginSettingsAreEmpty;
@@ -130,7 +130,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "The server could be contacted, but PelneRex Interaction is either not installed or configured correctly, as unexpected data is being returned. Please contact your system administrator. {0}"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-DA5E2176", "DA5E2176", "Client", "Service", "ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-DA5E2176", "DA5E2176", "Client", "Service", "ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator", "ServiceUserException")]
         public static ServiceUserException ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator(Exception exception)
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator;
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Sign in was canceled by the user"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-5FCF86A8", "5FCF86A8", "Client", "Service", "SignInWasCanceledByUser", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-5FCF86A8", "5FCF86A8", "Client", "Service", "SignInWasCanceledByUser", "ServiceUserException")]
         public static ServiceUserException SignInWasCanceledByUser()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.SignInWasCanceledByUser;
@@ -168,7 +168,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Sign in was canceled by the user, or access was denied"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-9041E6A7", "9041E6A7", "Client", "Service", "SignInWasCanceledByUserOrAccessWasDenied", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-9041E6A7", "9041E6A7", "Client", "Service", "SignInWasCanceledByUserOrAccessWasDenied", "ServiceUserException")]
         public static ServiceUserException SignInWasCanceledByUserOrAccessWasDenied()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.SignInWasCanceledByUserOrAccessWasDenied;
@@ -187,7 +187,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Unable to authenticate your user using your operating system credentials, due to a service malfunction or incorrectly configured settings in your client"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-DC6BD436", "DC6BD436", "Client", "Service", "UnableToAuthenticateUser", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-DC6BD436", "DC6BD436", "Client", "Service", "UnableToAuthenticateUser", "ServiceUserException")]
         public static ServiceUserException UnableToAuthenticateUser()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.UnableToAuthenticateUser;
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Your username or password is incorrect"
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-30D5B47", "30D5B47", "Client", "Service", "UsernameOrPasswordIsIncorrect", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-30D5B47", "30D5B47", "Client", "Service", "UsernameOrPasswordIsIncorrect", "ServiceUserException")]
         public static ServiceUserException UsernameOrPasswordIsIncorrect()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.UsernameOrPasswordIsIncorrect;
@@ -225,7 +225,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Your account has not been approved to login. Please contact your administrator for details."
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-A5BBAA92", "A5BBAA92", "Client", "Service", "YourAccountHasNotBeenApprovedToLogin", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-A5BBAA92", "A5BBAA92", "Client", "Service", "YourAccountHasNotBeenApprovedToLogin", "ServiceUserException")]
         public static ServiceUserException YourAccountHasNotBeenApprovedToLogin()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.YourAccountHasNotBeenApprovedToLogin;
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with the following message: "Your account is currently locked out."
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-Service-36E25728", "36E25728", "Client", "Service", "YourAccountIsCurrentlyLockedOut", "ServiceUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-Service-36E25728", "36E25728", "Client", "Service", "YourAccountIsCurrentlyLockedOut", "ServiceUserException")]
         public static ServiceUserException YourAccountIsCurrentlyLockedOut()
         {
 			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.YourAccountIsCurrentlyLockedOut;

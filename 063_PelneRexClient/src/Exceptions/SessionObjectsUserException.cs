@@ -37,7 +37,7 @@ namespace PelneRex.Client.Exceptions
         /// <summary>
         /// Creates a UserException with a custom message, which you can supply dynamically.
         /// </summary>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Client-SessionObjects-0000000", "0000000", "Client", "SessionObjects", "WithMessage", "SessionObjectsUserException")]
+        [PelneRex.Shared.ExceptionDisplay("Client-SessionObjects-0000000", "0000000", "Client", "SessionObjects", "WithMessage", "SessionObjectsUserException")]
         public static SessionObjectsUserException WithMessage(string message)
         {
             var exc = new SessionObjectsUserException(message);

@@ -30,7 +30,7 @@ ResourceKey = "DynamicMessage";
 ExceptionCode = "Client-Pulse-0000000";
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-0000000", @"0000000", @"Client", @"Pulse", @"WithMessage", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-0000000", @"0000000", @"Client", @"Pulse", @"WithMessage", @"PulseUserException")]
         public static PulseUserException WithMessage(string message)
         {
             return new PulseUserException(message).AddMetadata<PulseUserException>();
@@ -41,7 +41,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return new PulseUserException(message, exception).AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-418D9BC9", @"418D9BC9", @"Client", @"Pulse", @"AttachmentCouldNotBeLoaded", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-418D9BC9", @"418D9BC9", @"Client", @"Pulse", @"AttachmentCouldNotBeLoaded", @"PulseUserException")]
         public static PulseUserException AttachmentCouldNotBeLoaded()
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.AttachmentCouldNotBeLoaded;
@@ -61,7 +61,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-68C25499", @"68C25499", @"Client", @"Pulse", @"FailedToAddAnAttachmentToThisMessage", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-68C25499", @"68C25499", @"Client", @"Pulse", @"FailedToAddAnAttachmentToThisMessage", @"PulseUserException")]
         public static PulseUserException FailedToAddAnAttachmentToThisMessage(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToAddAnAttachmentToThisMessage;
@@ -81,7 +81,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-A3AA1D1D", @"A3AA1D1D", @"Client", @"Pulse", @"FailedToAddFileAsAttachmentToCurrentMessage", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-A3AA1D1D", @"A3AA1D1D", @"Client", @"Pulse", @"FailedToAddFileAsAttachmentToCurrentMessage", @"PulseUserException")]
         public static PulseUserException FailedToAddFileAsAttachmentToCurrentMessage(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToAddFileAsAttachmentToCurrentMessage;
@@ -101,7 +101,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-F6F09CEA", @"F6F09CEA", @"Client", @"Pulse", @"FailedToCancelCurrentPendingPost", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-F6F09CEA", @"F6F09CEA", @"Client", @"Pulse", @"FailedToCancelCurrentPendingPost", @"PulseUserException")]
         public static PulseUserException FailedToCancelCurrentPendingPost(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToCancelCurrentPendingPost;
@@ -121,7 +121,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-920FD86F", @"920FD86F", @"Client", @"Pulse", @"FailedToClearAttachmentsFromCurrentMessage", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-920FD86F", @"920FD86F", @"Client", @"Pulse", @"FailedToClearAttachmentsFromCurrentMessage", @"PulseUserException")]
         public static PulseUserException FailedToClearAttachmentsFromCurrentMessage(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToClearAttachmentsFromCurrentMessage;
@@ -141,7 +141,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-806AE4A3", @"806AE4A3", @"Client", @"Pulse", @"FailedToCreateANewPulseUsingTheContentProvided", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-806AE4A3", @"806AE4A3", @"Client", @"Pulse", @"FailedToCreateANewPulseUsingTheContentProvided", @"PulseUserException")]
         public static PulseUserException FailedToCreateANewPulseUsingTheContentProvided(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToCreateANewPulseUsingTheContentProvided;
@@ -161,7 +161,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-8A95A767", @"8A95A767", @"Client", @"Pulse", @"FailedToDeleteSelectedMessage", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-8A95A767", @"8A95A767", @"Client", @"Pulse", @"FailedToDeleteSelectedMessage", @"PulseUserException")]
         public static PulseUserException FailedToDeleteSelectedMessage(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToDeleteSelectedMessage;
@@ -181,7 +181,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-27977654", @"27977654", @"Client", @"Pulse", @"FailedToLoadMoreMessagesFromServer", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-27977654", @"27977654", @"Client", @"Pulse", @"FailedToLoadMoreMessagesFromServer", @"PulseUserException")]
         public static PulseUserException FailedToLoadMoreMessagesFromServer(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToLoadMoreMessagesFromServer;
@@ -201,7 +201,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-9DD630F5", @"9DD630F5", @"Client", @"Pulse", @"FailedToLoadNewMessagesFromServer", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-9DD630F5", @"9DD630F5", @"Client", @"Pulse", @"FailedToLoadNewMessagesFromServer", @"PulseUserException")]
         public static PulseUserException FailedToLoadNewMessagesFromServer(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToLoadNewMessagesFromServer;
@@ -221,7 +221,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-3E648253", @"3E648253", @"Client", @"Pulse", @"FailedToPostNewMessage", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-3E648253", @"3E648253", @"Client", @"Pulse", @"FailedToPostNewMessage", @"PulseUserException")]
         public static PulseUserException FailedToPostNewMessage(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToPostNewMessage;
@@ -241,7 +241,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-9DD12711", @"9DD12711", @"Client", @"Pulse", @"FailedToRefreshMessages", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-9DD12711", @"9DD12711", @"Client", @"Pulse", @"FailedToRefreshMessages", @"PulseUserException")]
         public static PulseUserException FailedToRefreshMessages(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToRefreshMessages;
@@ -261,7 +261,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-B018D2D2", @"B018D2D2", @"Client", @"Pulse", @"FailedToRemoveSelectedAttachmentFromCurrentMessage", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-B018D2D2", @"B018D2D2", @"Client", @"Pulse", @"FailedToRemoveSelectedAttachmentFromCurrentMessage", @"PulseUserException")]
         public static PulseUserException FailedToRemoveSelectedAttachmentFromCurrentMessage(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToRemoveSelectedAttachmentFromCurrentMessage;
@@ -281,7 +281,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-38662548", @"38662548", @"Client", @"Pulse", @"FailedToRemoveTheSelectedAttachmentFromThisMessage", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-38662548", @"38662548", @"Client", @"Pulse", @"FailedToRemoveTheSelectedAttachmentFromThisMessage", @"PulseUserException")]
         public static PulseUserException FailedToRemoveTheSelectedAttachmentFromThisMessage(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToRemoveTheSelectedAttachmentFromThisMessage;
@@ -301,7 +301,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-FBCEF9A4", @"FBCEF9A4", @"Client", @"Pulse", @"FailedToShowPulseBrowserUsingConversationProvided", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-FBCEF9A4", @"FBCEF9A4", @"Client", @"Pulse", @"FailedToShowPulseBrowserUsingConversationProvided", @"PulseUserException")]
         public static PulseUserException FailedToShowPulseBrowserUsingConversationProvided(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToShowPulseBrowserUsingConversationProvided;
@@ -321,7 +321,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-DD2DD905", @"DD2DD905", @"Client", @"Pulse", @"FailedToShowPulseBrowserWithLatestMessages", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-DD2DD905", @"DD2DD905", @"Client", @"Pulse", @"FailedToShowPulseBrowserWithLatestMessages", @"PulseUserException")]
         public static PulseUserException FailedToShowPulseBrowserWithLatestMessages(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToShowPulseBrowserWithLatestMessages;
@@ -341,7 +341,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-D1FF20F2", @"D1FF20F2", @"Client", @"Pulse", @"FailedToShowPulseBrowserWithLatestMessagesRelatedToFileProvided", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-D1FF20F2", @"D1FF20F2", @"Client", @"Pulse", @"FailedToShowPulseBrowserWithLatestMessagesRelatedToFileProvided", @"PulseUserException")]
         public static PulseUserException FailedToShowPulseBrowserWithLatestMessagesRelatedToFileProvided(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToShowPulseBrowserWithLatestMessagesRelatedToFileProvided;
@@ -361,7 +361,7 @@ ExceptionCode = "Client-Pulse-0000000";
             return result.AddMetadata<PulseUserException>();
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-Pulse-9EB1DC06", @"9EB1DC06", @"Client", @"Pulse", @"FailedToStartOrQueueNewRequestToLoadPulses", @"PulseUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-Pulse-9EB1DC06", @"9EB1DC06", @"Client", @"Pulse", @"FailedToStartOrQueueNewRequestToLoadPulses", @"PulseUserException")]
         public static PulseUserException FailedToStartOrQueueNewRequestToLoadPulses(System.Exception exception)
         {
             var _localizedMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.FailedToStartOrQueueNewRequestToLoadPulses;

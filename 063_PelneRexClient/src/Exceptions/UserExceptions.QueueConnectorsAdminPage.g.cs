@@ -30,7 +30,7 @@ ResourceKey = "DynamicMessage";
 ExceptionCode = "Client-QueueConnectorsAdminPage-0000000";
         }
 
-        [PelneRex.Shared.Exceptions.ExceptionDisplayAttribute(@"Client-QueueConnectorsAdminPage-0000000", @"0000000", @"Client", @"QueueConnectorsAdminPage", @"WithMessage", @"QueueConnectorsAdminPageUserException")]
+        [PelneRex.Shared.ExceptionDisplayAttribute(@"Client-QueueConnectorsAdminPage-0000000", @"0000000", @"Client", @"QueueConnectorsAdminPage", @"WithMessage", @"QueueConnectorsAdminPageUserException")]
         public static QueueConnectorsAdminPageUserException WithMessage(string message)
         {
             return new QueueConnectorsAdminPageUserException(message).AddMetadata<QueueConnectorsAdminPageUserException>();

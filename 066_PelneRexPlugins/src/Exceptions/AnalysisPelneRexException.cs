@@ -58,7 +58,7 @@ namespace PelneRex.Plugins.Exceptions
         /// </summary>
         /// <param name="message">The message.</param>
         /// <returns>The exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-0000000", "0000000", "Plugins", "Analysis", "WithMessage", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-0000000", "0000000", "Plugins", "Analysis", "WithMessage", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException WithMessage(string message)
         {
             // AddMetadata is applied to the new instance and its result is returned. Callers
@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-59D4E89D", "59D4E89D", "Plugins", "Analysis", "FailedToGenerateSelectionRuleFromCell", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-59D4E89D", "59D4E89D", "Plugins", "Analysis", "FailedToGenerateSelectionRuleFromCell", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToGenerateSelectionRuleFromCell(Exception exception)
         {
             // The message comes from the generated resource property, so it is in the culture set
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-D9CFD422", "D9CFD422", "Plugins", "Analysis", "FailedToRenderCircleChart", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-D9CFD422", "D9CFD422", "Plugins", "Analysis", "FailedToRenderCircleChart", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToRenderCircleChart(Exception exception)
         {
             // This follows the same pattern as FailedToGenerateSelectionRuleFromCell: a localized
@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-2E264C06", "2E264C06", "Plugins", "Analysis", "FailedToReturnListOfDefaultMapProfiles", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-2E264C06", "2E264C06", "Plugins", "Analysis", "FailedToReturnListOfDefaultMapProfiles", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToReturnListOfDefaultMapProfiles(Exception exception)
         {
             string message = PelneRexExceptions.Analysis.FailedToReturnListOfDefaultMapProfiles;
@@ -163,7 +163,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-2CCBAF37", "2CCBAF37", "Plugins", "Analysis", "FailedToSetMapProfileOnThePanel", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-2CCBAF37", "2CCBAF37", "Plugins", "Analysis", "FailedToSetMapProfileOnThePanel", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToSetMapProfileOnThePanel(Exception exception)
         {
             string message = PelneRexExceptions.Analysis.FailedToSetMapProfileOnThePanel;
@@ -187,7 +187,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-A41EF0A0", "A41EF0A0", "Plugins", "Analysis", "FailedToUpdateChartUsingCurrentViewModelResults", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-A41EF0A0", "A41EF0A0", "Plugins", "Analysis", "FailedToUpdateChartUsingCurrentViewModelResults", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToUpdateChartUsingCurrentViewModelResults(Exception exception)
         {
             string message = PelneRexExceptions.Analysis.FailedToUpdateChartUsingCurrentViewModelResults;
@@ -210,7 +210,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-77534665", "77534665", "Plugins", "Analysis", "FailedToUpdateCrosstabTableUsingLatestResults", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-77534665", "77534665", "Plugins", "Analysis", "FailedToUpdateCrosstabTableUsingLatestResults", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToUpdateCrosstabTableUsingLatestResults(Exception exception)
         {
             string message = PelneRexExceptions.Analysis.FailedToUpdateCrosstabTableUsingLatestResults;
@@ -231,7 +231,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-9573EC8C", "9573EC8C", "Plugins", "Analysis", "FailedToUpdateDesignerBasedOnAttachedObjectChanging", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-9573EC8C", "9573EC8C", "Plugins", "Analysis", "FailedToUpdateDesignerBasedOnAttachedObjectChanging", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToUpdateDesignerBasedOnAttachedObjectChanging(Exception exception)
         {
             string message = PelneRexExceptions.Analysis.FailedToUpdateDesignerBasedOnAttachedObjectChanging;
@@ -252,7 +252,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-BF66E3D9", "BF66E3D9", "Plugins", "Analysis", "FailedToUpdateListOfAggregations", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-BF66E3D9", "BF66E3D9", "Plugins", "Analysis", "FailedToUpdateListOfAggregations", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToUpdateListOfAggregations(Exception exception)
         {
             string message = PelneRexExceptions.Analysis.FailedToUpdateListOfAggregations;
@@ -273,7 +273,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-C79A6F7D", "C79A6F7D", "Plugins", "Analysis", "FailedToUpdateListOfQueryFieldOverrides", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-C79A6F7D", "C79A6F7D", "Plugins", "Analysis", "FailedToUpdateListOfQueryFieldOverrides", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToUpdateListOfQueryFieldOverrides(Exception exception)
         {
             string message = PelneRexExceptions.Analysis.FailedToUpdateListOfQueryFieldOverrides;
@@ -294,7 +294,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-77DB9747", "77DB9747", "Plugins", "Analysis", "FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-77DB9747", "77DB9747", "Plugins", "Analysis", "FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults(Exception exception)
         {
             string message = PelneRexExceptions.Analysis.FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults;
@@ -317,7 +317,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-Analysis-8894EDFB", "8894EDFB", "Plugins", "Analysis", "FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting", "AnalysisPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-Analysis-8894EDFB", "8894EDFB", "Plugins", "Analysis", "FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting(Exception exception)
         {
             string message = PelneRexExceptions.Analysis.FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting;

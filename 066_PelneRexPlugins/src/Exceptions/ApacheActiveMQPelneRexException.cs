@@ -55,7 +55,7 @@ namespace PelneRex.Plugins.Exceptions
         /// </summary>
         /// <param name="message">The message.</param>
         /// <returns>The exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-ApacheActiveMQ-0000000", "0000000", "Plugins", "ApacheActiveMQ", "WithMessage", "ApacheActiveMQPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-ApacheActiveMQ-0000000", "0000000", "Plugins", "ApacheActiveMQ", "WithMessage", "ApacheActiveMQPelneRexException")]
         public static ApacheActiveMQPelneRexException WithMessage(string message)
         {
             // This overload carries the ExceptionDisplay attribute for the all-zero code; the
@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-ApacheActiveMQ-8F839161", "8F839161", "Plugins", "ApacheActiveMQ", "FailedToCreateANewApacheActiveMQConnectorObject", "ApacheActiveMQPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-ApacheActiveMQ-8F839161", "8F839161", "Plugins", "ApacheActiveMQ", "FailedToCreateANewApacheActiveMQConnectorObject", "ApacheActiveMQPelneRexException")]
         public static ApacheActiveMQPelneRexException FailedToCreateANewApacheActiveMQConnectorObject(Exception exception)
         {
             // The message is not formatted, so braces in the resource text are not read as

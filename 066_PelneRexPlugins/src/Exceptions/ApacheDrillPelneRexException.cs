@@ -53,7 +53,7 @@ namespace PelneRex.Plugins.Exceptions
         /// </summary>
         /// <param name="message">The message.</param>
         /// <returns>The exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-ApacheDrill-0000000", "0000000", "Plugins", "ApacheDrill", "WithMessage", "ApacheDrillPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-ApacheDrill-0000000", "0000000", "Plugins", "ApacheDrill", "WithMessage", "ApacheDrillPelneRexException")]
         public static ApacheDrillPelneRexException WithMessage(string message)
         {
             // AddMetadata returns the instance that is thrown, so callers should use this result
@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
         }
 
         /// <returns>An exception.</returns>
-        [PelneRex.Shared.Exceptions.ExceptionDisplay("Plugins-ApacheDrill-474CB7BE", "474CB7BE", "Plugins", "ApacheDrill", "ThereAreNoResultsHaveBeenReturned", "ApacheDrillPelneRexException")]
+        [PelneRex.Shared.ExceptionDisplay("Plugins-ApacheDrill-474CB7BE", "474CB7BE", "Plugins", "ApacheDrill", "ThereAreNoResultsHaveBeenReturned", "ApacheDrillPelneRexException")]
         public static ApacheDrillPelneRexException ThereAreNoResultsHaveBeenReturned()
         {
             // This factory takes no arguments, so every instance built here has the same message

@@ -54,7 +54,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// This is the catch-all entry with the generic code. Callers that supply their own text
 		/// all share the code ending in 0000000, so support cannot tell them apart by code alone.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-0000000", "0000000", "Plugins", "ConstantContact", "WithMessage", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-0000000", ExceptionCodeNumberPortion = "0000000", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey = "WithMessage", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException WithMessage(string message)
 		{
 			// AddMetadata runs after construction, so it sees the default key, group and code set
@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// The code and key in this attribute repeat the initializer values below. Changing one
 		/// without the other makes the displayed code differ from the thrown code.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-552479C4", "552479C4", "Plugins", "ConstantContact", "AccessTokenAlreadyExpired", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-552479C4", ExceptionCodeNumberPortion = "552479C4", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="AccessTokenAlreadyExpired", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException AccessTokenAlreadyExpired()
 		{
 			// Reads the text through the generated resource property, which uses the resource
@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// Two-argument template. Both format calls below must receive the same arguments in the
 		/// same order.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-12AF9AC2", "12AF9AC2", "Plugins", "ConstantContact", "ActivityHasFailedWithStatus", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-12AF9AC2", ExceptionCodeNumberPortion = "12AF9AC2", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="ActivityHasFailedWithStatus", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException ActivityHasFailedWithStatus(object arg0, object arg1)
 		{
 			// String.Format throws FormatException if the translated template references an index
@@ -133,7 +133,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// The resource key names a 3-day limit. This method only reports the error and does no
 		/// date check itself.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-DA410A09", "DA410A09", "Plugins", "ConstantContact", "DeliveryScheduleDateCannotBeMoreThan3Days", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-DA410A09", ExceptionCodeNumberPortion = "DA410A09", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="DeliveryScheduleDateCannotBeMoreThan3Days", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException DeliveryScheduleDateCannotBeMoreThan3Days()
 		{
 			var message = PelneRexExceptions.ConstantContact.DeliveryScheduleDateCannotBeMoreThan3Days;
@@ -155,7 +155,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// One-argument template. arg0 fills {0} in both the localized and the untranslated
 		/// message.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-C370A6A3", "C370A6A3", "Plugins", "ConstantContact", "DeveloperInactiveCheckIfAPIKeyIsCorrect", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-C370A6A3", ExceptionCodeNumberPortion = "C370A6A3", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="DeveloperInactiveCheckIfAPIKeyIsCorrect", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException DeveloperInactiveCheckIfAPIKeyIsCorrect(object arg0)
 		{
 			// Formatting happens before construction, so a template that does not match its
@@ -181,7 +181,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// Wraps the caller's exception as the inner exception. The message itself carries no
 		/// details of that failure.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-AAF54B18", "AAF54B18", "Plugins", "ConstantContact", "DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-AAF54B18", ExceptionCodeNumberPortion = "AAF54B18", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed;
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-F9DD7F92", "F9DD7F92", "Plugins", "ConstantContact", "EmailBodyIsMissing", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-F9DD7F92", ExceptionCodeNumberPortion = "F9DD7F92", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="EmailBodyIsMissing", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException EmailBodyIsMissing()
 		{
 			var message = PelneRexExceptions.ConstantContact.EmailBodyIsMissing;
@@ -225,7 +225,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-4B6956FC", "4B6956FC", "Plugins", "ConstantContact", "EmailSubjectLineIsMissing", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-4B6956FC", ExceptionCodeNumberPortion = "4B6956FC", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="EmailSubjectLineIsMissing", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException EmailSubjectLineIsMissing()
 		{
 			var message = PelneRexExceptions.ConstantContact.EmailSubjectLineIsMissing;
@@ -247,7 +247,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// The number portion here has seven digits, not eight. Codes are compared as whole
 		/// strings, so do not pad them.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-4C179D4", "4C179D4", "Plugins", "ConstantContact", "FailedSendingEmailCampaigns", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-4C179D4", ExceptionCodeNumberPortion = "4C179D4", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedSendingEmailCampaigns", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedSendingEmailCampaigns(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedSendingEmailCampaigns;
@@ -268,7 +268,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-1FCD12EC", "1FCD12EC", "Plugins", "ConstantContact", "FailedToBuildDataConnectorContacts", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-1FCD12EC", ExceptionCodeNumberPortion = "1FCD12EC", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToBuildDataConnectorContacts", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToBuildDataConnectorContacts()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToBuildDataConnectorContacts;
@@ -289,7 +289,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-3DE9138F", "3DE9138F", "Plugins", "ConstantContact", "FailedToBuildMailMerge", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-3DE9138F", ExceptionCodeNumberPortion = "3DE9138F", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToBuildMailMerge", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToBuildMailMerge(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToBuildMailMerge;
@@ -310,7 +310,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-7CF77BA7", "7CF77BA7", "Plugins", "ConstantContact", "FailedToBuildPrimaryContentForEmailMessage", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-7CF77BA7", ExceptionCodeNumberPortion = "7CF77BA7", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToBuildPrimaryContentForEmailMessage", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToBuildPrimaryContentForEmailMessage(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToBuildPrimaryContentForEmailMessage;
@@ -332,7 +332,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// The number portion here has seven digits. Keep it exactly as written in both the
 		/// attribute and the initializer.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-AF26EB9", "AF26EB9", "Plugins", "ConstantContact", "FailedToBuildTestMailMerge", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-AF26EB9", ExceptionCodeNumberPortion = "AF26EB9", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToBuildTestMailMerge", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToBuildTestMailMerge(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToBuildTestMailMerge;
@@ -353,7 +353,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-8EA8F8BB", "8EA8F8BB", "Plugins", "ConstantContact", "FailedToCalculateMailMergeContentHashcode", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-8EA8F8BB", ExceptionCodeNumberPortion = "8EA8F8BB", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToCalculateMailMergeContentHashcode", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToCalculateMailMergeContentHashcode(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToCalculateMailMergeContentHashcode;
@@ -374,7 +374,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-252E335F", "252E335F", "Plugins", "ConstantContact", "FailedToConvertRowToAMailMergeRowFormat", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-252E335F", ExceptionCodeNumberPortion = "252E335F", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToConvertRowToAMailMergeRowFormat", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToConvertRowToAMailMergeRowFormat(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToConvertRowToAMailMergeRowFormat;
@@ -395,7 +395,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-3BE4FA8D", "3BE4FA8D", "Plugins", "ConstantContact", "FailedToCreateANewConstantContactChannelObject", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-3BE4FA8D", ExceptionCodeNumberPortion = "3BE4FA8D", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToCreateANewConstantContactChannelObject", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToCreateANewConstantContactChannelObject(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToCreateANewConstantContactChannelObject;
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-4969F7E7", "4969F7E7", "Plugins", "ConstantContact", "FailedToCreateEmailMessage", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-4969F7E7", ExceptionCodeNumberPortion = "4969F7E7", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToCreateEmailMessage", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToCreateEmailMessage(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToCreateEmailMessage;
@@ -437,7 +437,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-48D6782B", "48D6782B", "Plugins", "ConstantContact", "FailedToCreateMailingList", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-48D6782B", ExceptionCodeNumberPortion = "48D6782B", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToCreateMailingList", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToCreateMailingList(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToCreateMailingList;
@@ -458,7 +458,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template with no inner exception. Any failure detail has to travel in arg0.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-F4FB6727", "F4FB6727", "Plugins", "ConstantContact", "FailedToDeleteContactList", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-F4FB6727", ExceptionCodeNumberPortion = "F4FB6727", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToDeleteContactList", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToDeleteContactList(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.FailedToDeleteContactList, arg0);
@@ -479,7 +479,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-389B2113", "389B2113", "Plugins", "ConstantContact", "FailedToExtractAccountEmailSendersResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-389B2113", ExceptionCodeNumberPortion = "389B2113", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractAccountEmailSendersResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractAccountEmailSendersResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractAccountEmailSendersResponse;
@@ -500,7 +500,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-EB57F8EF", "EB57F8EF", "Plugins", "ConstantContact", "FailedToExtractAccountSummaryInformationResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-EB57F8EF", ExceptionCodeNumberPortion = "EB57F8EF", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractAccountSummaryInformationResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractAccountSummaryInformationResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractAccountSummaryInformationResponse;
@@ -521,7 +521,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-623E0A4B", "623E0A4B", "Plugins", "ConstantContact", "FailedToExtractActivityStatusResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-623E0A4B", ExceptionCodeNumberPortion = "623E0A4B", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractActivityStatusResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractActivityStatusResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractActivityStatusResponse;
@@ -542,7 +542,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-8171EFB0", "8171EFB0", "Plugins", "ConstantContact", "FailedToExtractCreateEmailCampaignResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-8171EFB0", ExceptionCodeNumberPortion = "8171EFB0", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractCreateEmailCampaignResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractCreateEmailCampaignResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractCreateEmailCampaignResponse;
@@ -563,7 +563,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-4A12FCFE", "4A12FCFE", "Plugins", "ConstantContact", "FailedToExtractCreateNewContactListResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-4A12FCFE", ExceptionCodeNumberPortion = "4A12FCFE", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractCreateNewContactListResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractCreateNewContactListResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractCreateNewContactListResponse;
@@ -584,7 +584,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-78A3A966", "78A3A966", "Plugins", "ConstantContact", "FailedToExtractFileCollectionResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-78A3A966", ExceptionCodeNumberPortion = "78A3A966", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractFileCollectionResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractFileCollectionResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractFileCollectionResponse;
@@ -605,7 +605,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// The number portion here has seven digits.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-C04EFE0", "C04EFE0", "Plugins", "ConstantContact", "FailedToExtractGetCampaignByIDResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-C04EFE0", ExceptionCodeNumberPortion = "C04EFE0", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractGetCampaignByIDResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractGetCampaignByIDResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractGetCampaignByIDResponse;
@@ -626,7 +626,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template. arg0 is formatted into both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-D95AF1AB", "D95AF1AB", "Plugins", "ConstantContact", "FailedToExtractGetCampaignReportsResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-D95AF1AB", ExceptionCodeNumberPortion = "D95AF1AB", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractGetCampaignReportsResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractGetCampaignReportsResponse(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.FailedToExtractGetCampaignReportsResponse, arg0);
@@ -647,7 +647,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-2F21F5FE", "2F21F5FE", "Plugins", "ConstantContact", "FailedToExtractGetCampaignSendReportsNextLinkResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-2F21F5FE", ExceptionCodeNumberPortion = "2F21F5FE", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractGetCampaignSendReportsNextLinkResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractGetCampaignSendReportsNextLinkResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractGetCampaignSendReportsNextLinkResponse;
@@ -668,7 +668,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-1F3F6255", "1F3F6255", "Plugins", "ConstantContact", "FailedToExtractGetContactDetailsByEmailResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-1F3F6255", ExceptionCodeNumberPortion = "1F3F6255", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractGetContactDetailsByEmailResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractGetContactDetailsByEmailResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractGetContactDetailsByEmailResponse;
@@ -689,7 +689,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-1BD493E3", "1BD493E3", "Plugins", "ConstantContact", "FailedToExtractGetFileCollectionNextLinkResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-1BD493E3", ExceptionCodeNumberPortion = "1BD493E3", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractGetFileCollectionNextLinkResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractGetFileCollectionNextLinkResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractGetFileCollectionNextLinkResponse;
@@ -710,7 +710,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-18E44E9C", "18E44E9C", "Plugins", "ConstantContact", "FailedToExtractImagesStatusResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-18E44E9C", ExceptionCodeNumberPortion = "18E44E9C", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractImagesStatusResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractImagesStatusResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractImagesStatusResponse;
@@ -731,7 +731,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-61EBD81A", "61EBD81A", "Plugins", "ConstantContact", "FailedToExtractImageUploadResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-61EBD81A", ExceptionCodeNumberPortion = "61EBD81A", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractImageUploadResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractImageUploadResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractImageUploadResponse;
@@ -752,7 +752,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-F75877F0", "F75877F0", "Plugins", "ConstantContact", "FailedToExtractImportContactToListResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-F75877F0", ExceptionCodeNumberPortion = "F75877F0", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractImportContactToListResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractImportContactToListResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractImportContactToListResponse;
@@ -774,7 +774,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// One-argument template. arg0 is converted with its ToString, using the current culture's
 		/// formatting.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-551AEFB0", "551AEFB0", "Plugins", "ConstantContact", "FailedToExtractJsonResult", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-551AEFB0", ExceptionCodeNumberPortion = "551AEFB0", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractJsonResult", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractJsonResult(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.FailedToExtractJsonResult, arg0);
@@ -795,7 +795,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template. arg0 is formatted into both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-19EAE366", "19EAE366", "Plugins", "ConstantContact", "FailedToExtractJsonValuesForType", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-19EAE366", ExceptionCodeNumberPortion = "19EAE366", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractJsonValuesForType", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractJsonValuesForType(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.FailedToExtractJsonValuesForType, arg0);
@@ -816,7 +816,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-D9E5DC59", "D9E5DC59", "Plugins", "ConstantContact", "FailedToExtractResubscribeContactResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-D9E5DC59", ExceptionCodeNumberPortion = "D9E5DC59", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractResubscribeContactResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractResubscribeContactResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractResubscribeContactResponse;
@@ -837,7 +837,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-C43B1202", "C43B1202", "Plugins", "ConstantContact", "FailedToExtractSendEmailCampaignResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-C43B1202", ExceptionCodeNumberPortion = "C43B1202", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractSendEmailCampaignResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractSendEmailCampaignResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractSendEmailCampaignResponse;
@@ -858,7 +858,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-C065E6EE", "C065E6EE", "Plugins", "ConstantContact", "FailedToExtractSendTestEmailCampaignResponse", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-C065E6EE", ExceptionCodeNumberPortion = "C065E6EE", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToExtractSendTestEmailCampaignResponse", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToExtractSendTestEmailCampaignResponse()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToExtractSendTestEmailCampaignResponse;
@@ -879,7 +879,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-67A84C75", "67A84C75", "Plugins", "ConstantContact", "FailedToGetAccessToken", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-67A84C75", ExceptionCodeNumberPortion = "67A84C75", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToGetAccessToken", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToGetAccessToken()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToGetAccessToken;
@@ -900,7 +900,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// The number portion here has seven digits.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-46D61FE", "46D61FE", "Plugins", "ConstantContact", "FailedToGetContactList", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-46D61FE", ExceptionCodeNumberPortion = "46D61FE", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToGetContactList", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToGetContactList()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToGetContactList;
@@ -921,7 +921,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-7EAEB000", "7EAEB000", "Plugins", "ConstantContact", "FailedToGetListOfCustomField", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-7EAEB000", ExceptionCodeNumberPortion = "7EAEB000", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToGetListOfCustomField", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToGetListOfCustomField()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToGetListOfCustomField;
@@ -942,7 +942,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// The number portion here has seven digits. This method wraps the caller's exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-632567E", "632567E", "Plugins", "ConstantContact", "FailedToImportContacts", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-632567E", ExceptionCodeNumberPortion = "632567E", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToImportContacts", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToImportContacts(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToImportContacts;
@@ -963,7 +963,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-7959E901", "7959E901", "Plugins", "ConstantContact", "FailedToParseAssetContentOnAGivenRow", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-7959E901", ExceptionCodeNumberPortion = "7959E901", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToParseAssetContentOnAGivenRow", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToParseAssetContentOnAGivenRow(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToParseAssetContentOnAGivenRow;
@@ -984,7 +984,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-F202EF20", "F202EF20", "Plugins", "ConstantContact", "FailedToReConstructAssetContentOnAGivenRow", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-F202EF20", ExceptionCodeNumberPortion = "F202EF20", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToReConstructAssetContentOnAGivenRow", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToReConstructAssetContentOnAGivenRow(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToReConstructAssetContentOnAGivenRow;
@@ -1005,7 +1005,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-C99545E0", "C99545E0", "Plugins", "ConstantContact", "FailedToRefreshAccessToken", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-C99545E0", ExceptionCodeNumberPortion = "C99545E0", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToRefreshAccessToken", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToRefreshAccessToken()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToRefreshAccessToken;
@@ -1026,7 +1026,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-38EB8251", "38EB8251", "Plugins", "ConstantContact", "FailedToReTagAllCustomFormattingFunctions", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-38EB8251", ExceptionCodeNumberPortion = "38EB8251", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToReTagAllCustomFormattingFunctions", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToReTagAllCustomFormattingFunctions(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToReTagAllCustomFormattingFunctions;
@@ -1047,7 +1047,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-251A25BA", "251A25BA", "Plugins", "ConstantContact", "FailedToRetrieveTheAuthenticationURLForConstantContactChannel", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-251A25BA", ExceptionCodeNumberPortion = "251A25BA", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToRetrieveTheAuthenticationURLForConstantContactChannel", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToRetrieveTheAuthenticationURLForConstantContactChannel()
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToRetrieveTheAuthenticationURLForConstantContactChannel;
@@ -1068,7 +1068,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-AC4E0F57", "AC4E0F57", "Plugins", "ConstantContact", "FailedToSearchCustomFormattingFunctions", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-AC4E0F57", ExceptionCodeNumberPortion = "AC4E0F57", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToSearchCustomFormattingFunctions", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToSearchCustomFormattingFunctions(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToSearchCustomFormattingFunctions;
@@ -1089,7 +1089,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-E72EFA33", "E72EFA33", "Plugins", "ConstantContact", "FailedToUploadImages", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-E72EFA33", ExceptionCodeNumberPortion = "E72EFA33", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToUploadImages", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToUploadImages(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.FailedToUploadImages;
@@ -1111,7 +1111,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// The only one-argument factory that also takes an inner exception. The exception comes
 		/// first and arg0 fills {0}.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-9FE0D550", "9FE0D550", "Plugins", "ConstantContact", "FailedToWriteMailMergeContentToAFileWithName", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-9FE0D550", ExceptionCodeNumberPortion = "9FE0D550", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="FailedToWriteMailMergeContentToAFileWithName", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException FailedToWriteMailMergeContentToAFileWithName(Exception exception, object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.FailedToWriteMailMergeContentToAFileWithName, arg0);
@@ -1132,7 +1132,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template. arg0 is formatted into both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-79D492CE", "79D492CE", "Plugins", "ConstantContact", "ImportingContactsCouldNotBeExecuted", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-79D492CE", ExceptionCodeNumberPortion = "79D492CE", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="ImportingContactsCouldNotBeExecuted", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException ImportingContactsCouldNotBeExecuted(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.ImportingContactsCouldNotBeExecuted, arg0);
@@ -1153,7 +1153,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template. arg0 is formatted into both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-592E7A7C", "592E7A7C", "Plugins", "ConstantContact", "ImportingContactsOnFileHasFailed", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-592E7A7C", ExceptionCodeNumberPortion = "592E7A7C", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="ImportingContactsOnFileHasFailed", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException ImportingContactsOnFileHasFailed(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.ImportingContactsOnFileHasFailed, arg0);
@@ -1174,7 +1174,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Two-argument template. arg0 fills {0} and arg1 fills {1} in both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-8668AE1D", "8668AE1D", "Plugins", "ConstantContact", "ImportingContactsToListsUsingFileHasFailed", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-8668AE1D", ExceptionCodeNumberPortion = "8668AE1D", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="ImportingContactsToListsUsingFileHasFailed", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException ImportingContactsToListsUsingFileHasFailed(object arg0, object arg1)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.ImportingContactsToListsUsingFileHasFailed, arg0, arg1);
@@ -1195,7 +1195,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-A01072CD", "A01072CD", "Plugins", "ConstantContact", "InvalidTemplate", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-A01072CD", ExceptionCodeNumberPortion = "A01072CD", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="InvalidTemplate", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException InvalidTemplate()
 		{
 			var message = PelneRexExceptions.ConstantContact.InvalidTemplate;
@@ -1216,7 +1216,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-3B2CC900", "3B2CC900", "Plugins", "ConstantContact", "MailMergeIdIsMissingSendingWillBeTerminated", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-3B2CC900", ExceptionCodeNumberPortion = "3B2CC900", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="MailMergeIdIsMissingSendingWillBeTerminated", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException MailMergeIdIsMissingSendingWillBeTerminated()
 		{
 			var message = PelneRexExceptions.ConstantContact.MailMergeIdIsMissingSendingWillBeTerminated;
@@ -1237,7 +1237,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template. arg0 is formatted into both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-20E7B4F3", "20E7B4F3", "Plugins", "ConstantContact", "MailMergeOutputForContentIsEmpty", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-20E7B4F3", ExceptionCodeNumberPortion = "20E7B4F3", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="MailMergeOutputForContentIsEmpty", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException MailMergeOutputForContentIsEmpty(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.MailMergeOutputForContentIsEmpty, arg0);
@@ -1258,7 +1258,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-B7DD05B6", "B7DD05B6", "Plugins", "ConstantContact", "NoContactsFoundImportingContactsToAListWillBeTerminated", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-B7DD05B6", ExceptionCodeNumberPortion = "B7DD05B6", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="NoContactsFoundImportingContactsToAListWillBeTerminated", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException NoContactsFoundImportingContactsToAListWillBeTerminated()
 		{
 			var message = PelneRexExceptions.ConstantContact.NoContactsFoundImportingContactsToAListWillBeTerminated;
@@ -1279,7 +1279,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template. arg0 is formatted into both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-10D9B81E", "10D9B81E", "Plugins", "ConstantContact", "NoEmailCampaignFileSHaveBeenGeneratedAtMailingListPath", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-10D9B81E", ExceptionCodeNumberPortion = "10D9B81E", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="NoEmailCampaignFileSHaveBeenGeneratedAtMailingListPath", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException NoEmailCampaignFileSHaveBeenGeneratedAtMailingListPath(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.NoEmailCampaignFileSHaveBeenGeneratedAtMailingListPath, arg0);
@@ -1300,7 +1300,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-FE636FE8", "FE636FE8", "Plugins", "ConstantContact", "NoTemplateHasBeenGeneratedForMailMerge", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-FE636FE8", ExceptionCodeNumberPortion = "FE636FE8", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="NoTemplateHasBeenGeneratedForMailMerge", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException NoTemplateHasBeenGeneratedForMailMerge()
 		{
 			var message = PelneRexExceptions.ConstantContact.NoTemplateHasBeenGeneratedForMailMerge;
@@ -1321,7 +1321,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-51EF0986", "51EF0986", "Plugins", "ConstantContact", "OneOrMoreImagesDonTHaveAnActiveStatus", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-51EF0986", ExceptionCodeNumberPortion = "51EF0986", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="OneOrMoreImagesDonTHaveAnActiveStatus", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException OneOrMoreImagesDonTHaveAnActiveStatus()
 		{
 			var message = PelneRexExceptions.ConstantContact.OneOrMoreImagesDonTHaveAnActiveStatus;
@@ -1342,7 +1342,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-3A1E2D7B", "3A1E2D7B", "Plugins", "ConstantContact", "PersistingMailMergeContentHasFailed", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-3A1E2D7B", ExceptionCodeNumberPortion = "3A1E2D7B", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="PersistingMailMergeContentHasFailed", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException PersistingMailMergeContentHasFailed(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.PersistingMailMergeContentHasFailed;
@@ -1363,7 +1363,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-735CB9C9", "735CB9C9", "Plugins", "ConstantContact", "RecipientsListIDIsMissing", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-735CB9C9", ExceptionCodeNumberPortion = "735CB9C9", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="RecipientsListIDIsMissing", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException RecipientsListIDIsMissing()
 		{
 			var message = PelneRexExceptions.ConstantContact.RecipientsListIDIsMissing;
@@ -1384,7 +1384,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Wraps the caller's exception as the inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-74011E12", "74011E12", "Plugins", "ConstantContact", "ReplacingHtmlHyperlinksFailed", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-74011E12", ExceptionCodeNumberPortion = "74011E12", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="ReplacingHtmlHyperlinksFailed", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException ReplacingHtmlHyperlinksFailed(Exception exception)
 		{
 			var message = PelneRexExceptions.ConstantContact.ReplacingHtmlHyperlinksFailed;
@@ -1405,7 +1405,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-D5DDF914", "D5DDF914", "Plugins", "ConstantContact", "RequestIsNotAHttpRequest", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-D5DDF914", ExceptionCodeNumberPortion = "D5DDF914", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="RequestIsNotAHttpRequest", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException RequestIsNotAHttpRequest()
 		{
 			var message = PelneRexExceptions.ConstantContact.RequestIsNotAHttpRequest;
@@ -1426,7 +1426,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-69EA9567", "69EA9567", "Plugins", "ConstantContact", "SenderEmailAddressIsMissing", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-69EA9567", ExceptionCodeNumberPortion = "69EA9567", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="SenderEmailAddressIsMissing", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException SenderEmailAddressIsMissing()
 		{
 			var message = PelneRexExceptions.ConstantContact.SenderEmailAddressIsMissing;
@@ -1447,7 +1447,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template. arg0 is formatted into both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-488842C4", "488842C4", "Plugins", "ConstantContact", "SenderEmailAddressIsNotVerified", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-488842C4", ExceptionCodeNumberPortion = "488842C4", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="SenderEmailAddressIsNotVerified", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException SenderEmailAddressIsNotVerified(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.SenderEmailAddressIsNotVerified, arg0);
@@ -1468,7 +1468,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-766E30D0", "766E30D0", "Plugins", "ConstantContact", "SenderNameIsMissing", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-766E30D0", ExceptionCodeNumberPortion = "766E30D0", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="SenderNameIsMissing", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException SenderNameIsMissing()
 		{
 			var message = PelneRexExceptions.ConstantContact.SenderNameIsMissing;
@@ -1489,7 +1489,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template. arg0 is formatted into both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-B8846A9A", "B8846A9A", "Plugins", "ConstantContact", "SendingCouldNotBeExecuted", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-B8846A9A", ExceptionCodeNumberPortion = "B8846A9A", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="SendingCouldNotBeExecuted", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException SendingCouldNotBeExecuted(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.SendingCouldNotBeExecuted, arg0);
@@ -1510,7 +1510,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// One-argument template. arg0 is formatted into both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-BA7C85EB", "BA7C85EB", "Plugins", "ConstantContact", "ServiceNotFoundPleaseCheckIfBaseURLIsCorrect", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-BA7C85EB", ExceptionCodeNumberPortion = "BA7C85EB", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="ServiceNotFoundPleaseCheckIfBaseURLIsCorrect", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException ServiceNotFoundPleaseCheckIfBaseURLIsCorrect(object arg0)
 		{
 			var message = String.Format(PelneRexExceptions.ConstantContact.ServiceNotFoundPleaseCheckIfBaseURLIsCorrect, arg0);
@@ -1531,7 +1531,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// <summary>
 		/// Fixed message with no arguments and no inner exception.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-510E6E2F", "510E6E2F", "Plugins", "ConstantContact", "TemplateForMailMergeCouldNotBeFound", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-510E6E2F", ExceptionCodeNumberPortion = "510E6E2F", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="TemplateForMailMergeCouldNotBeFound", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException TemplateForMailMergeCouldNotBeFound()
 		{
 			var message = PelneRexExceptions.ConstantContact.TemplateForMailMergeCouldNotBeFound;
@@ -1553,7 +1553,7 @@ namespace PelneRex.Plugins.Exceptions
 		/// Takes an inner exception plus two arguments. For example, arg0 = "X" and arg1 = 30 fill
 		/// {0} and {1} in that order in both messages.
 		/// </summary>
-		[ExceptionDisplay("Plugins-ConstantContact-1DA58ECE", "1DA58ECE", "Plugins", "ConstantContact", "TimeOutPeriodForTheRequestHasExpired", "ConstantContactPelneRexException")]
+		[ExceptionDisplay(ExceptionCode = "Plugins-ConstantContact-1DA58ECE", ExceptionCodeNumberPortion = "1DA58ECE", ResourceGroupName = "Plugins", ResourceFileName = "ConstantContact", ResourceKey="TimeOutPeriodForTheRequestHasExpired", ExceptionClassName = "ConstantContactPelneRexException")]
 		public static ConstantContactPelneRexException TimeOutPeriodForTheRequestHasExpired(Exception exception, object arg0, object arg1)
 		{
 			// Both arguments are formatted before construction. A template that references {2} or

@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
         /// example, root "0000000" gives "Plugins-SparkPost-0000000". The attribute and the
         /// constructor defaults must use the same string.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-0000000", "0000000", "Plugins", "SparkPost", "WithMessage", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-0000000", ExceptionCodeRootCause = "0000000", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "WithMessage", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException WithMessage(string message)
         {
             // AddMetadata runs last so it sees the finished instance. The same order holds in
@@ -95,7 +95,7 @@ namespace PelneRex.Plugins.Exceptions
         /// must match the assignments in the body, or the displayed entry and the thrown instance
         /// will disagree.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-46D7EB08", "46D7EB08", "Plugins", "SparkPost", "APIKeysAssociatedWithSubaccountsAreNotSupportedPleaseProvideAMasterAPIKeyInstead", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-46D7EB08", ExceptionCodeRootCause = "46D7EB08", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "APIKeysAssociatedWithSubaccountsAreNotSupportedPleaseProvideAMasterAPIKeyInstead", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException APIKeysAssociatedWithSubaccountsAreNotSupportedPleaseProvideAMasterAPIKeyInstead(Exception exception)
         {
             // This property returns the text for the resource class's Culture setting. The key
@@ -133,7 +133,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This factory has no inner exception. It reports a validation failure detected by the
         /// plug-in itself, not a wrapped fault.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-60186479", "60186479", "Plugins", "SparkPost", "AtLeastOneGroupByAttributeIsRequired", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-60186479", ExceptionCodeRootCause = "60186479", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "AtLeastOneGroupByAttributeIsRequired", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException AtLeastOneGroupByAttributeIsRequired()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.AtLeastOneGroupByAttributeIsRequired;
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This is a validation error with no arguments and no inner exception. The message is the
         /// resource text unchanged.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-1434A53A", "1434A53A", "Plugins", "SparkPost", "AtLeastOneSendDescriptorIsRequiredToSendACampaign", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-1434A53A", ExceptionCodeRootCause = "1434A53A", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "AtLeastOneSendDescriptorIsRequiredToSendACampaign", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException AtLeastOneSendDescriptorIsRequiredToSendACampaign()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.AtLeastOneSendDescriptorIsRequiredToSendACampaign;
@@ -187,7 +187,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Same pattern with no format arguments. A resource text containing "{0}" is shown
         /// literally, because string.Format is not applied.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-C55D1914", "C55D1914", "Plugins", "SparkPost", "BufferSizeTooSmall", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-C55D1914", ExceptionCodeRootCause = "C55D1914", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "BufferSizeTooSmall", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException BufferSizeTooSmall()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.BufferSizeTooSmall;
@@ -216,7 +216,7 @@ namespace PelneRex.Plugins.Exceptions
         /// text has a placeholder numbered above {0}, string.Format throws FormatException while
         /// the exception is being built.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-9553ADC9", "9553ADC9", "Plugins", "SparkPost", "CannotReadRecordAtIndex", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-9553ADC9", ExceptionCodeRootCause = "9553ADC9", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "CannotReadRecordAtIndex", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException CannotReadRecordAtIndex(object arg0)
         {
             // If the localized text is null, string.Format throws ArgumentNullException, and the
@@ -247,7 +247,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This factory carries no inner exception, so the cause of the invalid connection is not
         /// attached here.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-2D495177", "2D495177", "Plugins", "SparkPost", "ConnectionIsNotValid", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-2D495177", ExceptionCodeRootCause = "2D495177", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "ConnectionIsNotValid", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException ConnectionIsNotValid()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.ConnectionIsNotValid;
@@ -274,7 +274,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The check for a null or empty endpoint is made by the caller. This factory only reports
         /// it.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-D19C53D6", "D19C53D6", "Plugins", "SparkPost", "EndpointCannotBeNullOrEmpty", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-D19C53D6", ExceptionCodeRootCause = "D19C53D6", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "EndpointCannotBeNullOrEmpty", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException EndpointCannotBeNullOrEmpty()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.EndpointCannotBeNullOrEmpty;
@@ -300,7 +300,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// A fixed-text error with no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-17B940AC", "17B940AC", "Plugins", "SparkPost", "EnumerationVersionCheckFailed", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-17B940AC", ExceptionCodeRootCause = "17B940AC", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "EnumerationVersionCheckFailed", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException EnumerationVersionCheckFailed()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.EnumerationVersionCheckFailed;
@@ -327,7 +327,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The wrapped exception is passed as InnerException. The message is fixed text and does
         /// not include the inner exception's message.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-2D1CE818", "2D1CE818", "Plugins", "SparkPost", "FailedToCreateANewSparkPostEmailChannelObject", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-2D1CE818", ExceptionCodeRootCause = "2D1CE818", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FailedToCreateANewSparkPostEmailChannelObject", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FailedToCreateANewSparkPostEmailChannelObject(Exception exception)
         {
             var message = Globalization.PelneRexExceptions.SparkPost.FailedToCreateANewSparkPostEmailChannelObject;
@@ -354,7 +354,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This wraps the failure raised while the footer was built. The inner exception holds the
         /// actual cause.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-12FD8BC1", "12FD8BC1", "Plugins", "SparkPost", "FailedToCreateFooterForEmailMessage", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-12FD8BC1", ExceptionCodeRootCause = "12FD8BC1", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FailedToCreateFooterForEmailMessage", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FailedToCreateFooterForEmailMessage(Exception exception)
         {
             var message = Globalization.PelneRexExceptions.SparkPost.FailedToCreateFooterForEmailMessage;
@@ -381,7 +381,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The HTML, subject-line and text variants below share one pattern but have separate
         /// codes. A failure can therefore be traced to the content part that failed.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-E33F4D32", "E33F4D32", "Plugins", "SparkPost", "FailedToEvaluateHTMLDynamicContent", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-E33F4D32", ExceptionCodeRootCause = "E33F4D32", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FailedToEvaluateHTMLDynamicContent", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FailedToEvaluateHTMLDynamicContent(Exception exception)
         {
             var message = Globalization.PelneRexExceptions.SparkPost.FailedToEvaluateHTMLDynamicContent;
@@ -408,7 +408,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This is the subject-line counterpart of the HTML factory above, with its own code and
         /// resource key.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-93AB2D39", "93AB2D39", "Plugins", "SparkPost", "FailedToEvaluateSubjectLineDynamicContent", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-93AB2D39", ExceptionCodeRootCause = "93AB2D39", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FailedToEvaluateSubjectLineDynamicContent", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FailedToEvaluateSubjectLineDynamicContent(Exception exception)
         {
             var message = Globalization.PelneRexExceptions.SparkPost.FailedToEvaluateSubjectLineDynamicContent;
@@ -435,7 +435,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This is the text-content counterpart of the HTML factory above, with its own code and
         /// resource key.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-B4C69068", "B4C69068", "Plugins", "SparkPost", "FailedToEvaluateTextDynamicContent", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-B4C69068", ExceptionCodeRootCause = "B4C69068", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FailedToEvaluateTextDynamicContent", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FailedToEvaluateTextDynamicContent(Exception exception)
         {
             var message = Globalization.PelneRexExceptions.SparkPost.FailedToEvaluateTextDynamicContent;
@@ -462,7 +462,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The row is not passed as an argument. Only the inner exception can identify which row
         /// failed to parse.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-7959E901", "7959E901", "Plugins", "SparkPost", "FailedToParseAssetContentOnAGivenRow", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-7959E901", ExceptionCodeRootCause = "7959E901", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FailedToParseAssetContentOnAGivenRow", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FailedToParseAssetContentOnAGivenRow(Exception exception)
         {
             var message = Globalization.PelneRexExceptions.SparkPost.FailedToParseAssetContentOnAGivenRow;
@@ -489,7 +489,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Same pattern as the parse factory above. The row is again identified only through the
         /// inner exception.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-F202EF20", "F202EF20", "Plugins", "SparkPost", "FailedToReConstructAssetContentOnAGivenRow", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-F202EF20", ExceptionCodeRootCause = "F202EF20", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FailedToReConstructAssetContentOnAGivenRow", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FailedToReConstructAssetContentOnAGivenRow(Exception exception)
         {
             var message = Globalization.PelneRexExceptions.SparkPost.FailedToReConstructAssetContentOnAGivenRow;
@@ -516,7 +516,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The resource key is used as it stands. The literal in GetString must stay identical to
         /// the property name.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-9ACF80B3", "9ACF80B3", "Plugins", "SparkPost", "FailedToRetaggedHtmlContent", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-9ACF80B3", ExceptionCodeRootCause = "9ACF80B3", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FailedToRetaggedHtmlContent", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FailedToRetaggedHtmlContent(Exception exception)
         {
             var message = Globalization.PelneRexExceptions.SparkPost.FailedToRetaggedHtmlContent;
@@ -542,7 +542,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// arg0 fills "{0}" in both the localized text and the invariant text.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-63A4595C", "63A4595C", "Plugins", "SparkPost", "FieldHeaderNotFound", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-63A4595C", ExceptionCodeRootCause = "63A4595C", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FieldHeaderNotFound", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FieldHeaderNotFound(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.FieldHeaderNotFound, arg0);
@@ -569,7 +569,7 @@ namespace PelneRex.Plugins.Exceptions
         /// arg0 is formatted with the current culture's rules in Message and again for
         /// InvariantMessage. Numbers may therefore look different in the two texts.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-A66E9840", "A66E9840", "Plugins", "SparkPost", "FieldIndexOutOfRange", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-A66E9840", ExceptionCodeRootCause = "A66E9840", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "FieldIndexOutOfRange", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException FieldIndexOutOfRange(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.FieldIndexOutOfRange, arg0);
@@ -596,7 +596,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Same fixed-text pattern as the endpoint factory above. The caller makes the null or
         /// empty check.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-A405940E", "A405940E", "Plugins", "SparkPost", "HttpVerbCannotBeNullOrEmpty", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-A405940E", ExceptionCodeRootCause = "A405940E", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "HttpVerbCannotBeNullOrEmpty", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException HttpVerbCannotBeNullOrEmpty()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.HttpVerbCannotBeNullOrEmpty;
@@ -624,7 +624,7 @@ namespace PelneRex.Plugins.Exceptions
         /// the attribute, the ExceptionCode assignment and any lookup by code must use exactly this
         /// string.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-86DBD79", "86DBD79", "Plugins", "SparkPost", "IsNotValidFileLocationFormat", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-86DBD79", ExceptionCodeRootCause = "86DBD79", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "IsNotValidFileLocationFormat", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException IsNotValidFileLocationFormat(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.IsNotValidFileLocationFormat, arg0);
@@ -650,7 +650,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// arg0 fills "{0}" in both texts. If arg0 is null, string.Format inserts an empty string.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-D992E26C", "D992E26C", "Plugins", "SparkPost", "KeyIsMissingRegularExpressionSpecification", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-D992E26C", ExceptionCodeRootCause = "D992E26C", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "KeyIsMissingRegularExpressionSpecification", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException KeyIsMissingRegularExpressionSpecification(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.KeyIsMissingRegularExpressionSpecification, arg0);
@@ -677,7 +677,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This is raised after the caller's retry limit is reached. The limit itself is not
         /// recorded on the exception, and HttpErrorCode is not set here either.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-A68C5DBE", "A68C5DBE", "Plugins", "SparkPost", "MaximumNumberOfHTTPRequestAttemptsHaveBeenReachedPleaseTryAgain", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-A68C5DBE", ExceptionCodeRootCause = "A68C5DBE", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "MaximumNumberOfHTTPRequestAttemptsHaveBeenReachedPleaseTryAgain", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException MaximumNumberOfHTTPRequestAttemptsHaveBeenReachedPleaseTryAgain()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.MaximumNumberOfHTTPRequestAttemptsHaveBeenReachedPleaseTryAgain;
@@ -703,7 +703,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// arg0 fills "{0}" in both texts.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-8CED3887", "8CED3887", "Plugins", "SparkPost", "MissingFieldActionNotSupported", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-8CED3887", ExceptionCodeRootCause = "8CED3887", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "MissingFieldActionNotSupported", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException MissingFieldActionNotSupported(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.MissingFieldActionNotSupported, arg0);
@@ -729,7 +729,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// A fixed-text error with no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-DE89B585", "DE89B585", "Plugins", "SparkPost", "NoCurrentRecord", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-DE89B585", ExceptionCodeRootCause = "DE89B585", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "NoCurrentRecord", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException NoCurrentRecord()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.NoCurrentRecord;
@@ -755,7 +755,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// A fixed-text error with no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-135DF7B1", "135DF7B1", "Plugins", "SparkPost", "NoHeaders", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-135DF7B1", ExceptionCodeRootCause = "135DF7B1", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "NoHeaders", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException NoHeaders()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.NoHeaders;
@@ -781,7 +781,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// A fixed-text error with no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-8AB2D769", "8AB2D769", "Plugins", "SparkPost", "NoMailMergeHasBeenGeneratedSendingWillBeTerminated", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-8AB2D769", ExceptionCodeRootCause = "8AB2D769", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "NoMailMergeHasBeenGeneratedSendingWillBeTerminated", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException NoMailMergeHasBeenGeneratedSendingWillBeTerminated()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.NoMailMergeHasBeenGeneratedSendingWillBeTerminated;
@@ -807,7 +807,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// A fixed-text error with no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-999F1A1D", "999F1A1D", "Plugins", "SparkPost", "NotEnoughSpaceInArray", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-999F1A1D", ExceptionCodeRootCause = "999F1A1D", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "NotEnoughSpaceInArray", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException NotEnoughSpaceInArray()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.NotEnoughSpaceInArray;
@@ -833,7 +833,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// The caller makes the null or empty check. This factory only reports it.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-4BF981AF", "4BF981AF", "Plugins", "SparkPost", "ParameterNameIsNullOrEmpty", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-4BF981AF", ExceptionCodeRootCause = "4BF981AF", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "ParameterNameIsNullOrEmpty", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException ParameterNameIsNullOrEmpty()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.ParameterNameIsNullOrEmpty;
@@ -859,7 +859,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// arg0 fills "{0}" in both texts.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-3F91A9AA", "3F91A9AA", "Plugins", "SparkPost", "ParameterWithNameAlreadyExists", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-3F91A9AA", ExceptionCodeRootCause = "3F91A9AA", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "ParameterWithNameAlreadyExists", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException ParameterWithNameAlreadyExists(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.ParameterWithNameAlreadyExists, arg0);
@@ -886,7 +886,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Unlike the other factories, this one takes both an inner exception and a format
         /// argument. The exception comes first and arg0 second, so callers must keep that order.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-4AA83A3F", "4AA83A3F", "Plugins", "SparkPost", "ParseErrorActionInvalidInsideParseErrorEvent", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-4AA83A3F", ExceptionCodeRootCause = "4AA83A3F", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "ParseErrorActionInvalidInsideParseErrorEvent", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException ParseErrorActionInvalidInsideParseErrorEvent(Exception exception, object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.ParseErrorActionInvalidInsideParseErrorEvent, arg0);
@@ -913,7 +913,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Same argument order as the factory above: the inner exception first, then arg0 for
         /// "{0}".
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-1AF888C6", "1AF888C6", "Plugins", "SparkPost", "ParseErrorActionNotSupported", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-1AF888C6", ExceptionCodeRootCause = "1AF888C6", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "ParseErrorActionNotSupported", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException ParseErrorActionNotSupported(Exception exception, object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.ParseErrorActionNotSupported, arg0);
@@ -940,7 +940,7 @@ namespace PelneRex.Plugins.Exceptions
         /// A fixed-text error with no arguments. The path that was not found is not included in the
         /// message.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-71609A35", "71609A35", "Plugins", "SparkPost", "PathForEmailTemplateNotFound", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-71609A35", ExceptionCodeRootCause = "71609A35", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "PathForEmailTemplateNotFound", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException PathForEmailTemplateNotFound()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.PathForEmailTemplateNotFound;
@@ -966,7 +966,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// A fixed-text error with no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-D458AEFB", "D458AEFB", "Plugins", "SparkPost", "ReaderClosed", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-D458AEFB", ExceptionCodeRootCause = "D458AEFB", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "ReaderClosed", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException ReaderClosed()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.ReaderClosed;
@@ -993,7 +993,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The status arrives only as arg0 in the message text. HttpErrorCode is not set by this
         /// factory, so code that reads that property sees 0.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-8515FA09", "8515FA09", "Plugins", "SparkPost", "RequestFailedReceivedHTTP", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-8515FA09", ExceptionCodeRootCause = "8515FA09", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "RequestFailedReceivedHTTP", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException RequestFailedReceivedHTTP(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.RequestFailedReceivedHTTP, arg0);
@@ -1019,7 +1019,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// A fixed-text error with no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-B9E03E47", "B9E03E47", "Plugins", "SparkPost", "RequestForMessageEventsHasTimedOut", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-B9E03E47", ExceptionCodeRootCause = "B9E03E47", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "RequestForMessageEventsHasTimedOut", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException RequestForMessageEventsHasTimedOut()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.RequestForMessageEventsHasTimedOut;
@@ -1045,7 +1045,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// A fixed-text error with no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-7E76077D", "7E76077D", "Plugins", "SparkPost", "RequestParameterCannotBeNull", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-7E76077D", ExceptionCodeRootCause = "7E76077D", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "RequestParameterCannotBeNull", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException RequestParameterCannotBeNull()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.RequestParameterCannotBeNull;
@@ -1071,7 +1071,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// The missing id is not passed in, so the message cannot name it.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-F0B01125", "F0B01125", "Plugins", "SparkPost", "SendDescriptorIdNotFound", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-F0B01125", ExceptionCodeRootCause = "F0B01125", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "SendDescriptorIdNotFound", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException SendDescriptorIdNotFound()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.SendDescriptorIdNotFound;
@@ -1098,7 +1098,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This is the only factory with two format arguments. The resource texts must use "{0}"
         /// and "{1}". A "{2}" in either text makes string.Format throw FormatException.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-15BEE6D2", "15BEE6D2", "Plugins", "SparkPost", "UnableToRetrievedMetricsForTransmissionError", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-15BEE6D2", ExceptionCodeRootCause = "15BEE6D2", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "UnableToRetrievedMetricsForTransmissionError", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException UnableToRetrievedMetricsForTransmissionError(object arg0, object arg1)
         {
             // arg0 and arg1 keep their positions in both texts. Swapping them at a call site swaps
@@ -1126,7 +1126,7 @@ namespace PelneRex.Plugins.Exceptions
         /// <summary>
         /// arg0 fills "{0}" in both texts.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-E6299CA8", "E6299CA8", "Plugins", "SparkPost", "WorkingFolderWasNotGenerated", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-E6299CA8", ExceptionCodeRootCause = "E6299CA8", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "WorkingFolderWasNotGenerated", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException WorkingFolderWasNotGenerated(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.WorkingFolderWasNotGenerated, arg0);
@@ -1153,7 +1153,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This fixed-text variant and the formatted variant below have separate codes and keys.
         /// Callers pick the one that matches whether a value is available.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-5830C041", "5830C041", "Plugins", "SparkPost", "YamlParsingExpectingMappingEntryToContainAAtLineProperCase", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-5830C041", ExceptionCodeRootCause = "5830C041", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "YamlParsingExpectingMappingEntryToContainAAtLineProperCase", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException YamlParsingExpectingMappingEntryToContainAAtLineProperCase()
         {
             var message = Globalization.PelneRexExceptions.SparkPost.YamlParsingExpectingMappingEntryToContainAAtLineProperCase;
@@ -1180,7 +1180,7 @@ namespace PelneRex.Plugins.Exceptions
         /// arg0 fills "{0}" in both texts. The key spelling "AtLin" is part of the resource name
         /// and must be matched exactly.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-3E390633", "3E390633", "Plugins", "SparkPost", "YamlParsingExpectingMappingEntryToContainAAtLinWithFormat", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-3E390633", ExceptionCodeRootCause = "3E390633", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "YamlParsingExpectingMappingEntryToContainAAtLinWithFormat", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException YamlParsingExpectingMappingEntryToContainAAtLinWithFormat(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.YamlParsingExpectingMappingEntryToContainAAtLinWithFormat, arg0);
@@ -1207,7 +1207,7 @@ namespace PelneRex.Plugins.Exceptions
         /// This is the scalar-entry counterpart of the mapping factory above, with its own code and
         /// key. arg0 fills "{0}" in both texts.
         /// </summary>
-        [ExceptionDisplay("Plugins-SparkPost-956898F9", "956898F9", "Plugins", "SparkPost", "YamlParsingExpectingScalarMappingEntryToContainAAtLinWithFormat", nameof(SparkPostPelneRexException))]
+        [ExceptionDisplay(ExceptionCode = "Plugins-SparkPost-956898F9", ExceptionCodeRootCause = "956898F9", ResourceGroupName = "Plugins", ResourceFileName = "SparkPost", ResourceKey = "YamlParsingExpectingScalarMappingEntryToContainAAtLinWithFormat", ExceptionType = typeof(SparkPostPelneRexException))]
         public static SparkPostPelneRexException YamlParsingExpectingScalarMappingEntryToContainAAtLinWithFormat(object arg0)
         {
             var message = string.Format(Globalization.PelneRexExceptions.SparkPost.YamlParsingExpectingScalarMappingEntryToContainAAtLinWithFormat, arg0);

@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The code in the attribute must stay equal to the ExceptionCode the method sets; the last
         /// seven hex digits repeat as the second argument.
         /// </summary>
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [global::PelneRex.Shared.ExceptionDisplay(
          "Plugins-Yellowbrick-0000000",
          "0000000",
          "Plugins",
@@ -60,7 +60,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new YellowbrickUserException(message, exception);
             return e.AddMetadata();
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [global::PelneRex.Shared.ExceptionDisplay(
          "Plugins-Yellowbrick-7F8482E",
          "7F8482E",
          "Plugins",
@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             return e.AddMetadata();
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [global::PelneRex.Shared.ExceptionDisplay(
          "Plugins-Yellowbrick-1A551C2D",
          "1A551C2D",
          "Plugins",
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             return e.AddMetadata();
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [global::PelneRex.Shared.ExceptionDisplay(
          "Plugins-Yellowbrick-E64C8116",
          "E64C8116",
          "Plugins",
@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             return e.AddMetadata();
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [global::PelneRex.Shared.ExceptionDisplay(
          "Plugins-Yellowbrick-B7BE06B4",
          "B7BE06B4",
          "Plugins",

@@ -33,7 +33,7 @@ namespace PelneRex.Plugins.Exceptions
             base.ResourceKey = "DynamicMessage";
             base.ExceptionCode = "Plugins-YouTube-0000000";
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [global::PelneRex.Shared.ExceptionDisplay(
          "Plugins-YouTube-0000000",
          "0000000",
          "Plugins",
@@ -51,7 +51,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new YouTubeUserException(message, exception);
             return e.AddMetadata();
         }
-        [global::PelneRex.Shared.Exceptions.ExceptionDisplay(
+        [global::PelneRex.Shared.ExceptionDisplay(
          "Plugins-YouTube-9E497279",
          "9E497279",
          "Plugins",
