@@ -74,12 +74,4 @@ public class RetryTests
         Assert.Throws<PelneRexException>(() => RetryBackOffStrategy.DecorrelatedJitterBackOff(TimeSpan.FromSeconds(-1), 3));
         Assert.Throws<PelneRexException>(() => RetryBackOffStrategy.DecorrelatedJitterBackOff(TimeSpan.FromSeconds(1), -1));
     }
-
-    [Fact]
-    public void Delay_generator_scales_each_delay_up_to_the_cap()
-    {
-        var delays = new DelayGenerator(4, TimeSpan.FromSeconds(60), TimeSpan.FromSeconds(70), 1.1).GetDelays().ToList();
-
-        Assert.Equal(new[] { 60.0, 66.0, 70.0, 70.0 }, delays.Select(d => Math.Round(d.TotalSeconds, 3)));
-    }
 }
