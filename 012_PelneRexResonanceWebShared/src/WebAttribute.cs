@@ -128,6 +128,10 @@ namespace PelneRex.Resonance.Web.Shared
                     return !values.Any(v => Compare(v!, "IsEqualTo", visitor, scorecardResults, currentUserTime));
                 case "DoesNotContain":
                     return !values.Any(v => Compare(v!, "Contains", visitor, scorecardResults, currentUserTime));
+                case "DoesNotStartWith":
+                    return !values.Any(v => Compare(v!, "StartsWith", visitor, scorecardResults, currentUserTime));
+                case "DoesNotEndWith":
+                    return !values.Any(v => Compare(v!, "EndsWith", visitor, scorecardResults, currentUserTime));
                 case "IsNotInList":
                     return !values.Any(v => Compare(v!, "IsInList", visitor, scorecardResults, currentUserTime));
                 default:
@@ -165,6 +169,14 @@ namespace PelneRex.Resonance.Web.Shared
             if (op == "Contains")
             {
                 return actual.Contains(expected, StringComparison.InvariantCultureIgnoreCase);
+            }
+            if (op == "StartsWith")
+            {
+                return actual.StartsWith(expected, StringComparison.InvariantCultureIgnoreCase);
+            }
+            if (op == "EndsWith")
+            {
+                return actual.EndsWith(expected, StringComparison.InvariantCultureIgnoreCase);
             }
             int? cmp = CompareTo(actual, expected, currentUserTime);
             if (cmp == null)

@@ -48,6 +48,17 @@ namespace PelneRex.Resonance.Decisions
         /// Passes the rule if the number is not in a given list.
         /// </summary>
         [XmlEnumRemapValue("IsNotInDemographicsList")]
-        IsNotInList
+        IsNotInList,
+        /// <summary>
+        /// Passes the rule if the number lies between two values.
+        /// </summary>
+        Between,
+        /// <summary>
+        /// Text operators, which the rule designers hide for numbers.
+        /// </summary>
+        StartsWith,
+        DoesNotStartWith,
+        EndsWith,
+        DoesNotEndWith
     }
 }

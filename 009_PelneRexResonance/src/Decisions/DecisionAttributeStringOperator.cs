@@ -54,6 +54,27 @@ namespace PelneRex.Resonance.Decisions
         /// <summary>
         /// For a smart asset's results: passes if the visitor has been served none of the values
         /// </summary>
-        HasVisitorServedNone
+        HasVisitorServedNone,
+        /// <summary>
+        /// Passes the rule if the string starts with the comparison value
+        /// </summary>
+        StartsWith,
+        /// <summary>
+        /// Passes the rule if the string does not start with the comparison value
+        /// </summary>
+        DoesNotStartWith,
+        /// <summary>
+        /// Passes the rule if the string ends with the comparison value
+        /// </summary>
+        EndsWith,
+        /// <summary>
+        /// Passes the rule if the string does not end with the comparison value
+        /// </summary>
+        DoesNotEndWith,
+        /// <summary>
+        /// Range operators; the rule designers hide them for strings.
+        /// </summary>
+        Between,
+        NotBetween
     }
 }

@@ -47,7 +47,9 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         break;
                     // Stopped
                     case WorkflowInstanceStatus.Stopped:
+                    case WorkflowInstanceStatus.Cancelled:
                     case WorkflowInstanceStatus.Stopping:
+                    case WorkflowInstanceStatus.Cancelling:
                         c = Colors.Orange;
                         break;
                     // Completed

@@ -51,7 +51,9 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         break;
                     // Stopped
                     case WorkflowInstanceStatus.Stopped:
+                    case WorkflowInstanceStatus.Cancelled:
                     case WorkflowInstanceStatus.Stopping:
+                    case WorkflowInstanceStatus.Cancelling:
                         haloEffect.Color = Colors.Orange;
                         break;
                     // Completed

@@ -70,7 +70,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
             if (value is ListSynchExecutionStatus)
             {
                 ListSynchExecutionStatus status = (ListSynchExecutionStatus)value;
-                if (status == ListSynchExecutionStatus.NotAvailable)
+                if (status == ListSynchExecutionStatus.New)
                 {
                     text = NotStartedText;
                 }

@@ -43,27 +43,54 @@ namespace PelneRex.Resonance.ClientFramework.DecisionRuleDesigner
         }
 
         /// <summary>
-        /// Keeps every operator (see below).
+        /// Hides the text-matching operators from the numeric enum and the range operators from the
+        /// string enum; any other element is kept.
         /// </summary>
         private Boolean OperatorEnumFilter(Object element)
         {
-            // This version's operator enums hold no text-matching numeric operators and no string range
-            // operators, so nothing is hidden.
+            if (element is DecisionAttributeNumericOperator)
+            {
+                var elementAs = (DecisionAttributeNumericOperator)element;
+                if (elementAs == DecisionAttributeNumericOperator.StartsWith ||
+                    elementAs == DecisionAttributeNumericOperator.DoesNotStartWith ||
+                    elementAs == DecisionAttributeNumericOperator.EndsWith ||
+                    elementAs == DecisionAttributeNumericOperator.DoesNotEndWith)
+                {
+                    return false;
+                }
+            }
+            else if (element is DecisionAttributeStringOperator)
+            {
+                var elementAs = (DecisionAttributeStringOperator)element;
+                if (elementAs == DecisionAttributeStringOperator.Between || elementAs == DecisionAttributeStringOperator.NotBetween)
+                {
+                    return false;
+                }
+            }
             return true;
         }
 
         /// <summary>
-        /// Keeps every operator (see below).
+        /// Hides only the starts-with and ends-with string operators; everything else is kept.
         /// </summary>
         private Boolean OperatorEnumContextFilter(Object element)
         {
-            // This version's string operator enum holds no starts-with or ends-with operators, so nothing is
-            // hidden.
+            if (element is DecisionAttributeStringOperator)
+            {
+                var elementAs = (DecisionAttributeStringOperator)element;
+                if (elementAs == DecisionAttributeStringOperator.StartsWith ||
+                    elementAs == DecisionAttributeStringOperator.DoesNotStartWith ||
+                    elementAs == DecisionAttributeStringOperator.EndsWith ||
+                    elementAs == DecisionAttributeStringOperator.DoesNotEndWith)
+                {
+                    return false;
+                }
+            }
             return true;
         }
 
         /// <summary>
-        /// Allow-list: only these numeric comparisons pass; every other element,
+        /// Allow-list: only these numeric comparisons and Between pass; every other element,
         /// including any string operator, is hidden.
         /// </summary>
         private Boolean OperatorEnumImpressionsFilter(Object element)
@@ -75,7 +102,8 @@ namespace PelneRex.Resonance.ClientFramework.DecisionRuleDesigner
                     elementAs == DecisionAttributeNumericOperator.IsLessThan ||
                     elementAs == DecisionAttributeNumericOperator.IsLessThanOrEqualTo ||
                     elementAs == DecisionAttributeNumericOperator.IsGreaterThan ||
-                    elementAs == DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo)
+                    elementAs == DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo ||
+                    elementAs == DecisionAttributeNumericOperator.Between)
                 {
                     return true;
                 }

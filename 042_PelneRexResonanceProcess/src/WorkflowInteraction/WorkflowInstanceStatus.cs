@@ -64,5 +64,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         WaitForFirstMessageReport,
         Cloned,
         Ready,
+        Cancelled,
+        Cancelling,
     }
 }

@@ -1062,5 +1062,11 @@ namespace PelneRex.Client.Globalization {
             return ResourceManager.GetString("OfferChannelCannotBeChangedAfterProductionActivation", resourceCulture);
         }
     }
+    
+    public static string Security {
+        get {
+            return ResourceManager.GetString("Security", resourceCulture);
+        }
+    }
     }
 }

@@ -8,6 +8,7 @@ namespace PelneRex.Resonance.Process.Interactions.Lists
         Failed = 0,
         Completed = 1,
         NotAvailable = 2,
-        Running = 3
+        Running = 3,
+        New = 4
     }
 }
