@@ -78,7 +78,8 @@ public enum DateTimeUnitOfMeasure
     Days,
     Weeks,
     Months,
-    Years
+    Years,
+    None
 }
 
 [Serializable]

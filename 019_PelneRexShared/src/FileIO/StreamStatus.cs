@@ -32,6 +32,10 @@ namespace PelneRex.Shared.FileIO
         /// additional information.
         /// </summary>
         Failed,
+        /// <summary>
+        /// Associated stream stopped because it waited too long.
+        /// </summary>
+        Timeout,
     }
 
 }

@@ -52,6 +52,7 @@ namespace PelneRex.Shared.Personalization
         None,
         Before,
         After,
+        Inside,
     }
 
 

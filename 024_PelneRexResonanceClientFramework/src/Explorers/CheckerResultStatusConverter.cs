@@ -22,8 +22,8 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
             {
                 if (checkerInstance.InboxPreviewResults != null && checkerInstance.SpamCheckResults != null)
                 {
-                    var inboxStatusCount = checkerInstance.InboxPreviewResults.Where(ipr => ipr.State == EmailCheckResultState.Failed || ipr.State == EmailCheckResultState.TimedOut).Count();
-                    var spamStatus = checkerInstance.SpamCheckResults.Where(sr => sr.State == EmailCheckResultState.Failed || sr.State == EmailCheckResultState.TimedOut).Count();
+                    var inboxStatusCount = checkerInstance.InboxPreviewResults.Where(ipr => ipr.State == EmailCheckResultState.Failed || ipr.State == EmailCheckResultState.Warning).Count();
+                    var spamStatus = checkerInstance.SpamCheckResults.Where(sr => sr.State == EmailCheckResultState.Failed || sr.State == EmailCheckResultState.Warning).Count();
                     var total = inboxStatusCount + spamStatus;
                     if (total == 1)
                     {

@@ -495,6 +495,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         case StreamStatus.Cancelled:
                             UploadStreamWithProgress = null;
                             return status;
+                        case StreamStatus.Timeout:
                         case StreamStatus.Failed:
                             UploadStreamWithProgress = null;
                             return status;
@@ -645,6 +646,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         case StreamStatus.Cancelled:
                             UploadStreamWithProgress = null;
                             return status;
+                        case StreamStatus.Timeout:
                         case StreamStatus.Failed:
                             UploadStreamWithProgress = null;
                             return status;

@@ -85,10 +85,10 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                         // to Inside, which shows no before or after indicator.
                         if (firstDraggedItem == destinationItem)
                         {
-                            _lastDropPosition = ItemDropPosition.None;
+                            _lastDropPosition = ItemDropPosition.Inside;
                             if (destinationItem != null)
                             {
-                                destinationItem.DragOverPosition = ItemDropPosition.None;
+                                destinationItem.DragOverPosition = ItemDropPosition.Inside;
                             }
                             return false;
                         }
@@ -106,7 +106,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                         }
                         else
                         {
-                            _lastDropPosition = ItemDropPosition.None;
+                            _lastDropPosition = ItemDropPosition.Inside;
 
                             return false;
                         }
@@ -117,7 +117,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                     // Clear all states
                     foreach (var item in destinationItems)
                     {
-                        item.DragOverPosition = ItemDropPosition.None;
+                        item.DragOverPosition = ItemDropPosition.Inside;
                     }    
                 }
             }
@@ -132,7 +132,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                 // Clear all states
                 foreach (var item in state.DestinationItemsSource.Cast<IWidget>())
                 {
-                    item.DragOverPosition = ItemDropPosition.None;
+                    item.DragOverPosition = ItemDropPosition.Inside;
                 }
 
                 var sourceItems = state.DraggedItems;

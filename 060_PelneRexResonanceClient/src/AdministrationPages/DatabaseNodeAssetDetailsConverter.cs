@@ -28,9 +28,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 details.Add(new AssetSpecificDetails(3, "Data type", element.DataType));
                 // Optional properties are added only when set, so numbers 4 to 7 may be missing
                 // and the sequence can have gaps; the numbers keep the display order, not a count.
-                // This version keeps Length and NumberOfDecimalPlaces as plain ints (0 = not given),
-                // and has no nested length (row 6) nor "ignore values" flag (row 8): those rows are
-                // never shown.
+                // This version keeps Length and NumberOfDecimalPlaces as plain ints (0 = not given).
                 if (element.Length > 0)
                 {
                     details.Add(new AssetSpecificDetails(4, "Length", element.Length));
@@ -39,12 +37,17 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 {
                     details.Add(new AssetSpecificDetails(5, "Nested data type", element.NestedDataType));
                 }
+                if (element.NestedLength.HasValue)
+                {
+                    details.Add(new AssetSpecificDetails(6, "Nested length", element.NestedLength));
+                }
                 if (element.NumberOfDecimalPlaces > 0)
                 {
                     details.Add(new AssetSpecificDetails(7, "No. of decimal places", element.NumberOfDecimalPlaces));
                 }
                 // From here the properties are always present, so they are listed even when false
                 // or empty.
+                details.Add(new AssetSpecificDetails(8, "Ignore values", element.IgnoreValues));
                 details.Add(new AssetSpecificDetails(9, "Hidden", element.IsHidden));
                 details.Add(new AssetSpecificDetails(10, "Path name", element.PathName));
                 details.Add(new AssetSpecificDetails(11, "Top level element", element.IsTopLevelElement));

@@ -23,9 +23,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 }
                 else
                 {
-                    // This version's Seed has no name (only its attribute values): without an
-                    // attribute to sort by, two seeds compare equal and keep their order.
-                    num = 0;
+                    num = Comparer.Default.Compare(left.Name, right.Name);
                 }
             }
             else

@@ -7,7 +7,7 @@ using PelneRex.Shared.Exceptions;
 namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.Converters;
 
 /// <summary>
-/// Displays the enum name as text. Null is shown as "None", and any other type throws.
+/// Displays the enum name as text. Null is shown as the name of None, and any other type throws.
 /// The conversion is one-way.
 /// </summary>
 public class DateTimeUnitOfMeasureConverter : IValueConverter
@@ -22,8 +22,7 @@ public class DateTimeUnitOfMeasureConverter : IValueConverter
 
         if (value == null)
         {
-            // This version's DateTimeUnitOfMeasure (the partner API's) has no None member: show the same text.
-            return "None";
+            return DateTimeUnitOfMeasure.None.ToString();
         }
 
         throw PelneRexException.NotSupportedException(nameof(this.Convert));

@@ -41,6 +41,12 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
         /// <summary>The decimal places shown for a number field.</summary>
         public int NumberOfDecimalPlaces { get; set; }
 
+        /// <summary>The length of the values of a nested field (an array's items); null when not given.</summary>
+        public int? NestedLength { get; set; }
+
+        /// <summary>Whether the field's values are left out when the documents are read.</summary>
+        public bool IgnoreValues { get; set; }
+
         /// <summary>The document level that holds the field.</summary>
         [JsonIgnore]
         public DocumentDatabaseObject? ParentObject { get; set; }

@@ -13,6 +13,11 @@ namespace PelneRex.Resonance.Shared.Seeds
         public List<SeedValue> Values { get; set; } = new List<SeedValue>();
 
         /// <summary>
+        /// The seed's name, which seed lists sort by when no attribute is chosen.
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
         /// Whether the seed holds a value for the attribute: matched on the attribute's version
         /// control ID when both sides have one, else on its name or database column name (case
         /// ignored).
@@ -61,6 +66,7 @@ namespace PelneRex.Resonance.Shared.Seeds
         {
             return new Seed
             {
+                Name = Name,
                 Values = Values.Select(v => new SeedValue { Attribute = v?.Attribute, CurrentValue = v?.CurrentValue }).ToList()
             };
         }

@@ -19,6 +19,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// <summary>
         /// The email check has failed because of some error.
         /// </summary>
-        Failed
+        Failed,
+
+        /// <summary>
+        /// The email check completed with a warning.
+        /// </summary>
+        Warning
     }
 }
