@@ -21,7 +21,7 @@ namespace PelneRex.Plugins.Validation
         /// ResourceGroupName and ResourceFileName. Codes are not all the same length, so never pad
         /// or reformat them; treat each code as an opaque stable key.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-7D0BFFC", "7D0BFFC", "Plugins", "ValidationIssue", nameof(IssueResources.NoAttributesHaveBeenAddedToTheUSPIIExportTemplate))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-7D0BFFC", code: "7D0BFFC", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoAttributesHaveBeenAddedToTheUSPIIExportTemplate))]
         public static ValidationIssue NoAttributesHaveBeenAddedToTheUSPIIExportTemplate()
         {
             // The resource property reads its text for the culture held by IssueResources.Culture,
@@ -51,7 +51,7 @@ namespace PelneRex.Plugins.Validation
         /// Same identity rule as every issue: the id is the group and file prefix plus this code,
         /// and it must stay equal to ValidationCode.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-356AC480", "356AC480", "Plugins", "ValidationIssue", nameof(IssueResources.NoAuthorizationTokenHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-356AC480", code: "356AC480", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoAuthorizationTokenHasBeenProvided))]
         public static ValidationIssue NoAuthorizationTokenHasBeenProvided()
         {
             var message = IssueResources.NoAuthorizationTokenHasBeenProvided;
@@ -76,7 +76,7 @@ namespace PelneRex.Plugins.Validation
         /// Parameterised issue. The resource text is a composite format string that takes one
         /// argument, {0}.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-91E05306", "91E05306", "Plugins", "ValidationIssue", nameof(IssueResources.NoBodyHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-91E05306", code: "91E05306", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoBodyHasBeenProvided))]
         public static ValidationIssue NoBodyHasBeenProvided(object arg0)
         {
             var message = IssueResources.NoBodyHasBeenProvided;
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Validation
         /// No argument: the message is the resource text unchanged, with no formatting step. Braces
         /// in this text are therefore shown literally.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-DB20A63C", "DB20A63C", "Plugins", "ValidationIssue", nameof(IssueResources.NoButtonTypeSelected))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-DB20A63C", code: "DB20A63C", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoButtonTypeSelected))]
         public static ValidationIssue NoButtonTypeSelected()
         {
             var message = IssueResources.NoButtonTypeSelected;
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// Takes one argument, used for {0}. Both message variants are formatted with it.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-45A43D09", "45A43D09", "Plugins", "ValidationIssue", nameof(IssueResources.NoCallToActionHasBeenSelected))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-45A43D09", code: "45A43D09", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCallToActionHasBeenSelected))]
         public static ValidationIssue NoCallToActionHasBeenSelected(object arg0)
         {
             var message = IssueResources.NoCallToActionHasBeenSelected;
@@ -159,7 +159,7 @@ namespace PelneRex.Plugins.Validation
         /// Parameterless counterpart to NoCampaignHasBeenProvided. It has its own code and key, so
         /// the two issues stay distinct even though they cover a similar case.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-11513782", "11513782", "Plugins", "ValidationIssue", nameof(IssueResources.NoCampaignBeenProvidedNoParam))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-11513782", code: "11513782", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCampaignBeenProvidedNoParam))]
         public static ValidationIssue NoCampaignBeenProvidedNoParam()
         {
             // Used verbatim. Any braces in this resource text are not treated as placeholders.
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Validation
         /// One-argument variant. Its code and key must stay different from the parameterless one
         /// above.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-381F4F64", "381F4F64", "Plugins", "ValidationIssue", nameof(IssueResources.NoCampaignHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-381F4F64", code: "381F4F64", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCampaignHasBeenProvided))]
         public static ValidationIssue NoCampaignHasBeenProvided(object arg0)
         {
             var message = IssueResources.NoCampaignHasBeenProvided;
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Validation
         /// One argument, used for {0}. The formatting and culture rules are the same as the other
         /// parameterised issues.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-D3D41F5", "D3D41F5", "Plugins", "ValidationIssue", nameof(IssueResources.NoCampaignNameHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-D3D41F5", code: "D3D41F5", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCampaignNameHasBeenProvided))]
         public static ValidationIssue NoCampaignNameHasBeenProvided(object arg0)
         {
             var message = IssueResources.NoCampaignNameHasBeenProvided;
@@ -234,7 +234,7 @@ namespace PelneRex.Plugins.Validation
         /// One argument, used for {0}. The formatting and culture rules are the same as the other
         /// parameterised issues.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-BFF37992", "BFF37992", "Plugins", "ValidationIssue", nameof(IssueResources.NoCampaignStatusHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-BFF37992", code: "BFF37992", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCampaignStatusHasBeenProvided))]
         public static ValidationIssue NoCampaignStatusHasBeenProvided(object arg0)
         {
             var message = IssueResources.NoCampaignStatusHasBeenProvided;
@@ -258,7 +258,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// One argument, used for {0}, which fills the same placeholder in both templates.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-DD2248E5", "DD2248E5", "Plugins", "ValidationIssue", nameof(IssueResources.NoCarouselAdLinkHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-DD2248E5", code: "DD2248E5", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCarouselAdLinkHasBeenProvided))]
         public static ValidationIssue NoCarouselAdLinkHasBeenProvided(object arg0)
         {
             var message = IssueResources.NoCarouselAdLinkHasBeenProvided;
@@ -282,7 +282,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// One argument, used for {0}, which fills the same placeholder in both templates.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-1B610EA6", "1B610EA6", "Plugins", "ValidationIssue", nameof(IssueResources.NoCarouselAdMessageHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-1B610EA6", code: "1B610EA6", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCarouselAdMessageHasBeenProvided))]
         public static ValidationIssue NoCarouselAdMessageHasBeenProvided(object arg0)
         {
             var message = IssueResources.NoCarouselAdMessageHasBeenProvided;
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Validation
         /// One argument, used for {0}. Messages are built even when arg0 is null; the placeholder
         /// then becomes empty.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-4D85D1C7", "4D85D1C7", "Plugins", "ValidationIssue", nameof(IssueResources.NoCarouselCardHasBeenAdded))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-4D85D1C7", code: "4D85D1C7", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCarouselCardHasBeenAdded))]
         public static ValidationIssue NoCarouselCardHasBeenAdded(object arg0)
         {
             var message = IssueResources.NoCarouselCardHasBeenAdded;
@@ -332,7 +332,7 @@ namespace PelneRex.Plugins.Validation
         /// One argument, used for {0}. The formatting and culture rules are the same as the other
         /// parameterised issues.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-1996382F", "1996382F", "Plugins", "ValidationIssue", nameof(IssueResources.NoChannelHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-1996382F", code: "1996382F", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoChannelHasBeenProvided))]
         public static ValidationIssue NoChannelHasBeenProvided(object arg0)
         {
             var message = IssueResources.NoChannelHasBeenProvided;
@@ -356,7 +356,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// Parameterless issue: the text is copied without formatting.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-10F3B970", "10F3B970", "Plugins", "ValidationIssue", nameof(IssueResources.NoClientIDHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-10F3B970", code: "10F3B970", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoClientIDHasBeenProvided))]
         public static ValidationIssue NoClientIDHasBeenProvided()
         {
             var message = IssueResources.NoClientIDHasBeenProvided;
@@ -378,7 +378,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// Parameterless issue: the text is copied without formatting.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-C86102D3", "C86102D3", "Plugins", "ValidationIssue", nameof(IssueResources.NoClientSecretHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-C86102D3", code: "C86102D3", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoClientSecretHasBeenProvided))]
         public static ValidationIssue NoClientSecretHasBeenProvided()
         {
             var message = IssueResources.NoClientSecretHasBeenProvided;
@@ -400,7 +400,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// Parameterless issue: the text is copied without formatting.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-FF6EAA90", "FF6EAA90", "Plugins", "ValidationIssue", nameof(IssueResources.NoConfirmationMessageHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-FF6EAA90", code: "FF6EAA90", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoConfirmationMessageHasBeenProvided))]
         public static ValidationIssue NoConfirmationMessageHasBeenProvided()
         {
             var message = IssueResources.NoConfirmationMessageHasBeenProvided;
@@ -422,7 +422,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// Parameterless issue: the text is copied without formatting.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-A796D809", "A796D809", "Plugins", "ValidationIssue", nameof(IssueResources.NoConsumerKeyHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-A796D809", code: "A796D809", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoConsumerKeyHasBeenProvided))]
         public static ValidationIssue NoConsumerKeyHasBeenProvided()
         {
             var message = IssueResources.NoConsumerKeyHasBeenProvided;
@@ -444,7 +444,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// Parameterless issue: the text is copied without formatting.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-D54703B2", "D54703B2", "Plugins", "ValidationIssue", nameof(IssueResources.NoConsumerSecretHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-D54703B2", code: "D54703B2", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoConsumerSecretHasBeenProvided))]
         public static ValidationIssue NoConsumerSecretHasBeenProvided()
         {
             var message = IssueResources.NoConsumerSecretHasBeenProvided;
@@ -466,7 +466,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// Parameterless issue: the text is copied without formatting.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-A4005718", "A4005718", "Plugins", "ValidationIssue", nameof(IssueResources.NoContentHasBeenConfigured))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-A4005718", code: "A4005718", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoContentHasBeenConfigured))]
         public static ValidationIssue NoContentHasBeenConfigured()
         {
             var message = IssueResources.NoContentHasBeenConfigured;
@@ -490,7 +490,7 @@ namespace PelneRex.Plugins.Validation
         /// NoCallToActionHasBeenSelected, so callers can tell the two cases apart by
         /// ValidationCode.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-42554ABB", "42554ABB", "Plugins", "ValidationIssue", nameof(IssueResources.NoCorrectCallToActionHasBeenSelected))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-42554ABB", code: "42554ABB", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCorrectCallToActionHasBeenSelected))]
         public static ValidationIssue NoCorrectCallToActionHasBeenSelected(object arg0)
         {
             var message = IssueResources.NoCorrectCallToActionHasBeenSelected;
@@ -514,7 +514,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// Parameterless issue: the text is copied without formatting.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-32ACBEEA", "32ACBEEA", "Plugins", "ValidationIssue", nameof(IssueResources.NoCredentialsHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-32ACBEEA", code: "32ACBEEA", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCredentialsHasBeenProvided))]
         public static ValidationIssue NoCredentialsHasBeenProvided()
         {
             var message = IssueResources.NoCredentialsHasBeenProvided;
@@ -537,7 +537,7 @@ namespace PelneRex.Plugins.Validation
         /// One-argument variant. NoCustomAudienceIsSelected is the separate parameterless issue
         /// with its own code.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-A2FF073D", "A2FF073D", "Plugins", "ValidationIssue", nameof(IssueResources.NoCustomAudienceHasBeenSelected))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-A2FF073D", code: "A2FF073D", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCustomAudienceHasBeenSelected))]
         public static ValidationIssue NoCustomAudienceHasBeenSelected(object arg0)
         {
             var message = IssueResources.NoCustomAudienceHasBeenSelected;
@@ -563,7 +563,7 @@ namespace PelneRex.Plugins.Validation
         /// Parameterless issue, separate from NoCustomAudienceHasBeenSelected. Callers choose
         /// between them by whether they have an argument to show.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-2E891B41", "2E891B41", "Plugins", "ValidationIssue", nameof(IssueResources.NoCustomAudienceIsSelected))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-2E891B41", code: "2E891B41", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCustomAudienceIsSelected))]
         public static ValidationIssue NoCustomAudienceIsSelected()
         {
             var message = IssueResources.NoCustomAudienceIsSelected;
@@ -585,7 +585,7 @@ namespace PelneRex.Plugins.Validation
         /// <summary>
         /// Parameterless issue: the text is copied without formatting.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-1FA2D45", "1FA2D45", "Plugins", "ValidationIssue", nameof(IssueResources.NoCustomerIdHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-1FA2D45", code: "1FA2D45", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoCustomerIdHasBeenProvided))]
         public static ValidationIssue NoCustomerIdHasBeenProvided()
         {
             var message = IssueResources.NoCustomerIdHasBeenProvided;
@@ -608,7 +608,7 @@ namespace PelneRex.Plugins.Validation
         /// One argument, used for {0}. The formatting and culture rules are the same as the other
         /// parameterised issues.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-3BA2043E", "3BA2043E", "Plugins", "ValidationIssue", nameof(IssueResources.NoDataExtensionNameHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-3BA2043E", code: "3BA2043E", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoDataExtensionNameHasBeenProvided))]
         public static ValidationIssue NoDataExtensionNameHasBeenProvided(object arg0)
         {
             var message = IssueResources.NoDataExtensionNameHasBeenProvided;
@@ -633,7 +633,7 @@ namespace PelneRex.Plugins.Validation
         /// One argument, used for {0}. The formatting and culture rules are the same as the other
         /// parameterised issues.
         /// </summary>
-        [ValidationIssueDisplay("Plugins-ValidationIssue-36E8E869", "36E8E869", "Plugins", "ValidationIssue", nameof(IssueResources.NoDescriptionForCarouselCardHasBeenProvided))]
+        [ValidationIssueDisplay(id: "Plugins-ValidationIssue-36E8E869", code: "36E8E869", group: "Plugins", file: "ValidationIssue", key: nameof(IssueResources.NoDescriptionForCarouselCardHasBeenProvided))]
         public static ValidationIssue NoDescriptionForCarouselCardHasBeenProvided(object arg0)
         {
             var message = IssueResources.NoDescriptionForCarouselCardHasBeenProvided;

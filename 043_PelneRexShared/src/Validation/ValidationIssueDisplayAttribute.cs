@@ -11,17 +11,17 @@ namespace PelneRex.Shared.Validation;
 public class ValidationIssueDisplayAttribute : Attribute, IValidationIssue, IResource
 {
     public ValidationIssueDisplayAttribute(
-        string validationCode,
-        string resourceKeyHash,
-        string resourceGroupName,
-        string resourceFileName,
-        string resourceKey)
+        string id,
+        string code,
+        string group,
+        string file,
+        string key)
     {
-        ValidationCode = validationCode;
-        ResourceKeyHash = resourceKeyHash;
-        ResourceGroupName = resourceGroupName;
-        ResourceFileName = resourceFileName;
-        ResourceKey = resourceKey;
+        ValidationCode = id;
+        ResourceKeyHash = code;
+        ResourceGroupName = group;
+        ResourceFileName = file;
+        ResourceKey = key;
     }
 
     /// <summary>

@@ -29,7 +29,7 @@ namespace PelneRex.Client.Exceptions
             // the user-facing text. A null argument is passed through unchanged.
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-31D94E07",
                 ResourceKey = nameof(FailedToViewDynamicPreviewsForCurrentLandingPage),
                 ResourceFileName = "Page",
@@ -70,7 +70,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToViewFileProvidedOnPage;
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-A9BC464",
                 ResourceKey = nameof(FailedToViewFileProvidedOnPage),
                 ResourceFileName = "Page",
@@ -98,7 +98,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToViewInstanceLog;
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-379AD2AA",
                 ResourceKey = nameof(FailedToViewInstanceLog),
                 ResourceFileName = "Page",
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToViewPublishedDetailsForSelectedItem;
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-29D2CE34",
                 ResourceKey = nameof(FailedToViewPublishedDetailsForSelectedItem),
                 ResourceFileName = "Page",
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToViewResultsForCurrentInteraction;
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-1C15BC53",
                 ResourceKey = nameof(FailedToViewResultsForCurrentInteraction),
                 ResourceFileName = "Page",
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToViewSegmentSummaryWindow;
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-2BBEAD74",
                 ResourceKey = nameof(FailedToViewSegmentSummaryWindow),
                 ResourceFileName = "Page",
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToViewSelectedAudienceSnapshotInstance;
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-45AB63D1",
                 ResourceKey = nameof(FailedToViewSelectedAudienceSnapshotInstance),
                 ResourceFileName = "Page",
@@ -228,7 +228,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToViewWikiPageProvided;
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-17D9E9A1",
                 ResourceKey = nameof(FailedToViewWikiPageProvided),
                 ResourceFileName = "Page",
@@ -254,7 +254,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToViewWorkflowResults;
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-1B8C5878",
                 ResourceKey = nameof(FailedToViewWorkflowResults),
                 ResourceFileName = "Page",
@@ -763,7 +763,7 @@ namespace PelneRex.Client.Exceptions
             // shown to the user.
             var e = new PageUserException(
                 message: message,
-                inner: exception) {
+                innerException: exception) {
                 ExceptionCode = "Client-Page-C22AF678",
                 ResourceKey = nameof(NoDashboardPartHasBeenAssignedToThisCellToConfigure),
                 ResourceFileName = "Page",

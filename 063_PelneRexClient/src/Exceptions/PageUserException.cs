@@ -37,8 +37,8 @@ namespace PelneRex.Client.Exceptions
         /// Used by the factories that wrap a caught exception, so that the original is kept as
         /// InnerException.
         /// </summary>
-        public PageUserException(string message, Exception inner)
-            : base(message, inner)
+        public PageUserException(string message, Exception innerException)
+            : base(message, innerException)
         {
             this.ResourceFileName = "Page";
             this.ResourceGroupName = "Client";
