@@ -88,6 +88,14 @@ namespace PelneRex.Resonance.ClientFramework
         }
 
         /// <summary>
+        /// Shows the dialog with an error code after its title, when one is given.
+        /// </summary>
+        public static MessageBoxResult Show(string title, string text, MessageBoxButton button, string headerErrorCode, MessageBoxImage image = MessageBoxImage.Information)
+        {
+            return Show(string.IsNullOrEmpty(headerErrorCode) ? title : title + " (" + headerErrorCode + ")", text, button, dialogImage: image);
+        }
+
+        /// <summary>
         /// When you want to show the dialog yourself.
         /// </summary>
         public static RPDialog CreateDialog(string title, string text, MessageBoxButton button, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage dialogImage = MessageBoxImage.Information, string overrideSuppressionText = null)

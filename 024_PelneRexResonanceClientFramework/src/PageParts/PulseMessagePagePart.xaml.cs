@@ -275,7 +275,8 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                         Globalization.Shared.ConfirmDeletion,
                         Globalization.Shared.AreYouSureYouWantToDeleteSelectedPulse,
                         MessageBoxButton.OKCancel,
-                        dialogImage: MessageBoxImage.Information);
+                        headerErrorCode: null,
+                        image: MessageBoxImage.Information);
 
                 if (result == MessageBoxResult.OK)
                 {
