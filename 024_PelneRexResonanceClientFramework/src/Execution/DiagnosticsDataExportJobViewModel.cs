@@ -1,4 +1,4 @@
-﻿using PelneRex.Resonance.ClientFramework.Helpers;
+using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs;

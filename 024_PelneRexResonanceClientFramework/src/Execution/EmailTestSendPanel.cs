@@ -1,4 +1,4 @@
-﻿using PelneRex.Client.Exceptions;
+using PelneRex.Client.Exceptions;
 using PelneRex.Client.Globalization;
 using PelneRex.Resonance.ClientFramework.Converters;
 using PelneRex.Resonance.ClientFramework.ViewModels;

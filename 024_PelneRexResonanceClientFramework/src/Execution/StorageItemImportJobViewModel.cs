@@ -1,4 +1,4 @@
-﻿namespace PelneRex.Resonance.ClientFramework.Execution
+namespace PelneRex.Resonance.ClientFramework.Execution
 {
     using PelneRex.Client.Exceptions;
     using PelneRex.Resonance.ClientFramework.Helpers;
