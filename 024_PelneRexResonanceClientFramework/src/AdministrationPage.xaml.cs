@@ -630,7 +630,7 @@ namespace PelneRex.Resonance.ClientFramework
                         bool hasChanges = false;
 
                         // A node counts as changed when its collection's persistence state is
-                        // anything but Unchanged. Nodes with no collection are never listed.
+                        // anything but None. Nodes with no collection are never listed.
                         if (node.InnerCollection != null && node.InnerCollection.PersistanceState != ePersistanceState.Unchanged)
                         {
                             hasChanges = true;

@@ -134,7 +134,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     bool isFolder = false;
 
                     // A destination with an extension is always treated as a file. Only an
-                    // extensionless path is checked on disk, and System.IO.File.GetAttributes throws if that
+                    // extensionless path is checked on disk, and File.GetAttributes throws if that
                     // path does not exist yet.
                     string extension = Path.GetExtension(destinationPath);
                     if (string.IsNullOrEmpty(extension))

@@ -93,7 +93,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                 if (this.Value is Enum e)
                 {
                     // Deduplication rules and audit export modes get friendly labels.
-                    // Ascending priority shows as "Ascending" and descending priority as "Descending".
+                    // EarliestFirst shows as "Ascending" and LatestFirst as "Descending".
                     switch (this.Value)
                     {
                         case eDeduplicationRule rule:

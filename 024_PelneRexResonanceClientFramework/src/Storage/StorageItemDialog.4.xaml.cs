@@ -634,7 +634,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                         StorageItemViewModel model = element.DataContext as StorageItemViewModel;
                         if (model != null)
                         {
-                            // Double-clicking a file finishes the dialog only in Open or
+                            // Double-clicking a file finishes the dialog only in FileChooser or
                             // ManageFileSystem mode. Double-clicking a folder opens it: inside a
                             // folder it is selected as a child in the tree, and in favourites it
                             // is navigated to by path.
