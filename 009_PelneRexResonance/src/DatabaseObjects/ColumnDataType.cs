@@ -47,6 +47,9 @@ namespace PelneRex.Resonance.DatabaseObjects
         /// <summary>Derived percentage columns (a ratio held as a double or decimal); the SendGrid
         /// seeds format them with fixed decimals.</summary>
         Derived_Percent,
-        Derived_Percent1
+        Derived_Percent1,
+        /// <summary>A text column that holds an e-mail address (Eloqua contact fields).</summary>
+        EmailAddress,
+        ExtendedInteger = BigInteger
     }
 }

@@ -16,6 +16,8 @@ namespace PelneRex.Resonance.Shared
         /// A delimiter that is not known (for example one read from a file that could not be
         /// analysed); written as a comma.
         /// </summary>
-        Unknown
+        Unknown,
+        /// <summary>Left to the export: written as a comma.</summary>
+        Auto
     }
 }

@@ -124,5 +124,6 @@ public enum ImageSizeOptions
 {
     UseImageDefault,
     Override,
-    DoNotSpecify
+    DoNotSpecify,
+    SpecifySize = Override
 }

@@ -76,6 +76,19 @@ namespace PelneRex.Shared.DataModels
         }
 
         /// <summary>
+        /// A tenant's operational database, for reading only or for writing.
+        /// </summary>
+        public static ClientOpsContext GetClientOpsContext(string connectionString, bool readOnly)
+        {
+            var context = GetClientOpsContext(connectionString);
+            if (readOnly)
+            {
+                context.ChangeTracker.QueryTrackingBehavior = global::Microsoft.EntityFrameworkCore.QueryTrackingBehavior.NoTracking;
+            }
+            return context;
+        }
+
+        /// <summary>
         /// A tenant's audit database (audit history, metrics, SQL trace, pulse messages, ...).
         /// </summary>
         public static ClientAuditContext GetClientAuditContext(this string connectionString, bool disableRetryOnFailure = false)

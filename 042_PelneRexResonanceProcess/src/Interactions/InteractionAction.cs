@@ -18,7 +18,11 @@ namespace PelneRex.Resonance.Process.Interactions
         /// <summary>
         /// Defines the NegativeEndState.
         /// </summary>
-        NegativeEndState
+        NegativeEndState,
+        // The names the Eloqua channel (010) gives these states.
+        Initial = TransitionalState,
+        Positive = PositiveEndState,
+        Negative = NegativeEndState
     }
 
     /// <summary>

@@ -20,6 +20,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         EngagementGroupInbound = 5,
         ModelProject = 6,
         Rule = 7,
-        Tag = 8
+        Tag = 8,
+        /// <summary>Content picked by the recipient's language (the channel's region language attribute).</summary>
+        Language = 9
     }
 }

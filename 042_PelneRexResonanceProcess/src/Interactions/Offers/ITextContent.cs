@@ -76,6 +76,34 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// </summary>
         EmbeddedObjects GetUpdatedEmbeddedObjects();
 
+        /// <summary>
+        /// The preview parameters; without dynamic content, those that only the embedded dynamic
+        /// content uses are left out.
+        /// </summary>
+        List<PreviewParameter> GetPreviewParameters(IDatabaseResolution defaultResolutionLevel, bool includeDynamicContent)
+        {
+            var parameters = ((IParameterContainer)this).GetPreviewParameters(defaultResolutionLevel, null, false);
+            if (includeDynamicContent)
+            {
+                return parameters;
+            }
+            var dynamicOnly = new HashSet<IAttribute>();
+            var used = new HashSet<IAttribute>();
+            foreach (EmbeddedObject embObj in GetUpdatedEmbeddedObjects().LinkedObjects)
+            {
+                var target = embObj.LinkedObject is DynamicContent ? dynamicOnly : used;
+                if (embObj.LinkedObject is IAttribute attr)
+                {
+                    target.Add(attr);
+                }
+                else if (embObj.LinkedObject is IParameterContainer container)
+                {
+                    target.UnionWith(container.GetPreviewParameters(defaultResolutionLevel, null, false).Select(p => p.Attribute));
+                }
+            }
+            return parameters.Where(p => used.Contains(p.Attribute) || !dynamicOnly.Contains(p.Attribute)).ToList();
+        }
+
         //Content for when the merge attributes are empty
         bool IsEmptyContentAllowed { get; set; }
 

@@ -21,6 +21,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// Use the message type defined by the channel
         /// </summary>
         [Description("Use channel default")]
-        UseChannelDefault
+        UseChannelDefault,
+        // The name the Eloqua channel (010) gives operational e-mail.
+        Transactional = Operational
     }
 }

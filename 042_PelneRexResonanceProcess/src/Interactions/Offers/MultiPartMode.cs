@@ -18,6 +18,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// <summary>
         /// Send email as HTML 
         /// </summary>
-        HTMLOnly
+        HTMLOnly,
+        HtmlOnly = HTMLOnly
     }
 }
