@@ -1,0 +1,9 @@
+using Newtonsoft.Json;
+
+namespace PelneRex.Amazon.Shared.Pinpoint.Api.DataContracts;
+
+public class DefaultCampaignMessage
+{
+    [JsonProperty("Body")]
+    public string? Body { get; set; }
+}
