@@ -22,7 +22,9 @@ namespace PelneRex.Resonance.Web.Shared
         JSON,
         XML,
         DECISION,
-        BOOLEAN
+        BOOLEAN,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        XHTMLBody
     }
 
     public enum MergeDirection

@@ -16,7 +16,10 @@ namespace PelneRex.Shared
         DateTime,
         String,
         Integer,
-        Boolean
+        Boolean,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Date,
+        Constrained
     }
     /// <summary>
     /// Numbers follow declaration order. Adding a member anywhere but the end shifts the numbers of

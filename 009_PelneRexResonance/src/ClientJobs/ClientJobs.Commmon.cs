@@ -18,5 +18,8 @@ namespace PelneRex.Resonance.ClientJobs
         Completed,
         NotFound,
         Canceled,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Running = Executing,
+        HasResults = Completed
     }
 }

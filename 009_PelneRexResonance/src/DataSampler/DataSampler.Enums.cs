@@ -17,7 +17,20 @@ namespace PelneRex.Resonance.DataSampler
         DescendingPriorityField,
 
         /// <summary>The sampler only filters: no deduplication and no unique ID of its own.</summary>
-        FilterOnly
+        FilterOnly,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        FirstWins,
+        LowerVolumeFirst,
+        HigherVolumeFirst,
+        PriorityFieldOrderByLastActivity,
+        FilterKeyDuplicates,
+        ApplyDedupe,
+        DedupeByPriorityField_LatestByTime,
+        DedupeByPriorityField_MostRecentByTime,
+        DedupeByKeyFields,
+        InfluenceFirst,
+        InfluenceLast,
+        RPContactID
     }
 
     public enum eOrderBy
@@ -38,7 +51,10 @@ namespace PelneRex.Resonance.DataSampler
         Insert,
 
         [Description("Create New Table")]
-        CreateNew
+        CreateNew,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Snapshot,
+        View
     }
 
     /// <summary>
@@ -74,5 +90,12 @@ namespace PelneRex.Resonance.DataSampler
 
         /// <summary>A percentage sample (document audience modelling blocks); without a set percentage the block falls back to Top.</summary>
         Percent,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        TransactionBased,
+        RandomPickAndDuplicate,
+        SampleWithReserve,
+        TopPercentile,
+        BottomPercentile,
+        OrderedRandom
     }
 }

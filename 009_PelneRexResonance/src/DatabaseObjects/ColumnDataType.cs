@@ -47,6 +47,13 @@ namespace PelneRex.Resonance.DatabaseObjects
         /// <summary>Derived percentage columns (a ratio held as a double or decimal); the SendGrid
         /// seeds format them with fixed decimals.</summary>
         Derived_Percent,
-        Derived_Percent1
+        Derived_Percent1,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Float = Double,
+        DatetimeTz = DateTimeOffset,
+        DateTimeWithTimeZone = DateTimeOffset,
+        Blob = Binary,
+        COUNT = Integer,
+        DATETIME = DateTime
     }
 }

@@ -14,6 +14,8 @@ namespace PelneRex.Resonance.Decisions
         Never,
         EqualTo,
         MoreThan,
-        LessThan
+        LessThan,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        LessThanOrEqualTo
     }
 }

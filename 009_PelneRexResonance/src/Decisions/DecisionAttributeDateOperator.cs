@@ -50,6 +50,8 @@ namespace PelneRex.Resonance.Decisions
         /// Rule is checking for a preset timespan
         /// </summary>
         [XmlEnumRemapValue("FallsWithin")]
-        PresetTimespan
+        PresetTimespan,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        IsAfterOrEqual
     }
 }

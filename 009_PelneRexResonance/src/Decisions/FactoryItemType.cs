@@ -44,6 +44,11 @@ namespace PelneRex.Resonance.Decisions
         /// <summary>The category that holds an audience's default metadata items.</summary>
         count,
         /// <summary>A metadata value held for the contact in the offer history.</summary>
-        metacontact
+        metacontact,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        DecisionAttributeOfferInformation,
+        TextValueWithList,
+        NumericSubRange,
+        CachedTextExpression
     }
 }

@@ -9,6 +9,8 @@ namespace PelneRex.Resonance.Decisions
         /// Kinds of node in the NLP JSON tree: a single attribute or a group of rules.
         /// </summary>
         DecisionAttribute,
-        DecisionRuleAssociation
+        DecisionRuleAssociation,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Rule
     }
 }

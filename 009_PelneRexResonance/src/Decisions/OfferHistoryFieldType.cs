@@ -36,6 +36,8 @@ namespace PelneRex.Resonance.Decisions
         /// <summary>
         /// Field held in the offer history metadata.
         /// </summary>
-        Metadata
+        Metadata,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Text
     }
 }

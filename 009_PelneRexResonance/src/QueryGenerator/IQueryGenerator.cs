@@ -23,7 +23,9 @@ namespace PelneRex.Resonance.QueryGenerator
         OfferHistoryMeta,
         Other,
         MessageHistory,
-        Audience
+        Audience,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Eternal
     }
 
     /// <summary>

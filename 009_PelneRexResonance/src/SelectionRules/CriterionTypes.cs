@@ -55,6 +55,13 @@ namespace PelneRex.Resonance.SelectionRules
         /// Performs a date/time match against the audience
         /// </summary>
         UsePreset,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        GreaterOrEqualImplicitConstants,
+        DatePartComparison,
+        EqualsAny,
+        NotEqualsAny,
+        Like,
+        DontCare
     }
 
     /// <summary>

@@ -56,7 +56,9 @@ namespace PelneRex.Shared.Audit
         Recommendation,
         QueueListener,
         WebForms,
-        Event
+        Event,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        DataFlowTrigger
     }
 
     /// <summary>
@@ -106,7 +108,12 @@ namespace PelneRex.Shared.Audit
         /// <summary>
         /// A user opened a dataflow command's activity (ExecutionRequest.Open).
         /// </summary>
-        UserOpened
+        UserOpened,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Activated,
+        Deactivated,
+        Resumed,
+        Stopped
     }
 
     /// <summary>

@@ -15,5 +15,7 @@ public enum eMonitorType
     InSitu,
     DataManagement,
     API,
-    Connectivity
+    Connectivity,
+    /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+    Performance
 }

@@ -10,4 +10,7 @@ public enum PreviousVersionFileExistsBehavior
 {
     CancelCopy,
     OverwriteDestinationCopy,
+    /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+    NewVersionMustBeNewer,
+    IgnorePreviousVersion
 }

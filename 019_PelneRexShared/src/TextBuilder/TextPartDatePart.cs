@@ -24,6 +24,8 @@ namespace PelneRex.Shared.TextBuilder
         Minute,
         Second,
         Millisecond,        
+        /// <summary>The whole date, year first (yyyyMMdd), as file names carry it.</summary>
+        DateOnly,
     }    
 
     /// <summary>
@@ -162,6 +164,9 @@ namespace PelneRex.Shared.TextBuilder
                     case DatePartType.Millisecond:
                         // Milliseconds padded to three digits, e.g. 7 ms gives "007".
                         asStr = now.ToString("fff");
+                        break;
+                    case DatePartType.DateOnly:
+                        asStr = now.ToString("yyyyMMdd");
                         break;
                     default:
                         asStr = now.ToString("dd");
