@@ -202,7 +202,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     {
                         Volume = 1,
                         SamplePercentVolume = ePercentVolume.Percent,
-                        SamplingRule = eSamplingRule.NoSampling
+                        SamplingRule = eSamplingRule.TransactionBased
                     };
 
                     foreach (var expAttr in exportList)
@@ -365,7 +365,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     // the single filtered contact.
                     DataSamplerSelect sampler = new DataSamplerSelect(attributes)
                     {
-                        SamplingRule = eSamplingRule.NoSampling,
+                        SamplingRule = eSamplingRule.TransactionBased,
                         SampleDefinitions = new System.Collections.ObjectModel.ObservableCollection<Resonance.DataSampler.SampleDefinition>()
                         {
                            new SampleDefinition()

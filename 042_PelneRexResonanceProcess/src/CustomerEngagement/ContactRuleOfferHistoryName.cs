@@ -370,7 +370,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                     CriterionDateComparison dateCriterion =
                         new CriterionDateComparison(timestampColumn)
                         {
-                            Operator = CriterionOperator.GreaterThanEqualTo,
+                            Operator = CriterionOperator.DatePartComparison,
                             CompareToNow = true,
                             TimeInterval = DatePart.Days,
                             NoOfIntervals = _LastNDays,

@@ -528,7 +528,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             IsCategory = false,
                             IsUserDefined = false,
                             ItemType = Decisions.FactoryItemType.metacontact,
-                            CustomDetails = new XElement("CR", Decisions.OfferHistoryFieldType.Metadata.ToString()),
+                            CustomDetails = new XElement("CR", Decisions.OfferHistoryFieldType.Text.ToString()),
                         };
 
                         // Fixed-list items keep null values (as null strings). Managed-list values

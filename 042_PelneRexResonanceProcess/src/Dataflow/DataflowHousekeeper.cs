@@ -363,7 +363,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     var db = currentDbObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext(docDef);
                     var dataflowDecision = new DocumentDatabaseDecision { DocumentDefinition = docDef };
                     var audSelDecision = new DocumentDatabaseDecision { DocumentDefinition = docDef, ObjectID = DocumentDatabaseCatalogHelper.DocPelneRexAudienceSelection };
-                    dataflowDecision.DecisionItems.Add(new DecisionRuleAssociation { DecisionRule = audSelDecision, EvaluationMode = DecisionRuleEvaluation.RuleIsPassed });
+                    dataflowDecision.DecisionItems.Add(new DecisionRuleAssociation { DecisionRule = audSelDecision, EvaluationMode = DecisionRuleEvaluation.ReferenceRule });
                     // This matches only documents whose audience-selection array holds an audience
                     // id greater than 0.
                     audSelDecision.AddDecisionItem(DocumentDatabaseCatalogHelper.ElemAudienceID_Name, DocumentDatabaseCatalogHelper.ElemAudienceID, 0, DecisionAttributeNumericOperator.IsGreaterThan);

@@ -167,13 +167,13 @@ namespace PelneRex.Resonance.Process.Dataflow
 
                     // Only the two priority-field rules need a priority attribute. It must exist,
                     // be of a supported type, and differ from the resolution key column.
-                    if (this._deduplicationRule == eDeduplicationRule.AscendingPriorityField || _deduplicationRule == eDeduplicationRule.DescendingPriorityField)
+                    if (this._deduplicationRule == eDeduplicationRule.AscendingPriorityField || _deduplicationRule == eDeduplicationRule.PriorityFieldOrderByLastActivity)
                     {
                         if (this._deduplicationPriorityField == null)
                         {
                             list.Add(ValidationIssue.NoPriorityAttributeHasBeenConfiguredForDeduplication(name));
                         }
-                        else if (this._deduplicationPriorityField.DataType == ColumnDataType.String
+                        else if (this._deduplicationPriorityField.DataType == ColumnDataType.Blob
                             || this.DeduplicationPriorityField.DataType == ColumnDataType.Integer
                             || !this.DeduplicationPriorityField.IsSupportedInDatabaseQueries
                             || !this.DeduplicationPriorityField.IsSupportedInDataSampler)

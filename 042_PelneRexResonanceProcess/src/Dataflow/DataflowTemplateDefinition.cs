@@ -34,7 +34,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         this.IsValidationUpdateRequired = true;
         IsValidationExportRequired = false;
         this.IsTransactionalDataflow = false;
-        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.Random;
+        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.FirstWins;
         this.TransactionalAttributes = new ObservableCollection<IAttribute>();
         this.OperationalAttributes = new ObservableCollection<AttributeParameter>();
         this.ListenerRepeaterParameters = new ObservableCollection<AttributeParameter>();
@@ -83,7 +83,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         this.IsValidationUpdateRequired = true;
         IsValidationExportRequired = false;
         this.IsTransactionalDataflow = false;
-        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.Random;
+        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.FirstWins;
         this.TransactionalAttributes = new ObservableCollection<IAttribute>();
         MaxDatabaseFieldLength = 50;
         IsAlwaysCreateTempTablesEnabled = false;
@@ -130,7 +130,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
         // resolution level is set.
         this._sessionKeys = keys;
         this.IsTransactionalDataflow = false;
-        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.Random;
+        this.TransactionalDeduplicationRule = Resonance.DataSampler.eDeduplicationRule.FirstWins;
         this.TransactionalAttributes = new ObservableCollection<IAttribute>();
         MaxDatabaseFieldLength = 50;
         IsAlwaysCreateTempTablesEnabled = false;
@@ -2589,7 +2589,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
 
             // Floats are shown with 4 decimal places and currency with 2. A loaded value list on a
             // string attribute is only used when the caller supplied no values.
-            if (item.DataType == DatabaseObjects.ColumnDataType.Decimal)
+            if (item.DataType == DatabaseObjects.ColumnDataType.Float)
             {
                 element.NumberOfDecimalPlaces = 4;
             }
@@ -3719,7 +3719,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             }
             else if (sessionColumn.DataType != column.DataType)
             {
-                if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.Decimal &&
+                if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.Float &&
                     (column.DataType == DatabaseObjects.ColumnDataType.Integer ||
                      column.DataType == DatabaseObjects.ColumnDataType.BigInteger ||
                      column.DataType == DatabaseObjects.ColumnDataType.Money)))
@@ -3945,7 +3945,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             }
             else if (
                 contactOperator == DecisionAttributeContactCountOperator.Never ||
-                (contactOperator == DecisionAttributeContactCountOperator.LessThan && limit == 0)
+                (contactOperator == DecisionAttributeContactCountOperator.LessThanOrEqualTo && limit == 0)
                 )
             {
                 criterion = criteriaList.AddCriteria(offerRoot);
@@ -3963,7 +3963,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 },
                     new AttributeConstant(limit, DatabaseObjects.ColumnDataType.Integer)
                     );
-                if (contactOperator == DecisionAttributeContactCountOperator.LessThan)
+                if (contactOperator == DecisionAttributeContactCountOperator.LessThanOrEqualTo)
                 {
                     cmp.Operator = CriterionOperator.LessThanEqualTo;
                 }

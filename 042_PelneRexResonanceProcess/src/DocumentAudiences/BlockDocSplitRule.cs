@@ -281,7 +281,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 // Sampling rules.
                 if (this.SamplingRule == eSamplingRule.PriorityFieldAscending ||
-                    this.SamplingRule == eSamplingRule.PriorityFieldDescending)
+                    this.SamplingRule == eSamplingRule.OrderedRandom)
                 {
                     if (this.OrderAttributes == null ||
                         (!this.OrderAttributes.Any()))

@@ -249,7 +249,7 @@ namespace PelneRex.Resonance.Process.Helpers
 
                         // Only page 1 is read. With Completed, the results are deleted as they
                         // are read.
-                        case ClientJobStatus.Completed:
+                        case ClientJobStatus.HasResults:
                             {
                                 var results = clientJobs.GetResults(
                                     connectionStrings.OperationDatabase,
@@ -619,7 +619,7 @@ namespace PelneRex.Resonance.Process.Helpers
                             string.Empty,
                             args.WorkflowAssociation.Trigger?.Name,
                             workflowAssociationInstanceID,
-                            AuditItemInteractionEventSubType.WorkflowActivationRequest,
+                            AuditItemInteractionEventSubType.Activated,
                             args.IsSandBox)
                         {
                             UserName = apiContext.UserName,
@@ -733,7 +733,7 @@ namespace PelneRex.Resonance.Process.Helpers
                                     return wi;
                                 }
                                 WorkflowHelper.RequestPause_Workflow(connectionStrings, clientOperations, workflowAssociationInstanceID, ClientAccessHelper.GetServerDateTimeSource());
-                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.WorkflowPauseRequest);
+                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.Deactivated);
                                 break;
                             }
                         case WorkflowAction.Play:
@@ -743,7 +743,7 @@ namespace PelneRex.Resonance.Process.Helpers
                                     return wi;
                                 }
                                 WorkflowHelper.RequestResume_Workflow(connectionStrings.ClientAccess, clientOperations, workflowAssociationInstanceID, ClientAccessHelper.GetServerDateTimeSource());
-                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.WorkflowResumeRequest);
+                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.Resumed);
                                 break;
                             }
                         case WorkflowAction.Stop:
@@ -767,7 +767,7 @@ namespace PelneRex.Resonance.Process.Helpers
                                 // Unlike pause and resume, stop is issued with the cluster
                                 // connection string.
                                 WorkflowHelper.RequestStop_Workflow(apiContext.ClusterConnectionString, clientOperations, workflowAssociationInstanceID, ClientAccessHelper.GetServerDateTimeSource());
-                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.WorkflowStopRequest);
+                                WorkflowHelper.AddAuditItem(clientOperations, connectionStrings, workflowAssociationInstanceID, AuditItemInteractionEventSubType.Stopped);
                                 break;
                             }
 

@@ -382,7 +382,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.OfferName,
                     Description = Shared.NameOfTheOfferTemplateUsedToExecuteAnOfferActivityReceivedByAWebsiteVisitor,
                     ID = new Guid("3af5025d-00d4-4989-a253-964b748c0bbc"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode
                 });
 
@@ -393,7 +393,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.ChannelName,
                     Description = Shared.NameOfTheChannelThroughWhichAnOfferDeliveredToAWebsiteVisitor,
                     ID = new Guid("e7e53585-c7a8-4a78-a911-b449b0ec800b"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode,
                     PreDefinedValues = channelnames
                 });
@@ -405,7 +405,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.InteractionName,
                     Description = Shared.NameOfTheInteractionInWhichAnOfferReceivedByAWebsiteVisitorWasExecuted,
                     ID = new Guid("ffe6de99-5f18-4eab-89e1-ed450244709a"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode
                 });
 
@@ -416,7 +416,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.OfferActivityName,
                     Description = Shared.NameOfTheInteractionWorkflowOfferActivityThatExecutedAnOfferReceivedByAWebsiteVisitor,
                     ID = new Guid("0638c250-60e7-4788-9212-f256cf90bf94"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode
                 });
 
@@ -427,7 +427,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.DeliveryMethod,
                     Description = Shared.DeliveryMethodByWhichOfferReceivedByAWebsiteVisitorWasFulfilled,                    
                     ID = new Guid("3f9f9758-4d76-4baf-9a75-35a72b0406a9"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode,
                     PreDefinedValues = deliveryMethods
                 });

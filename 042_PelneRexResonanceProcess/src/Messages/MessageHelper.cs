@@ -179,7 +179,7 @@ namespace PelneRex.Resonance.Process.Messages
                     new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(
                         new PelneRex.Resonance.Attribute.AttributeColumn(individualIdColumn),
                         new PelneRex.Resonance.Attribute.AttributeConstant(0, ColumnDataType.BigInteger),
-                        CriterionOperator.EqualTo));
+                        CriterionOperator.DontCare));
                 queryGenerator.GetQueryStrings_UpdateColumn(
                     scripts,
                     lookupTable,

@@ -51,7 +51,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "First Name",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsGreaterThanOrEqualTo",
                     Value = "J"
@@ -60,7 +60,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "First Name",
                     ParameterID = gender_attr_id,
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsLessThan",
                     Value = "K"
@@ -74,7 +74,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "City",
                     ParameterID = city_attr_id,
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "Boston" }
@@ -83,7 +83,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Gender",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "M", "F" }
@@ -92,7 +92,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number Cars Owned",
                     ParameterID = cars_owned_attr_id,
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsEqualTo",
                     Value = "1"
@@ -106,7 +106,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "City",
                     ParameterID = city_attr_id,
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "Boston", "Los Angeles" }
@@ -120,7 +120,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Average Monthly Spend",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsGreaterThanOrEqualTo",
                     Value =  "100"
@@ -132,7 +132,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number of Children",
                     ParameterID = children_attr_id,
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsLessThan",
                     Value =  "4"
@@ -145,7 +145,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Enjoy Cooking",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Boolean,
                     IsChecked =  true
                 }
@@ -158,7 +158,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Enjoy Camping",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Boolean,
                     IsChecked = false
                 }
@@ -170,7 +170,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Last Purchase Date",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Date,
                     Operator = "IsEqualTo",
                     Value = "2023-01-01T00:00:00"
@@ -184,7 +184,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Birth Date",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Date,
                     Operator = "IsAfter",
                     Value = "1996-12-31T23:59:59"
@@ -198,7 +198,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Marital Status",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "Married" }
@@ -207,7 +207,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number of Children",
                     ParameterID = children_attr_id,
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsGreaterThan",
                     Value = "0"
@@ -221,7 +221,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number Cars Owned",
                     ParameterID = cars_owned_attr_id,
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsGreaterThanOrEqualTo",
                     Value =  "3"
@@ -230,7 +230,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Number Cars Owned",
                     ParameterID = cars_owned_attr_id,
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Integer,
                     Operator = "IsLessThanOrEqualTo",
                     Value =  "5"
@@ -244,7 +244,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Country",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "France" }
@@ -253,7 +253,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Age Range",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.String,
                     Operator = "IsEqualTo",
                     Values = new string[] { "18-23", "24-29", "18-29" }
@@ -267,7 +267,7 @@ public class PromptBuilderBSR : PromptBuilderBase
                 {
                     Name = "Full Date Alternate Key",
                     ParameterID = Guid.NewGuid(),
-                    DecisionItemType = NLPDecisionItemType.DecisionAttribute,
+                    DecisionItemType = NLPDecisionItemType.Rule,
                     DecisionAttributeType = NLPDecisionAttributeType.Date,
                     Operator = "IsAfter",
                     Value =  "2023-08-02T00:00:00"

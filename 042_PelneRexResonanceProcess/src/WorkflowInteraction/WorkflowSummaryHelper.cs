@@ -29,11 +29,11 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             {
                 new SearchField{Name="Workflow activation date", FieldName="Workflow activation date", FieldDataType=FieldDataType.DateTime},
                 new SearchField{Name="Last activity event date", FieldName="Last activity event date",  FieldDataType=FieldDataType.DateTime},
-                new SearchField{Name="Activity Status", FieldName="Activity Status",  FieldDataType=FieldDataType.String, ConstrainedValues=Enum.GetNames(typeof(WorkflowInstanceStatus)).ToList()},
-                new SearchField{Name="Interaction Status", FieldName="Interaction Status",  FieldDataType=FieldDataType.String, ConstrainedValues=new List<string> {"Paused", "WaitingForTrigger", "Playing", "Completed",
+                new SearchField{Name="Activity Status", FieldName="Activity Status",  FieldDataType=FieldDataType.Constrained, ConstrainedValues=Enum.GetNames(typeof(WorkflowInstanceStatus)).ToList()},
+                new SearchField{Name="Interaction Status", FieldName="Interaction Status",  FieldDataType=FieldDataType.Constrained, ConstrainedValues=new List<string> {"Paused", "WaitingForTrigger", "Playing", "Completed",
                     "Stopped", "Pausing", "Stopping", "PauseRequested", "StopRequested", "ResumePlayRequested", "Failed", "PlayRequested", "WaitingNextTrigger", "RollBackRequested", "RollingBack", "RolledBack", "RollBackFailed", "TriggerDeactivated"
                 }},
-                new SearchField{Name="File name", FieldName="File name",  FieldDataType=FieldDataType.String}
+                new SearchField{Name="File name", FieldName="File name",  FieldDataType=FieldDataType.Constrained}
             };
             return fields;
         }

@@ -292,7 +292,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
                 // pending analyse after a past load shows WaitingForAnalysis while IsFirstInstance
                 // stays false.
                 if (latestJob.Status == ClientJobStatus.WaitingExecution ||
-                    latestJob.Status == ClientJobStatus.Executing)
+                    latestJob.Status == ClientJobStatus.Running)
                 {
                     if (latestJob.JobType.Equals("Analyze file"))
                     {

@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             _DefaultOutput = new BlockOutput(Name, this);
             _BlockOutputs.Add(_DefaultOutput);
             Bands = new OrderedCollection<BlockOutputDataProcessing>();
-            _SamplingRule = eSamplingRule.Random;
+            _SamplingRule = eSamplingRule.RandomPickAndDuplicate;
             _OrderByDirection = eOrderBy.Descending;
         }
 

@@ -134,7 +134,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             dedupeFilterInteraction.DecisionItems.Add(new DecisionRuleAssociation()
             {
                 DecisionRule = dedupeFilterDoc,
-                EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
+                EvaluationMode = DecisionRuleEvaluation.EvaluateAsMain
             });
 
             dedupeFilterDoc.DecisionItems.Add(new DecisionAttributeNumeric()

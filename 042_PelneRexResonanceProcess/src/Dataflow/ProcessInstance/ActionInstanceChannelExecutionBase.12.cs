@@ -86,7 +86,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             new DecisionRuleAssociation
                             {
                                 DecisionRule = generalDecision,
-                                EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
+                                EvaluationMode = DecisionRuleEvaluation.PerRow
                             });
 
                         // In a sandbox run there may be no channel execution record, so documents

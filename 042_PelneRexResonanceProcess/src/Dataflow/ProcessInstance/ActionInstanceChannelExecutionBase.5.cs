@@ -144,7 +144,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     Name = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionDate_Name,
                     ParameterID = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionDate,
                     Value = timeStampOfDate,
-                    Operator = DecisionAttributeDateOperator.IsAfter
+                    Operator = DecisionAttributeDateOperator.IsAfterOrEqual
                 });
             }
 

@@ -118,7 +118,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // so all three refer to the same name.
                 DataSamplerTable sampler = new DataSamplerTable(attributes, defn.SnapshotTableName.ToUpper(), false)
                 {
-                    OutputMode = eOutputMode.CreateNew,
+                    OutputMode = eOutputMode.Snapshot,
                 };
 
                 sampler.Filters.Add(GetInputFilter());

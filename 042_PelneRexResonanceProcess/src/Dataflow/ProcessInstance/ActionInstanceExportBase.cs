@@ -520,7 +520,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                                 ac.Value = cdd;
                                             }
                                             break;
-                                        case Resonance.DatabaseObjects.ColumnDataType.Decimal:
+                                        case Resonance.DatabaseObjects.ColumnDataType.Double:
                                             if (double.TryParse(msg, out double cee))
                                             {
                                                 ac.Value = cee;
@@ -559,7 +559,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                     case Resonance.DatabaseObjects.ColumnDataType.Time:
                                         ver.DefaultValue = new DateTime(1900, 1, 1);
                                         break;
-                                    case Resonance.DatabaseObjects.ColumnDataType.Decimal:
+                                    case Resonance.DatabaseObjects.ColumnDataType.Double:
                                     case Resonance.DatabaseObjects.ColumnDataType.BigInteger:
                                     case Resonance.DatabaseObjects.ColumnDataType.Integer:
                                         ver.DefaultValue = 0;

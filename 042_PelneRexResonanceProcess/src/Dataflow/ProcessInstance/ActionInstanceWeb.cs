@@ -131,7 +131,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     dataSampler.Filters.Add(filter);
                     // Deduplication by key is applied only when the current joins could produce
                     // duplicate rows.
-                    dataSampler.DeduplicationRule = eDeduplicationRule.Random;
+                    dataSampler.DeduplicationRule = eDeduplicationRule.FilterKeyDuplicates;
                     if (!dataSampler.AreDuplicateValuesCreated(this.ProcessInstance.QueryGenerator.JoinList))
                         dataSampler.DeduplicationRule = eDeduplicationRule.NoDeduplication;
 

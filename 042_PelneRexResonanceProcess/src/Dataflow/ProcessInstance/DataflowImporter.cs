@@ -293,7 +293,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     dataSamplerSelect.Filters.AddRange(channelFilters);
 
                     //prevents duplication when entries found with the same name exist in multiple outer joined tables     
-                    dataSamplerSelect.DeduplicationRule = eDeduplicationRule.Random;
+                    dataSamplerSelect.DeduplicationRule = eDeduplicationRule.ApplyDedupe;
 
                     samplerAttrs = dataSamplerSelect;
                 }

@@ -68,7 +68,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // implicit-constants variant; each call adds queries only when its filter
                     // yields something to bump.
                     ApplyIterationBump(queries, ReEntryIterationFilter, CriterionOperator.GreaterThanEqualTo);
-                    ApplyIterationBump(queries, ChainIterationFilter, CriterionOperator.GreaterThanEqualTo);
+                    ApplyIterationBump(queries, ChainIterationFilter, CriterionOperator.GreaterOrEqualImplicitConstants);
                     if (queries.Any())
                     {
                         MainDatabase.Execute(queries);
@@ -293,7 +293,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                         transactionalDataSampler = new DataSamplerTable(attributeGroup, dedupeTableName, false)
                         {
-                            OutputMode = eOutputMode.CreateNew
+                            OutputMode = eOutputMode.View
                         };
 
                         // Apply filter criteria needed to generate the dedupe transactional table
@@ -302,8 +302,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // A priority attribute is set only for the two time-ordered dedupe rules;
                         // the null check is on the transactional attributes, not on the priority
                         // field that is read.
-                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DescendingPriorityField ||
-                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.AscendingPriorityField)
+                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DedupeByPriorityField_LatestByTime ||
+                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DedupeByPriorityField_MostRecentByTime)
                         {
                             if (DataflowTemplate.OutputDefinition.TransactionalAttributes != null)
                             {
@@ -315,7 +315,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // deduplication by key fields.
                         if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.NoDeduplication)
                         {
-                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule = eDeduplicationRule.Random;
+                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule = eDeduplicationRule.DedupeByKeyFields;
                         }
 
                         // The dedupe view queries come before the insert queries for this table in

@@ -225,7 +225,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     instanceFilter.AddCriterion(new CriterionAttributeComparison(
                         new AttributeColumn(outputSampleColumn),
                         new AttributeConstant(endSample.SampleName, ColumnDataType.String),
-                        CriterionOperator.EqualTo));
+                        CriterionOperator.EqualsAny));
                     return instanceFilter;
                 }
 
@@ -245,8 +245,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 {
                     foreach (var (filter, gateOperator) in new[]
                     {
-                        (ReEntryIterationFilter, CriterionOperator.EqualTo),
-                        (ChainIterationFilter, CriterionOperator.NotEqualTo),
+                        (ReEntryIterationFilter, CriterionOperator.EqualsAny),
+                        (ChainIterationFilter, CriterionOperator.NotEqualsAny),
                     })
                     {
                         var sourceFilter = BuildScopedReEntrySourceFilter(filter, out var sourceTable, out var sourceKeyColumn);
@@ -366,7 +366,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 instanceFilter.AddCriterion(new CriterionAttributeComparison(
                     instanceIdAttribute,
                     new AttributeConstant("", InstanceID.ToString(), ColumnDataType.Integer),
-                    CriterionOperator.EqualTo));
+                    CriterionOperator.EqualsAny));
 
                 var queryString = this.QueryGenerator.GetQueryString_GetCountGroupBy(
                     new List<IAttribute> { sampleAttribute, iterationAttribute },
@@ -440,7 +440,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 instanceFilter.AddCriterion(new CriterionAttributeComparison(
                     instanceIdAttribute,
                     new AttributeConstant("", InstanceID.ToString(), ColumnDataType.Integer),
-                    CriterionOperator.EqualTo));
+                    CriterionOperator.EqualsAny));
 
                 // A grouped distinct query is used only to list unique (name, id) pairs. Its count
                 // column is ignored.

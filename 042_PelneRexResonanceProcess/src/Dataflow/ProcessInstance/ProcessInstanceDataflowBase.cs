@@ -792,7 +792,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 docDBRule.DecisionItems.Add(new DecisionRuleAssociation
                                 {
                                     DecisionRule = ddSource,
-                                    EvaluationMode = DecisionRuleEvaluation.RuleIsPassed
+                                    EvaluationMode = DecisionRuleEvaluation.WhenBranchTaken
                                 });
                             }
                             else

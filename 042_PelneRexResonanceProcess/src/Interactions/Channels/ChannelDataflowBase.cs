@@ -1890,7 +1890,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             // any other type leaves both the resolution and the document definition unset.
             ExportTemplate exportTemplate = new ExportTemplate()
             {
-                DeduplicationRule = eDeduplicationRule.Random,
+                DeduplicationRule = eDeduplicationRule.RPContactID,
                 Description = PelneRex.Shared.Globalization.Shared.AudienceChannelExport,
                 ExportSettings = new ExportSettings()
                 {
@@ -1899,13 +1899,13 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     ColumnDelimiter = ColumnDelimiter.Tab,
                     DelimiterTextQualifier = TextQualifier.DoubleQuote,
                     HeaderRow = false,
-                    LineDelimiter = LineDelimiter.CRLF,
+                    LineDelimiter = LineDelimiter.CarriageReturnAndLineFeed,
                     SampleFileOptions = new SampleFile()
                     {
                         CreateSampleFile = false
                     }
                 },
-                OutputFormat = OutputFormat.Delimited,
+                OutputFormat = OutputFormat.Standard,
                 OverrideAttributeNaming = true
             };
 

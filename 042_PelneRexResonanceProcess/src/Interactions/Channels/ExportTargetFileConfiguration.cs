@@ -68,7 +68,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             List<TextBuilder.ITextPart> templates = new List<TextBuilder.ITextPart>
             {
                 new TextBuilder.TextPartString { Name = "String", StringValue = "" },
-                new TextBuilder.TextPartDatePart { Name = "Date part", DatePart = TextBuilder.DatePartType.DayOfTheMonth }, 
+                new TextBuilder.TextPartDatePart { Name = "Date part", DatePart = TextBuilder.DatePartType.DateOnly }, 
                 new TextBuilder.TextPartContextValue { Name = "Interaction name", ContextKey = "interaction" }, 
                 new TextBuilder.TextPartContextValue { Name = "Trigger name", ContextKey = "trigger" }, 
                 new TextBuilder.TextPartContextValue { Name = "Activity name", ContextKey = "activity" }, 

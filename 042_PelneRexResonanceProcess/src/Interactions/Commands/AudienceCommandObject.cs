@@ -673,7 +673,7 @@ public class AudienceCommandObject : DataflowCommandBase
                 response.ResponseStatus = SuspendedResponse;
                 if (_commandState.IsTest == true)
                 {
-                    response.ResponseStatus = ExecutionStatus.Failed;
+                    response.ResponseStatus = ExecutionStatus.Failure;
                 }
                 return false;
             }
@@ -1060,11 +1060,11 @@ public class AudienceCommandObject : DataflowCommandBase
                     // instead, so the trigger can fire again.
                     if (_commandState.IsTest == true)
                     {
-                        response.ResponseStatus = ExecutionStatus.Failed;
+                        response.ResponseStatus = ExecutionStatus.Failure;
                     }
                     else if (IsInteractive)
                     {
-                        response.ResponseStatus = ExecutionStatus.Failed;
+                        response.ResponseStatus = ExecutionStatus.Failure;
                     }
                     else
                     {
@@ -1081,7 +1081,7 @@ public class AudienceCommandObject : DataflowCommandBase
                         }
                         else
                         {
-                            response.ResponseStatus = ExecutionStatus.Failed;
+                            response.ResponseStatus = ExecutionStatus.Failure;
                         }
                     }
 
@@ -1403,7 +1403,7 @@ public class AudienceCommandObject : DataflowCommandBase
                     response.ResponseStatus = SuspendedResponse;
                     if (IsInteractive || TriggerType == "Recurring")
                     {
-                        response.ResponseStatus = ExecutionStatus.Failed;
+                        response.ResponseStatus = ExecutionStatus.Failure;
                     }
 
                     return false;
@@ -1427,7 +1427,7 @@ public class AudienceCommandObject : DataflowCommandBase
                     response.ResponseStatus = SuspendedResponse;
                     if (IsInteractive)
                     {
-                        response.ResponseStatus = ExecutionStatus.Failed;
+                        response.ResponseStatus = ExecutionStatus.Failure;
                     }
 
                     return false;

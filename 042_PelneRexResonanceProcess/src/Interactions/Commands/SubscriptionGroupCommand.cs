@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                         CommandState = state,
                         IsAborted = false,
                         IsResetRequired = false,
-                        ResponseStatus = ExecutionStatus.Completed,
+                        ResponseStatus = ExecutionStatus.Complete,
                     };
                 }
 
@@ -225,7 +225,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                     CommandState = state,
                     IsAborted = false,
                     IsResetRequired = false,
-                    ResponseStatus = ExecutionStatus.Completed,
+                    ResponseStatus = ExecutionStatus.Complete,
                 };
             }
             catch (Exception ex)

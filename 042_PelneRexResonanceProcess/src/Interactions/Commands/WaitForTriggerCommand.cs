@@ -134,7 +134,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
         {
             CommandResponse result = new CommandResponse()
             {
-                ResponseStatus = ExecutionStatus.Completed,
+                ResponseStatus = ExecutionStatus.Complete,
                 IsResetRequired = true,
 
             };

@@ -157,7 +157,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
 
                     return new CommandResponse()
                     {
-                        ResponseStatus = ExecutionStatus.Completed,
+                        ResponseStatus = ExecutionStatus.Complete,
 
                     };
                 }
@@ -259,7 +259,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
 
             return new CommandResponse()
             {
-                ResponseStatus = ExecutionStatus.Completed,
+                ResponseStatus = ExecutionStatus.Complete,
 
             };
         }

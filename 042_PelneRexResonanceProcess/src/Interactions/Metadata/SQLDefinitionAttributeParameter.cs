@@ -55,7 +55,7 @@ namespace PelneRex.Resonance.Process.Interactions.Metadata
         {
             get
             {
-                return SQLAttributeType.Parameter;
+                return SQLAttributeType.Basic;
             }
         }
 

@@ -2591,7 +2591,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                             attrModel.OutputField == ModelOutputField.RecommendField)
                         {
                             // Ensure we go and get all live models.
-                            if (attrModel.Model.RecommendationLookupLocation == RecommendLookupSource.DatabaseTable &&
+                            if (attrModel.Model.RecommendationLookupLocation == RecommendLookupSource.Asset &&
                                 attrModel.Model.RecommendationSourceTable != null)
                             {
                                 // modelProjectIDs memoises refreshed models by ID. Each

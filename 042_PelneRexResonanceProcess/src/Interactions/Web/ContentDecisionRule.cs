@@ -120,7 +120,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "Context and Asset Index",
                     Description = "Base result on context and list asset index",
-                    ItemType = FactoryItemType.DynamicContent,
+                    ItemType = FactoryItemType.CachedTextExpression,
                     CustomDetails = detail
                 };
                 results.Add(item);
@@ -131,7 +131,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "Context and Asset Text",
                     Description = "Base result on context and cached list asset text",
-                    ItemType = FactoryItemType.DynamicContent,
+                    ItemType = FactoryItemType.CachedTextExpression,
                     CustomDetails = detail,
                     PreDefinedValues = new List<string>()
                 };
@@ -145,7 +145,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "File and Asset Index",
                     Description = "Base result on specific digital asset and list asset index",
-                    ItemType = FactoryItemType.DynamicContent,
+                    ItemType = FactoryItemType.CachedTextExpression,
                     CustomDetails = detail
                 };
                 results.Add(item);
@@ -159,7 +159,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     {
                         Name = "File and Asset Text",
                         Description = "Base result on specific digital asset and cached list asset text",
-                        ItemType = FactoryItemType.DynamicContent,
+                        ItemType = FactoryItemType.CachedTextExpression,
                         PreDefinedValues = predefine.ToList()
                     };
                     results.Add(item);
@@ -177,7 +177,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         {
             try
             {
-                if (factoryItem.ItemType == FactoryItemType.DynamicContent)
+                if (factoryItem.ItemType == FactoryItemType.CachedTextExpression)
                 {
                     var attrib = new DecisionAttributeContent()
                     {

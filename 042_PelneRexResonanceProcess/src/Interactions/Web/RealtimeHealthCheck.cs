@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     HealthMonitor subSystem = new HealthMonitor(name, description)
                     {
-                        Type = eMonitorType.Realtime,
+                        Type = eMonitorType.Performance,
                         LastRefresh = DateTime.Now
                     };
 
@@ -77,7 +77,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     HealthMonitor subSystem = new HealthMonitor(name, description)
                     {
-                        Type = eMonitorType.Realtime,
+                        Type = eMonitorType.Performance,
                         LastRefresh = DateTime.Now
                     };
 
@@ -136,7 +136,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     {
                         new HealthMonitor("No Service", "Realtime Services are not configured in this environment")
                         {
-                            Type = eMonitorType.Realtime,
+                            Type = eMonitorType.Performance,
                             LastRefresh = DateTime.Now
                         }
                     };
@@ -147,7 +147,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     // caught just below and the name replaced.
                     var mainMonitor = new HealthMonitor(addresses.ServiceAddress?.ToLower(), this.CategoryDescription)
                     {
-                        Type = eMonitorType.Realtime,
+                        Type = eMonitorType.Performance,
                         LastRefresh = DateTime.Now
                     };
 
@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                             var mainVersion = new HealthMonitor("Realtime Version " + rtStatus.Version, "Checks the version of the service")
                             {
-                                Type = eMonitorType.Realtime,
+                                Type = eMonitorType.Performance,
                                 LastRefresh = DateTime.Now
                             };
                             mainMonitor.ChildSystems.Add(mainVersion);
@@ -226,7 +226,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             {
                                 var cachesMonitor = new HealthMonitor("Caches", "Checks the status of each realtime cache")
                                 {
-                                    Type = eMonitorType.Realtime,
+                                    Type = eMonitorType.Performance,
                                     LastRefresh = DateTime.Now
                                 };
                                 mainMonitor.ChildSystems.Add(cachesMonitor);
@@ -244,7 +244,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             {
                                 var queueMonitor = new HealthMonitor("Queues", "Checks the status of each realtime queue")
                                 {
-                                    Type = eMonitorType.Realtime,
+                                    Type = eMonitorType.Performance,
                                     LastRefresh = DateTime.Now
                                 };
                                 mainMonitor.ChildSystems.Add(queueMonitor);
@@ -259,7 +259,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             {
                                 var realtimeMonitor = new HealthMonitor("Agent", "Checks the status of the realtime agent")
                                 {
-                                    Type = eMonitorType.Realtime,
+                                    Type = eMonitorType.Performance,
                                     LastRefresh = DateTime.Now
                                 };
                                 mainMonitor.ChildSystems.Add(realtimeMonitor);
@@ -290,7 +290,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                                 var agentMonitor = new HealthMonitor("Realtime Agent Version " + rtStatus.RealtimeAgent.Version, "Checks the version of the service")
                                 {
-                                    Type = eMonitorType.Realtime,
+                                    Type = eMonitorType.Performance,
                                     LastRefresh = DateTime.Now
                                 };
                                 realtimeMonitor.ChildSystems.Add(agentMonitor);
@@ -327,7 +327,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 {
                                     var agentDBMonitor = new HealthMonitor("Databases", "Client databases")
                                     {
-                                        Type = eMonitorType.Realtime,
+                                        Type = eMonitorType.Performance,
                                         LastRefresh = DateTime.Now
                                     };
                                     realtimeMonitor.ChildSystems.Add(agentDBMonitor);

@@ -434,7 +434,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
             this._availableFields.Clear();
 
             //if the selected model project is not compatible, we can't provide it with any fields
-            if (this._modelProject == null || this._modelProject.ModelType != ModelProjectType.Recommender || this._modelProject.RecommendationLookupLocation == RecommendLookupSource.NoLookup)
+            if (this._modelProject == null || this._modelProject.ModelType != ModelProjectType.Recommender || this._modelProject.RecommendationLookupLocation == RecommendLookupSource.None)
             {
                 return;
             }
@@ -626,7 +626,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     issues.Add("Only recommender model projects are supported with this asset");
                 }
-                else if (this._modelProject.RecommendationLookupLocation == RecommendLookupSource.NoLookup)
+                else if (this._modelProject.RecommendationLookupLocation == RecommendLookupSource.None)
                 {
                     issues.Add("The selected model project has no lookup configured");
                 }

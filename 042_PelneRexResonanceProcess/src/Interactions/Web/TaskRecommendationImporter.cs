@@ -76,7 +76,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         {
                             new RequestAuditUpdate
                             {
-                                Endpoint = RequestAuditHelper.GetAvailableEndpoints(RequestType.QueueListener).First(),
+                                Endpoint = RequestAuditHelper.GetAvailableEndpoints(RequestType.DataFlowTrigger).First(),
                                 RequestCount = 0,
                                 ResultCount = 0,
                                 RequestDate = DateTime.Now
@@ -84,7 +84,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         };
                     }
 
-                    RequestAuditHelper.AuditRequest(connectionStrings, cache.AuditItems, RequestType.QueueListener);
+                    RequestAuditHelper.AuditRequest(connectionStrings, cache.AuditItems, RequestType.DataFlowTrigger);
 
                     taskDetails.SetAttributeValue("lastAudit", DateTime.Now.ToString("s"));
                     task.TaskDetails = ContextHelper.ConvertXMLtoString(taskDetails);

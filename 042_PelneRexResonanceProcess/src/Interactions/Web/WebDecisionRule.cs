@@ -423,7 +423,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     Description = description,
                     ParameterNameOverride = parameterName,
                     ID = new Guid("a5a71132-0176-4e9c-802c-552fd5637841"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.TextValueWithList,
                     Parent = eventsGroup
                 };
 
@@ -567,7 +567,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Shared.NumberOfVisitsToPage,
                 Description = Shared.NumberOfTimesAPageHasBeenVisitedByTheVisitor,
                 ID = new Guid("046f5b1f-1c37-45d9-9e26-f6355544b986"),
-                ItemType = FactoryItemType.Numeric,
+                ItemType = FactoryItemType.NumericSubRange,
                 PreDefinedValues = pageList
             });
 
@@ -755,7 +755,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 decisionAttribute.NumberOfDecimalPlaces = 0;
                                 break;
 
-                            case ColumnDataType.Decimal:
+                            case ColumnDataType.Double:
                                 decisionAttribute.ItemType = FactoryItemType.Numeric;
                                 decisionAttribute.NumberOfDecimalPlaces = 4;
                                 break;

@@ -507,7 +507,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "Published Date",
                     FieldName = "PublishedDate",
-                    FieldDataType = FieldDataType.DateTime,
+                    FieldDataType = FieldDataType.Date,
                     PerformUTCDataConversion = true
                 },
                 new SearchField()
@@ -526,7 +526,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     Name = "Event Date",
                     FieldName = "EventDate",
-                    FieldDataType = FieldDataType.DateTime,
+                    FieldDataType = FieldDataType.Date,
                     PerformUTCDataConversion = true
                 },
                 new SearchField()
@@ -733,7 +733,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                                                            {
                                                                                Name = "Published",
                                                                                FieldName = "PublishedDate",
-                                                                               FieldDataType = FieldDataType.DateTime,
+                                                                               FieldDataType = FieldDataType.Date,
                                                                                PerformUTCDataConversion = true
                                                                            },
                                                                            false,

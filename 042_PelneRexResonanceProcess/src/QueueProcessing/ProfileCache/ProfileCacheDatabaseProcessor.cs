@@ -948,7 +948,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         tableWebScores.AddColumn("SessionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebScores.AddColumn("ScorecardIdentifier", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, isNullable: false));
                         tableWebScores.AddColumn("PublishID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
-                        tableWebScores.AddColumn("Score", ColumnDataType.Decimal, queryGenerator.GetDatabaseType(ColumnDataType.Decimal, 0, isNullable: false));
+                        tableWebScores.AddColumn("Score", ColumnDataType.Double, queryGenerator.GetDatabaseType(ColumnDataType.Double, 0, isNullable: false));
                         tableWebScores.AddColumn("UpdateDate", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, isNullable: false));
                         DatabaseTable tableWebPages = new DatabaseTable
                         {
@@ -1445,7 +1445,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Other,
+                                NORTALIATableType.Eternal,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1456,7 +1456,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Other,
+                                NORTALIATableType.Eternal,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1467,7 +1467,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Other,
+                                NORTALIATableType.Eternal,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1478,7 +1478,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Other,
+                                NORTALIATableType.Eternal,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1489,7 +1489,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Other,
+                                NORTALIATableType.Eternal,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1500,7 +1500,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Other,
+                                NORTALIATableType.Eternal,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1511,7 +1511,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Other,
+                                NORTALIATableType.Eternal,
                                 new List<String> { "VisitorID" }));
                             queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                 _reader.ConnectionStrings,
@@ -1522,7 +1522,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 null,
                                 new List<DatabaseIndex>(),
                                 new List<String>(),
-                                NORTALIATableType.Other,
+                                NORTALIATableType.Eternal,
                                 new List<String> { "VisitorID" }));
 
                             if (_reader.DatabaseObjects.QueryGenerator.MaintainImportTables)
@@ -1536,7 +1536,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Other,
+                                    NORTALIATableType.Eternal,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1547,7 +1547,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Other,
+                                    NORTALIATableType.Eternal,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1558,7 +1558,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Other,
+                                    NORTALIATableType.Eternal,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1569,7 +1569,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Other,
+                                    NORTALIATableType.Eternal,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1580,7 +1580,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Other,
+                                    NORTALIATableType.Eternal,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1591,7 +1591,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Other,
+                                    NORTALIATableType.Eternal,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1602,7 +1602,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Other,
+                                    NORTALIATableType.Eternal,
                                     new List<String> { "VisitorID" }));
                                 queries.AddRange(CampaignOutputHelper.GetTableConstructionQueries(
                                     _reader.ConnectionStrings,
@@ -1613,7 +1613,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     null,
                                     new List<DatabaseIndex>{ new DatabaseIndex("ImportDate") },
                                     new List<String>(),
-                                    NORTALIATableType.Other,
+                                    NORTALIATableType.Eternal,
                                     new List<String> { "VisitorID" }));
 
                                 // Drops are queued rather than run now. They must wait for

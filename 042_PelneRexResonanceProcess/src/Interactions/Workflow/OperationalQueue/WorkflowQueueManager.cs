@@ -1288,7 +1288,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                 {
                     foreach (var queueMsg in batch.Messages)
                     {
-                        if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.String || queueMsg.MessageBodyXML == null)
+                        if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.Unknown || queueMsg.MessageBodyXML == null)
                         {
                             LoggerHelper.Log("Error parsing queue message. " + queueMsg.ParseError, TraceEventType.Information, "Business Error");
                             _listenerMessagesErrorCounter.Register(1);
@@ -1429,7 +1429,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                 while (!queueMsg.IsQueueEmpty && triggerDetails == null && queueMsg.QueueException == null)
                 {
                     // Parsing not ok
-                    if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.String || queueMsg.MessageBodyXML == null)
+                    if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.Unknown || queueMsg.MessageBodyXML == null)
                     {
                         LoggerHelper.Log("Error parsing queue message. " + queueMsg.ParseError, TraceEventType.Information, "Business Error");
                         await messageCompletor.RemoveMessageAsync(queueMsg, QLCompletionReason.Error).ConfigureAwait(false);

@@ -55,7 +55,7 @@ namespace PelneRex.Resonance.Interactions
                                 break;
                             //Money, Decimal
                             case DatabaseObjects.ColumnDataType.Decimal:
-                            case DatabaseObjects.ColumnDataType.Money:
+                            case DatabaseObjects.ColumnDataType.Float:
                                 searchField.FieldDataType = FieldDataType.Decimal;
                                 break;
                             //Date, DateTime
