@@ -400,7 +400,7 @@ namespace PelneRex.Resonance.Tasks
                 return;
             }
 
-            var queueInstance = connector.GetInstance(serviceName, QueueFunction.Read, 1);
+            var queueInstance = connector.GetInstance(serviceName, QueueFunction.WebRead_Cache, 1);
 
             if (this.IsDataContextRequired)
             {
