@@ -510,7 +510,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                 result.ResultContent = fullText.ToString();
                 // An IsText value of "1" marks the content as text. Anything else is
                 // treated as HTML.
-                result.ContentFormat = elemDynamicContent.Attribute("IsText")?.Value == "1" ? DecisionContentFormat.TEXT : DecisionContentFormat.HTML;
+                result.ContentFormat = elemDynamicContent.Attribute("IsText")?.Value == "1" ? DecisionContentFormat.XHTMLBody : DecisionContentFormat.HTML;
                 result.IsCachedContent = true;
                 int txID;
                 // A publish ID that is not numeric is recorded as 0.
