@@ -89,7 +89,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                             importFolder,
                             null,
                             ModifiedFileExistsBehavior.OverwriteDestinationCopy,
-                            PreviousVersionFileExistsBehavior.OverwriteDestinationCopy,
+                            PreviousVersionFileExistsBehavior.NewVersionMustBeNewer,
                             null,
                             true,
                             false
@@ -104,7 +104,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                             importFolder,
                             null,
                             ModifiedFileExistsBehavior.UseDestinationCopy,
-                            PreviousVersionFileExistsBehavior.CancelCopy,
+                            PreviousVersionFileExistsBehavior.IgnorePreviousVersion,
                             null,
                             true,
                             false
@@ -120,7 +120,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         importFolder,
                         null,
                         ModifiedFileExistsBehavior.UseDestinationCopy,
-                        PreviousVersionFileExistsBehavior.CancelCopy,
+                        PreviousVersionFileExistsBehavior.IgnorePreviousVersion,
                         null,
                         true,
                         false
