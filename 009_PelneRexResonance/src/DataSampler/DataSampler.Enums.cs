@@ -33,6 +33,29 @@ namespace PelneRex.Resonance.DataSampler
         RPContactID
     }
 
+    /// <summary>
+    /// How the query generator keeps one row per key under each rule: by the key alone (the row of
+    /// the highest unique ID, or of the lowest under FirstWins), or by the lowest or highest value
+    /// of the priority field.
+    /// </summary>
+    public static class DeduplicationRuleExtensions
+    {
+        /// <summary>Rules that keep one row per key without a priority field (Random is the generator's own).</summary>
+        public static bool IsKeyOnlyRule(this eDeduplicationRule rule) =>
+            rule is eDeduplicationRule.Random or eDeduplicationRule.FirstWins or eDeduplicationRule.DedupeByKeyFields
+                or eDeduplicationRule.RPContactID or eDeduplicationRule.FilterKeyDuplicates or eDeduplicationRule.ApplyDedupe;
+
+        /// <summary>Rules that keep the row of the highest priority value (the latest, the last influence, the higher volume).</summary>
+        public static bool KeepsHighestPriority(this eDeduplicationRule rule) =>
+            rule is eDeduplicationRule.DescendingPriorityField or eDeduplicationRule.HigherVolumeFirst or eDeduplicationRule.InfluenceLast
+                or eDeduplicationRule.PriorityFieldOrderByLastActivity or eDeduplicationRule.DedupeByPriorityField_LatestByTime
+                or eDeduplicationRule.DedupeByPriorityField_MostRecentByTime;
+
+        /// <summary>Rules that keep one row per key by a priority field.</summary>
+        public static bool IsPriorityFieldRule(this eDeduplicationRule rule) =>
+            rule.KeepsHighestPriority() || rule is eDeduplicationRule.AscendingPriorityField or eDeduplicationRule.LowerVolumeFirst or eDeduplicationRule.InfluenceFirst;
+    }
+
     public enum eOrderBy
     {
         NoOrderBy,

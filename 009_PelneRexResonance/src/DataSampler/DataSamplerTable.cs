@@ -66,6 +66,13 @@ namespace PelneRex.Resonance.DataSampler
         [SerializorProperty("om")]
         public eOutputMode OutputMode { get; set; } = eOutputMode.CreateNew;
 
+        /// <summary>
+        /// Whether the rows go to a table of their own: CreateNew, and the View (a data flow's
+        /// transactional dedupe, which the insert then joins by name) and Snapshot outputs, which
+        /// are written the same way.
+        /// </summary>
+        public bool CreatesNewTable => OutputMode is eOutputMode.CreateNew or eOutputMode.View or eOutputMode.Snapshot;
+
         /// <summary>Whether the output gets an identity column (IdentityFieldName) numbering its rows.</summary>
         [SerializorProperty("uid")]
         public bool AddUniqueID { get; set; }

@@ -160,9 +160,12 @@ namespace PelneRex.Resonance.Decisions
             switch (factoryItem.ItemType)
             {
                 case FactoryItemType.String:
+                case FactoryItemType.DecisionAttributeOfferInformation:
+                case FactoryItemType.TextValueWithList:
                     attribute = new DecisionAttributeString { PredefinedValues = factoryItem.PreDefinedValues };
                     break;
                 case FactoryItemType.Numeric:
+                case FactoryItemType.NumericSubRange:
                     attribute = new DecisionAttributeNumeric
                     {
                         NumberOfDecimalPlaces = factoryItem.NumberOfDecimalPlaces,

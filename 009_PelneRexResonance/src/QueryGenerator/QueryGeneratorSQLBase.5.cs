@@ -304,6 +304,19 @@ namespace PelneRex.Resonance.QueryGenerator
 			{
 				CriterionAttributeComparison criterion = (CriterionAttributeComparison)critAssoc.Criterion;
 
+				// The first commit's own operators: DontCare sets no condition; the gate and
+				// date-part operators are written as their plain comparison.
+				if (criterion.Operator == CriterionOperator.DontCare)
+				{
+					return "1 = 1";
+				}
+				if (criterion.Operator.AsPlainComparison() != criterion.Operator)
+				{
+					var plainAssociation = critAssoc.Copy();
+					plainAssociation.Criterion = new CriterionAttributeComparison(criterion.Attribute, criterion.ComparisonAttribute, criterion.Operator.AsPlainComparison());
+					return TranslateCriterion_AttributeComparison(plainAssociation, criterionAlias, isUnderNot, aJoins);
+				}
+
 				// A comparison against a NULL constant cannot be written with an operator, because
 				// "= NULL" is never true. It becomes a NULL selection, with the flag true for
 				// every operator except NotEqualTo.

@@ -81,7 +81,7 @@ namespace PelneRex.Resonance.QueryGenerator {
                     }
                     saveTable = GetDatabaseObjectIndentifier(saveTable);
 
-                    if (df.OutputMode == eOutputMode.CreateNew) {
+                    if (df.OutputMode == eOutputMode.CreateNew || df.CreatesNewTable) {
                         // From here on, tempTable names the output table itself. Nothing drops it
                         // in the tidy-up step, because tempTableIsDropRequired is cleared.
                         tempTable = saveTable;
@@ -374,7 +374,7 @@ namespace PelneRex.Resonance.QueryGenerator {
                     } else if (sampler is DataSamplerTable) {
                         DataSamplerTable df = (DataSamplerTable)sampler;
 
-                        if (df.OutputMode == eOutputMode.CreateNew) {
+                        if (df.OutputMode == eOutputMode.CreateNew || df.CreatesNewTable) {
                             StringBuilder columnNames = GetDataSampleQueries_ColumnDisplayNames(sampler, fieldNames);
                             string selectColumnNames = columnNames.ToString();
                             if (df.InsertIntoIdentity == false && !IsIdentityFieldSupported && !string.IsNullOrEmpty(df.IdentityFieldName)) {

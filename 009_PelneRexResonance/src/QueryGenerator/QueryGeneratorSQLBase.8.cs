@@ -45,11 +45,11 @@ namespace PelneRex.Resonance.QueryGenerator
                 List<string> tablesToDrop = new List<string>();
                 // Under the Random rule, the survivor for each key is the row with the highest
                 // unique ID.
-                if (sampler.DeduplicationRule == eDeduplicationRule.Random)
+                if (sampler.DeduplicationRule == eDeduplicationRule.Random || sampler.DeduplicationRule.IsKeyOnlyRule())
                 {
 
                     GetQueryStrings_CreateTableAs(queries,
-                    String.Format(@"{0}, {1}", GetDatabaseObjectIndentifier(dedupeKey), RenameSelectReturnValue(String.Format("MAX({0})", GetDatabaseObjectIndentifier(sampler.UniqueIDName)), sampler.UniqueIDName)),
+                    String.Format(@"{0}, {1}", GetDatabaseObjectIndentifier(dedupeKey), RenameSelectReturnValue(String.Format(sampler.DeduplicationRule == eDeduplicationRule.FirstWins ? "MIN({0})" : "MAX({0})", GetDatabaseObjectIndentifier(sampler.UniqueIDName)), sampler.UniqueIDName)),
                         String.Format(@"{2}.{0} GROUP BY {1}", tableName, GetDatabaseObjectIndentifier(dedupeKey), GetDatabaseObjectIndentifier(schema)),
                         schema,
                         GetDataSampleQueries_GenerateTempTableName("pks"),
@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.QueryGenerator
                         new DatabaseIndex(sampler.UniqueIDName), out dedupeTableName);
                     tablesToDrop.Add(dedupeTableName);
                 }
-                else if ((sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
+                else if ((sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField || sampler.DeduplicationRule.IsPriorityFieldRule())
                     && sampler.DeduplicationPriorityAttribute != null)
                 {
                     var priorityField = sampler.DeduplicationPriorityAttribute.DatabaseColumnName;
@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.QueryGenerator
 
                     string priorityAggregate = "";
                     // Descending keeps the highest priority value and ascending keeps the lowest.
-                    if (sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
+                    if (sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField || sampler.DeduplicationRule.KeepsHighestPriority())
                     {
                         priorityAggregate = "MAX";
                     }
@@ -181,9 +181,9 @@ namespace PelneRex.Resonance.QueryGenerator
 
                 string dedupeTableName = "";
                 tableToDrop = new List<string>();
-                if (sampler.DeduplicationRule == eDeduplicationRule.Random)
+                if (sampler.DeduplicationRule == eDeduplicationRule.Random || sampler.DeduplicationRule.IsKeyOnlyRule())
                 {
-                    GetQueryStrings_CreateTableAs(queries, String.Format(@"{2}.{0}, {1}", GetDatabaseObjectIndentifier(dedupeKey), RenameSelectReturnValue(String.Format("MAX({1}.{0})", GetDatabaseObjectIndentifier(sampler.UniqueIDName), tableAlias), sampler.UniqueIDName), tableAlias),
+                    GetQueryStrings_CreateTableAs(queries, String.Format(@"{2}.{0}, {1}", GetDatabaseObjectIndentifier(dedupeKey), RenameSelectReturnValue(String.Format(sampler.DeduplicationRule == eDeduplicationRule.FirstWins ? "MIN({1}.{0})" : "MAX({1}.{0})", GetDatabaseObjectIndentifier(sampler.UniqueIDName), tableAlias), sampler.UniqueIDName), tableAlias),
                         String.Format(@"{0} GROUP BY {1}.{2}", fromClause, tableAlias, GetDatabaseObjectIndentifier(dedupeKey)), schema,
                         GetDataSampleQueries_GenerateTempTableName("pks"),
                         new List<DatabaseColumn>() { dedupeColumn, sampler.GetUniqueIDColumn(this) },
@@ -192,13 +192,13 @@ namespace PelneRex.Resonance.QueryGenerator
 
                     tableToDrop.Add(dedupeTableName);
                 }
-                else if (sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
+                else if (sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField || (sampler.DeduplicationRule.IsPriorityFieldRule() && sampler.DeduplicationPriorityAttribute != null))
                 {
                     var priorityField = sampler.DeduplicationPriorityAttribute.DatabaseColumnName;
                     var priorityColumn = sampler.DeduplicationPriorityAttribute.GetAsNewColumn(this, "Temp", priorityField);
 
                     string priorityAggregate = "";
-                    if (sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
+                    if (sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField || sampler.DeduplicationRule.KeepsHighestPriority())
                     {
                         priorityAggregate = "MAX";
                     }

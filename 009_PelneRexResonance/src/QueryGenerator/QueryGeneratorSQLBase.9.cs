@@ -48,7 +48,7 @@ namespace PelneRex.Resonance.QueryGenerator
                     return true;
                 }
             }
-            else if (sampler is DataSamplerTable && (sampler as DataSamplerTable).OutputMode == eOutputMode.CreateNew)
+            else if (sampler is DataSamplerTable && ((sampler as DataSamplerTable).OutputMode == eOutputMode.CreateNew || (sampler as DataSamplerTable).CreatesNewTable))
             {
                 return true;
             }

@@ -55,13 +55,33 @@ namespace PelneRex.Resonance.SelectionRules
         /// Performs a date/time match against the audience
         /// </summary>
         UsePreset,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        /// <summary>The chained-iteration gate of a data flow: greater than or equal, the right side a column.</summary>
         GreaterOrEqualImplicitConstants,
+        /// <summary>A date within the last N intervals: the count of date parts between it and now is at most N.</summary>
         DatePartComparison,
+        /// <summary>Matches any equal value (the re-entry gate): written as "=".</summary>
         EqualsAny,
+        /// <summary>Matches no equal value: written as "&lt;&gt;".</summary>
         NotEqualsAny,
+        /// <summary>A text match (the file attribute filter: the value contains the other).</summary>
         Like,
+        /// <summary>No condition: every row matches.</summary>
         DontCare
+    }
+
+    /// <summary>
+    /// The plain comparison that the query generator writes for the first commit's own operators.
+    /// </summary>
+    public static class CriterionOperatorExtensions
+    {
+        public static CriterionOperator AsPlainComparison(this CriterionOperator criterionOperator) => criterionOperator switch
+        {
+            CriterionOperator.GreaterOrEqualImplicitConstants => CriterionOperator.GreaterThanEqualTo,
+            CriterionOperator.DatePartComparison => CriterionOperator.LessThanEqualTo,
+            CriterionOperator.EqualsAny => CriterionOperator.EqualTo,
+            CriterionOperator.NotEqualsAny => CriterionOperator.NotEqualTo,
+            _ => criterionOperator
+        };
     }
 
     /// <summary>
