@@ -20,6 +20,10 @@ namespace PelneRex.Resonance.Web.Shared
          {
             EvaluationMode = elemDecision.Attribute("op").Value;
          }
+         // The first commit's modes that evaluate the rule as it stands (a referenced rule, the
+         // main rule, per row, when its branch is taken) pass with it.
+         if (EvaluationMode is "ReferenceRule" or "EvaluateAsMain" or "PerRow" or "WhenBranchTaken")
+            EvaluationMode = "RuleIsPassed";
 
          if ( elemDecision.Elements().Any() )
          {
