@@ -77,6 +77,7 @@ namespace PelneRex.Resonance.Process.Helpers
                     }
 
                     break;
+                case CriterionOperator.Contains:
                 case CriterionOperator.Like:
                     // Tests whether the filter value contains the paragraph value, not the
                     // reverse: filter "Spring Sale" matches paragraph "sale".
