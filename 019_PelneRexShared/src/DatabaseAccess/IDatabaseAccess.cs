@@ -97,6 +97,24 @@ public interface IDatabaseAccess : ICloneable, IDatabaseAccessTrace
 
     void Execute(List<string> queries, bool useTransaction);
 
+    /// <summary>
+    /// Execute, with failed queries retried for this call when allowRetry is set (inserts that run
+    /// at the same time into one identity column may fail once and pass on a retry).
+    /// </summary>
+    void Execute(List<string> queries, bool useTransaction = false, bool allowRetry = false)
+    {
+        bool wasRetryEnabled = IsRetryEnabled;
+        IsRetryEnabled = wasRetryEnabled || allowRetry;
+        try
+        {
+            Execute(queries, useTransaction);
+        }
+        finally
+        {
+            IsRetryEnabled = wasRetryEnabled;
+        }
+    }
+
     List<string> Execute_ContinueOnFailure(List<string> queries);
 
     void CloseDataReader(IDataReader dataReader, IDbConnection connection);

@@ -16,6 +16,8 @@ public enum ApprovalState
     NotApproved_PreviousVersionCreative,
     NotApproved_PreviousVersionPending,
     NotApproved_PreviousVersionRejected,
+    /// <summary>An approved file whose approval for use has run out.</summary>
+    ApprovedForUseExpired,
 
     /// <summary>
     /// A file that was never sent for approval: it holds NotApproved (or no state at all).
