@@ -33,6 +33,17 @@ namespace PelneRex.Resonance.DatabaseObjects
             return common;
         }
 
+        /// <summary>
+        /// A copy to change freely: a new collection of the same database holding a copy of each
+        /// table (the catalog's own collection stays as it is).
+        /// </summary>
+        public DatabaseTableCollection CopySerializorObject()
+        {
+            var copy = new DatabaseTableCollection() { DatabaseID = this.DatabaseID, LastUpdated = this.LastUpdated };
+            copy.AddRange(this.Select(t => t == null ? null : (DatabaseTable)t.CopySerializorObject()));
+            return copy;
+        }
+
         /// <summary>The table of that name (compared without case), or null.</summary>
         public DatabaseTable? ItemByTableName(string tableName)
         {
