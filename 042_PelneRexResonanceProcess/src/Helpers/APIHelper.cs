@@ -613,12 +613,12 @@ public static class APIHelper
 
         var approvalState = FileStorageItem.GetApprovalState(objFile.ApprovalState);
 
-        // Editing an approved file cancels its approval request, but only when
+        // Editing an approved or expired-approved file cancels its approval request, but only when
         // approval is enabled for that file type. The cancelled state is saved to the old row
         // before the copy is made.
         if (!isClusterFile)
         {
-            if (approvalState == ApprovalState.Approved)
+            if (approvalState == ApprovalState.Approved || approvalState == ApprovalState.ApprovedForUseExpired)
             {
                 try
                 {

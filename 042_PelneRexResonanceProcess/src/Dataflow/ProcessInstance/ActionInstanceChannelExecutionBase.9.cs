@@ -480,7 +480,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             // Otherwise they are not executed on this early-return path.
                             if (queryStrings.Any() && this.ProcessInstance.QueryGenerator.IsConcurrentInsertToIdentitySupported)
                             {
-                                this.ProcessInstance.MainDatabase.Execute(queryStrings);
+                                this.ProcessInstance.MainDatabase.Execute(queryStrings, allowRetry: true);
                             }
                             return true;
                         }
@@ -652,7 +652,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         {
                             if (this.ProcessInstance.QueryGenerator.IsConcurrentInsertToIdentitySupported)
                             {
-                                this.ProcessInstance.MainDatabase.Execute(queryStrings);
+                                this.ProcessInstance.MainDatabase.Execute(queryStrings, allowRetry: true);
                             }
                             else
                             {
@@ -685,7 +685,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                             "Business Error");
                                         LoggerHelper.HandleException(ex, "Business Error");
                                     }
-                                    this.ProcessInstance.MainDatabase.Execute(queryStrings);
+                                    this.ProcessInstance.MainDatabase.Execute(queryStrings, allowRetry: true);
                                 }
                                 catch (Exception ex)
                                 {

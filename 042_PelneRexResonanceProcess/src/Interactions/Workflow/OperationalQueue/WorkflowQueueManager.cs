@@ -2394,7 +2394,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                                         // Load the catalog
                                         foreach (DatabaseObjects.Database database in databasesCollection)
                                         {
-                                            DatabaseTableCollection dbTables = connection.GetTableCollection(database);
+                                            DatabaseTableCollection dbTables = (DatabaseTableCollection)connection.GetTableCollection(database).CopySerializorObject();
                                             foreach (var t in dbTables)
                                             {
                                                 t.SourceDatabase = database;
@@ -2489,7 +2489,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                         {
                             foreach (DatabaseObjects.Database database in databasesCollection)
                             {
-                                DatabaseTableCollection dbTables = connection.GetTableCollection(database);
+                                DatabaseTableCollection dbTables = (DatabaseTableCollection)connection.GetTableCollection(database).CopySerializorObject();
 
                                 /*
                                  * Set the source database here to avoid serializing it with the db col
