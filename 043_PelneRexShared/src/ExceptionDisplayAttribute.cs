@@ -17,21 +17,38 @@ public class ExceptionDisplayAttribute : Attribute, IPelneRexException, IResourc
     /// </summary>
     public ExceptionDisplayAttribute(
         string exceptionCode,
-        string resourceKeyHash,
+        string exceptionCodeEnd,
         string resourceGroupName,
         string resourceFileName,
         string resourceKey,
-        string exceptionTypeName)
+        string exceptionClassName)
     {
         // Values are stored as given with no null or empty check, so the three non-nullable
         // properties hold whatever callers pass.
         ExceptionCode = exceptionCode;
-        ResourceKeyHash = resourceKeyHash;
+        ResourceKeyHash = exceptionCodeEnd;
         ResourceGroupName = resourceGroupName;
         ResourceFileName = resourceFileName;
         ResourceKey = resourceKey;
-        ExceptionTypeName = exceptionTypeName;
+        ExceptionTypeName = exceptionClassName;
     }
+
+    /// <summary>
+    /// For the property form, [ExceptionDisplay(ErrorCode = ..., Suffix = ..., ...)].
+    /// </summary>
+    public ExceptionDisplayAttribute()
+    {
+        ExceptionCode = string.Empty;
+        ResourceKeyHash = string.Empty;
+        ResourceFileName = string.Empty;
+    }
+
+    /// <summary>The exception code (ExceptionCode) under the property form's name.</summary>
+    public string ErrorCode { get => ExceptionCode; set => ExceptionCode = value; }
+    /// <summary>The code's last part (ResourceKeyHash) under the property form's name.</summary>
+    public string Suffix { get => ResourceKeyHash; set => ResourceKeyHash = value; }
+    /// <summary>The exception type's name (ExceptionTypeName) under the property form's name.</summary>
+    public string? ResourceClassName { get => ExceptionTypeName; set => ExceptionTypeName = value; }
 
     /// <summary>
     /// The exception code to assign to the error.

@@ -53,7 +53,7 @@ namespace PelneRex.Shared.Exceptions
         /// body. It declares resourceKey "WithMessage", while the constructor sets ResourceKey to
         /// "DynamicMessage". The thrown exception therefore carries "DynamicMessage".
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-0000000", "0000000", "Shared", "ConfigurationShared", "WithMessage", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-0000000", exceptionCodeEnd: "0000000", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "WithMessage", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException WithMessage(string message) => new ConfigurationSharedException(message: message).AddMetadata();
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace PelneRex.Shared.Exceptions
         /// "Shared-ConfigurationShared-B63E9672", exceptionCodeEnd is "B63E9672". If one copy is
         /// changed alone, the displayed metadata and the thrown code disagree.
         /// </summary>
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-B63E9672", "B63E9672", "Shared", "ConfigurationShared", "AnErrorOccurredWhileCreatingCreatingShareForFolderWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-B63E9672", exceptionCodeEnd: "B63E9672", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "AnErrorOccurredWhileCreatingCreatingShareForFolderWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException AnErrorOccurredWhileCreatingCreatingShareForFolderWithFormat(Exception exception, object arg0, object arg1)
         {
             // The message is formatted from the resource property, which follows the culture set
@@ -105,7 +105,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-6B7E7B16", "6B7E7B16", "Shared", "ConfigurationShared", "ApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-6B7E7B16", exceptionCodeEnd: "6B7E7B16", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "ApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException ApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig()
         {
             // Factories without arguments pass the resource string straight through with no
@@ -125,7 +125,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-645983FA", "645983FA", "Shared", "ConfigurationShared", "AssemblyForThePluginCouldNotBeLoadedWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-645983FA", exceptionCodeEnd: "645983FA", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "AssemblyForThePluginCouldNotBeLoadedWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException AssemblyForThePluginCouldNotBeLoadedWithFormat(object arg0)
         {
             // string.Format needs the resource text to hold no placeholder above {0}. A {1} in
@@ -145,7 +145,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-58A90EC1", "58A90EC1", "Shared", "ConfigurationShared", "ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-58A90EC1", exceptionCodeEnd: "58A90EC1", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig()
         {
             var ex = new ConfigurationSharedException(PelneRexExceptions.ConfigurationShared.ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig);
@@ -160,7 +160,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-5AEEFDB8", "5AEEFDB8", "Shared", "ConfigurationShared", "ConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-5AEEFDB8", exceptionCodeEnd: "5AEEFDB8", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "ConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException ConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided(object arg0, object arg1)
         {
             // The resource name holds "0" and "1", which marks the placeholders {0} and {1}. arg0
@@ -179,7 +179,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-3989A85D", "3989A85D", "Shared", "ConfigurationShared", "CouldNotConnectToTheServiceControlManager", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-3989A85D", exceptionCodeEnd: "3989A85D", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "CouldNotConnectToTheServiceControlManager", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException CouldNotConnectToTheServiceControlManager()
         {
             // This case has no arguments and no inner exception. The cause of the failure is not
@@ -196,7 +196,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-42229E9A", "42229E9A", "Shared", "ConfigurationShared", "CouldNotDeleteServiceErrorCodeWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-42229E9A", exceptionCodeEnd: "42229E9A", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "CouldNotDeleteServiceErrorCodeWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException CouldNotDeleteServiceErrorCodeWithFormat(object arg0, object arg1)
         {
             // Two arguments fill the text. The "ErrorCode" in the name suggests one of them is a
@@ -214,7 +214,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-93C01876", "93C01876", "Shared", "ConfigurationShared", "CouldNotFindTheDomainAccountWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-93C01876", exceptionCodeEnd: "93C01876", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "CouldNotFindTheDomainAccountWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException CouldNotFindTheDomainAccountWithFormat(object arg0, object arg1)
         {
             // Both values are formatted with the current culture's rules in the localized text.
@@ -232,7 +232,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-73DBA897", "73DBA897", "Shared", "ConfigurationShared", "CouldNotOpenTheServiceToStartItWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-73DBA897", exceptionCodeEnd: "73DBA897", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "CouldNotOpenTheServiceToStartItWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException CouldNotOpenTheServiceToStartItWithFormat(object arg0)
         {
             // This factory and the stop variant below take the same single argument but have
@@ -250,7 +250,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-972F2F4F", "972F2F4F", "Shared", "ConfigurationShared", "CouldNotOpenTheServiceToStopItWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-972F2F4F", exceptionCodeEnd: "972F2F4F", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "CouldNotOpenTheServiceToStopItWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException CouldNotOpenTheServiceToStopItWithFormat(object arg0)
         {
             // This is the stop counterpart of the start factory above. It has its own code ending
@@ -267,7 +267,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-F359B555", "F359B555", "Shared", "ConfigurationShared", "DirectorySpecifiedDoesNotExistWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-F359B555", exceptionCodeEnd: "F359B555", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "DirectorySpecifiedDoesNotExistWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException DirectorySpecifiedDoesNotExistWithFormat(object arg0)
         {
             // One argument is placed into the text. The factory itself performs no existence
@@ -284,7 +284,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-30CDDA3E", "30CDDA3E", "Shared", "ConfigurationShared", "DuplicateTokenFailedWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-30CDDA3E", exceptionCodeEnd: "30CDDA3E", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "DuplicateTokenFailedWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException DuplicateTokenFailedWithFormat(object arg0, object arg1)
         {
             // The two arguments are formatted into the text. No inner exception is kept, so the
@@ -301,7 +301,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-B7776D72", "B7776D72", "Shared", "ConfigurationShared", "ErrorExtractingSecurityDescriptorOfTheSharedPathErrorCodeWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-B7776D72", exceptionCodeEnd: "B7776D72", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "ErrorExtractingSecurityDescriptorOfTheSharedPathErrorCodeWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException ErrorExtractingSecurityDescriptorOfTheSharedPathErrorCodeWithFormat(object arg0, object arg1)
         {
             // This is the two-argument form of the security descriptor error. The one-argument
@@ -319,7 +319,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-861F5D65", "861F5D65", "Shared", "ConfigurationShared", "ErrorExtractingSecurityDescriptorOfTheSharedPathWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-861F5D65", exceptionCodeEnd: "861F5D65", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "ErrorExtractingSecurityDescriptorOfTheSharedPathWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException ErrorExtractingSecurityDescriptorOfTheSharedPathWithFormat(object arg0)
         {
             // This is the one-argument form. It uses the code ending in "861F5D65", not the code
@@ -336,7 +336,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-CC0C32A2", "CC0C32A2", "Shared", "ConfigurationShared", "ErrorLoadingFile", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-CC0C32A2", exceptionCodeEnd: "CC0C32A2", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "ErrorLoadingFile", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException ErrorLoadingFile(Exception exception)
         {
             // No arguments are placed into the text. The failing file is known only through the
@@ -353,7 +353,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-F961864C", "F961864C", "Shared", "ConfigurationShared", "FailedCallToChangeServiceConfig2SERVICE_CONFIG_DESCRIPTIONErrorCodeWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-F961864C", exceptionCodeEnd: "F961864C", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedCallToChangeServiceConfig2SERVICE_CONFIG_DESCRIPTIONErrorCodeWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedCallToChangeServiceConfig2SERVICE_CONFIG_DESCRIPTIONErrorCodeWithFormat(object arg0)
         {
             // The single argument goes into the text. No inner exception is taken.
@@ -369,7 +369,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-8BC9D1CC", "8BC9D1CC", "Shared", "ConfigurationShared", "FailedToApplyTheReadWriteDeletePermissionsToTheFolderWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-8BC9D1CC", exceptionCodeEnd: "8BC9D1CC", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToApplyTheReadWriteDeletePermissionsToTheFolderWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToApplyTheReadWriteDeletePermissionsToTheFolderWithFormat(Exception exception, object arg0)
         {
             // The inner exception comes first in the parameter list, before the format argument.
@@ -386,7 +386,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-5F1A6F60", "5F1A6F60", "Shared", "ConfigurationShared", "FailedToCreateShareForFolderReturnCodeWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-5F1A6F60", exceptionCodeEnd: "5F1A6F60", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToCreateShareForFolderReturnCodeWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToCreateShareForFolderReturnCodeWithFormat(object arg0, object arg1, object arg2)
         {
             // This is one of the three-argument factories. The resource text must accept {0} to
@@ -403,7 +403,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-2A0A6C15", "2A0A6C15", "Shared", "ConfigurationShared", "FailedToGetAConnectionToTheLocalNodeManagerAgentService", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-2A0A6C15", exceptionCodeEnd: "2A0A6C15", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToGetAConnectionToTheLocalNodeManagerAgentService", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToGetAConnectionToTheLocalNodeManagerAgentService(Exception exception)
         {
             // The caught exception is kept as InnerException. The message itself is fixed text.
@@ -419,7 +419,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-CE82ACDC", "CE82ACDC", "Shared", "ConfigurationShared", "FailedToGetAConnectionToTheNodeManagerAgentServiceOnWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-CE82ACDC", exceptionCodeEnd: "CE82ACDC", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToGetAConnectionToTheNodeManagerAgentServiceOnWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToGetAConnectionToTheNodeManagerAgentServiceOnWithFormat(Exception exception, object arg0, object arg1)
         {
             // This is the remote form of the local connection failure above. It takes the inner
@@ -436,7 +436,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-BDBBAB73", "BDBBAB73", "Shared", "ConfigurationShared", "FailedToGetTheClientConfigurationParametersAsXML", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-BDBBAB73", exceptionCodeEnd: "BDBBAB73", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToGetTheClientConfigurationParametersAsXML", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToGetTheClientConfigurationParametersAsXML(Exception exception)
         {
             // The client form and the general form below share a layout but have distinct codes,
@@ -453,7 +453,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-CA93FCB6", "CA93FCB6", "Shared", "ConfigurationShared", "FailedToGetTheConfigurationParametersAsXML", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-CA93FCB6", exceptionCodeEnd: "CA93FCB6", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToGetTheConfigurationParametersAsXML", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToGetTheConfigurationParametersAsXML(Exception exception)
         {
             // This is the general form. Its code ends in "CA93FCB6".
@@ -469,7 +469,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-B410FFAB", "B410FFAB", "Shared", "ConfigurationShared", "FailedToGetTheField0FromTheListOfFieldsProvided", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-B410FFAB", exceptionCodeEnd: "B410FFAB", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToGetTheField0FromTheListOfFieldsProvided", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToGetTheField0FromTheListOfFieldsProvided(Exception exception, object arg0)
         {
             // The resource name contains "0", so the text has the placeholder {0}, which arg0
@@ -486,7 +486,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-9236B21", "9236B21", "Shared", "ConfigurationShared", "FailedToInstallTheServiceErrorCodeWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-9236B21", exceptionCodeEnd: "9236B21", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToInstallTheServiceErrorCodeWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToInstallTheServiceErrorCodeWithFormat(object arg0, object arg1)
         {
             // The ExceptionCode set here must stay identical to the exceptionCode in the attribute
@@ -503,7 +503,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-C6E1F775", "C6E1F775", "Shared", "ConfigurationShared", "FailedToLoadTheClientConfigurationParametersFromTheXMLProvided", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-C6E1F775", exceptionCodeEnd: "C6E1F775", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToLoadTheClientConfigurationParametersFromTheXMLProvided", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToLoadTheClientConfigurationParametersFromTheXMLProvided(Exception exception)
         {
             // This is the load counterpart of the client "get" factory. It keeps the parse or load
@@ -520,7 +520,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-E68B1B15", "E68B1B15", "Shared", "ConfigurationShared", "FailedToLoadTheCollection", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-E68B1B15", exceptionCodeEnd: "E68B1B15", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToLoadTheCollection", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToLoadTheCollection(Exception exception)
         {
             // Loading and saving use separate factories. The save forms are
@@ -537,7 +537,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-10ECCA3C", "10ECCA3C", "Shared", "ConfigurationShared", "FailedToLoadTheConfigurationJobPluginFromWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-10ECCA3C", exceptionCodeEnd: "10ECCA3C", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToLoadTheConfigurationJobPluginFromWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToLoadTheConfigurationJobPluginFromWithFormat(Exception exception, object arg0, object arg1)
         {
             // This factory has the same parameter layout as FailedToLoadThePluginFromWithFormat
@@ -554,7 +554,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-19C7175E", "19C7175E", "Shared", "ConfigurationShared", "FailedToLoadTheConfigurationParametersFromTheXMLProvided", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-19C7175E", exceptionCodeEnd: "19C7175E", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToLoadTheConfigurationParametersFromTheXMLProvided", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToLoadTheConfigurationParametersFromTheXMLProvided(Exception exception)
         {
             // This is the general load form, alongside the client load form above.
@@ -570,7 +570,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-7CEFD821", "7CEFD821", "Shared", "ConfigurationShared", "FailedToLoadTheJobQueue", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-7CEFD821", exceptionCodeEnd: "7CEFD821", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToLoadTheJobQueue", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToLoadTheJobQueue(Exception exception)
         {
             // The job queue load failure and the job queue start failure below are separate codes.
@@ -586,7 +586,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-5E946249", "5E946249", "Shared", "ConfigurationShared", "FailedToLoadThePluginFromWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-5E946249", exceptionCodeEnd: "5E946249", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToLoadThePluginFromWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToLoadThePluginFromWithFormat(Exception exception, object arg0, object arg1)
         {
             // The inner exception is followed by two text arguments.
@@ -602,7 +602,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-959F6DFE", "959F6DFE", "Shared", "ConfigurationShared", "FailedToOverwriteTheConnectionStringDetailsNameNewValueNewProviderNameWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-959F6DFE", exceptionCodeEnd: "959F6DFE", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToOverwriteTheConnectionStringDetailsNameNewValueNewProviderNameWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToOverwriteTheConnectionStringDetailsNameNewValueNewProviderNameWithFormat(Exception exception, object arg0, object arg1, object arg2)
         {
             // Three values are formatted into the text, next to the inner exception. Whatever is
@@ -619,7 +619,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-7F504818", "7F504818", "Shared", "ConfigurationShared", "FailedToOverwriteTheServiceBaseAddress", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-7F504818", exceptionCodeEnd: "7F504818", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToOverwriteTheServiceBaseAddress", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToOverwriteTheServiceBaseAddress(Exception exception)
         {
             // The inner exception is kept, and the text is fixed.
@@ -635,7 +635,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-D0581360", "D0581360", "Shared", "ConfigurationShared", "FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-D0581360", exceptionCodeEnd: "D0581360", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle(object arg0)
         {
             // The resource name holds "0", so arg0 fills {0} even though the name lacks
@@ -652,7 +652,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-E570D8A5", "E570D8A5", "Shared", "ConfigurationShared", "FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-E570D8A5", exceptionCodeEnd: "E570D8A5", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle()
         {
             // This case has no arguments and no inner exception.
@@ -668,7 +668,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-C36D80A9", "C36D80A9", "Shared", "ConfigurationShared", "FailedToReplaceParametersInTheRootXMLElement", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-C36D80A9", exceptionCodeEnd: "C36D80A9", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToReplaceParametersInTheRootXMLElement", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToReplaceParametersInTheRootXMLElement(Exception exception)
         {
             // The caught exception is kept as InnerException.
@@ -684,7 +684,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-57DEA1DE", "57DEA1DE", "Shared", "ConfigurationShared", "FailedToSaveTheCollection", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-57DEA1DE", exceptionCodeEnd: "57DEA1DE", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToSaveTheCollection", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToSaveTheCollection(Exception exception)
         {
             // This form wraps the cause. UnexpectedErrorSavingTheCollection below takes none, for
@@ -701,7 +701,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-199737", "199737", "Shared", "ConfigurationShared", "FailedToSetTheDescriptionForTheServiceWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-199737", exceptionCodeEnd: "199737", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToSetTheDescriptionForTheServiceWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToSetTheDescriptionForTheServiceWithFormat(Exception exception, object arg0)
         {
             // The ExceptionCode set here must stay identical to the exceptionCode in the attribute
@@ -718,7 +718,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-6E8F5EA9", "6E8F5EA9", "Shared", "ConfigurationShared", "FailedToStartExecutingTheJobQueue", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-6E8F5EA9", exceptionCodeEnd: "6E8F5EA9", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "FailedToStartExecutingTheJobQueue", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException FailedToStartExecutingTheJobQueue(Exception exception)
         {
             // This is the start counterpart of FailedToLoadTheJobQueue.
@@ -734,7 +734,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-B55A45AC", "B55A45AC", "Shared", "ConfigurationShared", "LogonUserFailedWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-B55A45AC", exceptionCodeEnd: "B55A45AC", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "LogonUserFailedWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException LogonUserFailedWithFormat(object arg0, object arg1)
         {
             // Two arguments are formatted into the text. No inner exception is kept.
@@ -750,7 +750,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-63593B37", "63593B37", "Shared", "ConfigurationShared", "NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-63593B37", exceptionCodeEnd: "63593B37", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne()
         {
             // This case has no arguments. The text alone describes the condition.
@@ -766,7 +766,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-ECBF0883", "ECBF0883", "Shared", "ConfigurationShared", "PelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-ECBF0883", exceptionCodeEnd: "ECBF0883", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "PelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException PelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig()
         {
             // This is one of several "element is missing" factories. Each has its own code, so the
@@ -783,7 +783,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-DE91B007", "DE91B007", "Shared", "ConfigurationShared", "SectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-DE91B007", exceptionCodeEnd: "DE91B007", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "SectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException SectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig()
         {
             // This is the section group variant of the missing element errors.
@@ -799,7 +799,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-F4457571", "F4457571", "Shared", "ConfigurationShared", "ServiceCannotBeUninstalledAsItIsNotInstalledWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-F4457571", exceptionCodeEnd: "F4457571", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "ServiceCannotBeUninstalledAsItIsNotInstalledWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException ServiceCannotBeUninstalledAsItIsNotInstalledWithFormat(object arg0)
         {
             // The three "not installed" factories below share one shape but carry different codes.
@@ -816,7 +816,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-9307EA89", "9307EA89", "Shared", "ConfigurationShared", "ServiceIsNotInstalledToGetTheUsernameWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-9307EA89", exceptionCodeEnd: "9307EA89", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "ServiceIsNotInstalledToGetTheUsernameWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException ServiceIsNotInstalledToGetTheUsernameWithFormat(object arg0)
         {
             // This is the variant used when reading the username.
@@ -832,7 +832,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-CC9283AC", "CC9283AC", "Shared", "ConfigurationShared", "ServiceStatusForCannotBeReturnedAsItIsNotInstalledWithFormat", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-CC9283AC", exceptionCodeEnd: "CC9283AC", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "ServiceStatusForCannotBeReturnedAsItIsNotInstalledWithFormat", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException ServiceStatusForCannotBeReturnedAsItIsNotInstalledWithFormat(object arg0)
         {
             // This is the variant used when reporting status.
@@ -848,7 +848,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-614CB55A", "614CB55A", "Shared", "ConfigurationShared", "SharedFolderWithGivenNameDoesNotExist", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-614CB55A", exceptionCodeEnd: "614CB55A", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "SharedFolderWithGivenNameDoesNotExist", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException SharedFolderWithGivenNameDoesNotExist()
         {
             // This case has no arguments, so the text does not name the share.
@@ -864,7 +864,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-3F82AB05", "3F82AB05", "Shared", "ConfigurationShared", "UnableToAllocateTheSERVICEDESCRIPTIONBuffer", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-3F82AB05", exceptionCodeEnd: "3F82AB05", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "UnableToAllocateTheSERVICEDESCRIPTIONBuffer", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException UnableToAllocateTheSERVICEDESCRIPTIONBuffer()
         {
             // This case has no arguments and no inner exception.
@@ -880,7 +880,7 @@ namespace PelneRex.Shared.Exceptions
             return ex.AddMetadata();
         }
 
-        [Shared.Exceptions.ExceptionDisplay("Shared-ConfigurationShared-23E4A06E", "23E4A06E", "Shared", "ConfigurationShared", "UnexpectedErrorSavingTheCollection", "ConfigurationSharedException")]
+        [Shared.Exceptions.ExceptionDisplay(exceptionCode: "Shared-ConfigurationShared-23E4A06E", exceptionCodeEnd: "23E4A06E", resourceGroupName: "Shared", resourceFileName: "ConfigurationShared", resourceKey: "UnexpectedErrorSavingTheCollection", exceptionClassName: "ConfigurationSharedException")]
         public static ConfigurationSharedException UnexpectedErrorSavingTheCollection()
         {
             // This is the save failure with nothing to wrap. It pairs with
