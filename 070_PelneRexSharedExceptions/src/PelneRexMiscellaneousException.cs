@@ -28,7 +28,7 @@ namespace PelneRex.Shared.Exceptions
         /// Exception with message
         /// </summary>
         /// <param name="message">.NET Exception message</param>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-0000000", "0000000", "Shared", "PelneRexMiscellaneous", "WithMessage", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-0000000", Suffix = "0000000", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "WithMessage", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException WithMessage(string message)
         {
             // The text goes through the plain constructor, so the result keeps the
@@ -56,7 +56,7 @@ namespace PelneRex.Shared.Exceptions
         /// "Shared-PelneRexMiscellaneous-" + "F1C0BEDF". The ResourceKey has to name the same
         /// resource entry that the method reads.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-F1C0BEDF", "F1C0BEDF", "Shared", "PelneRexMiscellaneous", "AttributeTypeNotFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-F1C0BEDF", Suffix = "F1C0BEDF", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "AttributeTypeNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException AttributeTypeNotFound()
         {
             // The typed resource property returns the text for the resource class's Culture
@@ -91,7 +91,7 @@ namespace PelneRex.Shared.Exceptions
         /// The suffix "A6439E29" in this attribute has to stay equal to the tail of the
         /// ExceptionCode assigned below.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-A6439E29", "A6439E29", "Shared", "PelneRexMiscellaneous", "ClientWithIdNotFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-A6439E29", Suffix = "A6439E29", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ClientWithIdNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ClientWithIdNotFound(object arg0)
         {
             // Takes one placeholder argument. If the resource text refers to an index above {0},
@@ -123,7 +123,7 @@ namespace PelneRex.Shared.Exceptions
         /// Takes no arguments. The message is the resource text as stored, with no string.Format
         /// call.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-2E89B255", "2E89B255", "Shared", "PelneRexMiscellaneous", "ClusterVersionIsNull", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-2E89B255", Suffix = "2E89B255", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ClusterVersionIsNull", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ClusterVersionIsNull()
         {
             // The text is used verbatim. Any braces it contains are kept literally, because
@@ -151,7 +151,7 @@ namespace PelneRex.Shared.Exceptions
         /// Takes three placeholder arguments plus the causing exception. The argument order decides
         /// which value fills {0}, {1} and {2} in the resource text.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-18D71F76", "18D71F76", "Shared", "PelneRexMiscellaneous", "CouldNotConvertToPropertyOfType", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-18D71F76", Suffix = "18D71F76", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "CouldNotConvertToPropertyOfType", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException CouldNotConvertToPropertyOfType(System.Exception exception, object arg0, object arg1, object arg2)
         {
             // arg0, arg1 and arg2 fill {0}, {1} and {2} in that order. A resource text that refers
@@ -180,7 +180,7 @@ namespace PelneRex.Shared.Exceptions
         /// A long resource key. The attribute, the initializer and the GetString literal all repeat
         /// it and must stay identical.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-F05CD43E", "F05CD43E", "Shared", "PelneRexMiscellaneous", "CurrentValueOfThisCounterCannotBeLoadedAsThereIsNoCategoryNameOrCounterName", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-F05CD43E", Suffix = "F05CD43E", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "CurrentValueOfThisCounterCannotBeLoadedAsThereIsNoCategoryNameOrCounterName", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException CurrentValueOfThisCounterCannotBeLoadedAsThereIsNoCategoryNameOrCounterName()
         {
             // The text is used as stored, with no placeholders filled.
@@ -207,7 +207,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments. The resource text is used verbatim.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-25BD180A", "25BD180A", "Shared", "PelneRexMiscellaneous", "DataManagementExecutionServer", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-25BD180A", Suffix = "25BD180A", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "DataManagementExecutionServer", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException DataManagementExecutionServer()
         {
             // Plain resource read with no formatting.
@@ -232,7 +232,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments. The key and code are tied together through the attribute.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-F79E639F", "F79E639F", "Shared", "PelneRexMiscellaneous", "DataManagementOAPIWebServiceAddress", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-F79E639F", Suffix = "F79E639F", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "DataManagementOAPIWebServiceAddress", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException DataManagementOAPIWebServiceAddress()
         {
             // Plain resource read with no formatting.
@@ -257,7 +257,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0} in the resource text.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-385F42E8", "385F42E8", "Shared", "PelneRexMiscellaneous", "DirectoryDoesNotExist", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-385F42E8", Suffix = "385F42E8", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "DirectoryDoesNotExist", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException DirectoryDoesNotExist(object arg0)
         {
             // A null arg0 is formatted as an empty string. It does not throw.
@@ -282,7 +282,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-6A883F80", "6A883F80", "Shared", "PelneRexMiscellaneous", "DMRunCommandManagement", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-6A883F80", Suffix = "6A883F80", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "DMRunCommandManagement", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException DMRunCommandManagement()
         {
             // Plain resource read with no formatting.
@@ -307,7 +307,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// The causing exception is required. There is no overload of this factory without it.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-6E1FCA95", "6E1FCA95", "Shared", "PelneRexMiscellaneous", "ErrorOccurredWhileBuildingUpAndAddingNewSystemHealthEventNotification", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-6E1FCA95", Suffix = "6E1FCA95", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ErrorOccurredWhileBuildingUpAndAddingNewSystemHealthEventNotification", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ErrorOccurredWhileBuildingUpAndAddingNewSystemHealthEventNotification(System.Exception exception)
         {
             // The resource text is used verbatim. The details of the cause live only in the inner
@@ -334,7 +334,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception. The message itself takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-A7D21AFB", "A7D21AFB", "Shared", "PelneRexMiscellaneous", "ErrorOccurredWhilePersistingCurrentSystemHealthMonitorXML", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-A7D21AFB", Suffix = "A7D21AFB", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ErrorOccurredWhilePersistingCurrentSystemHealthMonitorXML", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ErrorOccurredWhilePersistingCurrentSystemHealthMonitorXML(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -360,7 +360,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments and no inner exception.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-B9C3F2F9", "B9C3F2F9", "Shared", "PelneRexMiscellaneous", "ExternalPackageDetailsNotRecognised", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-B9C3F2F9", Suffix = "B9C3F2F9", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ExternalPackageDetailsNotRecognised", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ExternalPackageDetailsNotRecognised()
         {
             // Plain resource read with no formatting.
@@ -386,7 +386,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the exception raised by the failed operation.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-82CBEFF8", "82CBEFF8", "Shared", "PelneRexMiscellaneous", "FailedToCloseAllTheClients", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-82CBEFF8", Suffix = "82CBEFF8", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToCloseAllTheClients", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToCloseAllTheClients(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -412,7 +412,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception. No property names are put into the message.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-C0EA1E8D", "C0EA1E8D", "Shared", "PelneRexMiscellaneous", "FailedToCopyThePropertiesFromTheSourceObjectToTheDestinationObject", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-C0EA1E8D", Suffix = "C0EA1E8D", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToCopyThePropertiesFromTheSourceObjectToTheDestinationObject", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToCopyThePropertiesFromTheSourceObjectToTheDestinationObject(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -438,7 +438,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-D6942163", "D6942163", "Shared", "PelneRexMiscellaneous", "FailedToCreateAndReturnUserFromTheMembershipUserProvided", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-D6942163", Suffix = "D6942163", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToCreateAndReturnUserFromTheMembershipUserProvided", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToCreateAndReturnUserFromTheMembershipUserProvided(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -465,7 +465,7 @@ namespace PelneRex.Shared.Exceptions
         /// This is the "All" variant. It has a code separate from the "Any" variant below, so the
         /// two failures stay distinguishable.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-7AE9710E", "7AE9710E", "Shared", "PelneRexMiscellaneous", "FailedToDetermineIfUserHasAllOfProvidedPermissions", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-7AE9710E", Suffix = "7AE9710E", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToDetermineIfUserHasAllOfProvidedPermissions", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToDetermineIfUserHasAllOfProvidedPermissions(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -492,7 +492,7 @@ namespace PelneRex.Shared.Exceptions
         /// This is the "Any" variant. Its "FA2F1199" code must not be confused with the "All"
         /// variant's "7AE9710E".
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-FA2F1199", "FA2F1199", "Shared", "PelneRexMiscellaneous", "FailedToDetermineIfUserHasAnyOfProvidedPermissions", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-FA2F1199", Suffix = "FA2F1199", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToDetermineIfUserHasAnyOfProvidedPermissions", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToDetermineIfUserHasAnyOfProvidedPermissions(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -518,7 +518,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// The exception comes first and the placeholder argument second. arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-9842619A", "9842619A", "Shared", "PelneRexMiscellaneous", "FailedToDetermineIfUserHasPermission", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-9842619A", Suffix = "9842619A", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToDetermineIfUserHasPermission", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToDetermineIfUserHasPermission(System.Exception exception, object arg0)
         {
             // A resource text that refers to {1} or higher would throw FormatException here.
@@ -544,7 +544,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-2B1D28CF", "2B1D28CF", "Shared", "PelneRexMiscellaneous", "FailedToGetTheSpecifiedPlugins", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-2B1D28CF", Suffix = "2B1D28CF", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToGetTheSpecifiedPlugins", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToGetTheSpecifiedPlugins(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -571,7 +571,7 @@ namespace PelneRex.Shared.Exceptions
         /// The spelling "FailedTop" is used identically in the method name, the attribute, the
         /// property and the key literal. All four must keep matching.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-54C710E4", "54C710E4", "Shared", "PelneRexMiscellaneous", "FailedTopCopyPropertyFromSourceObjectToDestinationObject", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-54C710E4", Suffix = "54C710E4", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedTopCopyPropertyFromSourceObjectToDestinationObject", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedTopCopyPropertyFromSourceObjectToDestinationObject(System.Exception exception, object arg0)
         {
             // arg0 fills {0}.
@@ -597,7 +597,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-2A418202", "2A418202", "Shared", "PelneRexMiscellaneous", "FailedToRefreshListOfCounterValues", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-2A418202", Suffix = "2A418202", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToRefreshListOfCounterValues", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToRefreshListOfCounterValues(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -624,7 +624,7 @@ namespace PelneRex.Shared.Exceptions
         /// This code's suffix is seven characters long, "265EA80". The attribute and the
         /// initializer both use it exactly as written.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-265EA80", "265EA80", "Shared", "PelneRexMiscellaneous", "FailedToRetrieveTheMembershipCommentXMLFromTheCurrentUser", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-265EA80", Suffix = "265EA80", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToRetrieveTheMembershipCommentXMLFromTheCurrentUser", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToRetrieveTheMembershipCommentXMLFromTheCurrentUser(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -650,7 +650,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-9FC11006", "9FC11006", "Shared", "PelneRexMiscellaneous", "FailedToRetrieveTheSystemHealth", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-9FC11006", Suffix = "9FC11006", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FailedToRetrieveTheSystemHealth", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FailedToRetrieveTheSystemHealth(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -677,7 +677,7 @@ namespace PelneRex.Shared.Exceptions
         /// Takes no arguments, so the message cannot name the missing file. Compare
         /// DirectoryDoesNotExist and PathDoesNotExist, which take arg0.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-A6C4A329", "A6C4A329", "Shared", "PelneRexMiscellaneous", "FileNotFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-A6C4A329", Suffix = "A6C4A329", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "FileNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException FileNotFound()
         {
             // Plain resource read with no formatting.
@@ -702,7 +702,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-11D89DC1", "11D89DC1", "Shared", "PelneRexMiscellaneous", "IncorrectNumberOfQueryArguments", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-11D89DC1", Suffix = "11D89DC1", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "IncorrectNumberOfQueryArguments", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException IncorrectNumberOfQueryArguments()
         {
             // Plain resource read with no formatting.
@@ -728,7 +728,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 carries the offending value into the message.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-3D2FFCF6", "3D2FFCF6", "Shared", "PelneRexMiscellaneous", "InvalidBatchLimitFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-3D2FFCF6", Suffix = "3D2FFCF6", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "InvalidBatchLimitFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException InvalidBatchLimitFound(object arg0)
         {
             // arg0 fills {0}. A null arg0 is formatted as an empty string.
@@ -754,7 +754,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-DC714B39", "DC714B39", "Shared", "PelneRexMiscellaneous", "ItemHasAnOrderOfZero", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-DC714B39", Suffix = "DC714B39", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ItemHasAnOrderOfZero", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ItemHasAnOrderOfZero()
         {
             // Plain resource read with no formatting.
@@ -780,7 +780,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-BCFF0FC9", "BCFF0FC9", "Shared", "PelneRexMiscellaneous", "LoadingTheFileWillResultInCircularFileDependencyLoadWasCancelled", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-BCFF0FC9", Suffix = "BCFF0FC9", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "LoadingTheFileWillResultInCircularFileDependencyLoadWasCancelled", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException LoadingTheFileWillResultInCircularFileDependencyLoadWasCancelled(object arg0)
         {
             // A resource text that refers to a placeholder beyond {0} would throw FormatException.
@@ -806,7 +806,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-A717288B", "A717288B", "Shared", "PelneRexMiscellaneous", "NoClusterDetailsFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-A717288B", Suffix = "A717288B", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoClusterDetailsFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoClusterDetailsFound()
         {
             // Plain resource read with no formatting.
@@ -833,7 +833,7 @@ namespace PelneRex.Shared.Exceptions
         /// Separate from ClusterVersionIsNull and UnableToParseTheClusterVersion, which each have
         /// their own code.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-6B6B4E85", "6B6B4E85", "Shared", "PelneRexMiscellaneous", "NoClusterVersionDetailsFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-6B6B4E85", Suffix = "6B6B4E85", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoClusterVersionDetailsFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoClusterVersionDetailsFound()
         {
             // Plain resource read with no formatting.
@@ -859,7 +859,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Two placeholder arguments, filling {0} and {1} in order.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-C8FDC05B", "C8FDC05B", "Shared", "PelneRexMiscellaneous", "NodeAlreadyExistsOn", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-C8FDC05B", Suffix = "C8FDC05B", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NodeAlreadyExistsOn", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NodeAlreadyExistsOn(object arg0, object arg1)
         {
             // Swapping arg0 and arg1 changes which value appears where in the text.
@@ -885,7 +885,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-CC9D55D7", "CC9D55D7", "Shared", "PelneRexMiscellaneous", "NodeNotFoundInLocalCollection", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-CC9D55D7", Suffix = "CC9D55D7", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NodeNotFoundInLocalCollection", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NodeNotFoundInLocalCollection()
         {
             // Plain resource read with no formatting.
@@ -911,7 +911,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-20BC120D", "20BC120D", "Shared", "PelneRexMiscellaneous", "NoEndCommandMarkerFoundInTheQuery", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-20BC120D", Suffix = "20BC120D", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoEndCommandMarkerFoundInTheQuery", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoEndCommandMarkerFoundInTheQuery()
         {
             // Plain resource read with no formatting.
@@ -937,7 +937,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments. The rejected index value is not included in the message.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-FEFBC201", "FEFBC201", "Shared", "PelneRexMiscellaneous", "NoInsertPossibleWithAnOrderIndexOfLessThanOne", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-FEFBC201", Suffix = "FEFBC201", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoInsertPossibleWithAnOrderIndexOfLessThanOne", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoInsertPossibleWithAnOrderIndexOfLessThanOne()
         {
             // Plain resource read with no formatting.
@@ -963,7 +963,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-B9CDAE88", "B9CDAE88", "Shared", "PelneRexMiscellaneous", "NoOperationalDatabaseConnectionConfiguredForClientWithIdNotFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-B9CDAE88", Suffix = "B9CDAE88", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoOperationalDatabaseConnectionConfiguredForClientWithIdNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoOperationalDatabaseConnectionConfiguredForClientWithIdNotFound(object arg0)
         {
             // A null arg0 is formatted as an empty string.
@@ -990,7 +990,7 @@ namespace PelneRex.Shared.Exceptions
         /// The spelling "Paramater" is shared by the method, the attribute, the property and the
         /// key literal. All four must keep matching.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-19931F73", "19931F73", "Shared", "PelneRexMiscellaneous", "NoTotalParamaterHasBeenFoundPercentCannotBeCalculated", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-19931F73", Suffix = "19931F73", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "NoTotalParamaterHasBeenFoundPercentCannotBeCalculated", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException NoTotalParamaterHasBeenFoundPercentCannotBeCalculated()
         {
             // Plain resource read with no formatting.
@@ -1016,7 +1016,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-F3DBCE20", "F3DBCE20", "Shared", "PelneRexMiscellaneous", "ObjectAlreadyExistsInTheWorkspace", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-F3DBCE20", Suffix = "F3DBCE20", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ObjectAlreadyExistsInTheWorkspace", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ObjectAlreadyExistsInTheWorkspace(object arg0)
         {
             // Formatted with arg0.
@@ -1042,7 +1042,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-1F9741AB", "1F9741AB", "Shared", "PelneRexMiscellaneous", "OrderIndexMustBeGreaterThanZero", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-1F9741AB", Suffix = "1F9741AB", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "OrderIndexMustBeGreaterThanZero", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException OrderIndexMustBeGreaterThanZero()
         {
             // Plain resource read with no formatting.
@@ -1068,7 +1068,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-3E3EF054", "3E3EF054", "Shared", "PelneRexMiscellaneous", "PathDoesNotExist", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-3E3EF054", Suffix = "3E3EF054", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "PathDoesNotExist", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException PathDoesNotExist(object arg0)
         {
             // Formatted with arg0.
@@ -1094,7 +1094,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-87EC88FF", "87EC88FF", "Shared", "PelneRexMiscellaneous", "QueryParamaterHasBeenFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-87EC88FF", Suffix = "87EC88FF", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "QueryParamaterHasBeenFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException QueryParamaterHasBeenFound(object arg0)
         {
             // Formatted with arg0.
@@ -1120,7 +1120,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-79107D38", "79107D38", "Shared", "PelneRexMiscellaneous", "ResourceWasNotFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-79107D38", Suffix = "79107D38", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "ResourceWasNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException ResourceWasNotFound()
         {
             // Plain resource read with no formatting.
@@ -1147,7 +1147,7 @@ namespace PelneRex.Shared.Exceptions
         /// This is the source-side counterpart of TargetDirectoryDoesNotExist. Each has its own
         /// code.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-64758A4B", "64758A4B", "Shared", "PelneRexMiscellaneous", "SourceDirectoryDoesNotExist", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-64758A4B", Suffix = "64758A4B", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "SourceDirectoryDoesNotExist", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException SourceDirectoryDoesNotExist(object arg0)
         {
             // Formatted with arg0.
@@ -1173,7 +1173,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-E236B082", "E236B082", "Shared", "PelneRexMiscellaneous", "SQLCommandBracketNotFound", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-E236B082", Suffix = "E236B082", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "SQLCommandBracketNotFound", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException SQLCommandBracketNotFound()
         {
             // Plain resource read with no formatting.
@@ -1199,7 +1199,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// arg0 fills {0}.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-4254E86F", "4254E86F", "Shared", "PelneRexMiscellaneous", "TargetDirectoryDoesNotExist", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-4254E86F", Suffix = "4254E86F", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "TargetDirectoryDoesNotExist", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException TargetDirectoryDoesNotExist(object arg0)
         {
             // Formatted with arg0.
@@ -1225,7 +1225,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// The exception comes first and the folder argument second.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-FF551005", "FF551005", "Shared", "PelneRexMiscellaneous", "UnableToCreateFileOutputFolder", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-FF551005", Suffix = "FF551005", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToCreateFileOutputFolder", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToCreateFileOutputFolder(System.Exception exception, object arg0)
         {
             // arg0 fills {0}.
@@ -1251,7 +1251,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Wraps the caller's exception.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-E08D2FF4", "E08D2FF4", "Shared", "PelneRexMiscellaneous", "UnableToGetNextProcessInstanceSeed", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-E08D2FF4", Suffix = "E08D2FF4", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToGetNextProcessInstanceSeed", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToGetNextProcessInstanceSeed(System.Exception exception)
         {
             // Plain resource read with no formatting.
@@ -1277,7 +1277,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// The exception comes first and arg0 second.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-D140B550", "D140B550", "Shared", "PelneRexMiscellaneous", "UnableToLoadAssembly", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-D140B550", Suffix = "D140B550", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToLoadAssembly", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToLoadAssembly(System.Exception exception, object arg0)
         {
             // arg0 fills {0}.
@@ -1304,7 +1304,7 @@ namespace PelneRex.Shared.Exceptions
         /// arg0 fills {0}. Unlike most open or load failures here, this factory takes no inner
         /// exception.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-BB83603E", "BB83603E", "Shared", "PelneRexMiscellaneous", "UnableToOpenMSMQ", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-BB83603E", Suffix = "BB83603E", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToOpenMSMQ", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToOpenMSMQ(object arg0)
         {
             // Formatted with arg0.
@@ -1330,7 +1330,7 @@ namespace PelneRex.Shared.Exceptions
         /// <summary>
         /// Takes no arguments.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-CE32662C", "CE32662C", "Shared", "PelneRexMiscellaneous", "UnableToParseTheClusterVersion", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-CE32662C", Suffix = "CE32662C", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnableToParseTheClusterVersion", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnableToParseTheClusterVersion()
         {
             // Plain resource read with no formatting.
@@ -1357,7 +1357,7 @@ namespace PelneRex.Shared.Exceptions
         /// The name is spelled exactly as it appears in the resource key, and all four occurrences
         /// must match.
         /// </summary>
-        [ExceptionDisplay("Shared-PelneRexMiscellaneous-17B6509F", "17B6509F", "Shared", "PelneRexMiscellaneous", "UnexpectedNumberIfNthingArguments", "PelneRexMiscellaneousException")]
+        [ExceptionDisplay(ErrorCode = "Shared-PelneRexMiscellaneous-17B6509F", Suffix = "17B6509F", ResourceGroupName = "Shared", ResourceFileName = "PelneRexMiscellaneous", ResourceKey = "UnexpectedNumberIfNthingArguments", ResourceClassName = "PelneRexMiscellaneousException")]
         public static PelneRexMiscellaneousException UnexpectedNumberIfNthingArguments()
         {
             // Plain resource read with no formatting.
