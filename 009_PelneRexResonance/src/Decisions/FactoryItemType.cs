@@ -49,6 +49,9 @@ namespace PelneRex.Resonance.Decisions
         DecisionAttributeOfferInformation,
         TextValueWithList,
         NumericSubRange,
-        CachedTextExpression
+        CachedTextExpression,
+        /// <summary>A category heading of the attribute list (IsCategory): no attribute of its own.</summary>
+        Group,
+        Category = Group
     }
 }
