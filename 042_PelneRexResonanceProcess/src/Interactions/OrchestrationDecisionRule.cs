@@ -161,6 +161,7 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = this.Name,
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>()
             };
@@ -170,6 +171,7 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = "Smart Asset Result",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = decisionNode
@@ -324,6 +326,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = "Message History",
                     ParameterNameOverride = string.Empty,
                     ID = Guid.Empty,
+                    ItemType = FactoryItemType.Category,
                     IsCategory = true,
                     Children = new List<DecisionAttributeFactoryItem>(),
                     Parent = decisionNode
@@ -358,6 +361,7 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = "Offer",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = decisionNode
@@ -438,6 +442,7 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = "Selection Rule",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = decisionNode

@@ -192,6 +192,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = Name,
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>()
             };
@@ -201,6 +202,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Date and Time",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = parentItem
@@ -213,6 +215,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Events",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = parentItem
@@ -225,6 +228,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Geolocation",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = parentItem
@@ -237,6 +241,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Weather",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = geolocationGroup,
@@ -251,6 +256,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Current observations",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = weatherGroup,
@@ -263,6 +269,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Latest daily forecast",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = weatherGroup,
@@ -275,6 +282,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Latest daily forecast (+1 day)",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = weatherGroup,
@@ -287,6 +295,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 Name = "Tracking",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Group,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = parentItem
