@@ -231,6 +231,12 @@ namespace PelneRex.Shared.ClientAccess
             }
         }
 
+        /// <summary>The cluster's version read through its client access connection string.</summary>
+        public static Version GetClusterVersion(string clientAccessConnectionString)
+        {
+            return new ConnectionStrings { ClientAccess = clientAccessConnectionString }.GetClusterVersion();
+        }
+
         /// <summary>
         /// Reads the version of the single "Cluster" row, falling back to this assembly's file
         /// version when that is blank. It returns null if the text cannot be parsed or on any
