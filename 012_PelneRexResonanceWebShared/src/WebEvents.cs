@@ -496,6 +496,12 @@ namespace PelneRex.Resonance.Web.Shared
             }
         }
 
+        /// <summary>SaveEventsAsync, waited for (the event sender's synchronous path).</summary>
+        public void SaveEvents()
+        {
+            SaveEventsAsync().GetAwaiter().GetResult();
+        }
+
         public async Task SaveEventsAsync()
         {
             try

@@ -75,7 +75,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 // the event is forwarded.
                 if (wrapper.IsSaveRequired)
                 {
-                    wrapper.SaveEventsAsync().GetAwaiter().GetResult();
+                    wrapper.SaveEvents();
                 }
 
                 WebEventHelper.SendEvent(args.Event);
@@ -209,7 +209,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
 
                 if (wrapper.IsSaveRequired)
                 {
-                    wrapper.SaveEventsAsync().GetAwaiter().GetResult();
+                    wrapper.SaveEvents();
                 }
                 
                 WebEventHelper.SendEvent(evt);
