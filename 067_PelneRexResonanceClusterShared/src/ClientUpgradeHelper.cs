@@ -235,7 +235,7 @@ namespace PelneRex.Resonance.ClusterShared
                             // kept out of the outer catch that would mark the node as not
                             // installed.
                             result.ClusterInstalledVersion =
-                                new ConnectionStrings { ClientAccess = connectionString }.GetClusterVersion().ToString();
+                                ClientAccessHelper.GetClusterVersion(connectionString).ToString();
                         }
                         catch (Exception)
                         {
