@@ -17,20 +17,20 @@ public class ExceptionDisplayAttribute : Attribute, IPelneRexException, IResourc
     /// </summary>
     public ExceptionDisplayAttribute(
         string exceptionCode,
-        string resourceKeyHash,
+        string exceptionCodeEnd,
         string resourceGroupName,
         string resourceFileName,
         string resourceKey,
-        string exceptionTypeName)
+        string exceptionClassName)
     {
         // Values are stored as given with no null or empty check, so the three non-nullable
         // properties hold whatever callers pass.
         ExceptionCode = exceptionCode;
-        ResourceKeyHash = resourceKeyHash;
+        ResourceKeyHash = exceptionCodeEnd;
         ResourceGroupName = resourceGroupName;
         ResourceFileName = resourceFileName;
         ResourceKey = resourceKey;
-        ExceptionTypeName = exceptionTypeName;
+        ExceptionTypeName = exceptionClassName;
     }
 
     /// <summary>

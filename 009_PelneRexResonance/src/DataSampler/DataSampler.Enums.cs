@@ -17,7 +17,43 @@ namespace PelneRex.Resonance.DataSampler
         DescendingPriorityField,
 
         /// <summary>The sampler only filters: no deduplication and no unique ID of its own.</summary>
-        FilterOnly
+        FilterOnly,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        FirstWins,
+        LowerVolumeFirst,
+        HigherVolumeFirst,
+        PriorityFieldOrderByLastActivity,
+        FilterKeyDuplicates,
+        ApplyDedupe,
+        DedupeByPriorityField_LatestByTime,
+        DedupeByPriorityField_MostRecentByTime,
+        DedupeByKeyFields,
+        InfluenceFirst,
+        InfluenceLast,
+        RPContactID
+    }
+
+    /// <summary>
+    /// How the query generator keeps one row per key under each rule: by the key alone (the row of
+    /// the highest unique ID, or of the lowest under FirstWins), or by the lowest or highest value
+    /// of the priority field.
+    /// </summary>
+    public static class DeduplicationRuleExtensions
+    {
+        /// <summary>Rules that keep one row per key without a priority field (Random is the generator's own).</summary>
+        public static bool IsKeyOnlyRule(this eDeduplicationRule rule) =>
+            rule is eDeduplicationRule.Random or eDeduplicationRule.FirstWins or eDeduplicationRule.DedupeByKeyFields
+                or eDeduplicationRule.RPContactID or eDeduplicationRule.FilterKeyDuplicates or eDeduplicationRule.ApplyDedupe;
+
+        /// <summary>Rules that keep the row of the highest priority value (the latest, the last influence, the higher volume).</summary>
+        public static bool KeepsHighestPriority(this eDeduplicationRule rule) =>
+            rule is eDeduplicationRule.DescendingPriorityField or eDeduplicationRule.HigherVolumeFirst or eDeduplicationRule.InfluenceLast
+                or eDeduplicationRule.PriorityFieldOrderByLastActivity or eDeduplicationRule.DedupeByPriorityField_LatestByTime
+                or eDeduplicationRule.DedupeByPriorityField_MostRecentByTime;
+
+        /// <summary>Rules that keep one row per key by a priority field.</summary>
+        public static bool IsPriorityFieldRule(this eDeduplicationRule rule) =>
+            rule.KeepsHighestPriority() || rule is eDeduplicationRule.AscendingPriorityField or eDeduplicationRule.LowerVolumeFirst or eDeduplicationRule.InfluenceFirst;
     }
 
     public enum eOrderBy
@@ -38,7 +74,10 @@ namespace PelneRex.Resonance.DataSampler
         Insert,
 
         [Description("Create New Table")]
-        CreateNew
+        CreateNew,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Snapshot,
+        View
     }
 
     /// <summary>
@@ -74,5 +113,12 @@ namespace PelneRex.Resonance.DataSampler
 
         /// <summary>A percentage sample (document audience modelling blocks); without a set percentage the block falls back to Top.</summary>
         Percent,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        TransactionBased,
+        RandomPickAndDuplicate,
+        SampleWithReserve,
+        TopPercentile,
+        BottomPercentile,
+        OrderedRandom
     }
 }

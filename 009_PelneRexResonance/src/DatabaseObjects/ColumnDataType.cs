@@ -50,6 +50,13 @@ namespace PelneRex.Resonance.DatabaseObjects
         Derived_Percent1,
         /// <summary>A text column that holds an e-mail address (Eloqua contact fields).</summary>
         EmailAddress,
-        ExtendedInteger = BigInteger
+        ExtendedInteger = BigInteger,
+        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        Float = Double,
+        DatetimeTz = DateTimeOffset,
+        DateTimeWithTimeZone = DateTimeOffset,
+        Blob = Binary,
+        COUNT = Integer,
+        DATETIME = DateTime
     }
 }

@@ -161,6 +161,7 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = this.Name,
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>()
             };
@@ -170,6 +171,7 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = "Smart Asset Result",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = decisionNode
@@ -324,6 +326,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = "Message History",
                     ParameterNameOverride = string.Empty,
                     ID = Guid.Empty,
+                    ItemType = FactoryItemType.Category,
                     IsCategory = true,
                     Children = new List<DecisionAttributeFactoryItem>(),
                     Parent = decisionNode
@@ -358,6 +361,7 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = "Offer",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = decisionNode
@@ -382,7 +386,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.OfferName,
                     Description = Shared.NameOfTheOfferTemplateUsedToExecuteAnOfferActivityReceivedByAWebsiteVisitor,
                     ID = new Guid("3af5025d-00d4-4989-a253-964b748c0bbc"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode
                 });
 
@@ -393,7 +397,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.ChannelName,
                     Description = Shared.NameOfTheChannelThroughWhichAnOfferDeliveredToAWebsiteVisitor,
                     ID = new Guid("e7e53585-c7a8-4a78-a911-b449b0ec800b"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode,
                     PreDefinedValues = channelnames
                 });
@@ -405,7 +409,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.InteractionName,
                     Description = Shared.NameOfTheInteractionInWhichAnOfferReceivedByAWebsiteVisitorWasExecuted,
                     ID = new Guid("ffe6de99-5f18-4eab-89e1-ed450244709a"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode
                 });
 
@@ -416,7 +420,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.OfferActivityName,
                     Description = Shared.NameOfTheInteractionWorkflowOfferActivityThatExecutedAnOfferReceivedByAWebsiteVisitor,
                     ID = new Guid("0638c250-60e7-4788-9212-f256cf90bf94"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode
                 });
 
@@ -427,7 +431,7 @@ namespace PelneRex.Resonance.Process.Interactions
                     Name = Shared.DeliveryMethod,
                     Description = Shared.DeliveryMethodByWhichOfferReceivedByAWebsiteVisitorWasFulfilled,                    
                     ID = new Guid("3f9f9758-4d76-4baf-9a75-35a72b0406a9"),
-                    ItemType = FactoryItemType.String,
+                    ItemType = FactoryItemType.DecisionAttributeOfferInformation,
                     Parent = offerNode,
                     PreDefinedValues = deliveryMethods
                 });
@@ -438,6 +442,7 @@ namespace PelneRex.Resonance.Process.Interactions
                 Name = "Selection Rule",
                 ParameterNameOverride = string.Empty,
                 ID = Guid.Empty,
+                ItemType = FactoryItemType.Category,
                 IsCategory = true,
                 Children = new List<DecisionAttributeFactoryItem>(),
                 Parent = decisionNode

@@ -1288,7 +1288,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                 {
                     foreach (var queueMsg in batch.Messages)
                     {
-                        if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.String || queueMsg.MessageBodyXML == null)
+                        if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.Unknown || queueMsg.MessageBodyXML == null)
                         {
                             LoggerHelper.Log("Error parsing queue message. " + queueMsg.ParseError, TraceEventType.Information, "Business Error");
                             _listenerMessagesErrorCounter.Register(1);
@@ -1429,7 +1429,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                 while (!queueMsg.IsQueueEmpty && triggerDetails == null && queueMsg.QueueException == null)
                 {
                     // Parsing not ok
-                    if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.String || queueMsg.MessageBodyXML == null)
+                    if (!queueMsg.IsParsedOK || queueMsg.BodyType == MessageBodyType.Unknown || queueMsg.MessageBodyXML == null)
                     {
                         LoggerHelper.Log("Error parsing queue message. " + queueMsg.ParseError, TraceEventType.Information, "Business Error");
                         await messageCompletor.RemoveMessageAsync(queueMsg, QLCompletionReason.Error).ConfigureAwait(false);
@@ -2394,7 +2394,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                                         // Load the catalog
                                         foreach (DatabaseObjects.Database database in databasesCollection)
                                         {
-                                            DatabaseTableCollection dbTables = connection.GetTableCollection(database);
+                                            DatabaseTableCollection dbTables = (DatabaseTableCollection)connection.GetTableCollection(database).CopySerializorObject();
                                             foreach (var t in dbTables)
                                             {
                                                 t.SourceDatabase = database;
@@ -2489,7 +2489,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                         {
                             foreach (DatabaseObjects.Database database in databasesCollection)
                             {
-                                DatabaseTableCollection dbTables = connection.GetTableCollection(database);
+                                DatabaseTableCollection dbTables = (DatabaseTableCollection)connection.GetTableCollection(database).CopySerializorObject();
 
                                 /*
                                  * Set the source database here to avoid serializing it with the db col
