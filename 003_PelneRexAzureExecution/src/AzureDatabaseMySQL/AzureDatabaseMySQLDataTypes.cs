@@ -78,20 +78,20 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
         {
             if (string.IsNullOrEmpty(mysqlDataType))
             {
-                return (int)ColumnDataType.Other;
+                return (int)ColumnDataType.None;
             }
 
             // Only the full column type shows the tinyint(1) boolean idiom. It is checked before
             // the switch, or it would map to Number like any other tinyint.
             if ("tinyint(1)".Equals(columnType, StringComparison.InvariantCultureIgnoreCase))
-                return (int)ColumnDataType.Boolean;
+                return (int)ColumnDataType.Bool;
 
             switch (mysqlDataType)
             {
                 case Bool:
                 case Boolean:
                 case Bit:
-                    return (int)ColumnDataType.Boolean;
+                    return (int)ColumnDataType.Bool;
                 case Year:
                 case Tinyint:
                 case Integer:
@@ -100,10 +100,10 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
                 case Mediumint:
                 // Timestamp maps to Number here, not to DateTime.
                 case Timestamp:
-                    return (int)ColumnDataType.Number;
+                    return (int)ColumnDataType.Integer;
                 case Bigint:
                 case Serial:
-                    return (int)ColumnDataType.BigNumber;
+                    return (int)ColumnDataType.BigInteger;
                 case Real:
                 case Decimal:
                 case Numeric:
@@ -170,15 +170,15 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
                     {
                         return string.Format(SqlTokenName.FRMT_DBTYPE_NOLENGTH, Text, notNullKeyword);
                     }
-                case ColumnDataType.Boolean:
+                case ColumnDataType.Bool:
                     {
                         // Booleans are written as tinyint(1), which ConvertToNORTALIADataType reads
                         // back as Boolean.
                         return string.Format(SqlTokenName.FRMT_DBTYPE, Tinyint, 1, notNullKeyword);
                     }
-                case ColumnDataType.Number:
+                case ColumnDataType.Integer:
                     return string.Format(SqlTokenName.FRMT_DBTYPE_INT_DEFAULT, notNullKeyword);
-                case ColumnDataType.BigNumber:
+                case ColumnDataType.BigInteger:
                     return string.Format(SqlTokenName.FRMT_DBTYPE_BIGINT_DEFAULT, notNullKeyword);
                 case ColumnDataType.Decimal:
                     return string.Format(SqlTokenName.FRMT_DBTYPE_DECIMAL_DEFAULT, notNullKeyword);

@@ -1,4 +1,4 @@
-using PelneRex.Globalization.Shared;
+using PelneRex.Plugins.Globalization;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.QueryGenerator;
 using PelneRex.Shared;

@@ -1,3 +1,4 @@
+using LocalizableAttribute = System.ComponentModel.LocalizableAttribute;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -447,7 +447,7 @@ public class DatabaseMappingAzurePostgreSQL : DatabaseMappingBase
             case "smallint":
             case "smallserial":
             case "serial":
-                nortaliaDataType = ColumnDataType.Int;
+                nortaliaDataType = ColumnDataType.Integer;
                 break;
             case "bigint":
             case "pg_lsn":
@@ -460,7 +460,7 @@ public class DatabaseMappingAzurePostgreSQL : DatabaseMappingBase
                 break;
             case "numeric":
             case "real":
-                nortaliaDataType = ColumnDataType.Float;
+                nortaliaDataType = ColumnDataType.Double;
                 // numeric and real return right here with databaseType still lowercased and
                 // stripped of its parameters, so the restore step at the end never runs for them
                 // and the caller gets e.g. "numeric(10, 2)" rebuilt from the parsed numbers
@@ -473,7 +473,7 @@ public class DatabaseMappingAzurePostgreSQL : DatabaseMappingBase
                 }
                 break;
             case "boolean":
-                nortaliaDataType = ColumnDataType.Boolean;
+                nortaliaDataType = ColumnDataType.Bool;
                 break;
             case "date":
                 nortaliaDataType = ColumnDataType.Date;
@@ -518,7 +518,7 @@ public class DatabaseMappingAzurePostgreSQL : DatabaseMappingBase
                 nortaliaDataType = ColumnDataType.String;
                 break;
             default:
-                nortaliaDataType = ColumnDataType.File;
+                nortaliaDataType = ColumnDataType.Binary;
                 break;
         }
 

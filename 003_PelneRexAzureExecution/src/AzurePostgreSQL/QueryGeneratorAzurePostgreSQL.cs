@@ -229,13 +229,13 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
             string type;
             switch (dataType)
             {
-                case ColumnDataType.Flag:
+                case ColumnDataType.Bool:
                 {
                     type = "boolean" + nullable;
                     break;
                 }
 
-                case ColumnDataType.Text:
+                case ColumnDataType.String:
                 {
                     type = "character varying" + sqlLength + nullable;
                     break;
@@ -259,13 +259,13 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     break;
                 }
 
-                case ColumnDataType.LongNumber:
+                case ColumnDataType.BigInteger:
                 {
                     type = "bigint" + nullable;
                     break;
                 }
 
-                case ColumnDataType.WholeNumber:
+                case ColumnDataType.Integer:
                 {
                     type = "integer" + nullable;
                     break;
@@ -514,13 +514,13 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 SampleDefinition sampleDefinition = sampler.SampleDefinitions.First();
                 var totalSyntax = string.Empty;
 
-                if (sampleDefinition.Value.HasValue && sampleDefinition.SamplePercentVolume == ePercentVolume.Value && sampler.CumulativeSamplingCappingLimit == null)
+                if (sampleDefinition.Value.HasValue && sampleDefinition.SamplePercentVolume == ePercentVolume.Volume && sampler.CumulativeSamplingCappingLimit == null)
                 {
                     // Fixed count with no cap: a literal LIMIT. Convert.ToInt32 rounds to the
                     // nearest integer, using banker's rounding on .5.
                     totalSyntax = $"LIMIT {Convert.ToInt32(sampleDefinition.Value)}";
                 }
-                else if (sampleDefinition.Value.HasValue && sampleDefinition.SamplePercentVolume == ePercentVolume.Value && sampler.CumulativeSamplingCappingLimit != null)
+                else if (sampleDefinition.Value.HasValue && sampleDefinition.SamplePercentVolume == ePercentVolume.Volume && sampler.CumulativeSamplingCappingLimit != null)
                 {
                     // The "//{...}" tokens in LIMIT are placeholders the executor replaces before
                     // running. "+cap@n" combines the cumulative cap with the per-sample count.
@@ -638,10 +638,10 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     Arguments = new List<QueryFunction.FunctionArgument> {new QueryFunction.FunctionArgument
                     {
                         Index = 0,
-                        DataType = ColumnDataType.Text,
+                        DataType = ColumnDataType.String,
                         Description = Shared.CharacterExpression
                     }},
-                    ReturnDataType = ColumnDataType.WholeNumber,
+                    ReturnDataType = ColumnDataType.Integer,
                     SelectionRuleType = QueryFunction.FunctionType.AnyColumnType
                 }};
 
@@ -653,17 +653,17 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument
                         {
                             Index = 0,
-                            DataType = ColumnDataType.Text,
+                            DataType = ColumnDataType.String,
                             Description = Shared.CharacterExpression
                         },
                         new QueryFunction.FunctionArgument
                         {
                             Index = 1,
-                            DataType = ColumnDataType.Text,
+                            DataType = ColumnDataType.String,
                             Description = Shared.CharacterExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.WholeNumber,
+                    ReturnDataType = ColumnDataType.Integer,
                     SelectionRuleType = QueryFunction.FunctionType.AnyColumnType
                 });
 
@@ -675,17 +675,17 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                      new QueryFunction.FunctionArgument
                      {
                          Index = 0,
-                         DataType = ColumnDataType.Text,
+                         DataType = ColumnDataType.String,
                          Description = Shared.CharacterExpression
                      },
                      new QueryFunction.FunctionArgument
                      {
                          Index = 1,
-                         DataType = ColumnDataType.Text,
+                         DataType = ColumnDataType.String,
                          Description = Shared.CharacterExpression
                      }
                  },
-                    ReturnDataType = ColumnDataType.WholeNumber,
+                    ReturnDataType = ColumnDataType.Integer,
                     SelectionRuleType = QueryFunction.FunctionType.AnyColumnType
                 });
 
@@ -697,17 +697,17 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 0,
-                            DataType = ColumnDataType.Text,
+                            DataType = ColumnDataType.String,
                             Description = Shared.CharacterExpression
                         },
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 1,
-                            DataType = ColumnDataType.WholeNumber,
+                            DataType = ColumnDataType.Integer,
                             Description = Shared.ANumericExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.Text
+                    ReturnDataType = ColumnDataType.String
                 });
 
                 functions.Add(new QueryFunction(Shared.Right, "RIGHT({0}, {1})")
@@ -718,17 +718,17 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 0,
-                            DataType = ColumnDataType.Text,
+                            DataType = ColumnDataType.String,
                             Description = Shared.CharacterExpression
                         },
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 1,
-                            DataType = ColumnDataType.WholeNumber,
+                            DataType = ColumnDataType.Integer,
                             Description = Shared.ANumericExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.Text
+                    ReturnDataType = ColumnDataType.String
                 });
 
                 functions.Add(new QueryFunction(Shared.Substring, "SUBSTRING({0} FROM {1} FOR {2})")
@@ -739,23 +739,23 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 0,
-                            DataType = ColumnDataType.Text,
+                            DataType = ColumnDataType.String,
                             Description = Shared.CharacterExpression
                         },
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 1,
-                            DataType = ColumnDataType.WholeNumber,
+                            DataType = ColumnDataType.Integer,
                             Description = Shared.ANumericExpression
                         },
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 2,
-                            DataType = ColumnDataType.WholeNumber,
+                            DataType = ColumnDataType.Integer,
                             Description = Shared.ANumericExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.Text
+                    ReturnDataType = ColumnDataType.String
                 });
 
                 functions.Add(new QueryFunction(Shared.Lower, "LOWER({0})")
@@ -766,11 +766,11 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 0,
-                            DataType = ColumnDataType.Text,
+                            DataType = ColumnDataType.String,
                             Description = Shared.CharacterExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.Text
+                    ReturnDataType = ColumnDataType.String
                 });
 
                 functions.Add(new QueryFunction(Shared.Upper, "UPPER({0})")
@@ -813,17 +813,17 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     new QueryFunction.FunctionArgument()
                     {
                         Index = 0,
-                        DataType = ColumnDataType.Text,
+                        DataType = ColumnDataType.String,
                         Description = Shared.CharacterExpression
                     },
                     new QueryFunction.FunctionArgument()
                     {
                         Index = 1,
-                        DataType = ColumnDataType.Text,
+                        DataType = ColumnDataType.String,
                         Description = Shared.CharacterExpression
                     }
                 },
-                    ReturnDataType = ColumnDataType.Text
+                    ReturnDataType = ColumnDataType.String
                 });
 
                 functions.Add(new QueryFunction("Rtrim", "RTRIM({0}, {1})")
@@ -834,17 +834,17 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                      new QueryFunction.FunctionArgument()
                      {
                          Index = 0,
-                         DataType = ColumnDataType.Text,
+                         DataType = ColumnDataType.String,
                          Description = Shared.CharacterExpression
                      },
                      new QueryFunction.FunctionArgument()
                      {
                          Index = 1,
-                         DataType = ColumnDataType.WholeNumber,
+                         DataType = ColumnDataType.Integer,
                          Description = Shared.ANumericExpression
                      }
                  },
-                    ReturnDataType = ColumnDataType.Text
+                    ReturnDataType = ColumnDataType.String
                 });
 
                 functions.Add(new QueryFunction(Shared.Replace, "REPLACE({0}, {1}, {2})")
@@ -855,23 +855,23 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                      new QueryFunction.FunctionArgument()
                      {
                          Index = 0,
-                         DataType = ColumnDataType.Text,
+                         DataType = ColumnDataType.String,
                          Description = Shared.CharacterExpression
                      },
                      new QueryFunction.FunctionArgument()
                      {
                          Index = 1,
-                         DataType = ColumnDataType.Text,
+                         DataType = ColumnDataType.String,
                          Description = Shared.CharacterExpression
                      },
                      new QueryFunction.FunctionArgument()
                      {
                          Index = 2,
-                         DataType = ColumnDataType.Text,
+                         DataType = ColumnDataType.String,
                          Description = Shared.CharacterExpression
                      }
                  },
-                    ReturnDataType = ColumnDataType.Text
+                    ReturnDataType = ColumnDataType.String
                 });
 
                 functions.Add(new QueryFunction(Shared.Absolute, "ABS({0})")
@@ -968,7 +968,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 0,
-                            DataType = ColumnDataType.Text,
+                            DataType = ColumnDataType.String,
                             Description = Shared.CharacterExpression
                         },
                         new QueryFunction.FunctionArgument()
@@ -978,8 +978,8 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                             Description = Shared.DateAndTimeExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.WholeNumber,
-                    SelectionRuleType = QueryFunction.FunctionType.DatetimeColumns
+                    ReturnDataType = ColumnDataType.Integer,
+                    SelectionRuleType = QueryFunction.FunctionType.DateTime
                 });
 
                 functions.Add(new QueryFunction(Shared.DateTruncate, "DATE_TRUNC({0}, {1})")
@@ -990,7 +990,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 0,
-                            DataType = ColumnDataType.Text,
+                            DataType = ColumnDataType.String,
                             Description = Shared.DateToBeEvaluated
                         },
                         new QueryFunction.FunctionArgument()
@@ -1001,7 +1001,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         }
                     },
                     ReturnDataType = ColumnDataType.DateTime,
-                    SelectionRuleType = QueryFunction.FunctionType.DatetimeColumns
+                    SelectionRuleType = QueryFunction.FunctionType.DateTime
                 });
 
                 functions.Add(new QueryFunction(Shared.Extract, "EXTRACT({0} FROM {1})")
@@ -1012,7 +1012,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                          {
                              Index = 0,
-                             DataType = ColumnDataType.DateOrDatepart,
+                             DataType = ColumnDataType.String,
                              Description = Shared.DateOrTimeToBeEvaluated
                          },
                          new QueryFunction.FunctionArgument()
@@ -1022,8 +1022,8 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                              Description = Shared.DateAndTimeExpression
                          }
                      },
-                    ReturnDataType = ColumnDataType.WholeNumber,
-                    SelectionRuleType = QueryFunction.FunctionType.DatetimeColumns
+                    ReturnDataType = ColumnDataType.Integer,
+                    SelectionRuleType = QueryFunction.FunctionType.DateTime
                 });
 
                 functions.Add(new QueryFunction(Shared.Year, "EXTRACT(YEAR FROM {0})")
@@ -1038,8 +1038,8 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                             Description = Shared.DateAndTimeExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.LongNumber,
-                    SelectionRuleType = QueryFunction.FunctionType.DatetimeColumns
+                    ReturnDataType = ColumnDataType.BigInteger,
+                    SelectionRuleType = QueryFunction.FunctionType.DateTime
                 });
 
                 functions.Add(new QueryFunction(Shared.Month, "EXTRACT(MONTH FROM {0})")
@@ -1054,8 +1054,8 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                             Description = Shared.DateAndTimeExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.LongNumber,
-                    SelectionRuleType = QueryFunction.FunctionType.DatetimeColumns
+                    ReturnDataType = ColumnDataType.BigInteger,
+                    SelectionRuleType = QueryFunction.FunctionType.DateTime
                 });
 
                 functions.Add(new QueryFunction(Shared.Day, "EXTRACT(DAY FROM {0})")
@@ -1070,8 +1070,8 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                             Description = Shared.DateAndTimeExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.LongNumber,
-                    SelectionRuleType = QueryFunction.FunctionType.DatetimeColumns
+                    ReturnDataType = ColumnDataType.BigInteger,
+                    SelectionRuleType = QueryFunction.FunctionType.DateTime
                 });
 
                 // The argument order is unit, count, date, while the template uses them as {2} +
@@ -1086,13 +1086,13 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 0,
-                            DataType = ColumnDataType.DateOrDatepart,
+                            DataType = ColumnDataType.String,
                             Description = Shared.ValidDatepartExpression
                         },
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 1,
-                            DataType = ColumnDataType.WholeNumber,
+                            DataType = ColumnDataType.Integer,
                             Description = Shared.AnIntegerThatDefinesTheIncrement
                         },
                         new QueryFunction.FunctionArgument()
@@ -1103,7 +1103,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         }
                     },
                     ReturnDataType = ColumnDataType.DateTime,
-                    SelectionRuleType = QueryFunction.FunctionType.DatetimeColumns
+                    SelectionRuleType = QueryFunction.FunctionType.DateTime
                 });
 
                 // Version stamp for this function list. Consumers can compare it to tell when the
@@ -1246,7 +1246,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     throw AzurePostgreSQLPelneRexException.NoMapColumnIsSpecified();
                 }
 
-                if (attribute.Column.DataType != ColumnDataType.Text)
+                if (attribute.Column.DataType != ColumnDataType.String)
                 {
                     throw AzurePostgreSQLUserException.AzurePostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON();
                 }
@@ -1267,10 +1267,10 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 // User types not listed here keep the text that JSON_EXTRACT_PATH_TEXT returns.
                 switch (attribute.UserDefinedDatatype)
                 {
-                    case ColumnDataType.WholeNumber:
+                    case ColumnDataType.Integer:
                         sql = "CAST(" + sql + " AS INT)";
                         break;
-                    case ColumnDataType.LongNumber:
+                    case ColumnDataType.BigInteger:
                         sql = "CAST(" + sql + " AS BIGINT)";
                         break;
                     case ColumnDataType.Decimal:
@@ -1388,7 +1388,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 {
                     string functionColumns = null;
                     aliasedFunctionName = this.GetQueryStrings_TranslateAnalyzeDefinition_AddAttribute(defaultTableAlias, analyzeDefinition.FunctionAttribute, resolutionLevel, activeJoins, preQueries, tidyUpQueries, analyzeDefinition.Filter, ref addtionalFromClause, ref functionColumns);
-                    if (analyzeDefinition.FunctionAttribute.DataType == ColumnDataType.WholeNumber)
+                    if (analyzeDefinition.FunctionAttribute.DataType == ColumnDataType.Integer)
                     {
                         aliasedFunctionNameForSumCast = this.GetQueryStrings_TranslateAnalyzeDefinition_CastForOverflows(analyzeDefinition.FunctionAttribute.DataType, aliasedFunctionName);
                         aliasedFunctionNameForAverageCast = this.GetQueryStrings_TranslateAnalyzeDefinition_CastForOverflows(ColumnDataType.Decimal, aliasedFunctionName);
@@ -1556,14 +1556,14 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
 
                 switch (analyzeDefinition.OrderBy)
                 {
-                    case AnalyzeOrderBy.AttributeValue:
+                    case AnalyzeOrderBy.AlphanumericAscending:
                         queryBuilder.Append($" ORDER BY {theColumns}");
                         break;
-                    case AnalyzeOrderBy.AttributeValueDesc:
+                    case AnalyzeOrderBy.AlphanumericDescending:
                         queryBuilder.Append($" ORDER BY {theColumns} DESC");
                         break;
-                    case AnalyzeOrderBy.AggregateCount:
-                    case AnalyzeOrderBy.AggregateCountDesc:
+                    case AnalyzeOrderBy.AggregateAscending:
+                    case AnalyzeOrderBy.AggregateDescending:
                         // Aggregate ordering needs OrderByAggregation. Without it, no ORDER BY is
                         // emitted at all.
                         if (!string.IsNullOrEmpty(analyzeDefinition.OrderByAggregation))
@@ -1593,7 +1593,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                                     break;
                             }
 
-                            if (analyzeDefinition.OrderBy == AnalyzeOrderBy.AggregateCountDesc)
+                            if (analyzeDefinition.OrderBy == AnalyzeOrderBy.AggregateDescending)
                             {
                                 queryBuilder.Append($" DESC");
                             }
@@ -1965,7 +1965,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 if (attrAg.DatabaseTable.TableName?.Equals(attrAg.TableToAggregate.TableName, StringComparison.InvariantCultureIgnoreCase) == true)
                 {
                     // A self aggregation, we just need to run SELECT ... GROUP BY {key} directly:
-                    leftJoinColumn = attrAg.DatabaseTable.GetColumn(attrAg.AggregateByKey.DatabaseColumnName) ?? attrAg.DatabaseTable.AddColumn(attrAg.AggregateByKey.DatabaseColumnName, ColumnDataType.Text, 0);
+                    leftJoinColumn = attrAg.DatabaseTable.GetColumn(attrAg.AggregateByKey.DatabaseColumnName) ?? attrAg.DatabaseTable.AddColumn(attrAg.AggregateByKey.DatabaseColumnName, ColumnDataType.String, 0);
                     mustAddSelfJoin = false;
                     leftTable = attrAg.TableToAggregate;
                 }
@@ -2458,7 +2458,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                             {
                                 selectSyntax = $"CAST ({selectSyntax} AS {(attr.DataType == ColumnDataType.Date ? "DATE" : "TIMESTAMP")})";
                             }
-                            else if (attr.DataType == ColumnDataType.Flag)
+                            else if (attr.DataType == ColumnDataType.Bool)
                             {
                                 selectSyntax = "CAST (" + selectSyntax + " AS BOOL)";
                             }
@@ -3060,15 +3060,15 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     case CriterionOperator.InTheLast:
                         // "In the last n" means a difference between -n and n units. Both ends are
                         // included through the range criterion.
-                        CriterionAttributeInRange range = new CriterionAttributeInRange(diffFunction, new AttributeConstant(-1 * timeDiffInterval, ColumnDataType.WholeNumber), new AttributeConstant(timeDiffInterval, ColumnDataType.WholeNumber));
+                        CriterionAttributeInRange range = new CriterionAttributeInRange(diffFunction, new AttributeConstant(-1 * timeDiffInterval, ColumnDataType.Integer), new AttributeConstant(timeDiffInterval, ColumnDataType.Integer));
                         newAss.Criterion = range;
                         return this.TranslateCriterion_InRange(newAss, criterionAlias, isUnderNot, activeJoins);
                     case CriterionOperator.Tomorrow:
-                        CriterionAttributeInRange range2 = new CriterionAttributeInRange(diffFunction, new AttributeConstant(0, ColumnDataType.WholeNumber), new AttributeConstant(timeDiffInterval, ColumnDataType.WholeNumber));
+                        CriterionAttributeInRange range2 = new CriterionAttributeInRange(diffFunction, new AttributeConstant(0, ColumnDataType.Integer), new AttributeConstant(timeDiffInterval, ColumnDataType.Integer));
                         newAss.Criterion = range2;
                         return this.TranslateCriterion_InRange(newAss, criterionAlias, isUnderNot, activeJoins);
                     case CriterionOperator.Yesterday:
-                        CriterionAttributeInRange range3 = new CriterionAttributeInRange(diffFunction, new AttributeConstant(-1 * timeDiffInterval, ColumnDataType.WholeNumber), new AttributeConstant(0, ColumnDataType.WholeNumber));
+                        CriterionAttributeInRange range3 = new CriterionAttributeInRange(diffFunction, new AttributeConstant(-1 * timeDiffInterval, ColumnDataType.Integer), new AttributeConstant(0, ColumnDataType.Integer));
                         newAss.Criterion = range3;
                         return this.TranslateCriterion_InRange(newAss, criterionAlias, isUnderNot, activeJoins);
                     default:
@@ -3102,8 +3102,8 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 GetDateParts(datePartType, noOfIntervals, dataType, true, out int dbInterval, out string dbDatepart);
                 QueryFunction func = this.GetFunctions(null).GetObject(new Guid("4AAB8474-8830-4EC0-9C4D-C96EA8E0F6BD"));
                 AttributeFunction attr = new AttributeFunction(attribute.DatabaseTable, func);
-                attr.AddArgument(0, new AttributeConstant(dbDatepart, ColumnDataType.DateOrDatepart));
-                attr.AddArgument(1, new AttributeConstant(dbInterval, ColumnDataType.WholeNumber));
+                attr.AddArgument(0, new AttributeConstant(dbDatepart, ColumnDataType.String));
+                attr.AddArgument(1, new AttributeConstant(dbInterval, ColumnDataType.Integer));
                 attr.AddArgument(2, attribute);
                 return attr;
             }
@@ -3189,7 +3189,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     }
                     },
                     ColumnDataType.Decimal,
-                    QueryFunction.FunctionType.DatetimeColumns)
+                    QueryFunction.FunctionType.DateTime)
                 {
                     Description = Plugins.Globalization.Shared
                             .ReturnsTheNumberOfDateAndTimeBoundariesCrossedBetweenTwoSpecifiedDates
@@ -3230,10 +3230,10 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
             datePart = string.Empty;
             switch (datePartType)
             {
-                case Resonance.SelectionRules.Criterion.DatePart.Second:
+                case Resonance.SelectionRules.Criterion.DatePart.Seconds:
                     datePart = "SECOND";
                     break;
-                case Resonance.SelectionRules.Criterion.DatePart.Minute:
+                case Resonance.SelectionRules.Criterion.DatePart.Minutes:
                     // Smaller spans are converted to seconds so the comparison is finer. Above
                     // 35,000,000 minutes, multiplying by 60 would overflow int (35e6*60=2.1e9 is
                     // close to the limit), so minutes are kept.
@@ -3247,7 +3247,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         dbInterval = noOfIntervals * 60;
                     }
                     break;
-                case Resonance.SelectionRules.Criterion.DatePart.Hour:
+                case Resonance.SelectionRules.Criterion.DatePart.Hours:
                     // 500,000 hours times 3,600 is 1.8e9, which is still within int. Larger values
                     // stay in hours.
                     if (noOfIntervals > 500000 || noOfIntervals < -500000)
@@ -3260,7 +3260,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         dbInterval = noOfIntervals * 3600;
                     }
                     break;
-                case Resonance.SelectionRules.Criterion.DatePart.Day:
+                case Resonance.SelectionRules.Criterion.DatePart.Days:
                     // Short spans of days on a timestamp become minutes, for example 2 days
                     // becomes 2880. Date columns always stay in days.
                     if (isAdd || noOfIntervals > 365 || noOfIntervals < -365 || attributeType == ColumnDataType.Date)
@@ -3276,7 +3276,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 case Resonance.SelectionRules.Criterion.DatePart.MonthDayOnly:
                     datePart = "DAY";
                     break;
-                case Resonance.SelectionRules.Criterion.DatePart.Month:
+                case Resonance.SelectionRules.Criterion.DatePart.Months:
                     if (isAdd || noOfIntervals > 60 || noOfIntervals < -60)
                     {
                         datePart = "MONTH";
@@ -3359,7 +3359,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     var nullCriterion = new CriterionNullSelection(criterion.Attribute);
                     CriterionAssociation newAssocNull = criterionAssoc.Copy();
                     newAssocNull.Criterion = nullCriterion;
-                    return this.TranslateCriterion_NullSelection(newAssocNull, criterionAlias, criterion.Operator != CriterionOperator.NotEqual);
+                    return this.TranslateCriterion_NullSelection(newAssocNull, criterionAlias, criterion.Operator != CriterionOperator.NotEqualTo);
                 }
                 StringBuilder where = new StringBuilder(128);
                 string checkAttr = criterion.Attribute.DatabaseName(criterionAlias, this);
@@ -3390,33 +3390,33 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 }
                 
                 // An exclusion inverts the operator. For example, exclude with "<" gives ">=".
-                if (criterion.Operator == CriterionOperator.Equal && criterionAssoc.InclusionRule == InclusionRule.Include ||
-                    criterion.Operator == CriterionOperator.NotEqual && criterionAssoc.InclusionRule == InclusionRule.Exclude)
+                if (criterion.Operator == CriterionOperator.EqualTo && criterionAssoc.InclusionRule == InclusionRule.Include ||
+                    criterion.Operator == CriterionOperator.NotEqualTo && criterionAssoc.InclusionRule == InclusionRule.Exclude)
                 {
                     where.Append(" = ");
                 }
                 else if (criterion.Operator == CriterionOperator.GreaterThan && criterionAssoc.InclusionRule == InclusionRule.Include ||
-                    criterion.Operator == CriterionOperator.LessThanOrEqual && criterionAssoc.InclusionRule == InclusionRule.Exclude)
+                    criterion.Operator == CriterionOperator.LessThanEqualTo && criterionAssoc.InclusionRule == InclusionRule.Exclude)
                 {
                     where.Append(" > ");
                 }
-                else if (criterion.Operator == CriterionOperator.GreaterThanOrEqual && criterionAssoc.InclusionRule == InclusionRule.Include ||
+                else if (criterion.Operator == CriterionOperator.GreaterThanEqualTo && criterionAssoc.InclusionRule == InclusionRule.Include ||
                     criterion.Operator == CriterionOperator.LessThan && criterionAssoc.InclusionRule == InclusionRule.Exclude)
                 {
                     where.Append(" >= ");
                 }
                 else if (criterion.Operator == CriterionOperator.LessThan && criterionAssoc.InclusionRule == InclusionRule.Include ||
-                    criterion.Operator == CriterionOperator.GreaterThanOrEqual && criterionAssoc.InclusionRule == InclusionRule.Exclude)
+                    criterion.Operator == CriterionOperator.GreaterThanEqualTo && criterionAssoc.InclusionRule == InclusionRule.Exclude)
                 {
                     where.Append(" < ");
                 }
-                else if (criterion.Operator == CriterionOperator.LessThanOrEqual && criterionAssoc.InclusionRule == InclusionRule.Include ||
+                else if (criterion.Operator == CriterionOperator.LessThanEqualTo && criterionAssoc.InclusionRule == InclusionRule.Include ||
                     criterion.Operator == CriterionOperator.GreaterThan && criterionAssoc.InclusionRule == InclusionRule.Exclude)
                 {
                     where.Append(" <= ");
                 }
-                else if (criterion.Operator == CriterionOperator.NotEqual && criterionAssoc.InclusionRule == InclusionRule.Include ||
-                    criterion.Operator == CriterionOperator.Equal && criterionAssoc.InclusionRule == InclusionRule.Exclude)
+                else if (criterion.Operator == CriterionOperator.NotEqualTo && criterionAssoc.InclusionRule == InclusionRule.Include ||
+                    criterion.Operator == CriterionOperator.EqualTo && criterionAssoc.InclusionRule == InclusionRule.Exclude)
                 {
                     where.Append(" <> ");
                 }
@@ -3475,17 +3475,17 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     return checkAttr.Replace("***RPIPARAM***", where.ToString());
                 }
 
-                if (criterionAssoc.InclusionRule == InclusionRule.Exclude && criterion.Operator == CriterionOperator.Equal && !isUnderNot)
+                if (criterionAssoc.InclusionRule == InclusionRule.Exclude && criterion.Operator == CriterionOperator.EqualTo && !isUnderNot)
                 {
                     // Rows where the value is NULL are added explicitly, so that excluding a value
                     // keeps rows with no value.
                     return $"({where} OR {checkAttr} IS NULL)";
                 }
-                else if (criterionAssoc.InclusionRule == InclusionRule.Include && criterion.Operator == CriterionOperator.NotEqual && !isUnderNot)
+                else if (criterionAssoc.InclusionRule == InclusionRule.Include && criterion.Operator == CriterionOperator.NotEqualTo && !isUnderNot)
                 {
                     return $"({where} OR {checkAttr} IS NULL)";
                 }
-                else if ((criterionAssoc.InclusionRule == InclusionRule.Include && criterion.Operator != CriterionOperator.NotEqual) && isUnderNot)
+                else if ((criterionAssoc.InclusionRule == InclusionRule.Include && criterion.Operator != CriterionOperator.NotEqualTo) && isUnderNot)
                 {
                     return $"({where} AND {checkAttr} IS NOT NULL)";
                 }

@@ -411,19 +411,19 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                 case "int":
                 case "smallint":
                 case "tinyint":
-                    nortaliaDataType = ColumnDataType.Integer32;
+                    nortaliaDataType = ColumnDataType.Integer;
                     break;
                 case "bigint":
-                    nortaliaDataType = ColumnDataType.Integer64;
+                    nortaliaDataType = ColumnDataType.BigInteger;
                     break;
                 case "bit":
-                    nortaliaDataType = ColumnDataType.Boolean;
+                    nortaliaDataType = ColumnDataType.Bool;
                     break;
                 case "decimal":
                 case "numeric":
                 case "float":
                 case "real":
-                    nortaliaDataType = ColumnDataType.FixedLengthNumber;
+                    nortaliaDataType = ColumnDataType.Decimal;
                     if (dataType == "decimal")
                     {
                         // Only decimal keeps its precision and scale: decimal(18, 2), or
@@ -475,7 +475,7 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                 case "char":
                 case "uniqueidentifier":
                 case "hierarchyid":
-                    nortaliaDataType = ColumnDataType.DynamicLengthString;
+                    nortaliaDataType = ColumnDataType.String;
                     if (dataType == "nchar" || dataType == "char")
                     {
                         // A length of 0 or less becomes 1, e.g. char with no size gives char(1).
@@ -489,7 +489,7 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                     break;
                 case "nvarchar":
                 case "varchar":
-                    nortaliaDataType = ColumnDataType.DynamicLengthString;
+                    nortaliaDataType = ColumnDataType.String;
                     // A length of 0 or less, including -1 from (max) columns when COLUMN_SIZE is
                     // missing, falls back to a length of 50.
                     if (length <= 0)
@@ -507,12 +507,12 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                     break;
                 case "money":
                 case "smallmoney":
-                    nortaliaDataType = ColumnDataType.CurrencyAmount;
+                    nortaliaDataType = ColumnDataType.Money;
                     break;
                 default:
                     // Types not listed, such as binary, varbinary, image and sql_variant, map to
                     // Unknown with the bare type name.
-                    nortaliaDataType = ColumnDataType.Unknown;
+                    nortaliaDataType = ColumnDataType.None;
                     break;
             }
         }

@@ -17,7 +17,9 @@ namespace PelneRex.Resonance.DataSampler
         DescendingPriorityField,
 
         /// <summary>The sampler only filters: no deduplication and no unique ID of its own.</summary>
-        FilterOnly
+        FilterOnly,
+        /// <summary>Duplicates on the data set key are removed before the sampling.</summary>
+        ByDataSetKeyBeforeSampling
     }
 
     public enum eOrderBy
@@ -74,5 +76,11 @@ namespace PelneRex.Resonance.DataSampler
 
         /// <summary>A percentage sample (document audience modelling blocks); without a set percentage the block falls back to Top.</summary>
         Percent,
+
+        /// <summary>Rows taken in the order of the sampler's priority field.</summary>
+        OrderedSampling,
+
+        /// <summary>Rows taken in the order of the priority field, spread over equal buckets (NTILE).</summary>
+        OrderedSamplingNtile,
     }
 }

@@ -47,6 +47,8 @@ namespace PelneRex.Resonance.DatabaseObjects
         /// <summary>Derived percentage columns (a ratio held as a double or decimal); the SendGrid
         /// seeds format them with fixed decimals.</summary>
         Derived_Percent,
-        Derived_Percent1
+        Derived_Percent1,
+        /// <summary>An image column (the PostgreSQL generator selects it as it is, never cast to text).</summary>
+        Image
     }
 }

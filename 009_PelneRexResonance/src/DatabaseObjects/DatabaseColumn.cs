@@ -70,7 +70,12 @@ namespace PelneRex.Resonance.DatabaseObjects
             set { DataType = value; }
         }
 
-        public int DataTypeInt => (int)_dataType;
+        /// <summary>The data type as its number; the database mappings set it from the type they read.</summary>
+        public int DataTypeInt
+        {
+            get { return (int)_dataType; }
+            set { DataType = (ColumnDataType)value; }
+        }
 
         /// <summary>The type name the database itself reports (e.g. "nvarchar").</summary>
         [SerializorProperty("ddt")]
@@ -148,7 +153,14 @@ namespace PelneRex.Resonance.DatabaseObjects
         private string? _tableName;
         private string? _schema;
 
-        public Guid DatabaseID => DatabaseTable?.DatabaseID ?? Guid.Empty;
+        /// <summary>The owning table's database; a column with no owning table keeps the database it was given.</summary>
+        public Guid DatabaseID
+        {
+            get { return DatabaseTable?.DatabaseID ?? _databaseID; }
+            set { _databaseID = value; }
+        }
+
+        private Guid _databaseID;
 
         /// <summary>The display name given to the column, else its column name.</summary>
         public string ResolvedDisplayName

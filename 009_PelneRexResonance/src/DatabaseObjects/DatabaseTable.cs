@@ -91,6 +91,9 @@ namespace PelneRex.Resonance.DatabaseObjects
             }
         }
 
+        /// <summary>When the database mapping last saw the table change (its modification date where the database keeps one).</summary>
+        public DateTime ModifiedDate { get; set; }
+
         [SerializorProperty("dbid")]
         public Guid DatabaseID
         {

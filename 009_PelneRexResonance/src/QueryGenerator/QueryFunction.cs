@@ -53,11 +53,25 @@ namespace PelneRex.Resonance.QueryGenerator
         [SerializorProperty("o")]
         public ColumnDataType OutputDataType { get; set; }
 
+        /// <summary>The output data type under the name the PostgreSQL generator's function list sets.</summary>
+        [XmlIgnore, JsonIgnore]
+        public ColumnDataType ReturnDataType { get => OutputDataType; set => OutputDataType = value; }
+
+        /// <summary>The function type under the name the PostgreSQL generator's function list sets.</summary>
+        [XmlIgnore, JsonIgnore]
+        public FunctionType SelectionRuleType { get => Type; set => Type = value; }
+
+        /// <summary>The expected arguments under the name the PostgreSQL generator's function list sets.</summary>
+        [XmlIgnore, JsonIgnore]
+        public List<FunctionArgument> Arguments { get => ExpectedArguments; set => ExpectedArguments = value; }
+
         public enum FunctionType
         {
             String,
             Mathematical,
-            DateTime
+            DateTime,
+            /// <summary>A function that takes a column of any data type.</summary>
+            AnyColumnType
         }
 
         [SerializorProperty("t")]

@@ -23,6 +23,18 @@ namespace PelneRex.Resonance.QueryGenerator
             return RelativeDateHelper.GetPresetDateRange(timespan, now.Date);
         }
 
+        /// <summary>The last part of a dotted name ("schema.table" gives "table"); a name without dots stays.</summary>
+        public static string StripFullTableName(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return name;
+            }
+
+            int dot = name.LastIndexOf('.');
+            return dot < 0 ? name : name.Substring(dot + 1);
+        }
+
         /// <summary>The name with only letters, digits and underscores kept ("Sales Q1-2024" gives "SalesQ12024").</summary>
         public static string RemoveIllegalCharacters(string name)
         {

@@ -55,6 +55,15 @@ namespace PelneRex.Resonance.SelectionRules
         /// Performs a date/time match against the audience
         /// </summary>
         UsePreset,
+
+        /// <summary>A date within the last given number of date parts, up to now (the PostgreSQL generator).</summary>
+        InTheLast,
+
+        /// <summary>A date that falls on the day after today.</summary>
+        Tomorrow,
+
+        /// <summary>A date that falls on the day before today.</summary>
+        Yesterday,
     }
 
     /// <summary>

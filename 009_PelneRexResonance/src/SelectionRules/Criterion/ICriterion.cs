@@ -163,6 +163,9 @@ namespace PelneRex.Resonance.SelectionRules.Criterion
         /// 
         /// THIS IS NOT THE DEFAULT DATEPART VALUE
         /// </summary>
-        Year
+        Year,
+
+        /// <summary>The month and day of a date, its year left out (anniversaries).</summary>
+        MonthDayOnly = 7
     }
 }
