@@ -23,8 +23,8 @@ namespace PelneRex.Shared.DatabaseAccess
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
                         DefaultSchema = "dbo",
-                        AssemblyName = "PelneRex.Resonance.Common",
-                        ClassName = "PelneRex.Resonance.DatabaseMapping.DatabaseAdapterSQLServer"
+                        AssemblyName = "PelneRex",
+                        ClassName = "PelneRex.Azure.Execution.AzureSQLDatabase.DatabaseAdapterAzureSQLDatabase"
                     },
                     new DatabaseProviderInfo
                     {
@@ -52,8 +52,8 @@ namespace PelneRex.Shared.DatabaseAccess
                         DisplayName = "Azure SQL Server",
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
-                        AssemblyName = "PelneRex.AzureSQLDatabase",
-                        ClassName = "PelneRex.DatabaseAdapter.AzureSQLDatabase.DatabaseAdapterAzureSQLDatabase" 
+                        AssemblyName = "PelneRex",
+                        ClassName = "PelneRex.Azure.Execution.AzureSQLDatabase.DatabaseAdapterAzureSQLDatabase"
                     },
                     new DatabaseProviderInfo
                     {
@@ -62,8 +62,8 @@ namespace PelneRex.Shared.DatabaseAccess
                         DisplayName = "PostgreSQL",
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
-                        AssemblyName = "PelneRex.PostgreSQL",
-                        ClassName = "PelneRex.DatabaseAdapter.PostgreSQL.DatabaseAdapterPostgreSQL"
+                        AssemblyName = "PelneRex",
+                        ClassName = "PelneRex.Azure.Execution.AzurePostgreSQL.DatabaseAdapterAzurePostgreSQL"
                     },
                     new DatabaseProviderInfo
                     {
@@ -82,8 +82,8 @@ namespace PelneRex.Shared.DatabaseAccess
                         DisplayName = "Azure MySQL",
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
-                        AssemblyName = "PelneRex.AzureDatabaseMySQL",
-                        ClassName = "PelneRex.DatabaseAdapter.AzureDatabaseMySQL.DatabaseAdapterAzureDatabaseMySQL"
+                        AssemblyName = "PelneRex",
+                        ClassName = "PelneRex.Azure.Execution.AzureDatabaseMySQL.DatabaseAdapterAzureDatabaseMySQL"
                     },
                     new DatabaseProviderInfo
                     {
@@ -92,8 +92,8 @@ namespace PelneRex.Shared.DatabaseAccess
                         DisplayName = "Azure PostgreSQL",
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
-                        AssemblyName = "PelneRex.AzurePostgreSQL",
-                        ClassName = "PelneRex.DatabaseAdapter.AzurePostgreSQL.DatabaseAdapterAzurePostgreSQL"
+                        AssemblyName = "PelneRex",
+                        ClassName = "PelneRex.Azure.Execution.AzurePostgreSQL.DatabaseAdapterAzurePostgreSQL"
                     },
                     new DatabaseProviderInfo
                     {
