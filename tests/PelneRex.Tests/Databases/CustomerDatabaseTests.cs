@@ -1,0 +1,159 @@
+using System.Data;
+using System.Data.Odbc;
+using Npgsql;
+using PelneRex.Resonance.Attribute;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.DatabaseObjects.TableJoin;
+using PelneRex.Resonance.SelectionRules;
+using PelneRex.Resonance.SelectionRules.Criterion;
+using PelneRex.Resonance.SelectionRules.Execution;
+using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.DatabaseAccess;
+using Xunit;
+
+namespace PelneRex.Tests.Databases;
+
+/// <summary>
+/// A customer table in its own database on PostgreSQL (127.0.0.1:5432, PELNEREX_TEST_POSTGRES) or MariaDB over its
+/// ODBC driver (127.0.0.1:3306, PELNEREX_TEST_MARIADB), reached through the part-003 adapter that the provider list
+/// names for the engine, created by that name as the adapter factory creates a tenant's adapter.
+/// </summary>
+public sealed class CustomerDatabase : IDisposable
+{
+    private const string CustomersSql = "CREATE TABLE Customers (CustomerID int PRIMARY KEY, Surname varchar(50), City varchar(50))";
+    private const string RowsSql = "INSERT INTO Customers VALUES (1, 'Murphy', 'Cork'), (2, 'O''Brien', 'Dublin'), (3, 'Kelly', 'Cork'), (4, 'Walsh', 'Galway')";
+
+    private readonly DatabaseProvider _provider;
+    private readonly string _server;
+
+    public CustomerDatabase(DatabaseProvider provider)
+    {
+        _provider = provider;
+        Name = "pelnerex_customers_" + Guid.NewGuid().ToString("N")[..12];
+        if (provider == DatabaseProvider.AzureDatabaseMySQL)
+        {
+            _server = Environment.GetEnvironmentVariable("PELNEREX_TEST_MARIADB") ?? "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;User=pelnerex;Password=pelnerex;";
+            ConnectionString = _server.TrimEnd(';') + ";Database=" + Name + ";";
+            Schema = Name;
+            RunOdbc(_server, "CREATE DATABASE " + Name);
+            RunOdbc(ConnectionString, CustomersSql, RowsSql);
+        }
+        else
+        {
+            _server = Environment.GetEnvironmentVariable("PELNEREX_TEST_POSTGRES") ?? "Host=127.0.0.1;Port=5432;Username=pelnerex;Password=pelnerex";
+            ConnectionString = _server.TrimEnd(';') + ";Database=" + Name;
+            Schema = "public";
+            RunNpgsql(_server.TrimEnd(';') + ";Database=postgres", "CREATE DATABASE " + Name);
+            // Unquoted names fold to lower case in PostgreSQL; the generator quotes them, so they are made as written.
+            RunNpgsql(ConnectionString, CustomersSql.Replace("Customers", "\"Customers\"").Replace("CustomerID", "\"CustomerID\"").Replace("Surname", "\"Surname\"").Replace("City", "\"City\""),
+                RowsSql.Replace("Customers", "\"Customers\""));
+        }
+
+        var info = DatabaseProviderHelper.GetProviderInfo(provider);
+        Adapter = (IDatabaseAdapter)Activator.CreateInstance(typeof(DatabaseAdapterFactory).Assembly.GetType(info.ClassName, true)!)!;
+        Objects = new DatabaseAdapterObjects(
+            Adapter.CreateQueryGeneratorInstance(new ConnectionStrings(), new TableJoinList()),
+            Adapter.CreateDatabaseAccessInstance(ConnectionString, 30),
+            null);
+
+        Customers = new DatabaseTable { Schema = Schema, TableName = "Customers", PrimaryKey = "CustomerID" };
+        CustomerID = Customers.AddColumn("CustomerID", ColumnDataType.Integer, "int");
+        Customers.AddColumn("Surname", ColumnDataType.String, "varchar", 50);
+        Customers.AddColumn("City", ColumnDataType.String, "varchar", 50);
+    }
+
+    public string Name { get; }
+
+    public string Schema { get; }
+
+    public string ConnectionString { get; }
+
+    public IDatabaseAdapter Adapter { get; }
+
+    public DatabaseAdapterObjects Objects { get; }
+
+    public DatabaseTable Customers { get; }
+
+    public DatabaseColumn CustomerID { get; }
+
+    /// <summary>Customers whose column equals the value.</summary>
+    public SelectionRule RuleOn(DatabaseColumn column, string value)
+    {
+        var rule = new SelectionRule("Customers in " + value, new ResolutionLevel(Customers, CustomerID));
+        rule.Add(new CriterionAttributeComparison(new AttributeColumn(column), new AttributeConstant(value, ColumnDataType.String), CriterionOperator.EqualTo));
+        return rule;
+    }
+
+    public void Dispose()
+    {
+        if (_provider == DatabaseProvider.AzureDatabaseMySQL)
+        {
+            RunOdbc(_server, "DROP DATABASE IF EXISTS " + Name);
+        }
+        else
+        {
+            NpgsqlConnection.ClearAllPools();
+            RunNpgsql(_server.TrimEnd(';') + ";Database=postgres", "DROP DATABASE IF EXISTS " + Name + " WITH (FORCE)");
+        }
+    }
+
+    private static void RunOdbc(string connectionString, params string[] statements)
+    {
+        using var connection = new OdbcConnection(connectionString);
+        connection.Open();
+        foreach (string sql in statements)
+        {
+            using var command = new OdbcCommand(sql, connection);
+            command.ExecuteNonQuery();
+        }
+    }
+
+    private static void RunNpgsql(string connectionString, params string[] statements)
+    {
+        using var connection = new NpgsqlConnection(connectionString);
+        connection.Open();
+        foreach (string sql in statements)
+        {
+            using var command = new NpgsqlCommand(sql, connection);
+            command.ExecuteNonQuery();
+        }
+    }
+}
+
+public class CustomerDatabaseTests
+{
+    [Theory]
+    [InlineData(DatabaseProvider.PostgreSQL)]
+    [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
+    public void Selection_rule_counts_and_selects_its_customers(DatabaseProvider provider)
+    {
+        using var db = new CustomerDatabase(provider);
+        var rule = db.RuleOn(db.Customers.GetColumn("City"), "Cork");
+
+        var counted = (SelectionRuleCountResults)new SelectionRuleCountJob { Selection = rule }
+            .Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects }, "tester", 1);
+        var queries = new List<string>();
+        db.Objects.QueryGenerator.GetQueryStrings_DistinctValues(queries, db.Customers, new AttributeColumn(db.CustomerID), rule, null);
+        var keys = db.Objects.DatabaseAccess.GetDatatable(queries).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).OrderBy(k => k);
+
+        Assert.Equal(2, counted.Count);
+        Assert.Equal(new[] { 1, 3 }, keys);
+        // a constant with a quote is escaped in the engine's own way
+        Assert.Equal(1, db.Objects.DatabaseAccess.GetCount(db.Objects.QueryGenerator.GetCountQueryString(db.RuleOn(db.Customers.GetColumn("Surname"), "O'Brien"), true)));
+    }
+
+    [Theory]
+    [InlineData(DatabaseProvider.PostgreSQL)]
+    [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
+    public void Rule_on_a_column_the_table_lacks_fails_the_count(DatabaseProvider provider)
+    {
+        using var db = new CustomerDatabase(provider);
+        // the object model has the column, the table in the database has not
+        var missing = db.Customers.AddColumn("Region", ColumnDataType.String, "varchar", 50);
+
+        var error = Assert.ThrowsAny<Exception>(() => new SelectionRuleCountJob { Selection = db.RuleOn(missing, "Munster") }
+            .Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects }, "tester", 1));
+        Assert.Contains("Region", error.ToString());
+    }
+}
