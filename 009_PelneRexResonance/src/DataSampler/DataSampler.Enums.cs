@@ -30,7 +30,9 @@ namespace PelneRex.Resonance.DataSampler
         DedupeByKeyFields,
         InfluenceFirst,
         InfluenceLast,
-        RPContactID
+        RPContactID,
+        /// <summary>Duplicates on the data set key are removed before the sampling.</summary>
+        ByDataSetKeyBeforeSampling
     }
 
     /// <summary>
@@ -119,6 +121,12 @@ namespace PelneRex.Resonance.DataSampler
         SampleWithReserve,
         TopPercentile,
         BottomPercentile,
-        OrderedRandom
+        OrderedRandom,
+
+        /// <summary>Rows taken in the order of the sampler's priority field.</summary>
+        OrderedSampling,
+
+        /// <summary>Rows taken in the order of the priority field, spread over equal buckets (NTILE).</summary>
+        OrderedSamplingNtile,
     }
 }

@@ -57,6 +57,8 @@ namespace PelneRex.Resonance.DatabaseObjects
         DateTimeWithTimeZone = DateTimeOffset,
         Blob = Binary,
         COUNT = Integer,
-        DATETIME = DateTime
+        DATETIME = DateTime,
+        /// <summary>An image column (the PostgreSQL generator selects it as it is, never cast to text).</summary>
+        Image
     }
 }

@@ -66,7 +66,16 @@ namespace PelneRex.Resonance.SelectionRules
         /// <summary>A text match (the file attribute filter: the value contains the other).</summary>
         Like,
         /// <summary>No condition: every row matches.</summary>
-        DontCare
+        DontCare,
+
+        /// <summary>A date within the last given number of date parts, up to now (the PostgreSQL generator).</summary>
+        InTheLast,
+
+        /// <summary>A date that falls on the day after today.</summary>
+        Tomorrow,
+
+        /// <summary>A date that falls on the day before today.</summary>
+        Yesterday,
     }
 
     /// <summary>
