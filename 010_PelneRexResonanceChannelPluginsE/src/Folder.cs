@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Newtonsoft.Json;
 
 namespace PelneRex.Resonance.ChannelPlugins.Eloqua
@@ -21,11 +20,5 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
 
         [JsonProperty("isSystem")]
         public bool IsSystem { get; set; }
-    }
-
-    public class FolderResult
-    {
-        [JsonProperty("elements")]
-        public List<Folder> Folders { get; set; } = new List<Folder>();
     }
 }
