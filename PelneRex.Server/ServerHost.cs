@@ -73,7 +73,7 @@ public sealed class ServerHost
     private void OnTriggerFired(object source, TriggerServiceEventArgs e)
     {
         var trigger = (ITrigger)source;
-        var association = trigger.WorkflowAssociation ?? Deserializor.Deserialize<WorkflowAssociation>(trigger.WorkflowDetails);
+        var association = trigger.WorkflowDetails != null ? Deserializor.Deserialize<WorkflowAssociation>(trigger.WorkflowDetails) : trigger.WorkflowAssociation;
         var clientID = e.ClientID ?? trigger.ClientID.Value;
         var connectionStrings = ClientAccessHelper.GetConnectionStrings(clientID, AppSettingsConfig.OperationalDatabase);
         var plan = association.Workflow.GetExecutionPlan(e.TriggerID, association.PrioritizationSettings);

@@ -1,0 +1,225 @@
+using Microsoft.Extensions.Configuration;
+using PelneRex.Resonance.ClientJobs;
+using PelneRex.Resonance.Execution;
+using PelneRex.Resonance.Interactions;
+using PelneRex.Resonance.Process.ClientJobs;
+using PelneRex.Resonance.Process.Helpers;
+using PelneRex.Resonance.Process.Interactions;
+using PelneRex.Resonance.Process.Interactions.Commands;
+using PelneRex.Resonance.Process.Interactions.Workflow;
+using PelneRex.Resonance.Process.Triggers;
+using PelneRex.Resonance.Process.WorkflowInteraction;
+using PelneRex.Resonance.Web.Shared.Metrics;
+using PelneRex.Server;
+using PelneRex.Shared;
+using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.Commands;
+using PelneRex.Shared.DataModels;
+using PelneRex.Shared.DataModels.Cluster;
+using PelneRex.Tests.Shared;
+using Xunit;
+using Task = System.Threading.Tasks.Task;
+
+namespace PelneRex.Tests.Server;
+
+[CollectionDefinition("Server", DisableParallelization = true)]
+public class ServerCollection
+{
+}
+
+/// <summary>
+/// The server's start and its execution service on a cluster database and a client's operational
+/// database made by the installer's job, with the client's row pointing at the second.
+/// </summary>
+[Collection("Server")]
+public sealed class ServerTests : IDisposable
+{
+    private readonly TestDatabase _cluster = new("Pulse");
+    private readonly TestDatabase _operational = new("Interaction");
+    private readonly Guid _clientID = Guid.NewGuid();
+    private readonly IConfiguration _configuration;
+
+    public ServerTests()
+    {
+        _configuration = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
+        {
+            ["ConnectionStrings:OperationalDatabase"] = _cluster.ConnectionString,
+            ["QueueService:QueueListener:IsEnabled"] = "false",
+        }).Build();
+        AppSettingsConfig.Initialize(_configuration);
+        using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
+        context.NortaliaClients.Add(new NortaliaClients
+        {
+            ClientID = _clientID,
+            Name = "Acme",
+            Status = "Installed",
+            OperationalConnection = _operational.ConnectionString,
+            AuditConnection = _operational.ConnectionString
+        });
+        context.SaveChanges();
+    }
+
+    public void Dispose()
+    {
+        _cluster.Dispose();
+        _operational.Dispose();
+    }
+
+    private ConnectionStrings Connections => ClientAccessHelper.GetConnectionStrings(_clientID, AppSettingsConfig.OperationalDatabase);
+
+    private static WorkflowAssociation TwoSteps(TimeSpan secondDelay)
+    {
+        var association = new WorkflowAssociation { Name = "Welcome" };
+        var first = new DelayActivity { Name = "First", DelayDuration = TimeSpan.Zero };
+        association.Workflow.AddActivity(first);
+        first.AddActivity(new DelayActivity { Name = "Second", DelayDuration = secondDelay });
+        association.Trigger = new TriggerScheduleOnce(DateTime.UtcNow.AddMinutes(-1)) { InteractionName = "Onboarding" };
+        return association;
+    }
+
+    private List<NortaliaExecutionSchedule> Schedules()
+    {
+        using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
+        return context.NortaliaExecutionSchedule.OrderBy(s => s.DateAdded).ToList();
+    }
+
+    private static ExecutionService NewExecutionService() =>
+        new(AppSettingsConfig.OperationalDatabase, new WorkflowCommandInvoker(), new ServiceMetrics(), new InteractionExecutionSessionFactory());
+
+    /// <summary>One pass of the service; waits for the commands it started. Returns how many.</summary>
+    private static int Pass(ExecutionService service)
+    {
+        var started = service.RunQueuedCommands();
+        Task.WaitAll(started.ToArray(), TimeSpan.FromMinutes(1));
+        return started.Count;
+    }
+
+    private APIContext Api => new() { ClientID = _clientID, ClusterConnectionString = AppSettingsConfig.OperationalDatabase, UserName = "jane" };
+
+    [Fact]
+    public async Task Started_server_plays_a_triggers_workflow_once_when_it_is_due()
+    {
+        var association = TwoSteps(TimeSpan.FromHours(1));
+        var trigger = new TriggerScheduleOnce(DateTime.UtcNow.AddHours(1)) { InteractionName = "Onboarding" };
+        association.Trigger = trigger;
+        trigger.Name = association.Name;
+        trigger.InteractionID = Guid.NewGuid();
+        trigger.WorkflowAssociationID = association.ID;
+        trigger.WorkflowDetails = association.GetXML();
+        trigger.UserName = "jane";
+        trigger.WorkflowType = "Interaction";
+        TriggerPersistence.SaveTrigger(AppSettingsConfig.OperationalDatabase, trigger, true, 0, true, true, _clientID, null);
+
+        var host = new ServerHost(_configuration);
+        await host.StartAsync();
+        try
+        {
+            // Once the service has set the trigger up, it is made due now (a user's "run now"):
+            // the service fires it on its own connection.
+            await WaitFor(() => TriggerRow().IsInitialized == true);
+            TriggerPersistence.RequestTriggerOnAssociation(AppSettingsConfig.OperationalDatabase, _clientID, association.ID);
+            await WaitFor(() => PlanRows().Count > 0);
+            await Task.Delay(3000);
+        }
+        finally
+        {
+            host.Stop();
+        }
+
+        using var ops = ContextHelper.GetClientOpsContext(Connections.OperationDatabase);
+        var run = Assert.Single(ops.InteractionWorkflows);
+        Assert.Equal((association.ID, trigger.ID), (run.WorkflowAssociationID, run.TriggerID!.Value));
+        // The run's plan is activated in the execution schedule. (The trigger's stored workflow
+        // details hold the association without its activities, which its interaction owns.)
+        Assert.Equal(run.WorkflowAssociationInstanceID, Assert.Single(PlanRows()).WorkflowAssociationInstanceId);
+        Assert.Equal(1, host.Metrics.GetValue(AvailableServiceMetrics.NodeManager_Triggers_Fired));
+    }
+
+    private List<NortaliaExecutionPlans> PlanRows()
+    {
+        using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
+        return context.NortaliaExecutionPlans.ToList();
+    }
+
+    private op_InteractionTrigger TriggerRow()
+    {
+        using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
+        return context.InteractionTriggers.Single();
+    }
+
+    private static async Task WaitFor(Func<bool> condition)
+    {
+        for (int i = 0; i < 60 && !condition(); i++)
+        {
+            await Task.Delay(500);
+        }
+    }
+
+    [Fact]
+    public void Activated_workflow_runs_its_activities_in_order_then_tidies_up()
+    {
+        var association = TwoSteps(TimeSpan.Zero);
+        Api.ActivateWorkflowAssociation(Connections, new WorkflowActivationArguments(Guid.NewGuid(), "Onboarding", association, "Interaction"));
+        var service = NewExecutionService();
+
+        Assert.Equal(1, Pass(service));
+        var afterFirst = Schedules();
+        Assert.Equal(new[] { "First", "Second" }, afterFirst.Select(s => s.Name));
+        Assert.Equal(new[] { "Completed", "Queued" }, afterFirst.Select(s => s.ExecutionStatus));
+
+        Assert.Equal(1, Pass(service));
+        Assert.Equal(1, Pass(service));
+        Assert.Equal(0, Pass(service));
+
+        var schedules = Schedules();
+        Assert.Equal(new[] { "First", "Second", "Workflow Tidyup" }, schedules.Select(s => s.Type == "Workflow Tidyup" ? s.Type : s.Name));
+        Assert.All(schedules, s => Assert.Equal(("Completed", false), (s.ExecutionStatus, s.IsActive)));
+        using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
+        Assert.Equal(("Completed", false), context.NortaliaExecutionPlans.Select(p => new ValueTuple<string, bool>(p.ExecutionStatus, p.IsActive)).Single());
+    }
+
+    [Fact]
+    public void Command_that_throws_fails_its_row_and_stops_its_plan()
+    {
+        var plan = new ExecutionPlan { ID = Guid.NewGuid() };
+        var failing = new FailingCommand { Name = "Broken" };
+        var next = new DelayCommandObject { Name = "Next" };
+        failing.ChildCommandObjects.Add(next.ID);
+        next.ParentCommandObjects.Add(failing.ID);
+        plan.CommandObjects.Add(failing);
+        plan.CommandObjects.Add(next);
+        plan.InitialCommands.Add(failing.ID);
+        plan.FinalCommand = new WorkflowTidyUpCommand { PlanID = plan.ID, PlanInstanceID = plan.InstanceID };
+        ExecutionHelper.ActivatePlan(Connections.ClientAccess, _clientID, plan, null, Guid.NewGuid(), "Broken", null);
+
+        var service = NewExecutionService();
+        Assert.Equal(1, Pass(service));
+        Assert.Equal(0, Pass(service));
+
+        var row = Assert.Single(Schedules());
+        Assert.Equal(("Failed", false, "no mail server"), (row.ExecutionStatus, row.IsActive, row.StatusMessage));
+        using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
+        Assert.Equal(("Failed", false), context.NortaliaExecutionPlans.Select(p => new ValueTuple<string, bool>(p.ExecutionStatus, p.IsActive)).Single());
+    }
+
+    [Fact]
+    public void Submitted_client_job_is_run_by_the_service_to_completed()
+    {
+        var definition = new WorkflowDiagnosticJobDefinition { WorkflowAssociationInstanceID = 1 };
+        var submitted = Api.SubmitClientJob(new ClientJobSubmitRequest { ObjectID = Guid.NewGuid(), JobDefinitionSurrogate = definition.GetXML() });
+
+        Assert.Equal(1, Pass(NewExecutionService()));
+
+        using var jobs = new ClientJobsDataContext(Connections.OperationDatabase);
+        Assert.Equal(ClientJobStatus.Completed, jobs.GetJobSummary(submitted.JobID).Status);
+        Assert.Equal("Completed", Assert.Single(Schedules()).ExecutionStatus);
+    }
+
+    /// <summary>A plan step whose work throws.</summary>
+    public class FailingCommand : CommandObjectBase
+    {
+        public override string TypeName => "Failing";
+
+        public override CommandResponse Execute(ExecutionArguments args) => throw new InvalidOperationException("no mail server");
+    }
+}
