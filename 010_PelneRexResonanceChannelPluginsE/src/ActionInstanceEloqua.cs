@@ -872,7 +872,7 @@ public class ActionInstanceEloqua : ActionInstanceChannelExecutionBase
 
                 // Audience rows carry the real execution id. Seeds get 0 in ProcessSeeds, which
                 // keeps the two apart.
-                contact.Add(DataField.Create("ChannelExecutionID", this.ChannelExecutionID, ColumnDataType.ExtendedInteger));
+                contact.Add(DataField.Create("ChannelExecutionID", this.ChannelExecutionID, ColumnDataType.BigInteger));
                 contacts.Add(contact);
 
                 // data transfer dependency C# => ChannelEloqua => HttpApi
@@ -1156,7 +1156,7 @@ public class ActionInstanceEloqua : ActionInstanceChannelExecutionBase
                     if ("RPContactID".Equals(fieldName, StringComparison.InvariantCultureIgnoreCase))
                     {
                         if (exportedAttribute.DataType == ColumnDataType.Integer ||
-                            exportedAttribute.DataType == ColumnDataType.ExtendedInteger)
+                            exportedAttribute.DataType == ColumnDataType.BigInteger)
                             fieldValue = Guid.NewGuid().GetHashCode();
                         else
                             fieldValue = Guid.NewGuid().ToString();
@@ -2125,7 +2125,7 @@ public class ActionInstanceEloqua : ActionInstanceChannelExecutionBase
                     }
 
                     if (!contact.Contains("ChannelExecutionID", out _))
-                        contact.Add(DataField.Create("ChannelExecutionID", this.ChannelExecutionID, ColumnDataType.ExtendedInteger));
+                        contact.Add(DataField.Create("ChannelExecutionID", this.ChannelExecutionID, ColumnDataType.BigInteger));
                     /* Ensure the contact has an identifier */
                     if (contact.HasIdentifierField() == false)
                     {

@@ -97,7 +97,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         strDBType = queryGenerator.GetDatabaseType(ColumnDataType.DateTime);
                         type = typeof(DateTime);
                     }
-                    else if ((field.DataType == ColumnDataType.Money) || (field.DataType == ColumnDataType.Float))
+                    else if ((field.DataType == ColumnDataType.Money) || (field.DataType == ColumnDataType.Double))
                     {
                         strDBType = queryGenerator.GetDatabaseType(ColumnDataType.Money);
                         type = typeof(decimal);

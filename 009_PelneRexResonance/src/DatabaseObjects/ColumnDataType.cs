@@ -50,15 +50,13 @@ namespace PelneRex.Resonance.DatabaseObjects
         Derived_Percent1,
         /// <summary>A text column that holds an e-mail address (Eloqua contact fields).</summary>
         EmailAddress,
-        ExtendedInteger = BigInteger,
+        /// <summary>An image column (the PostgreSQL generator selects it as it is, never cast to text).</summary>
+        Image,
         /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
-        Float = Double,
         DatetimeTz = DateTimeOffset,
         DateTimeWithTimeZone = DateTimeOffset,
         Blob = Binary,
         COUNT = Integer,
-        DATETIME = DateTime,
-        /// <summary>An image column (the PostgreSQL generator selects it as it is, never cast to text).</summary>
-        Image
+        DATETIME = DateTime
     }
 }

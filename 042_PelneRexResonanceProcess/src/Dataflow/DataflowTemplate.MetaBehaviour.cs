@@ -20,7 +20,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 case ColumnDataType.Time: return typeof(DateTime);
                 case ColumnDataType.DateTime: return typeof(DateTime);
                 case ColumnDataType.String: return typeof(String);
-                case ColumnDataType.Float: return typeof(double);
+                case ColumnDataType.Double: return typeof(double);
             }
             return typeof(String);
         }

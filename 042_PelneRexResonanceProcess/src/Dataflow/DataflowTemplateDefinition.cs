@@ -2589,7 +2589,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
 
             // Floats are shown with 4 decimal places and currency with 2. A loaded value list on a
             // string attribute is only used when the caller supplied no values.
-            if (item.DataType == DatabaseObjects.ColumnDataType.Float)
+            if (item.DataType == DatabaseObjects.ColumnDataType.Double)
             {
                 element.NumberOfDecimalPlaces = 4;
             }
@@ -3719,7 +3719,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             }
             else if (sessionColumn.DataType != column.DataType)
             {
-                if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.Float &&
+                if (!(sessionColumn.DataType == DatabaseObjects.ColumnDataType.Double &&
                     (column.DataType == DatabaseObjects.ColumnDataType.Integer ||
                      column.DataType == DatabaseObjects.ColumnDataType.BigInteger ||
                      column.DataType == DatabaseObjects.ColumnDataType.Money)))

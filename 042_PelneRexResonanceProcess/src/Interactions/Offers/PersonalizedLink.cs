@@ -1112,7 +1112,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         {
                             param.PreviewValue = 0;
                         }
-                        else if (param.Attribute.DataType == ColumnDataType.Float || param.Attribute.DataType == ColumnDataType.Double)
+                        else if (param.Attribute.DataType == ColumnDataType.Double || param.Attribute.DataType == ColumnDataType.Double)
                         {
                             param.PreviewValue = 0.0;
                         }

@@ -118,7 +118,7 @@ namespace PelneRex.Resonance.Interactions
                             break;
                         //Decimal, Money
                         case DatabaseObjects.ColumnDataType.Decimal:
-                        case DatabaseObjects.ColumnDataType.Float:
+                        case DatabaseObjects.ColumnDataType.Double:
                             item.ItemType = FactoryItemType.Numeric;
                             item.NumberOfDecimalPlaces = 2;
                             break;

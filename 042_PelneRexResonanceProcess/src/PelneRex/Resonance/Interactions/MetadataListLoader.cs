@@ -55,7 +55,7 @@ namespace PelneRex.Resonance.Interactions
                                 break;
                             //Money, Decimal
                             case DatabaseObjects.ColumnDataType.Decimal:
-                            case DatabaseObjects.ColumnDataType.Float:
+                            case DatabaseObjects.ColumnDataType.Double:
                                 searchField.FieldDataType = FieldDataType.Decimal;
                                 break;
                             //Date, DateTime
