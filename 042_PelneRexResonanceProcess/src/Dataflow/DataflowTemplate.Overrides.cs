@@ -167,7 +167,7 @@ namespace PelneRex.Resonance.Process.Dataflow
 
                     // Only the two priority-field rules need a priority attribute. It must exist,
                     // be of a supported type, and differ from the resolution key column.
-                    if (this._deduplicationRule == eDeduplicationRule.AscendingPriorityField || _deduplicationRule == eDeduplicationRule.PriorityFieldOrderByLastActivity)
+                    if (this._deduplicationRule == eDeduplicationRule.AscendingPriorityField || _deduplicationRule == eDeduplicationRule.DescendingPriorityField)
                     {
                         if (this._deduplicationPriorityField == null)
                         {

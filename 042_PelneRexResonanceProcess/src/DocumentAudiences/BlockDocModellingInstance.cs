@@ -163,7 +163,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 // Percentile rules need one score per record, so the model score array is unwound,
                 // limited to this run's sample ID, and ordered by the score.
-                if(block.SamplingRule == DataSampler.eSamplingRule.TopPercentile || block.SamplingRule == DataSampler.eSamplingRule.BottomPercentile)
+                if(block.SamplingRule == DataSampler.eSamplingRule.PriorityFieldDescending || block.SamplingRule == DataSampler.eSamplingRule.PriorityFieldAscending)
                 {
                     // order by the score of this prediction, held in the unwound model score array
                     var scoreAttribute = new AttributeParameter()

@@ -281,7 +281,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 // Sampling rules.
                 if (this.SamplingRule == eSamplingRule.PriorityFieldAscending ||
-                    this.SamplingRule == eSamplingRule.OrderedRandom)
+                    this.SamplingRule == eSamplingRule.PriorityFieldDescending)
                 {
                     if (this.OrderAttributes == null ||
                         (!this.OrderAttributes.Any()))

@@ -247,7 +247,7 @@ namespace PelneRex.Resonance.Process.Helpers
                                 throw new UserException("Job timed out");
                             }
 
-                        // Only page 1 is read. With Completed, the results are deleted as they
+                        // Only page 1 is read. With HasResults, the results are deleted as they
                         // are read.
                         case ClientJobStatus.HasResults:
                             {

@@ -173,8 +173,8 @@ namespace PelneRex.Resonance.Process.Messages
                     messageKeyIndex = ctx.GetKeyIndex(sourceTableKey.ColumnName);
                 }
                 SelectionRule rule = lookupTable.GetAsEmptySelection(string.Empty);
-                // Every row of the new lookup table still holds the placeholder 0, so the update
-                // reaches each of them.
+                // The DontCare operator makes the update apply to every row, not only those still
+                // holding 0.
                 rule.AddCriterion(
                     new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(
                         new PelneRex.Resonance.Attribute.AttributeColumn(individualIdColumn),

@@ -8,8 +8,6 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
         ResonanceServer,
         NuvemSecureFTP,
         OtherSecureFTP,
-        ExternalContentLocation,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
-        Ftp
+        ExternalContentLocation
     }
 }

@@ -39,8 +39,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             _DefaultOutput = new BlockOutput(Name, this);
             _BlockOutputs.Add(_DefaultOutput);
             Bands = new OrderedCollection<BlockOutputDataProcessing>();
-            // The parameterless constructor starts with Top, while the named constructor
-            // below starts with Random.
+            // The parameterless constructor starts with AllowTop, while the named constructor
+            // below starts with RandomPickAndDuplicate.
             _SamplingRule = eSamplingRule.Top;
             _OrderByDirection = eOrderBy.Descending;
         }

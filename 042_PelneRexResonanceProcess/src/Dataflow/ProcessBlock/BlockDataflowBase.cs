@@ -479,8 +479,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                     // A priority field is needed only by the volume-ordered rules. It is added
                     // once, matched by database name, and only when it lives in the audience
                     // database.
-                    if (DeduplicationRuleOverride == eDeduplicationRule.LowerVolumeFirst ||
-                        DeduplicationRuleOverride == eDeduplicationRule.HigherVolumeFirst)
+                    if (DeduplicationRuleOverride == eDeduplicationRule.AscendingPriorityField ||
+                        DeduplicationRuleOverride == eDeduplicationRule.DescendingPriorityField)
                     {
                         if (DeduplicationPriorityFieldOverride != null && IsLocalAttribute(DeduplicationPriorityFieldOverride) && !AG.ContainsAttributeWithDatabaseName(DeduplicationPriorityFieldOverride, QG))
                         {
@@ -583,8 +583,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
 
                 if (OverrideDefaultDedupeSettings)
                 {
-                    if (DeduplicationRuleOverride == eDeduplicationRule.LowerVolumeFirst ||
-                        DeduplicationRuleOverride == eDeduplicationRule.HigherVolumeFirst)
+                    if (DeduplicationRuleOverride == eDeduplicationRule.AscendingPriorityField ||
+                        DeduplicationRuleOverride == eDeduplicationRule.DescendingPriorityField)
                     {
                         if (DeduplicationPriorityFieldOverride == null)
                         {
@@ -616,8 +616,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                     }
                     else if (!OverrideDefaultDedupeSettings)
                     {
-                        if (deduplicationRule == eDeduplicationRule.LowerVolumeFirst ||
-                        deduplicationRule == eDeduplicationRule.HigherVolumeFirst)
+                        if (deduplicationRule == eDeduplicationRule.AscendingPriorityField ||
+                        deduplicationRule == eDeduplicationRule.DescendingPriorityField)
                         {
                             if (this.GetBlockDeduplicationPriorityAttribute() != null &&
                                 this.GetBlockDeduplicationPriorityAttribute().DatabaseColumnName == ResolutionKeyOverride.DatabaseColumnName)

@@ -222,7 +222,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 DataSampler.ApplyDedupePostSampling = false;
                 DataSampler.SampleLabelField = processTemplate.OutputDefinition.SampleNameField;
 
-                if (processBlock.SamplingRule == eSamplingRule.Top || processBlock.SamplingRule == eSamplingRule.SampleWithReserve)
+                if (processBlock.SamplingRule == eSamplingRule.Top || processBlock.SamplingRule == eSamplingRule.CapOnAttributeOrder)
                 {
                     // When SOS or SWR rule is applied, Score order should consider by default
                     DataSampler.SamplingOrderAttributes.Add(new OrderByAttribute { Attribute = scoreAttribute, OrderDirection = processBlock.OrderByDirection });

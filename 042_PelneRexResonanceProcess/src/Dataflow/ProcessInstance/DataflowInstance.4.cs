@@ -302,8 +302,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // A priority attribute is set only for the two time-ordered dedupe rules;
                         // the null check is on the transactional attributes, not on the priority
                         // field that is read.
-                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DedupeByPriorityField_LatestByTime ||
-                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DedupeByPriorityField_MostRecentByTime)
+                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DescendingPriorityField ||
+                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.AscendingPriorityField)
                         {
                             if (DataflowTemplate.OutputDefinition.TransactionalAttributes != null)
                             {

@@ -581,8 +581,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                 if (this.DataflowTemplate.DeduplicationRule != eDeduplicationRule.NoDeduplication)
                 {
-                    if (this.DataflowTemplate.DeduplicationRule == eDeduplicationRule.InfluenceFirst ||
-                        this.DataflowTemplate.DeduplicationRule == eDeduplicationRule.InfluenceLast)
+                    if (this.DataflowTemplate.DeduplicationRule == eDeduplicationRule.AscendingPriorityField ||
+                        this.DataflowTemplate.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
                     {
                         // The priority field is needed only for influence-first and influence-last
                         // dedupe, and is added only when no attribute with its database name is

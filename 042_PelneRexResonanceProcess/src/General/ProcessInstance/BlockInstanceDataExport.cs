@@ -218,7 +218,7 @@ namespace PelneRex.Resonance.Process.General.ProcessInstance
                 string folderPath = outputWriter.CombineWithBase(dataExportBlock.RelativeExportPath);
                 switch (assetLocationType)
                 {
-                    case AssetLocation.Ftp:
+                    case AssetLocation.NuvemSecureFTP:
                     case AssetLocation.OtherSecureFTP:
                         FTPLocation defaultFTPLocation = CollectionPersistence.GetObjectCollection<FTPLocations>(this.ProcessInstance.OperationalDatabase.ConnectionString).DefaultFTPLocation;
 

@@ -1885,7 +1885,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
         /// </param>
         protected virtual ExportTemplate DefaultExportSettings(IDatabaseResolution databaseResolution)
         {
-            // Defaults: the export keeps one row per contact (RPContactID, any one of its rows) and writes tab-delimited text with
+            // Defaults: the export deduplicates on RPContactID and writes tab-delimited text with
             // double-quote qualifiers and CRLF line endings, with no header row. A resolution of
             // any other type leaves both the resolution and the document definition unset.
             ExportTemplate exportTemplate = new ExportTemplate()

@@ -302,7 +302,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                            channel.SupportsDataSynchronisation &&
                                  (channel.PersistanceState == PelneRex.Shared.Serialization.ePersistanceState.Added ||
                                   channel.PersistanceState == PelneRex.Shared.Serialization.ePersistanceState.Deleted ||
-                                  ((channel.PersistanceState == PelneRex.Shared.Serialization.ePersistanceState.Current) && channel.HasNameChanged))
+                                  ((channel.PersistanceState == PelneRex.Shared.Serialization.ePersistanceState.Edited) && channel.HasNameChanged))
                          select channel)).Any();
             }
         }

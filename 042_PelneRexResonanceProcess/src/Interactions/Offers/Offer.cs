@@ -406,7 +406,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             }
 
             // We reset back to normal persistance mode when we are done, so if the item was not edited after load, allow it to save again.
-            if (storedOperationMode == ePersistanceState.Load)
+            if (storedOperationMode == ePersistanceState.Unloaded)
             {
                 // Only when the offer was loading, so a load alone does not leave it flagged as
                 // edited.

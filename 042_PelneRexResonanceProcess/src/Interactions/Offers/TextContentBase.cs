@@ -2723,7 +2723,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 if (_RegionCodeConfigConfig != null && _RegionCodeConfigConfig.List != null)
                 {
                     if (_RegionCodeConfigConfig.List.LoadStatus == ListState.Loaded ||
-                        _RegionCodeConfigConfig.List.LoadStatus == ListState.ListLoadedCached)
+                        _RegionCodeConfigConfig.List.LoadStatus == ListState.LoadedAndApplied)
                     {
                         foreach (var item in _RegionCodeConfigConfig.List.LatestList.OrderBy(l => l.Name))
                         {

@@ -38,7 +38,5 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         SmsOperatorChannelKeyword,
         Campaign,
         CampaignActivity,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
-        Unknown
     }
 }

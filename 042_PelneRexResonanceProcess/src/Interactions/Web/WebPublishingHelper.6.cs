@@ -317,7 +317,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                                         foreach (var lpInstance in slotInstance.EmbeddedInstances)
                                         {
-                                            if (lpInstance.Type == PublishedObjectType.Unknown || lpInstance.Type == PublishedObjectType.OutboundOffer)
+                                            if (lpInstance.Type == PublishedObjectType.LandingPage || lpInstance.Type == PublishedObjectType.OutboundOffer)
                                             {
                                                 if (lpInstance.ResultSummary != null && lpInstance.ResultSummary.Results != null && lpInstance.ResultSummary.Results.Count > 0)
                                                 {

@@ -112,11 +112,11 @@ namespace PelneRex.Resonance.Interactions
                         case DatabaseObjects.ColumnDataType.Integer:
                         case DatabaseObjects.ColumnDataType.BigInteger:
                             item.ItemType = FactoryItemType.Numeric;
-                            // Whole-number columns take 0 decimal places; Decimal and Money below
+                            // Whole-number columns take 0 decimal places; Decimal and Float below
                             // are fixed at 2.
                             item.NumberOfDecimalPlaces = 0;
                             break;
-                        //Decimal, Money
+                        //Decimal, Float
                         case DatabaseObjects.ColumnDataType.Decimal:
                         case DatabaseObjects.ColumnDataType.Float:
                             item.ItemType = FactoryItemType.Numeric;

@@ -51,7 +51,7 @@ namespace PelneRex.Resonance.Interactions
                 // no list is chosen; HasLoadedList is false in that case.
                 if (_List == null)
                     return true;
-                return _List.LoadStatus == ListState.Loaded || _List.LoadStatus == ListState.LoadedFallback;
+                return _List.LoadStatus == ListState.Loaded || _List.LoadStatus == ListState.LoadedAndApplied;
             }
         }
 
@@ -59,7 +59,7 @@ namespace PelneRex.Resonance.Interactions
         {
             get
             {
-                return (_List != null) && (_List.LoadStatus == ListState.Loaded || _List.LoadStatus == ListState.LoadedFallback);
+                return (_List != null) && (_List.LoadStatus == ListState.Loaded || _List.LoadStatus == ListState.LoadedAndApplied);
             }
         }
 
@@ -130,7 +130,7 @@ namespace PelneRex.Resonance.Interactions
         {
             // Nothing is cleared while the list is missing or still loading, since an incomplete
             // list would make every selection look filtered out.
-            if (overrides == null || _List?.LatestList == null || (_List!.LoadStatus != ListState.Loaded && _List!.LoadStatus != ListState.LoadedFallback))
+            if (overrides == null || _List?.LatestList == null || (_List!.LoadStatus != ListState.Loaded && _List!.LoadStatus != ListState.LoadedAndApplied))
                 return;
             // Because the filters dont update until the filter item having a value selected then the timer clears the selection as a followup
             // This is a fix to pass to the visible list to the UI/front-end so that the item is cleared in a single update
@@ -303,7 +303,7 @@ namespace PelneRex.Resonance.Interactions
             {
                 // Until the list has loaded, the last known selection is returned unchanged so a
                 // pending load does not wipe it.
-                if (_List == null || (_List.LoadStatus != ListState.Loaded && _List.LoadStatus != ListState.LoadedFallback) || (_List.LatestList == null))
+                if (_List == null || (_List.LoadStatus != ListState.Loaded && _List.LoadStatus != ListState.LoadedAndApplied) || (_List.LatestList == null))
                 {
                     return _SelectedItem;
                 }

@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.Interactions
                             case DatabaseObjects.ColumnDataType.Integer:
                                 searchField.FieldDataType = FieldDataType.Integer;
                                 break;
-                            //Money, Decimal
+                            //Float, Decimal
                             case DatabaseObjects.ColumnDataType.Decimal:
                             case DatabaseObjects.ColumnDataType.Float:
                                 searchField.FieldDataType = FieldDataType.Decimal;

@@ -79,7 +79,7 @@ namespace PelneRex.Resonance.Interactions
                 foreach (MetaItems list in this)
                 {
                     // Only check lists not marked for deletion
-                    if (list.PersistanceState != ePersistanceState.Hidden)
+                    if (list.PersistanceState != ePersistanceState.Deleted)
                     {
                         // An empty list is a validation issue; an empty list marked for deletion
                         // is allowed.
