@@ -508,8 +508,8 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                 }
                 fullText.Append(cmsFooter);
                 result.ResultContent = fullText.ToString();
-                // An IsText value of "1" marks the content as text. Anything else is
-                // treated as HTML.
+                // An IsText value of "1" marks the content as an XHTML body. Anything else is
+                // treated as a fragment.
                 result.ContentFormat = elemDynamicContent.Attribute("IsText")?.Value == "1" ? DecisionContentFormat.XHTMLBody : DecisionContentFormat.HTML;
                 result.IsCachedContent = true;
                 int txID;

@@ -22,8 +22,6 @@ namespace PelneRex.Resonance.Web.Shared.RealtimeServiceModels {
 		/// In this mode, the service will neither read nor write to the
 		/// database, and will instead use the profile supplied with the request.
 		/// </summary>
-		Preview,
-		/// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
-		Identification
+		Preview
 	}
 }

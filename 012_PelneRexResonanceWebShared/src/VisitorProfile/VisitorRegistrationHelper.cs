@@ -274,7 +274,7 @@ public static partial class VisitorRegistrationHelper
                     // if a master key was found, and there are other keys, assign
                     // those to the master key so that when a group of keys are found that don't 
                     // contain a master key, they are returned from the first key instance
-                    if (trackingMode == TrackingMode.Identification)
+                    if (trackingMode == TrackingMode.Standard)
                     {
                         // Mappings are written only in Standard mode. They are stored
                         // without the prefix so future lookups resolve straight to the master key.
@@ -375,7 +375,7 @@ public static partial class VisitorRegistrationHelper
             // fire and forget the other keys so they can be looked up in the future
             // even if they aren't st in the current profile
             // also reset the current profile to mark the master on these profiles
-            if (trackingMode == TrackingMode.Identification)
+            if (trackingMode == TrackingMode.Standard)
             {
                 if (otherKeys.Any())
                 {

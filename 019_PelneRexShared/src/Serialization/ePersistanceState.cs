@@ -11,8 +11,4 @@ public enum ePersistanceState
     Edited,
     Unloaded,
     Readonly,
-    /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
-    Current,
-    Load,
-    Hidden
 }

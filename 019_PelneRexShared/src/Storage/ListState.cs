@@ -11,7 +11,4 @@ public enum ListState
     Loaded,
     ErrorOnLoad,
     LoadedAndApplied,
-    /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
-    LoadedFallback,
-    ListLoadedCached
 }
