@@ -148,7 +148,7 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
         /// <summary>The sampler's ORDER BY: NEWID() for random, the order attributes for the ordered rules, ROW_NUMBER modulo for Nthing.</summary>
         private string GetSampleOrderBy(IDataSampler sampler, string prefix)
         {
-            if (sampler.SamplingRule == eSamplingRule.Random)
+            if (sampler.SamplingRule == eSamplingRule.Random || sampler.SamplingRule == eSamplingRule.RandomPickAndDuplicate)
             {
                 return " ORDER BY NEWID()";
             }

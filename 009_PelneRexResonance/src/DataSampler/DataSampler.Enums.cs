@@ -20,23 +20,15 @@ namespace PelneRex.Resonance.DataSampler
         FilterOnly,
         /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         FirstWins,
-        LowerVolumeFirst,
-        HigherVolumeFirst,
-        PriorityFieldOrderByLastActivity,
         FilterKeyDuplicates,
         ApplyDedupe,
-        DedupeByPriorityField_LatestByTime,
-        DedupeByPriorityField_MostRecentByTime,
         DedupeByKeyFields,
-        InfluenceFirst,
-        InfluenceLast,
         RPContactID
     }
 
     /// <summary>
-    /// How the query generator keeps one row per key under each rule: by the key alone (the row of
-    /// the highest unique ID, or of the lowest under FirstWins), or by the lowest or highest value
-    /// of the priority field.
+    /// How the query generator keeps one row per key under the key-only rules: the row of the
+    /// highest unique ID, or of the lowest under FirstWins.
     /// </summary>
     public static class DeduplicationRuleExtensions
     {
@@ -44,16 +36,6 @@ namespace PelneRex.Resonance.DataSampler
         public static bool IsKeyOnlyRule(this eDeduplicationRule rule) =>
             rule is eDeduplicationRule.Random or eDeduplicationRule.FirstWins or eDeduplicationRule.DedupeByKeyFields
                 or eDeduplicationRule.RPContactID or eDeduplicationRule.FilterKeyDuplicates or eDeduplicationRule.ApplyDedupe;
-
-        /// <summary>Rules that keep the row of the highest priority value (the latest, the last influence, the higher volume).</summary>
-        public static bool KeepsHighestPriority(this eDeduplicationRule rule) =>
-            rule is eDeduplicationRule.DescendingPriorityField or eDeduplicationRule.HigherVolumeFirst or eDeduplicationRule.InfluenceLast
-                or eDeduplicationRule.PriorityFieldOrderByLastActivity or eDeduplicationRule.DedupeByPriorityField_LatestByTime
-                or eDeduplicationRule.DedupeByPriorityField_MostRecentByTime;
-
-        /// <summary>Rules that keep one row per key by a priority field.</summary>
-        public static bool IsPriorityFieldRule(this eDeduplicationRule rule) =>
-            rule.KeepsHighestPriority() || rule is eDeduplicationRule.AscendingPriorityField or eDeduplicationRule.LowerVolumeFirst or eDeduplicationRule.InfluenceFirst;
     }
 
     public enum eOrderBy
@@ -115,10 +97,7 @@ namespace PelneRex.Resonance.DataSampler
         Percent,
         /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         TransactionBased,
+        /// <summary>A random sample (a data processing block's default), taken like Random.</summary>
         RandomPickAndDuplicate,
-        SampleWithReserve,
-        TopPercentile,
-        BottomPercentile,
-        OrderedRandom
     }
 }

@@ -71,7 +71,7 @@ namespace PelneRex.Resonance.DataSampler
                 return SamplingComplexity.None;
             }
             if (!deduplicates && SampleDefinitions.Count <= 1 &&
-                (SamplingRule == eSamplingRule.NoSampling || SamplingRule == eSamplingRule.Random || SamplingRule == eSamplingRule.Top))
+                (SamplingRule == eSamplingRule.NoSampling || SamplingRule == eSamplingRule.Random || SamplingRule == eSamplingRule.RandomPickAndDuplicate || SamplingRule == eSamplingRule.Top))
             {
                 return SamplingComplexity.Simple;
             }

@@ -253,7 +253,7 @@ namespace PelneRex.Resonance.QueryGenerator
                     }
                 }
 
-                if (sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField || (sampler.DeduplicationRule.IsPriorityFieldRule() && sampler.DeduplicationPriorityAttribute != null))
+                if (sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
                 {
                     // Both priority rules need DeduplicationPriorityAttribute to be set. The
                     // column is only added when it is not already selected under its column name.

@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.QueryGenerator
                         new DatabaseIndex(sampler.UniqueIDName), out dedupeTableName);
                     tablesToDrop.Add(dedupeTableName);
                 }
-                else if ((sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField || sampler.DeduplicationRule.IsPriorityFieldRule())
+                else if ((sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
                     && sampler.DeduplicationPriorityAttribute != null)
                 {
                     var priorityField = sampler.DeduplicationPriorityAttribute.DatabaseColumnName;
@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.QueryGenerator
 
                     string priorityAggregate = "";
                     // Descending keeps the highest priority value and ascending keeps the lowest.
-                    if (sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField || sampler.DeduplicationRule.KeepsHighestPriority())
+                    if (sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
                     {
                         priorityAggregate = "MAX";
                     }
@@ -192,13 +192,13 @@ namespace PelneRex.Resonance.QueryGenerator
 
                     tableToDrop.Add(dedupeTableName);
                 }
-                else if (sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField || (sampler.DeduplicationRule.IsPriorityFieldRule() && sampler.DeduplicationPriorityAttribute != null))
+                else if (sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
                 {
                     var priorityField = sampler.DeduplicationPriorityAttribute.DatabaseColumnName;
                     var priorityColumn = sampler.DeduplicationPriorityAttribute.GetAsNewColumn(this, "Temp", priorityField);
 
                     string priorityAggregate = "";
-                    if (sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField || sampler.DeduplicationRule.KeepsHighestPriority())
+                    if (sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
                     {
                         priorityAggregate = "MAX";
                     }
