@@ -104,7 +104,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                             importFolder,
                             null,
                             ModifiedFileExistsBehavior.UseDestinationCopy,
-                            PreviousVersionFileExistsBehavior.IgnorePreviousVersion,
+                            PreviousVersionFileExistsBehavior.CancelCopy,
                             null,
                             true,
                             false
@@ -120,7 +120,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                         importFolder,
                         null,
                         ModifiedFileExistsBehavior.UseDestinationCopy,
-                        PreviousVersionFileExistsBehavior.IgnorePreviousVersion,
+                        PreviousVersionFileExistsBehavior.CancelCopy,
                         null,
                         true,
                         false
