@@ -10,7 +10,6 @@ public enum PreviousVersionFileExistsBehavior
 {
     CancelCopy,
     OverwriteDestinationCopy,
-    /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
-    NewVersionMustBeNewer,
-    IgnorePreviousVersion
+    /// <summary>Import over an older version (the incoming file is the newer one): the older one is overwritten.</summary>
+    NewVersionMustBeNewer
 }
