@@ -1,3 +1,4 @@
+using SearchField = Azure.Search.Documents.Indexes.Models.SearchField;
 using System.Text;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
@@ -605,7 +606,7 @@ namespace PelneRex.Azure.Execution.AzureNLP
         /// <see cref="string"/>.</returns>
         public async Task<ChatCompletionResponse> GenerateBasicSelectionRuleJSONAsync(string query, string modelIndexName, List<ChatMessage> chatMessages)
         {
-            return await GenerateResponseJSONAsync(query, modelIndexName, PromptType.SelectWhere, chatMessages);
+            return await GenerateResponseJSONAsync(query, modelIndexName, PromptType.BasicSelectionRule, chatMessages);
         }
 
         /// <summary>
@@ -623,7 +624,7 @@ namespace PelneRex.Azure.Execution.AzureNLP
         /// those defined in the input <paramref name="query"/>.</returns>
         public async Task<ChatCompletionResponse> GenerateInteractionWorkflowJSONAsync(string query, string modelIndexName)
         {
-            return await GenerateResponseJSONAsync(query, modelIndexName, PromptType.InteractionWorkflow, null);
+            return await GenerateResponseJSONAsync(query, modelIndexName, PromptType.Interaction, null);
         }
 
         /// <summary>
@@ -1093,29 +1094,29 @@ namespace PelneRex.Azure.Execution.AzureNLP
             {
                 switch (activityType)
                 {
-                    case InteractionActivityType.ManualTrigger:
+                    case InteractionActivityType.TriggerManual:
                         return "A manual trigger is used to manually initiate activity within a workflow.";
-                    case InteractionActivityType.ScheduledTrigger:
+                    case InteractionActivityType.TriggerScheduled:
                         return "A scheduled trigger is used to initiate activity within a workflow at a specified date and time.";
-                    case InteractionActivityType.RecurringTrigger:
+                    case InteractionActivityType.TriggerRecurring:
                         return "Essentially an extension of the scheduled trigger, not only does a recurring trigger allow you to specify the date and time at which a workflow will start, but also the number of instances of the workflow that will execute, in addition to a wealth of recurrence options. As a simple example, you could use a recurring trigger to initiate regular, monthly campaigning activity across a whole year.";
-                    case InteractionActivityType.ActivityState:
+                    case InteractionActivityType.TriggerActivityState:
                         return "An activity state trigger is used to initiate workflow activity when one or more activities within a preceding workflow start or complete. The activities contained in the activity state’s workflow can optionally act upon the data set output by the preceding workflow.";
-                    case InteractionActivityType.Delay:
+                    case InteractionActivityType.WorkflowDelay:
                         return "A delay is simply used to cease activity within a workflow for a defined period of time.";
-                    case InteractionActivityType.WaitForEvent:
+                    case InteractionActivityType.WorkflowWaitForTrigger:
                         return "A wait for event activity is used to cease activity within a workflow until a specific event occurs. In many respects, a wait for event can be thought of as a trigger inserted mid-stream within a workflow; indeed, each wait for event is associated either with a manual or a scheduled trigger. When a workflow containing a wait for event configured with a manual trigger is run, upon reaching the wait for event, execution ceases until the trigger is fired manually. When a workflow containing a wait for event configured with a scheduled trigger is run, upon reaching the wait for event, execution ceases until the scheduled trigger’s configured date and time are reached.";
                     case InteractionActivityType.QueueListener:
                         return "A queue listener allows you to monitor a ‘listener queue’ for the arrival of data. Data arrives in the form of JSON packages – placed on the queue either by an external system, or at submission of a web form. Downstream queue activities can then use this data to execute offers. You might typically use a queue listener for the sending of an email e.g. after a customer makes a purchase, or when a web form is submitted in a landing page.";
                     case InteractionActivityType.Queue:
                         return "A queue activity allows for the execution of an offer following its upstream queue listener’s receipt of data via a JSON package arriving on the listener queue (and the optional customization of the content therein based on the data thus received, using parameter attributes). You can only attach a queue activity to a queue listener. A queue activity cannot be attached to more than one queue listener. You cannot add a queue activity downstream from another queue activity. You also cannot add any other activities downstream from a queue activity.";
-                    case InteractionActivityType.BatchAudience:
+                    case InteractionActivityType.DataFlowBatch:
                         return "A batch audience is used to retrieve a set of records from the data warehouse. Having done so, typically you will then undertake some form of fulfillment activity in respect of the data set thus created (for example, sending an email). The rules used to determine which records are to form the dataset are defined by the audience file with which the batch audience is configured.";
-                    case InteractionActivityType.InteractiveAudience:
+                    case InteractionActivityType.DataFlowInteractive:
                         return "An interactive activity serves two purposes. 1. It can be configured with an audience and be used to retrieve a set of records from the data warehouse that can then be acted upon by downstream activities within the workflow. Note that, in contrast to the batch audience , which executes once to retrieve a data set, an interactive activity can execute a number of times in accordance with its defined frequency settings, retrieving records all the while as they satisfy the rules defined in its audience and cumulatively building a dataset. 2.If not configured with an audience, it can be placed downstream of an existing fulfillment activity (such as an offer or export) and can then be used to control the frequency at which another fulfillment activity, further downstream, will execute. For more details, please see Downstream Post-Fulfillment Activities.";
                     case InteractionActivityType.SubscriptionGroup:
                         return "A subscription group activity allows you to create a subscription group (supporting only the Alchemer survey provider at present).";
-                    case InteractionActivityType.DataProcess:
+                    case InteractionActivityType.DataManagementProject:
                         return "A data process activity allows you to invoke the execution of a Pelnerex Data Management project from within an interaction workflow.";
                     case InteractionActivityType.DataTransfer:
                         return "A data transfer activity allows you to execute an offer in Production mode without writing records to offer history.";
@@ -1127,9 +1128,9 @@ namespace PelneRex.Azure.Execution.AzureNLP
                         return "An export activity is used to generate a flat file containing a list of records identified by execution of a workflow. The format of the file thus generated is determined by the export template with which the export activity is configured.";
                     case InteractionActivityType.Offer:
                         return "An offer activity is the principal medium by which fulfillment (generation of lists, sending of emails, etc.) occurs during workflow execution. An offer activity is configured with an offer, which can define content suitable for delivery across multiple channels.";
-                    case InteractionActivityType.DecisionOffer:
+                    case InteractionActivityType.OfferDecision:
                         return "A decision offer activity is used to decide which of a series of previously-executed test offers is to be treated as the ‘winner’ and sent to a target audience.";
-                    case InteractionActivityType.Note:
+                    case InteractionActivityType.DesignerNote:
                         return "Can annotate a workflow within the Interaction Designer by adding a note to the workspace";
                 }
             }

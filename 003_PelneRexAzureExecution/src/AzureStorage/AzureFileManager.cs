@@ -10,6 +10,7 @@ using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.Configuration.Core;
 using PelneRex.Shared.Configuration.Security;
+using PelneRex.Shared.ErrorCodes;
 using System.Collections.Concurrent;
 
 namespace PelneRex.Azure.Execution.AzureStorage;

@@ -12,5 +12,7 @@ public enum ChatRole
     Assistant = 1,
     AssistantChatResponse = 2,
     System = 3,
-    Error = 4
+    Error = 4,
+    /// <summary>A tool call's message (the model asked a tool, such as the attribute search, for data).</summary>
+    Tool = 5
 }

@@ -22,6 +22,11 @@ namespace PelneRex.Resonance.Process.NaturalLanguageProcessing
         /// File name for the interaction prompt.
         /// </summary>
         [Description("Interaction.txt")]
-        Interaction
+        Interaction,
+        /// <summary>
+        /// File name for the prompt that refines an answer with the attributes that match it.
+        /// </summary>
+        [Description("Refine.txt")]
+        Refine
     }
 }

@@ -59,5 +59,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 		QueueListener,
 		SendOfferMessages,
 		AttachOfferToMessages,
+		// The queue activity that sends an offer for each package its queue listener receives.
+		Queue,
 	}
 }
