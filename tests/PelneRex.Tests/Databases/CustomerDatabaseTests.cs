@@ -146,6 +146,22 @@ public class CustomerDatabaseTests
     [Theory]
     [InlineData(DatabaseProvider.PostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
+    public void Mapping_reads_the_customer_table_and_its_column_types(DatabaseProvider provider)
+    {
+        using var db = new CustomerDatabase(provider);
+        var mapping = db.Adapter.CreateDatabaseMappingInstance(new ConnectionStrings(), db.ConnectionString, Guid.NewGuid());
+
+        var tables = mapping.GetTableList(db.Schema);
+        var columns = mapping.GetColumnList(db.Schema).Where(c => c.TableName == "Customers").ToDictionary(c => c.ColumnName, c => c.DataType);
+
+        Assert.Equal(new[] { "Customers" }, tables.Select(t => t.TableName));
+        Assert.Equal(ColumnDataType.Integer, columns["CustomerID"]);
+        Assert.Equal(ColumnDataType.String, columns["City"]);
+    }
+
+    [Theory]
+    [InlineData(DatabaseProvider.PostgreSQL)]
+    [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
     public void Rule_on_a_column_the_table_lacks_fails_the_count(DatabaseProvider provider)
     {
         using var db = new CustomerDatabase(provider);

@@ -1,0 +1,1 @@
+SELECT c.relname AS "TableName", a.attname AS "ColumnName", format_type(a.atttypid, a.atttypmod) AS "DATA_TYPE" FROM pg_catalog.pg_attribute a JOIN pg_catalog.pg_class c ON c.oid = a.attrelid JOIN pg_catalog.pg_namespace n ON n.oid = c.relnamespace WHERE n.nspname = '{0}' AND c.relname = '{1}' AND a.attnum > 0 AND NOT a.attisdropped ORDER BY a.attnum

@@ -1,0 +1,1 @@
+SELECT c.relname AS "TableName" FROM pg_catalog.pg_class c JOIN pg_catalog.pg_namespace n ON n.oid = c.relnamespace WHERE n.nspname = '{0}' AND c.relkind IN ('r', 'v', 'm', 'p', 'f') ORDER BY c.relname
