@@ -85,6 +85,9 @@ namespace PelneRex.Resonance.ClientFramework
         /// </summary>
         public static RoutedCommand ShowClientJobs = new RoutedCommand();
 
+        /// <summary>The main window's jobs button: the same command as ShowClientJobs (the My Jobs window).</summary>
+        public static RoutedCommand OpenClientJobManager = ShowClientJobs;
+
         public static RoutedCommand HideClientJobs = new RoutedCommand();
 
         public static RoutedCommand ShowMetadataEditor = new RoutedCommand();

@@ -4,6 +4,8 @@ using System.Windows.Input;
 using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Controls;
 using PelneRex.Resonance.ClientFramework.Execution;
+using PelneRex.Resonance.Client.DataflowDesigner;
+using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Shared;
 
 namespace PelneRex.Resonance.Client
@@ -63,6 +65,9 @@ namespace PelneRex.Resonance.Client
                 return _metaDataEditorWindow;
             }
         }
+
+        /// <summary>The session's table joins, which the database explorer shows the joined tables by.</summary>
+        private TableJoinList TableJoins => (TableJoinList)_currentSession.GetObjectCollection(typeof(TableJoinList), false);
 
         /// <summary>Keeps the page host and session the handlers navigate and load with.</summary>
         public void Initialise(IClientPageHost pageHost, ClientSession currentSession)

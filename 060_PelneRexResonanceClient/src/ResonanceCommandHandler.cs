@@ -17,6 +17,7 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Shared;
 using PelneRex.Resonance.ClientFramework.Helpers;
+using PelneRex.Resonance.ClientFramework.ViewModels;
 using PelneRex.Resonance.ClientFramework.Designer;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;

@@ -103,6 +103,40 @@ namespace Telerik.Windows.Controls
         protected virtual object CreateDragVisualContent(System.Collections.Generic.IList<object> draggedItems) => null;
 
         protected override bool IsItemItsOwnContainerOverride(object item) => item is RadTreeViewItem;
+
+        /// <summary>The selected item; setting it selects the item's (realised) container, null clears the selection.</summary>
+        public new object SelectedItem
+        {
+            get => base.SelectedItem;
+            set
+            {
+                var container = FindContainer(this, value ?? base.SelectedItem);
+                if (container != null)
+                {
+                    container.IsSelected = value != null;
+                }
+            }
+        }
+
+        private static TreeViewItem FindContainer(ItemsControl parent, object item)
+        {
+            if (item == null)
+            {
+                return null;
+            }
+            if (parent.ItemContainerGenerator.ContainerFromItem(item) is TreeViewItem direct)
+            {
+                return direct;
+            }
+            foreach (var child in parent.Items)
+            {
+                if (parent.ItemContainerGenerator.ContainerFromItem(child) is TreeViewItem childContainer && FindContainer(childContainer, item) is TreeViewItem found)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
     }
 
     public class RadTreeViewItem : TreeViewItem

@@ -242,7 +242,7 @@ namespace Telerik.Windows.Controls.TreeView
     {
         public const string Key = "TreeViewDragDropOptions";
 
-        public object DragSourceItem { get; set; }
+        public RadTreeViewItem DragSourceItem { get; set; }
 
         public RadTreeViewItem DropTargetItem { get; set; }
 

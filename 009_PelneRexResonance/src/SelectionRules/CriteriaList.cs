@@ -198,6 +198,9 @@ namespace PelneRex.Resonance.SelectionRules
 
         public CriterionAssociation PreviousSibling(CriterionAssociation association) => _items.PreviousSibling(association);
 
+        /// <summary>Whether the list (or rule) was loaded read-only, so the designer does not edit it.</summary>
+        public bool IsReadOnly => PersistanceState == ePersistanceState.Readonly;
+
         public IEnumerator<CriterionAssociation> GetEnumerator() => _items.OrderBy(a => a.Order).GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

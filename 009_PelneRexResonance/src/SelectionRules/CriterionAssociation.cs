@@ -135,6 +135,12 @@ namespace PelneRex.Resonance.SelectionRules
             }
         }
 
+        /// <summary>Whether the designer shows the AND / OR of this association: not for the first of its list.</summary>
+        public bool ShowAndOR => Parent != null && !ReferenceEquals(System.Linq.Enumerable.FirstOrDefault(Parent), this);
+
+        /// <summary>Whether the association cannot be edited: loaded read-only, or in a read-only list.</summary>
+        public bool IsReadOnly => PersistanceState == ePersistanceState.Readonly || (Parent as CriteriaList)?.IsReadOnly == true;
+
         public bool IsAttributeFilterList => _criterion is ICriteria criteria && criteria.IsAttributeFilterList;
 
         /// <summary>

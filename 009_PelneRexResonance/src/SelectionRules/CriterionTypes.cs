@@ -73,6 +73,8 @@ namespace PelneRex.Resonance.SelectionRules
         /// <summary>A free SQL query (not configured as a criterion).</summary>
         FreeQuery,
         /// <summary>A nested rule (not configured as a criterion).</summary>
-        Rule
+        Rule,
+        /// <summary>An attribute used as a criterion (nothing can be dropped inside it).</summary>
+        Attribute
     }
 }

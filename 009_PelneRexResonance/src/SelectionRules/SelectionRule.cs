@@ -84,6 +84,30 @@ namespace PelneRex.Resonance.SelectionRules
             }
         }
 
+        private bool _overrideResolutionLevel;
+
+        /// <summary>Whether the user has chosen the rule's resolution level (rather than the designer's default).</summary>
+        [SerializorProperty("orl")]
+        public bool OverrideResolutionLevel
+        {
+            get { return _overrideResolutionLevel; }
+            set
+            {
+                if (_overrideResolutionLevel == value)
+                {
+                    return;
+                }
+                _overrideResolutionLevel = value;
+                RaisePropertyChanged("OverrideResolutionLevel");
+            }
+        }
+
+        /// <summary>Selects at another resolution level (its table becomes the rule's table).</summary>
+        public void ChangeResolution(ResolutionLevel resolutionLevel)
+        {
+            ResolutionLevel = resolutionLevel;
+        }
+
         /// <summary>The table of the rule's resolution level.</summary>
         public override DatabaseTable DatabaseTable
         {

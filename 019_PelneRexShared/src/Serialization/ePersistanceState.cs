@@ -13,4 +13,6 @@ public enum ePersistanceState
     Readonly,
     /// <summary>An object that is saved every time, whatever its edits (it has no stored versions to open).</summary>
     AlwaysSave,
+    /// <summary>Saved: the same state as Unchanged, under the name the selection rule panel reads.</summary>
+    saved = Unchanged,
 }

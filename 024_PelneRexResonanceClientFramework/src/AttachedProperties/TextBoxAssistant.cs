@@ -13,6 +13,11 @@ public static class TextBoxAssistant
     public static void SetAutoSelect(DependencyObject dp, bool value) => dp.SetValue(AutoSelectProperty, value);
     public static bool GetAutoSelect(DependencyObject dp) => (bool)dp.GetValue(AutoSelectProperty);
 
+    /// <summary>The hint a text box shows while it is empty (the PlaceholderTextBox style draws it).</summary>
+    public static readonly DependencyProperty PlaceholderTextProperty = DependencyProperty.RegisterAttached("PlaceholderText", typeof(string), typeof(TextBoxAssistant), new FrameworkPropertyMetadata(null));
+    public static void SetPlaceholderText(DependencyObject dp, string value) => dp.SetValue(PlaceholderTextProperty, value);
+    public static string GetPlaceholderText(DependencyObject dp) => (string)dp.GetValue(PlaceholderTextProperty);
+
     public static readonly DependencyProperty SpellCheckSuggestionsProperty =
         DependencyProperty.RegisterAttached(
             "SpellCheckSuggestions",

@@ -1062,6 +1062,14 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             }
         }
 
+        /// <summary>
+        /// As GetAsLines, with at most maxCount values (the first ones).
+        /// </summary>
+        public static string GetAsLines(this List<string> values, int maxCount, int indent = 0)
+        {
+            return GetAsLines(values?.Take(maxCount).ToList(), indent);
+        }
+
         #endregion
 
         #region Get As Line

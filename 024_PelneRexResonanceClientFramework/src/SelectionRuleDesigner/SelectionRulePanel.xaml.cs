@@ -503,7 +503,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
 
                     // The default target is the top-level rule. It changes only when drag-over
                     // resolved a destination and the dragged items were actually accepted.
-                    var criteria = this.AttachedRule;
+                    ICriteria criteria = this.AttachedRule;
 
                     // Handle file drops
                     var dropDetails = DragDropPayloadManager.GetDataFromObject(e.Data, "DropDetails") as DragDropIndicationDetails;
@@ -913,7 +913,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                         Name = "Generate Audience from " + this.AttachedRule.Name,
                         RuleID = this.AttachedRule.ID,
                         AudienceDefinitionID = this.CurrentModelTrainingSetParameter.AudienceDefinitionID,
-                        ModelTrainingSetID = this.CurrentModelTrainingSetParameter?.ModelTrainingSet?.ID ?? 0,
+                        ModelTrainingSetID = this.CurrentModelTrainingSetParameter?.ModelTrainingSet?.ID ?? Guid.Empty,
                         MinimumNumberOfClusters = this.CurrentModelTrainingSetParameter.MinimumClusters,
                         MaxNumberOfClusters = this.CurrentModelTrainingSetParameter.MaximumClusters,
                         AttributeOverrides = new System.Collections.ObjectModel.ObservableCollection<IAttribute>(this.CurrentModelTrainingSetParameter.AttributeOverrides)

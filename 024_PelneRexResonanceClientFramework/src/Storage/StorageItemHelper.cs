@@ -571,6 +571,15 @@ namespace PelneRex.Resonance.ClientFramework.Storage
             return LoadSerializorObjectUsingDialog(session, title, new List<string> { typeName }, allowExternalFiles, showRecycleBin, showUserFolder, startFolder, useRecoveryStorage);
         }
 
+        /// <summary>
+        /// As above, starting in the folder of the given file (the current choice) when one is given.
+        /// </summary>
+        public static ISerializor? LoadSerializorObjectUsingDialog(ClientSession session, string title, string typeName, bool allowExternalFiles, bool showRecycleBin, bool showUserFolder, StorageItemBase? start, bool useRecoveryStorage)
+        {
+            var startFolder = start as FolderStorageItem ?? start?.ParentFolder;
+            return LoadSerializorObjectUsingDialog(session, title, new List<string> { typeName }, allowExternalFiles, showRecycleBin, showUserFolder, startFolder, useRecoveryStorage);
+        }
+
         public static ISerializor? LoadSerializorObjectUsingDialog(ClientSession session, string title, List<string> typeNames, bool allowExternalFiles, bool showRecycleBin, bool showUserFolder, FolderStorageItem? startFolder, bool useRecoveryStorage)
         {
             var file = LoadFileUsingDialog(session, title, typeNames, allowExternalFiles, showRecycleBin, showUserFolder, startFolder, useRecoveryStorage);

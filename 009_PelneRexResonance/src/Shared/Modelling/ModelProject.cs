@@ -60,6 +60,33 @@ namespace PelneRex.Resonance.Shared.Modelling
         [SerializorProperty("recTbl", IsDynamic = true)]
         public DatabaseTable? RecommendationSourceTable { get; set; }
 
+        /// <summary>The name the AI service gave the project.</summary>
+        [SerializorProperty("pNm")]
+        public string ProjectName { get; set; } = string.Empty;
+
+        /// <summary>The training status the AI service reported, and its message when it gave one.</summary>
+        [SerializorProperty("mSt")]
+        public string ModelStatus { get; set; } = string.Empty;
+
+        [SerializorProperty("stMsg")]
+        public string StatusMessage { get; set; } = string.Empty;
+
+        /// <summary>How well the trained model fits its training set (the AI service's score).</summary>
+        [SerializorProperty("fit")]
+        public double ModelFitScore { get; set; }
+
+        /// <summary>The version control ID of the selection rule the project was trained on, when it is reused for that rule.</summary>
+        [SerializorProperty("lnkR")]
+        public Guid? LinkedRuleID { get; set; }
+
+        /// <summary>The widget that shows the project's results (from its training set or audience definition).</summary>
+        [SerializorProperty("viz")]
+        public PelneRex.Shared.Personalization.PagePartContainer? VisualizationWidget { get; set; }
+
+        /// <summary>The workflow instance that ran the audience of the project's results.</summary>
+        [SerializorProperty("arWai")]
+        public int AudienceResultsWorkflowAssociationInstanceID { get; set; }
+
         /// <summary>
         /// The fields a recommendation can show: the columns of the lookup table when items are
         /// looked up in a table; none otherwise.
