@@ -261,7 +261,7 @@ namespace PelneRex.Resonance.ClientFramework
                         // The dialog stays open after a successful upload, and the rows already
                         // shown still describe the old licence until the client restarts.
                         ClusterService.UpdateLicense(xmlRootNode);
-                        RPDialog.Show("License Uploaded", "The license file has been validated and uploaded successfully. Please restart the client application to pick up the new license details", dialogImage: MessageBoxImage.Information);
+                        RPDialog.Show("License Uploaded", "The license file has been validated and uploaded successfully. Please restart the client application to pick up the new license details", icon: MessageBoxImage.Information);
                     }
                     else
                     {
@@ -364,7 +364,7 @@ namespace PelneRex.Resonance.ClientFramework
             try
             {
                 RPDialog.Show(this, Client.Globalization.Shared.ClientUpdateError,
-                    $"{message}{Environment.NewLine}{Environment.NewLine}{ex.Message}", MessageBoxButton.OK, dialogImage: MessageBoxImage.Information);
+                    $"{message}{Environment.NewLine}{Environment.NewLine}{ex.Message}", MessageBoxButton.OK, icon: MessageBoxImage.Information);
                 // Setting DialogResult closes the window, so this must come after the message has
                 // been shown.
                 DialogResult = false;

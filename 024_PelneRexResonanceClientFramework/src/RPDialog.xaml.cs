@@ -82,9 +82,9 @@ namespace PelneRex.Resonance.ClientFramework
             this.Result = MessageBoxResult.Cancel;
         }
 
-        public static MessageBoxResult Show(string title, string text, MessageBoxButton button = MessageBoxButton.OK, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage dialogImage = MessageBoxImage.Information, string overrideSuppressionText = null)
+        public static MessageBoxResult Show(string title, string text, MessageBoxButton button = MessageBoxButton.OK, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage icon = MessageBoxImage.Information, string overrideSuppressionText = null)
         {
-            return Show(null, title, text, button, allowUserToSuppress, overrideCopyClipboardToolTip, dialogImage, overrideSuppressionText);
+            return Show(null, title, text, button, allowUserToSuppress, overrideCopyClipboardToolTip, icon, overrideSuppressionText);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace PelneRex.Resonance.ClientFramework
         /// </summary>
         public static MessageBoxResult Show(string title, string text, MessageBoxButton button, string headerErrorCode, MessageBoxImage image = MessageBoxImage.Information)
         {
-            return Show(string.IsNullOrEmpty(headerErrorCode) ? title : title + " (" + headerErrorCode + ")", text, button, dialogImage: image);
+            return Show(string.IsNullOrEmpty(headerErrorCode) ? title : title + " (" + headerErrorCode + ")", text, button, icon: image);
         }
 
         /// <summary>
@@ -115,11 +115,11 @@ namespace PelneRex.Resonance.ClientFramework
             return dialog;
         }
 
-        public static MessageBoxResult Show(Window owner, string title, string text, MessageBoxButton button, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage dialogImage = MessageBoxImage.Information, string overrideSuppressionText = null)
+        public static MessageBoxResult Show(Window owner, string title, string text, MessageBoxButton button, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage icon = MessageBoxImage.Information, string overrideSuppressionText = null)
         {
             try
             {
-                var dialog = CreateDialog(owner, title, text, button, allowUserToSuppress, overrideCopyClipboardToolTip, dialogImage, overrideSuppressionText);
+                var dialog = CreateDialog(owner, title, text, button, allowUserToSuppress, overrideCopyClipboardToolTip, icon, overrideSuppressionText);
                 dialog.ShowDialog();
                 return dialog.Result;
             }
@@ -140,7 +140,7 @@ namespace PelneRex.Resonance.ClientFramework
             MessageBoxButton button = MessageBoxButton.OK,
             bool allowUserToSuppress = false,
             string overrideCopyClipboardToolTip = null,
-            MessageBoxImage dialogImage = MessageBoxImage.Information,
+            MessageBoxImage icon = MessageBoxImage.Information,
             string overrideSuppressionText = null)
         {
             try
@@ -172,7 +172,7 @@ namespace PelneRex.Resonance.ClientFramework
 
                 // TrimEnd removes only the trailing newlines left by AppendLine. For example,
                 // prefix "P", items ["x"] and no suffix give "P\r\n\r\n  x" on Windows.
-                return Show(title, entire.ToString().TrimEnd('\r', '\n'), button, allowUserToSuppress, overrideCopyClipboardToolTip, dialogImage, overrideSuppressionText);
+                return Show(title, entire.ToString().TrimEnd('\r', '\n'), button, allowUserToSuppress, overrideCopyClipboardToolTip, icon, overrideSuppressionText);
             }
             catch
             {

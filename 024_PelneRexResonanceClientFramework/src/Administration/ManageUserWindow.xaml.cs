@@ -1171,7 +1171,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     MessageBoxResult result = RPDialog.Show(Mode == ManageUserMode.NewUser ? Shared.CreateNewUser : Shared.ManageUser,
                                                             warningMessage,
                                                             MessageBoxButton.YesNoCancel,
-                                                            dialogImage: MessageBoxImage.Question);
+                                                            icon: MessageBoxImage.Question);
 
                     // Check completed.
                     // Now see what the result was of the save prompt.

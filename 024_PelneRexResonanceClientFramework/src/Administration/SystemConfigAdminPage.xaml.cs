@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                                 CurrentSystemConfig.ValidationIssues,
                                 PelneRex.Client.Globalization.Shared.PleaseCorrectTheseIssuesBeforeTryingAgain,
                                 MessageBoxButton.OK,
-                                dialogImage: MessageBoxImage.Information);
+                                icon: MessageBoxImage.Information);
                         return false;
                     }
 

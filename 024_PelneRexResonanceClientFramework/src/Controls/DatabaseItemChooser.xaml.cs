@@ -95,7 +95,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             set { SetValue(ChosenDatabaseItemProperty, value); }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private static void OnChosenDatabaseItemChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             try
@@ -170,7 +170,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             set => SetValue(InfoTextProperty, value);
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private static void OnInfoTextChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             try
@@ -339,7 +339,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             set { SetValue(UseDisplayNameWherePossibleProperty, value); }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private static void OnUseDisplayNameWherePossibleChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             try
@@ -375,7 +375,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
         #endregion
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void CommandBinding_CanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
             try
@@ -399,7 +399,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void CommandBinding_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             try
@@ -417,7 +417,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void browseButton_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -513,7 +513,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void recentItemsListBox_PreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
             try
@@ -561,7 +561,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void recentItemsBrowseButton_PreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
             try

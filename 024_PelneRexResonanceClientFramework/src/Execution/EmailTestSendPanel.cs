@@ -158,14 +158,14 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 // Let's make sure the offer has been saved (otherwise we won't have the correct object IDs available)
                 if (offerTemplate.AssociatedOffer.PersistanceState != ePersistanceState.Unchanged)
                 {
-                    RPDialog.Show(Shared.SendTestEmail, Shared.CurrentOfferMustBeSavedBeforeTestEmailsCanBeSent, dialogImage: MessageBoxImage.Information);
+                    RPDialog.Show(Shared.SendTestEmail, Shared.CurrentOfferMustBeSavedBeforeTestEmailsCanBeSent, icon: MessageBoxImage.Information);
                     return false;
                 }
 
                 // Make sure the order data is valid
                 if (offerTemplate.AssociatedOffer.IsValid == false)
                 {
-                    RPDialog.Show(Shared.SendTestEmail, Shared.CurrentOfferMustBeValidBeforeTestEmailsCanBeSent, dialogImage: MessageBoxImage.Information);
+                    RPDialog.Show(Shared.SendTestEmail, Shared.CurrentOfferMustBeValidBeforeTestEmailsCanBeSent, icon: MessageBoxImage.Information);
                     return false;
                 }
 
@@ -175,7 +175,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 // dialog.
                 if (availableChannels == null || availableChannels.Count == 0)
                 {
-                    RPDialog.Show(Shared.SendTestEmail, Shared.ThereAreNoChannelsConfiguredToSendTestEmailMessage, dialogImage: MessageBoxImage.Information);
+                    RPDialog.Show(Shared.SendTestEmail, Shared.ThereAreNoChannelsConfiguredToSendTestEmailMessage, icon: MessageBoxImage.Information);
                     return false;
                 }
 
@@ -450,7 +450,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                     description,
                     Shared.ClickOkToSendTestEmailMessage,
                     MessageBoxButton.OKCancel, 
-                    dialogImage: MessageBoxImage.Information);
+                    icon: MessageBoxImage.Information);
             
                 // Did the user confirm the send test (did they click 'OK' or ENTER)
                 if (result == MessageBoxResult.OK)

@@ -503,7 +503,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
                         Globalization.Shared.ReportValidation,
                         Globalization.Shared.ReportIsNotValidAndCannotBeSavedDueToTheFollowing + issues?.ToString(),
                         MessageBoxButton.OK,
-                        dialogImage: MessageBoxImage.Information);
+                        icon: MessageBoxImage.Information);
 
                     // Do not save.
                     return false;
@@ -542,7 +542,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
                                 Globalization.Shared.SaveChanges,
                                 string.Format(Globalization.Shared.DoYouWantToSaveChangesYouMadeToWithFormat, CurrentEditReport.Name),
                                 MessageBoxButton.YesNoCancel,
-                                dialogImage: MessageBoxImage.Information))
+                                icon: MessageBoxImage.Information))
                         {
                             case MessageBoxResult.Yes:
                                 // Closing goes ahead only if the save actually succeeded, so a

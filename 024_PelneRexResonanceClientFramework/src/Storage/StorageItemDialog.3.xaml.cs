@@ -450,7 +450,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     {
                         if (filesListView.SelectedItems.Count > 1)
                         {
-                            RPDialog.Show(Title, Globalization.Shared.PleaseChooseOnlyOneFileToOpenAndTryAgain, dialogImage: MessageBoxImage.Information);
+                            RPDialog.Show(Title, Globalization.Shared.PleaseChooseOnlyOneFileToOpenAndTryAgain, icon: MessageBoxImage.Information);
                             return;
                         }
                     }
@@ -487,22 +487,22 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                         // focused SelectedItem) must still be a non-deleted file.
                         if (AllowMultipleFiles == true && !ChosenFiles.Any())
                         {
-                            RPDialog.Show(Title, Globalization.Shared.PleaseChooseoneOrMorefilesAndTryAgain, dialogImage: MessageBoxImage.Information);
+                            RPDialog.Show(Title, Globalization.Shared.PleaseChooseoneOrMorefilesAndTryAgain, icon: MessageBoxImage.Information);
                             return;
                         }
                         else if (ChosenFile == null)
                         {
-                            RPDialog.Show(Title, Globalization.Shared.PleaseChooseFileAndTryAgain, dialogImage: MessageBoxImage.Information);
+                            RPDialog.Show(Title, Globalization.Shared.PleaseChooseFileAndTryAgain, icon: MessageBoxImage.Information);
                             return;
                         }
                         else if (ChosenFile != null && ChosenFile.IsDeleted)
                         {
-                            RPDialog.Show(Title, Globalization.Shared.ThisFileHasBeenDeletedPleaseRestoreItFirstAndTryAgain, dialogImage: MessageBoxImage.Information);
+                            RPDialog.Show(Title, Globalization.Shared.ThisFileHasBeenDeletedPleaseRestoreItFirstAndTryAgain, icon: MessageBoxImage.Information);
                             return;
                         }
                         else if (ChosenFile is ContentManagementFileItem && !AllowExternalFiles)
                         {
-                            RPDialog.Show(Title, Globalization.Shared.ThisFileIsHostedByExternalContentProviderAndCantBeOpenedDirectly, dialogImage: MessageBoxImage.Information);
+                            RPDialog.Show(Title, Globalization.Shared.ThisFileIsHostedByExternalContentProviderAndCantBeOpenedDirectly, icon: MessageBoxImage.Information);
                             return;
                         }
                         break;
@@ -535,7 +535,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
 
                             if (errors != string.Empty)
                             {
-                                RPDialog.Show(Globalization.Shared.FileCouldNotBeSaved, Globalization.Shared.PleaseCorrectFollowingIssuesAndTryAgainWithColon + errors, dialogImage: MessageBoxImage.Information);
+                                RPDialog.Show(Globalization.Shared.FileCouldNotBeSaved, Globalization.Shared.PleaseCorrectFollowingIssuesAndTryAgainWithColon + errors, icon: MessageBoxImage.Information);
                                 return;
                             }
                             break;
@@ -567,36 +567,36 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                                         ChosenFiles.Remove(item);
                                     }
 
-                                    RPDialog.Show(Title, "The following files cannot be opened: " + allNames, dialogImage: MessageBoxImage.Information);
+                                    RPDialog.Show(Title, "The following files cannot be opened: " + allNames, icon: MessageBoxImage.Information);
                                 }
                             }
                             else
                             {
                                 if (ChosenFile == null)
                                 {
-                                    RPDialog.Show(Title, Globalization.Shared.PleaseChooseAnItemAndTryAgain, dialogImage: MessageBoxImage.Information);
+                                    RPDialog.Show(Title, Globalization.Shared.PleaseChooseAnItemAndTryAgain, icon: MessageBoxImage.Information);
                                     return;
                                 }
                                 else if (ChosenFile != null && ChosenFile.IsDeleted)
                                 {
-                                    RPDialog.Show(Title, Globalization.Shared.ThisItemHasBeenDeletedPleaseRestoreItFirstAndTryAgain, dialogImage: MessageBoxImage.Information);
+                                    RPDialog.Show(Title, Globalization.Shared.ThisItemHasBeenDeletedPleaseRestoreItFirstAndTryAgain, icon: MessageBoxImage.Information);
                                     return;
                                 }
                                 else if (ChosenFile is ContentManagementFileItem)
                                 {
-                                    RPDialog.Show(Title, Globalization.Shared.ThisFileIsHostedByExternalContentProviderAndCantBeOpenedDirectly, dialogImage: MessageBoxImage.Information);
+                                    RPDialog.Show(Title, Globalization.Shared.ThisFileIsHostedByExternalContentProviderAndCantBeOpenedDirectly, icon: MessageBoxImage.Information);
                                     return;
                                 }
                                 else if (!ClientPlugins.CanBeOpenedFromFileSystemDialog(ChosenFile.TypeName))
                                 {
-                                    RPDialog.Show(Title, Globalization.Shared.ThisFileTypeCannotBeOpened, dialogImage: MessageBoxImage.Information);
+                                    RPDialog.Show(Title, Globalization.Shared.ThisFileTypeCannotBeOpened, icon: MessageBoxImage.Information);
                                     return;
                                 }
                             }
                             break;
                         }
                     default:
-                        RPDialog.Show(Globalization.Shared.Error, Globalization.Shared.ThisDialogIsInvalidModeOfOperation, dialogImage: MessageBoxImage.Information);
+                        RPDialog.Show(Globalization.Shared.Error, Globalization.Shared.ThisDialogIsInvalidModeOfOperation, icon: MessageBoxImage.Information);
                         break;
                 }
 

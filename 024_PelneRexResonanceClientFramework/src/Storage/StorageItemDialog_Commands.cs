@@ -52,7 +52,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
             }
 
             var text = selected.Count == 1 ? selected[0].Name : string.Join(Environment.NewLine, selected.Select(item => item.Name));
-            if (RPDialog.Show(this, Title, text, MessageBoxButton.OKCancel, dialogImage: MessageBoxImage.Warning) != MessageBoxResult.OK)
+            if (RPDialog.Show(this, Title, text, MessageBoxButton.OKCancel, icon: MessageBoxImage.Warning) != MessageBoxResult.OK)
             {
                 return;
             }
@@ -72,7 +72,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
 
                 if (failed.Any())
                 {
-                    RPDialog.Show(this, Title, string.Join(Environment.NewLine, failed), MessageBoxButton.OK, dialogImage: MessageBoxImage.Error);
+                    RPDialog.Show(this, Title, string.Join(Environment.NewLine, failed), MessageBoxButton.OK, icon: MessageBoxImage.Error);
                 }
             }
             finally
@@ -155,7 +155,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
         /// </summary>
         private void Control_EmptyRecyleBin()
         {
-            if (RPDialog.Show(this, Title, GS.EmptyRecycleBin, MessageBoxButton.OKCancel, dialogImage: MessageBoxImage.Warning) == MessageBoxResult.OK)
+            if (RPDialog.Show(this, Title, GS.EmptyRecycleBin, MessageBoxButton.OKCancel, icon: MessageBoxImage.Warning) == MessageBoxResult.OK)
             {
                 StorageItemService.EmptyRecycleBin(new ObservableCollection<string>(FileTypeFilters ?? new List<string>()));
                 RefreshFileList(treeFolders.ChosenViewModel);

@@ -387,7 +387,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                 }
                 else
                 {
-                    RPDialog.Show(PelneRexClient.ValidationIssues, PelneRexClient.OneOrMoreOfCustomerViewsCannotBeSavedDueToFollowingIssuesWithColon, issues, PelneRexClient.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, dialogImage: MessageBoxImage.Information);
+                    RPDialog.Show(PelneRexClient.ValidationIssues, PelneRexClient.OneOrMoreOfCustomerViewsCannotBeSavedDueToFollowingIssuesWithColon, issues, PelneRexClient.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, icon: MessageBoxImage.Information);
                 }
 
                 return false;
@@ -845,7 +845,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                                     PelneRexClient.ExportValidation,
                                     String.Format(PelneRexClient.ExportCannotBeCreatedDueToFollowingWithFormat, validationIssues),
                                     MessageBoxButton.OK,
-                                    dialogImage: MessageBoxImage.Information);
+                                    icon: MessageBoxImage.Information);
                             }
                             else
                             {
@@ -853,7 +853,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                                     PelneRexClient.ExportValidation,
                                     PelneRexClient.ExportCannotBeCreatedAsItIsNotValid,
                                     MessageBoxButton.OK,
-                                    dialogImage: MessageBoxImage.Information);
+                                    icon: MessageBoxImage.Information);
                             }
                         }
                         else
@@ -1061,7 +1061,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                     invalidAttributes,
                     null,
                     MessageBoxButton.OK,
-                    dialogImage: MessageBoxImage.Information);
+                    icon: MessageBoxImage.Information);
             }
         }
         catch (Exception ex)

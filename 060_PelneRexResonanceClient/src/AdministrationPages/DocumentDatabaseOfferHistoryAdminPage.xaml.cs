@@ -295,7 +295,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 }
                 else
                 {
-                    RPDialog.Show(PelneRex.Client.Globalization.Shared.ValidationIssues, PelneRex.Client.Globalization.Shared.MoreDefinitionsCannotSavedFollowingIssues, validationErrors, PelneRex.Client.Globalization.Shared.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, dialogImage: MessageBoxImage.Information);
+                    RPDialog.Show(PelneRex.Client.Globalization.Shared.ValidationIssues, PelneRex.Client.Globalization.Shared.MoreDefinitionsCannotSavedFollowingIssues, validationErrors, PelneRex.Client.Globalization.Shared.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, icon: MessageBoxImage.Information);
                     return false;
                 }
             }
