@@ -485,9 +485,8 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                 {
                     newValue.PropertyChanged += this.CurrentUser_PropertyChanged;
 
-                    // An empty property name sorts the names themselves.
-                    newValue.Groups.ApplySorting(string.Empty, ListSortDirection.Ascending);
-                    newValue.Permissions.ApplySorting(string.Empty, ListSortDirection.Ascending);
+                    newValue.Groups.ApplySorting();
+                    newValue.Permissions.ApplySorting();
 
                     // A failure to load the picture falls back to the default image instead of
                     // stopping the user from being shown.

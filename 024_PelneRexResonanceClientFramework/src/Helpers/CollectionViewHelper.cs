@@ -35,6 +35,14 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         }
 
         /// <summary>
+        /// Sorts a collection view on its items themselves, ascending.
+        /// </summary>
+        public static void ApplySorting(this object source)
+        {
+            ApplySorting(source, string.Empty, ListSortDirection.Ascending);
+        }
+
+        /// <summary>
         /// Applies sorting to a collection view.
         /// </summary>
         /// <param name="source">The collection (or appropriate item to be wrapped within a collection view).</param>
