@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             var result = await PerformAPIWebRequestAsync<List<DatabaseConnectionModel>>(
                 $"api/Operations/db-connections",
-                queryParameters: new NameValueCollection() {
+                args: new NameValueCollection() {
                     { "databaseID", databaseID.ToString() },
                     { "connectionState", connectionState.ToString() },
                     { "commandState", commandState.ToString() },
@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             var result = await PerformAPIWebRequestAsync<ActionResult>(
                 $"api\\Operations\\db-connections\\{executionServiceId}\\{connectionId}\\{connectionCommandId}\\{executionName}",
                 verb: APIRequestVerb.Delete,
-                queryParameters: new NameValueCollection() {
+                args: new NameValueCollection() {
                     { "fileId", fileId.ToString() },
                 });
             return result;

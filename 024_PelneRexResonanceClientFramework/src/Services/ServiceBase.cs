@@ -159,12 +159,12 @@ namespace PelneRex.Resonance.ClientFramework.Services
         /// <summary>
         /// The async form; a server name other than the session's may be given (calls made before sign-in).
         /// </summary>
-        protected static async Task<T> PerformAPIWebRequestAsync<T>(string uri, APIRequestVerb verb = APIRequestVerb.Get, object? data = null, NameValueCollection? queryParameters = null, string? serverName = null)
+        protected static async Task<T> PerformAPIWebRequestAsync<T>(string uri, APIRequestVerb verb = APIRequestVerb.Get, object? data = null, NameValueCollection? queryParameters = null, string? serverName = null, NameValueCollection? args = null)
         {
             try
             {
                 var apiClient = serverName == null ? await GetAPIClientAsync() : CreateHttpClient(serverName, null);
-                var response = await Task.Run(() => GetHttpResponse(apiClient, uri, verb, data, queryParameters, "application/json", true, DefaultTimeout));
+                var response = await Task.Run(() => GetHttpResponse(apiClient, uri, verb, data, Merge(args, queryParameters), "application/json", true, DefaultTimeout));
                 return ReadResponse<T>(response);
             }
             catch (PelneRex.Shared.Exceptions.UserException)
@@ -178,9 +178,9 @@ namespace PelneRex.Resonance.ClientFramework.Services
             }
         }
 
-        protected static async Task PerformAPIWebRequestAsync(string uri, APIRequestVerb verb = APIRequestVerb.Get, object? data = null, NameValueCollection? queryParameters = null, string? serverName = null)
+        protected static async Task PerformAPIWebRequestAsync(string uri, APIRequestVerb verb = APIRequestVerb.Get, object? data = null, NameValueCollection? queryParameters = null, string? serverName = null, NameValueCollection? args = null)
         {
-            await PerformAPIWebRequestAsync<object?>(uri, verb, data, queryParameters, serverName);
+            await PerformAPIWebRequestAsync<object?>(uri, verb, data, queryParameters, serverName, args);
         }
 
         #endregion

@@ -674,7 +674,7 @@ namespace PelneRex.Resonance.Client.Administration
                             // there are any, and a generic message is shown otherwise.
                             if (!definition.IsValid)
                             {
-                                var lines = UIHelper.GetAsLines(definition.ValidationIssues, 0);
+                                var lines = UIHelper.GetAsLines(definition.ValidationIssues);
                                 if (lines.Length > 0)
                                 {
                                     RPDialog.Show(

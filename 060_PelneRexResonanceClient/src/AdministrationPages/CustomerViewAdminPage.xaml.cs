@@ -838,7 +838,7 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
                         // invalid but lists nothing, a generic message is shown instead.
                         if (!definition.IsValid)
                         {
-                            var validationIssues = UIHelper.GetAsLines(definition.ValidationIssues, 0);
+                            var validationIssues = UIHelper.GetAsLines(definition.ValidationIssues);
                             if (validationIssues.Length > 0)
                             {
                                 RPDialog.Show(
