@@ -51,11 +51,11 @@ namespace PelneRex.Shared
                                 {
                                     if (ex is PermissionDeniedUserException)
                                     {
-                                        mainWindow.ShowTopMessagePopup(ExceptionHelper.GetErrorMessage(ex), UserMessageSeverity.Critical, ex);
+                                        mainWindow.ShowTopMessagePopup(ex.GetErrorMessage(), UserMessageSeverity.Critical, ex);
                                     }
                                     else if (ex is UserException)
                                     {
-                                        var text = ExceptionHelper.GetErrorMessage(ex);
+                                        var text = ex.GetErrorMessage();
                                         if (text?.ToLower().StartsWith("fail") == true)
                                         {
                                             mainWindow.ShowTopMessagePopup(text, UserMessageSeverity.Critical, ex);
@@ -67,7 +67,7 @@ namespace PelneRex.Shared
                                     }
                                     else
                                     {
-                                        mainWindow.ShowTopMessagePopup(ExceptionHelper.GetErrorMessage(ex), UserMessageSeverity.Critical, ex);
+                                        mainWindow.ShowTopMessagePopup(ex.GetErrorMessage(), UserMessageSeverity.Critical, ex);
                                     }
                                 }
                             }
