@@ -97,7 +97,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             set { SetValue(ChosenDatabaseItemProperty, value); }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private static void OnChosenDatabaseItemChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             try
@@ -172,7 +172,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             set => SetValue(InfoTextProperty, value);
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private static void OnInfoTextChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             try
@@ -341,7 +341,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             set { SetValue(UseDisplayNameWherePossibleProperty, value); }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private static void OnUseDisplayNameWherePossibleChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             try
@@ -377,7 +377,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
         #endregion
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void CommandBinding_CanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
             try
@@ -401,7 +401,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void CommandBinding_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             try
@@ -419,7 +419,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void browseButton_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -515,7 +515,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void recentItemsListBox_PreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
             try
@@ -563,7 +563,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
         }
 
-        [ExcludeFromCodeCoverage]
+        [ExcludeCodeCoverage]
         private void recentItemsBrowseButton_PreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
             try
