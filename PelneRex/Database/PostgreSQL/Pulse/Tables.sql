@@ -316,6 +316,7 @@ CREATE TABLE "op_PlugInAssemblies" (
     "FileLength" integer,
     "Icon" text,
     "Version" text,
+    "Culture" character varying(100),
     "IsInstaller" boolean NOT NULL,
     "IsServerOnly" boolean NOT NULL,
     "SerializedAssembly" bytea,
