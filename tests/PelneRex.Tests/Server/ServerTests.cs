@@ -129,8 +129,8 @@ public sealed class ServerTests : IDisposable
         using var ops = ContextHelper.GetClientOpsContext(Connections.OperationDatabase);
         var run = Assert.Single(ops.InteractionWorkflows);
         Assert.Equal((association.ID, trigger.ID), (run.WorkflowAssociationID, run.TriggerID!.Value));
-        // The run's plan is activated in the execution schedule. (The trigger's stored workflow
-        // details hold the association without its activities, which its interaction owns.)
+        // The run's plan, with the activities of the trigger's stored workflow details, is activated
+        // in the execution schedule.
         Assert.Equal(run.WorkflowAssociationInstanceID, Assert.Single(PlanRows()).WorkflowAssociationInstanceId);
         Assert.Equal(1, host.Metrics.GetValue(AvailableServiceMetrics.NodeManager_Triggers_Fired));
     }
@@ -156,10 +156,15 @@ public sealed class ServerTests : IDisposable
     }
 
     [Fact]
-    public void Activated_workflow_runs_its_activities_in_order_then_tidies_up()
+    public void Workflow_activated_from_its_xml_runs_its_activities_in_order_then_tidies_up()
     {
-        var association = TwoSteps(TimeSpan.Zero);
-        Api.ActivateWorkflowAssociation(Connections, new WorkflowActivationArguments(Guid.NewGuid(), "Onboarding", association, "Interaction"));
+        // Activated as the README shows: the association's XML typed to the server's activate command.
+        var file = Path.GetTempFileName();
+        TwoSteps(TimeSpan.Zero).GetXML().Save(file);
+        var typed = new StringWriter();
+        new ServerCommands(new ServerHost(_configuration), typed).Run($"activate {_clientID} {file} Onboarding");
+        File.Delete(file);
+        Assert.StartsWith("workflow run 1:", typed.ToString());
         var service = NewExecutionService();
 
         Assert.Equal(1, Pass(service));

@@ -1162,6 +1162,24 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             }
         }
 
+        /// <summary>
+        /// Below the top object the serializor walks no collection, so the child activities are added to
+        /// the shared objects here, with theirs: the XML of an association or an interaction that
+        /// holds this activity then holds its child activities, not references to nothing.
+        /// </summary>
+        public override void GetSharedObjects(SharedSerializedObjectList objects, Dictionary<string, object> param, bool isTopObject)
+        {
+            base.GetSharedObjects(objects, param, isTopObject);
+            if (!isTopObject && Activities != null)
+            {
+                foreach (var activity in Activities)
+                {
+                    activity.GetSharedObjects(objects, new Dictionary<string, object>(), false);
+                    objects.AddObject(activity, new Dictionary<string, object>());
+                }
+            }
+        }
+
         public virtual IInteractionActivity GetLastActivity()
         {
             if (this.Activities == null || this.Activities.Count == 0)

@@ -152,6 +152,24 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             }
         }
 
+        /// <summary>
+        /// Below the top object the serializor walks no collection, so the activities are added to
+        /// the shared objects here, with theirs: the XML of an association or an interaction that
+        /// holds this workflow then holds its activities, not references to nothing.
+        /// </summary>
+        public override void GetSharedObjects(SharedSerializedObjectList objects, Dictionary<string, object> param, bool isTopObject)
+        {
+            base.GetSharedObjects(objects, param, isTopObject);
+            if (!isTopObject && Activities != null)
+            {
+                foreach (var activity in Activities)
+                {
+                    activity.GetSharedObjects(objects, new Dictionary<string, object>(), false);
+                    objects.AddObject(activity, new Dictionary<string, object>());
+                }
+            }
+        }
+
         [SerializorProperty("cF")]
         public bool CompleteOnActivityFaiure
         {
