@@ -16,6 +16,9 @@ using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
+using PelneRex.Shared.Plugins;
+using PelneRex.Resonance.ClusterShared;
+using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Tests.Shared;
 using Xunit;
 using Task = System.Threading.Tasks.Task;
@@ -96,11 +99,11 @@ public sealed class ServerTests : IDisposable
 
     private APIContext Api => new() { ClientID = _clientID, ClusterConnectionString = AppSettingsConfig.OperationalDatabase, UserName = "jane" };
 
-    [Fact]
-    public async Task Started_server_plays_a_triggers_workflow_once_when_it_is_due()
+    /// <summary>A one-off trigger of the two-step workflow, saved as activation saves it.</summary>
+    private (WorkflowAssociation Association, TriggerScheduleOnce Trigger) SaveTrigger(DateTime due)
     {
         var association = TwoSteps(TimeSpan.FromHours(1));
-        var trigger = new TriggerScheduleOnce(DateTime.UtcNow.AddHours(1)) { InteractionName = "Onboarding" };
+        var trigger = new TriggerScheduleOnce(due) { InteractionName = "Onboarding" };
         association.Trigger = trigger;
         trigger.Name = association.Name;
         trigger.InteractionID = Guid.NewGuid();
@@ -109,15 +112,18 @@ public sealed class ServerTests : IDisposable
         trigger.UserName = "jane";
         trigger.WorkflowType = "Interaction";
         TriggerPersistence.SaveTrigger(AppSettingsConfig.OperationalDatabase, trigger, true, 0, true, true, _clientID, null);
+        return (association, trigger);
+    }
 
+    /// <summary>Runs the started server until the trigger's plan is in the schedule (or a minute has gone).</summary>
+    private async Task<ServerHost> RunServerUntilPlanned(Action whenInitialized = null)
+    {
         var host = new ServerHost(_configuration);
         await host.StartAsync();
         try
         {
-            // Once the service has set the trigger up, it is made due now (a user's "run now"):
-            // the service fires it on its own connection.
             await WaitFor(() => TriggerRow().IsInitialized == true);
-            TriggerPersistence.RequestTriggerOnAssociation(AppSettingsConfig.OperationalDatabase, _clientID, association.ID);
+            whenInitialized?.Invoke();
             await WaitFor(() => PlanRows().Count > 0);
             await Task.Delay(3000);
         }
@@ -125,14 +131,50 @@ public sealed class ServerTests : IDisposable
         {
             host.Stop();
         }
+        return host;
+    }
 
+    private void AssertPlayedOnce(ServerHost host, WorkflowAssociation association, ITrigger trigger)
+    {
         using var ops = ContextHelper.GetClientOpsContext(Connections.OperationDatabase);
         var run = Assert.Single(ops.InteractionWorkflows);
         Assert.Equal((association.ID, trigger.ID), (run.WorkflowAssociationID, run.TriggerID!.Value));
         // The run's plan, with the activities of the trigger's stored workflow details, is activated
-        // in the execution schedule.
+        // in the execution schedule, and the first has run.
         Assert.Equal(run.WorkflowAssociationInstanceID, Assert.Single(PlanRows()).WorkflowAssociationInstanceId);
+        Assert.Equal(("First", "Completed"), Schedules().Select(s => (s.Name, s.ExecutionStatus)).First());
         Assert.Equal(1, host.Metrics.GetValue(AvailableServiceMetrics.NodeManager_Triggers_Fired));
+    }
+
+    [Fact]
+    public async Task Started_server_plays_a_triggers_workflow_once_when_it_is_run_now()
+    {
+        var (association, trigger) = SaveTrigger(DateTime.UtcNow.AddHours(1));
+        // Once the service has set the trigger up, it is made due now (a user's "run now"): the
+        // service fires it on its own connection.
+        var host = await RunServerUntilPlanned(() => TriggerPersistence.RequestTriggerOnAssociation(AppSettingsConfig.OperationalDatabase, _clientID, association.ID));
+        AssertPlayedOnce(host, association, trigger);
+    }
+
+    [Fact]
+    public async Task Started_server_plays_a_triggers_workflow_once_when_it_comes_due()
+    {
+        // The tenant's database adapter, as the installer sets it: the program's plugin rows, and
+        // the client's warehouse and its PostgreSQL adapter (067's AddClientJob).
+        using (var cluster = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase))
+        {
+            var assemblyID = Guid.NewGuid();
+            cluster.OpPlugInAssemblies.Add(new OpPlugInAssembly { ID = assemblyID, AssemblyName = "PelneRex", Name = "PelneRex", FileName = "PelneRex.dll", Version = "1.0" });
+            cluster.SaveChanges();
+            PluginHelper.AddAssemblyPluginRecords(cluster, typeof(ExecutionHelper).Assembly, assemblyID);
+            cluster.SaveChanges();
+            cluster.NortaliaClients.Single().DataWarehouseConnection = _operational.ConnectionString["PostgreSQL:".Length..];
+            cluster.SaveChanges();
+        }
+        ClusterSharedDatabaseHelper.SetClientDatabaseConfiguration(Connections.OperationDatabase, DatabaseProvider.AzureDatabasePostgreSQL);
+
+        var (association, trigger) = SaveTrigger(DateTime.UtcNow.AddSeconds(5));
+        AssertPlayedOnce(await RunServerUntilPlanned(), association, trigger);
     }
 
     private List<NortaliaExecutionPlans> PlanRows()
