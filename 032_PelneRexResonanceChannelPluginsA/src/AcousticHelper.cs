@@ -30,6 +30,7 @@ using System.Linq;
 using System.Net.Mail;
 using System.Threading;
 using System.Xml.Linq;
+using File = System.IO.File;
 
 namespace PelneRex.Resonance.ChannelPlugins.Acoustic
 {

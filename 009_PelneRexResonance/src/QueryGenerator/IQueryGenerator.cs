@@ -657,6 +657,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <summary>As above, for a table without an identity field.</summary>
         void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl, string primaryKeyField) => GetQueryStrings_CreateTable(queries, tbl, primaryKeyField, (string)null!);
 
+        /// <summary>As above, for a table without a primary key or identity field.</summary>
+        void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl) => GetQueryStrings_CreateTable(queries, tbl, string.Empty, string.Empty);
+
         /// <summary>
         /// Creates the Raw SQL queries that will create the specified table in the database
         /// </summary>

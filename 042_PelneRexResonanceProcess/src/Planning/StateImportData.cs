@@ -44,6 +44,16 @@ namespace PelneRex.Resonance.Process.Planning
         /// </summary>
         internal const string SuppressionKeyColumnName = "SuppressionKey";
 
+        /// <summary>
+        /// The form that callers of another version name with checkTable; this version makes no table check when it
+        /// is created, so the flag changes nothing.
+        /// </summary>
+        public StateImportData(DatabaseAdapterObjects dbObjects, string opsConnection, List<PelneRex.Shared.DataModels.Client.ChannelExecution> activeFulfillmentActivities,
+            bool isAddressKeyMatch, IChannelDataflow channel, string addressKeyOverride, string suppressionTable, bool checkTable, bool useOperationalResolutionKey = false)
+            : this(dbObjects, opsConnection, activeFulfillmentActivities, isAddressKeyMatch, channel, addressKeyOverride, suppressionTable, useOperationalResolutionKey)
+        {
+        }
+
         public StateImportData(DatabaseAdapterObjects dbObjects,
             string opsConnection,
             List<PelneRex.Shared.DataModels.Client.ChannelExecution> activeFulfillmentActivities,
