@@ -4,7 +4,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("PelneRex", "stand-in")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:enterprise.soap.sforce.com")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:fault.enterprise.soap.sforce.com")]
     public partial class InvalidFieldFault : ApiQueryFault {
     }
 }

@@ -48,7 +48,7 @@ public sealed class LoopbackServer : IDisposable
             var (status, body) = _reply(request);
             var bytes = Encoding.UTF8.GetBytes(body);
             context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json";
+            context.Response.ContentType = body.StartsWith("<") ? "text/xml; charset=utf-8" : "application/json";
             await context.Response.OutputStream.WriteAsync(bytes);
             context.Response.Close();
         }
