@@ -51,14 +51,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
         {
             var channel = Channel;
             var serializer = new XmlSerializer(typeof(XtMailing));
-            var rows = cachedRecords.OfType<DataSourceRow>().Where(r => !r.InvalidRecord).ToList();
-            for (var start = 0; start < rows.Count; start += channel.MaxRecipientsPerMessage)
+            var rows = cachedRecords.OfType<DataSourceRow>().Where(r => !r.InvalidRecord);
+            foreach (var batch in rows.Chunk(Math.Max(channel.MaxRecipientsPerMessage, 1)))
             {
                 var mailing = new XtMailing
                 {
                     CampaignID = channel.GroupId,
                     TransactionId = $"{ChannelExecutionID}-{Guid.NewGuid():N}",
-                    Recipient = rows.Skip(start).Take(channel.MaxRecipientsPerMessage).Select(row => ToRecipient(channel, row)).ToArray(),
+                    Recipient = batch.Select(row => ToRecipient(channel, row)).ToArray(),
                     SaveColumns = new ColumnNames { ColumnName = SaveColumns },
                 };
                 using var writer = new StringWriter();
