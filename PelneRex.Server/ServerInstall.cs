@@ -9,7 +9,7 @@ namespace PelneRex.Server;
 /// <summary>
 /// The installer step (`--install`): the system databases (Pulse, Pulse_Logging, Interaction, InteractionAudit) made
 /// by 067's CreateDatabaseJob from the scripts that ship beside the program, on the server that the operational
-/// connection string names. A database that exists is left as it is.
+/// connection string names. Run again, the scripts report the tables that exist and leave them.
 /// </summary>
 public static class ServerInstall
 {
