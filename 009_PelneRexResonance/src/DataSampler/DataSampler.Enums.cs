@@ -32,7 +32,12 @@ namespace PelneRex.Resonance.DataSampler
         InfluenceLast,
         RPContactID,
         /// <summary>Duplicates on the data set key are removed before the sampling.</summary>
-        ByDataSetKeyBeforeSampling
+        ByDataSetKeyBeforeSampling,
+        // The channels' words for the rules above: one row per contact key (Random, the generator's
+        // own), and the rows filtered in their order with no deduplication (FilterOnly).
+        DeduplicateRecords = Random,
+        ExcludeAlreadySeenContacts = Random,
+        DesiredCountMaintainOrder = FilterOnly
     }
 
     /// <summary>

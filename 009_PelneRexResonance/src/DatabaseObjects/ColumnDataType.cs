@@ -59,6 +59,8 @@ namespace PelneRex.Resonance.DatabaseObjects
         COUNT = Integer,
         DATETIME = DateTime,
         /// <summary>An image column (the PostgreSQL generator selects it as it is, never cast to text).</summary>
-        Image
+        Image = EmailAddress + 1,
+        /// <summary>A time stamp column (a date and time, which mail merge formats as it does a DateTime).</summary>
+        TimeStamp
     }
 }

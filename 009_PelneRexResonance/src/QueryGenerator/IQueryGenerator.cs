@@ -292,6 +292,13 @@ namespace PelneRex.Resonance.QueryGenerator
         string GetDatabaseType(ColumnDataType dataType, bool isNullable) => GetDatabaseType(dataType, 0, isNullable);
 
         /// <summary>
+        /// As above; with <paramref name="unlimitedHint"/> the length of a text column is only a hint,
+        /// and the dialect's text type without a limit is taken (a value longer than the hint still fits).
+        /// </summary>
+        string GetDatabaseType(ColumnDataType dataType, int length, bool isNullable = true, bool unlimitedHint = false)
+            => GetDatabaseType(dataType, unlimitedHint && dataType == ColumnDataType.String ? 0 : length, isNullable);
+
+        /// <summary>
         /// Gets the default data type for JSON objects
         /// </summary>
         /// <returns></returns>

@@ -26,6 +26,9 @@ namespace PelneRex.Shared.TextBuilder
         Millisecond,        
         /// <summary>The whole date, year first (yyyyMMdd), as file names carry it.</summary>
         DateOnly,
+        // The channels' words for the date part of a file name (the date, yyyyMMdd).
+        Date = DateOnly,
+        Now = DateOnly,
     }    
 
     /// <summary>

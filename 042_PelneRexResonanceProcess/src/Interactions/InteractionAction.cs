@@ -22,7 +22,19 @@ namespace PelneRex.Resonance.Process.Interactions
         // The names the Eloqua channel (010) gives these states.
         Initial = TransitionalState,
         Positive = PositiveEndState,
-        Negative = NegativeEndState
+        Negative = NegativeEndState,
+        // The channels' own words for these states (ExactTarget, LuxSci, Twilio): where a state comes
+        // from, or how its message fared, and so the end it stands for.
+        FromContact = PositiveEndState,
+        FromContactLink = PositiveEndState,
+        FromChannel = NegativeEndState,
+        Opt_Out = NegativeEndState,
+        Delivery = PositiveEndState,
+        Open = PositiveEndState,
+        NotDelivered = NegativeEndState,
+        Terminal = PositiveEndState,
+        Failed = NegativeEndState,
+        NotFailed = TransitionalState
     }
 
     /// <summary>

@@ -78,51 +78,52 @@ public sealed class TwilioEventStore : ITwilioEventStore
             Schema = queryGenerator.WriteSchema,
         };
 
-        definition.AddColumn("MessagingServiceSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
-        definition.AddColumn("ApiVersion", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("MessageStatus", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("SmsSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
-        definition.AddColumn("SmsStatus", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("To", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("From", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("MessageSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("AccountSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("ErrorMessage", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500));
-        definition.AddColumn("ErrorCode", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("EventType", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
-        definition.AddColumn("MessagingServiceSidFromEvent", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
-        definition.AddColumn("ClickTime", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
-        definition.AddColumn("SmsSidFromEvent", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
-        definition.AddColumn("Link", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500));
-        definition.AddColumn("AccountSidFromEvent", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("StatusCallback", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500));
-        definition.AddColumn("UserAgent", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500));
-        definition.AddColumn("ToCountry", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("ToState", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("SmsMessageSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
-        definition.AddColumn("NumMedia", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 10));
-        definition.AddColumn("ToCity", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("FromZip", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("FromState", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("FromCity", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("Body", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500));
-        definition.AddColumn("FromCountry", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("ToZip", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50));
-        definition.AddColumn("NumSegments", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 10));
+        definition.AddColumn("MessagingServiceSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, unlimitedHint: true));
+        definition.AddColumn("ApiVersion", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("MessageStatus", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("SmsSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, unlimitedHint: true));
+        definition.AddColumn("SmsStatus", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("To", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("From", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("MessageSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("AccountSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("ErrorMessage", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500, unlimitedHint: true));
+        definition.AddColumn("ErrorCode", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("EventType", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, unlimitedHint: true));
+        definition.AddColumn("MessagingServiceSidFromEvent", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, unlimitedHint: true));
+        definition.AddColumn("ClickTime", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, unlimitedHint: true));
+        definition.AddColumn("SmsSidFromEvent", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, unlimitedHint: true));
+        definition.AddColumn("Link", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500, unlimitedHint: true));
+        definition.AddColumn("AccountSidFromEvent", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("StatusCallback", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500, unlimitedHint: true));
+        definition.AddColumn("UserAgent", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500, unlimitedHint: true));
+        definition.AddColumn("ToCountry", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("ToState", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("SmsMessageSid", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, unlimitedHint: true));
+        definition.AddColumn("NumMedia", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 10, unlimitedHint: true));
+        definition.AddColumn("ToCity", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("FromZip", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("FromState", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("FromCity", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("Body", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 500, unlimitedHint: true));
+        definition.AddColumn("FromCountry", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("ToZip", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50, unlimitedHint: true));
+        definition.AddColumn("NumSegments", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 10, unlimitedHint: true));
 
         // Pipeline columns: the processed flag, the event key, the timestamps, the correlation and contact
         // ids, the trigger record id and the row id.
-        definition.AddColumn("IsProcessed", ColumnDataType.Bool, queryGenerator.GetDatabaseType(ColumnDataType.Bool, 0));
+        definition.AddColumn("IsProcessed", ColumnDataType.Bool, queryGenerator.GetDatabaseType(ColumnDataType.Bool, 0, unlimitedHint: true));
         // EventKey holds the result of BuildEventKey over message id, status and contact id; the
         // 300 limit must cover that combined length.
-        definition.AddColumn("EventKey", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 300));
-        definition.AddColumn("CreatedUtc", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0));
-        definition.AddColumn("ReceivedUtc", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0));
-        definition.AddColumn("CorrelationID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100));
-        definition.AddColumn("RPContactID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 30));
-        definition.AddColumn("TriggerRecordId", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 20));
-        // 36 is the length of a Guid's default string form, which is what each row gets.
-        definition.AddColumn("NortaliaTwilioEventsId", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36));
+        definition.AddColumn("EventKey", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 300, unlimitedHint: true));
+        definition.AddColumn("CreatedUtc", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, unlimitedHint: true));
+        definition.AddColumn("ReceivedUtc", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, unlimitedHint: true));
+        definition.AddColumn("CorrelationID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, unlimitedHint: true));
+        definition.AddColumn("RPContactID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 30, unlimitedHint: true));
+        definition.AddColumn("TriggerRecordId", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 20, unlimitedHint: true));
+        // NortaliaTwilioEventsId is the only column asked for without the unlimited hint, and 36 is the
+        // length of a Guid's default string form, which is what each row gets.
+        definition.AddColumn("NortaliaTwilioEventsId", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, unlimitedHint: false));
 
         return definition;
     }

@@ -7,6 +7,16 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
     {
         Direct = 0,
         Broadcast = 1,
-        DirectNonFulfillment = 2
+        DirectNonFulfillment = 2,
+        // The templates' own words for how they deliver; each is sent as the one of the above that it stands for.
+        Advertising = Broadcast,
+        SocialMedia = Broadcast,
+        Api = Direct,
+        Cloud = Direct,
+        CSVOrFilesystem = Direct,
+        Data = Direct,
+        Generic = Direct,
+        PushNotification = Direct,
+        Unknown = Direct
     }
 }

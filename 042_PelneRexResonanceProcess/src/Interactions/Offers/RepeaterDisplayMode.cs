@@ -9,6 +9,12 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
         CustomHTML,
 
-        CustomText
+        CustomText,
+
+        /// <summary>
+        /// The table forced into plain text: the text part writes its header and splitter lines
+        /// before the rows (SendGrid's text table definition).
+        /// </summary>
+        Force
     }
 }
