@@ -901,7 +901,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return DeliveryTypes.Broadcast;
+                return DeliveryTypes.Advertising;
             }
         }
 

@@ -460,7 +460,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return DeliveryTypes.Direct;
+                return DeliveryTypes.CSVOrFilesystem;
             }
         }
 

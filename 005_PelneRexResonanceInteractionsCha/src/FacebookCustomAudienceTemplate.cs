@@ -341,7 +341,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return DeliveryTypes.Direct;
+                return DeliveryTypes.Cloud;
             }
         }
 

@@ -559,7 +559,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             new Attribute.AttributeConstant(DateTime.Now.AddDays(-30), DatabaseObjects.ColumnDataType.DateTime), CriterionOperator.GreaterThanEqualTo));
 
                         var sampler = new DataSamplerSelect(uniqueConsumerExecutionIdExport);
-                        sampler.DeduplicationRule = DataSampler.eDeduplicationRule.FilterOnly;
+                        sampler.DeduplicationRule = DataSampler.eDeduplicationRule.DesiredCountMaintainOrder;
                         sampler.Filters.Add(excludeConsumerExecutionFilter);
                         var sqlSampler = databaseObjects.QueryGenerator.GetDataSampleQueries(sampler);
                         foreach (DataRow row in databaseObjects.DatabaseAccess.GetDatatable(sqlSampler).Rows)
@@ -643,7 +643,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             new Attribute.AttributeConstant(DateTime.Now.AddDays(-30), DatabaseObjects.ColumnDataType.DateTime), CriterionOperator.GreaterThanEqualTo));
 
                         var sampler = new DataSamplerSelect(uniqueConsumerExecutionIdExport);
-                        sampler.DeduplicationRule = DataSampler.eDeduplicationRule.FilterOnly;
+                        sampler.DeduplicationRule = DataSampler.eDeduplicationRule.DesiredCountMaintainOrder;
                         sampler.Filters.Add(excludeConsumerExecutionFilter);
                         var sqlSampler = databaseObjects.QueryGenerator.GetDataSampleQueries(sampler);
                         foreach (DataRow row in databaseObjects.DatabaseAccess.GetDatatable(sqlSampler).Rows)

@@ -285,7 +285,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             ValidationStateChanged();
         }
 
-        public override DeliveryTypes DeliveryType => DeliveryTypes.Direct;
+        public override DeliveryTypes DeliveryType => DeliveryTypes.Api;
 
         public override string DeliveryMethod => "Facebook Offline Event";
 

@@ -406,7 +406,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                return DeliveryTypes.Broadcast;
+                return DeliveryTypes.SocialMedia;
             }
         }
 
