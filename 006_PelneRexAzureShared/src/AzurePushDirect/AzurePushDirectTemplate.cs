@@ -34,7 +34,7 @@ public class AzurePushDirectTemplate : OfferTemplateBase
 
     public override string DeliveryMethod => PelneRex.Plugins.Globalization.Shared.AzurePushDirectNotification;
 
-    public override DeliveryTypes DeliveryType => DeliveryTypes.Direct;
+    public override DeliveryTypes DeliveryType => DeliveryTypes.PushNotification;
 
     [SerializorProperty("apMC", PropogateSaveStatus = true, IsDynamic = true)]
     public TextContent MessageContent
