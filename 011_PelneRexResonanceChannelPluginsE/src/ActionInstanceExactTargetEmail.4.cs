@@ -257,7 +257,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Date:
                                 deField.FieldType = DataExtensionFieldType.Date;
                                 break;
-                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Double:
+                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Float:
                                 attribute.GetPrecisionAndScale(base.ProcessInstance.QueryGenerator, out int precision, out int scale);
                                 deField.FieldType = DataExtensionFieldType.Decimal;
                                 deField.Precision = precision;
@@ -283,7 +283,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 deField.ScaleSpecified = true;
                                 break;
                             case PelneRex.Resonance.DatabaseObjects.ColumnDataType.String:
-                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Binary:
+                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Image:
                                 deField.FieldType = DataExtensionFieldType.Text;
                                 break;
                             case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Bool:

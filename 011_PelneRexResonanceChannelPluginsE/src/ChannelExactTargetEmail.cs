@@ -2121,49 +2121,49 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             {
                 Name = Opened,
                 DBFieldName = "Opened",
-                StateType = eFulfillmentStateType.PositiveEndState,
+                StateType = eFulfillmentStateType.FromContact,
                 ID = new Guid("64F8DA6C-0A3D-4A7B-831F-A3130E693D3D")
             };
             var hardBounce = new ChannelFulfillmentState
             {
                 Name = HardBounce,
                 DBFieldName = "HardBounced",
-                StateType = eFulfillmentStateType.NegativeEndState,
+                StateType = eFulfillmentStateType.FromChannel,
                 ID = new Guid("E36575C3-BAE4-4F54-A0A8-4FA46CD59FC8")
             };
             var softBounce = new ChannelFulfillmentState
             {
                 Name = SoftBounce,
                 DBFieldName = "SoftBounced",
-                StateType = eFulfillmentStateType.NegativeEndState,
+                StateType = eFulfillmentStateType.FromChannel,
                 ID = new Guid("39839E99-201D-4D08-A60E-F36C0E9F360B")
             };
             var otherBounce = new ChannelFulfillmentState
             {
                 Name = OtherBounce,
                 DBFieldName = "OtherBounces",
-                StateType = eFulfillmentStateType.NegativeEndState,
+                StateType = eFulfillmentStateType.FromChannel,
                 ID = new Guid("5b1b7b0b-b8f1-421f-884e-9b291c5b6651")
             };
             ChannelFulfillmentState? clickThrough = new ClickThroughFulfillmentState
             {
                 Name = ClickThrough,
                 DBFieldName = "ClickThrough",
-                StateType = eFulfillmentStateType.PositiveEndState,
+                StateType = eFulfillmentStateType.FromContactLink,
                 ID = new Guid("5FB4FE71-093A-4ABC-9C5F-66FE5C593DC9")
             };
             var unsubscribed = new ChannelFulfillmentState
             {
                 Name = Unsubscribed,
                 DBFieldName = "Unsubscribed",
-                StateType = eFulfillmentStateType.NegativeEndState,
+                StateType = eFulfillmentStateType.FromChannel,
                 ID = new Guid("EAA6D3C3-E025-4D8A-B465-BB301A9D20B7")
             };
             var forwarded = new ChannelFulfillmentState()
             {
                 Name = Forwarded,
                 DBFieldName = "Forwarded",
-                StateType = eFulfillmentStateType.PositiveEndState,
+                StateType = eFulfillmentStateType.FromContact,
                 ID = new Guid("fd2d6792-f8db-4d1b-80f1-a7bd4a5049dd")
             };
             // Not-opened shares the "Opened" field with opened and is an exclude state, so it
@@ -2172,7 +2172,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             {
                 Name = NotOpened,
                 DBFieldName = "Opened",
-                StateType = eFulfillmentStateType.NegativeEndState,
+                StateType = eFulfillmentStateType.FromChannel,
                 ID = new Guid("df601ae8-8d5c-4d50-bc91-2609420e4e53"),
                 IsExcludeState = true
             };
@@ -2180,7 +2180,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             {
                 Name = OpenedNotClickedThrough,
                 DBFieldName = "ClickThrough",
-                StateType = eFulfillmentStateType.NegativeEndState,
+                StateType = eFulfillmentStateType.FromChannel,
                 ID = new Guid("c5fd04d8-0eb1-44fe-97ef-0446e8ee1298"),
                 IsExcludeState = true
             };
@@ -2188,7 +2188,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             {
                 Name = ForwardToSocial,
                 DBFieldName = "ForwardToSocial",
-                StateType = eFulfillmentStateType.PositiveEndState,
+                StateType = eFulfillmentStateType.FromContactLink,
                 ID = new Guid("7eb69d09-fc7e-4a18-83c1-701e0c0ddd41")
             };
 

@@ -789,7 +789,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             {
                 Name = Plugins.Globalization.Shared.Unsubscribed,
                 DBFieldName = "Unsubscribed",
-                StateType = eFulfillmentStateType.NegativeEndState,
+                StateType = eFulfillmentStateType.Opt_Out,
                 ID = new Guid("a7aa269f-d76f-4439-b897-f01e35162170")
             };
             targetedState.FollowingStates.Add(unsubscribed);

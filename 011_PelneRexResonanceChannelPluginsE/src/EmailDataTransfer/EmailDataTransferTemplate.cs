@@ -212,7 +212,7 @@ public sealed class EmailDataTransferTemplate : OfferTemplateBase
 
     public override string DeliveryMethod => "Salesforce Marketing Cloud Data Transfer";
 
-    public override DeliveryTypes DeliveryType => DeliveryTypes.Direct;
+    public override DeliveryTypes DeliveryType => DeliveryTypes.Unknown;
 
     /// <summary>
     /// Each check adds its own message. An empty formatted name skips the character check, so it
