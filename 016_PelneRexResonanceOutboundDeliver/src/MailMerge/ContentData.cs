@@ -246,7 +246,7 @@ namespace PelneRex.Resonance.OutboundDelivery.MailMerge
                                 }
                                 break;
                             case ColumnDataType.Money:
-                            case ColumnDataType.Double:
+                            case ColumnDataType.Float:
                                 if (this.FieldValue is double format3)
                                 {
                                     return format3.ToString(this._defaultFormatting);
