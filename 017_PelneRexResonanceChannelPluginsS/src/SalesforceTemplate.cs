@@ -610,7 +610,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
         public override DeliveryTypes DeliveryType {
             get
             {
-                return DeliveryTypes.Direct;
+                return DeliveryTypes.Generic;
             }
         }
 
