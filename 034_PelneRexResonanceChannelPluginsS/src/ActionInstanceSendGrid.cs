@@ -183,7 +183,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
         [Localizable(false)]
         private static void DoGetTextTableDefinition(DynamicTableContent tableObject, StringBuilder textBuilder)
         {
-            if (tableObject.DisplayMode != RepeaterDisplayMode.CustomText) return;
+            if (tableObject.DisplayMode != RepeaterDisplayMode.Force) return;
             if (!tableObject.ShowHeaders) return;//no headers for the text checked no header checkbox 
 
             var titleBuilder = new StringBuilder(64);

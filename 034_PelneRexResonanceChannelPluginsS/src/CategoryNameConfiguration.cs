@@ -115,7 +115,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
             // together.
             var items = new List<ITextPart> {
                 new TextPartString          {Name = Shared.String,                   StringValue = string.Empty },
-                new TextPartDatePart        {Name = Shared.DatePartLowerCase,               DatePart = DatePartType.DayOfTheMonth},
+                new TextPartDatePart        {Name = Shared.DatePartLowerCase,               DatePart = DatePartType.Date},
                 new TextPartContextValue    {Name = Shared.InteractionName,          ContextKey = "interaction"},
                 new TextPartContextValue    {Name = Shared.TriggerName,              ContextKey = "trigger"},
                 new TextPartContextValue    {Name = Shared.ActivityName,             ContextKey = "activity"},

@@ -384,7 +384,7 @@ public sealed record EmailData : PelneRex.Resonance.Process.Dataflow.ProcessInst
                 switch (_dataType)
                 {
                     case ColumnDataType.DateTime:
-                    case ColumnDataType.DateTimeOffset:
+                    case ColumnDataType.DateTimeWithTimeZone:
                         // Only a DateTime value is formatted here. Strings are not parsed as they
                         // are on the function path.
                         if (FieldValue is DateTime dateTimeValue)
@@ -393,7 +393,14 @@ public sealed record EmailData : PelneRex.Resonance.Process.Dataflow.ProcessInst
                         }
 
                         break;
-                    case ColumnDataType.Double:
+                    case ColumnDataType.TimeStamp:
+                        if (FieldValue is DateTime dateTimeTimeValue)
+                        {
+                            return dateTimeTimeValue.ToString(_defaultFormatting);
+                        }
+
+                        break;
+                    case ColumnDataType.Float:
                     case ColumnDataType.Money:
                         // Only a double is formatted. Any other value type falls through to the
                         // raw text.
