@@ -1518,42 +1518,42 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         {
             Name = PelneRex.Plugins.Globalization.Shared.Sent,
             DBFieldName = "Sent",
-            StateType = eFulfillmentStateType.PositiveEndState,
+            StateType = eFulfillmentStateType.Delivery,
             ID = new Guid("434355dc-4c3d-4bfa-afed-bd398819164c")
         };
         var delivered = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.Delivered,
             DBFieldName = "Delivered",
-            StateType = eFulfillmentStateType.PositiveEndState,
+            StateType = eFulfillmentStateType.Delivery,
             ID = new Guid("2558d7f1-2041-4068-9a84-d3b45779a501")
         };
         var spam = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.Spam,
             DBFieldName = "Spam",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.NotDelivered,
             ID = new Guid("f569d38d-bdfe-42f4-b6bd-42c4f86b7cb7")
         };
         var softBounce = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.SoftBounce,
             DBFieldName = "SoftBounce",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.NotDelivered,
             ID = new Guid("53a5a36e-ebe1-4404-a043-f6d99f282191")
         };
         var hardBounce = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.HardFail,
             DBFieldName = "HardFail",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.NotDelivered,
             ID = new Guid("f952277d-5a60-4ba0-8b5b-fd68b87de93c")
         };
         var failed = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.Failed,
             DBFieldName = "Failed",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.NotDelivered,
             ID = new Guid("54cdc549-85ba-4125-9d8a-08d7a09fe2b4")
         };
 
@@ -1561,7 +1561,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         {
             Name = "Duplication Time Window",
             DBFieldName = "Duplicate",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.NotDelivered,
             ID = new Guid("b1a3c7e2-6f48-4d91-a5b0-3e9d7c2f1a84")
         };
 
@@ -1569,7 +1569,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         {
             Name = "No Data Available",
             DBFieldName = "NoDataAvailable",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.NotDelivered,
             ID = new Guid("aa660786-9260-434f-9ec1-1d9877dadedf")
         };
 
@@ -1577,14 +1577,14 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         {
             Name = PelneRex.Plugins.Globalization.Shared.ClickThrough,
             DBFieldName = "ClickThrough",
-            StateType = eFulfillmentStateType.PositiveEndState,
+            StateType = eFulfillmentStateType.Delivery,
             ID = new Guid("58473547-fdbf-4085-9f74-a7da224b2852")
         };
         var opens = new ChannelFulfillmentState()
         {
             Name = PelneRex.Plugins.Globalization.Shared.Open,
             DBFieldName = "Open",
-            StateType = eFulfillmentStateType.PositiveEndState,
+            StateType = eFulfillmentStateType.Open,
             ID = new Guid("aea7d7d4-c0e2-4d56-8b73-df0062a5bae3")
         };
         // This state shares the Open column with the opens state. IsExcludeState marks it as the
@@ -1593,7 +1593,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         {
             Name = PelneRex.Plugins.Globalization.Shared.NotOpened,
             DBFieldName = "Open",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.NotDelivered,
             ID = new Guid("0cf58a73-83c0-4b36-8821-f4fb894936d2"),
             IsExcludeState = true
         };
@@ -1604,7 +1604,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         {
             Name = PelneRex.Plugins.Globalization.Shared.OpenedNotClickedThrough,
             DBFieldName = "ClickThrough",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.NotDelivered,
             ID = new Guid("6d29ef61-48bb-4e24-a39c-1281f3e4b3c2"),
             IsExcludeState = true
         };

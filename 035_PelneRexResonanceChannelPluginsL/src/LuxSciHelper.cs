@@ -1997,8 +1997,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             DocumentDefinition = definition
                         };
 
-                        filter.AddDecisionItem(ChannelExecutionIDColumnName, null, channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.IsEqualTo);
-                        filter.AddDecisionItem(ChannelIDColumnName, null, channel.ID.ToString(), DecisionAttributeNumericOperator.IsEqualTo);
+                        filter.AddDecisionItem(ChannelExecutionIDColumnName, null, channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.StartsWith);
+                        filter.AddDecisionItem(ChannelIDColumnName, null, channel.ID.ToString(), DecisionAttributeNumericOperator.StartsWith);
                         // Document mode filters on UTC while the relational path below uses local
                         // time, matching the clocks each mode uses when writing.
                         filter.AddDecisionItem(DateSentColumnName, null, DateTime.UtcNow.AddDays(-30), DecisionAttributeNumericOperator.IsGreaterThan);
@@ -2063,7 +2063,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         // Producer returns the matching message ids
                         var producer = new DataSamplerSelect(resolutionLevel)
                         {
-                            DeduplicationRule = eDeduplicationRule.Random
+                            DeduplicationRule = eDeduplicationRule.DeduplicateRecords
                         };
                         producer.Filters.Add(lookupRule);
 
