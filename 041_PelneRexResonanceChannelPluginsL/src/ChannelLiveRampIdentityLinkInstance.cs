@@ -283,7 +283,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 }
                 template.ReplaceSpacesInHeader = true;
                 // Contacts already seen are excluded from the export.
-                template.DeduplicationRule = eDeduplicationRule.Random;
+                template.DeduplicationRule = eDeduplicationRule.ExcludeAlreadySeenContacts;
                 // Segment name example: "Spring sale" becomes "SPRING_SALE". It is used both as a
                 // column name and as the tracked segment name.
                 this._segmentName = _liveRampSubscriptionGroup.SegmentName.ToUpper().Replace(' ', '_');
