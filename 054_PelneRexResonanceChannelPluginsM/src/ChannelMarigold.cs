@@ -757,7 +757,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             {
                 Name = GlobalizationShared.Sent,
                 DBFieldName = "sent",
-                StateType = eFulfillmentStateType.PositiveEndState,
+                StateType = eFulfillmentStateType.Initial,
                 ID = new Guid("51166467-4780-4ad2-b654-263372e3c13a")
             };
             var opened = new ChannelFulfillmentState() { Name = GlobalizationShared.Opened, DBFieldName = "Opened", StateType = eFulfillmentStateType.PositiveEndState, ID = new Guid("681befb7-88f9-413f-b3f2-3386052a8079") };

@@ -509,7 +509,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 {
                                     value = doubleValue;
                                 }
-                                else if (dataType == ColumnDataType.Double)
+                                else if (dataType == ColumnDataType.Float)
                                 {
                                     value = doubleValue;
                                 }
@@ -520,7 +520,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 {
                                     value = decimalValue;
                                 }
-                                else if (dataType == ColumnDataType.Double)
+                                else if (dataType == ColumnDataType.Float)
                                 {
                                     value = decimalValue;
                                 }
