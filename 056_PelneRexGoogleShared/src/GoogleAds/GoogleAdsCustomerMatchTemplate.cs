@@ -74,7 +74,7 @@ namespace PelneRex.Google.Shared.GoogleAds
                 var templates = new List<ITextPart>
                 {
                     new TextPartString { Name = "String", StringValue = "" },
-                    new TextPartDatePart { Name = "Date part", DatePart = DatePartType.DayOfTheMonth }
+                    new TextPartDatePart { Name = "Date part", DatePart = DatePartType.Now }
                 };
                 factory.SetTextPartTemplates(templates);
             }
@@ -431,7 +431,7 @@ namespace PelneRex.Google.Shared.GoogleAds
         {
             get
             {
-                return DeliveryTypes.Direct;
+                return DeliveryTypes.Data;
             }
         }
 
