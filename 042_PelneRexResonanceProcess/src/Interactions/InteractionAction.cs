@@ -34,7 +34,20 @@ namespace PelneRex.Resonance.Process.Interactions
         NotDelivered = NegativeEndState,
         Terminal = PositiveEndState,
         Failed = NegativeEndState,
-        NotFailed = TransitionalState
+        NotFailed = TransitionalState,
+        // Those of EmailDataTransfer, Marigold, Acoustic, SendGrid and Azure push.
+        Unique = PositiveEndState,
+        Mutable = TransitionalState,
+        NonMutable = NegativeEndState,
+        Intermediate = TransitionalState,
+        Final = NegativeEndState,
+        Success = PositiveEndState,
+        Neutral = TransitionalState,
+        Failure = NegativeEndState,
+        IncludeState = PositiveEndState,
+        ClickThroughState = PositiveEndState,
+        ExcludeState = NegativeEndState,
+        Instantiation = TransitionalState
     }
 
     /// <summary>

@@ -42,7 +42,7 @@ public static class TwilioFulfillmentStateFactory
         // map.
         result.Add(new ChannelFulfillmentState { Name = Strings.MobileOriginated, DBFieldName = "Mobile Originated", ID = TwilioFulfillmentStateIds.MobileOriginated, StateType = eFulfillmentStateType.Terminal });
         // The display name is plural (InvalidNumbers) while the column and map key are singular.
-        result.Add(new ChannelFulfillmentState { Name = Strings.InvalidNumbers, DBFieldName = "InvalidNumber", ID = TwilioFulfillmentStateIds.InvalidNumbers, StateType = eFulfillmentStateType.NegativeEndState });
+        result.Add(new ChannelFulfillmentState { Name = Strings.InvalidNumbers, DBFieldName = "InvalidNumber", ID = TwilioFulfillmentStateIds.InvalidNumbers, StateType = eFulfillmentStateType.Failed });
 
         // Inbound keyword states.
         result.Add(new ChannelFulfillmentState { Name = Strings.Stop, DBFieldName = "Stop", ID = TwilioFulfillmentStateIds.Stop, StateType = eFulfillmentStateType.NotFailed });
