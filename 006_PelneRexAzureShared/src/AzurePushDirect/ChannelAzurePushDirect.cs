@@ -159,11 +159,11 @@ public class ChannelAzurePushDirect : ChannelPushNotificationBase,
     {
         var sentState = new ChannelFulfillmentState { Name = "Sent" };
         sentState.DBFieldName = "Sent";
-        sentState.StateType = eFulfillmentStateType.TransitionalState;
+        sentState.StateType = eFulfillmentStateType.Instantiation;
         sentState.ID = Guid.Parse("73EBD6FD-454F-4207-9973-B3DA0693DC0C");
         var failedState = new ChannelFulfillmentState { Name = "Failed" };
         failedState.DBFieldName = "Failed";
-        failedState.StateType = eFulfillmentStateType.TransitionalState;
+        failedState.StateType = eFulfillmentStateType.Instantiation;
         failedState.ID = Guid.Parse("200B4D46-6AAF-49CF-8D96-5843D7FBB23D");
         targetedState.FollowingStates.Add(sentState);
         targetedState.FollowingStates.Add(failedState);
