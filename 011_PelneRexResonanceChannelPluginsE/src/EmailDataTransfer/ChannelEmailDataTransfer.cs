@@ -1451,19 +1451,19 @@ public sealed class ChannelEmailDataTransfer : ChannelDataflowBase, IExactTarget
     protected override void AddChannelSpecificStates(ChannelFulfillmentState targetedState)
     {
 
-        var opened = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.Opened, DBFieldName = "Opened", StateType = eFulfillmentStateType.PositiveEndState, ID = new Guid("66C550F7-EFF1-49CD-AC4C-95BA71EA796B") };
-        var hard = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.HardBounce, DBFieldName = "HardBounced", StateType = eFulfillmentStateType.NegativeEndState, ID = new Guid("1C26450A-56D8-4252-8BB4-A7DAA70331CB") };
-        var soft = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.SoftBounce, DBFieldName = "SoftBounced", StateType = eFulfillmentStateType.NegativeEndState, ID = new Guid("877CBEE9-920D-4587-ADF8-E4C09376F6D5") };
-        var other = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.OtherBounce, DBFieldName = "OtherBounces", StateType = eFulfillmentStateType.NegativeEndState, ID = new Guid("B8287356-9B04-49CF-916F-C7B386D7C933") };
-        var clicked = new ClickThroughFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.ClickThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.TransitionalState, ID = new Guid("753D8DB3-2E94-453D-810A-24D24A6B7612") };
-        var unsubscribed = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.Unsubscribed, DBFieldName = "Unsubscribed", StateType = eFulfillmentStateType.NegativeEndState, ID = new Guid("A19F944D-5BE2-40FA-B99B-3D19F644F39D") };
-        var forwarded = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.Forwarded, DBFieldName = "Forwarded", StateType = eFulfillmentStateType.PositiveEndState, ID = new Guid("18529594-6A55-40B7-A3E0-6B0179A7BB8C") };
+        var opened = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.Opened, DBFieldName = "Opened", StateType = eFulfillmentStateType.Unique, ID = new Guid("66C550F7-EFF1-49CD-AC4C-95BA71EA796B") };
+        var hard = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.HardBounce, DBFieldName = "HardBounced", StateType = eFulfillmentStateType.NonMutable, ID = new Guid("1C26450A-56D8-4252-8BB4-A7DAA70331CB") };
+        var soft = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.SoftBounce, DBFieldName = "SoftBounced", StateType = eFulfillmentStateType.NonMutable, ID = new Guid("877CBEE9-920D-4587-ADF8-E4C09376F6D5") };
+        var other = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.OtherBounce, DBFieldName = "OtherBounces", StateType = eFulfillmentStateType.NonMutable, ID = new Guid("B8287356-9B04-49CF-916F-C7B386D7C933") };
+        var clicked = new ClickThroughFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.ClickThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.Mutable, ID = new Guid("753D8DB3-2E94-453D-810A-24D24A6B7612") };
+        var unsubscribed = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.Unsubscribed, DBFieldName = "Unsubscribed", StateType = eFulfillmentStateType.NonMutable, ID = new Guid("A19F944D-5BE2-40FA-B99B-3D19F644F39D") };
+        var forwarded = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.Forwarded, DBFieldName = "Forwarded", StateType = eFulfillmentStateType.Unique, ID = new Guid("18529594-6A55-40B7-A3E0-6B0179A7BB8C") };
         // NotOpened shares the "Opened" field with the opened state but is an exclude state, so it
         // counts recipients without an open. OpenedNotClickedThrough uses "ClickThrough" in the
         // same way.
-        var notOpened = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.NotOpened, DBFieldName = "Opened", StateType = eFulfillmentStateType.NegativeEndState, IsExcludeState = true, ID = new Guid("692F0FC6-7B89-4054-B37F-A615D33B0E73") };
-        var nonClickthrouigh = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.OpenedNotClickedThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.NegativeEndState, IsExcludeState = true, ID = new Guid("43F0F25E-3B34-4794-9439-A6E74555EDC5") };
-        var socialforwarded = new ForwardToSocialFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.ForwardToSocial, DBFieldName = "ForwardToSocial", StateType = eFulfillmentStateType.TransitionalState, ID = new Guid("470C3ED8-AAC7-485C-9ABF-E3C583DF13A0") };
+        var notOpened = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.NotOpened, DBFieldName = "Opened", StateType = eFulfillmentStateType.NonMutable, IsExcludeState = true, ID = new Guid("692F0FC6-7B89-4054-B37F-A615D33B0E73") };
+        var nonClickthrouigh = new ChannelFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.OpenedNotClickedThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.NonMutable, IsExcludeState = true, ID = new Guid("43F0F25E-3B34-4794-9439-A6E74555EDC5") };
+        var socialforwarded = new ForwardToSocialFulfillmentState { Name = PelneRex.Plugins.Globalization.Shared.ForwardToSocial, DBFieldName = "ForwardToSocial", StateType = eFulfillmentStateType.Mutable, ID = new Guid("470C3ED8-AAC7-485C-9ABF-E3C583DF13A0") };
 
         targetedState.FollowingStates.Add(opened);
         targetedState.FollowingStates.Add(hard);
