@@ -1873,70 +1873,70 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
             ID = new Guid("ae837c42-8487-4e1c-a299-e71b1484b27d"),
             Name = Plugins.Globalization.Shared.Delivered,
             DBFieldName = "Delivered",
-            StateType = eFulfillmentStateType.PositiveEndState
+            StateType = eFulfillmentStateType.IncludeState
         };
         var processed = new ChannelFulfillmentState
         {
             ID = new Guid("8efdad28-f503-4c7e-9c0b-08dd9a08aa18"),
             Name = Plugins.Globalization.Shared.Processed,
             DBFieldName = "Processed",
-            StateType = eFulfillmentStateType.PositiveEndState
+            StateType = eFulfillmentStateType.IncludeState
         };
         var dropped = new ChannelFulfillmentState
         {
             ID = new Guid("85e61d42-514c-4c0c-a417-8121824851de"),
             Name = Plugins.Globalization.Shared.Dropped,
             DBFieldName = "Dropped",
-            StateType = eFulfillmentStateType.PositiveEndState
+            StateType = eFulfillmentStateType.IncludeState
         };
         var bounced = new ChannelFulfillmentState
         {
             ID = new Guid("4b99346f-0a80-48aa-9367-6b4e00eef25a"),
             Name = Plugins.Globalization.Shared.Bounced,
             DBFieldName = "Bounced",
-            StateType = eFulfillmentStateType.NegativeEndState
+            StateType = eFulfillmentStateType.ExcludeState
         };
         var softBounced = new ChannelFulfillmentState
         {
             ID = new Guid("08ECDDEA-21CC-4A4A-9180-A3A5807AA45D"),
             Name = Plugins.Globalization.Shared.SoftBounce,
             DBFieldName = "SoftBounced",
-            StateType = eFulfillmentStateType.NegativeEndState
+            StateType = eFulfillmentStateType.ExcludeState
         };
         var deferred = new ChannelFulfillmentState
         {
             ID = new Guid("bca23be0-961d-4848-975c-de2f951d72e5"),
             Name = Plugins.Globalization.Shared.Deferred,
             DBFieldName = "Deferred",
-            StateType = eFulfillmentStateType.NegativeEndState
+            StateType = eFulfillmentStateType.ExcludeState
         };
         var opened = new ChannelFulfillmentState
         {
             ID = new Guid("065f420c-ad1c-42af-a9c8-888e450aaf51"),
             Name = Plugins.Globalization.Shared.Opened,
             DBFieldName = "Opened",
-            StateType = eFulfillmentStateType.PositiveEndState
+            StateType = eFulfillmentStateType.IncludeState
         };
         var clickThrough = new ClickThroughFulfillmentState
         {
             ID = new Guid("927277ce-1478-4bea-a75f-b849bea1d625"),
             Name = Plugins.Globalization.Shared.ClickThrough,
             DBFieldName = "ClickThrough",
-            StateType = eFulfillmentStateType.PositiveEndState
+            StateType = eFulfillmentStateType.ClickThroughState
         };
         var unsubscribed = new ChannelFulfillmentState
         {
             ID = new Guid("681537a0-6f30-4976-a71b-bdfb9939ed37"),
             Name = Plugins.Globalization.Shared.Unsubscribed,
             DBFieldName = "Unsubscribed",
-            StateType = eFulfillmentStateType.NegativeEndState
+            StateType = eFulfillmentStateType.ExcludeState
         };
         var reportedAsSpam = new ChannelFulfillmentState
         {
             ID = new Guid("e7ef4c05-3016-4dd6-9bdb-dab68882a0c0"),
             Name = Plugins.Globalization.Shared.ReportedAsSpam,
             DBFieldName = "ReportedAsSpam",
-            StateType = eFulfillmentStateType.NegativeEndState
+            StateType = eFulfillmentStateType.ExcludeState
         };
         // "Not opened" reuses the Opened field with IsExcludeState set, so it counts contacts
         // without an open.
@@ -1945,7 +1945,7 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
             ID = new Guid("7f9ecb65-371b-45eb-bc22-209f69f330b3"),
             Name = Plugins.Globalization.Shared.NotOpened,
             DBFieldName = "Opened",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.ExcludeState,
             IsExcludeState = true
         };
         // This reuses the ClickThrough field as an exclusion under Delivered, giving opened but
@@ -1955,7 +1955,7 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
             ID = new Guid("1ab260a3-4ba2-4b98-935a-196ecf22fcc3"),
             Name = Plugins.Globalization.Shared.OpenedNotClickedThrough,
             DBFieldName = "ClickThrough",
-            StateType = eFulfillmentStateType.NegativeEndState,
+            StateType = eFulfillmentStateType.ExcludeState,
             IsExcludeState = true
         };
 
