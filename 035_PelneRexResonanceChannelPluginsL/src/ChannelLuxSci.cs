@@ -128,7 +128,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
 
     public List<string> EditorType => new List<string>() { "Legacy", "Advanced", "Visual", "Source" };
 
-    [SerializorProperty(Tag = "tEdr")]
+    [SerializorProperty(TagName = "tEdr")]
     public string TemplateEditor
     {
         get
@@ -154,7 +154,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "hSt")]
+    [SerializorProperty(TagName = "hSt")]
     public string Host
     {
         get
@@ -174,7 +174,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "uSn")]
+    [SerializorProperty(TagName = "uSn")]
     public string UserName
     {
         get
@@ -194,7 +194,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "aCtPe", Order = 1)]
+    [SerializorProperty(TagName = "aCtPe", Order = 1)]
     public PasswordEncryptor Password
     {
         get
@@ -230,7 +230,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "aPtk", Order = 1)]
+    [SerializorProperty(TagName = "aPtk", Order = 1)]
     public PasswordEncryptor ApiToken
     {
         get
@@ -263,7 +263,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "aPsk", Order = 1)]
+    [SerializorProperty(TagName = "aPsk", Order = 1)]
     public PasswordEncryptor SecretKey
     {
         get
@@ -296,7 +296,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "sEml")]
+    [SerializorProperty(TagName = "sEml")]
     public bool SecureMessage
     {
         get
@@ -316,7 +316,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "skMbc")]
+    [SerializorProperty(TagName = "skMbc")]
     public bool SkipWhenMissingBodyContent
     {
         get
@@ -336,7 +336,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "mSbs")]
+    [SerializorProperty(TagName = "mSbs")]
     public int MaxSendBatchSize
     {
         get
@@ -356,7 +356,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "sTh")]
+    [SerializorProperty(TagName = "sTh")]
     public int SendThreshold
     {
         get
@@ -376,7 +376,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "mEbs")]
+    [SerializorProperty(TagName = "mEbs")]
     public int MaxEventsBatchSize
     {
         get
@@ -396,7 +396,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "dTtl")]
+    [SerializorProperty(TagName = "dTtl")]
     public int DataSyncTimeLimit
     {
         get
@@ -416,7 +416,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "iEth")]
+    [SerializorProperty(TagName = "iEth")]
     public int ImportEventThreshold
     {
         get
@@ -436,7 +436,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "mMmbs")]
+    [SerializorProperty(TagName = "mMmbs")]
     public int MaxMailMergeBatchSize
     {
         get
@@ -456,7 +456,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "tRp")]
+    [SerializorProperty(TagName = "tRp")]
     public int TemplateRetentionPeriod
     {
         get
@@ -476,7 +476,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "cH", PropogateSaveStatus = true)]
+    [SerializorProperty(TagName = "cH", PropogateSaveStatus = true)]
     public ObservableCollection<CustomHeader> CustomHeaders
     {
         get
@@ -510,7 +510,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "mNo")]
+    [SerializorProperty(TagName = "mNo")]
     public int MaxNumberOfDaysToBacktrack
     {
         get
@@ -586,7 +586,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "aRr")]
+    [SerializorProperty(TagName = "aRr")]
     public int AsyncReportRetry
     {
         get
@@ -632,7 +632,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "rCf")]
+    [SerializorProperty(TagName = "rCf")]
     public ContentManagementFolderSerializor RecoveryFolder
     {
         get
@@ -653,7 +653,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "rFid")]
+    [SerializorProperty(TagName = "rFid")]
     public string RecoveryFolderId
     {
         get
@@ -673,7 +673,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "sMF")]
+    [SerializorProperty(TagName = "sMF")]
     public bool SaveMailMerge
     {
         get
@@ -713,7 +713,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "mef")]
+    [SerializorProperty(TagName = "mef")]
     public ContentManagementFolderSerializor MailMergeExternalFolder
     {
         get
@@ -734,7 +734,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "meI")]
+    [SerializorProperty(TagName = "meI")]
     public string MailMergeExternalFolderId
     {
         get
@@ -754,7 +754,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "uFv")]
+    [SerializorProperty(TagName = "uFv")]
     public bool UseFileVolume
     {
         get
@@ -775,7 +775,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
         }
     }
 
-    [SerializorProperty(Tag = "fVrf")]
+    [SerializorProperty(TagName = "fVrf")]
     public string FileVolumeRecoveryFolderPath
     {
         get

@@ -43,6 +43,12 @@ public class SerializorProperty : Attribute {
     /// </summary>
     public string? Tag { get; set; }
     /// <summary>
+    /// The name of the element in serialized form, under the names the LuxSci and Marigold channels give it (Tag).
+    /// </summary>
+    public string? TagName { get => Tag; set => Tag = value; }
+    /// <inheritdoc cref="TagName"/>
+    public string? PropertyName { get => Tag; set => Tag = value; }
+    /// <summary>
     /// Indicates whether a current collection is to be used.
     /// </summary>
     public bool PreserveCollection { get; set; } = false;
