@@ -901,7 +901,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
         public bool IsRequiredDataFieldEnabled => true;
 
-        [SerializorProperty("cdSvC")]
+        [SerializorProperty(PropertyName = "cdSvC")]
         public string ServiceUrl
         {
             get { return _serviceUrl; }
@@ -917,7 +917,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdUsr")]
+        [SerializorProperty(PropertyName = "cdUsr")]
         public string Username
         {
             get { return _username; }
@@ -933,7 +933,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdPwd",
+        [SerializorProperty(PropertyName = "cdPwd",
             IsEncryptionRequired = true)]
         public string Password
         {
@@ -950,7 +950,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdCli")]
+        [SerializorProperty(PropertyName = "cdCli")]
         public string ClientId
         {
             get { return _clientId; }
@@ -966,7 +966,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdDE")]
+        [SerializorProperty(PropertyName = "cdDE")]
         public DatabaseEntityInfo SelectedDatabaseEntity
         {
             get { return _selectedDatabaseEntity; }
@@ -982,7 +982,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("sLT")]
+        [SerializorProperty(PropertyName = "sLT")]
         public DatabaseEntityInfo SelectedLookupTable
         {
             get { return _selectedLookupTable; }
@@ -998,7 +998,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdPM")]
+        [SerializorProperty(PropertyName = "cdPM")]
         public PropertyMapInfo SelectedPropertyMapInfo
         {
             get { return _selectedPropertyMapInfo; }
@@ -1014,7 +1014,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdDP")]
+        [SerializorProperty(PropertyName = "cdDP")]
         public DataMapInfo SelectedDataMap
         {
             get { return _selectedDataMap; }
@@ -1030,7 +1030,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdBIf")]
+        [SerializorProperty(PropertyName = "cdBIf")]
         public BatchImportFolderInfo SelectedBatchImportFolderInfo
         {
             get { return _selectedBatchImportFolderInfo; }
@@ -1046,7 +1046,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdSIf")]
+        [SerializorProperty(PropertyName = "cdSIf")]
         public BatchImportFolderInfo SelectedContentFolderInfo
         {
             get { return _selectedContentFolderInfo; }
@@ -1062,7 +1062,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdSP")]
+        [SerializorProperty(PropertyName = "cdSP")]
         public SenderProfile SelectedSenderProfile
         {
             get { return _selectedSenderProfile; }
@@ -1078,7 +1078,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdSFH")]
+        [SerializorProperty(PropertyName = "cdSFH")]
         public ForwardHandlerInfo SelectedForwardHandler
         {
             get { return _selectedForwardHandler; }
@@ -1094,7 +1094,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdSARH")]
+        [SerializorProperty(PropertyName = "cdSARH")]
         public AutoReplyHandlerInfo SelectedAutoReplyHandler
         {
             get { return _selectedAutoReplyHandler; }
@@ -1110,7 +1110,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdVtP")]
+        [SerializorProperty(PropertyName = "cdVtP")]
         public string VmtaPoolId
         {
             get { return _vmtaPoolId; }
@@ -1126,7 +1126,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdPreh")]
+        [SerializorProperty(PropertyName = "cdPreh")]
         public string Preheader
         {
             get { return _preheader; }
@@ -1142,7 +1142,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdHF")]
+        [SerializorProperty(PropertyName = "cdHF")]
         public HostedFolderItemInfo SelectedHostedFolder
         {
             get { return _selectedHostedFolder; }
@@ -1158,7 +1158,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("optID")]
+        [SerializorProperty(PropertyName = "optID")]
         public string? OptOutMessageId
         {
             get { return _optOutMessageID; }
@@ -1174,7 +1174,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdMS")]
+        [SerializorProperty(PropertyName = "cdMS")]
         public int? MaxSendBatchSize
         {
             get { return _maxSendBatchSize; }
@@ -1190,7 +1190,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdMbi")]
+        [SerializorProperty(PropertyName = "cdMbi")]
         public int MaxBatchImport
         {
             get { return _maxBatchImport; }
@@ -1206,7 +1206,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdDF")]
+        [SerializorProperty(PropertyName = "cdDF")]
         public List<DatabaseEntityFieldInfo> DataFields
         {
             get { return _dataFields; }
@@ -1222,7 +1222,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdFL")]
+        [SerializorProperty(PropertyName = "cdFL")]
         public FTPLocation? SelectedFtpLocation
         {
             get { return _selectedFtpLocation; }
@@ -1238,7 +1238,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("cdTF")]
+        [SerializorProperty(PropertyName = "cdTF")]
         public bool RemoveDefaultFooter
         {
             get { return _removeDefaultFooter; }
@@ -1254,7 +1254,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("aMf")]
+        [SerializorProperty(PropertyName = "aMf")]
         public bool IsAutoMapDataFieldsEnabled
         {
             get { return _isAutoMapDataFieldsEnabled; }
@@ -1270,7 +1270,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("iAD")]
+        [SerializorProperty(PropertyName = "iAD")]
         public bool IsAllowDuplicateEmails
         {
             get { return this._isAllowDuplicateEmails; }
@@ -1286,7 +1286,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("aDDFF")]
+        [SerializorProperty(PropertyName = "aDDFF")]
         public string? SelectedHostedFolderFormattedName
         {
             get { return _selectedHostedFolderFormattedName; }
@@ -1303,7 +1303,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("rPfId")]
+        [SerializorProperty(PropertyName = "rPfId")]
         public string? ReplyProfileId
         {
             get { return _replyProfileId; }
@@ -1319,7 +1319,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("fPId")]
+        [SerializorProperty(PropertyName = "fPId")]
         public string? ForwardProfileId
         {
             get { return _forwardProfileId; }
@@ -1335,7 +1335,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("dIP")]
+        [SerializorProperty(PropertyName = "dIP")]
         public DataImportPriority DataImportPriority
         {
             get { return _dataImportPriority; }
@@ -1351,7 +1351,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("fMr")]
+        [SerializorProperty(PropertyName = "fMr")]
         public int FtpMaxRetries
         {
             get { return _ftpMaxRetries; }
@@ -1370,7 +1370,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
-        [SerializorProperty("sDm")]
+        [SerializorProperty(PropertyName = "sDm")]
         public DedupeMappingInfo? SelectedDedupeMappingInfo
         {
             get
