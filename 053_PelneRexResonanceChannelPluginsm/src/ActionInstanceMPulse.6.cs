@@ -398,7 +398,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
             {
                 if (cancellationToken.IsCancellationRequested)
                 {
-                    this.LogCurrentActivity("Queue Event Upload has been cancelled", forceFlush: true);
+                    this.LogCurrentActivity("Queue Event Upload has been cancelled", logToOperationDB: true);
                     break;
                 }
 
@@ -719,7 +719,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                     {
                         // cancel monitoring event upload
                         cancellationTokenSour.Cancel(); // perform monitoring cancellation
-                        this.LogCurrentActivity("Event Upload has been cancelled", forceFlush: true);
+                        this.LogCurrentActivity("Event Upload has been cancelled", logToOperationDB: true);
                         break;
                     }
                 }
@@ -783,7 +783,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                         cancellationTokenSour.Cancel(); // perform monitoring cancellation
                     }
 
-                    this.LogCurrentActivity("Remaining event Upload has been cancelled", forceFlush: true);
+                    this.LogCurrentActivity("Remaining event Upload has been cancelled", logToOperationDB: true);
                     break;
                 }
             }

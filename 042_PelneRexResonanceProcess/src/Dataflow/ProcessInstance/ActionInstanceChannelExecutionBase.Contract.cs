@@ -347,12 +347,13 @@ public abstract partial class ActionInstanceChannelExecutionBase
 
     /// <summary>
     /// Logs the entry to the instance log. forceFlush, or flushOnOutputOperation (set by callers on
-    /// large outputs), has listeners write the log out at once; showDiagnostics also writes the entry
-    /// to the system log's diagnostics category.
+    /// large outputs), has listeners write the log out at once; so does logToOperationDB, which has the
+    /// entry reach the operational database's log now; showDiagnostics also writes the entry to the
+    /// system log's diagnostics category.
     /// </summary>
-    protected void LogCurrentActivity(string message, bool showDiagnostics = false, bool forceFlush = false, bool flushOnOutputOperation = false)
+    protected void LogCurrentActivity(string message, bool showDiagnostics = false, bool forceFlush = false, bool flushOnOutputOperation = false, bool logToOperationDB = false)
     {
-        this.LogCurrentActivity(message, forceFlush || flushOnOutputOperation);
+        this.LogCurrentActivity(message, forceFlush || flushOnOutputOperation || logToOperationDB);
         if (showDiagnostics)
         {
             LoggerHelper.Log(message, System.Diagnostics.TraceEventType.Verbose, "Diagnostics");
