@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 var trackingTable = GetTrackingTable(dbObjects);
 
                 var queries = new List<string>();
-                dbObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, trackingTable, (string)null);
+                dbObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, trackingTable);
                 // The clustered index on PushID is not unique, so the same push ID can be stored
                 // more than once.
                 dbObjects.QueryGenerator.GetQueryStrings_IndexColumn(queries,

@@ -666,6 +666,9 @@ namespace PelneRex.Resonance.QueryGenerator
         /// <summary>As above, for a table without an identity field.</summary>
         void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl, string primaryKeyField) => GetQueryStrings_CreateTable(queries, tbl, primaryKeyField, (string)null!);
 
+        /// <summary>As above, with no primary key and no identity column.</summary>
+        void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl) => GetQueryStrings_CreateTable(queries, tbl, (string)null!);
+
         /// <summary>
         /// Creates the Raw SQL queries that will create the specified table in the database
         /// </summary>
