@@ -52,6 +52,8 @@ namespace PelneRex.Resonance.DatabaseObjects
         EmailAddress,
         /// <summary>An image column (the PostgreSQL generator selects it as it is, never cast to text).</summary>
         Image,
+        /// <summary>A time stamp column (a date and time, which mail merge formats as it does a DateTime).</summary>
+        TimeStamp,
         /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         DatetimeTz = DateTimeOffset,
         DateTimeWithTimeZone = DateTimeOffset,
