@@ -15,6 +15,7 @@ using PelneRex.Shared.Commands;
 using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.Serialization;
+using PelneRex.Shared.TaskManager;
 
 namespace PelneRex.Server;
 
@@ -42,6 +43,8 @@ public sealed class ServerHost
 
     public QueueReaderService QueueReaderService { get; private set; }
 
+    public TaskManagerService TaskManagerService { get; private set; }
+
     public async Task StartAsync()
     {
         AppSettingsConfig.Initialize(_configuration);
@@ -57,6 +60,10 @@ public sealed class ServerHost
 
         QueueReaderService = new QueueReaderService(_configuration.GetQueueServiceConfiguration(), new QueueServiceCache(), Metrics);
         await QueueReaderService.InitializeAsync(CommandInvoker);
+
+        // The task manager: the cluster database's task rows, each run as its schedule says.
+        TaskManagerService = new TaskManagerService(AppSettingsConfig.OperationalDatabase, CommandInvoker);
+        TaskManagerService.Start();
     }
 
     public void Stop()
@@ -64,6 +71,7 @@ public sealed class ServerHost
         TriggerService?.StopScheduler();
         QueueReaderService?.Stop();
         ExecutionService?.Stop();
+        TaskManagerService?.Stop();
     }
 
     /// <summary>

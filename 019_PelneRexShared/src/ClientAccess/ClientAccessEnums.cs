@@ -23,6 +23,8 @@ namespace PelneRex.Shared.ClientAccess
         Installing,
         InstallFailed,
         Installed,
+        New,
+        InitialSyncInProgress,
         Offline
     }
 

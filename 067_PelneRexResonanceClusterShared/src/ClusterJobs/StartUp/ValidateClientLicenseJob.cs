@@ -9,6 +9,8 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
     using PelneRex.Shared.ClientAccess;
     using PelneRex.Shared.DataModels;
     using PelneRex.Shared.DataModels.Cluster;
+    // One library holds PelneRex.Resonance.Shared too; Shared here is PelneRex.Shared.
+    using Shared = global::PelneRex.Shared;
 
     /// <summary>
     /// Blocks adding a client once the license's tenant limit has been reached.
