@@ -113,6 +113,21 @@ public static class LoggerHelper
         return HandleException(exception, policyName);
     }
 
+    /// <summary>
+    /// Logs a web application's unhandled request error (its server's last error) under the business
+    /// policy; false when there is none.
+    /// </summary>
+    public static bool TryHandleWebApplicationError(System.Web.HttpApplication application)
+    {
+        var exception = application?.Server.GetLastError();
+        if (exception == null)
+        {
+            return false;
+        }
+        HandleException(exception.GetBaseException(), "Business Exception Policy");
+        return true;
+    }
+
     public static void LogException(string message, Exception exception)
     {
         var json = exception == null ? null : ToJSON(exception, true);
