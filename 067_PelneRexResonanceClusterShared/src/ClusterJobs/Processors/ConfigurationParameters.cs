@@ -85,6 +85,15 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Processors
             }
         }
 
+        /// <summary>
+        /// Sets the IIS port (as discovered from a site's binding): the default one, or else a custom one.
+        /// </summary>
+        public void SetPortNumber(int portNumber)
+        {
+            IsUsingDefaultIISPortNumber = portNumber == DefaultIISPortNumber;
+            CustomIISPortNumber = IsUsingDefaultIISPortNumber ? null : portNumber.ToString();
+        }
+
         public string IISCertificateHash { get; set; }
 
         public DatabaseSettings OperationalDatabase { get; set; } = new DatabaseSettings();
