@@ -1611,6 +1611,15 @@ namespace PelneRex.Shared.ClientAccess
             }
         }
 
+        /// <summary>
+        /// The cluster node row of a server (by its name, in any letter case) and node manager port, or null.
+        /// </summary>
+        public static NortaliaClusterNodes GetClusterItemOnServerName(PulseContext context, String serverName, int nodeManagerPortNumber)
+        {
+            return context.NortaliaClusterNodes.AsEnumerable()
+                          .FirstOrDefault(node => String.Equals(node.ServerName, serverName, StringComparison.OrdinalIgnoreCase) && node.NodeManagerPortNumber == nodeManagerPortNumber);
+        }
+
         #endregion
     }
 }

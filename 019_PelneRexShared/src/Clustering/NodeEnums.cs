@@ -16,6 +16,8 @@ namespace PelneRex.Shared.Clustering
         Offline,
         Installing,
         Upgrading,
+        InstalledAndConfigured,
+        Failed,
         Uninstalling
     }
 

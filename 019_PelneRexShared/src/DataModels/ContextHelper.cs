@@ -68,9 +68,10 @@ namespace PelneRex.Shared.DataModels
         /// <summary>
         /// The cluster database. Retry on transient failures is on unless disableRetryOnFailure is
         /// set (callers that open their own transactions turn it off). A null commandTimeout keeps
-        /// the provider default.
+        /// the provider default. disableLocalDbConnect concerns SQL Server LocalDB only, which these
+        /// databases do not use.
         /// </summary>
-        public static PulseContext GetPulseContext(string connectionString, bool disableRetryOnFailure = false, int? commandTimeout = null)
+        public static PulseContext GetPulseContext(string connectionString, bool disableRetryOnFailure = false, int? commandTimeout = null, bool disableLocalDbConnect = false)
         {
             var helper = GetContextHelper(connectionString);
             var context = new PulseContext(BuildOptions<PulseContext>(helper, disableRetryOnFailure, commandTimeout));

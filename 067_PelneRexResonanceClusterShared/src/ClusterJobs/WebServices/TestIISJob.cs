@@ -11,6 +11,8 @@ using PelneRex.Resonance.ClusterShared.ClusterJobs.WebServices.Helpers;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.WebServices
 {
+    // One library holds PelneRex.Resonance.Shared too; Shared here is PelneRex.Shared.
+    using Shared = global::PelneRex.Shared;
 
     /* <Configuration>
      *	<PerformIISTest />
