@@ -111,7 +111,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     return $"%%=Format({tag},\"HH:mm:ss\")=%%";
                 }
-                else if (attribute.DataType == ColumnDataType.Float || attribute.DataType == ColumnDataType.Money)
+                else if (attribute.DataType == ColumnDataType.Double || attribute.DataType == ColumnDataType.Money)
                 {
                     // Float and Money default to two decimals with a mandatory integer digit here.
                     // The repeater branches use "#.00" instead, which has no mandatory integer
@@ -380,7 +380,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                             repeaterName, ReformatAttributeName(textLine.Attribute),
                                             "HH:mm:ss")).AppendLine();
                                 }
-                                else if (textLine.Attribute.DataType == ColumnDataType.Float ||
+                                else if (textLine.Attribute.DataType == ColumnDataType.Double ||
                                          textLine.Attribute.DataType == ColumnDataType.Money)
                                 {
                                     tableDeclaration.AppendFormat(textLine.Text,
@@ -581,7 +581,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     customDate = string.Format("Format(v(@{0}),\"{1}\")",
                                         ReformatAttributeName(column.Attribute), "HH:mm:ss");
                                 }
-                                else if (column.Attribute.DataType == ColumnDataType.Float ||
+                                else if (column.Attribute.DataType == ColumnDataType.Double ||
                                          column.Attribute.DataType == ColumnDataType.Money)
                                 {
                                     customDate = string.Format("Format(v(@{0}),\"{1}\")",
@@ -835,7 +835,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                         break;
                                     //numeric values should not be enclosed in double quotes
                                     case ColumnDataType.Integer:
-                                    case ColumnDataType.Float:
+                                    case ColumnDataType.Double:
                                     case ColumnDataType.Money:
                                         if (attValue.Value != null)
                                         {

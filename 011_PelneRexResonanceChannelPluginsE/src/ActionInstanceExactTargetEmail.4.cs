@@ -257,7 +257,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Date:
                                 deField.FieldType = DataExtensionFieldType.Date;
                                 break;
-                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Float:
+                            case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Double:
                                 attribute.GetPrecisionAndScale(base.ProcessInstance.QueryGenerator, out int precision, out int scale);
                                 deField.FieldType = DataExtensionFieldType.Decimal;
                                 deField.Precision = precision;

@@ -462,7 +462,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     case ColumnDataType.Integer:
                         tempToBulk.Columns.Add(new DataColumn(contactKeyAttr.DatabaseColumnName, typeof(int)));
                         break;
-                    case ColumnDataType.Float:
+                    case ColumnDataType.Double:
                     case ColumnDataType.Money:
                         tempToBulk.Columns.Add(new DataColumn(contactKeyAttr.DatabaseColumnName, typeof(Decimal)));
                         break;

@@ -292,9 +292,9 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                             var colData = new EmailData(colName, column.DataType, val);
                             if (column.Value is DateTime && column.DataType == ColumnDataType.Date)
                                 colData.SetDefaultFormatting("HH:mm:ss");
-                            else if (column.Value is Double && (column.DataType == ColumnDataType.Float || column.DataType == ColumnDataType.Money))
+                            else if (column.Value is Double && (column.DataType == ColumnDataType.Double || column.DataType == ColumnDataType.Money))
                                 colData.SetDefaultFormatting("#.00");
-                            else if (column.Value is Decimal && (column.DataType == ColumnDataType.Float || column.DataType == ColumnDataType.Money))
+                            else if (column.Value is Decimal && (column.DataType == ColumnDataType.Double || column.DataType == ColumnDataType.Money))
                                 colData.SetDefaultFormatting("#.0000");
 
                             row.AddDataFieldValue(colName, colData.FieldValueAsText, SendGridHelper.GetSendGridDataFieldType(column.DataType));
@@ -575,7 +575,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                 eachAttr.SetDefaultFormatting(channelAction.SystemDateFormat);
                             else if (pp.PreviewValue is DateTime && pp.DataType == ColumnDataType.Date)
                                 eachAttr.SetDefaultFormatting("HH:mm:ss");
-                            else if (pp.PreviewValue is Double && (pp.DataType == ColumnDataType.Float || pp.DataType == ColumnDataType.Money))
+                            else if (pp.PreviewValue is Double && (pp.DataType == ColumnDataType.Double || pp.DataType == ColumnDataType.Money))
                                 eachAttr.SetDefaultFormatting("#.00");
 
                             data.Add(eachAttr);

@@ -99,7 +99,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     {
                         return $"{{{{xml_attribute({_customTableRowSetVar},'{atrributeName}','time','HH:mm:ss','','{CultureInfo.CurrentCulture.Name}')}}}}";
                     }
-                    else if (attribute.DataType == ColumnDataType.Float ||
+                    else if (attribute.DataType == ColumnDataType.Double ||
                              attribute.DataType == ColumnDataType.Money)
                     {
                         return $"{{{{xml_attribute({_customTableRowSetVar},'{atrributeName}','currency','#.00','','{CultureInfo.CurrentCulture.Name}')}}}}";
@@ -470,7 +470,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                             $"{{{{xml_attribute({rowSetVariable}, '{attributeName}', 'time', 'HH:mm:ss','','{CultureInfo.CurrentCulture.Name}')}}}}";
                                     }
                                     else if (tableRowFormatString.Attribute.DataType ==
-                                             ColumnDataType.Float ||
+                                             ColumnDataType.Double ||
                                              tableRowFormatString.Attribute.DataType ==
                                              ColumnDataType.Money)
                                     {
@@ -692,7 +692,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                         $"{{{{xml_attribute({rowSetVariable}, '{attributeName}', 'time', 'HH:mm:ss','','{CultureInfo.CurrentCulture.Name}', {column.TextColumnLength})}}}}";
                                 }
                                 else if (column.Attribute.DataType ==
-                                         ColumnDataType.Float ||
+                                         ColumnDataType.Double ||
                                          column.Attribute.DataType ==
                                          ColumnDataType.Money)
                                 {

@@ -273,7 +273,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                                     if (v?.Value is DateTime)
                                         value = ((DateTime)v.Value).ToString(string.IsNullOrWhiteSpace(format) ? smsTemplate.SystemDateFormat : format);
                                     break;
-                                case ColumnDataType.Float:
+                                case ColumnDataType.Double:
                                 case ColumnDataType.Money:
                                     if (v?.Value != null)
                                         value = Convert.ToDecimal(v.Value).ToString(string.IsNullOrWhiteSpace(format) ? "#.0000" : format);

@@ -122,10 +122,10 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                                 case decimal moneyDecimalAttributeValue when attribute.DataType == ColumnDataType.Money:
                                     iRowAttributeValue = MPulseHelper.GetFormattedValue(_attributeFormattingDictionary, reformatContactAttributeName, "#.00", moneyDecimalAttributeValue);
                                     break;
-                                case double doubleAttributeValue when attribute.DataType == ColumnDataType.Float:
+                                case double doubleAttributeValue when attribute.DataType == ColumnDataType.Double:
                                     iRowAttributeValue = MPulseHelper.GetFormattedValue(_attributeFormattingDictionary, reformatContactAttributeName, "#.00", doubleAttributeValue);
                                     break;
-                                case decimal decimalAttributeValue when attribute.DataType == ColumnDataType.Float:
+                                case decimal decimalAttributeValue when attribute.DataType == ColumnDataType.Double:
                                     iRowAttributeValue = MPulseHelper.GetFormattedValue(_attributeFormattingDictionary, reformatContactAttributeName, "#.00", decimalAttributeValue);
                                     break;
                                 default:

@@ -509,7 +509,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 {
                                     value = doubleValue;
                                 }
-                                else if (dataType == ColumnDataType.Float)
+                                else if (dataType == ColumnDataType.Double)
                                 {
                                     value = doubleValue;
                                 }
@@ -520,7 +520,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 {
                                     value = decimalValue;
                                 }
-                                else if (dataType == ColumnDataType.Float)
+                                else if (dataType == ColumnDataType.Double)
                                 {
                                     value = decimalValue;
                                 }

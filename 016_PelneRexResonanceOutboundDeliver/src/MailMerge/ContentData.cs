@@ -246,7 +246,7 @@ namespace PelneRex.Resonance.OutboundDelivery.MailMerge
                                 }
                                 break;
                             case ColumnDataType.Money:
-                            case ColumnDataType.Float:
+                            case ColumnDataType.Double:
                                 if (this.FieldValue is double format3)
                                 {
                                     return format3.ToString(this._defaultFormatting);

@@ -26,7 +26,7 @@ namespace PelneRex.Plugins.Helpers
                         Resonance.DatabaseObjects.ColumnDataType.Date => DateTime.Now,
                     Resonance.DatabaseObjects.ColumnDataType.Integer or
                         Resonance.DatabaseObjects.ColumnDataType.Decimal or
-                        Resonance.DatabaseObjects.ColumnDataType.Float or
+                        Resonance.DatabaseObjects.ColumnDataType.Double or
                         Resonance.DatabaseObjects.ColumnDataType.Money => 0,
                     Resonance.DatabaseObjects.ColumnDataType.Bool => false,
                     _ => null

@@ -400,7 +400,7 @@ public sealed record EmailData : PelneRex.Resonance.Process.Dataflow.ProcessInst
                         }
 
                         break;
-                    case ColumnDataType.Float:
+                    case ColumnDataType.Double:
                     case ColumnDataType.Money:
                         // Only a double is formatted. Any other value type falls through to the
                         // raw text.

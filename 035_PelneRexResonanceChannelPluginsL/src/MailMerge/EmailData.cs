@@ -301,7 +301,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci.MailMerge
                                 return (dateTime2).ToString(_defaultFormatting);
                             }
                             break;
-                        case ColumnDataType.Float:
+                        case ColumnDataType.Double:
                         // A Guid column holding a double is formatted the same as Float.
                         case ColumnDataType.GUID:
                             if (FieldValue is double dbl)

@@ -118,7 +118,7 @@ public class DataFieldMap
             // Null and unparsable input both fall back to zero rather than null.
             result = 0L;
         }
-        else if (AttributeDataType is ColumnDataType.Float or ColumnDataType.Money)
+        else if (AttributeDataType is ColumnDataType.Double or ColumnDataType.Money)
         {
             if (attributeValue is not null && decimal.TryParse(attributeValue.ToString(), out var decimalResult))
             {
