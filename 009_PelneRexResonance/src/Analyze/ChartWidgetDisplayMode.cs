@@ -15,4 +15,9 @@ public enum ChartWidgetDisplayMode
     /// The results of a chosen day range (the channel overview widget's date range).
     /// </summary>
     SpecificDays = 2,
+
+    /// <summary>
+    /// One point a report period (the count results widget's time series, MaxChartPoints long).
+    /// </summary>
+    TimeSeries = 3,
 }
