@@ -44,6 +44,7 @@ namespace PelneRex.Resonance.Web.Shared
 
         void Serialize(XElement elem, JObject json, SerializorMode mode);
         void Deserialize(XElement elem, JObject json, SerializorMode mode, int version);
+        void Deserialize(XElement elem, JObject json, SerializorMode mode) => Deserialize(elem, json, mode, 0);
         /// <summary>
         /// Overload for a single XML attribute or JSON property rather than a whole element or
         /// object.

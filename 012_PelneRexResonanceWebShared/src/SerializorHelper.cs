@@ -131,22 +131,22 @@ public class SerializorHelper
                     if (decompress)
                     {
                         // In XML mode the root element's name is not checked against T.
-                        returnObj.Deserialize((XElement.Parse(DecompressString(serializedObject))), null, SerializorMode.XML, 0);
+                        returnObj.Deserialize((XElement.Parse(DecompressString(serializedObject))), null, SerializorMode.XML);
                     }
                     else
                     {
-                        returnObj.Deserialize((XElement.Parse(serializedObject)), null, SerializorMode.XML, 0);
+                        returnObj.Deserialize((XElement.Parse(serializedObject)), null, SerializorMode.XML);
                     }
                     break;
                 case SerializorMode.JSON:
                     // Decompress then convert into JSON
                     if (decompress)
                     {
-                        returnObj.Deserialize(null, (JObject.Parse(DecompressString(serializedObject))), SerializorMode.JSON, 0);
+                        returnObj.Deserialize(null, (JObject.Parse(DecompressString(serializedObject))), SerializorMode.JSON);
                     }
                     else
                     {
-                        returnObj.Deserialize(null, (JObject.Parse(serializedObject)), SerializorMode.JSON, 0);
+                        returnObj.Deserialize(null, (JObject.Parse(serializedObject)), SerializorMode.JSON);
                     }
                     break;
             }

@@ -738,6 +738,11 @@ namespace PelneRex.Resonance.Web.Shared
         }
 
         /// <summary>
+        /// Stores a web visitor object in the cache, with no verbose log entry.
+        /// </summary>
+        public Task SetWebVisitorAsync(string visitorID, WebVisitor visitor, string deviceID = "") => SetWebVisitorAsync(visitorID, visitor, deviceID, false);
+
+        /// <summary>
         /// Stores a web visitor object in the cache
         /// </summary>
         /// <param name="visitorID"></param>

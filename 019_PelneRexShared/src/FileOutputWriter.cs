@@ -543,7 +543,7 @@ namespace PelneRex.Shared
         {
             try
             {
-                return _fileManager.OpenWriteStream(CombineWithBase(relativeFilePath, fileName), null);
+                return _fileManager.OpenWriteStream(CombineWithBase(relativeFilePath, fileName));
             }
             catch (Exception ex)
             {
@@ -556,7 +556,7 @@ namespace PelneRex.Shared
         {
             try
             {
-                return _fileManager.OpenWriteStream(path, null);
+                return _fileManager.OpenWriteStream(path);
             }
             catch (Exception ex)
             {

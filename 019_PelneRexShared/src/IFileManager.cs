@@ -72,6 +72,7 @@ namespace PelneRex.Shared
 		/// The MIME type is supplied when a write stream is opened.
 		/// </summary>
 		Stream OpenWriteStream(string path, string mimeContentType);
+		Stream OpenWriteStream(string path) => OpenWriteStream(path, null);
 
 		/// <summary>
 		/// The file is copied into the given content management folder. It is private unless

@@ -190,12 +190,12 @@ namespace PelneRex.Resonance.ClusterShared
                     var connectionStringParameters = new ConnectionStringParameters();
                     opHelper.SetDatabaseSettingsFromConnectionString(connectionString, connectionStringParameters);
 
-                    result.OperationalDatabase.ConnectionParameters.DatabaseName = connectionStringParameters.DatabaseName;
-                    result.OperationalDatabase.ConnectionParameters.Server = connectionStringParameters.Server;
-                    result.OperationalDatabase.ConnectionParameters.IsUsingCredentials = connectionStringParameters.IsUsingCredentials;
-                    result.OperationalDatabase.ConnectionParameters.Username = connectionStringParameters.Username;
-                    result.OperationalDatabase.ConnectionParameters.Password = connectionStringParameters.Password;
-                    result.OperationalDatabase.ConnectionParameters.Port = connectionStringParameters.Port;
+                    result.OperationalDatabase.DatabaseName = connectionStringParameters.DatabaseName;
+                    result.OperationalDatabase.Server = connectionStringParameters.Server;
+                    result.OperationalDatabase.IsUsingCredentials = connectionStringParameters.IsUsingCredentials;
+                    result.OperationalDatabase.Username = connectionStringParameters.Username;
+                    result.OperationalDatabase.Password = connectionStringParameters.Password;
+                    result.OperationalDatabase.Port = connectionStringParameters.Port;
 
                     // Verify the database connectability.
                     var connection = opHelper.GetConnection(

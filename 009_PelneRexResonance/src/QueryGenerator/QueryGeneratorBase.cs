@@ -283,7 +283,7 @@ namespace PelneRex.Resonance.QueryGenerator
 
         public abstract string GetQueryString_AddUniqueConstraint(string schema, string tableName, List<string> columnNames, string constaintName);
 
-        public abstract string GetQueryString_ChangeInsertIdentityStatus(string schema, string tableName, bool isIndentityInsertOn);
+        public abstract string GetQueryString_ChangeInsertIdentityStatus(string schema, string tableName, bool enable);
 
         public abstract string GetQueryString_TruncateTable(string schema, string tableName);
 

@@ -1,4 +1,5 @@
 using PelneRex.Shared;
+using PelneRex.Shared.Funk;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Resonance.Attribute;
@@ -630,7 +631,7 @@ namespace PelneRex.Resonance.QueryGenerator
                 // condition. For example, with joinKeys "a2.K" and joinString "p.K = a2.K", the
                 // result reads "EXISTS (SELECT a2.K FROM ... WHERE p.K = a2.K{0})".
                 string format = "EXISTS (SELECT {0} FROM {1} WHERE {4}{2}0{3})";
-                return string.Format(format,
+                return format.With(
                         joinKeys,
                         aJoins.GetFullJoinQuery(this, firstTable, criterionAlias, applyNoLock),
                         "{",

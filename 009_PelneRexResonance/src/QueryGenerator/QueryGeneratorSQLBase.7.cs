@@ -133,7 +133,7 @@ namespace PelneRex.Resonance.QueryGenerator {
                     // Generate queries to alter identity behavior on the table.
                     if (df.InsertIntoIdentity == true && IsIdentityFieldSupported) {  // Requested by user and supported on server
                         changedIdentityStatus = true;
-                        queries.Add(GetQueryString_ChangeInsertIdentityStatus(WriteSchema, saveTable, isIndentityInsertOn: true));
+                        queries.Add(GetQueryString_ChangeInsertIdentityStatus(WriteSchema, saveTable, enable: true));
                     }
 
                     string columnNames = GetDataSampleQueries_ColumnDisplayNames(sampler, fieldNames).ToString();
@@ -408,7 +408,7 @@ namespace PelneRex.Resonance.QueryGenerator {
                 } else if (changedIdentityStatus && IsIdentityFieldSupported) {
                     // Identity insert is turned back off only on the direct path, where it was
                     // turned on.
-                    queries.Add(GetQueryString_ChangeInsertIdentityStatus(WriteSchema, saveTable, isIndentityInsertOn: false));
+                    queries.Add(GetQueryString_ChangeInsertIdentityStatus(WriteSchema, saveTable, enable: false));
                 }
                 #endregion
                 #region 9. Clean up queriers (tidyup) and return data.

@@ -405,7 +405,7 @@ namespace PelneRex.Resonance.Tasks
             IQueueInstance queueInstance = null;
             try
             {
-                queueInstance = webQueue.GetInstance(messageQueue, QueueFunction.Read, 1);
+                queueInstance = webQueue.GetInstance(messageQueue);
                 return this.ReadQueue(queueInstance, queueArguments, cancellationToken);
             }
             catch(Exception ex)
@@ -451,7 +451,7 @@ namespace PelneRex.Resonance.Tasks
                 {
                     try
                     {
-                        var messages = queueInstance.ReadBatch(batchSize, 0);
+                        var messages = queueInstance.ReadBatch(batchSize);
 
                         if (messages.QueueException != null)
                         {

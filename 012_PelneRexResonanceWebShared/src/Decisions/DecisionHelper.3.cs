@@ -343,12 +343,12 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                 } // end of: if (elemDynamicContent.Name == "GoalAsset")
                 else if (elemDynamicContent.Name == "Recommend")
                 {
-                    return await DetermineRecommendResult(elemDynamicContent, args, currentContentID, defaultIndex, true).ConfigureAwait(false);
+                    return await DetermineRecommendResultAsync(args, currentContentID, elemDynamicContent, defaultIndex, true).ConfigureAwait(false);
 
                 }
                 else if (elemDynamicContent.Name == "table")
                 {
-                    return new List<DecisionResult>() { await DetermineRecommendResult(args, elemDynamicContent, currentContentID, defaultIndex).ConfigureAwait(false) };
+                    return new List<DecisionResult>() { await DetermineTableResultAsync(args, currentContentID, elemDynamicContent, defaultIndex, true).ConfigureAwait(false) };
                 }
                 else if (elemDynamicContent.Name == "Tag")
                 {

@@ -272,7 +272,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                             if (useVisitorCache)
                             {
                                 await WebCacheAccess.Instance.SetWebVisitorAsync(visitorID, visitorDetails,
-                                    string.Empty, false).ConfigureAwait(false);
+                                    string.Empty).ConfigureAwait(false);
                             }
                             if (visitorResults.Any())
                             {

@@ -22,6 +22,9 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
     {
         #region Recommend
 
+        private static Task<List<DecisionResult>> DetermineRecommendResultAsync(DecisionArgs args, string currentContentID, XElement elemDynamicContent, string defaultIndex, bool addResultToProfile)
+            => DetermineRecommendResult(elemDynamicContent, args, currentContentID, defaultIndex, addResultToProfile);
+
         public static async Task<List<DecisionResult>> DetermineRecommendResult(
             XElement elemDynamicContent, 
             DecisionArgs args,

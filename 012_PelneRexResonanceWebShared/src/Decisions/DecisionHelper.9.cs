@@ -17,6 +17,16 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
     public static partial class DecisionHelper
     {
         /// <summary>
+        /// The table result, added to the visitor's profile history when asked, as recommend results are.
+        /// </summary>
+        private static async Task<DecisionResult> DetermineTableResultAsync(DecisionArgs args, string currentContentID, XElement elemDynamicContent, string defaultIndex, bool addResultToProfile)
+        {
+            DecisionResult result = await DetermineRecommendResult(args, elemDynamicContent, currentContentID, defaultIndex).ConfigureAwait(false);
+            if (addResultToProfile) args.VisitorDetails.History.AddDynamicContentResultToProfile(args.PublishID, result, args.RequestDetails.HostDomain);
+            return result;
+        }
+
+        /// <summary>
         /// Builds a model-score decision result. It decides whether visitor data must be refetched,
         /// collects each input's values from recommender lookups, CAL rows, JSON paths or visitor
         /// data, and merges them into the header, row and footer templates. Exceptions are logged

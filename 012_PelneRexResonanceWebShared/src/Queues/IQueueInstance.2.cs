@@ -67,6 +67,7 @@ namespace PelneRex.Resonance.Web.Shared.Queues
         void Close();
         QueueMessage? ReadNext(int timeout);
         QueueMessageBatch? ReadBatch(int batchSize, int timeout);
+        QueueMessageBatch? ReadBatch(int batchSize) => ReadBatch(batchSize, 0);
 
         void DeleteQueue(string queueName, QueueFunction action);
         void SendMessage(string messageBody, int daysExpiry, string messageLabel, Dictionary<string, string>? queueProperties = null);

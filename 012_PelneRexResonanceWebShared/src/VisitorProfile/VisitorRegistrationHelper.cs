@@ -421,7 +421,7 @@ public static partial class VisitorRegistrationHelper
                 // only save the profile when its required because of changes
                 if (isSaveRequired || WebConfigurationHelper.Configuration.SessionSettings.ManageSessionID)
                 {
-                    await WebCacheAccess.Instance.SetWebVisitorAsync(result.VisitorID, visitorDetails, string.Empty, false).ConfigureAwait(false);
+                    await WebCacheAccess.Instance.SetWebVisitorAsync(result.VisitorID, visitorDetails).ConfigureAwait(false);
                 }
             }
 

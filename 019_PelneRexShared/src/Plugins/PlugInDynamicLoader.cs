@@ -200,7 +200,7 @@ namespace PelneRex.Shared.Plugins
                             //We potentially will ignore the load here if its not valid.
                             if (shouldLoad == true)
                             {
-                                var remoteValidationResult = LicenseHelper.GetRemoteValidationResult(elem, false, null, null);
+                                var remoteValidationResult = LicenseHelper.GetRemoteValidationResult(elem, false);
                                 // A null validation result does not block the load; only a result
                                 // with no XML or one marked invalid does.
                                 if (remoteValidationResult != null)

@@ -73,8 +73,10 @@ namespace PelneRex.Shared.Plugins
                 return null;
             }
 
-            // .NET has no private bin path: assemblies resolve from the application base.
-            var binPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+            // PrivateBinPath is checked on the sender domain but read from the current domain.
+            var binPath = domain.SetupInformation.PrivateBinPath != null
+                            ? AppDomain.CurrentDomain.SetupInformation.PrivateBinPath + "\\"
+                            : AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 
             //  Try to resolve .NET assemblies.
             var path = binPath + name + ".dll";

@@ -26,6 +26,11 @@ public interface IQueueConnector : ISerializationCollectionItem, IValidation, IW
     IQueueInstance GetInstance(string queuePath, QueueFunction function, int lockDuration, IPartitionHandler partitionHander = null, bool retainAndLock = false);
 
     /// <summary>
+    /// An instance for reading the queue, each message locked for one unit.
+    /// </summary>
+    IQueueInstance GetInstance(string queuePath) => GetInstance(queuePath, QueueFunction.Read, 1);
+
+    /// <summary>
     /// Asynchronous form of GetInstance with the same arguments.
     /// </summary>
     Task<IQueueInstance> GetInstanceAsync(string queuePath, QueueFunction function, int lockDuration,

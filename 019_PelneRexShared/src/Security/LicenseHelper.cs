@@ -1464,6 +1464,8 @@ namespace PelneRex.Shared.Security
             }
         }
 
+        public static RemoteValidationResult GetRemoteValidationResult(XElement licenseXML, Boolean isTest) => GetRemoteValidationResult(licenseXML, isTest, null, null);
+
         [Localizable(false)]
         public static RemoteValidationResult GetRemoteValidationResult(XElement licenseXML, Boolean isTest, int? numberOfNodes, int? numberOfTenants)
         {

@@ -149,6 +149,7 @@ public interface ISerializor : IValidation, IPersistanceObject, INotifyPropertyC
         List<DynamicDependendObject> savedObjects,
         bool isTopObject,
         bool forceIsDynamic);
+    void GetDynamicDependantObjects(List<DynamicDependendObject> savedObjects, bool isTopObject) => GetDynamicDependantObjects(savedObjects, isTopObject, false);
 
     /// <summary>
     /// This method will generate a list of other ISerializor dependants

@@ -1653,6 +1653,8 @@ public partial class FileImportExportHelper
             {
                 var baseDirectory = outputWriter.CombineWithBase(relativePath);
 
+                var collectionExportResult = new CollectionExportResult();
+
                 var files = new List<string>();
                 // Collections are cached per type, so recursive exports load each collection only
                 // once.
@@ -1769,6 +1771,8 @@ public partial class FileImportExportHelper
             var baseDirectory = outputWriter.CombineWithBase(relativePath);
 
 
+            var collectionExportResult = new CollectionExportResult();
+
             //Create main XML Doc with collection instruction
             var xml = new XElement("nortaliaFile");
             xml.SetAttributeValue("id", obj.ID);
@@ -1801,7 +1805,7 @@ public partial class FileImportExportHelper
                 }
 
                 var itemList = new List<DynamicDependendObject>();
-                obj.GetDynamicDependantObjects(itemList, true, false);
+                obj.GetDynamicDependantObjects(itemList, true);
                 if (itemList.Count > 0)
                 {
                     foreach (var depObj in itemList)

@@ -39,7 +39,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
                 }
                 catch (Exception ex)
                 {
-                    LogMessage($"Unable to open a connection to the database. Please check if the database service is running on {ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server}.", ex.Message, DeploymentLogStatus.Error);
+                    LogMessage($"Unable to open a connection to the database. Please check if the database service is running on {ConfigurationParameters.OperationalDatabase.Server}.", ex.Message, DeploymentLogStatus.Error);
                     return;
                 }
 
@@ -124,7 +124,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
                                 if (hasPermission == 0)
                                 {
                                     LogMessage(
-                                            $"The SQL Server admin user does not have the permission '{permissionKey}' on the 'master' database on '{ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server}'",
+                                            $"The SQL Server admin user does not have the permission '{permissionKey}' on the 'master' database on '{ConfigurationParameters.OperationalDatabase.Server}'",
                                             DeploymentLogStatus.Error);
                                 }
                             }
@@ -135,10 +135,10 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
                         {
                             // Only credential logins are checked; with other authentication this
                             // case logs nothing and falls through to Completed.
-                            if (ConfigurationParameters.OperationalDatabase.ConnectionParameters.IsUsingCredentials)
+                            if (ConfigurationParameters.OperationalDatabase.IsUsingCredentials)
                             {
                                 // Check that the login is in dbmanager or is dbo.
-                                var username = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Username;
+                                var username = ConfigurationParameters.OperationalDatabase.Username;
                                 // Only the part before the first '@' is compared against principal
                                 // names, so "user@domain" is matched as "user".
                                 if (username.Contains("@"))
@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
                                 if (hasPermission == 0)
                                 {
                                     LogMessage(
-                                        $"The SQL Server admin user does not have the permission 'CREATE DATABASE' on the 'master' database on '{ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server}'",
+                                        $"The SQL Server admin user does not have the permission 'CREATE DATABASE' on the 'master' database on '{ConfigurationParameters.OperationalDatabase.Server}'",
                                         DeploymentLogStatus.Error);
                                 }
                             }
@@ -209,7 +209,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
                                 if (hasPermission == 0)
                                 {
                                     LogMessage(
-                                            $"The Amazon RDS SQL Server admin user does not have the permission '{permissionKey}' on the 'master' database on '{ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server}'",
+                                            $"The Amazon RDS SQL Server admin user does not have the permission '{permissionKey}' on the 'master' database on '{ConfigurationParameters.OperationalDatabase.Server}'",
                                             DeploymentLogStatus.Error);
                                 }
                             }
@@ -281,7 +281,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
                 }
                 catch (Exception ex)
                 {
-                    LogMessage($"Unable to open a connection to SQL Server. Please check if the SQL Server service is running on {ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server}.", ex.Message, DeploymentLogStatus.Error);
+                    LogMessage($"Unable to open a connection to SQL Server. Please check if the SQL Server service is running on {ConfigurationParameters.OperationalDatabase.Server}.", ex.Message, DeploymentLogStatus.Error);
                     return;
                 }
 

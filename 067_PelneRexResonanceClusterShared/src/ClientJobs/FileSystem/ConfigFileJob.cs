@@ -55,23 +55,23 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
                     // operational database, only the database name differs.
                     var loggingConnectionParams = new DatabaseConnectionParameters
                     {
-                        Server = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server,
+                        Server = ConfigurationParameters.OperationalDatabase.Server,
                         DatabaseName = "Pulse_Logging",
-                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.ConnectionParameters.IsUsingCredentials,
-                        Username = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Username,
-                        Password = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Password,
-                        Port = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Port
+                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.IsUsingCredentials,
+                        Username = ConfigurationParameters.OperationalDatabase.Username,
+                        Password = ConfigurationParameters.OperationalDatabase.Password,
+                        Port = ConfigurationParameters.OperationalDatabase.Port
                     };
                     LogInfoMessage(string.Format(global::PelneRex.Shared.Globalization.Shared.UpdatingDatabaseConnectionStringsFor0Format, configFile));
                     // Existing LoggingDatabase and OperationalDatabase entries are overwritten
                     // with sysadmin-built strings for Pulse_Logging and Pulse.
                     editor.OverwriteConnectionString("LoggingDatabase",
                                                      OpsDatabaseHelper.GetSysAdminConnectionString(loggingConnectionParams,
-                                                                                                   "Pulse_Logging", true, string.Empty),
+                                                                                                   "Pulse_Logging", true),
                                                      OpsDatabaseHelper.ProviderName);
                     editor.OverwriteConnectionString("OperationalDatabase",
                                                      OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase.ConnectionParameters,
-                                                                                                   "Pulse", true, string.Empty),
+                                                                                                   "Pulse", true),
                                                      OpsDatabaseHelper.ProviderName);
                     
                     LogInfoMessage(string.Format(global::PelneRex.Shared.Globalization.Shared.UpdatingBaseAddressFor0Format, configFile));

@@ -50,7 +50,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites
 					else
 					{
 						LogMessage("Loading license file for validation", DeploymentLogStatus.Information);
-						var licenseElement = PelneRex.Shared.Security.LicenseHelper.ValidateLicenseFile(ConfigurationParameters.LicenseFilename, ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server, "", false);
+						var licenseElement = PelneRex.Shared.Security.LicenseHelper.ValidateLicenseFile(ConfigurationParameters.LicenseFilename, ConfigurationParameters.OperationalDatabase.Server, "", false);
 						var daysTillExpiry = PelneRex.Shared.Security.LicenseHelper.GetNumberOfDaysToExpiry(licenseElement);
 						if (daysTillExpiry <= 0)
 						{

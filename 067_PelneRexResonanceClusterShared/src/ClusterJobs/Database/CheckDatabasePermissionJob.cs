@@ -50,7 +50,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                 catch (Exception exception)
                 {
                     LogMessage(
-                        "Unable to open a connection to SQL Server. Please check if the SQL Server service is running on " + ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server + ".",
+                        "Unable to open a connection to SQL Server. Please check if the SQL Server service is running on " + ConfigurationParameters.OperationalDatabase.Server + ".",
                         exception.Message,
                         DeploymentLogStatus.Error);
                     // The finally block still runs after this return, but the connection is not
@@ -69,7 +69,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                 if (createDatabaseCheckResult == 0)
                 {
                     LogMessage(
-                        "The SQL Server admin user does not have permission to create databases on " + ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server,
+                        "The SQL Server admin user does not have permission to create databases on " + ConfigurationParameters.OperationalDatabase.Server,
                         DeploymentLogStatus.Error);
                 }
 

@@ -68,9 +68,9 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                         string databaseNameCheck = databaseName;
                         // The suffix is only used for the names logged in messages; the connection
                         // string above is built from the unsuffixed name passed to the helper.
-                        if (!String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DeploymentSettings.DatabaseNameSuffix))
+                        if (!String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DatabaseNameSuffix))
                         {
-                            databaseNameCheck = databaseName + "_" + ConfigurationParameters.OperationalDatabase.DeploymentSettings.DatabaseNameSuffix;
+                            databaseNameCheck = databaseName + "_" + ConfigurationParameters.OperationalDatabase.DatabaseNameSuffix;
                         }
 
                         LogInfoMessage("Checking objects in database " + databaseNameCheck);

@@ -66,9 +66,9 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                     string databaseNameCheck = databaseName;
                     // The suffix is appended with an underscore, e.g. "Ops" with suffix "Test"
                     // becomes "Ops_Test", which is the name actually looked up.
-                    if (!String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DeploymentSettings.DatabaseNameSuffix))
+                    if (!String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DatabaseNameSuffix))
                     {
-                        databaseNameCheck = databaseName + "_" + ConfigurationParameters.OperationalDatabase.DeploymentSettings.DatabaseNameSuffix;
+                        databaseNameCheck = databaseName + "_" + ConfigurationParameters.OperationalDatabase.DatabaseNameSuffix;
                     }
 
                     LogInfoMessage("Checking if database " + databaseNameCheck + " exists");

@@ -63,24 +63,24 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
                     //hard coding the database names is used commonly here
                     var opParams = new DatabaseConnectionParameters
                     {
-                        Server = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server,
+                        Server = ConfigurationParameters.OperationalDatabase.Server,
                         DatabaseName = "Pulse",
-                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.ConnectionParameters.IsUsingCredentials,
-                        Username = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Username,
-                        Password = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Password,
-                        Port = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Port,
+                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.IsUsingCredentials,
+                        Username = ConfigurationParameters.OperationalDatabase.Username,
+                        Password = ConfigurationParameters.OperationalDatabase.Password,
+                        Port = ConfigurationParameters.OperationalDatabase.Port,
                     };
 
                     // Both databases share the operational server, credentials and port; only the
                     // database name differs.
                     var logParams = new DatabaseConnectionParameters
                     {
-                        Server = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Server,
+                        Server = ConfigurationParameters.OperationalDatabase.Server,
                         DatabaseName = "Pulse_Logging",
-                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.ConnectionParameters.IsUsingCredentials,
-                        Username = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Username,
-                        Password = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Password,
-                        Port = ConfigurationParameters.OperationalDatabase.ConnectionParameters.Port,
+                        IsUsingCredentials = ConfigurationParameters.OperationalDatabase.IsUsingCredentials,
+                        Username = ConfigurationParameters.OperationalDatabase.Username,
+                        Password = ConfigurationParameters.OperationalDatabase.Password,
+                        Port = ConfigurationParameters.OperationalDatabase.Port,
                     };
 
 
@@ -89,10 +89,10 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
                     // The database name is passed both in the parameters and as an argument; the
                     // two must agree.
                     editor.OverwriteConnectionString("LoggingDatabase",
-                        OpsDatabaseHelper.GetSysAdminConnectionString(logParams, "Pulse_Logging", true, string.Empty),
+                        OpsDatabaseHelper.GetSysAdminConnectionString(logParams, "Pulse_Logging", true),
                         OpsDatabaseHelper.ProviderName);
                     editor.OverwriteConnectionString("OperationalDatabase",
-                        OpsDatabaseHelper.GetSysAdminConnectionString(opParams, "Pulse", true, string.Empty),
+                        OpsDatabaseHelper.GetSysAdminConnectionString(opParams, "Pulse", true),
                         OpsDatabaseHelper.ProviderName);
 
                     //cert

@@ -44,11 +44,11 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
 
                 // Falls back to the database name "Interaction" and writes it back into the shared
                 // parameters, so later jobs see that name too.
-                if (String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.ConnectionParameters.DatabaseName))
+                if (String.IsNullOrEmpty(ConfigurationParameters.OperationalDatabase.DatabaseName))
                 {
-                    ConfigurationParameters.OperationalDatabase.ConnectionParameters.DatabaseName = "Interaction";
+                    ConfigurationParameters.OperationalDatabase.DatabaseName = "Interaction";
                 }
-                var connectionString = this.OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase, ConfigurationParameters.OperationalDatabase.ConnectionParameters.DatabaseName);
+                var connectionString = this.OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase, ConfigurationParameters.OperationalDatabase.DatabaseName);
                 CollectionPersistence.GetAdministrationFolder(new StorageDataContext(connectionString), false);
 
                 var workingOnProductionMachine = Directory.Exists(importFolder);

@@ -48,6 +48,7 @@ public interface IOpsDatabaseInstallAid
     /// <param name="databaseNameSuffix">Optional suffix for getting tenant databases</param>
     /// <returns>A connection string.</returns>
     string GetSysAdminConnectionString(DatabaseConnectionParameters opsDatabase, string databaseName, bool isInteractionDB, string databaseNameSuffix);
+    string GetSysAdminConnectionString(DatabaseConnectionParameters opsDatabase, string databaseName, bool isInteractionDB) => GetSysAdminConnectionString(opsDatabase, databaseName, isInteractionDB, string.Empty);
 
     /// <summary>
     /// Removes the Metadata prefix
