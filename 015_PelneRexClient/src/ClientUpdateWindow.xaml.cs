@@ -216,8 +216,7 @@ namespace PelneRex.Client
             {
                 RPDialog.Show(this,
                             Globalization.Shared.ClientUpdateCancelled,
-                            Globalization.Shared.UpdateHasBeenCancelledPleaseRestartClientToPerformUpdate,
-                            MessageBoxButton.OK);
+                            Globalization.Shared.UpdateHasBeenCancelledPleaseRestartClientToPerformUpdate);
 
                 // Setting DialogResult closes the window; the caller sees false for a cancelled
                 // download.
@@ -235,8 +234,7 @@ namespace PelneRex.Client
             {
                 RPDialog.Show(this,
                             Globalization.Shared.ClientUpdateError,
-                            message + Environment.NewLine + Environment.NewLine + ex.Message,
-                            MessageBoxButton.OK);
+                            message + Environment.NewLine + Environment.NewLine + ex.Message);
 
                 DialogResult = false;
             }

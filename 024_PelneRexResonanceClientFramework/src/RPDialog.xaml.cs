@@ -115,6 +115,11 @@ namespace PelneRex.Resonance.ClientFramework
             return dialog;
         }
 
+        /// <summary>
+        /// An OK message over the owner.
+        /// </summary>
+        public static MessageBoxResult Show(Window owner, string title, string text) => Show(owner, title, text, MessageBoxButton.OK);
+
         public static MessageBoxResult Show(Window owner, string title, string text, MessageBoxButton button, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage icon = MessageBoxImage.Information, string overrideSuppressionText = null)
         {
             try

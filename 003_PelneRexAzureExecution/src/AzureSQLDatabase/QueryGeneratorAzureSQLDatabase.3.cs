@@ -29,10 +29,10 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                 }
 
                 // The rebuild-and-rename path runs only when SELECT INTO is preferred over UPDATE;
-                // otherwise the rows are marked in place by an UPDATE.
+                // otherwise the base class builds the statements.
                 if (!this.UseSelectIntoOverUpdate)
                 {
-                    this.GetQueryStrings_OfferHistoryAddSelectedRecordsByUpdate(queriesDedupe, tempOfferHistoryTable, dedupeTable, selectedFieldName, addressKeyFieldName, addressKeyAttribute);
+                    base.GetQueryStrings_OfferHistoryAddSelectedRecordsQueries(queriesDedupe, tempOfferHistoryTable, dedupeTable, selectedFieldName, addressKeyFieldName, selectedFieldValue, addressKeyAttribute, ruleUpdate);
                     return;
                 }
 

@@ -351,49 +351,5 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
         }
 
         #endregion
-
-        #region Offer history
-
-        /// <summary>
-        /// Marks the offer-history rows in place, as the select-into path does: the selected field is true
-        /// where the row has a match in the dedupe table (on the join's keys) and false where it has none,
-        /// and the address key, where
-        /// one is asked for, is taken from the matching dedupe row.
-        /// </summary>
-        private void GetQueryStrings_OfferHistoryAddSelectedRecordsByUpdate(List<string> queriesDedupe, DatabaseTable tempOfferHistoryTable, DatabaseTable dedupeTable, string selectedFieldName, string addressKeyFieldName, IAttribute addressKeyAttribute)
-        {
-            string match = GetOfferHistoryDedupeMatch(tempOfferHistoryTable, dedupeTable, "d", "t");
-            var matched = new AttributeConstant(true, ColumnDataType.Bool).DatabaseName(string.Empty, this);
-            var notMatched = new AttributeConstant(false, ColumnDataType.Bool).DatabaseName(string.Empty, this);
-            var sql = new StringBuilder(256);
-            sql.AppendFormat("UPDATE t SET t.{0} = CASE WHEN EXISTS (SELECT 1 FROM {1} d WHERE {2}) THEN {3} ELSE {4} END",
-                GetDatabaseObjectIndentifier(selectedFieldName), dedupeTable.FullDBName(this), match, matched, notMatched);
-            if (addressKeyAttribute != null)
-            {
-                sql.AppendFormat(", t.{0} = (SELECT MAX({1}) FROM {2} d WHERE {3})",
-                    GetDatabaseObjectIndentifier(addressKeyFieldName), addressKeyAttribute.DatabaseName("d", this), dedupeTable.FullDBName(this), match);
-            }
-
-            sql.AppendFormat(" FROM {0} t", tempOfferHistoryTable.FullDBName(this));
-            queriesDedupe.Add(sql.ToString());
-        }
-
-        /// <summary>The join's key pairs between the offer-history table (alias ohAlias) and the dedupe table (alias dedupeAlias).</summary>
-        internal string GetOfferHistoryDedupeMatch(DatabaseTable offerHistoryTable, DatabaseTable dedupeTable, string dedupeAlias, string ohAlias)
-        {
-            if (offerHistoryTable.TableName == dedupeTable.TableName ||
-                !(_JoinList.GetJoin(offerHistoryTable.DatabaseID, offerHistoryTable.TableName, dedupeTable.TableName) is TableJoinSimple join) ||
-                join.JoinKeyPairs.Count == 0)
-            {
-                throw new PelneRexException(string.Format("Table join not found between tables '{0}' and '{1}'", offerHistoryTable.TableName, dedupeTable.TableName));
-            }
-
-            bool ohFirst = join.Table1.TableName == offerHistoryTable.TableName;
-            return string.Join(" AND ", join.JoinKeyPairs.Select(p => string.Format("{0}.{1} = {2}.{3}",
-                dedupeAlias, GetDatabaseObjectIndentifier((ohFirst ? p.JoinKey2 : p.JoinKey1).ColumnName),
-                ohAlias, GetDatabaseObjectIndentifier((ohFirst ? p.JoinKey1 : p.JoinKey2).ColumnName))));
-        }
-
-        #endregion
     }
 }
