@@ -261,6 +261,11 @@ namespace PelneRex.Resonance.Web.Shared
             }
         }
 
+        /// <summary>
+        /// Blocks until GetCALDataAsync completes.
+        /// </summary>
+        public CALLookupResult GetCALData(CALLookupRequest request) => GetCALDataAsync(request).GetAwaiter().GetResult();
+
         public async Task<CALLookupResult> GetCALDataAsync(CALLookupRequest request)
         {
             try

@@ -148,6 +148,11 @@ namespace PelneRex.Resonance.Web.Shared
         }
 
         /// <summary>
+        /// Blocks until PutWithDaysOverrideAsync completes.
+        /// </summary>
+        public void PutWithDaysOverride(string key, string value, int daysOverride) => PutWithDaysOverrideAsync(key, value, daysOverride).GetAwaiter().GetResult();
+
+        /// <summary>
         /// Unlike PutAsync, this never reads Profile and never rethrows.
         /// </summary>
         public async Task PutWithDaysOverrideAsync(string key, string value, int daysOverride)

@@ -138,6 +138,8 @@ namespace PelneRex.Resonance.Web.Shared
         /// Get the cache that stores the process catalogs
         /// </summary>
         /// <returns></returns>
+        public CacheAccess MetaWebCache => GetMetaWebCacheAsync().GetAwaiter().GetResult();
+
         public async Task<CacheAccess> GetMetaWebCacheAsync()
         {
             await EnsureInitializedAsync().ConfigureAwait(false);

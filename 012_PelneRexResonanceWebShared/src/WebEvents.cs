@@ -412,6 +412,11 @@ namespace PelneRex.Resonance.Web.Shared
 
         public string IPAddress { get; set; }
 
+        /// <summary>
+        /// Blocks until LoadEventsAsync completes.
+        /// </summary>
+        public WebEvents LoadEvents() => LoadEventsAsync().GetAwaiter().GetResult();
+
         public async Task<WebEvents> LoadEventsAsync()
         {
             try

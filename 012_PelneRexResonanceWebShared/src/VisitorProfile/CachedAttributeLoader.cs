@@ -42,7 +42,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                     // This call blocks the background thread until the lookup returns; any failure
                     // here or later is caught below and only logged, so nothing is cached for the
                     // key.
-                    CALLookupResult lr = wsClient.GetCALDataAsync(new CALLookupRequest() { CALName = args.ListName, LookupValue = args.LookupValue }).GetAwaiter().GetResult();
+                    CALLookupResult lr = wsClient.GetCALData(new CALLookupRequest() { CALName = args.ListName, LookupValue = args.LookupValue });
 
                     TraceLogHelper.SendTraceInformation("Data cache request complete, persisting in the cache. Lookup Name: {0}  Value: {1}",
                             global::Microsoft.Extensions.Logging.LogLevel.Information, args.VisitorID, args.ListName, args.LookupValue);
@@ -65,7 +65,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                         TraceLogHelper.SendVerboseEntry(args.VisitorID, "Cached Attribute Loader: Load Attributes", String.Empty, hold.GetVerboseLog(args.ID));
                     // Stored as JSON under args.ID with a one day override, so a later request for
                     // the same ID finds the loaded attributes until that expiry.
-                    WebCacheAccess.Instance.GetMetaWebCacheAsync().GetAwaiter().GetResult().PutWithDaysOverrideAsync(args.ID, SerializorHelper.Serialize(hold, false, SerializorMode.JSON, false), 1).GetAwaiter().GetResult();
+                    WebCacheAccess.Instance.MetaWebCache.PutWithDaysOverride(args.ID, SerializorHelper.Serialize(hold, false, SerializorMode.JSON, false), 1);
                 }
                 catch (Exception exce)
                 {

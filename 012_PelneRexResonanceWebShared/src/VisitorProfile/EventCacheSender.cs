@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 // visitor ID exists.
                 if (WebConfigurationHelper.Configuration.AppSettings.NoDaysPersistWebEvents > 0 && !String.IsNullOrWhiteSpace(args.VisitorID))
                 {
-                    var events = wrapper.LoadEventsAsync().GetAwaiter().GetResult();
+                    var events = wrapper.LoadEvents();
                     if (events != null)
                     {
                         events.AddWebEvent(new RealtimeEvent()
@@ -95,17 +95,15 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
         {
             try
             {
-                // This value is replaced by the looked-up visitor ID when the profile has to be looked
+                // This value is replaced by the out parameter when the profile has to be looked
                 // up.
                 string visitorid = args.IdentityLookup.VisitorID;
 
                 // load profile if not yet available.
                 if (args.VisitorDetails == null)
                 {
-                    var profileResult = VisitorRegistrationHelper.GetVisitorProfileOnIdentityLookupAsync(args.IdentityLookup,
-                            args.ClientID, args.RequestDetails, TrackingMode.Standard, false).GetAwaiter().GetResult();
-                    args.VisitorDetails = profileResult.VisitorProfile;
-                    visitorid = profileResult.VisitorID;
+                    args.VisitorDetails = VisitorRegistrationHelper.GetVisitorProfileOnIdentityLookup(args.IdentityLookup,
+                            args.ClientID, args.RequestDetails, TrackingMode.Standard, out visitorid, false);
                 }
 
                 // fill event details to mock true events.
@@ -138,7 +136,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                         // instance 0 regardless of the page found.
                         int publishedInstanceID = 0;
 
-                        var events = wrapper.LoadEventsAsync().GetAwaiter().GetResult();                            
+                        var events = wrapper.LoadEvents();                            
                         WebPageName pageName = null;
                         // A positive published ID selects the page by ID; otherwise the page is
                         // matched by the channel execution page name.
@@ -199,7 +197,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 // when retention is enabled.
                 if (WebConfigurationHelper.Configuration.AppSettings.NoDaysPersistWebEvents > 0 && !String.IsNullOrWhiteSpace(evt.VisitorID))
                 {
-                    var events = wrapper.LoadEventsAsync().GetAwaiter().GetResult();
+                    var events = wrapper.LoadEvents();
                     if (events != null)
                     {
                         events.AddWebEvent(evt);

@@ -48,6 +48,17 @@ public static partial class VisitorRegistrationHelper
     }
 
     /// <summary>
+    /// Blocks until GetVisitorProfileOnIdentityLookupAsync completes; the visitor ID it resolved comes out in visitorID.
+    /// </summary>
+    public static WebVisitor GetVisitorProfileOnIdentityLookup(IdentityLookup identity, Guid clientID,
+        RequestDetails requestDetails, TrackingMode trackingMode, out string visitorID, bool saveProfileOnChanges = false)
+    {
+        var result = GetVisitorProfileOnIdentityLookupAsync(identity, clientID, requestDetails, trackingMode, saveProfileOnChanges).GetAwaiter().GetResult();
+        visitorID = result.VisitorID;
+        return result.VisitorProfile;
+    }
+
+    /// <summary>
     /// Resolves either and anonymous visitor, or multiple key values to a master profile
     /// </summary>
     /// <param name="identity"></param>
