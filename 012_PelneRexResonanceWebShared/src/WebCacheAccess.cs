@@ -138,6 +138,8 @@ namespace PelneRex.Resonance.Web.Shared
         /// Get the cache that stores the process catalogs
         /// </summary>
         /// <returns></returns>
+        public CacheAccess MetaWebCache => GetMetaWebCacheAsync().GetAwaiter().GetResult();
+
         public async Task<CacheAccess> GetMetaWebCacheAsync()
         {
             await EnsureInitializedAsync().ConfigureAwait(false);
@@ -736,6 +738,11 @@ namespace PelneRex.Resonance.Web.Shared
                 TraceLogHelper.SendTraceError(ex, "Error loading visitor history", visitorID);
             }
         }
+
+        /// <summary>
+        /// Stores a web visitor object in the cache, with no verbose log entry.
+        /// </summary>
+        public Task SetWebVisitorAsync(string visitorID, WebVisitor visitor, string deviceID = "") => SetWebVisitorAsync(visitorID, visitor, deviceID, false);
 
         /// <summary>
         /// Stores a web visitor object in the cache
