@@ -4,20 +4,19 @@ using Npgsql;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
-using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.SelectionRules.Execution;
-using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Tests.Shared;
 using Xunit;
 
 namespace PelneRex.Tests.Databases;
 
 /// <summary>
 /// A customer table in its own database on PostgreSQL (127.0.0.1:5432, PELNEREX_TEST_POSTGRES) or MariaDB over its
-/// ODBC driver (127.0.0.1:3306, PELNEREX_TEST_MARIADB), reached through the part-003 adapter that the provider list
-/// names for the engine, created by that name as the adapter factory creates a tenant's adapter.
+/// ODBC driver (127.0.0.1:3306, PELNEREX_TEST_MARIADB), as a tenant's warehouse: reached through the objects that
+/// DatabaseAdapterFactory makes from the tenant's adapter row (the part-003 adapter of the engine's provider).
 /// </summary>
 public sealed class CustomerDatabase : IDisposable
 {
@@ -26,6 +25,7 @@ public sealed class CustomerDatabase : IDisposable
 
     private readonly DatabaseProvider _provider;
     private readonly string _server;
+    private readonly TestTenant _tenant = new();
 
     public CustomerDatabase(DatabaseProvider provider)
     {
@@ -50,12 +50,8 @@ public sealed class CustomerDatabase : IDisposable
                 RowsSql.Replace("Customers", "\"Customers\""));
         }
 
-        var info = DatabaseProviderHelper.GetProviderInfo(provider);
-        Adapter = (IDatabaseAdapter)Activator.CreateInstance(typeof(DatabaseAdapterFactory).Assembly.GetType(info.ClassName, true)!)!;
-        Objects = new DatabaseAdapterObjects(
-            Adapter.CreateQueryGeneratorInstance(new ConnectionStrings(), new TableJoinList()),
-            Adapter.CreateDatabaseAccessInstance(ConnectionString, 30),
-            null);
+        _tenant.SetDatabaseAdapter(provider, ConnectionString);
+        Objects = DatabaseAdapterFactory.CreateDatabaseObjects(_tenant.Connections);
 
         Customers = new DatabaseTable { Schema = Schema, TableName = "Customers", PrimaryKey = "CustomerID" };
         CustomerID = Customers.AddColumn("CustomerID", ColumnDataType.Integer, "int");
@@ -68,8 +64,6 @@ public sealed class CustomerDatabase : IDisposable
     public string Schema { get; }
 
     public string ConnectionString { get; }
-
-    public IDatabaseAdapter Adapter { get; }
 
     public DatabaseAdapterObjects Objects { get; }
 
@@ -96,6 +90,7 @@ public sealed class CustomerDatabase : IDisposable
             NpgsqlConnection.ClearAllPools();
             RunNpgsql(_server.TrimEnd(';') + ";Database=postgres", "DROP DATABASE IF EXISTS " + Name + " WITH (FORCE)");
         }
+        _tenant.Dispose();
     }
 
     private static void RunOdbc(string connectionString, params string[] statements)
@@ -124,7 +119,7 @@ public sealed class CustomerDatabase : IDisposable
 public class CustomerDatabaseTests
 {
     [Theory]
-    [InlineData(DatabaseProvider.PostgreSQL)]
+    [InlineData(DatabaseProvider.AzureDatabasePostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
     public void Selection_rule_counts_and_selects_its_customers(DatabaseProvider provider)
     {
@@ -144,12 +139,12 @@ public class CustomerDatabaseTests
     }
 
     [Theory]
-    [InlineData(DatabaseProvider.PostgreSQL)]
+    [InlineData(DatabaseProvider.AzureDatabasePostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
     public void Mapping_reads_the_customer_table_and_its_column_types(DatabaseProvider provider)
     {
         using var db = new CustomerDatabase(provider);
-        var mapping = db.Adapter.CreateDatabaseMappingInstance(new ConnectionStrings(), db.ConnectionString, Guid.NewGuid());
+        var mapping = db.Objects.DatabaseMapping;
 
         var tables = mapping.GetTableList(db.Schema);
         var columns = mapping.GetColumnList(db.Schema).Where(c => c.TableName == "Customers").ToDictionary(c => c.ColumnName, c => c.DataType);
@@ -160,7 +155,7 @@ public class CustomerDatabaseTests
     }
 
     [Theory]
-    [InlineData(DatabaseProvider.PostgreSQL)]
+    [InlineData(DatabaseProvider.AzureDatabasePostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
     public void Rule_on_a_column_the_table_lacks_fails_the_count(DatabaseProvider provider)
     {

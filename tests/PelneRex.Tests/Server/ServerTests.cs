@@ -37,36 +37,22 @@ public class ServerCollection
 [Collection("Server")]
 public sealed class ServerTests : IDisposable
 {
-    private readonly TestDatabase _cluster = new("Pulse");
-    private readonly TestDatabase _operational = new("Interaction");
-    private readonly Guid _clientID = Guid.NewGuid();
+    private readonly TestTenant _tenant = new();
+    private readonly Guid _clientID;
     private readonly IConfiguration _configuration;
 
     public ServerTests()
     {
+        _clientID = _tenant.ClientID;
         _configuration = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
         {
-            ["ConnectionStrings:OperationalDatabase"] = _cluster.ConnectionString,
+            ["ConnectionStrings:OperationalDatabase"] = _tenant.Cluster.ConnectionString,
             ["QueueService:QueueListener:IsEnabled"] = "false",
         }).Build();
         AppSettingsConfig.Initialize(_configuration);
-        using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
-        context.NortaliaClients.Add(new NortaliaClients
-        {
-            ClientID = _clientID,
-            Name = "Acme",
-            Status = "Installed",
-            OperationalConnection = _operational.ConnectionString,
-            AuditConnection = _operational.ConnectionString
-        });
-        context.SaveChanges();
     }
 
-    public void Dispose()
-    {
-        _cluster.Dispose();
-        _operational.Dispose();
-    }
+    public void Dispose() => _tenant.Dispose();
 
     private ConnectionStrings Connections => ClientAccessHelper.GetConnectionStrings(_clientID, AppSettingsConfig.OperationalDatabase);
 
@@ -159,19 +145,7 @@ public sealed class ServerTests : IDisposable
     [Fact]
     public async Task Started_server_plays_a_triggers_workflow_once_when_it_comes_due()
     {
-        // The tenant's database adapter, as the installer sets it: the program's plugin rows, and
-        // the client's warehouse and its PostgreSQL adapter (067's AddClientJob).
-        using (var cluster = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase))
-        {
-            var assemblyID = Guid.NewGuid();
-            cluster.OpPlugInAssemblies.Add(new OpPlugInAssembly { ID = assemblyID, AssemblyName = "PelneRex", Name = "PelneRex", FileName = "PelneRex.dll", Version = "1.0" });
-            cluster.SaveChanges();
-            PluginHelper.AddAssemblyPluginRecords(cluster, typeof(ExecutionHelper).Assembly, assemblyID);
-            cluster.SaveChanges();
-            cluster.NortaliaClients.Single().DataWarehouseConnection = _operational.ConnectionString["PostgreSQL:".Length..];
-            cluster.SaveChanges();
-        }
-        ClusterSharedDatabaseHelper.SetClientDatabaseConfiguration(Connections.OperationDatabase, DatabaseProvider.AzureDatabasePostgreSQL);
+        _tenant.SetDatabaseAdapter(DatabaseProvider.AzureDatabasePostgreSQL, _tenant.Operational.ConnectionString["PostgreSQL:".Length..]);
 
         var (association, trigger) = SaveTrigger(DateTime.UtcNow.AddSeconds(5));
         AssertPlayedOnce(await RunServerUntilPlanned(), association, trigger);
