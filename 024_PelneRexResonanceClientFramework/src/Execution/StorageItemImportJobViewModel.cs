@@ -89,9 +89,9 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         }
 
                         // Call import
-                        _lastResults = PelneRex.Resonance.ClientFramework.Services.StorageItemService.ImportFilesWithDependenciesFromText(newFolder,
-                                                                                                                                           result.ModifiedFileExistsBehavior,
-                                                                                                                                           result.PreviousVersionFileExistsBehavior);
+                        _lastResults = PelneRex.Resonance.ClientFramework.Services.StorageItemService.ImportFilesWithDependenciesFromText(newFolder: newFolder,
+                                                                                                                                           modifiedFileExistsBehavior: result.ModifiedFileExistsBehavior,
+                                                                                                                                           previousVersionFileExistsBehavior: result.PreviousVersionFileExistsBehavior);
 
                         // Schedule validate channels on server
                         var channelSettings = _lastResults.Where(res => res.FileType != null && res.FileType.Equals("Channels")).FirstOrDefault();

@@ -370,11 +370,11 @@ namespace PelneRex.Resonance.ClientFramework.Services
             var fileImportResults = await PerformAPIWebRequestAsync<IEnumerable<FileImportResult>>("api/FileSystem/Import", APIRequestVerb.Post, model).ConfigureAwait(false);
             return new ObservableCollection<FileImportResult>(fileImportResults);
         }
-        public static ObservableCollection<FileImportResult> ImportFilesWithDependenciesFromText(Guid folderPathID, ModifiedFileExistsBehavior modifiedFileBehaviour, PreviousVersionFileExistsBehavior previousFileBehaviour, List<string>? filenamesToImport = null)
+        public static ObservableCollection<FileImportResult> ImportFilesWithDependenciesFromText(Guid newFolder, ModifiedFileExistsBehavior modifiedFileExistsBehavior, PreviousVersionFileExistsBehavior previousVersionFileExistsBehavior, List<string>? filenamesToImport = null)
         {
             // Same model as the async form: a non-empty name list sets IgnoreDependencies, a null
             // or empty list does not.
-            var model = new FileImportModel() { FolderPathID = folderPathID, FilesNameToImport = filenamesToImport, IgnoreDependencies = filenamesToImport is not null && filenamesToImport.Any(), ModifiedFileBehaviour = modifiedFileBehaviour, PreviousFileBehaviour = previousFileBehaviour };
+            var model = new FileImportModel() { FolderPathID = newFolder, FilesNameToImport = filenamesToImport, IgnoreDependencies = filenamesToImport is not null && filenamesToImport.Any(), ModifiedFileBehaviour = modifiedFileExistsBehavior, PreviousFileBehaviour = previousVersionFileExistsBehavior };
             var fileImportResults = PerformAPIWebRequest<IEnumerable<FileImportResult>>("api/FileSystem/Import", APIRequestVerb.Post, model);
             return new ObservableCollection<FileImportResult>(fileImportResults);
         }
