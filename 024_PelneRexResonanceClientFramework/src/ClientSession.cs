@@ -295,6 +295,14 @@ namespace PelneRex.Resonance.ClientFramework
         }
 
         /// <summary>
+        /// SetLocalUserSetting with the value's type named, as typed callers write it.
+        /// </summary>
+        public void SetLocalUserSetting<T>(string name, T value)
+        {
+            this.SetLocalUserSetting(name, (object?)value);
+        }
+
+        /// <summary>
         /// Sets a setting in the local cache only; SaveLocalUserSettings sends the changed ones.
         /// </summary>
         public void SetLocalUserSetting(string name, object? value)

@@ -245,7 +245,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             // The user's setting is keyed by the container's VersionControlID as a
                             // string. It is stored only for parts still present in
                             // PagePartMapping, meaning parts from the latest render.
-                            this.PageHost.CurrentSession.SetLocalUserSetting(instanceName, part.Configuration);
+                            this.PageHost.CurrentSession.SetLocalUserSetting<PagePartConfiguration>(instanceName, part.Configuration);
                         }
                     }
                 }

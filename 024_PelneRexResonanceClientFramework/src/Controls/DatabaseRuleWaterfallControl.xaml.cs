@@ -431,7 +431,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 {
                     if (servicesRule.VersionControlID != null)
                     {
-                        if (!PermissionHelper.CheckExecutionPermissions(this.DatabaseRule, SelectionRuleWaterfallReport))
+                        if (!this.DatabaseRule.CheckExecutionPermissions(SelectionRuleWaterfallReport))
                         {
                             throw PermissionDeniedUserException.UserPermissions();
                         }

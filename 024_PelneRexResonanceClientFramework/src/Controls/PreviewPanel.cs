@@ -362,7 +362,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         if (extObj.SubTypeName == "Image")
                         {
                             var detectedImageFormat = ContentHelper.GetImageFormatFromExtension(extObj.FilePath);
-                            this.PreviewImageSource = detectedImageFormat.HasValue ? DigitalAssetHelper.FromImageStream(attachment, detectedImageFormat.Value) : null;
+                            this.PreviewImageSource = DigitalAssetHelper.FromImageStream(attachment, detectedImageFormat);
                         }
                     }
                     else if (itemToPopulate != null)

@@ -536,7 +536,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             // always clears it, including on the early return.
                             Mouse.OverrideCursor = Cursors.Wait;
 
-                            droppedObject = ClientSessionHelper.CurrentSession.LoadObject(dropFileItem.ID);
+                            droppedObject = ClientSessionHelper.CurrentSession.LoadObject(dropFileItem);
 
                             // An attribute that is not allowed within content is refused with a
                             // status-bar message, and nothing is inserted.

@@ -44,14 +44,14 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                 }
                 else if (value is TriggerScheduleOnce trigger)
                 {
-                    result = $"{Client.Globalization.Shared.ScheduledToStartAt} {StringHelper.GetDateTimeString(trigger.ExecutionTime, ignoreSeconds)} ({trigger.ClientTimeZone})";
+                    result = $"{Client.Globalization.Shared.ScheduledToStartAt} {trigger.ExecutionTime.GetDateTimeString(ignoreSeconds)} ({trigger.ClientTimeZone})";
                 }
                 else if (value is TriggerRecurrence recurrenceTrigger)
                 {
                     StringBuilder stringBuilder = new StringBuilder(128);
                     // Unlike the other branches, the recurrence description is fixed English text
                     // and is not localized.
-                    stringBuilder.AppendFormat("Recurring trigger, starting at {0}", StringHelper.GetDateTimeString(recurrenceTrigger.StartDate, ignoreSeconds));
+                    stringBuilder.AppendFormat("Recurring trigger, starting at {0}", recurrenceTrigger.StartDate.GetDateTimeString(ignoreSeconds));
                     string frequencyText = StringHelper.GetFrequencyText(recurrenceTrigger.RecurrenceType, recurrenceTrigger.RecurrencePattern);
                     if (!String.IsNullOrEmpty(frequencyText))
                     {
@@ -75,7 +75,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                         case eRecurrenceEndOption.EndByDate:
                             if (recurrenceTrigger.EndDate.HasValue)
                             {
-                                stringBuilder.AppendFormat(" and ending at {0}", StringHelper.GetDateTimeString(recurrenceTrigger.EndDate, ignoreSeconds));
+                                stringBuilder.AppendFormat(" and ending at {0}", recurrenceTrigger.EndDate.GetDateTimeString(ignoreSeconds));
                             }
                             else
                             {

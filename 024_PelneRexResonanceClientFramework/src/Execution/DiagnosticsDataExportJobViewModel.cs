@@ -112,7 +112,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             if (!string.IsNullOrEmpty(ExportFileWithPath))
                             {
                                 var diagnosticDataExportDownloadHelper = new FileIOHelper(currentSession);
-                                diagnosticDataExportDownloadHelper.ClusterDownload(diagnosticsDataExportResult.ExportFileName, ExportFileWithPath, null);
+                                diagnosticDataExportDownloadHelper.ClusterDownload(diagnosticsDataExportResult.ExportFileName, ExportFileWithPath);
                                 // After a successful download, the view-results entry is
                                 // relabelled with the open-folder text and icon.
                                 ViewResultsDescription = Client.Globalization.Shared.OpenFolder;

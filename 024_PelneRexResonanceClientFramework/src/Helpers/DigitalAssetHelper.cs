@@ -530,13 +530,13 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     // The cache name is the image ID plus its format extension, with ".jpg" used
                     // when there is no format. The same ID always maps to the same file in this
                     // folder.
-                    var imgFileName = baseFolderName + "\\" + iImgFile.ID.ToString() + PelneRex.Resonance.Process.Interactions.Offers.ContentHelper.GetExtension(iImgFile.ImageFormat, ".jpg");
+                    var imgFileName = baseFolderName + "\\" + iImgFile.ID.ToString() + iImgFile.ImageFormat.GetExtension(".jpg");
                     string imgFileNameInRPURL = imgFileName;
                     if (string.IsNullOrWhiteSpace(folderMappingHostName) == false)
                     {
                         // With a host mapping, the browser is given an https URL under that host
                         // that points at the same file name, instead of the local path.
-                        imgFileNameInRPURL = $"https://{folderMappingHostName}/{iImgFile.ID.ToString()}{PelneRex.Resonance.Process.Interactions.Offers.ContentHelper.GetExtension(iImgFile.ImageFormat, ".jpg")}";
+                        imgFileNameInRPURL = $"https://{folderMappingHostName}/{iImgFile.ID.ToString()}{iImgFile.ImageFormat.GetExtension(".jpg")}";
                     }
 
                     // The type pattern applies to the whole 'or', so only config and resource
@@ -818,6 +818,14 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 LoggerHelper.HandleException(ex);
                 throw;
             }
+        }
+
+        /// <summary>
+        /// The bitmap image for an image whose format may not be known; null when it is not.
+        /// </summary>
+        public static BitmapSource FromImageStream(byte[] imageArray, ImageAssetFormat? format)
+        {
+            return format.HasValue ? FromImageStream(imageArray, format.Value) : null;
         }
 
         /// <summary>

@@ -185,7 +185,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         /// Same flow as Download, but through the cluster endpoint. Only the server file name and
         /// the compress flag go to the server; serverConfigName is not sent.
         /// </summary>
-        public void ClusterDownload(string serverFileName, string destinationPath, string serverConfigName, bool compress = true)
+        public void ClusterDownload(string serverFileName, string destinationPath, string serverConfigName = null, bool compress = true)
         {
             try
             {

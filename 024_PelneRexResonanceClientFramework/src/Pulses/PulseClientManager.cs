@@ -249,16 +249,14 @@ namespace PelneRex.Resonance.ClientFramework.Pulses
                             request.SearchCriteria,
                             request.ApplyFolderPermissions,
                             request.CurrentLatestMessageID,
-                            retreiveClusterMessages: true,
-                            mostRecentClusterMessageID: _latestClusterMessageID);
+                            lastClusterMessageID: _latestClusterMessageID);
                         response.InsertBeforeExisting = true;
                     }
                     else
                     {
                         response.LoadedMessages = Services.PulseService.RetreivePulseMessages(
                             request.SearchCriteria,
-                            request.ApplyFolderPermissions,
-                            retreiveClusterMessages: true);
+                            request.ApplyFolderPermissions);
                     }
                 }
                 catch (Exception ex)

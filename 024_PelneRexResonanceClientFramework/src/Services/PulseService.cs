@@ -18,6 +18,14 @@ namespace PelneRex.Resonance.ClientFramework.Services
             PerformAPIWebRequest("api/Pulses", verb: Web.Shared.APIRequestVerb.Post, data: pulse, async: false);
         }
 
+        /// <summary>
+        /// The newer standard and cluster messages: the cluster's from lastClusterMessageID on.
+        /// </summary>
+        public static List<PulseMessage> RefreshPulseMessages(List<SearchCriteria> searchCriteria, bool applyFolderPermissions, int mostRecentStandardMessageID, int? lastClusterMessageID)
+        {
+            return RefreshPulseMessages(searchCriteria, applyFolderPermissions, mostRecentStandardMessageID, true, lastClusterMessageID);
+        }
+
         public static List<PulseMessage> RefreshPulseMessages(List<SearchCriteria> searchCriteria, bool applyFolderPermissions, int mostRecentStandardMessageID, bool retreiveClusterMessages, int? mostRecentClusterMessageID)
         {
             // When searching is suppressed, an empty list is returned instead of calling the
@@ -32,6 +40,14 @@ namespace PelneRex.Resonance.ClientFramework.Services
             {
                 return new List<PulseMessage>();
             }
+        }
+
+        /// <summary>
+        /// The standard and cluster messages.
+        /// </summary>
+        public static List<PulseMessage> RetreivePulseMessages(List<SearchCriteria> searchCriteria, bool applyFolderPermissions)
+        {
+            return RetreivePulseMessages(searchCriteria, applyFolderPermissions, true);
         }
 
         public static List<PulseMessage> RetreivePulseMessages(List<SearchCriteria> searchCriteria, bool applyFolderPermissions, bool retreiveClusterMessages)

@@ -600,7 +600,7 @@ namespace PelneRex.Resonance.Client.DigitalAssetManagement
 
                 // The stored file is loaded through the current session, so Initialise must have
                 // been called before any drop happens.
-                ISerializor sourceFile = this.CurrentSession.LoadObject(file.ID);
+                ISerializor sourceFile = this.CurrentSession.LoadObject(file);
 
                 var sourceAttribute = sourceFile as Resonance.Attribute.IAttribute;
                 // An attribute that is flagged as not allowed in content is reported on the status

@@ -198,7 +198,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// The file extension (with its dot) of an image format; defaultExtension when the format
         /// is not known.
         /// </summary>
-        public static string GetExtension(ImageAssetFormat? format, string defaultExtension)
+        public static string GetExtension(this ImageAssetFormat? format, string defaultExtension)
         {
             switch (format)
             {
