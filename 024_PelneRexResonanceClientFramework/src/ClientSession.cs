@@ -396,6 +396,14 @@ namespace PelneRex.Resonance.ClientFramework
             this.ClearConfigValuesCache();
         }
 
+        /// <summary>
+        /// UpdateConfigValue for an untyped value (a null clears the setting).
+        /// </summary>
+        public void UpdateConfigValue(string parameterName, object value)
+        {
+            this.UpdateConfigValue<object>(parameterName, value);
+        }
+
         public void ClearConfigValuesCache()
         {
             lock (_configLock)

@@ -478,7 +478,7 @@ namespace PelneRex.Resonance.ClientFramework
                     _suppressEvents = true;
                     // Suppressed so that each item checkbox's Checked or Unchecked event does not
                     // save the whole set once per alert.
-                    this.CurrentEvents.Events.ToList().ForEach(evnt => evnt.IsSelected = areAllSelected);
+                    this.CurrentEvents.Events.ForEach(evnt => evnt.IsSelected = areAllSelected);
                     _suppressEvents = false;
 
                     // Apply the changes.
@@ -507,7 +507,7 @@ namespace PelneRex.Resonance.ClientFramework
         /// </summary>
         private void Control_MarkAlertsAsSaved()
         {
-            this.CurrentEvents.Events.ToList().ForEach(evnt => evnt.PropogateSaveStatus());
+            this.CurrentEvents.Events.ForEach(evnt => evnt.PropogateSaveStatus());
             this.CurrentEvents.PropogateSaveStatus();
             this.Control_RefreshSelectAllAlertsState();
         }

@@ -7,6 +7,20 @@ using System.Windows.Media;
 
 namespace Telerik.Windows.Diagrams.Core
 {
+    public static class EnumerableExtensions
+    {
+        /// <summary>
+        /// Runs the action on each item, in order.
+        /// </summary>
+        public static void ForEach<T>(this System.Collections.Generic.IEnumerable<T> source, System.Action<T> action)
+        {
+            foreach (var item in source)
+            {
+                action(item);
+            }
+        }
+    }
+
     public interface IDiagramItem
     {
     }

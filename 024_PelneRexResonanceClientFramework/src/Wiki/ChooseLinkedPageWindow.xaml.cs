@@ -230,7 +230,7 @@ namespace PelneRex.Resonance.ClientFramework.Wiki
                 if (CurrentFile.ID == ClientPlugins.OperationsFakeFileID)
                 {
                     // Writing null to the configuration value clears the operations page link.
-                    ClientSessionHelper.CurrentSession.UpdateConfigValue<FileStorageItem?>("OperationsWikiPageID", null);
+                    ClientSessionHelper.CurrentSession.UpdateConfigValue("OperationsWikiPageID", null);
                     UIHelper.SetStatusBarText(PelneRex.Client.Globalization.Shared.LinkedPageHasBeenClearedForTheOperationsPage);
                 }
                 else

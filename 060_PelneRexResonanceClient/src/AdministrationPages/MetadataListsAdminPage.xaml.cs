@@ -589,7 +589,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 // next commit sends the deletion.
                 foreach (MetaItems managedList in selected)
                 {
-                    if (managedList.PersistanceState != PelneRex.Shared.Serialization.ePersistanceState.Added)
+                    if (managedList.IsNew == false)
                     {
                         managedList.PersistanceState = PelneRex.Shared.Serialization.ePersistanceState.Deleted;
                     }

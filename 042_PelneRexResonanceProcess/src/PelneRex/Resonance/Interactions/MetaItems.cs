@@ -78,6 +78,11 @@ namespace PelneRex.Resonance.Interactions
             }
         }
 
+        /// <summary>
+        /// True while the list has not been saved yet (added in this session).
+        /// </summary>
+        public bool IsNew => PersistanceState == ePersistanceState.Added;
+
         public bool IsAttributeFolderResynchRequired
         {
             get
