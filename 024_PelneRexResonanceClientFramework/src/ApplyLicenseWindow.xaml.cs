@@ -364,7 +364,7 @@ namespace PelneRex.Resonance.ClientFramework
             try
             {
                 RPDialog.Show(this, Client.Globalization.Shared.ClientUpdateError,
-                    $"{message}{Environment.NewLine}{Environment.NewLine}{ex.Message}", MessageBoxButton.OK, icon: MessageBoxImage.Information);
+                    $"{message}{Environment.NewLine}{Environment.NewLine}{ex.Message}", icon: MessageBoxImage.Information);
                 // Setting DialogResult closes the window, so this must come after the message has
                 // been shown.
                 DialogResult = false;

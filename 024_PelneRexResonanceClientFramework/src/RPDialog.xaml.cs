@@ -115,7 +115,7 @@ namespace PelneRex.Resonance.ClientFramework
             return dialog;
         }
 
-        public static MessageBoxResult Show(Window owner, string title, string text, MessageBoxButton button, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage icon = MessageBoxImage.Information, string overrideSuppressionText = null)
+        public static MessageBoxResult Show(Window owner, string title, string text, MessageBoxButton button = MessageBoxButton.OK, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage icon = MessageBoxImage.Information, string overrideSuppressionText = null)
         {
             try
             {

@@ -1048,6 +1048,14 @@ public abstract class SerializorBase : PersistanceObjectBase, ISerializor, IVali
     #endregion
 
     #region Dependancies
+    /// <summary>
+    /// The dynamic objects this object depends on, this object taken as the top one.
+    /// </summary>
+    public void GetDynamicDependantObjects(List<DynamicDependendObject> savedObjects)
+    {
+        GetDynamicDependantObjects(savedObjects, true, false);
+    }
+
     public virtual void GetDynamicDependantObjects(List<DynamicDependendObject> savedObjects, bool isTopObject, bool forceIsDynamic)
     {
         SerializationHelper.GetDynamicDependantObjects(this, savedObjects, isTopObject, forceIsDynamic);

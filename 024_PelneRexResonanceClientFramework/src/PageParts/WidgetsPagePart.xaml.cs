@@ -1984,7 +1984,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                     rules.Add(parentRule);
 
                 var dependentObjectsList = new List<DynamicDependendObject>();
-                parentRule.GetDynamicDependantObjects(dependentObjectsList, true, false);
+                parentRule.GetDynamicDependantObjects(dependentObjectsList);
 
                 foreach (DynamicDependendObject dependentObject in dependentObjectsList)
                 {
