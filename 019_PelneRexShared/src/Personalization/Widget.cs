@@ -162,6 +162,11 @@ namespace PelneRex.Shared.Personalization
         public virtual bool IsServerCompatible => false;
 
         /// <summary>
+        /// Whether the widget validates its settings; a widget that does overrides this.
+        /// </summary>
+        public virtual bool SupportsValidation => false;
+
+        /// <summary>
         /// The fixed default title that a widget type sets in its constructor (its GetCurrentDefaultTitle gives the same text).
         /// </summary>
         protected string DefaultTitle { get; set; }

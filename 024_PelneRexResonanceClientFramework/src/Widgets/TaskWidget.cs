@@ -40,7 +40,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
             }
         }
 
-        public bool SupportsValidation
+        public override bool SupportsValidation
         {
             get
             {
