@@ -39,6 +39,14 @@ namespace PelneRex.Resonance.Attribute
             _value = value;
         }
 
+        /// <summary>
+        /// A named text constant.
+        /// </summary>
+        public AttributeConstant(string name, string value)
+            : this(name, value, ColumnDataType.String)
+        {
+        }
+
         [SerializorProperty("v")]
         public object? Value
         {

@@ -2,7 +2,9 @@ namespace PelneRex.Shared.Commands;
 
 public enum FtpProtocolType
 {
-    SFTP, FTP, FTPS
+    SFTP, FTP, FTPS,
+    /// <summary>A location on the file system, reached with no protocol and no logon; NONE is the same value.</summary>
+    Filesystem, NONE = Filesystem
 }
 
 public enum FtpEncryption

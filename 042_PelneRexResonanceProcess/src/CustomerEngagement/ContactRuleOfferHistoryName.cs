@@ -392,7 +392,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                     if (this.MinContactDate != null && maxDate != null)
                     {
                         questionFieldsCriteria.Add(new CriterionAttributeInRange(timestampColumn,
-                            new AttributeConstant(this.MinContactDate.Value, ColumnDataType.Date), new AttributeConstant(maxDate.Value, ColumnDataType.Date)));
+                            this.MinContactDate.Value, maxDate.Value));
                     }
                     // only one contact date will fall into this.
                     else if (this.MinContactDate != null)

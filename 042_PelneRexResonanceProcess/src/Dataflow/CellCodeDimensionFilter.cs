@@ -73,7 +73,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             {
                 return new AttributeConstant(
                     Filter.Name,
-                    "Y", ColumnDataType.String);
+                    "Y");
             }
             else
             {
@@ -99,8 +99,8 @@ namespace PelneRex.Resonance.Process.Dataflow
             _AvailableValues = new List<AttributeConstant>();
             if (_filter != null)
             {
-                _AvailableValues.Add(new AttributeConstant("Yes", "Y", ColumnDataType.String));
-                _AvailableValues.Add(new AttributeConstant("No", "N", ColumnDataType.String));
+                _AvailableValues.Add(new AttributeConstant("Yes", "Y"));
+                _AvailableValues.Add(new AttributeConstant("No", "N"));
             }
         }
 

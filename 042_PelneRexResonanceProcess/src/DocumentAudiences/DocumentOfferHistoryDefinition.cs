@@ -608,7 +608,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                     }
                 }
                 // We want it so that the attributes do not need a db prefix in their paths.
-                doc.PathName = string.Empty;
+                doc.SetPathName("");
                 return doc;
             }
         }

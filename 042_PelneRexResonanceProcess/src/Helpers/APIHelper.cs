@@ -18,6 +18,7 @@ using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.SessionStorage;
 using File = PelneRex.Shared.DataModels.Client.File;
+using UserGroup = PelneRex.Shared.DataModels.Client.UserGroup;
 
 namespace PelneRex.Resonance.Process.Helpers;
 
@@ -830,7 +831,7 @@ public static class APIHelper
             };
 
 
-            List<PelneRex.Shared.DataModels.Client.UserGroup> groups;
+            List<UserGroup> groups;
             using var security = new SecurityCoreContext(opsConnection);
             {
                 groups = security.GetGroupObjectsForUserID(apiContext.UserID, true);

@@ -323,9 +323,10 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         /// <summary>
         /// This upserts the row for trigger.ID. Nullable parameters are written only when they have
         /// a value. NextScheduleCheck is cleared only when clearNextScheduleCheck is true and no
-        /// new value is given.
+        /// new value is given. forceSetNextTriggerTime writes nextScheduleCheck even when it is null,
+        /// and resetNextPolling clears it like clearNextScheduleCheck.
         /// </summary>
-        public static void SaveTrigger(string connectionString, ITrigger trigger, bool reset, int hostID, bool isActive, bool useScheduler, bool? isInitialized = null, DateTime? nextScheduleCheck = null, string scheduleState = null, bool releaseLock = false, TriggerActivationArguments activationArguments = null, bool clearNextScheduleCheck = false)
+        public static void SaveTrigger(string connectionString, ITrigger trigger, bool reset, int hostID, bool isActive, bool useScheduler, bool? isInitialized = null, DateTime? nextScheduleCheck = null, string scheduleState = null, bool releaseLock = false, TriggerActivationArguments activationArguments = null, bool clearNextScheduleCheck = false, bool forceSetNextTriggerTime = false, bool resetNextPolling = false)
         {
             using (var dbContext = new TriggerPersistenceDataContext(connectionString, false))
             {
@@ -466,6 +467,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 if (nextScheduleCheck.HasValue)
                     persistableTrigger.NextScheduleCheck = nextScheduleCheck.Value;
                 else if(clearNextScheduleCheck)
+                    persistableTrigger.NextScheduleCheck = null;
+                else if(forceSetNextTriggerTime || resetNextPolling)
                     persistableTrigger.NextScheduleCheck = null;
                 if (scheduleState != null)
                     persistableTrigger.ScheduleStatus = scheduleState;

@@ -595,7 +595,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                         true,
                                         null,
                                         "Workflow not ready to start",
-                                        clearNextScheduleCheck: true);
+                                        forceSetNextTriggerTime: true,
+                                        resetNextPolling: true);
                                 }
                                 else
                                 {
@@ -608,7 +609,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                         true,
                                         true,
                                         trigger.GetNextPollingCheck(),
-                                        "Workflow not ready to start");
+                                        "Workflow not ready to start",
+                                        forceSetNextTriggerTime: true);
                                 }
                             }
                         }
@@ -636,7 +638,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                     true,
                                     true,
                                     trigger.GetNextPollingCheck(),
-                                    "Waiting next polling check");
+                                    "Waiting next polling check",
+                                    forceSetNextTriggerTime: true);
                             }
                         }
                     }
@@ -661,7 +664,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                 true,
                                 null,
                                 "Cancelled trigger fire due to error",
-                                clearNextScheduleCheck: true);
+                                forceSetNextTriggerTime: true,
+                                resetNextPolling: true);
                         }
                         else
                         {
@@ -674,7 +678,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                 true,
                                 true,
                                 trigger.GetNextPollingCheck(),
-                                "Cancelled trigger fire due to error");
+                                "Cancelled trigger fire due to error",
+                                forceSetNextTriggerTime: true);
                         }
                     }
                 }
@@ -725,7 +730,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 true,
                 null,
                 "Waiting for trigger",
-                clearNextScheduleCheck: true);
+                forceSetNextTriggerTime: true,
+                resetNextPolling: true);
 
             return true;
         }
@@ -756,7 +762,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     true,
                     true,
                     trigger.NextScheduledTrigger,
-                    "Waiting for next trigger");
+                    "Waiting for next trigger",
+                    forceSetNextTriggerTime: true);
             }
             else if (trigger.IsManualSchedule)
             {
@@ -770,7 +777,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     true,
                     null,
                     "Waiting for next trigger",
-                    clearNextScheduleCheck: true);
+                    forceSetNextTriggerTime: true,
+                    resetNextPolling: true);
             }
             else
             {
@@ -784,7 +792,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     true,
                     true,
                     trigger.GetNextPollingCheck(),
-                    "Waiting next polling check");
+                    "Waiting next polling check",
+                    forceSetNextTriggerTime: true);
             }
         }
 
@@ -972,7 +981,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     true,
                     null,
                     null,
-                    "Deactivated");
+                    "Deactivated",
+                    forceSetNextTriggerTime: true);
                 LoggerHelper.Log(
                     $"Trigger {triggerSchedule.Trigger.ID} '{triggerSchedule.Trigger.Name}.{triggerSchedule.Trigger.InteractionName}' deactivated",
                     System.Diagnostics.TraceEventType.Information,

@@ -17,14 +17,24 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
     public static partial class WorkflowHelper
     {
         /// <summary>
-        /// Sets the row's workflow state and a progress snapshot taken from the instance, and sets
-        /// LogMessages but leaves Results untouched.
+        /// Writes the row's workflow state and a progress snapshot taken from the instance in a
+        /// single update, and sets LogMessages but leaves Results untouched.
         /// </summary>
         public static void InitializeWorkflow(this op_DataWorkflow row, IProcessInstance procInst, string message, string activeBlock, string logMessages = "", string details = "")
         {
             // The columns are set on the tracked row; the caller's context saves them.
-            SetWorkflowColumns(row, procInst, message, activeBlock, details);
-            row.LogMessages = logMessages;
+            row.ExecuteUpdate(d => d
+                .SetProperty(r => r.Details, details)
+                .SetProperty(r => r.ProcessInstanceRefNo, procInst.InstanceID)
+                .SetProperty(r => r.LastEventTimestamp, DateTime.UtcNow)
+                .SetProperty(r => r.HasAssets, procInst.Assets != null && procInst.Assets.Count > 0)
+                .SetProperty(r => r.CurrentActivity, message)
+                .SetProperty(r => r.ActiveBlock, activeBlock)
+                .SetProperty(r => r.ProcessName, procInst.Process.Name)
+                .SetProperty(r => r.ProcessType, procInst.Process.TypeName)
+                .SetProperty(r => r.ProcessInstanceStatus, procInst.CurrentState.ToString())
+                .SetProperty(r => r.ProgressUpdate, ContextHelper.ConvertXMLtoString(procInst.GetSerializedProgressUpdate()))
+                .SetProperty(r => r.LogMessages, logMessages));
         }
 
         /// <summary>
@@ -35,8 +45,18 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         {
             // HasAssets is false when Assets is null and when it is empty, so both cases look
             // alike in the table.
-            SetWorkflowColumns(row, procInst, message, activeBlock, details);
-            row.Results = results;
+            row.ExecuteUpdate(d => d
+                .SetProperty(r => r.Details, details)
+                .SetProperty(r => r.ProcessInstanceRefNo, procInst.InstanceID)
+                .SetProperty(r => r.LastEventTimestamp, DateTime.UtcNow)
+                .SetProperty(r => r.HasAssets, procInst.Assets != null && procInst.Assets.Count > 0)
+                .SetProperty(r => r.CurrentActivity, message)
+                .SetProperty(r => r.ActiveBlock, activeBlock)
+                .SetProperty(r => r.ProcessName, procInst.Process.Name)
+                .SetProperty(r => r.ProcessType, procInst.Process.TypeName)
+                .SetProperty(r => r.ProcessInstanceStatus, procInst.CurrentState.ToString())
+                .SetProperty(r => r.ProgressUpdate, ContextHelper.ConvertXMLtoString(procInst.GetSerializedProgressUpdate()))
+                .SetProperty(r => r.Results, results));
         }
 
         /// <summary>
@@ -47,7 +67,17 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         {
             // LastEventTimestamp is taken from UtcNow at each call, so it records the time of
             // writing and not the time of the event.
-            SetWorkflowColumns(row, procInst, message, activeBlock, details);
+            row.ExecuteUpdate(d => d
+                .SetProperty(r => r.Details, details)
+                .SetProperty(r => r.ProcessInstanceRefNo, procInst.InstanceID)
+                .SetProperty(r => r.LastEventTimestamp, DateTime.UtcNow)
+                .SetProperty(r => r.HasAssets, procInst.Assets != null && procInst.Assets.Count > 0)
+                .SetProperty(r => r.CurrentActivity, message)
+                .SetProperty(r => r.ActiveBlock, activeBlock)
+                .SetProperty(r => r.ProcessName, procInst.Process.Name)
+                .SetProperty(r => r.ProcessType, procInst.Process.TypeName)
+                .SetProperty(r => r.ProcessInstanceStatus, procInst.CurrentState.ToString())
+                .SetProperty(r => r.ProgressUpdate, ContextHelper.ConvertXMLtoString(procInst.GetSerializedProgressUpdate())));
         }
 
         private static void SetWorkflowColumns(op_DataWorkflow row, IProcessInstance procInst, string message, string activeBlock, string details)

@@ -22,6 +22,12 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
         /// <summary>The dotted path of the embedded document inside the root document.</summary>
         public string? PathName { get; set; }
 
+        /// <summary>Sets the path of this node; the root document of a collection has an empty one.</summary>
+        public void SetPathName(string pathName)
+        {
+            PathName = pathName;
+        }
+
         /// <summary>Embedded objects marked so get no attribute folder of their own.</summary>
         public bool IgnoreForCatalog { get; set; }
 

@@ -31,6 +31,14 @@ namespace PelneRex.Resonance.SelectionRules.Criterion
             Higher = higher;
         }
 
+        /// <summary>
+        /// A range of two dates, compared as dates.
+        /// </summary>
+        public CriterionAttributeInRange(IAttribute attribute, DateTime lower, DateTime higher)
+            : this(attribute, new AttributeConstant(lower, DatabaseObjects.ColumnDataType.Date), new AttributeConstant(higher, DatabaseObjects.ColumnDataType.Date))
+        {
+        }
+
         [SerializorProperty("a")]
         public IAttribute Attribute { get; set; } = null!;
 

@@ -22,6 +22,14 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
         }
 
         /// <summary>
+        /// Announces a change of one of the collection's own properties.
+        /// </summary>
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
         /// A file field is made up of a number of fields. These fields are either type Delimiter, or FixedWidth.
         /// </summary>
         [SerializorProperty("ifw")]
@@ -46,7 +54,7 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
                 }
 
                 _IsFixedWidth = value;
-                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("IsFixedWidth"));
+                RaisePropertyChanged("IsFixedWidth");
             }
         }
 

@@ -934,14 +934,18 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
 
                         LogCurrentActivity(String.Format(PelneRex.Shared.Globalization.Shared.AboutToMoveExportedDataToFTPServerAtWithFormat, ftpLocation.Host));
 
-                        // A user name and password are required (every FTP protocol logs on).
-                        if (string.IsNullOrEmpty(ftpLocation.UserName))
+                        // A user name and password are required only when a protocol is set. With
+                        // protocol NONE, a host alone is enough.
+                        if (ftpLocation.FTPProtocol != FtpProtocolType.NONE)
                         {
-                            throw DataflowUserException.NoSFTPUserNameHasBeenConfigured();
-                        }
-                        if (string.IsNullOrEmpty(ftpLocation.Password.EncryptedPassword))
-                        {
-                            throw DataflowUserException.NoSFTPPasswordHasBeenConfigured();
+                            if (string.IsNullOrEmpty(ftpLocation.UserName))
+                            {
+                                throw DataflowUserException.NoSFTPUserNameHasBeenConfigured();
+                            }
+                            if (string.IsNullOrEmpty(ftpLocation.Password.EncryptedPassword))
+                            {
+                                throw DataflowUserException.NoSFTPPasswordHasBeenConfigured();
+                            }
                         }
 
                         // the FTP library will create the directories specified, but not if they're above the base directory
@@ -2010,12 +2014,12 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
             var active = (ActionChannelExecution)ProcessAction;
 
             textBuilder.SetContext(ExportTargetFileConfiguration.GetTextContext(
-                CampaignOutputHelper.CleanFolderName(workflowInstance.InteractionName),
-                CampaignOutputHelper.CleanFolderName(workflowInstance.AssociationName),
-                CampaignOutputHelper.CleanFolderName(active.ActivityName),
-                CampaignOutputHelper.CleanFolderName(active.OfferName),
-                CampaignOutputHelper.CleanFolderName(active.Channel!.Name),
-                CampaignOutputHelper.CleanFolderName(active.Name),
+                CleanFolderName(workflowInstance.InteractionName),
+                CleanFolderName(workflowInstance.AssociationName),
+                CleanFolderName(active.ActivityName),
+                CleanFolderName(active.OfferName),
+                CleanFolderName(active.Channel!.Name),
+                CleanFolderName(active.Name),
                 ChannelExecutionID.ToString(),
                 ProcessInstance.WorkflowAssociationInstanceID.ToString(),
                 ProcessInstance.InstanceID.ToString(),
@@ -2048,7 +2052,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                 activityName = "Export files";
             }
 
-            string path = ProcessInstance.OutputWriter.Combine(CampaignOutputHelper.CleanFolderName(activityName), CampaignOutputHelper.CleanFolderName(active.Name));
+            string path = ProcessInstance.OutputWriter.Combine(CleanFolderName(activityName), CleanFolderName(active.Name));
             // Each listener thread writes into its own subfolder, so concurrent test sends do not
             // overwrite each other's files.
             if (!string.IsNullOrEmpty(_listenerFolder))
@@ -2058,5 +2062,14 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
 
             return path;
         }
+    }
+
+    /// <summary>
+    /// The name with the characters a folder name cannot hold taken out, as the campaign output
+    /// folders are named.
+    /// </summary>
+    protected static string CleanFolderName(string folder)
+    {
+        return CampaignOutputHelper.CleanFolderName(folder);
     }
 }

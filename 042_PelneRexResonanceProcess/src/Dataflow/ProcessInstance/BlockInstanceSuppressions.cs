@@ -135,11 +135,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                     CriterionAttributeComparison notSuppressed = new CriterionAttributeComparison(
                         flag,
-                        new AttributeConstant("Not Suppressed", "N", ColumnDataType.String),
+                        new AttributeConstant("Not Suppressed", "N"),
                         CriterionOperator.EqualTo);
                     CriterionAttributeComparison suppressed = new CriterionAttributeComparison(
                         flag,
-                        new AttributeConstant("Suppressed", "Y", ColumnDataType.String),
+                        new AttributeConstant("Suppressed", "Y"),
                         CriterionOperator.EqualTo);
 
                     CriteriaList criteriaList = new CriteriaList(suppression.DisplayName, rule.ResolutionLevel);
@@ -264,7 +264,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // as deleted. The column is added first because updating it requires it to exist.
                 var blockTag = ((IAudienceBlock)this.ProcessBlock).BlockOutputs.First().SampleName;
                 this.ProcessInstance.QueryGenerator.GetQueryStrings_AddColumn(queries, this.ProcessInstance.QueryGenerator.WriteSchema, OutputTableName, process.OutputDefinition.SampleNameField, this.ProcessInstance.QueryGenerator.GetDatabaseType(Resonance.DatabaseObjects.ColumnDataType.String, 100));
-                this.ProcessInstance.QueryGenerator.GetQueryStrings_UpdateColumn(queries, level.DefaultTable, process.OutputDefinition.SampleNameField, new AttributeConstant("", blockTag, ColumnDataType.String), deleteRule, null);
+                this.ProcessInstance.QueryGenerator.GetQueryStrings_UpdateColumn(queries, level.DefaultTable, process.OutputDefinition.SampleNameField, new AttributeConstant("", blockTag), deleteRule, null);
 
                 processInstance.MainDatabase.Execute(queries);
 
@@ -283,7 +283,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 }
                 CriterionAttributeComparison notDeleted = new CriterionAttributeComparison(
                     new AttributeColumn(sampleNameColumn),
-                    new AttributeConstant("", blockTag, ColumnDataType.String),
+                    new AttributeConstant("", blockTag),
                     CriterionOperator.EqualTo);
                 rule.Add(notDeleted);
 

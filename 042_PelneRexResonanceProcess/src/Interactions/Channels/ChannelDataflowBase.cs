@@ -439,7 +439,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             }
             catch (Exception e)
             {
-                LoggerHelper.HandleException(e, "Business Error");
+                LoggerHelper.HandleException(e, LogCategories.BusinessError);
                 throw;
             }
         }
@@ -550,8 +550,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             catch (Exception e)
             {
                 LoggerHelper.Log("Error getting link click breakdown",
-                    System.Diagnostics.TraceEventType.Error, "Business Error");
-                LoggerHelper.HandleException(e, "Business Error");
+                    System.Diagnostics.TraceEventType.Error, LogCategories.BusinessError);
+                LoggerHelper.HandleException(e, LogCategories.BusinessError);
             }
 
             return linkElement;
@@ -661,8 +661,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             catch (Exception e)
             {
                 LoggerHelper.Log("Error getting link click breakdown",
-                    System.Diagnostics.TraceEventType.Error, "Business Error");
-                LoggerHelper.HandleException(e, "Business Error");
+                    System.Diagnostics.TraceEventType.Error, LogCategories.BusinessError);
+                LoggerHelper.HandleException(e, LogCategories.BusinessError);
             }
 
             return linkElement;
@@ -1314,7 +1314,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             }
             catch (Exception e)
             {
-                LoggerHelper.HandleException(e, "Business Error");
+                LoggerHelper.HandleException(e, LogCategories.BusinessError);
                 throw;
             }
         }
@@ -1643,7 +1643,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             }
             catch (Exception e)
             {
-                LoggerHelper.HandleException(e, "Business Error");
+                LoggerHelper.HandleException(e, LogCategories.BusinessError);
                 throw;
             }
         }
@@ -1673,7 +1673,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     {
                         if (!dataflowDefinition.IsOperationalDataflowDefinition)
                         {
-                            LoggerHelper.HandleException(e, "Business Error");
+                            LoggerHelper.HandleException(e, LogCategories.BusinessError);
                         }
                     }
                 }
@@ -1682,7 +1682,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             {
                 if (!dataflowDefinition.IsOperationalDataflowDefinition)
                 {
-                    LoggerHelper.HandleException(e, "Business Error");
+                    LoggerHelper.HandleException(e, LogCategories.BusinessError);
                     throw;
                 }
             }
@@ -1787,7 +1787,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             {
                 if (!dataflowDefinition.IsOperationalDataflowDefinition)
                 {
-                    LoggerHelper.HandleException(e, "Business Error");
+                    LoggerHelper.HandleException(e, LogCategories.BusinessError);
                     throw;
                 }
             }
@@ -1859,7 +1859,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             }
             catch (Exception e)
             {
-                LoggerHelper.HandleException(e, "Business Error");
+                LoggerHelper.HandleException(e, LogCategories.BusinessError);
                 throw;
             }
         }

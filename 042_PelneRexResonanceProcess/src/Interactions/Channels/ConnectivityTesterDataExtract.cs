@@ -247,13 +247,15 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                             checkItem.Result = eConnectivityResult.Error;
                             checkItem.Message = "No SFTP Host has been configured";
                         }
-                        else if (string.IsNullOrEmpty(ftpLocation.UserName))
+                        else if (ftpLocation.FTPProtocol != FtpProtocolType.Filesystem &&
+                            string.IsNullOrEmpty(ftpLocation.UserName))
                         {
                             overallResult = eConnectivityResult.Error;
                             checkItem.Result = eConnectivityResult.Error;
                             checkItem.Message = "No SFTP user name has been configured";
                         }
-                        else if (string.IsNullOrEmpty(ftpLocation.Password.EncryptedPassword))
+                        else if (ftpLocation.FTPProtocol != FtpProtocolType.Filesystem &&
+                            string.IsNullOrEmpty(ftpLocation.Password.EncryptedPassword))
                         {
                             overallResult = eConnectivityResult.Error;
                             checkItem.Result = eConnectivityResult.Error;

@@ -2090,6 +2090,14 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         }
 
         /// <summary>
+        /// The preview with dates in the short date pattern ("d").
+        /// </summary>
+        public string GetTextPreview(List<DynamicContentInstanceAttribute> previewValues, List<EmbeddedImageURL> embeddedImages)
+        {
+            return GetTextPreview(previewValues, embeddedImages, "d");
+        }
+
+        /// <summary>
         /// Builds preview arguments that apply the region chosen in the editor. With no selected
         /// item, the region code is null.
         /// </summary>

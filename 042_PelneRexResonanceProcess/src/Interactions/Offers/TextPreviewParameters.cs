@@ -34,6 +34,20 @@ public class TextPreviewParameters
 
     }
     /// <summary>
+    /// Dates are previewed in the short date pattern ("d").
+    /// </summary>
+    public TextPreviewParameters(List<PreviewParameter> previewValues, List<EmbeddedImageURL> embeddedImages)
+        : this(previewValues, embeddedImages, "d")
+    {
+    }
+    /// <summary>
+    /// Dates are previewed in the short date pattern ("d").
+    /// </summary>
+    public TextPreviewParameters(List<DynamicContentInstanceAttribute> previewValues, List<EmbeddedImageURL> embeddedImages)
+        : this(previewValues, embeddedImages, "d")
+    {
+    }
+    /// <summary>
     /// constructor for string based personalization
     /// </summary>
     public TextPreviewParameters(List<PreviewParameter> previewValues, List<EmbeddedImageURL> embeddedImages, string dateFormat)

@@ -541,7 +541,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     var defaultAsset = dynamicContentForThumbnail[i].ContentList.Where(cL => cL.IsDefault).FirstOrDefault();
                     if (defaultAsset != null)
                     {
-                        adornment.Content += string.Format("{0}", adornment.EmbedObject(defaultAsset.Content, false));
+                        adornment.Content += "{0}".F(adornment.EmbedObject(defaultAsset.Content, false));
                         // The default item's content is replaced by the numbered overlay with the
                         // original content embedded after it, so the thumbnail shows both.
                         defaultAsset.Content = adornment;
@@ -565,7 +565,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 scriptInsert.AppendLine(" }");
                 scriptInsert.AppendLine("</style>");
 
-                string scriptInserts = clonedPage.GetHTML(new TextPreviewParameters(new List<DynamicContentInstanceAttribute>(), imageReferences, "d"), new WebAnalyticsAdaptors(), previewFormStyleLocation, localStyleSheets, new Dictionary<string, object>(), null, 0, null, false);
+                string scriptInserts = clonedPage.GetHTML(new TextPreviewParameters(new List<DynamicContentInstanceAttribute>(), imageReferences), new WebAnalyticsAdaptors(), previewFormStyleLocation, localStyleSheets, new Dictionary<string, object>(), null, 0, null, false);
                 // The faded style is inserted before the first generated style tag. Pages without
                 // one, for example those with no layout width, get no fading.
                 int headIndex = scriptInserts.IndexOf("<style>");
@@ -587,7 +587,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         /// </summary>
         public string GetHTML(List<EmbeddedImageURL> imageReferences, string previewFormStyleLocation, List<string> localStyleSheets, Dictionary<string, object> configSettings, bool showPreviewOverlays, List<PreviewParameter> previewValues)
         {
-            TextPreviewParameters previewArgs = new TextPreviewParameters(previewValues, imageReferences, "d");
+            TextPreviewParameters previewArgs = new TextPreviewParameters(previewValues, imageReferences);
             return this.GetHTML(previewArgs, new WebAnalyticsAdaptors(), previewFormStyleLocation, localStyleSheets, configSettings, null, 0, null, showPreviewOverlays);
         }
 
@@ -617,14 +617,14 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                 if (string.IsNullOrEmpty(this._HTMLDocumentType) == false)
                 {
-                    body.AppendLine(string.Format("<!DOCTYPE {0}>", _HTMLDocumentType));
+                    body.AppendLine("<!DOCTYPE {0}>".F(_HTMLDocumentType));
                 }
                 body.AppendLine("<html>");
 
                 body.AppendLine("<head>");
                 if (!string.IsNullOrEmpty(this._PageTitle))
                 {
-                    body.AppendLine(string.Format("<title>{0}</title>", this._PageTitle));
+                    body.AppendLine("<title>{0}</title>".F(this._PageTitle));
                 }
                 if (allEmbeddedObjects.Where(obj => obj is IWebDynamicContent).Any())
                 {
@@ -654,7 +654,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     if (this._HTMLBody.ContentLayout.Width != null && !this._HTMLBody.ContentLayout.IsUsingHTMLTemplate)
                     {
-                        body.AppendLine(string.Format("<style>#rpipage{{top: 0px; right: 0px; bottom: 0px; left: 0px; width:{0}px; height: 100%; margin: auto;}}</style>", this._HTMLBody.ContentLayout.Width.Value.ToString()));
+                        body.AppendLine("<style>#rpipage{{top: 0px; right: 0px; bottom: 0px; left: 0px; width:{0}px; height: 100%; margin: auto;}}</style>".F(this._HTMLBody.ContentLayout.Width.Value.ToString()));
                     }
                 }
                 foreach (var kvp in headerScripts)
@@ -667,7 +667,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     {
                         if (File.Exists(styleSheet))
                         {
-                            body.AppendLine(string.Format("<link href=\"{0}\" rel=\"stylesheet\" type=\"text/css\"/>", styleSheet));
+                            body.AppendLine("<link href=\"{0}\" rel=\"stylesheet\" type=\"text/css\"/>".F(styleSheet));
                         }
                     }
                 }
@@ -1109,13 +1109,13 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             if (isDynamicContentTrackingEnabled)
                             {
                                 string formName = QueryGeneratorHelper.RemoveIllegalCharacters(webForm.Name);
-                                js.AppendLine(string.Format("if (form == '{0}') {{", webForm.FormIdentifier));
-                                js.AppendLine(string.Format("var val = document.forms[\"{0}\"][\"{1}\"].value;", formName, editableField.FieldName));
+                                js.AppendLine("if (form == '{0}') {{".F(webForm.FormIdentifier));
+                                js.AppendLine("var val = document.forms[\"{0}\"][\"{1}\"].value;".F(formName, editableField.FieldName));
                                 js.AppendLine("if (val != undefined && val != null && val != \"\") {");
                                 // A function is emitted for every form with a database-mapped
                                 // field, but the caching line is written only when dynamic content
                                 // tracking is enabled. Otherwise formRequest just returns true.
-                                js.AppendLine(string.Format("nortaliaWebClient._cacheDBData('{0}', val);", editableField.MapsToDatabaseLookup.ID));
+                                js.AppendLine("nortaliaWebClient._cacheDBData('{0}', val);".F(editableField.MapsToDatabaseLookup.ID));
                                 js.AppendLine("}");
                                 js.AppendLine("}");
                             }
@@ -1275,7 +1275,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             string defaultValue = string.Empty;
                             if (addDefaultValue)
                             {
-                                defaultValue = string.Format("[{0}]", pp.Attribute.Name);
+                                defaultValue = "[{0}]".F(pp.Attribute.Name);
                             }
                             AttributeParameter attribute = pp.Attribute as AttributeParameter;
                             if (attribute != null)
@@ -1317,11 +1317,11 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                         defaultValue = attribute.Value.ToString();
                                     }
                                 }
-                                dynamicInstance.AvailableValues.Add(new AttributeConstant(string.Empty, GetPersonalizedAttributeSpan(attribute, defaultValue), ColumnDataType.String));
+                                dynamicInstance.AvailableValues.Add(new AttributeConstant(GetPersonalizedAttributeSpan(attribute, defaultValue), ColumnDataType.String));
                             }
                             else
                             {
-                                dynamicInstance.AvailableValues.Add(new AttributeConstant(string.Empty, GetPersonalizedAttributeSpan(pp.Attribute.ID, defaultValue), ColumnDataType.String));
+                                dynamicInstance.AvailableValues.Add(new AttributeConstant(GetPersonalizedAttributeSpan(pp.Attribute.ID, defaultValue), ColumnDataType.String));
                             }
                         }
                     }
@@ -1539,7 +1539,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         {
             // The RPIEMBA comment marks the span contents as a replaceable personalised value.
             // Both overloads keep it immediately after the opening tag.
-            return string.Format("<span name=\"{0}\"><!--RPIEMBA-->{1}</span>", attributeID, attributeValue);
+            return "<span name=\"{0}\"><!--RPIEMBA-->{1}</span>".F(attributeID, attributeValue);
         }
 
         public static string GetPersonalizedAttributeSpan(AttributeParameter attribute, string attributeValue)
@@ -1555,7 +1555,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
             // The function text and default value are inserted into attributes without HTML
             // encoding, so quotes in them end the attribute early.
-            return string.Format("<span name=\"{0}\" af=\"{1}\" f=\"{2}\" dv=\"{3}\"><!--RPIEMBA-->{4}</span>", attribute.ID, attribute.ApplyFunction, replacementString, defaultValue, attributeValue);
+            return "<span name=\"{0}\" af=\"{1}\" f=\"{2}\" dv=\"{3}\"><!--RPIEMBA-->{4}</span>".F(attribute.ID, attribute.ApplyFunction, replacementString, defaultValue, attributeValue);
         }
 
         public XElement GetPagePublishMetaDetails()
@@ -1814,7 +1814,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     else
                     {
                         // Check if there is at least one html tag.
-                        string bodyStr = this._HTMLBody.GetTextPreview(new List<DynamicContentInstanceAttribute>(), new List<EmbeddedImageURL>(), "d");
+                        string bodyStr = this._HTMLBody.GetTextPreview(new List<DynamicContentInstanceAttribute>(), new List<EmbeddedImageURL>());
                         HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
                         doc.LoadHtml(bodyStr);
                         if (doc.DocumentNode == null)
@@ -1849,7 +1849,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 issues.AddRange(variantHtml.ValidationIssues);
                                 if (HTMLBody.IsEmptyContentAllowed == false && String.IsNullOrEmpty(variantHtml.Content))
                                 {
-                                    issues.Add(ValidationIssue.PleaseProvideSomeTextContent() + string.Format(" for {0} variant", variant.Name));
+                                    issues.Add(ValidationIssue.PleaseProvideSomeTextContent() + " for {0} variant".F(variant.Name));
                                 }
                             }
                         }

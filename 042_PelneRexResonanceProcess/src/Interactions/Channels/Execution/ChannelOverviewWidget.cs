@@ -446,6 +446,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels.Execution
             if (mailstatus != null)
             {
                 this.UseDefaultTitle = mailstatus.UseDefaultTitle;
+                this.DefaultTitle = mailstatus.DefaultTitle;
                 this.Title = mailstatus.Title;
                 this.WidgetSize = mailstatus.WidgetSize;
                 this.IsTitleVisible = mailstatus.IsTitleVisible;

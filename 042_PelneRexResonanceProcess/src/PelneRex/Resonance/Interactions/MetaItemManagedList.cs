@@ -79,7 +79,7 @@ namespace PelneRex.Resonance.Interactions
                 return new List<ListItem>();
 
             // Without a filter ID, or when the list cannot filter, the full list is returned.
-            if ((FilterMetaItemID == null || FilterMetaItemID == Guid.Empty) || !_List.IsFilterValuesSupported)
+            if ((FilterMetaItemID?.IsEmpty() ?? true) || !_List.IsFilterValuesSupported)
                 return _List.LatestList;
 
             IMetaItem filterItem = null;
@@ -152,7 +152,7 @@ namespace PelneRex.Resonance.Interactions
 
         public bool IsFilterMeta(IMetaItem metaItem)
         {
-            if (metaItem == null || (_FilterMetaItemID == null || _FilterMetaItemID == Guid.Empty))
+            if (metaItem == null || (_FilterMetaItemID?.IsEmpty() ?? true))
                 return false;
             if (metaItem.ID == _FilterMetaItemID)
                 return true;
@@ -393,7 +393,7 @@ namespace PelneRex.Resonance.Interactions
         {
             // With no filter ID set this returns the "No filter" placeholder instead of null,
             // which callers check for by reference.
-            if (_FilterMetaItemID == null || _FilterMetaItemID == Guid.Empty)
+            if (_FilterMetaItemID?.IsEmpty() ?? true)
                 return _nonItem;
             var filterItem = items.FirstOrDefault(m => m.ID == _FilterMetaItemID);
             if (filterItem == null)
