@@ -126,7 +126,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     {
                         Name = audience.Name,
                         Description = audience.Description,
-                        InteractionActivityType = "Audience",
+                        InteractionActivityType = nameof(InteractionActivityType.Audience),
                         AttributeID = audience.VersionControlID
                     });
                 }
@@ -142,7 +142,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     {
                         Name = offer.Name,
                         Description = offer.Description,
-                        InteractionActivityType = "AttachedOffer",
+                        InteractionActivityType = nameof(InteractionActivityType.AttachedOffer),
                         AttributeID = offer.VersionControlID
                     });
                 }
@@ -158,7 +158,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     {
                         Name = exportTemplate.Name,
                         Description = exportTemplate.Description,
-                        InteractionActivityType = "ExportTemplate",
+                        InteractionActivityType = nameof(InteractionActivityType.ExportTemplate),
                         AttributeID = exportTemplate.VersionControlID
                     });
                 }

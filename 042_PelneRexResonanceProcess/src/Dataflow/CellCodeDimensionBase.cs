@@ -28,7 +28,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         /// </summary>
         protected CellCodeDimensionBase()
         {
-            _defaultSelectedValue = new AttributeConstant("Any value", "Any", ColumnDataType.String);
+            _defaultSelectedValue = new AttributeConstant("Any value", "Any");
             _AvailableValues = new List<AttributeConstant>();
             SelectedValues = new ObservableCollection<AttributeConstant>();
             SelectedValuesIncludingDefault = new ObservableCollection<AttributeConstant>()

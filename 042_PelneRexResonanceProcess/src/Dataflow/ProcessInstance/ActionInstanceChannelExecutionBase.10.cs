@@ -265,7 +265,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             var action = this.ProcessAction as ActionChannelExecution;
             // Both folder segments go through CleanFolderName, so activity and action names are
             // never used as raw path parts.
-            return this.ProcessInstance.OutputWriter.Combine(CampaignOutputHelper.CleanFolderName(action.ActivityName), CampaignOutputHelper.CleanFolderName(action.Name));
+            return this.ProcessInstance.OutputWriter.Combine(CleanFolderName(action.ActivityName), CleanFolderName(action.Name));
         }
     }
 
@@ -723,4 +723,13 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
 
     }
     #endregion
+
+    /// <summary>
+    /// The name with the characters a folder name cannot hold taken out, as the campaign output
+    /// folders are named.
+    /// </summary>
+    protected static string CleanFolderName(string folder)
+    {
+        return CampaignOutputHelper.CleanFolderName(folder);
+    }
 }

@@ -2063,13 +2063,4 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
             return path;
         }
     }
-
-    /// <summary>
-    /// The name with the characters a folder name cannot hold taken out, as the campaign output
-    /// folders are named.
-    /// </summary>
-    protected static string CleanFolderName(string folder)
-    {
-        return CampaignOutputHelper.CleanFolderName(folder);
-    }
 }

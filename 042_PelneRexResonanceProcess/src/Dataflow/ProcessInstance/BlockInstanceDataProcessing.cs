@@ -183,7 +183,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         this.DataSampler.Attributes.Remove(existingattribute);
                     }
                     // Every record is labelled with the same constant sample name.
-                    this.DataSampler.Attributes.Add(new AttributeConstant(PTemplate.OutputDefinition.SampleNameField, sampleName, ColumnDataType.String));
+                    this.DataSampler.Attributes.Add(new AttributeConstant(PTemplate.OutputDefinition.SampleNameField, sampleName));
                 }
                 this.ExecuteDataSampler();
 

@@ -212,7 +212,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     DeduplicationRule = eDeduplicationRule.NoDeduplication
                 };
                 var selectionRule = new SelectionRule("", outputGroup.ResolutionLevel);
-                var criterion = new CriterionAttributeComparison(outputGroup.Item(DataflowTemplate.OutputDefinition.ProcessIDField), new AttributeConstant("", InstanceID.ToString(), ColumnDataType.String));
+                var criterion = new CriterionAttributeComparison(outputGroup.Item(DataflowTemplate.OutputDefinition.ProcessIDField), new AttributeConstant("", InstanceID.ToString()));
                 selectionRule.AddCriterion(criterion);
                 sampler.Filters.Add(selectionRule);
                 var queries = this.QueryGenerator.GetDataSampleQueries(sampler);

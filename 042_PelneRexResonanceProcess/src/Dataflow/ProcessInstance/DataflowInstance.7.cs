@@ -283,7 +283,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                 // Only metadata rows written by this instance are counted.
                 CriterionAttributeComparison criterion = new CriterionAttributeComparison(
-                            processId, new AttributeConstant("", this.InstanceID.ToString(), ColumnDataType.String), CriterionOperator.EqualTo);
+                            processId, new AttributeConstant("", this.InstanceID.ToString()), CriterionOperator.EqualTo);
 
                 filter.AddCriterion(criterion);
 
@@ -345,7 +345,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var filter = virtualTable.GetAsEmptySelection("Metadata Filter");
                     CriterionAttributeComparison criterion = new CriterionAttributeComparison(
                                 (AttributeColumn)virtualFieldList.Item(this.DataflowTemplate.OutputDefinition.ProcessIDField),
-                        new AttributeConstant("", this.InstanceID.ToString(), ColumnDataType.String), CriterionOperator.EqualTo);
+                        new AttributeConstant("", this.InstanceID.ToString()), CriterionOperator.EqualTo);
                     filter.AddCriterion(criterion);
                     Queries.Add(
                         this.QueryGenerator.GetQueryString_DeleteRows(virtualTable, filter));
@@ -373,7 +373,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var filter = virtualTable.GetAsEmptySelection("Metadata Filter");
                     CriterionAttributeComparison criterion = new CriterionAttributeComparison(
                                 (AttributeColumn)virtualFieldList.Item(this.DataflowTemplate.OutputDefinition.ProcessIDField),
-                        new AttributeConstant("", this.InstanceID.ToString(), ColumnDataType.String), CriterionOperator.EqualTo);
+                        new AttributeConstant("", this.InstanceID.ToString()), CriterionOperator.EqualTo);
                     filter.AddCriterion(criterion);
                     Queries.Add(
                         this.QueryGenerator.GetQueryString_DeleteRows(virtualTable, filter));
@@ -480,7 +480,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 SelectionRule segmentToProcess = ContactTable.GetAsEmptySelection("Campaign Filter");
                 AttributeColumn processId = (AttributeColumn)attributeGroup.Item(this.DataflowTemplate.OutputDefinition.ProcessIDField);
                 CriterionAttributeComparison criterion = new CriterionAttributeComparison(
-                            processId, new AttributeConstant("", this.InstanceID.ToString(), ColumnDataType.String), CriterionOperator.EqualTo);
+                            processId, new AttributeConstant("", this.InstanceID.ToString()), CriterionOperator.EqualTo);
                 // Counts are limited to rows tagged with this instance's ID.
                 segmentToProcess.AddCriterion(criterion);
 

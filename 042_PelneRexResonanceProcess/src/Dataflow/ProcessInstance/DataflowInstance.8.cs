@@ -410,10 +410,10 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var exportPathFolderBuilder = DataflowTemplate.OutputDefinition.ExportPathTextBuilder.CopySerializorObject<TextBuilder>();
                     exportPathFolderBuilder.SetContext(
                         DataflowTemplateDefinition.GetValidatationExportTextContext(
-                            CampaignOutputHelper.CleanFolderName(InteractionName),
-                            CampaignOutputHelper.CleanFolderName(AssociationName),
-                            CampaignOutputHelper.CleanFolderName(ActivityName),
-                            CampaignOutputHelper.CleanFolderName(Process.Name),
+                            CleanFolderName(InteractionName),
+                            CleanFolderName(AssociationName),
+                            CleanFolderName(ActivityName),
+                            CleanFolderName(Process.Name),
                             WorkflowAssociationInstanceID.ToString(),
                             InstanceID.ToString(),
                             IsSandBox ? "TEST" : string.Empty));
@@ -555,11 +555,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var andGroupGuid = mainSelection.AddCriterion(isIDField).ID;
 
                     var criterion2 = new Resonance.SelectionRules.Criterion.CriterionAttributeComparison(nameColumn,
-                        new AttributeConstant(oPut.SampleName, oPut.SampleName, ColumnDataType.String), CriterionOperator.EqualTo);
+                        new AttributeConstant(oPut.SampleName, oPut.SampleName), CriterionOperator.EqualTo);
 
                     mainSelection.AddCriterion(criterion2, andGroupGuid);
 
-                    var fileName = CampaignOutputHelper.CleanFolderName(oPut.SampleName) + ".txt";
+                    var fileName = CleanFolderName(oPut.SampleName) + ".txt";
                     var filePath = OutputWriter.CombineWithBase(dataFolder, fileName);
                     var relativeFolderPath = OutputWriter.CombineWithBase(dataFolder);
 
@@ -703,6 +703,15 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 if (contextdb != null)
                     ReleaseCommandInvokerContext(contextdb);
             }
+        }
+
+        /// <summary>
+        /// The name with the characters a folder name cannot hold taken out, as the campaign output
+        /// folders are named.
+        /// </summary>
+        private static string CleanFolderName(string folder)
+        {
+            return CampaignOutputHelper.CleanFolderName(folder);
         }
     }
 }

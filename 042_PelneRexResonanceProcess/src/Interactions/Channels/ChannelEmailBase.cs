@@ -917,7 +917,7 @@ public abstract class ChannelEmailBase : ChannelDataflowBase, IChannelEmail
                 string[] split = BCCEmail.Split(';');
                 foreach (string email in split)
                 {
-                    if (!string.IsNullOrWhiteSpace(email) && !IsEmailAddressValid(email))
+                    if (!string.IsNullOrWhiteSpace(email) && !ContentHelper.IsEmailAddressValid(email))
                     {
                         issues.Add(ValidationIssue.TheBCCEmailAddressIsInvalid(email));
                     }

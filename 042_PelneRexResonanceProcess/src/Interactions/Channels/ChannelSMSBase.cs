@@ -21,6 +21,7 @@ using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Validation;
+using MessageTypeSMS = PelneRex.Resonance.Process.Interactions.Offers.MessageType;
 
 namespace PelneRex.Resonance.Process.Interactions.Channels
 {
@@ -360,7 +361,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                         string message = mobileMessageContent!.GetTextPreview(previewParameters, template!.SystemDateFormat);
                         // Marketing messages get the help text appended before storing, so length
                         // checks include it.
-                        if (template.SMSMessageType == MessageType.Marketing)
+                        if (template.SMSMessageType == MessageTypeSMS.Marketing)
                         {
                             message += this.MarketingHelpMessage;
                         }
@@ -499,7 +500,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                 pp.PreviewValue = value;
                             }
                             string message = mobileMessageContent!.GetTextPreview(previewParameters, template!.SystemDateFormat);
-                            if (template.SMSMessageType == MessageType.Marketing)
+                            if (template.SMSMessageType == MessageTypeSMS.Marketing)
                             {
                                 message += this.MarketingHelpMessage;
                             }

@@ -1636,14 +1636,12 @@ public class AudienceCommandObject : DataflowCommandBase
                     {
                         filterGroup.Add(new CriterionAttributeComparison(
                             zselectGroup.Item(outputDef.ActivityNameField),
-                            new Resonance.Attribute.AttributeConstant("", anchorOHName,
-                                Resonance.DatabaseObjects.ColumnDataType.String)));
+                            new Resonance.Attribute.AttributeConstant("", anchorOHName)));
                     }
 
                     filterGroup.Add(new CriterionAttributeComparison(
                         zselectGroup.Item(outputDef.OfferChannelSubNameField),
-                        new Resonance.Attribute.AttributeConstant("", ohcOHName,
-                            Resonance.DatabaseObjects.ColumnDataType.String)));
+                        new Resonance.Attribute.AttributeConstant("", ohcOHName)));
                 }
                 else
                 {

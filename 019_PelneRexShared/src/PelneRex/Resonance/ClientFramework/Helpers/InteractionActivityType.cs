@@ -61,5 +61,9 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 		AttachOfferToMessages,
 		// The queue activity that sends an offer for each package its queue listener receives.
 		Queue,
+		// The activity kinds whose names the interaction AI model records for its attributes.
+		Audience,
+		AttachedOffer,
+		ExportTemplate,
 	}
 }
