@@ -1656,7 +1656,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                                     // all of them beat activity metadata.
                                     if (!previewParameters.Where(pp => pp.AttributeName != null && pp.AttributeName.Equals(paramName, StringComparison.InvariantCultureIgnoreCase)).Any())
                                     {
-                                        PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, param.Value, ColumnDataType.String))
+                                        PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, param.Value))
                                         {
                                             PreviewValue = param.Value,
                                         };
@@ -1741,7 +1741,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
 
                                             if (!previewParameters.Where(pp => pp.AttributeName != null && pp.AttributeName.Equals(paramName, StringComparison.InvariantCultureIgnoreCase)).Any())
                                             {
-                                                PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, value.ToString(), ColumnDataType.String))
+                                                PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, value.ToString()))
                                                 {
                                                     PreviewValue = value.ToString(),
                                                 };
@@ -1818,7 +1818,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
 
                                                         if (!previewParameters.Where(pp => pp.AttributeName != null && pp.AttributeName.Equals(paramName, StringComparison.InvariantCultureIgnoreCase)).Any())
                                                         {
-                                                            PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, attrBasicValue.Value?.ToString(), ColumnDataType.String))
+                                                            PreviewParameter prevParam = new PreviewParameter(new AttributeConstant(paramName, attrBasicValue.Value?.ToString()))
                                                             {
                                                                 PreviewValue = attrBasicValue.Value?.ToString(),
                                                             };
