@@ -62,8 +62,8 @@ namespace PelneRex.Shared.DatabaseAccess
                         DisplayName = "PostgreSQL",
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
-                        AssemblyName = "PelneRex",
-                        ClassName = "PelneRex.Azure.Execution.AzurePostgreSQL.DatabaseAdapterAzurePostgreSQL"
+                        AssemblyName = "PelneRex.PostgreSQL",
+                        ClassName = "PelneRex.DatabaseAdapter.PostgreSQL.DatabaseAdapterPostgreSQL"
                     },
                     new DatabaseProviderInfo
                     {

@@ -119,7 +119,7 @@ public sealed class CustomerDatabase : IDisposable
 public class CustomerDatabaseTests
 {
     [Theory]
-    [InlineData(DatabaseProvider.AzureDatabasePostgreSQL)]
+    [InlineData(DatabaseProvider.PostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
     public void Selection_rule_counts_and_selects_its_customers(DatabaseProvider provider)
     {
@@ -139,7 +139,7 @@ public class CustomerDatabaseTests
     }
 
     [Theory]
-    [InlineData(DatabaseProvider.AzureDatabasePostgreSQL)]
+    [InlineData(DatabaseProvider.PostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
     public void Mapping_reads_the_customer_table_and_its_column_types(DatabaseProvider provider)
     {
@@ -155,7 +155,7 @@ public class CustomerDatabaseTests
     }
 
     [Theory]
-    [InlineData(DatabaseProvider.AzureDatabasePostgreSQL)]
+    [InlineData(DatabaseProvider.PostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
     public void Rule_on_a_column_the_table_lacks_fails_the_count(DatabaseProvider provider)
     {
