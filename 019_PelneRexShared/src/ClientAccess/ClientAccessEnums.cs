@@ -3,15 +3,18 @@ using System.Text.Json.Serialization;
 namespace PelneRex.Shared.ClientAccess
 {
     /// <summary>
-    /// Serialized by name, so a rename breaks stored JSON. The numbers are fixed by hand, and 1 is
-    /// not used.
+    /// Serialized by name, so a rename breaks stored JSON. The numbers are fixed by hand.
+    /// LegacyPulse and SplitMode are the modes of older clients, for which 067's ClientTaskHelper
+    /// leaves some tasks off.
     /// </summary>
     [JsonConverter(typeof(JsonStringEnumConverter<ClientDatabaseMode>))]
     public enum ClientDatabaseMode
     {
         SQL = 0,
         NoSQL = 2,
-        NoSQLWithSQLAux = 3
+        NoSQLWithSQLAux = 3,
+        LegacyPulse = 1,
+        SplitMode = 4
     }
 
     /// <summary>

@@ -1,8 +1,10 @@
 using System.Xml.Linq;
 using Microsoft.Extensions.Configuration;
+using PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Shared.Lists;
 using PelneRex.Shared;
+using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
@@ -12,7 +14,6 @@ using PelneRex.Shared.Serialization;
 using PelneRex.Shared.TaskManager;
 using PelneRex.Tests.Databases;
 using Xunit;
-using Task = PelneRex.Shared.DataModels.Cluster.Task;
 
 namespace PelneRex.Tests.Process;
 
@@ -48,13 +49,11 @@ public class DatabaseListCacheTaskTests
             context.ValueListCaches.Add(new ValueListCache { ListID = stale, ListName = "Gone", ResultsDate = DateTime.Now, Results = "<Items />" });
             context.SaveChanges();
         }
-        var row = new Task
-        {
-            TaskID = Guid.NewGuid(), TaskName = "Database value list cache", IsEnabled = true, PollingIntervalSeconds = 3600,
-            NextFireTime = new DateTime(2000, 1, 1), ClientID = tenant.ClientID,
-            TaskAssemblyName = typeof(DatabaseListCacheTask).Assembly.GetName().Name, TaskClassName = typeof(DatabaseListCacheTask).FullName
-        };
-        TaskManagerHelper.AddTasks(tenant.Cluster.ConnectionString, new List<Task> { row });
+        // the client's task rows as the installer registers them; the value list cache is run now
+        var rows = ClientTaskHelper.GetTasks(tenant.ClientID, ClientDatabaseMode.SQL);
+        var row = rows.Single(t => t.TaskClassName == typeof(DatabaseListCacheTask).FullName);
+        rows.ForEach(t => t.IsEnabled = t == row);
+        TaskManagerHelper.AddTasks(tenant.Cluster.ConnectionString, rows);
 
         var runs = new TaskManagerService(tenant.Cluster.ConnectionString, new NoCommands()).RunDueTasks();
         System.Threading.Tasks.Task.WaitAll(runs.ToArray());
