@@ -452,6 +452,35 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
         }
 
         /// <summary>
+        /// Copies the channel's settings (the IMPulseChannel properties, passwords in their encrypted
+        /// form) to the clipboard as JSON.
+        /// </summary>
+        private void GetJsonButton_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (CurrentChannel == null)
+                {
+                    return;
+                }
+
+                var settings = new Newtonsoft.Json.Linq.JObject();
+                foreach (var property in typeof(IMPulseChannel).GetProperties())
+                {
+                    var value = GetPropValue(CurrentChannel, property.Name);
+                    settings[property.Name] = value == null ? Newtonsoft.Json.Linq.JValue.CreateNull() : Newtonsoft.Json.Linq.JToken.FromObject(value);
+                }
+
+                Clipboard.SetText(settings.ToString(Newtonsoft.Json.Formatting.Indented));
+                PelneRex.Resonance.ClientFramework.Helpers.UIHelper.SetStatusBarText("The channel settings were copied to the clipboard as JSON.");
+            }
+            catch (Exception ex)
+            {
+                AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
+            }
+        }
+
+        /// <summary>
         /// Reads a public property by name through reflection. Returns null for a null instance, a
         /// blank name or an unknown property.
         /// </summary>

@@ -664,6 +664,35 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
         }
 
         /// <summary>
+        /// Copies the channel's settings (the ISendGridChannel properties, passwords in their encrypted
+        /// form) to the clipboard as JSON.
+        /// </summary>
+        private void GetJsonButton_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (CurrentChannel == null)
+                {
+                    return;
+                }
+
+                var settings = new Newtonsoft.Json.Linq.JObject();
+                foreach (var property in typeof(ISendGridChannel).GetProperties())
+                {
+                    var value = GetPropValue(CurrentChannel, property.Name);
+                    settings[property.Name] = value == null ? Newtonsoft.Json.Linq.JValue.CreateNull() : Newtonsoft.Json.Linq.JToken.FromObject(value);
+                }
+
+                Clipboard.SetText(settings.ToString(Newtonsoft.Json.Formatting.Indented));
+                UIHelper.SetStatusBarText("The channel settings were copied to the clipboard as JSON.");
+            }
+            catch (Exception ex)
+            {
+                AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
+            }
+        }
+
+        /// <summary>
         /// Reads a property by name through reflection. It returns null for a null instance, a
         /// blank name or an unknown property. For PasswordEncryptor properties it returns only the
         /// encrypted text, never the clear password.

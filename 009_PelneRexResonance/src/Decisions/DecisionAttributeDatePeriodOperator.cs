@@ -18,6 +18,10 @@ namespace PelneRex.Resonance.Decisions
         /// <summary>
         /// Rule is passed if on a given date received before a given period
         /// </summary>
-        Before
+        Before,
+        /// <summary>
+        /// No period: offered only with InTheFuture (ValidPeriodOperatorConverter)
+        /// </summary>
+        None
     }
 }

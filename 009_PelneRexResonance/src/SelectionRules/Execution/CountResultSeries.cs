@@ -30,6 +30,41 @@ namespace PelneRex.Resonance.SelectionRules.Execution
             }
         }
 
+        private string _displayName;
+
+        /// <summary>
+        /// The name the user gives the series in the widget.
+        /// </summary>
+        [SerializorProperty("dn")]
+        public string DisplayName
+        {
+            get { return _displayName; }
+            set
+            {
+                if (_displayName == value)
+                {
+                    return;
+                }
+                _displayName = value;
+                RaisePropertyChanged("DisplayName");
+            }
+        }
+
+        private SelectionResults _latestResults;
+
+        /// <summary>
+        /// The latest results the widget fetched for the series (not saved with the widget).
+        /// </summary>
+        public SelectionResults LatestResults
+        {
+            get { return _latestResults; }
+            set
+            {
+                _latestResults = value;
+                RaisePropertyChanged("LatestResults");
+            }
+        }
+
         [SerializorProperty("o")]
         public int Order { get; set; }
 

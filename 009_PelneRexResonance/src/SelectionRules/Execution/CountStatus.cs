@@ -28,6 +28,10 @@ namespace PelneRex.Resonance.SelectionRules.Execution
         /// <summary>
         /// The rule has not been executed and is inactive
         /// </summary>
-        Inactive
+        Inactive,
+        /// <summary>
+        /// No results are known for the series yet
+        /// </summary>
+        Unknown
     }
 }
