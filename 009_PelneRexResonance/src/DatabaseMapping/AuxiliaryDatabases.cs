@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
-using PelneRex.Shared.DataModels.Client;
+using System.Collections.Specialized;
+using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Serialization;
 
 namespace PelneRex.Resonance.DatabaseMapping
@@ -7,11 +8,16 @@ namespace PelneRex.Resonance.DatabaseMapping
     /// <summary>
     /// The auxiliary databases of one client (the op_AuxiliaryDatabases rows), as GET/PUT
     /// api/Cluster/Client/{clientID}/AuxiliaryDatabases (ClusterService) carry them, with the edit state the
-    /// client administration page follows.
+    /// client administration page follows: adding, removing or editing a database marks the list edited.
     /// </summary>
     public class AuxiliaryDatabases : SerializorBase
     {
-        private ObservableCollection<AuxiliaryDatabase> _databases = new ObservableCollection<AuxiliaryDatabase>();
+        private ObservableCollection<AuxiliaryDatabase> _databases;
+
+        public AuxiliaryDatabases()
+        {
+            Databases = new ObservableCollection<AuxiliaryDatabase>();
+        }
 
         /// <summary>The client's auxiliary databases.</summary>
         public ObservableCollection<AuxiliaryDatabase> Databases
@@ -23,9 +29,30 @@ namespace PelneRex.Resonance.DatabaseMapping
                 {
                     return;
                 }
+                if (_databases != null)
+                {
+                    _databases.CollectionChanged -= Databases_CollectionChanged;
+                }
                 _databases = value ?? new ObservableCollection<AuxiliaryDatabase>();
+                foreach (var database in _databases)
+                {
+                    database.Parent = this;
+                }
+                _databases.CollectionChanged += Databases_CollectionChanged;
                 RaisePropertyChanged("Databases");
             }
+        }
+
+        private void Databases_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.NewItems != null)
+            {
+                foreach (AuxiliaryDatabase database in e.NewItems)
+                {
+                    database.Parent = this;
+                }
+            }
+            PropogateEditStatus();
         }
     }
 }

@@ -4,6 +4,7 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels.Client;
+using AuxiliaryDatabase = PelneRex.Shared.DataModels.Client.AuxiliaryDatabase;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.Plugins;

@@ -3,6 +3,7 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
+using AuxiliaryDatabase = PelneRex.Shared.DataModels.Client.AuxiliaryDatabase;
 using PelneRex.Shared.Exceptions;
 using System;
 using System.Collections.Generic;

@@ -1,0 +1,33 @@
+using PelneRex.Shared.Serialization;
+
+namespace PelneRex.Shared.ClientAccess
+{
+    /// <summary>
+    /// One entry (an exportable key or a suppression table name) of an anonymous database's
+    /// settings; Parent is the settings whose list holds it.
+    /// </summary>
+    public class AnonymousDBStringParam : PersistanceObjectBase
+    {
+        private string _stringParam;
+
+        [Newtonsoft.Json.JsonIgnore]
+        public AnonymousDatabaseSettings Parent { get; set; }
+
+        public string StringParam
+        {
+            get { return _stringParam; }
+            set
+            {
+                if (_stringParam == value) return;
+                _stringParam = value;
+                RaisePropertyChanged(nameof(StringParam));
+            }
+        }
+
+        public override void PropogateEditStatus()
+        {
+            base.PropogateEditStatus();
+            Parent?.PropogateEditStatus();
+        }
+    }
+}
