@@ -19,7 +19,9 @@ namespace PelneRex.Shared
         Boolean,
         /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         Date,
-        Constrained
+        Constrained,
+        List,
+        ListReference
     }
     /// <summary>
     /// Numbers follow declaration order. Adding a member anywhere but the end shifts the numbers of

@@ -54,6 +54,10 @@ namespace PelneRex.Resonance.DatabaseObjects
         Image,
         /// <summary>A time stamp column (a date and time, which mail merge formats as it does a DateTime).</summary>
         TimeStamp,
+        /// <summary>A column that holds a list of references (a search field offers it as a list).</summary>
+        ReferenceList,
+        /// <summary>A column that refers to a list (a search field offers it as a list reference).</summary>
+        ListReference,
         /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         DatetimeTz = DateTimeOffset,
         DateTimeWithTimeZone = DateTimeOffset,

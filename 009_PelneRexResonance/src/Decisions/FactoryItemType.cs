@@ -52,6 +52,8 @@ namespace PelneRex.Resonance.Decisions
         CachedTextExpression,
         /// <summary>A category heading of the attribute list (IsCategory): no attribute of its own.</summary>
         Group,
+        /// <summary>A field that offers the values of a reference list.</summary>
+        ListField,
         Category = Group
     }
 }

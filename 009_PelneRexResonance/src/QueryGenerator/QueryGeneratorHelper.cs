@@ -55,7 +55,7 @@ namespace PelneRex.Resonance.QueryGenerator
         }
 
         /// <summary>True when the name holds a character that RemoveIllegalCharacters would drop.</summary>
-        public static bool HasIllegalCharacters(string name)
+        public static bool HasIllegalCharacters(this string name)
         {
             return !string.Equals(name ?? string.Empty, RemoveIllegalCharacters(name), StringComparison.Ordinal);
         }

@@ -353,7 +353,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     issues.Add("Please input a table name");
                 }
-                else if (QueryGeneratorHelper.HasIllegalCharacters(this._tableName!))
+                else if (this._tableName!.HasIllegalCharacters())
                 {
                     issues.Add("Table name should not include invalid characters");
                 }

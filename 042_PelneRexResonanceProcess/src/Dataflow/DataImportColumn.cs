@@ -222,7 +222,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     issues.Add("Column name has not been set");
                 }
-                if (QueryGeneratorHelper.HasIllegalCharacters(this.Name))
+                if (this.Name.HasIllegalCharacters())
                 {
                     issues.Add("Column name should not include invalid characters");
                 }

@@ -372,7 +372,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                 asset.FolderPath,
                                 asset.FileName);
 
-                            var del = new global::PelneRex.Shared.Commands.DeleteFromSFTPCommand(true)
+                            var del = new global::PelneRex.Shared.Commands.DeleteFromSFTPCommand(asset.UseBasicFTP)
                             {
                                 UseStandardFTP = asset.UseBasicFTP,
                                 Host = asset.FTPHost,
@@ -521,6 +521,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                             }
                                             break;
                                         case Resonance.DatabaseObjects.ColumnDataType.Double:
+                                        case Resonance.DatabaseObjects.ColumnDataType.Decimal:
                                             if (double.TryParse(msg, out double cee))
                                             {
                                                 ac.Value = cee;
@@ -560,6 +561,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                         ver.DefaultValue = new DateTime(1900, 1, 1);
                                         break;
                                     case Resonance.DatabaseObjects.ColumnDataType.Double:
+                                    case Resonance.DatabaseObjects.ColumnDataType.Decimal:
                                     case Resonance.DatabaseObjects.ColumnDataType.BigInteger:
                                     case Resonance.DatabaseObjects.ColumnDataType.Integer:
                                         ver.DefaultValue = 0;

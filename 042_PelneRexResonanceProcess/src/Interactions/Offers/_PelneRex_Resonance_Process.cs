@@ -95,6 +95,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     case ColumnDataType.Decimal:
                     case ColumnDataType.Bool:
                     case ColumnDataType.BigInteger:
+                    case ColumnDataType.Double:
                         defaultValue = "0";
                         break;
                     case ColumnDataType.DateTime:
@@ -162,6 +163,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         }
                         break;
                     case ColumnDataType.Decimal:
+                    case ColumnDataType.Double:
                         // Parsing and formatting use the current culture, so "1.5" can read
                         // differently by locale. The fallback "0.0" differs from the "0" used when
                         // there is no value at all.

@@ -128,6 +128,9 @@ namespace PelneRex.Resonance.Interactions
                             item.ItemType = FactoryItemType.String;
                             item.IsDateTime = true;
                             break;
+                        case DatabaseObjects.ColumnDataType.ReferenceList:
+                            item.ItemType = FactoryItemType.ListField;
+                            break;
                         default:
                             item.ItemType = FactoryItemType.String;
                             if (metaItem is MetaItemBasic)

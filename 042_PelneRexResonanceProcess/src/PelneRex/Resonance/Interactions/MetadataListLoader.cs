@@ -66,7 +66,14 @@ namespace PelneRex.Resonance.Interactions
                             case DatabaseObjects.ColumnDataType.Bool:
                                 searchField.FieldDataType = FieldDataType.Boolean;
                                 break;
+                            //Char, nChar, Varchar, nVarchar, Text, nText
                             case DatabaseObjects.ColumnDataType.String:
+                                break;
+                            case DatabaseObjects.ColumnDataType.ReferenceList:
+                                searchField.FieldDataType = FieldDataType.List;
+                                break;
+                            case DatabaseObjects.ColumnDataType.ListReference:
+                                searchField.FieldDataType = FieldDataType.ListReference;
                                 break;
                             default:
                                 break;
