@@ -545,7 +545,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     if (param is IMetaItem)
                     {
-                        items.Add(param as IMetaItem);
+                        items.Add(param as IMetaItem, true);
                     }
                 }
 
@@ -565,7 +565,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // are left out of the editable set.
                     if (param is IMetaItem && !(param is MetaItemWorkflowStartTime))
                     {
-                        items.Add(param as IMetaItem);
+                        items.Add(param as IMetaItem, true);
                     }
                 }
 

@@ -52,7 +52,7 @@ namespace PelneRex.Resonance.Process.Triggers
                 // value. Equal values return early above so no empty undo steps are recorded.
                 this.UndoRedoManager.AddAction(new InteractionUndoRedoProperty<int?>(this.Parent?.Name, "recurrence hour", x => this.ExecutionHour = x, this._executionHour, value, this.Parent?.InteractionWorkflowAssociationID, this.Parent?.InteractionActivityID));
                 this._executionHour = value;
-                RaisePropertyChanged(nameof(ExecutionHour));
+                RaisePropertyChanged();
                 // The local hour derives from this field, so views bound to it need their own
                 // notice.
                 base.RaisePropertyChanged(this, "ExecutionHourLocal");
@@ -154,7 +154,7 @@ namespace PelneRex.Resonance.Process.Triggers
                 }
                 // These events fire only when the hour changed or was cleared. Every branch that
                 // finds the value unchanged returns before this point.
-                this.RaisePropertyChanged(nameof(ExecutionHourLocal));
+                this.RaisePropertyChanged();
                 base.RaisePropertyChanged(this, "ExecutionHour");
             }
         }
@@ -174,7 +174,7 @@ namespace PelneRex.Resonance.Process.Triggers
                 }
                 this.UndoRedoManager.AddAction(new InteractionUndoRedoProperty<int?>(this.Parent?.Name, "recurrence minute", x => this.ExecutionMinute = x, this._executionMinute, value, this.Parent?.InteractionWorkflowAssociationID, this.Parent?.InteractionActivityID));
                 this._executionMinute = value;
-                RaisePropertyChanged(nameof(ExecutionMinute));
+                RaisePropertyChanged();
                 ValidationStateChanged();
             }
         }
@@ -194,7 +194,7 @@ namespace PelneRex.Resonance.Process.Triggers
                 }
                 this.UndoRedoManager.AddAction(new InteractionUndoRedoProperty<int?>(this.Parent?.Name, "recurrence every n days", x => this.EveryNDays = x, this._everyNDays, value, this.Parent?.InteractionWorkflowAssociationID, this.Parent?.InteractionActivityID));
                 this._everyNDays = value;
-                RaisePropertyChanged(nameof(EveryNDays));
+                RaisePropertyChanged();
                 ValidationStateChanged();
             }
         }

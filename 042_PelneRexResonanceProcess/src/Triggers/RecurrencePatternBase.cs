@@ -13,6 +13,14 @@ namespace PelneRex.Resonance.Process.Triggers
         public IInteractionWorkflowProperty Parent { get; set; }
 
         /// <summary>
+        /// Raises the change of the calling property; the compiler names it.
+        /// </summary>
+        protected new void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = "")
+        {
+            base.RaisePropertyChanged(propertyName);
+        }
+
+        /// <summary>
         /// Gets the undo/redo manager of the serialized object.
         /// </summary>
         public override UndoRedoManager? UndoRedoManager

@@ -1494,7 +1494,7 @@ namespace PelneRex.Resonance.Process.Interactions.Lists
                             {
                                 if (item is IMetaItem metaItem)
                                 {
-                                    metaItems.Add(metaItem);
+                                    metaItems.Add(metaItem, true);
                                 }
                             }
                         }
@@ -1533,7 +1533,7 @@ namespace PelneRex.Resonance.Process.Interactions.Lists
                             {
                                 if (item is IMetaItem metaItem && item is not MetaItemWorkflowStartTime)
                                 {
-                                    metaItems.Add(metaItem);
+                                    metaItems.Add(metaItem, true);
                                 }
                             }
                         }

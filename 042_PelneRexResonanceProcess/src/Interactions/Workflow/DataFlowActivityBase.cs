@@ -2540,7 +2540,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 {
                     if (!ContainsPlaceholder(items, item))
                     {
-                        items.Add(item.Copy(true));
+                        items.Add(item, cloneItems: true);
                     }
                 }
                 return items;
@@ -2571,7 +2571,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                             // items, they are not de-duplicated against each other.
                             if (IsEditablePlaceholder(baseItem))
                             {
-                                items.Add(baseItem.Copy(true));
+                                items.Add(baseItem, cloneItems: true);
                             }
                         }
                     }
@@ -2580,7 +2580,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 {
                     if (IsEditablePlaceholder(item) && !ContainsPlaceholder(items, item))
                     {
-                        items.Add(item.Copy(true));
+                        items.Add(item, cloneItems: true);
                     }
                 }
                 return items;

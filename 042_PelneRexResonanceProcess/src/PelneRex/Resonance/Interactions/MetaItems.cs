@@ -377,6 +377,15 @@ namespace PelneRex.Resonance.Interactions
             return output;
         }
 
+        /// <summary>
+        /// Adds the item, or a copy of it (made as Copy makes its copies) when cloneItems is set, so
+        /// the list does not share it with its source.
+        /// </summary>
+        public void Add(IMetaItem item, bool cloneItems)
+        {
+            Add(cloneItems ? item.Copy(true) : item);
+        }
+
         public MetaItems Copy()
         {
             // The ID-matching setting is carried over, but rule parameter and folder settings are
