@@ -583,7 +583,7 @@ namespace PelneRex.Shared.SessionStorage
             }
         }
 
-        public static T GetObjectCollection<T>(string connection, bool isClusterCollection = false) where T : ISerializationCollection
+        public static T GetObjectCollection<T>(this string connection, bool isClusterCollection = false) where T : ISerializationCollection
         {
             try
             {
@@ -618,7 +618,7 @@ namespace PelneRex.Shared.SessionStorage
             }
         }
 
-        public static T GetObjectCollection<T>(ClientOpsContext context, bool isClusterCollection = false) where T : ISerializationCollection
+        public static T GetObjectCollection<T>(this ClientOpsContext context, bool isClusterCollection = false) where T : ISerializationCollection
         {
             return GetObjectCollection<T>(new StorageDataContext(context), isClusterCollection);
         }

@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             // A demo license is refused before anything is created, so no folder is left behind.
             if (this.IsDemoLicense)
             {
-                throw new UserException("The current license does not permit file exports");
+                throw new DemoLicenseException("The current license does not permit file exports");
             }
 
             try

@@ -208,7 +208,7 @@ namespace PelneRex.Resonance.Process.Messages
                 if (list.StorageItem == null)
                     throw MessagesException.ListStorageItemIsMissing();
 
-                FileTypeApprovers approvalSettings = CollectionPersistence.GetObjectCollection<FileTypeApprovers>(Context);
+                FileTypeApprovers approvalSettings = Context.GetObjectCollection<FileTypeApprovers>();
                 // When approval is enabled for this file type, only an approved version may go
                 // live.
                 if (approvalSettings != null && approvalSettings.IsApprovalEnabled("Smart Asset") && list.StorageItem.ApprovalState != ApprovalState.Approved)
@@ -453,7 +453,7 @@ namespace PelneRex.Resonance.Process.Messages
 
                                     // Cached under the asset's PublishID, this replaces what the
                                     // interaction API serves for that asset.
-                                    XElement decisionXml = asset.GetCacheDecisionXML(opsContext, CollectionPersistence.GetObjectCollection<ContentManagementConnectors>(opsContext), 0, true, new Dictionary<string, object>());
+                                    XElement decisionXml = asset.GetCacheDecisionXML(opsContext, opsContext.GetObjectCollection<ContentManagementConnectors>(), 0, true, new Dictionary<string, object>());
 
                                     PelneRex.Resonance.Process.Interactions.Web.InteractionAPIService.CacheAPI(opsConnectionString, clientID, asset.PublishID.ToString(), decisionXml.ToString(), null);
                                 }

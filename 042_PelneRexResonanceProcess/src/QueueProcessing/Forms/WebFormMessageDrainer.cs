@@ -139,7 +139,7 @@ class WebFormMessageDrainer : MessageDrainerBase<WebFormQueueReader>
                     // messages.
                     if (this._qlInstance == null)
                     {
-                        var wcf = PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<QueueConnectors>(this._reader.ConnectionStrings.ClientAccess, false)
+                        var wcf = this._reader.ConnectionStrings.ClientAccess.GetObjectCollection<QueueConnectors>()
                             .GetWebQueueConnector();
                         this._qlInstance = await wcf.GetInstanceAsync(
                             this._reader.ServiceConfiguration.QueueListener.QueuePath,

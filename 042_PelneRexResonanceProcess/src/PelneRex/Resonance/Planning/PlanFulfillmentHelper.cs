@@ -961,7 +961,7 @@ namespace PelneRex.Resonance.Planning
                                 {
                                     // get the state count within the offer history instance
                                     // associate by sales channel execution id
-                                    var salesStateCount = databaseAdapterObjects.DatabaseAccess.GetCount(databaseAdapterObjects.QueryGenerator.GetCountQueryString(filterAndParentRule, false));
+                                    var salesStateCount = databaseAdapterObjects.DatabaseAccess.GetCount(databaseAdapterObjects.QueryGenerator.GetCountQueryString(filterAndParentRule));
                                     foreach (var chEx in saleschannelExecs)
                                     {
                                         UpdateStateResults(dataContext, chEx, salesState.ID, salesState.Name, stateFlowName, salesStateCount);
