@@ -442,13 +442,13 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                             customDate = tDate.ToString("dd");
                                         }
 
-                                        match[userData.FieldHeader] = new JValue((FacebookHelper.ToSha256(customDate, false)));
+                                        match[userData.FieldHeader] = new JValue((customDate.ToSha256(false)));
                                     }
                                     else
                                     {
                                         // Every other identifying value is sent only as its
                                         // SHA-256 hash.
-                                        match[userData.FieldHeader] = new JValue((FacebookHelper.ToSha256(attributeValue.Value.ToString(), true)));
+                                        match[userData.FieldHeader] = new JValue((attributeValue.Value.ToString().ToSha256(true)));
                                     }
                                 }
                             }
@@ -1032,11 +1032,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                                     }
                                                 }
 
-                                                match[userData.FieldHeader] = new JValue((FacebookHelper.ToSha256(customDate, false)));
+                                                match[userData.FieldHeader] = new JValue((customDate.ToSha256(false)));
                                             }
                                             else
                                             {
-                                                match[userData.FieldHeader] = new JValue((FacebookHelper.ToSha256(value?.ToString(), true)));
+                                                match[userData.FieldHeader] = new JValue((value?.ToString().ToSha256(true)));
                                             }
                                         }
                                     }

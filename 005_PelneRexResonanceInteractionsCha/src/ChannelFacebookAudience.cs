@@ -745,7 +745,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                     // An AGERANGE context part in the audience name gives a
                                     // warning. Pre-hashed data cannot supply an age at all, and
                                     // plain data depends on how the year of birth is formatted.
-                                    if (customAudienceTemplate.NameTextBuilder.TextParts.Any(rec => rec is TextPartContextValue contextValue && contextValue.ContextKey.Equals("agerange", StringComparison.InvariantCultureIgnoreCase)))
+                                    if (customAudienceTemplate.NameTextBuilder.TextParts.Any(rec => rec is TextPartContextValue contextValue && contextValue.ContextKey.Equals(nameof(CampaignDataContexts.AGERANGE), StringComparison.InvariantCultureIgnoreCase)))
                                     {
                                         if (IsPreHashedData)
                                         {

@@ -60,7 +60,7 @@ namespace PelneRex.Resonance.Contentful
                 {
                     _accessToken.Parent = this;
                 }
-                RaisePropertyChanged(nameof(AccessToken));
+                RaisePropertyChanged();
             }
         }
 
@@ -83,7 +83,7 @@ namespace PelneRex.Resonance.Contentful
                 {
                     _DeliveryAPIKey.Parent = this;
                 }
-                RaisePropertyChanged(nameof(DeliveryAPIKey));
+                RaisePropertyChanged();
             }
         }
 
@@ -106,7 +106,7 @@ namespace PelneRex.Resonance.Contentful
                 {
                     _PreviewAPIKey.Parent = this;
                 }
-                RaisePropertyChanged(nameof(PreviewAPIKey));
+                RaisePropertyChanged();
             }
         }
 
@@ -121,7 +121,7 @@ namespace PelneRex.Resonance.Contentful
                     return;
                 }
                 _spaceId = value;
-                RaisePropertyChanged(nameof(SpaceId));
+                RaisePropertyChanged();
             }
         }
 
@@ -136,7 +136,7 @@ namespace PelneRex.Resonance.Contentful
                     return;
                 }
                 _locale = value;
-                RaisePropertyChanged(nameof(Locale));
+                RaisePropertyChanged();
             }
         }
 
@@ -151,7 +151,7 @@ namespace PelneRex.Resonance.Contentful
                     return;
                 }
                 _environmentId = value;
-                RaisePropertyChanged(nameof(EnvironmentId));
+                RaisePropertyChanged();
             }
         }
 

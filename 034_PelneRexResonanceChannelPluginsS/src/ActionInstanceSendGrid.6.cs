@@ -41,14 +41,14 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     var mailMergeOutputHashToMailMerge = new Dictionary<string, ContentBaseGroupEmail>();
                     foreach (var recipient in emailSender.Rows)
                     {
-                        var contentAssets = emailSender.ContentAssets.Where(x => x.RowID == recipient.RowId).ToArray();
+                        var contentAssets = emailSender.ContentAssets.Where(x => x.ContactKey == recipient.ContactKey).ToArray();
                         if (contentAssets.Any())
                         {
                             foreach (var assets in contentAssets)
                             {
-                                var htmlEmail = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.OutputContentType == MailMergeOutputContentType.Html);
-                                var plainEmail = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.OutputContentType == MailMergeOutputContentType.Text);
-                                var subject = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.OutputContentType == MailMergeOutputContentType.TextSubject);
+                                var htmlEmail = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.TagName == MailMergeOutputTags.HTML_EMAIL);
+                                var plainEmail = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.TagName == MailMergeOutputTags.PLAIN_EMAIL);
+                                var subject = assets.MailMergeOutputs.FirstOrDefault(mailmerge => mailmerge.TagName == MailMergeOutputTags.EMAIL_SUBJECT);
 
                                 var StringToBuildHash = new StringBuilder(128);
                                 if (assets.Assets?.Any() == true)

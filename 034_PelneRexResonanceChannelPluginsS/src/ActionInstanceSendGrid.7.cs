@@ -139,7 +139,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     // separators. A format of "MMM d, yyyy" becomes "MMM d%2C yyyy".
                     var dateFormat = format.GetSystemFormat(emailTemplate.SystemDateFormat)?.Replace(",", "%2C");
                     // A null or empty format leaves the bare field name with no wrapper call.
-                    if (!string.IsNullOrEmpty(dateFormat))
+                    if (!dateFormat.IsNullOrEmpty())
                     {
                         // The leading comma separates the format from the field name, giving
                         // Custom_FormatDateTime(field,format).
@@ -801,7 +801,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                                 DateTime? dateValue = (DateTime)val;
                                                 {
                                                     strValue =
-                                                        dateValue?.ToString(string.IsNullOrWhiteSpace(attributeFormat)
+                                                        dateValue?.ToString(attributeFormat.IsNullOrWhiteSpace()
                                                                                 ? emailTemplate.SystemDateFormat
                                                                                 : attributeFormat)
                                                         ?? string.Empty;
@@ -820,7 +820,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                                 decimal numericValue = Convert.ToDecimal(value.Value);
                                                 strValue =
                                                     numericValue.ToString(
-                                                        string.IsNullOrWhiteSpace(attributeFormat) ? "#.0000" : attributeFormat);
+                                                        attributeFormat.IsNullOrWhiteSpace() ? "#.0000" : attributeFormat);
                                             }
 
                                             break;

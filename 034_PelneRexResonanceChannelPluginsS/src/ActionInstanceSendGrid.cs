@@ -37,7 +37,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
         {
             try
             {
-                var offerTemplate = (EmailTemplate)((ActionChannelExecution)ProcessAction).OfferTemplate;
+                var offerTemplate = (EmailTemplate)ProcessAction.As<ActionChannelExecution>().OfferTemplate;
                 var personalizeTagsCountControl = GetPersonalizeContentTemplates(ExpectedEmailKeyName);
                 var mailMergeParameter = (MailMergeParameters)GetPersonalizeContentConfigurationOptions(personalizeTagsCountControl);
 
@@ -124,7 +124,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
             try
             {
                 UploadEmbeddedImageContent();
-                var processAction = (ActionChannelExecution)ProcessAction;
+                var processAction = ProcessAction.As<ActionChannelExecution>();
                 var channel = (ChannelSendGrid)processAction.Channel;
                 var offerTemplate = (EmailTemplate)processAction.OfferTemplate;
                 var email = CreateEmail(channel, offerTemplate, isTest: false);
@@ -166,7 +166,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                 // characters, so Substring(0, 3) cannot run past the end.
                 var emailExpectedKeyName = new StringBuilder(128);
                 emailExpectedKeyName.AppendFormat("NORTALIA_{0}_{1}", OfferTemplateInstanceID, ChannelExecutionID);
-                var processAction = (ActionChannelExecution)ProcessAction;
+                var processAction = ProcessAction.As<ActionChannelExecution>();
                 if (processAction.Channel != null)
                 {
                     emailExpectedKeyName.AppendFormat("_{0}", processAction.Channel.ID.ToString().Substring(0, 3));

@@ -1768,7 +1768,7 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
             {
                 var bccEmailAddressAttr = emailTemplate.BccEmailAddressAttribute;
 
-                if (bccEmailAddressAttr == null || bccEmailAddressAttr.DataType != ColumnDataType.String)
+                if (bccEmailAddressAttr == null || bccEmailAddressAttr.DataType != BuildInAttributes.TEXT_DATATYPE_EMAILADDRESS)
                 {
                     issues.Add(PluginValidationIssue.InvalidBccEmailAddressAttributeDataType());
                 }
@@ -1789,7 +1789,7 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
             }
 
             // Placeholders are checked on the rendered preview text rather than the raw content.
-            string content = emailTemplate.HTMLContent.GetTextPreview(emailTemplate.HTMLContent.GetPreviewParameters(), "");
+            string content = emailTemplate.HTMLContent.GetTextPreview(emailTemplate.HTMLContent.GetPreviewParameters());
 
             // Splitting on '%' isolates each token between percent signs. Example:
             // "a%open-track%b%open-track%" yields two "open-track" pieces, which is reported as a

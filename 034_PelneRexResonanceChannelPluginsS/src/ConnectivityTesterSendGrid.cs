@@ -124,7 +124,7 @@ public class ConnectivityTesterSendGrid : ConnectivityTesterBase
             IQueueInstance queueInstance = null;
             try
             {
-                queueInstance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, QueueFunction.Send, 1);
+                queueInstance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, QueueFunction.Send);
                 queueInstance.SendMessage("test", 0, "Personalize content queue");
             }
             catch (Exception exception)
@@ -136,7 +136,7 @@ public class ConnectivityTesterSendGrid : ConnectivityTesterBase
             try
             {
                 // Skipped when GetInstance threw, since queueInstance is then still null.
-                queueInstance?.ReadNext(0);
+                queueInstance?.ReadNext();
             }
             catch (Exception exception)
             {

@@ -371,7 +371,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 if (base.SelectedCount == 0L)
                 {
                     LogCurrentActivity(Shared.NoAvailableCampaignRecordsFoundExecutionWillBeTerminated);
-                    if (lc.FailIfNoMailMergeFilesGenerated)
+                    if (base.ChannelDataflowBase.FailIfNoMailMergeFilesGenerated)
                     {
                         throw LuxSciPelneRexException.NoMailMergeHasBeenGeneratedSendingWillBeTerminated();
                     }

@@ -156,7 +156,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     try
                     {
                         var taskCancellationToken = cts.Token;
-                        var readerTask = Task.Run(() => ExecuteMailMerge(readParameters, taskCancellationToken), taskCancellationToken);
+                        var readerTask = Task.Run(() => ReadContacts(readParameters, taskCancellationToken), taskCancellationToken);
                         var writeTask = Task.Run(() => ProcessContacts(writeParameters, taskCancellationToken), taskCancellationToken);
                         var sendTask = Task.Run(() => SendContacts(writeParameters, taskCancellationToken), taskCancellationToken);
 

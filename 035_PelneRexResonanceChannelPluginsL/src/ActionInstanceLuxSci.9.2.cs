@@ -150,6 +150,14 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
         /// <param name="mailMergeArgs"></param>
         /// <param name="cancellationToken"></param>
         /// <returns></returns>
+        /// <summary>
+        /// The reader task of a send: reads the contacts and merges them (ExecuteMailMerge).
+        /// </summary>
+        public Task<MailMergeResult?> ReadContacts(MailMergeParameters mailMergeArgs, CancellationToken cancellationToken)
+        {
+            return ExecuteMailMerge(mailMergeArgs, cancellationToken);
+        }
+
         public async Task<MailMergeResult?> ExecuteMailMerge(MailMergeParameters mailMergeArgs, CancellationToken cancellationToken)
         {
             // Step records how far the loop got, so the error log can point to the failing stage.

@@ -627,7 +627,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
             }
 
             this._recoveryRootFolder = value;
-            this.RaisePropertyChanged(nameof(this.RecoveryRootFolder));
+            this.RaisePropertyChanged();
             this.RaisePropertyChanged(nameof(this.RecoveryFolderFormattedName));
         }
     }
@@ -708,7 +708,7 @@ public class ChannelLuxSci : ChannelEmailBase, IPluginTrace
             }
 
             this._mailMergeExternalRootFolder = value;
-            this.RaisePropertyChanged(nameof(this.MailMergeExternalRootFolder));
+            this.RaisePropertyChanged();
             this.RaisePropertyChanged(nameof(this.MailMergeExternalFolderFormattedName));
         }
     }

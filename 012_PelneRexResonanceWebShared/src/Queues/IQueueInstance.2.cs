@@ -66,6 +66,7 @@ namespace PelneRex.Resonance.Web.Shared.Queues
         /// </summary>
         void Close();
         QueueMessage? ReadNext(int timeout);
+        QueueMessage? ReadNext() => ReadNext(0);
         QueueMessageBatch? ReadBatch(int batchSize, int timeout);
         QueueMessageBatch? ReadBatch(int batchSize) => ReadBatch(batchSize, 0);
 

@@ -31,6 +31,11 @@ public interface IQueueConnector : ISerializationCollectionItem, IValidation, IW
     IQueueInstance GetInstance(string queuePath) => GetInstance(queuePath, QueueFunction.Read, 1);
 
     /// <summary>
+    /// An instance for the given use of the queue, each message read locked for one unit.
+    /// </summary>
+    IQueueInstance GetInstance(string queuePath, QueueFunction function) => GetInstance(queuePath, function, 1);
+
+    /// <summary>
     /// Asynchronous form of GetInstance with the same arguments.
     /// </summary>
     Task<IQueueInstance> GetInstanceAsync(string queuePath, QueueFunction function, int lockDuration,

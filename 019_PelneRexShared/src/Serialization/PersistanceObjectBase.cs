@@ -25,6 +25,21 @@ namespace PelneRex.Shared.Serialization
         {
             RaisePropertyChanged(((System.Linq.Expressions.MemberExpression)propertyExpression.Body).Member.Name);
         }
+        /// <summary>
+        /// Raises the change of the calling property (the compiler gives its name), e.g.
+        /// RaisePropertyChanged() in a setter; without a persistence state change when asked.
+        /// </summary>
+        protected void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = "", bool causePersistenceStateChange = true)
+        {
+            if (causePersistenceStateChange)
+            {
+                RaisePropertyChanged(propertyName);
+            }
+            else
+            {
+                RaisePropertyChanged(this, propertyName, false);
+            }
+        }
         protected void RaisePropertyChanged(object sender, string propertyName)
         {
             RaisePropertyChanged(sender, propertyName, true);

@@ -73,6 +73,10 @@ public sealed class DataSourceRow : PersonalizeContentCachedRecord
     }
     public bool IsSeed { get; }
     public Guid RowId { get; }
+    /// <summary>
+    /// The key by which the row's content assets are found (its RowId).
+    /// </summary>
+    public Guid ContactKey => RowId;
     public bool IsSetFormattingFunctions { get; private set; }
 
     /// <summary>
@@ -107,4 +111,8 @@ public sealed record DataSourceRowAssets
     public Dictionary<string, string> Assets { get; }
     public List<MailMergeOutput> MailMergeOutputs { get; }
     public Guid RowID { get; }
+    /// <summary>
+    /// The key of the row the assets belong to (its RowID), as the row's own ContactKey.
+    /// </summary>
+    public Guid ContactKey => RowID;
 }

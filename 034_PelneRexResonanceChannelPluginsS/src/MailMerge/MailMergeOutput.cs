@@ -11,6 +11,11 @@ public sealed record MailMergeOutput
 
     public string? OutputContentType { get; set; }
 
+    /// <summary>
+    /// The output's tag: its content type (see MailMergeOutputTags).
+    /// </summary>
+    public string? TagName => OutputContentType;
+
     public override string ToString()
     {
         var builder = new StringBuilder();

@@ -20,6 +20,11 @@ namespace PelneRex.Resonance.Process.Base
         IActionInstance GetInstance(IProcessInstance processInstance);
 
         /// <summary>
+        /// This action as the given action type (a cast: throws when it is another type).
+        /// </summary>
+        T As<T>() where T : class, IAction => (T)this;
+
+        /// <summary>
         /// Owning process definition; settable so a copied action can be attached to another
         /// process.
         /// </summary>

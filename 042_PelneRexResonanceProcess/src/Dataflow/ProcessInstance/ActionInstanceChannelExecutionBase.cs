@@ -36,6 +36,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
     public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanceDataflowBase, IActionInstanceChannelExecution
     {
         /// <summary>
+        /// The channel of this execution's action, as a dataflow channel (null when the action has none).
+        /// </summary>
+        protected ChannelDataflowBase ChannelDataflowBase => (this.ProcessAction as ActionChannelExecution)?.Channel as ChannelDataflowBase;
+
+        /// <summary>
         /// The uploaded image contents
         /// </summary>
         readonly Dictionary<string, string> _uploadedImageContents;

@@ -1383,6 +1383,14 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             return GetTextPreview(new TextPreviewParameters(previewValues, new List<EmbeddedImageURL>(), dateFormat));
         }
 
+        /// <summary>
+        /// The preview with no date format given (dates as the values print them).
+        /// </summary>
+        public string GetTextPreview(List<PreviewParameter> previewValues)
+        {
+            return GetTextPreview(previewValues, "");
+        }
+
         protected virtual EmbeddedObjects GetEmbeddedObjectsForPreview()
         {
             return _embeddedObjects;
