@@ -73,7 +73,12 @@ namespace PelneRex.Resonance.Attribute
         [SerializorProperty("ian")]
         public bool InsertAsNull { get; set; }
 
-        public override int Length => _value is string text ? text.Length : base.Length;
+        public override int Length
+        {
+            get => _value is string text ? text.Length : base.Length;
+            // Read back from the serialized "len", where a text value's own length wins anyway.
+            set => base.Length = value;
+        }
 
         /// <summary>
         /// The value as content shows it: a date in the given format, no value as "", anything

@@ -77,9 +77,10 @@ namespace PelneRex.Resonance.DatabaseMapping
 
         public abstract IDatabaseMapping CreateDatabaseMappingInstance(ConnectionStrings connectionStrings, string dataWarehouseDatabaseConnection, Guid databaseID);
 
-        /// <summary>Reads the configuration values and applies them to the generator.</summary>
+        /// <summary>Sets the connection's schemas and applies the configuration values to the generator.</summary>
         public virtual void UpdateQueryGeneratorConfiguration(ConnectionStrings connectionStrings, IQueryGenerator queryGenerator)
         {
+            queryGenerator.SetSchema(connectionStrings);
             InitializeConfiguration(connectionStrings.OperationDatabase);
             UpdateQueryGeneratorConfiguration(_configurationSettings, queryGenerator);
         }

@@ -116,13 +116,16 @@ namespace PelneRex.Shared.Serialization {
                         if (propertyValue != null) {
                             // Only primary references, or anything on the outer most object, are
                             // always walked. Other serializors are walked only if not yet in the
-                            // list, which stops the recursion at objects already seen.
+                            // list, which stops the recursion at objects already seen; a collection
+                            // is never in the list itself, so its items are always listed.
                             bool doCheck = false;
                             // ** If the reference is marked as primary, do the check
                             if (att.IsPrimaryReference || isTopObject) {
                                 doCheck = true;
                             } else if (propertyValue is ISerializor) {
                                 doCheck = !objects.DoesObjectExists((ISerializor)propertyValue);
+                            } else {
+                                doCheck = true;
                             }
                             // ** If we need to perform the check...
                             if (doCheck) {

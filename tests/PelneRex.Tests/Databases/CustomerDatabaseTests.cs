@@ -61,6 +61,8 @@ public sealed class CustomerDatabase : IDisposable
 
     public string Name { get; }
 
+    public TestTenant Tenant => _tenant;
+
     public string Schema { get; }
 
     public string ConnectionString { get; }

@@ -1,5 +1,11 @@
 using PelneRex.Shared.Exceptions;
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ClientJobs;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.Process.SingleView;
+using PelneRex.Resonance.Shared;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Tests.Databases;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs.Administration;
 using PelneRex.Shared.DataModels;
@@ -62,5 +68,28 @@ public sealed class ClientJobTests : IDisposable
         var summary = jobs.GetJobSummary(submitted.JobID);
         Assert.Equal(ClientJobStatus.Failed, summary.Status);
         Assert.StartsWith("Definition ID has not been set", summary.ErrorMessage);
+    }
+
+    [Fact]
+    public void Data_viewer_job_returns_the_template_columns_of_the_customers_its_filter_selects()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var template = new ExportTemplate();
+        template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Surname")), false);
+        var filter = db.RuleOn(db.Customers.GetColumn("City"), "Cork");
+        var definition = new DataVisualizationDefinition { AttributeTemplate = template, Filter = filter };
+        using var jobs = new ClientJobsDataContext(ContextHelper.GetClientOpsContext(db.Tenant.Connections.OperationDatabase));
+        var submitted = jobs.SubmitJob(filter.ID, definition.GetXML(), definition.JobType, "Data viewer", "Results", "jane", definition.DaysLifetime);
+
+        var job = jobs.LoadDefinition(submitted.JobID).CreateJob();
+        var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", submitted.JobID);
+        jobs.MarkJobAsCompleted(submitted.JobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+
+        // read back as the client's data viewer reads it: one column a template attribute, one row a customer
+        var read = Assert.IsType<CustomerViewSearchResult>(jobs.GetResults(null, submitted.JobID, 1, false));
+        var column = Assert.Single(read.AttributeGroup.ViewAttributes);
+        Assert.Equal(template.Attributes[0].ID, column.ID);
+        Assert.Equal(new[] { "Kelly", "Murphy" }, read.AttributeGroup.ResultRows.Select(r => (string)Assert.Single(r.Values).Value).OrderBy(s => s));
+        Assert.All(read.AttributeGroup.ResultRows, r => Assert.Equal(column.ID, r.Values[0].ViewAttributeID));
     }
 }

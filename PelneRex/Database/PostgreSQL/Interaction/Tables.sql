@@ -932,7 +932,8 @@ CREATE INDEX "IX_op_ChannelExecutionOfferTemplates_ChannelExecutionID" ON "op_Ch
 
 CREATE INDEX "IX_op_ChannelExecutionResults" ON "op_ChannelExecutionResults" ("ChannelExecutionID", "StateID");
 
-CREATE INDEX "IX_op_ClientJobs_UserJobs" ON "op_ClientJobs" ("Results", "State", "Submitted", "JobID", "JobName", "JobType", "HousekeepingDate", "LastStatusMessage", "Definition", "Description", "ErrorMessage", "HasAttachment", "HasLog", "WorkflowInstanceID", "ObjectID", "UserName", "LastEvent");
+-- The model's index also lists "Results", "Definition" and "ErrorMessage": unbounded text that a btree entry cannot hold.
+CREATE INDEX "IX_op_ClientJobs_UserJobs" ON "op_ClientJobs" ("State", "Submitted", "JobID", "JobName", "JobType", "HousekeepingDate", "LastStatusMessage", "Description", "HasAttachment", "HasLog", "WorkflowInstanceID", "ObjectID", "UserName", "LastEvent");
 
 CREATE INDEX "IX_op_ClientJobs_UserObject" ON "op_ClientJobs" ("ObjectID", "UserName", "LastEvent");
 
