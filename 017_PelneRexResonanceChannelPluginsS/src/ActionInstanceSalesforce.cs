@@ -3,14 +3,14 @@ using PelneRex.Resonance.Process.Interactions.Offers;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     using API;
     using Attribute;
-    using BulkDataLoad.Contracts;
+    using API.BulkDataLoad;
     using DatabaseMapping;
     using DatabaseObjects;
-    using DataflowPlugins.Enums;
-    using DataModels.Client;
-    using Exceptions;
+    using global::PelneRex.Shared.DataModels.Client;
+    using global::PelneRex.Plugins.Exceptions;
     using Process.Base.ProcessInstance;
     using Process.Dataflow;
     using Process.Dataflow.ProcessAction;
@@ -19,10 +19,11 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
     using Process.Interactions.Workflow;
     using Process.Interactions.Workflow.OperationalQueue;
     using QueryGenerator;
-    using RestAPI.Models;
-    using RestAPI.SoapModel;
+    using API.RestAPI.Models;
+    using API.RestAPI;
     using Shared;
-    using Shared.Order;
+    using global::PelneRex.Shared;
+    using global::PelneRex.Shared.Order;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -33,10 +34,12 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
     using System.Xml;
     using System.Xml.Linq;
     using SelectionRules;
+    using SelectionRules.Criterion;
+    using ClientDetails = global::PelneRex.Shared.ClientDetails;
     using System.Linq.Expressions;
     using System.Runtime.CompilerServices;
     using DataSampler;
-    using DataModels;
+    using global::PelneRex.Shared.DataModels;
 
     public class ActionInstanceSalesforce : ActionInstanceChannelExecutionBase
     {
@@ -56,7 +59,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
         private DateTime _jobDateCreated;
         private string _executionId;
 
-        [Shared.Serialization.SerializorProperty("jID")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("jID")]
         public string JobId
         {
             get { return _jobId; }
@@ -69,7 +72,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             }
         }
 
-        [Shared.Serialization.SerializorProperty("sUD")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("sUD")]
         public DateTime SalesforceUploadDateCompleted
         {
             get
@@ -83,7 +86,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             }
         }
 
-        [Shared.Serialization.SerializorProperty("mD")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("mD")]
         public DateTime MachineDate
         {
             get { return _machineDate; }
@@ -96,7 +99,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             }
         }
 
-        [Shared.Serialization.SerializorProperty("sCI")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("sCI")]
         public string CampaignId
         {
             get { return _campaignId; }
@@ -109,7 +112,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             }
         }
 
-        [Shared.Serialization.SerializorProperty("cmID")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("cmID")]
         public string CampaignMemberJobId
         {
             get { return _campaignMemberJobId; }
@@ -122,7 +125,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             }
         }
 
-        [Shared.Serialization.SerializorProperty("lUt")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("lUt")]
         public string LookUpTableName
         {
             get { return _lookUpTableName; }
@@ -135,7 +138,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             }
         }
 
-        [Shared.Serialization.SerializorProperty("cUF")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("cUF")]
         public List<string> CleanUpFiles
         {
             get { return _cleanUpFiles; }
@@ -148,7 +151,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             }
         }
 
-        [Shared.Serialization.SerializorProperty("jDC")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("jDC")]
         public DateTime JobDateCreated
         {
             get { return _jobDateCreated; }
@@ -161,7 +164,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             }
         }
 
-        [Shared.Serialization.SerializorProperty("eXId")]
+        [global::PelneRex.Shared.Serialization.SerializorProperty("eXId")]
         public string ExecutionId
         {
             get { return _executionId; }
@@ -193,7 +196,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 if (this.SelectedCount == 0)
                 {
                     LogCurrentActivity(Plugins.Globalization.Shared.NoCampaignDataAvailableExecutionWillBeCancelled);
-                    this.UpdateChannelExecutionStatus(Process.WorkflowInteraction.ChannelExecutionStatus.SystemIssue);
+                    this.UpdateChannelExecutionStatus(global::PelneRex.Resonance.Process.WorkflowInteraction.ChannelExecutionStatus.NoContacts);
                     return true;
                 }
 
@@ -606,10 +609,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             return this._rowCount == 1
                 ? string.Format(
                     Plugins.Globalization.Shared.LeadHasBeenUploadedViaChannelAsPartOfOfferByActivityInInteraction, 
-                    this._rowCount, action.Channel.Name, action.OfferName, action.ActivityName, this.ProcessInstance.InteractionName)
+                    this._rowCount, action.Channel.Name, action.OfferName, action.ActivityName, (this.ProcessInstance as IProcessInstanceDataflow)?.InteractionName)
                 : string.Format(
                     Plugins.Globalization.Shared.LeadsHaveBeenUploadedViaChannelAsPartOfOfferByActivityInInteraction, 
-                    this._rowCount, action.Channel.Name, action.OfferName, action.ActivityName, this.ProcessInstance.InteractionName);
+                    this._rowCount, action.Channel.Name, action.OfferName, action.ActivityName, (this.ProcessInstance as IProcessInstanceDataflow)?.InteractionName);
         }
 
         protected override XElement ExecutionRecordDetails
@@ -651,7 +654,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             {
                 var fileAttributeListToAdd = new OrderedCollection<ExportAttribute>();
                 var resolutionAttribute = new AttributeColumn(template.OutputDefinition.ResolutionLevel.ResolutionKey);
-                if (!retVal.Any(rec => rec.FileAttribute.DatabaseColumnName.Equals(resolutionAttribute.DatabaseColumnName)))
+                if (!retVal.Any(rec => rec.Attribute.DatabaseColumnName.Equals(resolutionAttribute.DatabaseColumnName)))
                 {
                     ExportTemplate.AddNewExportAttribute(fileAttributeListToAdd, resolutionAttribute, false);
                     retVal.AddRange(fileAttributeListToAdd);
@@ -791,7 +794,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                     {
                                         new AttributeConstant("MemberID", memberGuid, ColumnDataType.String),
                                         new AttributeConstant("TargetEntity", name == SalesforceObjectEnum.Lead ? "Lead" : "Contact", ColumnDataType.String),
-                                        new AttributeConstant("ChannelExecutionID", base.ChannelExecutionID, ColumnDataType.Number),
+                                        new AttributeConstant("ChannelExecutionID", base.ChannelExecutionID, ColumnDataType.Integer),
                                         new AttributeConstant("DateSent", DateTime.Now, ColumnDataType.DateTime)
                                     }));
                         }
@@ -973,7 +976,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 
                 var sampler = new DataSamplerSelect(fieldIncludedChannel)
                 {
-                    DeduplicationRule = eDeduplicationRule.DoNotDeduplicate
+                    DeduplicationRule = eDeduplicationRule.NoDeduplication
                 };
 
                 sampler.Filters.Add(rule);

@@ -32,6 +32,7 @@ using PelneRex.Resonance.DatabaseObjects;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     public class ChannelSalesforce : ChannelDataflowBase, ISalesForceChannel, IChannelConnection
     {
         public ChannelSalesforce()
@@ -650,7 +651,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 {
                     results.Add(PluginValidationIssue.PleaseProvideTableNameToWhichSalesforceDataToBeImported());
                 }// 154081  QA-Smoketest_audit-remediation Inputs are allowed to have special characters
-                else if (_salesForceTableName.HasIllegalCharactersExSpace())
+                else if (QueryGeneratorHelper.HasIllegalCharactersExSpace(_salesForceTableName))
                 {
                     results.Add(PluginValidationIssue.TableNameCannotContainIllegalCharactersSuchAs(new String(QueryGeneratorHelper.IllegalCharactersExSpace())));
                 }
@@ -686,7 +687,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     }
                     // A mapping whose attribute has no DatabaseTable would throw here, because the
                     // null-conditional covers only Attribute.
-                    var salesforcePkFields = _salesforceFieldMappings.Where(ssf => ssf.Attribute?.DatabaseTable.IsPrimaryKey(ssf.Attribute.DatabaseColumnName) ?? false).Select(ssf => ssf.Attribute.Name);
+                    var salesforcePkFields = _salesforceFieldMappings.Where(ssf => ssf.Attribute?.DatabaseTable.IsPrimaryKey(ssf.Attribute.DatabaseTable.GetColumn(ssf.Attribute.DatabaseColumnName)) ?? false).Select(ssf => ssf.Attribute.Name);
                     foreach (var salesforcePkField in salesforcePkFields)
                     {
                         results.Add(PluginValidationIssue.AttributeNameIsPrimaryKeyAndIsNotAllowedForMapping(salesforcePkField));
@@ -738,7 +739,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 {
                     if (item.Attribute != null)
                     {
-                        template.AddNewExportAttribute(item.Attribute, false);
+                        ExportTemplate.AddNewExportAttribute(template, item.Attribute, false);
                     }
                 }
 
@@ -1037,7 +1038,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     ID = new Guid("1E9E1B08-4115-11E1-BE22-5AC04724019B"),
                     Name = Plugins.Globalization.Shared.LeadStatus,
                     DBFieldName = "LeadStatus",
-                    StateType = PelneRex.Resonance.Process.Interactions.eFulfillmentStateType.ResponseCapture
+                    StateType = PelneRex.Resonance.Process.Interactions.eFulfillmentStateType.FromContact
                 };
 
                 targetedState.FollowingStates.Add(leadStatus);

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     using PelneRex.Plugins.Globalization;
     /// <summary>
     /// Runs two checks against the CRM in order: first reachability, then login. It returns one

@@ -1,19 +1,13 @@
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     using global::PelneRex.Resonance.Attribute;
     using global::PelneRex.Resonance.ChannelPlugins.Salesforce.API;
-    using global::PelneRex.Resonance.ChannelPlugins.Salesforce.Configuraton;
-    using global::PelneRex.Resonance.CommonMethod;
-    using global::PelneRex.Resonance.CommonMethod.Workflow;
     using global::PelneRex.Resonance.DataSampler;
     using global::PelneRex.Resonance.DatabaseMapping;
     using global::PelneRex.Resonance.DatabaseObjects;
-    using global::PelneRex.Resonance.DatabaseObjects.Options;
     using global::PelneRex.Resonance.Process.Base.ProcessInstance;
-    using global::PelneRex.Resonance.Process.Base.ProcessInstanceValidation;
     using global::PelneRex.Resonance.Process.Dataflow.ProcessInstance;
-    using global::PelneRex.Resonance.Process.Workflow.WorkflowInstance.Fulfillment;
-    using global::PelneRex.Resonance.Process.Workflow.WorkflowInstance.Suppression;
     using global::PelneRex.Resonance.Process.WorkflowInteraction;
     using global::PelneRex.Resonance.QueryGenerator;
     using global::PelneRex.Resonance.SelectionRules;
@@ -84,10 +78,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     // Source types are collapsed into a few storage types. Integer widens to Long,
                     // Date and Time widen to DateTime, Float is stored as Money/decimal, and
                     // anything else becomes a 255-character Unicode string.
-                    if ((field.DataType == ColumnDataType.Long) ||
+                    if ((field.DataType == ColumnDataType.BigInteger) ||
                          (field.DataType == ColumnDataType.Integer))
                     {
-                        strDBType = queryGenerator.GetDatabaseType(ColumnDataType.Long);
+                        strDBType = queryGenerator.GetDatabaseType(ColumnDataType.BigInteger);
                         type = typeof(long);
                     }
                     else if ((field.DataType == ColumnDataType.DateTime) ||
@@ -102,14 +96,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         strDBType = queryGenerator.GetDatabaseType(ColumnDataType.Money);
                         type = typeof(decimal);
                     }
-                    else if (field.DataType == ColumnDataType.Boolean)
+                    else if (field.DataType == ColumnDataType.Bool)
                     {
-                        strDBType = queryGenerator.GetDatabaseType(ColumnDataType.Boolean);
+                        strDBType = queryGenerator.GetDatabaseType(ColumnDataType.Bool);
                         type = typeof(bool);
                     }
                     else
                     {
-                        strDBType = queryGenerator.GetDatabaseType(ColumnDataType.UnicodeString, 255);
+                        strDBType = queryGenerator.GetDatabaseType(ColumnDataType.String, 255);
                         type = typeof(string);
                     }
 
@@ -124,8 +118,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 // as a 255-character string.
                 dataTable.AddColumn(
                     salesforceObjectId,
-                    ColumnDataType.UnicodeString,
-                    queryGenerator.GetDatabaseType(ColumnDataType.UnicodeString, 255));
+                    ColumnDataType.String,
+                    queryGenerator.GetDatabaseType(ColumnDataType.String, 255));
 
                 sfDataTable.Columns.Add(new DataColumn(salesforceObjectId, typeof(string)));
 
@@ -160,7 +154,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 foreach (var field in fields)
                 {
                     Type type = typeof(string);
-                    var columnType = ColumnDataType.UnicodeString;
+                    var columnType = ColumnDataType.String;
                     var length = 100;
 
                     // StartsWith lets suffixed variants of these names get the same typing.
@@ -170,14 +164,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     {
                         length = 0;
                         type = queryGenerator.IsIncrementingIntSupported ? typeof(long) : typeof(string);
-                        columnType = queryGenerator.IsIncrementingIntSupported ? ColumnDataType.Long : ColumnDataType.UnicodeString;
+                        columnType = queryGenerator.IsIncrementingIntSupported ? ColumnDataType.BigInteger : ColumnDataType.String;
                     }
 
                     if (field.StartsWith("ChannelExecutionID"))
                     {
                         length = 0;
                         type = typeof(long);
-                        columnType = ColumnDataType.Long;
+                        columnType = ColumnDataType.BigInteger;
                     }
 
                     // A length of 0 is passed for numeric columns, and 100 for the default string
@@ -342,14 +336,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 // ............ Channel ID ..............................................................................................
                 var selectionFilterChannelId = new CriteriaList(string.Empty, executionRecordTable);
                 selRule.AddCriteria(selectionFilterChannelId);
-                selectionFilterChannelId.Add(new CriterionAttributeComparison(attrChannelId, new AttributeConstant(channelId, ColumnDataType.UnicodeString)));
+                selectionFilterChannelId.Add(new CriterionAttributeComparison(attrChannelId, new AttributeConstant(channelId, ColumnDataType.String)));
                 // The window is the last 30 days relative to local server time, inclusive of the
                 // boundary.
                 selectionFilterChannelId.Add(new CriterionAttributeComparison(attrExecutionDate, new AttributeConstant(DateTime.Now.AddDays(-30), ColumnDataType.DateTime), CriterionOperator.GreaterThanEqualTo));
 
                 var samp = new DataSamplerSelect(attrGroup)
                 {
-                    DeduplicationRule = eDeduplicationRule.Dedup_None,
+                    DeduplicationRule = eDeduplicationRule.NoDeduplication,
                 };
                 samp.Filters.Add(selRule);
 
@@ -524,13 +518,13 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 {
                     // Closed activities are skipped. An activity id is added once for each child
                     // element marked Submitted, so the list may contain duplicates.
-                    if (activity.ExecutionStatus != ChannelExecutionStatus.Closed.ToString())
+                    if (activity.ExecutionStatus != ChannelExecutionStatus.Completed.ToString())
                     {
                         // channel exec status
                         var execDetail = ContextHelper.ConvertStringtoXML(activity.Details);
                         if (execDetail != null)
                         {
-                            executionIdList.AddRange(execDetail.Elements().Where(elemInstance => elemInstance.HasElements && elemInstance.Attribute("status") != null && elemInstance.Attribute("status")?.Value == ChannelExecutionStatus.Submitted.ToString()).Select(elemInstance => activity.ChannelExecutionID));
+                            executionIdList.AddRange(execDetail.Elements().Where(elemInstance => elemInstance.HasElements && elemInstance.Attribute("status") != null && elemInstance.Attribute("status")?.Value == ChannelExecutionStatus.ContactsSent.ToString()).Select(elemInstance => activity.ChannelExecutionID));
                         }
                     }
                 }
@@ -575,7 +569,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     string[] parts = null;
                     DataColumn[] columnOrder = null;
 
-                    SalesforceFieldHeaderInfo sfFieldHeaderInfo = null;
+                    CSVHeaderInfo sfFieldHeaderInfo = null;
                     if (!reader.EndOfStream)
                     {
                         var bufferLine = reader.ReadLine();

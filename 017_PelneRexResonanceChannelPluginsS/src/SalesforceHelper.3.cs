@@ -16,6 +16,7 @@ using System.IO;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
   internal sealed partial class SalesforceHelper
   {
     /// <summary>
@@ -35,7 +36,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 
         // A year of 1900 from GetLastSyncDate means no stored last-sync value. The block below
         // then falls back to the earliest execution date.
-        DateTime lastSync = this.GetLastSyncDate(elemDetails, "lastSynchDt");
+        DateTime lastSync = GetLastSyncDate(elemDetails, "lastSynchDt");
         if (dcRecords is null)
         {
           return;
@@ -163,7 +164,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
           {
             int updatesBatchCount = 0;
             string[]? memberFields = null;
-            RetrieveCSVHeaderColumnPosition? headerInfo = null;
+            CSVHeaderInfo? headerInfo = null;
             if (!reader.EndOfStream)
             {
               var line = reader.ReadLine();
@@ -179,7 +180,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
               }
 
               // Get the header of the csv file and obtain the field positions
-              this.RetrieveCSVHeaderColumnPosition(line, out headerInfo);
+              RetrieveCSVHeaderColumnPosition(line, out headerInfo);
 
               if (headerInfo is not null
                 && headerInfo.FieldCount != 0)
@@ -281,7 +282,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                               }
                               for (int i = 0; i < memberFields.Length; i++)
                               {
-                                rowValues.Add(this.GetDataBaseOnDataColumnType(memberFields[i], newColumns[i]));
+                                rowValues.Add(GetDataBaseOnDataColumnType(memberFields[i], newColumns[i]));
                               }
                               updateDataTable.Rows.Add(rowValues.ToArray());
                             }

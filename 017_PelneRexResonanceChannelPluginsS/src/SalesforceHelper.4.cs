@@ -1,6 +1,7 @@
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.Salesforce.API;
+using PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad;
 using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
@@ -22,6 +23,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     internal sealed partial class SalesforceHelper
     {
         /// <summary>
@@ -41,6 +43,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     var trackingStatements = new List<string>();
 
                     this.taskQueue = new ConcurrentQueue<DataTable>();
+                    this.taskClient = client;
 
                     string salesforceMemberIdColumn;
                     List<string> tempTables;
@@ -63,8 +66,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     {
                         var columnCodeName =
                             PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<PelneRex.Resonance.Process.Dataflow.DataflowTemplateDefinitions>(opsConnectionString, false)
-                                .Where(a => a.DataflowTemplateID == sfChannelExecution.DataflowTemplateID)
-                                .Select(datum => datum.Column)
+                                .Where(a => a.ID == sfChannelExecution.DataflowTemplateDefinitionID)
+                                .Select(datum => datum.ResolutionLevel?.ResolutionKey)
                                 .SingleOrDefault();
 
                         if (columnCodeName != null)
@@ -75,7 +78,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                             // This reads the per-execution "jobTaskLastSynch" value that is
                             // written back at the end of this method. Only tracking rows with a
                             // Timestamp later than this date are inserted.
-                            DateTime lastActivitySentDate = this.GetLastActivityHistorySyncDate(elementDetails, "jobTaskLastSynch", sfChannelExecution.ChannelExecutionID, out syncDateExists);
+                            DateTime lastActivitySentDate = GetLastActivityHistorySyncDate(elementDetails, "jobTaskLastSynch", sfChannelExecution.ChannelExecutionID, out syncDateExists);
 
                             //Get last synch datetime if this is an interactive
                             if (!syncDateExists)
@@ -335,7 +338,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                             leadActivitySynches.Sort((x, y) => x.SalesForceChannelExecutionID.CompareTo(y.SalesForceChannelExecutionID));
                             foreach (var leadActivitySynch in leadActivitySynches)
                             {
-                                this.SetLastSyncDate(elementDetails, "jobTaskLastSynch", leadActivitySynch.SalesForceChannelExecutionID, leadActivitySynch.LastTaskSynch);
+                                SetLastSyncDate(elementDetails, "jobTaskLastSynch", leadActivitySynch.SalesForceChannelExecutionID, leadActivitySynch.LastTaskSynch);
                             }
                         }
                     }
@@ -372,7 +375,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     // the number of tracking rows for this execution sent in the last 30 days that
                     // have a non-null MemberID. That number is reported as both Processed and
                     // Uploaded, with 0 Invalid Leads and 0 Total Errors.
-                    if (sfChannelExecution.ExecutionStatus == ChannelExecutionStatus.Failed.ToString())
+                    if (sfChannelExecution.ExecutionStatus == ChannelExecutionStatus.FailedToSend.ToString())
                     {
                         //We have to manually process the resultset to summarize it
                         var trackingTable = GetTrackingTable(databaseObjects);
@@ -385,14 +388,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         var outerCriteriaList = new CriteriaList(String.Empty, trackingTable);
                         queryFilter.AddCriteria(outerCriteriaList);
                         outerCriteriaList.Add(new CriterionAttributeComparison(channelExecutionIdAttribute,
-                            new AttributeConstant(sfChannelExecution.ChannelExecutionID, ColumnDataType.Int32)));
+                            new AttributeConstant(sfChannelExecution.ChannelExecutionID, ColumnDataType.Integer)));
                         outerCriteriaList.Add(new CriterionAttributeComparison(dateSentAttribute,
                             new AttributeConstant(DateTime.Now.AddDays(-30), ColumnDataType.DateTime), CriterionOperator.GreaterThan));
 
                         //Build the sample with the design
                         DataSamplerSelect dataSampler = new DataSamplerSelect(returnAttributeGroup);
                         // Duplicates are kept so that every tracking row counts toward processed.
-                        dataSampler.DeduplicationRule = eDeduplicationRule.DontDeduplicate;
+                        dataSampler.DeduplicationRule = eDeduplicationRule.NoDeduplication;
 
                         //Add the filters and sort operations
                         dataSampler.Filters.Add(queryFilter);
@@ -422,7 +425,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 
                         //Get last synch datetime
                         bool syncDateExists;
-                        DateTime lastSynch = this.GetLastSyncDate(elementDetails, "jobLastSynch", sfChannelExecution.ChannelExecutionID, out syncDateExists);
+                        DateTime lastSynch = GetLastSyncDate(elementDetails, "jobLastSynch", sfChannelExecution.ChannelExecutionID, out syncDateExists);
 
                         //Returns list of Salesforce job ids
                         if (syncDateExists)
@@ -491,7 +494,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                     // The sync date is set per job, in newest-first order. The
                                     // value left at the end is the created date of the last
                                     // successful job in that order.
-                                    this.SetLastSyncDate(elementDetails, "jobLastSynch", sfChannelExecution.ChannelExecutionID, lastJobDateCreated);
+                                    SetLastSyncDate(elementDetails, "jobLastSynch", sfChannelExecution.ChannelExecutionID, lastJobDateCreated);
                                 }
                                 catch (SalesforcePelneRexException e)
                                 {

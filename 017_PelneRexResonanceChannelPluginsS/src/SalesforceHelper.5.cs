@@ -23,7 +23,6 @@ using PelneRex.Resonance.QueryGenerator;
 using Newtonsoft.Json;
 using PelneRex.Resonance.Process.Interactions;
 using Newtonsoft.Json.Linq;
-using Object = PelneRex.Shared.DataModels.Client.Object;
 using System.Diagnostics;
 using System.ServiceModel.Channels;
 using System.Net.Http;
@@ -33,6 +32,7 @@ using System.Xml.XPath;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     /// <summary>
     /// Helper for tasks associated with Salesforce.com
     /// </summary>
@@ -423,7 +423,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 table.AddColumn("AddressKey", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, true), 0);
                 table.AddColumn("Subject", ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 1000, false), 0);
                 table.AddColumn("ChannelExecutionID", ColumnDataType.Integer, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
-                table.AddColumn("RPContactID", ColumnDataType.Long, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Long, 0, false), 0);
+                table.AddColumn("RPContactID", ColumnDataType.BigInteger, dbObjects.QueryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, false), 0);
 
                 return table;
             }
@@ -524,7 +524,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             SalesforceFieldMapping fieldLastName = channel.SalesforceFieldMappings.Where(m => m.FieldName == "LastName").FirstOrDefault();
             // For Account objects the anchor field is Name instead of LastName. Every field
             // uploaded must live on the same database table as this anchor.
-            if (channel.SalesForceObjectID == (int)SalesforceObjectTypeENUM.SalesForceAccount)
+            if (channel.SalesForceObjectID == (int)SalesforceObjectEnum.Account)
             {
                 fieldLastName = channel.SalesforceFieldMappings.Where(m => m.FieldName == "Name").FirstOrDefault();
             }
@@ -555,10 +555,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         case ColumnDataType.Integer:
                             columns.Add(new DataColumn() { ColumnName = element.Attribute.DatabaseColumnName, DataType = typeof(int) });// Up to 2,147,483,647
                             break;
-                        case ColumnDataType.Long:
+                        case ColumnDataType.BigInteger:
                             columns.Add(new DataColumn() { ColumnName = element.Attribute.DatabaseColumnName, DataType = typeof(long) });// up to 9,223,372,036,854,775,807.
                             break;
-                        case ColumnDataType.Boolean:
+                        case ColumnDataType.Bool:
                             columns.Add(new DataColumn() { ColumnName = element.Attribute.DatabaseColumnName, DataType = typeof(bool) });// bool or 0 / 1 => depende from the CRM.
                             break;
                         case ColumnDataType.Money:
@@ -650,7 +650,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             }
             else
             {
-                table.AddColumn("RPContactID", ColumnDataType.Long, queryGenerator.GetDatabaseType(ColumnDataType.Long, 0, true), 0);
+                table.AddColumn("RPContactID", ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0, true), 0);
             }
             table.AddColumn("ChannelExecutionID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, true), 0);
             table.AddColumn("FulfillmentState", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true), 0);
@@ -670,7 +670,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
         {
             sfFields = new StringBuilder(128);
             // Any object type other than Lead, including Account, gets the NORTALIA_SFCONTACT prefix.
-            string table_name = (channel.SalesForceObjectID == (int)SalesforceObjectTypeENUM.SalesForceLead) ? "NORTALIA_SFLEAD" : "NORTALIA_SFCONTACT";
+            string table_name = (channel.SalesForceObjectID == (int)SalesforceObjectEnum.Lead) ? "NORTALIA_SFLEAD" : "NORTALIA_SFCONTACT";
 
             // The channel GUID without hyphens is 32 characters. Each step is limited again, so
             // after concatenation the final name may be truncated and lose part of the channel ID.

@@ -13,6 +13,7 @@ using PelneRex.Shared.SessionStorage;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     internal sealed partial class SalesforceHelper
     {
         private static Dictionary<Guid, string> RetrieveChannels(DatabaseAdapterObjects databaseObjects)

@@ -18,6 +18,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     internal sealed partial class SalesforceHelper
     {
         #region Public
@@ -91,7 +92,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 
                 foreach (ChannelExecution chEx in activeFulfillmentActivities)
                 {
-                    if (chEx.ExecutionStatus != ChannelExecutionStatus.Skipped.ToString())
+                    if (chEx.ExecutionStatus != ChannelExecutionStatus.NoContacts.ToString())
                     {
                         int channelExecutionId = chEx.ChannelExecutionID;
                         string workflowResultsTableName = chEx.ResultsTableName;
@@ -106,7 +107,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                 // are ignored.
                                 if (speXmlNode.HasElements && speXmlNode.Attribute("status") != null)
                                 {
-                                    if ((speXmlNode.Attribute("status")?.Value == ChannelExecutionStatus.Success.ToString()) && channel.AllowUpdate &&
+                                    if ((speXmlNode.Attribute("status")?.Value == ChannelExecutionStatus.Completed.ToString()) && channel.AllowUpdate &&
                                         channel.UpdateBehavior == UpdateBehaviorType.NORTALIADatawarehouseToSalesforce)
                                     {
                                         // The element name "cx" plus the execution ID (for example

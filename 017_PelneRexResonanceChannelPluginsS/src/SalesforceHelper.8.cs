@@ -14,6 +14,7 @@ using XmlTextReader = System.Xml.XmlTextReader;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     internal sealed partial class SalesforceHelper
     {
         private static readonly object Locker = new object();

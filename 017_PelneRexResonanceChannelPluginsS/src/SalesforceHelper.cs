@@ -25,6 +25,7 @@ using System.Xml.Linq;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
+    using Client = API.Client;
     [Localizable(false)]
     internal sealed partial class SalesforceHelper
     {
@@ -63,9 +64,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 var contactField = "RPContactId__c";
                 string[] headers = null;
                 StringBuilder salesForceQuery = null;
-                var fieldExists = client.AreFieldsExists(new[] { contactField, SalesForceFieldNames.Id }, channel, out var fields);
+                var fieldExists = client.AreFieldsExists(new[] { contactField, SalesForceFieldNames.Id }, channel, out var fieldMappings);
                 string mappingTable;
-                var dataTable = this.CreateDataSynchronizationTable(channel, databaseObjects.QueryGenerator, out var objectFieldsBulder);
+                var dataTable = CreateDataSynchronizationTable(channel, databaseObjects.QueryGenerator, out var objectFieldsBulder);
                 mappingTable = dataTable.TableName;
                 // The import goes into a uniquely named table first so the live mapping table
                 // stays intact until the load completes.
@@ -89,7 +90,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         }
                         if (SalesForceFieldNames.Id.Equals(pair.Key, StringComparison.InvariantCultureIgnoreCase) && pair.Value)
                         {
-                            var field = fields.Where(m => m.FieldName.Equals(pair.Key, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
+                            var field = fieldMappings.Where(m => m.FieldName.Equals(pair.Key, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
                             if (field != null)
                             {
                                 dataTable.AddColumn(field.FieldName, field.DataType, databaseObjects.QueryGenerator.GetDatabaseType(field.DataType, field.FieldLength), 0);
@@ -179,7 +180,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                         // DataTable returned by the empty select.
                                         if (table.Columns.Contains(headers[hdrIndex]))
                                         {
-                                            list.Add(this.GetDataBaseOnDataColumnType(fields[hdrIndex], table.Columns[headers[hdrIndex]]));
+                                            list.Add(GetDataBaseOnDataColumnType(fields[hdrIndex], table.Columns[headers[hdrIndex]]));
                                         }
                                     }
                                     table.Rows.Add(list.ToArray());
@@ -265,7 +266,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 foreach (var activeFulfillment in activeFulfillmentActivities)
                 {
                     // Timed-out executions are skipped even if their details report successes.
-                    if (activeFulfillment.ExecutionStatus == ChannelExecutionStatus.TimedOut.ToString())
+                    if (activeFulfillment.ExecutionStatus == ChannelExecutionStatus.Cancelled.ToString())
                         continue;
                     XElement details = ContextHelper.ConvertStringtoXML(activeFulfillment.Details);
                     if (details != null)
@@ -276,7 +277,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                             {
 
                                 if (activityMemberStatus.Attribute("status")?.Value ==
-                                    ChannelExecutionStatus.Successful.ToString())
+                                    ChannelExecutionStatus.Completed.ToString())
                                 {
                                     // An execution is added once per successful status element, so
                                     // its id can appear several times in the IN list; duplicates
@@ -308,7 +309,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 }
                 var availableFieldsStr = new StringBuilder(string.Join(", ", availableFields));
                 var campaignMembersDatatable = client.BulkDownloadSalesForceData(SalesforceObjectEnum.CampaignMember, availableFieldsStr, whereClause);
-                var lookupTableDataTable = this.CreateCampaignMembersLookupTable(queryGenerator.WriteSchema, availableFields, out var campaignMembersLookupTable, queryGenerator);
+                var lookupTableDataTable = CreateCampaignMembersLookupTable(queryGenerator.WriteSchema, availableFields, out var campaignMembersLookupTable, queryGenerator);
                 lookupTableName = lookupTableDataTable.TableName;
                 foreach (var element in campaignMembersDatatable)
                 {
@@ -337,7 +338,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                 var col = headers[hdrIndex];
                                 if (campaignMembersLookupTable.Columns.Contains(col))
                                 {
-                                    list.Add(this.GetDataBaseOnDataColumnType(fields[hdrIndex], campaignMembersLookupTable.Columns[col]));
+                                    list.Add(GetDataBaseOnDataColumnType(fields[hdrIndex], campaignMembersLookupTable.Columns[col]));
                                 }
                             }
                             campaignMembersLookupTable.Rows.Add(list.ToArray());
@@ -405,7 +406,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 }
                 var availableFieldsStr = new StringBuilder(string.Join(", ", availableFields));
                 var campaignMembersDatatable = client.BulkDownloadSalesForceData(SalesforceObjectEnum.CampaignMember, availableFieldsStr, whereClause);
-                var lookupTableDataTable = this.CreateCampaignMembersLookupTable(queryGenerator.WriteSchema, availableFields, out var campaignMembersLookupTable, queryGenerator);
+                var lookupTableDataTable = CreateCampaignMembersLookupTable(queryGenerator.WriteSchema, availableFields, out var campaignMembersLookupTable, queryGenerator);
                 lookupTableName = lookupTableDataTable.TableName;
                 foreach (var element in campaignMembersDatatable)
                 {
@@ -434,7 +435,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                 var col = headers[hdrIndex];
                                 if (campaignMembersLookupTable.Columns.Contains(col))
                                 {
-                                    list.Add(this.GetDataBaseOnDataColumnType(fields[hdrIndex], campaignMembersLookupTable.Columns[col]));
+                                    list.Add(GetDataBaseOnDataColumnType(fields[hdrIndex], campaignMembersLookupTable.Columns[col]));
                                 }
                             }
                             campaignMembersLookupTable.Rows.Add(list.ToArray());
@@ -472,7 +473,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 var availableFields = new[] { contactField, SalesForceFieldNames.Id };
                 var columns = new List<IAttribute>() { new AttributeColumn(contactField, new DatabaseColumn(){ Name = contactField, ColumnName = contactField, DataType = ColumnDataType.Integer})};
                 var sfObjectId = (SalesforceObjectEnum)channel.SalesForceObjectID;
-                var dataTable = this.CreateLookupTable(queryGenerator, columns, SalesForceFieldNames.Id, out var temporaryTable);
+                var dataTable = CreateLookupTable(queryGenerator, columns, SalesForceFieldNames.Id, out var temporaryTable);
                 lookupTableName = dataTable.TableName;
 
                 var availableFieldsStr = new StringBuilder(string.Join(", ", availableFields));
@@ -508,7 +509,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                 var col = headers[hdrIndex];
                                 if (temporaryTable.Columns.Contains(col))
                                 {
-                                    list.Add(this.GetDataBaseOnDataColumnType(fields[hdrIndex], temporaryTable.Columns[col]));
+                                    list.Add(GetDataBaseOnDataColumnType(fields[hdrIndex], temporaryTable.Columns[col]));
                                 }
                             }
                             temporaryTable.Rows.Add(list.ToArray());

@@ -85,6 +85,12 @@ namespace PelneRex.Resonance.QueryGenerator
                    name.Substring(prefix.Length).All(char.IsDigit);
         }
 
+        /// <summary>The printable characters that <see cref="HasIllegalCharactersExSpace"/> refuses, for a validation message.</summary>
+        public static char[] IllegalCharactersExSpace()
+        {
+            return Enumerable.Range(33, 94).Select(i => (char)i).Where(c => !char.IsLetterOrDigit(c) && c != '_').ToArray();
+        }
+
         /// <summary>As RemoveIllegalCharacters, spaces kept.</summary>
         public static string RemoveIllegalCharactersExSpace(string name)
         {

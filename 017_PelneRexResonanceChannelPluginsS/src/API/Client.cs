@@ -28,6 +28,9 @@ using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
+using SaveResult = PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise.SaveResult;
+using SessionHeader = PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise.SessionHeader;
+using Encoding = System.Text.Encoding;
 #pragma warning disable CA1416
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API;

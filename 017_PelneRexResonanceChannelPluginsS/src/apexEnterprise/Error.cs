@@ -7,6 +7,33 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:enterprise.soap.sforce.com")]
     public partial class Error : object, System.ComponentModel.INotifyPropertyChanged {
 
+        private string statusCodeField;
+
+        private string messageField;
+
+        /// <remarks>The service's StatusCode value, read as its text.</remarks>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string statusCode {
+            get {
+                return this.statusCodeField;
+            }
+            set {
+                this.statusCodeField = value;
+                this.RaisePropertyChanged("statusCode");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string message {
+            get {
+                return this.messageField;
+            }
+            set {
+                this.messageField = value;
+                this.RaisePropertyChanged("message");
+            }
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {

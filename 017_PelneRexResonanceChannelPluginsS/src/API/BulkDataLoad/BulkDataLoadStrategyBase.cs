@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Net;
 using System.Net.Http;
+using System.Text;
 using PelneRex.Plugins.Extensions;
 
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
@@ -52,8 +55,43 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
         {
             // This blocks the calling thread on the async send. The response stream is disposed
             // when the method returns, so deserialization has to finish reading it before then.
-            using var stream = this.HttpClientInstance.ProcessRequestAsync(httpRequest).ConfigureAwait(false).GetAwaiter().GetResult();
+            using var stream = this.ProcessRequest(httpRequest);
             return SoapHelper.Deserialize<T>(stream);
+        }
+
+        /// <summary>
+        /// Sends the request and returns the answer's body. An answer with an error status is thrown as a
+        /// <see cref="WebException"/> carrying the body, which the processors and the authenticator read the
+        /// service's fault from.
+        /// </summary>
+        protected Stream ProcessRequest(HttpRequestMessage httpRequest)
+        {
+            try
+            {
+                return this.HttpClientInstance.ProcessRequestAsync(httpRequest).ConfigureAwait(false).GetAwaiter().GetResult();
+            }
+            catch (RetryableHttpClientPelneRexException exception)
+            {
+                throw new WebException(exception.Message, exception, WebExceptionStatus.ProtocolError,
+                    new ServerFaultResponse(exception.Content));
+            }
+        }
+
+        /// <summary>
+        /// A request to the job path (<see cref="JobCreatePath"/> + <paramref name="relativePath"/>) on the user's
+        /// server, signed with the session.
+        /// </summary>
+        protected HttpRequestMessage CreateJobRequest(LoginInfo user, HttpMethod method, string relativePath, string xmlBody = null)
+        {
+            var uri = SoapHelper.CreateServerRequestUri(new Uri(user.Result.ServerUrl), this.JobCreatePath + relativePath);
+            var httpRequest = new HttpRequestMessage(method, uri);
+            httpRequest.Headers.TryAddWithoutValidation("X-SFDC-Session", user.Result.SessionId);
+            if (xmlBody != null)
+            {
+                httpRequest.Content = new StringContent(xmlBody, Encoding.UTF8, "application/xml");
+            }
+
+            return httpRequest;
         }
     }
 }

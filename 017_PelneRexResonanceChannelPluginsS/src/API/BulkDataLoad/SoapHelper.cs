@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Xml.Serialization;
 
@@ -17,6 +18,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
         {
             var serializer = new XmlSerializer(typeof(T));
             return serializer.Deserialize(stream) as T;
+        }
+
+        /// <summary>
+        /// The address of a Bulk API path on the server of a signed-in user's server URL (its scheme, host and port).
+        /// </summary>
+        public static Uri CreateServerRequestUri(Uri serverUrl, string path)
+        {
+            return new Uri(new Uri(serverUrl.GetLeftPart(UriPartial.Authority) + "/"), path);
         }
     }
 }

@@ -171,6 +171,13 @@ public abstract partial class ActionInstanceChannelExecutionBase
     /// content attributes, as the channel's file export template arranges them.
     /// </summary>
     public virtual List<ExportAttribute> GetExecutionAttributeList(IChannelDataflow channel, ActionChannelExecution action, IDatabaseResolution resolution, IAudienceDefinition audienceDefinition)
+        => GetSelectAttributeList(channel, action, resolution, audienceDefinition);
+
+    /// <summary>
+    /// The attribute list behind <see cref="GetExecutionAttributeList"/>; a channel's action instance adds its own
+    /// columns by overriding it.
+    /// </summary>
+    protected virtual List<ExportAttribute> GetSelectAttributeList(IChannelDataflow channel, ActionChannelExecution action, IDatabaseResolution resolution, IAudienceDefinition audienceDefinition)
     {
         try
         {

@@ -1,0 +1,8 @@
+
+namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
+{
+    public interface IJobCreatorStrategy
+    {
+        JobInfo CreateJob(LoginInfo user, JobRequest jobRequest);
+    }
+}

@@ -1,0 +1,5 @@
+
+namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
+{
+    public delegate void SourceBatchesEventHandler(SourceBatchesEventArgs e);
+}
