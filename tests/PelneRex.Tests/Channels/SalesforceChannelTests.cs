@@ -1,6 +1,11 @@
+using System.Collections.ObjectModel;
+using System.Data;
 using System.ServiceModel;
+using PelneRex.Plugins.Exceptions;
+using PelneRex.Resonance.ChannelPlugins.Salesforce;
 using PelneRex.Resonance.ChannelPlugins.Salesforce.API;
 using PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise;
+using PelneRex.Shared.Plugins;
 using PelneRex.Tests.Plugins;
 using Xunit;
 
@@ -25,5 +30,75 @@ public class SalesforceChannelTests
         Assert.Equal(("POST", "/services/Soap/c/52.0/"), (request.Method, request.PathAndQuery));
         Assert.Contains("<sessionId>S1</sessionId>", request.Body);
         Assert.Contains("SELECT Id FROM Lead", request.Body);
+    }
+
+    private const string Bulk = "http://www.force.com/2009/06/asyncapi/dataload";
+
+    private static (int, string) Salesforce(LoopbackServer.Request r, string url, (int, string)? jobAnswer = null) => (r.Method, r.PathAndQuery) switch
+    {
+        ("POST", "/services/Soap/u/52.0/") => (200, "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns=\"urn:partner.soap.sforce.com\"><soapenv:Body><loginResponse><result>" +
+            $"<serverUrl>{url}services/Soap/u/52.0/00D</serverUrl><sessionId>SID</sessionId><userId>005</userId></result></loginResponse></soapenv:Body></soapenv:Envelope>"),
+        ("POST", "/services/oauth2/token") => (200, $"{{\"access_token\":\"AT\",\"instance_url\":\"{url.TrimEnd('/')}\"}}"),
+        ("POST", "/services/async/52.0/job/") => jobAnswer ?? (200, $"<jobInfo xmlns=\"{Bulk}\"><id>750</id><operation>update</operation><object>lead</object><state>Open</state></jobInfo>"),
+        ("POST", "/services/async/52.0/job/750/batch") => (200, $"<batchInfo xmlns=\"{Bulk}\"><id>751</id><jobId>750</jobId><state>Queued</state></batchInfo>"),
+        ("GET", "/services/async/52.0/job/750/batch") => (200, $"<batchInfoList xmlns=\"{Bulk}\"><batchInfo><id>751</id><jobId>750</jobId><state>Completed</state></batchInfo></batchInfoList>"),
+        (_, "/services/async/52.0/job/750") => (200, $"<jobInfo xmlns=\"{Bulk}\"><id>750</id><state>Closed</state><numberRecordsProcessed>1</numberRecordsProcessed><numberRecordsFailed>0</numberRecordsFailed></jobInfo>"),
+        _ => (404, "")
+    };
+
+    private static global::PelneRex.Resonance.ChannelPlugins.Salesforce.API.Client SignedInClient(string url, string folder)
+    {
+        var channel = Assert.IsType<ChannelSalesforce>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.Salesforce", "PelneRex.Resonance.ChannelPlugins.Salesforce.ChannelSalesforce"));
+        channel.ServiceAddress = url;
+        channel.LoginName = "user@example.com";
+        channel.LoginPassword.ClearTextPassword = "pw";
+        channel.SecurityToken = "TOKEN";
+        channel.ClientId = "cid";
+        channel.ClientSecret.ClearTextPassword = "secret";
+        var client = new global::PelneRex.Resonance.ChannelPlugins.Salesforce.API.Client(channel) { WorkingFolder = folder };
+        Assert.Equal("ok", client.Authenticate());
+        return client;
+    }
+
+    private static IDataReader Leads()
+    {
+        var table = new DataTable();
+        table.Columns.Add("LeadId");
+        table.Rows.Add("00Q\"1");
+        return table.CreateDataReader();
+    }
+
+    [Fact]
+    public void Update_signs_in_and_sends_the_rows_as_a_bulk_job_at_the_channel_address()
+    {
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        LoopbackServer? server = null;
+        using var listener = server = new LoopbackServer(r => Salesforce(r, server!.Url));
+
+        var jobId = SignedInClient(server.Url, folder).BulkUpdateSfObject(Leads(), SalesforceObjectEnum.Lead, new ObservableCollection<SalesforceFieldMapping>(), out var status);
+
+        Assert.Equal(("750", string.Empty), (jobId, status));
+        Assert.Equal(new[] { "POST /services/Soap/u/52.0/", "POST /services/oauth2/token", "POST /services/async/52.0/job/", "POST /services/async/52.0/job/750/batch",
+            "GET /services/async/52.0/job/750", "GET /services/async/52.0/job/750/batch", "POST /services/async/52.0/job/750" }, server.Requests.Select(r => r.Method + " " + r.PathAndQuery));
+        Assert.Contains("<urn:username>user@example.com</urn:username><urn:password>pwTOKEN</urn:password>", server.Requests[0].Body);
+        Assert.Equal("grant_type=password&client_id=cid&client_secret=secret&username=user%40example.com&password=pwTOKEN", server.Requests[1].Body);
+        Assert.Contains("<operation>update</operation><object>lead</object><contentType>CSV</contentType>", server.Requests[2].Body);
+        Assert.Equal(("SID", "Id\n\"00Q\"\"1\""), (server.Requests[3].Headers["X-SFDC-Session"], server.Requests[3].Body.ReplaceLineEndings("\n").TrimEnd()));
+        Assert.Contains("<state>Closed</state>", server.Requests[6].Body);
+        Assert.Empty(Directory.GetFiles(folder));
+    }
+
+    [Fact]
+    public void Refused_job_is_thrown_with_the_exception_code_the_bulk_service_answers()
+    {
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        LoopbackServer? server = null;
+        using var listener = server = new LoopbackServer(r => Salesforce(r, server!.Url,
+            (400, $"<error xmlns=\"{Bulk}\"><exceptionCode>InvalidEntity</exceptionCode><exceptionMessage>Entity 'lead' is not supported by the Bulk API.</exceptionMessage></error>")));
+
+        var error = Assert.Throws<SalesforcePelneRexException>(() => SignedInClient(server.Url, folder).BulkUpdateSfObject(Leads(), SalesforceObjectEnum.Lead, new ObservableCollection<SalesforceFieldMapping>(), out _));
+
+        Assert.Equal(("InvalidEntity", "Entity 'lead' is not supported by the Bulk API."), (error.SalesforceErrorCode, error.Message));
+        Assert.DoesNotContain(server.Requests, r => r.PathAndQuery.Contains("/batch"));
     }
 }
