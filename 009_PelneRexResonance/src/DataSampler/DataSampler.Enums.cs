@@ -30,7 +30,8 @@ namespace PelneRex.Resonance.DataSampler
         // own), and the rows filtered in their order with no deduplication (FilterOnly).
         DeduplicateRecords = Random,
         ExcludeAlreadySeenContacts = Random,
-        DesiredCountMaintainOrder = FilterOnly
+        DesiredCountMaintainOrder = FilterOnly,
+        Deduplicate = Random
     }
 
     /// <summary>

@@ -54,11 +54,19 @@ namespace PelneRex.Resonance.DatabaseObjects
         Image,
         /// <summary>A time stamp column (a date and time, which mail merge formats as it does a DateTime).</summary>
         TimeStamp,
+        /// <summary>A date and time shown without seconds (Pinpoint's dynamic content treats it as a DateTime).</summary>
+        ShortDateTime,
         /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         DatetimeTz = DateTimeOffset,
         DateTimeWithTimeZone = DateTimeOffset,
         Blob = Binary,
         COUNT = Integer,
-        DATETIME = DateTime
+        DATETIME = DateTime,
+        ShortString = String,
+        StringFixedLength = String,
+        Int = Integer,
+        LongInteger = BigInteger,
+        IncrementingInt = BigInteger,
+        Boolean = Bool
     }
 }

@@ -59,6 +59,9 @@ namespace PelneRex.Resonance.Decisions
         StartsWith,
         DoesNotStartWith,
         EndsWith,
-        DoesNotEndWith
+        DoesNotEndWith,
+        /// <summary>The Pinpoint helper's words for IsEqualTo and IsGreaterThan.</summary>
+        Equals = IsEqualTo,
+        GreaterThan = IsGreaterThan
     }
 }

@@ -583,7 +583,10 @@ namespace PelneRex.Shared.SessionStorage
             }
         }
 
-        public static T GetObjectCollection<T>(string connection, bool isClusterCollection = false) where T : ISerializationCollection
+        /// <summary>
+        /// Reads the collection whole; isLoadAll: false (the Pinpoint helper's word) asks for no more than that.
+        /// </summary>
+        public static T GetObjectCollection<T>(string connection, bool isClusterCollection = false, bool isLoadAll = true) where T : ISerializationCollection
         {
             try
             {

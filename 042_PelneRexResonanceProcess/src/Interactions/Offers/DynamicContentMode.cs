@@ -22,6 +22,9 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         Rule = 7,
         Tag = 8,
         /// <summary>Content picked by the recipient's language (the channel's region language attribute).</summary>
-        Language = 9
+        Language = 9,
+        /// <summary>The Pinpoint helper's words for the model project (bands) and the audience (OutputName) modes.</summary>
+        TunedModelBands = ModelProject,
+        Split = DataflowTemplate
     }
 }

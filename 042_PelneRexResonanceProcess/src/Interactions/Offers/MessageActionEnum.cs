@@ -33,6 +33,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// <summary>
         /// Indicates that this link should represent the users share functionality
         /// </summary>
-        Share = 4
+        Share = 4,
+
+        /// <summary>The Pinpoint helper's words for WebPage and DeepLink.</summary>
+        WebpageUrl = WebPage,
+
+        CustomUrl = DeepLink
     }
 }
