@@ -339,7 +339,7 @@ public partial class EndUserMessagingSMSChannelAdmin
         // ToList takes a copy first so that items can be removed from folders while it is being
         // looped over.
         foreach (var connector in folders.OfType<ContentManagementConnectorRoot>()
-                                         .Where(x => x.TypeName != "PelneRex.Resonance.AWS.ContentManagement.AWSConnector").ToList())
+                                         .Where(x => x.TypeName != "PelneRex.Amazon.Shared.AmazonS3.AWSConnector").ToList())
         {
             folders.Remove(connector);
         }
