@@ -58,11 +58,19 @@ namespace PelneRex.Resonance.DatabaseObjects
         ReferenceList,
         /// <summary>A column that refers to a list (a search field offers it as a list reference).</summary>
         ListReference,
+        /// <summary>A date and time shown without seconds (Pinpoint's dynamic content treats it as a DateTime).</summary>
+        ShortDateTime,
         /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         DatetimeTz = DateTimeOffset,
         DateTimeWithTimeZone = DateTimeOffset,
         Blob = Binary,
         COUNT = Integer,
-        DATETIME = DateTime
+        DATETIME = DateTime,
+        ShortString = String,
+        StringFixedLength = String,
+        Int = Integer,
+        LongInteger = BigInteger,
+        IncrementingInt = BigInteger,
+        Boolean = Bool
     }
 }
