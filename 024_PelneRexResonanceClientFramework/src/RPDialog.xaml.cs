@@ -96,6 +96,22 @@ namespace PelneRex.Resonance.ClientFramework
         }
 
         /// <summary>
+        /// The form the FTP locations page calls, with the dialog's image named dialogImage.
+        /// </summary>
+        public static MessageBoxResult Show(string title, string text, MessageBoxButton button, bool allowUserToSuppress, MessageBoxImage dialogImage)
+        {
+            return Show(title, text, button, allowUserToSuppress, icon: dialogImage);
+        }
+
+        /// <summary>
+        /// The indented-lines form, with the dialog's image named dialogImage.
+        /// </summary>
+        public static MessageBoxResult Show(string title, string textPrefix, List<string> indentedLines, string textSuffix, MessageBoxButton button, bool allowUserToSuppress, MessageBoxImage dialogImage)
+        {
+            return Show(title, textPrefix, indentedLines, textSuffix, button, allowUserToSuppress, icon: dialogImage);
+        }
+
+        /// <summary>
         /// When you want to show the dialog yourself.
         /// </summary>
         public static RPDialog CreateDialog(string title, string text, MessageBoxButton button, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage dialogImage = MessageBoxImage.Information, string overrideSuppressionText = null)

@@ -3,6 +3,8 @@ using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using PelneRex.Shared.Utilities;
 
 namespace PelneRex.Resonance.Shared
 {
@@ -21,6 +23,7 @@ namespace PelneRex.Resonance.Shared
         private FtpEncryption _encryptionType = FtpEncryption.None;
         private string _rootFolder = string.Empty;
         private bool _isDefault;
+        private ObservableCollection<EmailAddress> _emailNotifications;
 
         public override Type GetParentCollectionType()
         {
@@ -105,6 +108,25 @@ namespace PelneRex.Resonance.Shared
         {
             get { return _isDefault; }
             set { if (_isDefault != value) { _isDefault = value; RaisePropertyChanged("IsDefault"); } }
+        }
+
+        /// <summary>
+        /// The addresses the location's administrators entered to be told about it (the FTP
+        /// locations admin page's list); null until the first one is added.
+        /// </summary>
+        [SerializorProperty("emails")]
+        public ObservableCollection<EmailAddress> EmailNotifications
+        {
+            get { return _emailNotifications; }
+            set { if (!ReferenceEquals(_emailNotifications, value)) { _emailNotifications = value; RaisePropertyChanged("EmailNotifications"); } }
+        }
+
+        /// <summary>
+        /// A server location can be tested (GetTestFTPCommand); a file-system folder cannot.
+        /// </summary>
+        public bool IsConnectivityTestSupported
+        {
+            get { return _ftpProtocol != FtpProtocolType.Filesystem; }
         }
 
         /// <summary>
