@@ -1059,7 +1059,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         private static void CleanFileOutputDirectory(ConnectionStrings connectionStrings, HousekeepingLogger log)
         {
             var fileReaderLifetimeDays = global::PelneRex.Shared.Configuration.ConfigurationHelper.GetValue<int>(connectionStrings.OperationDatabase, "FileOutputDirectoryFileLifetime");
-            var directory = connectionStrings.GetFileOutputWriter();
+            var directory = FileOutputWriterExtensions.GetFileOutputWriter(connectionStrings);
 
             // A lifetime of zero or less turns off the file clean-up completely.
             if (fileReaderLifetimeDays > 0)
