@@ -64,7 +64,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                             // (see Sample File Path settings) and we don't want to record modifications.
                             if (ProcessInstance is IProcessInstanceDataflow)
                             {
-                                refreshedExportTemplate.UpdateFromSessionObjects((ProcessInstance as IProcessInstanceDataflow)!.Session);
+                                UpdateFromSessionWithDynamicDependants((Shared.ExportTemplate)refreshedExportTemplate, (ProcessInstance as IProcessInstanceDataflow)!.Session);
                             }
                         }
                     }
@@ -75,6 +75,15 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                 LoggerHelper.Log(String.Format("Error re-loading the export template, {0}", ex.Message), System.Diagnostics.TraceEventType.Warning, "Business Error");
             }
         }
+    }
+
+    /// <summary>
+    /// Points the template and, recursively, the objects it refers to (its dynamic dependants, such as
+    /// data sources held once in session) at the session's instances, without recording the changes.
+    /// </summary>
+    private static void UpdateFromSessionWithDynamicDependants(Shared.ExportTemplate template, SessionObjects session)
+    {
+        template.UpdateFromSessionObjects(session);
     }
 
     /// <summary>
