@@ -490,7 +490,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 queries = new List<string>();
                 // The table must exist before the sample query runs, because rows are
                 // bulk-inserted into it while the reader is still open.
-                qg.GetQueryStrings_CreateTable(queries, targetTable, contactKeyAttr.DatabaseColumnName);
+                qg.GetQueryStrings_CreateTable(queries, targetTable, new PrimaryKeyIndex(contactKeyAttr.DatabaseColumnName));
                 db.Execute(queries);
 
                 // Sample queries split into setup/select statements and tidy-up statements. Both

@@ -204,7 +204,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 actionExecution.Channel.Name,
                 actionExecution.OfferName,
                 actionExecution.ActivityName,
-                (ProcessInstance as IProcessInstanceDataflow)?.InteractionName);
+                ProcessInstance.InteractionName);
         }
 
         protected override XElement ExecutionRecordDetails => base.ExecutionRecordDetails;

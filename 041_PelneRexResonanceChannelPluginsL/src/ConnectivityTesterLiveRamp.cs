@@ -52,7 +52,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                         {
                             // Reloads the stored FTP location so the test uses the current saved
                             // settings. A null location reaches GetTestFTPCommand unchanged.
-                            location = PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<global::PelneRex.Resonance.Shared.FTPLocations>(connectionStrings.OperationDatabase).GetCurrent(location);
+                            location = connectionStrings.OperationDatabase.GetObjectCollection<global::PelneRex.Resonance.Shared.FTPLocations>().GetCurrent(location);
                         }
                         var command = location.GetTestFTPCommand();
                         this.RequestCommand(command, out var exception);

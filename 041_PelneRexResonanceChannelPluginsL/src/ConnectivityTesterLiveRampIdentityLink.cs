@@ -40,7 +40,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 {
                     // Reloads the current saved location. If the location is null, the Host check
                     // below throws and the outer catch reports Fail.
-                    location = PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<global::PelneRex.Resonance.Shared.FTPLocations>(operationConnectionString).GetCurrent(location);
+                    location = operationConnectionString.GetObjectCollection<global::PelneRex.Resonance.Shared.FTPLocations>().GetCurrent(location);
                 }
 
                 var sftpItem = new ConnectivityTestItem { Name = PelneRex.Plugins.Globalization.Shared.ConnectToFTPService, Result = eConnectivityResult.Pass };

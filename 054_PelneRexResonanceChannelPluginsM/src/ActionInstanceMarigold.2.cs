@@ -373,7 +373,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 activityName = PelneRex.Plugins.Globalization.Shared.EmailsHaveBeenSentViaChannelByActivityInInteraction;
             }
 
-            return string.Format(activityName, count, action.Channel.Name, action.OfferName, action.ActivityName, ((IProcessInstanceDataflow)this.ProcessInstance).InteractionName);
+            return string.Format(activityName, count, action.Channel.Name, action.OfferName, action.ActivityName, this.ProcessInstance.InteractionName);
         }
 
         protected override bool ExecuteFufillment()

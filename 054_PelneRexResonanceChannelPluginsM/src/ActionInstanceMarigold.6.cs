@@ -188,7 +188,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             var filters = new JArray();
             var order = 1;
             var emailAddressField = MarigoldHelper.GetMappedDataField(
-                AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName, CommonNames.ChannelExecutionID,
+                AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName, ReservedWordsForOffers.ChannelExecutionID,
                 _customDataFieldMappings);
 
             foreach (var item in dynamicContent.ContentList)
@@ -219,7 +219,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                             // mapping only raises an error once a filter part actually needs it.
                             if (emailAddressField == null)
                                 throw MarigoldUserException.AttributeColumnWasNotFoundInTheListDataFieldMappings(
-                                    CommonNames.ChannelExecutionID);
+                                    ReservedWordsForOffers.ChannelExecutionID);
                             var result = string.Empty;
                             if (discoveredContentParts?.TryGetValue(item.Content.ID, out var partContent) == true)
                             {
@@ -254,7 +254,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 break;
 
                             case DynamicContentMode.DataflowTemplate:
-                                attribute = CommonNames.OutputName;
+                                attribute = ReservedWordsCore.OutputName;
                                 break;
                         }
 
@@ -348,7 +348,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 filters.Add(part);
             }
 
-            var name = QueryGeneratorHelper.RemoveIllegalCharactersExSpace(dynamicContent.Name);
+            var name = dynamicContent.Name.RemoveIllegalCharactersExSpace();
             var templateName =
                 $"NORTALIA_DYNAMIC_CONTENT_{name}_{Guid.NewGuid():N}{(isTextContent ? "_text" : string.Empty)}";
 
@@ -591,7 +591,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                     // Note that it's important that we use the logical database column name here, and not
                     // the physical DataFieldMap column names.
-                    var rpContactId = i < rows.Length ? rows[i].GetDataFieldValue(CommonNames.RPContactID) : null;
+                    var rpContactId = i < rows.Length ? rows[i].GetDataFieldValue(ReservedWordsCore.RPContactID) : null;
 
                     var package = new CampaignTriggerPackage
                     {

@@ -325,7 +325,7 @@ public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
 
                 foreach (var tag in tags)
                 {
-                    SendCampaignTrigger(ApiProviderInstance, tag, campaignStatId, retryManager, CancellationToken.None);
+                    SendCampaignTrigger(ApiProviderInstance, tag, campaignStatId, retryManager);
                 }
 
                 LogCurrentActivity(Plugins.Globalization.Shared.CampaignSent);
@@ -356,7 +356,7 @@ public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
             // exists for triggered sends.
             if (!string.IsNullOrEmpty(uniqueFileName))
             {
-                MarigoldHelper.DeleteFiles([uniqueFileName]);
+                MarigoldHelper.DeleteFiles(uniqueFileName);
             }
         }
     }

@@ -675,6 +675,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             return package["RPContactID"]?.ToString();
         }
 
+        /// <summary>
+        /// Sends the campaign trigger with no cancellation.
+        /// </summary>
+        private static void SendCampaignTrigger(MarigoldApiProvider provider, JObject campaignTriggerObject, long? campaignStatId, MarigoldCampaignTriggerRetryManager retryManager)
+        {
+            SendCampaignTrigger(provider, campaignTriggerObject, campaignStatId, retryManager, CancellationToken.None);
+        }
+
         private static void SendCampaignTrigger(MarigoldApiProvider provider, JObject campaignTriggerObject, long? campaignStatId, MarigoldCampaignTriggerRetryManager retryManager, CancellationToken cancellationToken)
         {
             try

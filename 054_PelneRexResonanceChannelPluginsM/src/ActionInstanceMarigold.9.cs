@@ -228,7 +228,7 @@ public partial class ActionInstanceMarigold
             queueProviderName = string.Empty;
             var action = (ActionChannelExecution)this.ProcessAction;
             // Only the first connector with a matching name is used if several share that name.
-            var queueProvider = CollectionPersistence.GetObjectCollection<QueueConnectors>(this.ProcessInstance.ConnectionStrings.OperationDatabase)
+            var queueProvider = this.ProcessInstance.ConnectionStrings.OperationDatabase.GetObjectCollection<QueueConnectors>()
                                 .Where(q => q.Name == action.Channel.PersonalizeContentSendQueueConnector?.Name)
                                 .FirstOrDefault();
 
@@ -240,7 +240,7 @@ public partial class ActionInstanceMarigold
             queuePath = this.PersonalizeContentQueuePath;
             // The instance is opened on the personalize-content queue path for the requested queue
             // function.
-            var queueInstance = queueProvider.GetInstance(this.PersonalizeContentQueuePath, queueFunction, 1);
+            var queueInstance = queueProvider.GetInstance(this.PersonalizeContentQueuePath, queueFunction);
             return queueInstance;
         }
         catch (Exception ex)

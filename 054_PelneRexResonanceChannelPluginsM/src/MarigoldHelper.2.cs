@@ -73,6 +73,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             }
         }
 
+        /// <summary>
+        /// Deletes the one file (as DeleteFiles of a one-name list).
+        /// </summary>
+        public static void DeleteFiles(string fileName)
+        {
+            DeleteFiles(new[] { fileName });
+        }
+
         public static void DeleteFiles(string[] fileNames)
         {
             if (fileNames?.Any() != true)

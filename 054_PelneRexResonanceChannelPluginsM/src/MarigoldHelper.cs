@@ -135,7 +135,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             // The batch import name is built from the file name up to its first dot. For example,
             // "Run42_SEEDS.txt" gives "Run42_SEEDS".
             var name = new FileInfo(seedsFile).Name.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries).First();
-            var batchImportName = GetBatchImportName(channel, isTest, isSeeds: true, nameSuffix: name);
+            var batchImportName = GetBatchImportName(channel, isTest, isWorkflowEnabled: false, isSeeds: true, ensureUnique: true, name);
 
             PelneRex.Resonance.ChannelPlugins.Marigold.Api.DataContracts.BatchImportReport report;
             long fileLength;
@@ -642,7 +642,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                 // Ops-workflow runs get the "NORTALIA_QL_" prefix. Other runs get "NORTALIA_".
                 StringBuilder channelEndPoint = isOpsWorkflowEnabled ? new StringBuilder($"NORTALIA_QL_", 128) : new StringBuilder($"NORTALIA_", 128);
-                string nickname = QueryGeneratorHelper.RemoveIllegalCharacters(ReformatAttributeName(actionInstance.OfferName));
+                string nickname = ReformatAttributeName(actionInstance.OfferName).RemoveIllegalCharacters();
                 channelEndPoint.Append(actionInstanceChannel.ChannelExecutionID);
                 if (!string.IsNullOrEmpty(nickname))
                 {
@@ -661,10 +661,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 }
                 // The first 5 hex characters of the channel id are uppercased, followed by the
                 // same for the client id when there is one.
-                channelEndPoint.Append('_').Append(QueryGeneratorHelper.RemoveIllegalCharacters(actionInstance.Channel.ID.ToString("N").ToUpper().Substring(0, 5)));
+                channelEndPoint.Append('_').Append(actionInstance.Channel.ID.ToString("N").ToUpper().Substring(0, 5).RemoveIllegalCharacters());
                 if (processInstance.ClientID.HasValue)
                 {
-                    channelEndPoint.Append('_').Append(QueryGeneratorHelper.RemoveIllegalCharacters(processInstance.ClientID.Value.ToString("N").Substring(0, 5).ToUpper()));
+                    channelEndPoint.Append('_').Append(processInstance.ClientID.Value.ToString("N").Substring(0, 5).ToUpper().RemoveIllegalCharacters());
                 }
 
                 // The audience filter id is appended only when the action is a Marigold instance

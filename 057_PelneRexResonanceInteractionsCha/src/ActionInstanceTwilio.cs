@@ -1031,7 +1031,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 await TwilioMessaging.EventDatabaseStore.WriteNortaliaTwilioEventsAsync(clientId, invalidNumberInboxRows);
             }
 
-            _rowCount = RowsReadCount;
+            RowCount = RowsReadCount;
 
             LogCurrentActivity(new SendSummary(RowsReadCount, InvalidContactCount, PublishSuccessCount, InvalidNumberCount, UnsubscribedCount, SkippedOnResumeCount).Describe());
             LogSendActivity($"Batch send complete for channelExecutionId={ChannelExecutionID}: {PublishSuccessCount} published, {InvalidNumberCount} invalid number(s), {UnsubscribedCount} unsubscribed, {SkippedOnResumeCount} skipped on resume.");

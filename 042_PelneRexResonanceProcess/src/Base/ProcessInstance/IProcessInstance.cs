@@ -23,6 +23,12 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
         int InstanceID { get; set; }
 
         /// <summary>
+        /// The name of the interaction the run belongs to: a dataflow run's InteractionName, null for
+        /// other runs.
+        /// </summary>
+        string InteractionName => (this as PelneRex.Resonance.Process.Dataflow.ProcessInstance.IProcessInstanceDataflow)?.InteractionName;
+
+        /// <summary>
         /// Numeric ID of the workflow association run.
         /// </summary>
         int WorkflowAssociationInstanceID { get; set; }

@@ -242,6 +242,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         /// The row count
         /// </summary>
         protected long _rowCount;
+        /// <summary>
+        /// The row count (the field above), as the channel executions set it.
+        /// </summary>
+        protected long RowCount
+        {
+            get => _rowCount;
+            set => _rowCount = value;
+        }
 
         /// <summary>
         /// The selection identifier
