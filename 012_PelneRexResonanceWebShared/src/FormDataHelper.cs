@@ -222,7 +222,7 @@ namespace PelneRex.Resonance.Web.Shared
                 {
                     // The message is serialised after plugins and cache resolution have changed
                     // the form, so it carries their values.
-                    WebQueueAccess.SendMessage(queueName, JsonConvert.SerializeObject(formData), "WebForm", WebConfigurationHelper.Configuration.AppSettings.MessageDaysExpiry, QueueType.DefaultClient);
+                    WebQueueAccess.SendMessage(queueName, JsonConvert.SerializeObject(formData), "WebForm", WebConfigurationHelper.Configuration.AppSettings.MessageDaysExpiry);
                     TraceLogHelper.SendTraceInformation("Form submission message sent. Form ID: {0}  Page Publish ID:  {1}  Device ID:   {2}", level: global::Microsoft.Extensions.Logging.LogLevel.Information,
                         formData.VisitorID, formData.FormID, formData.PublishID, formData.DeviceID);
                 }

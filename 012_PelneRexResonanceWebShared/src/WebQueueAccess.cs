@@ -319,6 +319,14 @@ namespace PelneRex.Resonance.Web.Shared
             }
         }
 
+        /// <summary>
+        /// Sends the message to the client's default queue.
+        /// </summary>
+        public static void SendMessage(string queueName, string message, string label, int expiry)
+        {
+            SendMessage(queueName, message, label, expiry, QueueType.DefaultClient);
+        }
+
         public static void SendMessage(string queueName, string message, string label, int expiry, QueueType queueType, Dictionary<string, string> queueProperties = null)
         {
             try

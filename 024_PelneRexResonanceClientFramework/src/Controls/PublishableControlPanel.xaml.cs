@@ -280,7 +280,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     session.ClientJobService.SubmitJob(
                         this.PublishableObject.VersionControlID!.Value,
                         request,
-                        showJobs: false);
+                        groupJobsWithTheSameName: true);
 
                     session.AddAuditItem(new AuditItemObjectExecution(this.PublishableObject, "Publish"));
 
@@ -364,7 +364,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     session.ClientJobService.SubmitJob(
                         this.PublishableObject.VersionControlID!.Value,
                         request,
-                        showJobs: false);
+                        groupJobsWithTheSameName: true);
 
                     // Audited only once the job is submitted; if the user cancels, nothing is
                     // written.

@@ -1,3 +1,4 @@
+using System.Linq;
 using PelneRex.Client.Exceptions;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
@@ -65,16 +66,18 @@ namespace PelneRex.Resonance.ClientFramework.Execution
 
         /// <summary>
         /// The wait cursor is set and cleared only when setMouseCursor is true, so callers that
-        /// manage the cursor themselves can opt out.
+        /// manage the cursor themselves can opt out. With groupJobsWithTheSameName, monitored jobs
+        /// of the same name give way to the new one, so a repeat submission is watched once.
         /// </summary>
         public IClientJobViewModel SubmitJob(
             Guid objectID,
             IClientJobDefinition jobDefinition,
-            bool showJobs,
+            bool showJobs = false,
             bool schedulePostActivity = true,
             byte[] attachment = null,
             bool isSystem = false,
-            bool setMouseCursor = true)
+            bool setMouseCursor = true,
+            bool groupJobsWithTheSameName = false)
         {
             try
             {
@@ -108,6 +111,13 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 // MonitoredJobs.
                 if (jobViewModel.IsPostActivityScheduled)
                 {
+                    if (groupJobsWithTheSameName)
+                    {
+                        foreach (var sameName in this.MonitoredJobs.Where(job => job.JobSummary?.Name == jobSummary.Name).ToList())
+                        {
+                            this.MonitoredJobs.Remove(sameName);
+                        }
+                    }
                     this.MonitoredJobs.Add(jobViewModel);
                 }
 

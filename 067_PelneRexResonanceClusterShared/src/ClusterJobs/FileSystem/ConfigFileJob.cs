@@ -61,10 +61,11 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
 
 
                     //hard coding the database names is used commonly here
-                    var opParams = new DatabaseConnectionParameters
+                    var opParams = new ConnectionStringParameters
                     {
                         Server = ConfigurationParameters.OperationalDatabase.Server,
                         DatabaseName = "Pulse",
+                        DatabaseNameSuffix = string.Empty,
                         IsUsingCredentials = ConfigurationParameters.OperationalDatabase.IsUsingCredentials,
                         Username = ConfigurationParameters.OperationalDatabase.Username,
                         Password = ConfigurationParameters.OperationalDatabase.Password,
@@ -73,10 +74,11 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
 
                     // Both databases share the operational server, credentials and port; only the
                     // database name differs.
-                    var logParams = new DatabaseConnectionParameters
+                    var logParams = new ConnectionStringParameters
                     {
                         Server = ConfigurationParameters.OperationalDatabase.Server,
                         DatabaseName = "Pulse_Logging",
+                        DatabaseNameSuffix = string.Empty,
                         IsUsingCredentials = ConfigurationParameters.OperationalDatabase.IsUsingCredentials,
                         Username = ConfigurationParameters.OperationalDatabase.Username,
                         Password = ConfigurationParameters.OperationalDatabase.Password,

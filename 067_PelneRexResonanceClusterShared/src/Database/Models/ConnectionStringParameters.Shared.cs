@@ -6,12 +6,10 @@ namespace PelneRex.Resonance.ClusterShared.Database.Models
 {
     /// <summary>
     /// The members of ConnectionStringParameters whose types are in PelneRex.Shared
-    /// (DatabaseAccess, ClientAccess).
+    /// (ClientAccess; the provider is DatabaseConnectionParameters').
     /// </summary>
     public partial class ConnectionStringParameters : IConnectionStringParameters
     {
-        public DatabaseProvider Provider { get; set; }
-
         public ClientDatabaseMode DatabaseMode { get; set; }
     }
 }
