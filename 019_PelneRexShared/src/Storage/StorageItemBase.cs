@@ -107,9 +107,10 @@ public abstract class StorageItemBase : PersistanceObjectBase, IStorageItem
     }
 
     /// <summary>
-    /// Raises PropertyChanged without changing the persistence state.
+    /// Raises PropertyChanged without changing the persistence state (also for a view that shows
+    /// the item, e.g. after its wiki page was set elsewhere).
     /// </summary>
-    protected void OnPropertyChanged(string propertyName)
+    public void OnPropertyChanged(string propertyName)
     {
         RaisePropertyChanged(this, propertyName, false);
     }

@@ -55,9 +55,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 // skipped.
                 if (element.Values != null)
                 {
-                    System.Collections.IEnumerable items = element.Values is System.Collections.IEnumerable list && element.Values is not string
-                        ? list : new object[] { element.Values };
-                    foreach (var item in items)
+                    foreach (var item in element.Values)
                     {
                         if (item != null)
                         {

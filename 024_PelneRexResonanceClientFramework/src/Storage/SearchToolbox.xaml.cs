@@ -1458,7 +1458,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     SearchResultItemViewModel searchResultItem = (sender as FrameworkElement).DataContext as SearchResultItemViewModel;
                     if (searchResultItem.StorageItem != null)
                     {
-                        searchResultItem.RaisePropertyChanged("WikiPageID");
+                        (searchResultItem.StorageItem as FileStorageItem).OnPropertyChanged("WikiPageID");
                     }
                 }
 

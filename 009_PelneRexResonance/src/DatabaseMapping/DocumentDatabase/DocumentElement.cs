@@ -30,7 +30,7 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
         public bool IsHidden { get; set; }
 
         /// <summary>The values offered for the field (a constrained list or a default).</summary>
-        public object? Values { get; set; }
+        public System.Collections.Generic.List<object>? Values { get; set; }
 
         /// <summary>A plain value field or an aggregate.</summary>
         public DocumentElementType ElementType { get; set; }
