@@ -56,6 +56,10 @@ namespace PelneRex.Resonance.DatabaseObjects
         [SerializorProperty("aux")]
         public bool IsAuxOnly { get; set; }
 
+        /// <summary>A document (NoSQL) database rather than a relational one.</summary>
+        [SerializorProperty("doc")]
+        public bool IsDocumentDatabase { get; set; }
+
         /// <summary>
         /// The database's table catalog (the tables and columns visible to the application).
         /// </summary>

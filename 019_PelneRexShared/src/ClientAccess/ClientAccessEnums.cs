@@ -11,10 +11,10 @@ namespace PelneRex.Shared.ClientAccess
     public enum ClientDatabaseMode
     {
         SQL = 0,
-        NoSQL = 2,
-        NoSQLWithSQLAux = 3,
         LegacyPulse = 1,
-        SplitMode = 4
+        SplitMode = 4,
+        NoSQL = 2,
+        NoSQLWithSQLAux = 3
     }
 
     /// <summary>
@@ -28,7 +28,11 @@ namespace PelneRex.Shared.ClientAccess
         Installed,
         New,
         InitialSyncInProgress,
-        Offline
+        Offline,
+        /// <summary>
+        /// Set by 067's AddClientJob once the client's row, folders and database settings are in place.
+        /// </summary>
+        Ready
     }
 
     public enum SystemMessageStatus

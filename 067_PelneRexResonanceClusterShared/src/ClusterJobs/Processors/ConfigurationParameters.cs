@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using PelneRex.Resonance.ClusterShared.Database.Models;
 using PelneRex.Resonance.ClusterShared.Deployment;
+using PelneRex.Shared.ClientAccess;
 
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Processors
 {
@@ -99,6 +101,23 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Processors
         public DatabaseSettings OperationalDatabase { get; set; } = new DatabaseSettings();
 
         public DatabaseConnectionParameters MainDatabase { get; set; } = new DatabaseConnectionParameters();
+
+        /// <summary>
+        /// The schemas of the client's warehouse (MainDatabase) that AddClientJob records on its row:
+        /// where the customer data is read, where the program writes (and imports, when
+        /// DataImportSchema is not set), the PII vault's, and further schemas to read.
+        /// </summary>
+        public string MainDatabaseSchema { get; set; }
+
+        public string WriteSchema { get; set; }
+
+        public string DataImportSchema { get; set; }
+
+        public string PIIVaultSchema { get; set; }
+
+        public List<string> AdditionalSchema { get; set; }
+
+        public ClientDatabaseMode DatabaseMode { get; set; }
 
         public bool IsUsingSeperateClusterDatabaseServer { get; set; }
 

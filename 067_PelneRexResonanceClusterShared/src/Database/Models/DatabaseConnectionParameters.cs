@@ -67,5 +67,25 @@ namespace PelneRex.Resonance.ClusterShared.Database.Models
         /// The connection configuration of a provider that stores its data through a plugin.
         /// </summary>
         public string ConnectionConfiguration { get; set; }
+
+        /// <summary>
+        /// Reads go to ReadonlyDatabaseName (a read-only copy of DatabaseName) where one is named.
+        /// </summary>
+        public bool UseReadonlyDatabase { get; set; }
+
+        public string ReadonlyDatabaseName { get; set; }
+
+        /// <summary>
+        /// The connection string is stored encrypted (ConnectionStringEncryptionHelper).
+        /// </summary>
+        public bool EncryptConnectionString { get; set; }
+
+        /// <summary>
+        /// A copy whose own values can be changed without changing these.
+        /// </summary>
+        public DatabaseConnectionParameters Copy()
+        {
+            return (DatabaseConnectionParameters)MemberwiseClone();
+        }
     }
 }
