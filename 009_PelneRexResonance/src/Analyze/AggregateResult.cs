@@ -1,3 +1,4 @@
+using PelneRex.Shared.Serialization;
 using System;
 
 namespace PelneRex.Resonance.Analyze
@@ -6,8 +7,10 @@ namespace PelneRex.Resonance.Analyze
     [Serializable]
     public class AggregateResult
     {
+        [SerializorProperty("agg")]
         public string Aggregation { get; set; } = string.Empty;
 
+        [SerializorProperty("v")]
         public double Value { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,18 +12,25 @@ namespace PelneRex.Resonance.Analyze
     [Serializable]
     public class AnalyzeCell
     {
+        [SerializorProperty("mam")]
         public bool IsMultiAttributeMode { get; set; }
 
+        [SerializorProperty("mav")]
         public List<MultiAttributeItem> MultiAttributeValues { get; set; } = new List<MultiAttributeItem>();
 
+        [SerializorProperty("av")]
         public object? AttributeValue { get; set; }
 
+        [SerializorProperty("avt")]
         public string? AttributeValueTranslation { get; set; }
 
+        [SerializorProperty("ctv")]
         public object? CrossTabAttributeValue { get; set; }
 
+        [SerializorProperty("tc")]
         public double TotalCount { get; set; }
 
+        [SerializorProperty("res")]
         public List<AggregateResult> Results { get; set; } = new List<AggregateResult>();
 
         /// <summary>

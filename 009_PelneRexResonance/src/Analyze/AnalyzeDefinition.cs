@@ -1,7 +1,10 @@
 using PelneRex.Resonance.Attribute;
+using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.SelectionRules;
+using PelneRex.Shared.Audit;
+using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
@@ -16,10 +19,30 @@ namespace PelneRex.Resonance.Analyze
     /// resolution level, with the selected aggregations of FunctionAttribute for each value,
     /// restricted by Filter and AdditionalFilter. The query generator translates it to SQL; in
     /// document database mode the document database's execution context runs it on DocDBDefinition.
+    /// Submitted as a client job, it runs through CrosstabHelper and returns its AnalyzeResults.
     /// </summary>
     [Serializable]
-    public class AnalyzeDefinition : SerializorBase
+    public class AnalyzeDefinition : SerializorBase, IClientJobDefinition
     {
+        public string JobType => "Analysis";
+
+        public string SystemDescription => "Analyzes attribute values";
+
+        public bool IsClientSideOnly => false;
+
+        /// <summary>Results are kept for one day.</summary>
+        public int DaysLifetime => 1;
+
+        public IClientJob CreateJob() => new AnalyzeJob { Definition = this };
+
+        public IAuditItem GetAuditItem() => null!;
+
+        public bool HasPermission(ClientOpsContext opsContext, Guid userID, out string informationalMessage)
+        {
+            informationalMessage = string.Empty;
+            return true;
+        }
+
         [SerializorProperty("rl")]
         public ResolutionLevel ResolutionLevel { get; set; } = null!;
 

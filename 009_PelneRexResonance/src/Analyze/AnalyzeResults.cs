@@ -1,3 +1,5 @@
+using PelneRex.Resonance.ClientJobs;
+using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,15 +12,23 @@ namespace PelneRex.Resonance.Analyze
     /// values short.
     /// </summary>
     [Serializable]
-    public class AnalyzeResults
+    public class AnalyzeResults : SerializorBase, IClientJobResults
     {
+        [SerializorProperty("def")]
         public AnalyzeDefinition Definition { get; set; } = null!;
 
+        [SerializorProperty("full")]
         public bool IsFullSet { get; set; }
 
+        [SerializorProperty("cells")]
         public List<AnalyzeCell> Cells { get; set; } = new List<AnalyzeCell>();
 
+        [SerializorProperty("sums")]
         public List<ResultSummary> ResultSummaries { get; set; } = new List<ResultSummary>();
+
+        public bool IsPagingSupported => false;
+
+        public IClientJobResults? GetResultsForPage(string opsConnection, int pageNumber) => this;
 
         /// <summary>
         /// One point per cell for the aggregation (no case): the cell's label and its value, the

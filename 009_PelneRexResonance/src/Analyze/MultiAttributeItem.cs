@@ -1,3 +1,4 @@
+using PelneRex.Shared.Serialization;
 using System;
 
 namespace PelneRex.Resonance.Analyze
@@ -6,8 +7,10 @@ namespace PelneRex.Resonance.Analyze
     [Serializable]
     public class MultiAttributeItem
     {
+        [SerializorProperty("aID")]
         public Guid AttributeID { get; set; }
 
+        [SerializorProperty("av")]
         public object? AttributeValue { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using PelneRex.Shared.Serialization;
 using System;
 
 namespace PelneRex.Resonance.Analyze
@@ -6,10 +7,13 @@ namespace PelneRex.Resonance.Analyze
     [Serializable]
     public class ResultSummary
     {
+        [SerializorProperty("agg")]
         public string Aggregation { get; set; } = string.Empty;
 
+        [SerializorProperty("min")]
         public double MinValue { get; set; }
 
+        [SerializorProperty("max")]
         public double MaxValue { get; set; }
     }
 }

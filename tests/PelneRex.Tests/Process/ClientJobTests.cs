@@ -1,7 +1,9 @@
 using PelneRex.Shared.Exceptions;
+using PelneRex.Resonance.Analyze;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.SingleView;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared.DatabaseAccess;
@@ -91,5 +93,30 @@ public sealed class ClientJobTests : IDisposable
         Assert.Equal(template.Attributes[0].ID, column.ID);
         Assert.Equal(new[] { "Kelly", "Murphy" }, read.AttributeGroup.ResultRows.Select(r => (string)Assert.Single(r.Values).Value).OrderBy(s => s));
         Assert.All(read.AttributeGroup.ResultRows, r => Assert.Equal(column.ID, r.Values[0].ViewAttributeID));
+    }
+
+    [Fact]
+    public void Analysis_job_counts_the_customers_of_each_value()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var surname = new AttributeColumn(db.Customers.GetColumn("Surname"));
+        var definition = new AnalyzeDefinition
+        {
+            Attribute = new AttributeColumn(db.Customers.GetColumn("City")),
+            FunctionAttribute = surname,
+            ResolutionLevel = new ResolutionLevel(db.Customers, db.CustomerID),
+            SelectedAggregations = { "Count" },
+            MaxSizeOverride = 10
+        };
+        using var jobs = new ClientJobsDataContext(ContextHelper.GetClientOpsContext(db.Tenant.Connections.OperationDatabase));
+        var submitted = jobs.SubmitJob(Guid.NewGuid(), definition.GetXML(), definition.JobType, "Chart widget refresh", "Refresh", "jane", definition.DaysLifetime);
+
+        var job = jobs.LoadDefinition(submitted.JobID).CreateJob();
+        var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", submitted.JobID);
+        jobs.MarkJobAsCompleted(submitted.JobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+
+        // read back as the chart widget reads it
+        var read = Assert.IsType<AnalyzeResults>(jobs.GetResults(null, submitted.JobID, 1, false));
+        Assert.Equal(new[] { "Cork:2", "Dublin:1", "Galway:1" }, read.GetResults("Count").Select(p => p.XValue + ":" + p.YValue).OrderBy(p => p));
     }
 }
