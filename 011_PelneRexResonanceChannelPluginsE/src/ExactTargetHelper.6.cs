@@ -101,7 +101,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 var table = GetDataTransferTrackingTable(dbObjects);
 
                 List<string> query = new List<string>();
-                dbObjects.QueryGenerator.GetQueryStrings_CreateTable(query, table, string.Empty, string.Empty);
+                dbObjects.QueryGenerator.GetQueryStrings_CreateTable(query, table);
                 // The clustered index is non-unique, so the same EmailName may appear in several
                 // rows.
                 dbObjects.QueryGenerator.GetQueryStrings_IndexColumn(
@@ -673,7 +673,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 var table = GetSendIdLookupTable(databaseAdapter);
                 var query = new List<string>();
-                databaseAdapter.QueryGenerator.GetQueryStrings_CreateTable(query, table, string.Empty, string.Empty);
+                databaseAdapter.QueryGenerator.GetQueryStrings_CreateTable(query, table);
                 databaseAdapter.QueryGenerator.GetQueryStrings_IndexColumn(
                     query,
                     databaseAdapter.QueryGenerator.WriteSchema,

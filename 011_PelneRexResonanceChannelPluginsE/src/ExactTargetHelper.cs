@@ -358,9 +358,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     // than Processing or Finished.
                                     if (!emailElement.HasElements || emailElement.Attribute("status") == null
                                                                   || emailElement.Attribute("status").Value !=
-                                                                  "Processing"
+                                                                  ChannelExecutionStatus.Processing.ToString()
                                                                   && emailElement.Attribute("status").Value !=
-                                                                  "Finished")
+                                                                  ChannelExecutionStatus.Finished.ToString())
                                         continue;
                                     // Only the first child batch is examined, and it must carry a
                                     // sendDate.

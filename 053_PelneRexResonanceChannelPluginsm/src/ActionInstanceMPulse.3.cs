@@ -300,7 +300,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                         }
                     }
                     isFirst = false;
-                    contentBuilder.Append(GenerateContentTag(dci.Content, isHTML, isTestFulfillment, null));
+                    contentBuilder.Append(GenerateContentTag(dci.Content, isHTML, isTestFulfillment));
                 }
             }
             // If no non-default branch was written, the default stands alone. Otherwise it becomes
@@ -309,12 +309,12 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
             {
                 if (isFirst)
                 {
-                    contentBuilder.Append(GenerateContentTag(dynamicContent.DefaultContent, isHTML, isTestFulfillment, null));
+                    contentBuilder.Append(GenerateContentTag(dynamicContent.DefaultContent, isHTML, isTestFulfillment));
                 }
                 else
                 {
                     contentBuilder.Append("{% else %}");
-                    contentBuilder.Append(GenerateContentTag(dynamicContent.DefaultContent, isHTML, isTestFulfillment, null));
+                    contentBuilder.Append(GenerateContentTag(dynamicContent.DefaultContent, isHTML, isTestFulfillment));
                 }
             }
             if (!isFirst)

@@ -119,7 +119,7 @@ namespace PelneRex.Azure.Shared.AzurePushDirect
                     // close errors are swallowed so they cannot replace the test outcome.
                     try
                     {
-                        instance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, PelneRex.Resonance.Web.Shared.Queues.QueueFunction.Send, 1);
+                        instance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, PelneRex.Resonance.Web.Shared.Queues.QueueFunction.Send);
                         instance.SendMessage("test", 0, "Personalize content queue");
                     }
                     catch (Exception ex)
@@ -143,7 +143,7 @@ namespace PelneRex.Azure.Shared.AzurePushDirect
                     // steps fail, the read error message is the one reported.
                     try
                     {
-                        instance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, PelneRex.Resonance.Web.Shared.Queues.QueueFunction.Send, 1);
+                        instance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, PelneRex.Resonance.Web.Shared.Queues.QueueFunction.Send);
                         instance.ReadNext(0);
                     }
                     catch (Exception ex)

@@ -46,6 +46,16 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         /// The ExactTarget plugin's triggered send was added at the channel (its XML status).
         /// </summary>
         [Description("TriggeredSendAdded")]
-        TriggeredSendAdded
+        TriggeredSendAdded,
+        /// <summary>
+        /// The ExactTarget plugin's email send is still being processed at the channel (its XML status).
+        /// </summary>
+        [Description("Processing")]
+        Processing,
+        /// <summary>
+        /// The ExactTarget plugin's email send has finished at the channel (its XML status).
+        /// </summary>
+        [Description("Finished")]
+        Finished
     }
 }

@@ -316,6 +316,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         }
 
         /// <summary>
+        /// GenerateContentTag with no content format.
+        /// </summary>
+        public string GenerateContentTag(ISerializor embeddedObject, bool isHTML, bool isTestFulfillment)
+        {
+            return GenerateContentTag(embeddedObject, isHTML, isTestFulfillment, null);
+        }
+
+        /// <summary>
         /// Turns an embedded object into the text placed in the message. The type checks run in
         /// order and the first match wins. Any object nothing handles yields an empty string, not
         /// null. Rich text and parameter assets call this method again on their inner content.
