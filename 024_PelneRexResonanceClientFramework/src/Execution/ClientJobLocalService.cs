@@ -66,8 +66,9 @@ namespace PelneRex.Resonance.ClientFramework.Execution
 
         /// <summary>
         /// The wait cursor is set and cleared only when setMouseCursor is true, so callers that
-        /// manage the cursor themselves can opt out. With groupJobsWithTheSameName, monitored jobs
-        /// of the same name give way to the new one, so a repeat submission is watched once.
+        /// manage the cursor themselves can opt out.
+        /// With groupJobsWithTheSameName, monitored jobs of the same name give way to the new one,
+        /// so a repeat submission is watched once.
         /// </summary>
         public IClientJobViewModel SubmitJob(
             Guid objectID,
