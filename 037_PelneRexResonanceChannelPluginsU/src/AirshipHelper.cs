@@ -245,7 +245,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                             var options = new DataReaderOptions();
                             options.Attributes.Add(new AttributeParameter() { Name = _pushIdColumnName });
 
-                            foreach (var row in context.ReadAllRows(opsConnection, options, int.MaxValue))
+                            foreach (var row in context.ReadAllRows(opsConnection, options))
                             {
                                 if (row.Count > 0)
                                 {

@@ -78,6 +78,10 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
         /// Reads at most maxRows rows; each inner list holds one row's attributes.
         /// </summary>
         List<List<DataReaderAttribute>> ReadAllRows(string opsConnection, DataReaderOptions options, int maxRows);
+        /// <summary>
+        /// Reads every row (no row limit).
+        /// </summary>
+        List<List<DataReaderAttribute>> ReadAllRows(string opsConnection, DataReaderOptions options) => ReadAllRows(opsConnection, options, int.MaxValue);
         List<DocDBSampleResult> ApplySampleDefinitions(DocDBSampleDefinitions sampleDefinitions, DocumentElementList elements);
         Int64 InsertIntoOfferHistory(int channelExecutionID, int audienceID, AttributeParameter uniqueKey, List<AttributeParameter> attributes, List<AttributeConstant> constants, string collectionName, DocumentElementList metadataUpdates, IAttribute addressKey);
         List<DataReaderAttribute> GetValuesOnKey(string key, List<AttributeParameter> attributes);
