@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
 using System.Collections.Specialized;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Serialization;
@@ -20,6 +21,7 @@ namespace PelneRex.Resonance.DatabaseMapping
         }
 
         /// <summary>The client's auxiliary databases.</summary>
+        [DataMember]
         public ObservableCollection<AuxiliaryDatabase> Databases
         {
             get { return _databases; }

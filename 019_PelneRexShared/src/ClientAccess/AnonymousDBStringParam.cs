@@ -1,4 +1,5 @@
 using PelneRex.Shared.Serialization;
+using System.Runtime.Serialization;
 
 namespace PelneRex.Shared.ClientAccess
 {
@@ -6,13 +7,14 @@ namespace PelneRex.Shared.ClientAccess
     /// One entry (an exportable key or a suppression table name) of an anonymous database's
     /// settings; Parent is the settings whose list holds it.
     /// </summary>
+    [DataContract]
     public class AnonymousDBStringParam : PersistanceObjectBase
     {
         private string _stringParam;
 
-        [Newtonsoft.Json.JsonIgnore]
         public AnonymousDatabaseSettings Parent { get; set; }
 
+        [DataMember]
         public string StringParam
         {
             get { return _stringParam; }

@@ -1,5 +1,6 @@
 using PelneRex.Shared.Serialization;
 using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
 using System.Collections.Specialized;
 
 namespace PelneRex.Shared.ClientAccess
@@ -9,6 +10,7 @@ namespace PelneRex.Shared.ClientAccess
     /// the tables that hold its suppressions. Each entry knows these settings as its Parent, and
     /// adding or removing one marks the database edited.
     /// </summary>
+    [DataContract]
     public class AnonymousDatabaseSettings : PersistanceObjectBase
     {
         private ObservableCollection<AnonymousDBStringParam> _exportableKeys;
@@ -21,15 +23,16 @@ namespace PelneRex.Shared.ClientAccess
         }
 
         /// <summary>The database the settings belong to.</summary>
-        [Newtonsoft.Json.JsonIgnore]
         public IPersistanceObject Parent { get; set; }
 
+        [DataMember]
         public ObservableCollection<AnonymousDBStringParam> ExportableKeys
         {
             get { return _exportableKeys; }
             set { _exportableKeys = Attach(_exportableKeys, value); RaisePropertyChanged(nameof(ExportableKeys)); }
         }
 
+        [DataMember]
         public ObservableCollection<AnonymousDBStringParam> SuppressionTables
         {
             get { return _suppressionTables; }

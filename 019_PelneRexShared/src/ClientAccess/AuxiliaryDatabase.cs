@@ -1,5 +1,6 @@
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Serialization;
+using System.Runtime.Serialization;
 using System;
 
 namespace PelneRex.Shared.ClientAccess
@@ -9,6 +10,7 @@ namespace PelneRex.Shared.ClientAccess
     /// database type, connection and the anonymous-database settings (exportable keys and
     /// suppression tables). Changes mark the object, and its owner, as edited.
     /// </summary>
+    [DataContract]
     public class AuxiliaryDatabase : PersistanceObjectBase
     {
         private Guid _id;
@@ -37,9 +39,9 @@ namespace PelneRex.Shared.ClientAccess
 
         /// <summary>The owner (the client's auxiliary databases), told of edits; the connection and
         /// the settings tell this object of theirs.</summary>
-        [Newtonsoft.Json.JsonIgnore]
         public IPersistanceObject Parent { get; set; }
 
+        [DataMember]
         public Guid ID
         {
             get { return _id; }
@@ -51,6 +53,7 @@ namespace PelneRex.Shared.ClientAccess
             }
         }
 
+        [DataMember]
         public string Name
         {
             get { return _name; }
@@ -62,6 +65,7 @@ namespace PelneRex.Shared.ClientAccess
             }
         }
 
+        [DataMember]
         public DatabaseProvider DatabaseType
         {
             get { return _databaseType; }
@@ -73,6 +77,7 @@ namespace PelneRex.Shared.ClientAccess
             }
         }
 
+        [DataMember]
         public KeyVaultDatabaseConnection DataWarehouseConnection
         {
             get { return _dataWarehouseConnection; }
@@ -88,6 +93,7 @@ namespace PelneRex.Shared.ClientAccess
             }
         }
 
+        [DataMember]
         public AnonymousDatabaseSettings AnonymousDatabaseSettings
         {
             get { return _anonymousDatabaseSettings; }
