@@ -156,6 +156,11 @@ namespace PelneRex.Resonance.Web.Shared
                 PresetTimespanRange range = RelativeDateHelper.GetPresetDateRange(timespan, currentUserTime.Date);
                 return date >= range.StartDate && date < range.EndDate;
             }
+            if (op == "InTheFuture")
+            {
+                // later than the visitor's current time; the rule carries no value
+                return TryParseDate(actual, out DateTime date) && date > currentUserTime;
+            }
             if (op == "IsWithinPeriod")
             {
                 // within the last N days of the visitor's current time

@@ -677,10 +677,12 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                 }
 
                 var settings = new Newtonsoft.Json.Linq.JObject();
+                // Settings objects may point back at their owner: such a loop is left out.
+                var serializer = new Newtonsoft.Json.JsonSerializer { ReferenceLoopHandling = Newtonsoft.Json.ReferenceLoopHandling.Ignore };
                 foreach (var property in typeof(ISendGridChannel).GetProperties())
                 {
                     var value = GetPropValue(CurrentChannel, property.Name);
-                    settings[property.Name] = value == null ? Newtonsoft.Json.Linq.JValue.CreateNull() : Newtonsoft.Json.Linq.JToken.FromObject(value);
+                    settings[property.Name] = value == null ? Newtonsoft.Json.Linq.JValue.CreateNull() : Newtonsoft.Json.Linq.JToken.FromObject(value, serializer);
                 }
 
                 Clipboard.SetText(settings.ToString(Newtonsoft.Json.Formatting.Indented));

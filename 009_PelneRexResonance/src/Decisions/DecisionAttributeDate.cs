@@ -110,7 +110,7 @@ namespace PelneRex.Resonance.Decisions
 
         private bool IsList => _operator == DecisionAttributeDateOperator.IsInList || _operator == DecisionAttributeDateOperator.IsNotInList;
 
-        private bool IsValueless => _operator == DecisionAttributeDateOperator.Exists || _operator == DecisionAttributeDateOperator.NotExists;
+        private bool IsValueless => _operator == DecisionAttributeDateOperator.Exists || _operator == DecisionAttributeDateOperator.NotExists || _operator == DecisionAttributeDateOperator.InTheFuture;
 
         private string Format(DateTime date) => IsDateTime ? date.ToString("g", CultureInfo.CurrentCulture) : date.ToString("d", CultureInfo.CurrentCulture);
 
@@ -152,6 +152,7 @@ namespace PelneRex.Resonance.Decisions
             {
                 case DecisionAttributeDateOperator.Exists:
                 case DecisionAttributeDateOperator.NotExists:
+                case DecisionAttributeDateOperator.InTheFuture:
                     return;
                 case DecisionAttributeDateOperator.IsWithinPeriod:
                     attributeElement.SetAttributeValue("v", _numberOfDays.ToString(CultureInfo.InvariantCulture));
