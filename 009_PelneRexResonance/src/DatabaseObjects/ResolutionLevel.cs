@@ -44,6 +44,16 @@ namespace PelneRex.Resonance.DatabaseObjects
             _resolutionKey = resolutionKey;
         }
 
+        /// <summary>
+        /// A level that resolves on a database key: its column is the key's column of the table, and
+        /// the key itself is kept as the level's ResolutionDatabaseKey.
+        /// </summary>
+        public ResolutionLevel(string name, DatabaseTable table, DatabaseKey resolutionDatabaseKey)
+            : this(name, table, table.GetColumn(resolutionDatabaseKey.DatabaseColumnName))
+        {
+            _resolutionDatabaseKey = resolutionDatabaseKey;
+        }
+
         [SerializorProperty("dt")]
         public DatabaseTable? DefaultTable
         {

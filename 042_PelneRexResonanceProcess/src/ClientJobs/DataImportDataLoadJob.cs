@@ -440,7 +440,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             {
                 // The resolution level is named after the table, so a second level is never
                 // created for the same table name.
-                var resLevel = new ResolutionLevel(table.TableName, table, table.GetColumn(key.DatabaseColumnName));
+                var resLevel = new ResolutionLevel(table.TableName, table, key);
                 resolutionLevels.Add(resLevel);
                 return resLevel.Name;
             }
