@@ -29,7 +29,7 @@ namespace PelneRex.Shared.DataModels {
         /// the default of 100 the loop may run up to 101 attempts, pausing a fixed 100ms after each
         /// failure.
         /// </summary>
-        public SeedResult GetNextSeedWithRetry(string seedTable, string typeField, string seedField, string type, int numberOfSeeds, int numberOfRetries = 100) {
+        public SeedResult GetNextSeedWithRetry(string seedTable, string typeField, string seedField, string type, int numberOfSeeds = 1, int numberOfRetries = 100) {
 
             try {
                 int retryCount = 0;

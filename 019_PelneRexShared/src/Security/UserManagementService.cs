@@ -31,7 +31,7 @@ namespace PelneRex.Shared.Security
         /// A null isExternalUser searches both stores; true skips the native store and false skips
         /// the external one.
         /// </summary>
-        public User GetUser(Guid userID, bool? isExternalUser)
+        public User GetUser(Guid userID, bool? isExternalUser = null)
         {
             try
             {

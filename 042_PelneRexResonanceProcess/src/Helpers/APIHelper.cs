@@ -706,7 +706,7 @@ public static class APIHelper
                     if (elem.Attribute("n") != null)
                     {
                         var name = elem.Attribute("n")?.Value;
-                        var seed = opsStorage.GetNextSeedWithRetry("Pulse_Seed", "SeedType", "CurrentSeed", name, 1);
+                        var seed = opsStorage.GetNextSeedWithRetry("Pulse_Seed", "SeedType", "CurrentSeed", name);
                         // Reading NextSeedInt throws when the name has no seed row. This ends the
                         // whole seed loop through the catch below.
                         int seedInt = seed.NextSeedInt; //this will throw errors if name doesn't exist
@@ -811,7 +811,7 @@ public static class APIHelper
     {
         try
         {
-            var user = AppSettingsConfig.UserManagementService.GetUser(apiContext.UserID, apiContext.IsExternalUser);
+            var user = AppSettingsConfig.UserManagementService.GetUser(apiContext.UserID);
             if (user == null)
             {
                 throw ProcessHelperUserException.CurrentLoggedInUserAccountDetailsNoLongerExist();

@@ -292,7 +292,7 @@ namespace PelneRex.Resonance.Process.Messages
                         {
                             // Reserves one seed per new association in a single call, so
                             // concurrent activations do not hand out overlapping ids.
-                            int nextBaseID = reallyUselessOpsContextHolderButIsNeedleForGetNextIDBecauseItDoesNotLikeGettingOtherConnectionsAsParameters.GetNextSeedWithRetry("Pulse_Seed","SeedType", "CurrentSeed", "Messages", newMessageAssociations.Count).NextSeedInt;
+                            int nextBaseID = reallyUselessOpsContextHolderButIsNeedleForGetNextIDBecauseItDoesNotLikeGettingOtherConnectionsAsParameters.GetNextSeedWithRetry("Pulse_Seed","SeedType", "CurrentSeed", SeedType.Messages.ToString(), newMessageAssociations.Count).NextSeedInt;
 
                             foreach (XElement elem in newMessageAssociations)
                             {

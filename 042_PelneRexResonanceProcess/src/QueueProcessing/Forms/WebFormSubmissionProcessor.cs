@@ -148,7 +148,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                 _processorEventCounter.Register(1);
                 // The push path reserves one ID per message, unlike the batch path in
                 // ExecuteAsync.
-                var nextSubmissionSeed = _opsContext.GetNextSeedWithRetry("Pulse_Seed", "SeedType", "CurrentSeed", "WebFormSubmission", 1).NextSeedInt;
+                var nextSubmissionSeed = _opsContext.GetNextSeedWithRetry("Pulse_Seed", "SeedType", "CurrentSeed", "WebFormSubmission").NextSeedInt;
                 ProcessSubmission(message, _opsContext, nextSubmissionSeed);
                 // A flush happens when 30 seconds have passed, when 1000 field rows are buffered,
                 // or when more than 100 submission inserts are queued, whichever comes first.
@@ -365,7 +365,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                         if (existingIdObject == null
                             || DBNull.Value.Equals(existingIdObject))
                         {
-                            nextFormID = dbContext.GetNextSeedWithRetry("Pulse_Seed", "SeedType", "CurrentSeed", "WebForm", 1).NextSeedInt;
+                            nextFormID = dbContext.GetNextSeedWithRetry("Pulse_Seed", "SeedType", "CurrentSeed", "WebForm").NextSeedInt;
                             _reader.DatabaseObjects.DatabaseAccess.Execute(_reader.DatabaseObjects.QueryGenerator.GetQueryString_InsertValueRow(
                                 _tableWebForms,
                                 new List<AttributeConstant>
