@@ -107,7 +107,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                 // are ignored.
                                 if (speXmlNode.HasElements && speXmlNode.Attribute("status") != null)
                                 {
-                                    if ((speXmlNode.Attribute("status")?.Value == ChannelExecutionStatus.Completed.ToString()) && channel.AllowUpdate &&
+                                    if ((speXmlNode.Attribute("status")?.Value == ChannelExecutionStatus.ContactsSent.ToString()) && channel.AllowUpdate &&
                                         channel.UpdateBehavior == UpdateBehaviorType.NORTALIADatawarehouseToSalesforce)
                                     {
                                         // The element name "cx" plus the execution ID (for example
