@@ -5,6 +5,7 @@ using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.Salesforce;
 using PelneRex.Resonance.ChannelPlugins.Salesforce.API;
 using PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise;
+using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Plugins;
 using PelneRex.Tests.Plugins;
 using Xunit;
@@ -100,5 +101,25 @@ public class SalesforceChannelTests
 
         Assert.Equal(("InvalidEntity", "Entity 'lead' is not supported by the Bulk API."), (error.SalesforceErrorCode, error.Message));
         Assert.DoesNotContain(server.Requests, r => r.PathAndQuery.Contains("/batch"));
+    }
+
+    [Fact]
+    public void Refused_login_fails_the_connectivity_test_with_the_login_fault_message()
+    {
+        using var server = new LoopbackServer(_ => (500, "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:sf=\"urn:fault.partner.soap.sforce.com\">" +
+            "<soapenv:Body><soapenv:Fault><faultcode>INVALID_LOGIN</faultcode><faultstring>INVALID_LOGIN: Invalid username, password, security token; or user locked out.</faultstring>" +
+            "<detail><sf:LoginFault><sf:exceptionCode>INVALID_LOGIN</sf:exceptionCode><sf:exceptionMessage>Invalid username, password, security token; or user locked out.</sf:exceptionMessage></sf:LoginFault></detail>" +
+            "</soapenv:Fault></soapenv:Body></soapenv:Envelope>"));
+        var channel = Assert.IsType<ChannelSalesforce>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.Salesforce", "PelneRex.Resonance.ChannelPlugins.Salesforce.ChannelSalesforce"));
+        channel.ServiceAddress = server.Url;
+        channel.LoginName = "user@example.com";
+        channel.LoginPassword.ClearTextPassword = "wrong";
+        channel.SecurityToken = "TOKEN";
+
+        var tests = channel.GetConnectivityTester().PerformConnectivityTest((PelneRex.Shared.ClientAccess.ConnectionStrings?)null, out var overall);
+
+        Assert.Equal(eConnectivityResult.Error, overall);
+        Assert.Equal("Salesforce CRM authentication failed:- Invalid username, password, security token; or user locked out.", tests[1].Message);
+        Assert.Equal(("POST", "/services/Soap/u/52.0/"), (Assert.Single(server.Requests).Method, server.Requests[0].PathAndQuery));
     }
 }
