@@ -61,12 +61,6 @@ namespace PelneRex.Resonance.DatabaseObjects
         DateTimeWithTimeZone = DateTimeOffset,
         Blob = Binary,
         COUNT = Integer,
-        DATETIME = DateTime,
-        ShortString = String,
-        StringFixedLength = String,
-        Int = Integer,
-        LongInteger = BigInteger,
-        IncrementingInt = BigInteger,
-        Boolean = Bool
+        DATETIME = DateTime
     }
 }

@@ -59,9 +59,6 @@ namespace PelneRex.Resonance.Decisions
         StartsWith,
         DoesNotStartWith,
         EndsWith,
-        DoesNotEndWith,
-        /// <summary>The Pinpoint helper's words for IsEqualTo and IsGreaterThan.</summary>
-        Equals = IsEqualTo,
-        GreaterThan = IsGreaterThan
+        DoesNotEndWith
     }
 }

@@ -1091,11 +1091,11 @@ namespace PelneRex.Amazon.Shared.Pinpoint
                 var insertRecordAttributes = new List<AttributeConstant>
                 {
                     new AttributeConstant("CampaignID", campaignId,
-                        ColumnDataType.ShortString),
+                        ColumnDataType.String),
                     new AttributeConstant("ChannelExecutionID", channelExecutionId,
                         ColumnDataType.Integer),
                     new AttributeConstant("DateSent", DateTime.Now, ColumnDataType.DateTime),
-                    new AttributeConstant("ChannelID", channelId, ColumnDataType.ShortString)
+                    new AttributeConstant("ChannelID", channelId, ColumnDataType.String)
                 };
 
                 var sendLookupTable = databaseObjects.GetSendLookupTable();
@@ -1175,10 +1175,10 @@ namespace PelneRex.Amazon.Shared.Pinpoint
                     Schema = databaseObjects.QueryGenerator.WriteSchema
                 };
 
-                importTable.AddColumn("CampaignID", ColumnDataType.ShortString, databaseObjects.QueryGenerator.GetDatabaseType(ColumnDataType.ShortString, 100, false), 0);
+                importTable.AddColumn("CampaignID", ColumnDataType.String, databaseObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
                 importTable.AddColumn("ChannelExecutionID", ColumnDataType.Integer, databaseObjects.QueryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, true), 0);
                 importTable.AddColumn("DateSent", ColumnDataType.DateTime, databaseObjects.QueryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, false), 0);
-                importTable.AddColumn("ChannelID", ColumnDataType.ShortString, databaseObjects.QueryGenerator.GetDatabaseType(ColumnDataType.ShortString, 100, false), 0);
+                importTable.AddColumn("ChannelID", ColumnDataType.String, databaseObjects.QueryGenerator.GetDatabaseType(ColumnDataType.String, 100, false), 0);
 
                 return importTable;
             }
@@ -1376,7 +1376,7 @@ namespace PelneRex.Amazon.Shared.Pinpoint
 
                     // Set matching fields
                     matchingField = string.Empty;
-                    ColumnDataType dataType = ColumnDataType.ShortString;
+                    ColumnDataType dataType = ColumnDataType.String;
                     if (dynamicContent.ContentSelectionMode == DynamicContentMode.Attribute)
                     {
                         matchingField = dynamicContent.AttributeSwitch?.GetPersonalizeAttributeName(isTestFulfillment || isOpsWorkflowEnabled, true);
@@ -1385,12 +1385,12 @@ namespace PelneRex.Amazon.Shared.Pinpoint
                     else if (dynamicContent.ContentSelectionMode == DynamicContentMode.TunedModelBands)
                     {
                         matchingField = new AttributeModelProject {Name = dynamicContent.ModelSwitch.Name }.GetPersonalizeAttributeName(isTestFulfillment || isOpsWorkflowEnabled, true) ;
-                        dataType = ColumnDataType.ShortString;
+                        dataType = ColumnDataType.String;
                     }
                     else if (dynamicContent.ContentSelectionMode == DynamicContentMode.Split)
                     {
                         matchingField = GetPersonalizeAttributeName("OutputName", isTestFulfillment || isOpsWorkflowEnabled, true);
-                        dataType = ColumnDataType.ShortString;
+                        dataType = ColumnDataType.String;
                     }
 
                     // ".[0]" selects the first value of the multi-valued user attribute.
@@ -1449,8 +1449,8 @@ namespace PelneRex.Amazon.Shared.Pinpoint
                                 // types are wrapped in double quotes.
                                 case ColumnDataType.Integer:
                                 case ColumnDataType.Decimal:
-                                case ColumnDataType.Boolean:
-                                case ColumnDataType.LongInteger:
+                                case ColumnDataType.Bool:
+                                case ColumnDataType.BigInteger:
                                     if (a.Value != null)
                                     {
                                         matchVal = a.Value.ToString();
@@ -1789,7 +1789,7 @@ namespace PelneRex.Amazon.Shared.Pinpoint
 
             // Decimal and long integer columns holding string values are parsed as decimal before
             // formatting. Values that fail to parse are returned unchanged.
-            if (type == ColumnDataType.Decimal || type == ColumnDataType.LongInteger)
+            if (type == ColumnDataType.Decimal || type == ColumnDataType.BigInteger)
             {
                 if (!string.IsNullOrEmpty(format) &&
                     value != null &&
@@ -1845,8 +1845,8 @@ namespace PelneRex.Amazon.Shared.Pinpoint
                                 DocumentDefinition = documentDefinition
                             };
                             //specify filter criteria
-                            DecisionAttributeNumericOperator guidOp = DecisionAttributeNumericOperator.Equals;
-                            DecisionAttributeNumericOperator dateOp = DecisionAttributeNumericOperator.GreaterThan;
+                            DecisionAttributeNumericOperator guidOp = DecisionAttributeNumericOperator.IsEqualTo;
+                            DecisionAttributeNumericOperator dateOp = DecisionAttributeNumericOperator.IsGreaterThan;
 
                             decision.AddDecisionItem("ChannelExecutionID", null, exec.ChannelExecutionID, guidOp);
                             decision.AddDecisionItem("ChannelID", null, channel.ID.ToString(), guidOp);
@@ -1907,7 +1907,7 @@ namespace PelneRex.Amazon.Shared.Pinpoint
                     criteria.Add(new CriterionAttributeComparison(execIdAttribute,
                         new AttributeConstant(exec.ChannelExecutionID, ColumnDataType.Integer)));
                     criteria.Add(new CriterionAttributeComparison(chIdAttribute,
-                        new AttributeConstant(channel.ID.ToString(), ColumnDataType.ShortString)));
+                        new AttributeConstant(channel.ID.ToString(), ColumnDataType.String)));
 
                     criteria.Add(new CriterionAttributeComparison(dateAttribute,
                         new AttributeConstant(DateTime.Now.AddDays(-30), ColumnDataType.DateTime),
@@ -1965,7 +1965,7 @@ namespace PelneRex.Amazon.Shared.Pinpoint
             {
                 DisplayName = "CampaignID",
                 Name = "CampaignID",
-                DataType = ColumnDataType.ShortString,
+                DataType = ColumnDataType.String,
                 PathName = "CampaignID"
             });
             docObject.Elements.Add(new DocumentElement
@@ -1986,7 +1986,7 @@ namespace PelneRex.Amazon.Shared.Pinpoint
             {
                 DisplayName = "ChannelID",
                 Name = "ChannelID",
-                DataType = ColumnDataType.ShortString,
+                DataType = ColumnDataType.String,
                 PathName = "ChannelID"
             });
 

@@ -82,16 +82,16 @@ namespace PelneRex.Amazon.Shared.EndUserMessaging.SMS
                     TableName = "EndUserMessagingSMS_MessageIDs",
                     Schema = schema
                 };
-                table.AddColumn("MessageID", ColumnDataType.StringFixedLength, QG.GetDatabaseType(ColumnDataType.StringFixedLength, 401), 0);
+                table.AddColumn("MessageID", ColumnDataType.String, QG.GetDatabaseType(ColumnDataType.String, 401), 0);
                 // Without incrementing-int support the contact ID falls back to a 30-character
                 // fixed-length string.
                 if (QG.IsIncrementingIntSupported)
                 {
-                    table.AddColumn("RPContactID", ColumnDataType.IncrementingInt, QG.GetDatabaseType(ColumnDataType.IncrementingInt, 0), 0);
+                    table.AddColumn("RPContactID", ColumnDataType.BigInteger, QG.GetDatabaseType(ColumnDataType.BigInteger, 0), 0);
                 }
                 else
                 {
-                    table.AddColumn("RPContactID", ColumnDataType.StringFixedLength, QG.GetDatabaseType(ColumnDataType.StringFixedLength, 30), 0);
+                    table.AddColumn("RPContactID", ColumnDataType.String, QG.GetDatabaseType(ColumnDataType.String, 30), 0);
                 }
 
                 return table;
@@ -168,8 +168,8 @@ namespace PelneRex.Amazon.Shared.EndUserMessaging.SMS
                     Schema = queryGenerator.WriteSchema
                 };
 
-                table.AddColumn("MessageID", ColumnDataType.StringFixedLength, queryGenerator.GetDatabaseType(ColumnDataType.StringFixedLength, 50), 0);
-                table.AddColumn("ChannelExecutionID", ColumnDataType.Int, queryGenerator.GetDatabaseType(ColumnDataType.Int, 0), 0);
+                table.AddColumn("MessageID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 50), 0);
+                table.AddColumn("ChannelExecutionID", ColumnDataType.Integer, queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0), 0);
                 table.AddColumn("DateSent", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0), 0);
 
                 return table;
