@@ -298,7 +298,7 @@ public partial class InteractionDesignerPage : ClientPage, INotifyPropertyChange
                     this.IsInSandBoxMode = viewerParams.WorkflowInstanceInfo.IsSandBox;
                     // For example, a name "Welcome" with instance ID 42 becomes "Welcome
                     // (<InstanceId text> 42)".
-                    interaction.Name += $" ({global::PelneRex.Client.Globalization.Shared.InstanceId} {this.CurrentWorkflowAssociationInstanceID})";
+                    interaction.Name += $" ({(global::PelneRex.Client.Globalization.Shared.InstanceId)} {this.CurrentWorkflowAssociationInstanceID})";
                     interaction.PropogateSaveStatus();
                     this.CurrentInteraction = interaction;
 

@@ -15,4 +15,6 @@ public enum ePersistanceState
     AlwaysSave,
     /// <summary>Saved: the same state as Unchanged, under the name the selection rule panel reads.</summary>
     saved = Unchanged,
+    /// <summary>Attached: saved on the server, the same state as Unchanged, under the name the interaction designer's workflow commands read.</summary>
+    Attached = Unchanged,
 }

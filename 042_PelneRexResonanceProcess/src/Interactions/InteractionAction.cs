@@ -108,6 +108,11 @@ namespace PelneRex.Resonance.Process.Interactions
         /// <summary>
         /// Defines the GenerateWorkflow.
         /// </summary>
-        GenerateWorkflow
+        GenerateWorkflow,
+
+        /// <summary>
+        /// The whole diagram replaced at once (a workflow built from a prompt).
+        /// </summary>
+        ReplaceDiagram
     }
 }

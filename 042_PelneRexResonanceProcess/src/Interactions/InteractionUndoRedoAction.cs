@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using PelneRex.Resonance.Designer;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Shared.Serialization;
@@ -24,6 +25,20 @@ namespace PelneRex.Resonance.Process.Interactions
             this.Interaction = interaction;
             this.ActionType = actionType;
         }
+
+        /// <summary>
+        /// A change of the whole diagram (ReplaceDiagram): Undo puts the old diagram back, Redo the new one.
+        /// </summary>
+        public InteractionUndoRedoAction(Interaction interaction, InterationActionType actionType, DesignerDiagram oldDiagram, DesignerDiagram newDiagram)
+            : this(interaction, actionType)
+        {
+            this.OldDiagram = oldDiagram;
+            this.NewDiagram = newDiagram;
+        }
+
+        public DesignerDiagram OldDiagram { get; }
+
+        public DesignerDiagram NewDiagram { get; }
 
         public Interaction Interaction { get; }
 
@@ -87,12 +102,39 @@ namespace PelneRex.Resonance.Process.Interactions
 
         public override void Undo()
         {
+            if (this.ActionType == InterationActionType.ReplaceDiagram)
+            {
+                this.ApplyDiagram(this.OldDiagram);
+                return;
+            }
             this.Apply(this.OldInputSamples, this.OldInputMeta, this.OldFulfillmentInputs);
         }
 
         public override void Redo()
         {
+            if (this.ActionType == InterationActionType.ReplaceDiagram)
+            {
+                this.ApplyDiagram(this.NewDiagram);
+                return;
+            }
             this.Apply(this.NewInputSamples, this.NewInputMeta, this.NewFulfillmentInputs);
+        }
+
+        private void ApplyDiagram(DesignerDiagram diagram)
+        {
+            if (!(this.UndoRedoManager?.IsUndoRedoEnabled ?? false) || this.UndoRedoManager.IsUndoRedoInOperation)
+            {
+                return;
+            }
+            try
+            {
+                this.UndoRedoManager.IsUndoRedoInOperation = true;
+                this.Interaction.Diagram = diagram;
+            }
+            finally
+            {
+                this.UndoRedoManager.IsUndoRedoInOperation = false;
+            }
         }
 
         /// <summary>
