@@ -196,7 +196,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 if (this.SelectedCount == 0)
                 {
                     LogCurrentActivity(Plugins.Globalization.Shared.NoCampaignDataAvailableExecutionWillBeCancelled);
-                    this.UpdateChannelExecutionStatus(global::PelneRex.Resonance.Process.WorkflowInteraction.ChannelExecutionStatus.NoContacts);
+                    this.UpdateChannelExecutionStatus(global::PelneRex.Resonance.Process.WorkflowInteraction.ChannelExecutionStatus.SystemIssue);
                     return true;
                 }
 
@@ -609,10 +609,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             return this._rowCount == 1
                 ? string.Format(
                     Plugins.Globalization.Shared.LeadHasBeenUploadedViaChannelAsPartOfOfferByActivityInInteraction, 
-                    this._rowCount, action.Channel.Name, action.OfferName, action.ActivityName, (this.ProcessInstance as IProcessInstanceDataflow)?.InteractionName)
+                    this._rowCount, action.Channel.Name, action.OfferName, action.ActivityName, this.ProcessInstance.InteractionName)
                 : string.Format(
                     Plugins.Globalization.Shared.LeadsHaveBeenUploadedViaChannelAsPartOfOfferByActivityInInteraction, 
-                    this._rowCount, action.Channel.Name, action.OfferName, action.ActivityName, (this.ProcessInstance as IProcessInstanceDataflow)?.InteractionName);
+                    this._rowCount, action.Channel.Name, action.OfferName, action.ActivityName, this.ProcessInstance.InteractionName);
         }
 
         protected override XElement ExecutionRecordDetails
@@ -654,7 +654,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             {
                 var fileAttributeListToAdd = new OrderedCollection<ExportAttribute>();
                 var resolutionAttribute = new AttributeColumn(template.OutputDefinition.ResolutionLevel.ResolutionKey);
-                if (!retVal.Any(rec => rec.Attribute.DatabaseColumnName.Equals(resolutionAttribute.DatabaseColumnName)))
+                if (!retVal.Any(rec => rec.FileAttribute.DatabaseColumnName.Equals(resolutionAttribute.DatabaseColumnName)))
                 {
                     ExportTemplate.AddNewExportAttribute(fileAttributeListToAdd, resolutionAttribute, false);
                     retVal.AddRange(fileAttributeListToAdd);

@@ -651,7 +651,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 {
                     results.Add(PluginValidationIssue.PleaseProvideTableNameToWhichSalesforceDataToBeImported());
                 }// 154081  QA-Smoketest_audit-remediation Inputs are allowed to have special characters
-                else if (QueryGeneratorHelper.HasIllegalCharactersExSpace(_salesForceTableName))
+                else if (_salesForceTableName.HasIllegalCharactersExSpace())
                 {
                     results.Add(PluginValidationIssue.TableNameCannotContainIllegalCharactersSuchAs(new String(QueryGeneratorHelper.IllegalCharactersExSpace())));
                 }
@@ -687,7 +687,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     }
                     // A mapping whose attribute has no DatabaseTable would throw here, because the
                     // null-conditional covers only Attribute.
-                    var salesforcePkFields = _salesforceFieldMappings.Where(ssf => ssf.Attribute?.DatabaseTable.IsPrimaryKey(ssf.Attribute.DatabaseTable.GetColumn(ssf.Attribute.DatabaseColumnName)) ?? false).Select(ssf => ssf.Attribute.Name);
+                    var salesforcePkFields = _salesforceFieldMappings.Where(ssf => ssf.Attribute?.DatabaseTable.IsPrimaryKey(ssf.Attribute.DatabaseColumnName) ?? false).Select(ssf => ssf.Attribute.Name);
                     foreach (var salesforcePkField in salesforcePkFields)
                     {
                         results.Add(PluginValidationIssue.AttributeNameIsPrimaryKeyAndIsNotAllowedForMapping(salesforcePkField));
@@ -739,7 +739,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 {
                     if (item.Attribute != null)
                     {
-                        ExportTemplate.AddNewExportAttribute(template, item.Attribute, false);
+                        template.AddNewExportAttribute(item.Attribute, false);
                     }
                 }
 

@@ -1,6 +1,8 @@
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
     using Client = API.Client;
+    // The header positions of a Salesforce CSV answer under the name this piece gives them.
+    using SalesforceFieldHeaderInfo = CSVHeaderInfo;
     using global::PelneRex.Resonance.Attribute;
     using global::PelneRex.Resonance.ChannelPlugins.Salesforce.API;
     using global::PelneRex.Resonance.DataSampler;
@@ -569,7 +571,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     string[] parts = null;
                     DataColumn[] columnOrder = null;
 
-                    CSVHeaderInfo sfFieldHeaderInfo = null;
+                    SalesforceFieldHeaderInfo sfFieldHeaderInfo = null;
                     if (!reader.EndOfStream)
                     {
                         var bufferLine = reader.ReadLine();

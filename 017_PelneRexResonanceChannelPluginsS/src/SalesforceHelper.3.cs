@@ -17,6 +17,8 @@ using System.IO;
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 {
     using Client = API.Client;
+    // The header positions of a CSV answer, under the name of the method that reads them.
+    using RetrieveCSVHeaderColumnPosition = CSVHeaderInfo;
   internal sealed partial class SalesforceHelper
   {
     /// <summary>
@@ -164,7 +166,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
           {
             int updatesBatchCount = 0;
             string[]? memberFields = null;
-            CSVHeaderInfo? headerInfo = null;
+            RetrieveCSVHeaderColumnPosition? headerInfo = null;
             if (!reader.EndOfStream)
             {
               var line = reader.ReadLine();

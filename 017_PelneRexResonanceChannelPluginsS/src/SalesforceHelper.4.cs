@@ -66,8 +66,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     {
                         var columnCodeName =
                             PelneRex.Shared.SessionStorage.CollectionPersistence.GetObjectCollection<PelneRex.Resonance.Process.Dataflow.DataflowTemplateDefinitions>(opsConnectionString, false)
-                                .Where(a => a.ID == sfChannelExecution.DataflowTemplateDefinitionID)
-                                .Select(datum => datum.ResolutionLevel?.ResolutionKey)
+                                .Where(a => a.DataflowTemplateID == sfChannelExecution.DataflowTemplateID)
+                                .Select(datum => datum.Column)
                                 .SingleOrDefault();
 
                         if (columnCodeName != null)

@@ -524,7 +524,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
             SalesforceFieldMapping fieldLastName = channel.SalesforceFieldMappings.Where(m => m.FieldName == "LastName").FirstOrDefault();
             // For Account objects the anchor field is Name instead of LastName. Every field
             // uploaded must live on the same database table as this anchor.
-            if (channel.SalesForceObjectID == (int)SalesforceObjectEnum.Account)
+            if (channel.SalesForceObjectID == (int)SalesforceObjectTypeENUM.SalesForceAccount)
             {
                 fieldLastName = channel.SalesforceFieldMappings.Where(m => m.FieldName == "Name").FirstOrDefault();
             }
@@ -670,7 +670,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
         {
             sfFields = new StringBuilder(128);
             // Any object type other than Lead, including Account, gets the NORTALIA_SFCONTACT prefix.
-            string table_name = (channel.SalesForceObjectID == (int)SalesforceObjectEnum.Lead) ? "NORTALIA_SFLEAD" : "NORTALIA_SFCONTACT";
+            string table_name = (channel.SalesForceObjectID == (int)SalesforceObjectTypeENUM.SalesForceLead) ? "NORTALIA_SFLEAD" : "NORTALIA_SFCONTACT";
 
             // The channel GUID without hyphens is 32 characters. Each step is limited again, so
             // after concatenation the final name may be truncated and lose part of the channel ID.

@@ -92,7 +92,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 
                 foreach (ChannelExecution chEx in activeFulfillmentActivities)
                 {
-                    if (chEx.ExecutionStatus != ChannelExecutionStatus.NoContacts.ToString())
+                    if (chEx.ExecutionStatus != ChannelExecutionStatus.Skipped.ToString())
                     {
                         int channelExecutionId = chEx.ChannelExecutionID;
                         string workflowResultsTableName = chEx.ResultsTableName;

@@ -266,7 +266,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 foreach (var activeFulfillment in activeFulfillmentActivities)
                 {
                     // Timed-out executions are skipped even if their details report successes.
-                    if (activeFulfillment.ExecutionStatus == ChannelExecutionStatus.Cancelled.ToString())
+                    if (activeFulfillment.ExecutionStatus == ChannelExecutionStatus.TimedOut.ToString())
                         continue;
                     XElement details = ContextHelper.ConvertStringtoXML(activeFulfillment.Details);
                     if (details != null)

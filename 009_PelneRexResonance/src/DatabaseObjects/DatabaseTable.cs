@@ -248,6 +248,12 @@ namespace PelneRex.Resonance.DatabaseObjects
                    string.Equals(column.ColumnName, _primaryKey, StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>True when the named column of this table is its primary key.</summary>
+        public bool IsPrimaryKey(string columnName)
+        {
+            return IsPrimaryKey(GetColumn(columnName));
+        }
+
         /// <summary>The table name as the generator's dialect quotes it, without the schema.</summary>
         public string ShortDBName(IQueryGenerator queryGenerator)
         {

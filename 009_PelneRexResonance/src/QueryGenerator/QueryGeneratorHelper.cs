@@ -67,7 +67,7 @@ namespace PelneRex.Resonance.QueryGenerator
         }
 
         /// <summary>True when the name holds a character other than letters, digits, underscores and spaces.</summary>
-        public static bool HasIllegalCharactersExSpace(string name)
+        public static bool HasIllegalCharactersExSpace(this string name)
         {
             return !string.Equals(name ?? string.Empty, RemoveIllegalCharactersExSpace(name), StringComparison.Ordinal);
         }

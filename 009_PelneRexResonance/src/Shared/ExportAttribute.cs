@@ -52,6 +52,15 @@ namespace PelneRex.Resonance.Shared
         }
 
         /// <summary>
+        /// The exported attribute under the name the channels' file exports give it (not stored apart).
+        /// </summary>
+        public IAttribute FileAttribute
+        {
+            get { return Attribute; }
+            set { Attribute = value; }
+        }
+
+        /// <summary>
         /// The column name written to the file header (a template without overridden naming uses
         /// the attribute's column name instead).
         /// </summary>

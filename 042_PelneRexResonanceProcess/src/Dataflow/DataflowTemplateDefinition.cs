@@ -626,6 +626,12 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
 
     DatabaseObjects.ResolutionLevel _ResolutionLevel;
 
+    /// <summary>The definition's ID under the name the channel executions' helpers give it.</summary>
+    public Guid DataflowTemplateID => ID;
+
+    /// <summary>The resolution key column of the definition's resolution level (null without one).</summary>
+    public DatabaseObjects.DatabaseColumn? Column => ResolutionLevel?.ResolutionKey;
+
     [SerializorProperty("r", IsUpdatableFromSession = true, Order = 1)]
     public DatabaseObjects.ResolutionLevel ResolutionLevel
     {

@@ -56,6 +56,16 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         /// The ExactTarget plugin's email send has finished at the channel (its XML status).
         /// </summary>
         [Description("Finished")]
-        Finished
+        Finished,
+        /// <summary>
+        /// The Salesforce plugin's words: an execution stopped for a system issue (no campaign data),
+        /// one skipped, and one that timed out; each kept apart from Cancelled and NoContacts.
+        /// </summary>
+        [Description("SystemIssue")]
+        SystemIssue,
+        [Description("Skipped")]
+        Skipped,
+        [Description("TimedOut")]
+        TimedOut
     }
 }

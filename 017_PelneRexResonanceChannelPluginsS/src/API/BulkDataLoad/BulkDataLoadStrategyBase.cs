@@ -53,10 +53,17 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
         /// <returns>The transformed result</returns>
         public virtual T ExecuteHttpRequest<T>(HttpRequestMessage httpRequest) where T : class
         {
-            // This blocks the calling thread on the async send. The response stream is disposed
-            // when the method returns, so deserialization has to finish reading it before then.
-            using var stream = this.ProcessRequest(httpRequest);
-            return SoapHelper.Deserialize<T>(stream);
+            try
+            {
+                // This blocks the calling thread on the async send. The response stream is disposed
+                // when the method returns, so deserialization has to finish reading it before then.
+                using var stream = this.HttpClientInstance.ProcessRequestAsync(httpRequest).ConfigureAwait(false).GetAwaiter().GetResult();
+                return SoapHelper.Deserialize<T>(stream);
+            }
+            catch (RetryableHttpClientPelneRexException exception)
+            {
+                throw AsWebException(exception);
+            }
         }
 
         /// <summary>
@@ -72,9 +79,18 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
             }
             catch (RetryableHttpClientPelneRexException exception)
             {
-                throw new WebException(exception.Message, exception, WebExceptionStatus.ProtocolError,
-                    new ServerFaultResponse(exception.Content));
+                throw AsWebException(exception);
             }
+        }
+
+        /// <summary>
+        /// An answer with an error status as a <see cref="WebException"/> carrying the body, which the processors
+        /// and the authenticator read the service's fault from.
+        /// </summary>
+        private static WebException AsWebException(RetryableHttpClientPelneRexException exception)
+        {
+            return new WebException(exception.Message, exception, WebExceptionStatus.ProtocolError,
+                new ServerFaultResponse(exception.Content));
         }
 
         /// <summary>

@@ -15,6 +15,8 @@ namespace PelneRex.Shared.DataModels.Client
         public string OfferActivityName { get; set; }
         public string OfferChannelSubName { get; set; }
         public Guid DataflowTemplateDefinitionID { get; set; }
+        /// <summary>The template definition's ID under the name the Salesforce helpers give it (not a column).</summary>
+        public Guid DataflowTemplateID => DataflowTemplateDefinitionID;
         public string ResultsTableName { get; set; }
         public DateTime ExecutionDate { get; set; }
         public string ExecutionStatus { get; set; }
