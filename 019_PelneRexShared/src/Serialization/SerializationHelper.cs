@@ -116,8 +116,8 @@ namespace PelneRex.Shared.Serialization {
                         if (propertyValue != null) {
                             // Only primary references, or anything on the outer most object, are
                             // always walked. Other serializors are walked only if not yet in the
-                            // list, which stops the recursion at objects already seen; a collection
-                            // is never in the list itself, so its items are always listed.
+                            // list, which stops the recursion at objects already seen.
+                            // A collection is never in the list itself, so its items are always listed.
                             bool doCheck = false;
                             // ** If the reference is marked as primary, do the check
                             if (att.IsPrimaryReference || isTopObject) {
