@@ -96,7 +96,7 @@ public sealed class ClientJobTests : IDisposable
     }
 
     [Fact]
-    public void Analysis_job_counts_the_customers_of_each_value()
+    public void Analysis_job_counts_the_customers_of_each_value_that_its_filter_selects()
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
         var surname = new AttributeColumn(db.Customers.GetColumn("Surname"));
@@ -106,7 +106,9 @@ public sealed class ClientJobTests : IDisposable
             FunctionAttribute = surname,
             ResolutionLevel = new ResolutionLevel(db.Customers, db.CustomerID),
             SelectedAggregations = { "Count" },
-            MaxSizeOverride = 10
+            MaxSizeOverride = 10,
+            // a rule on the analysed table itself
+            Filter = db.RuleOn(db.Customers.GetColumn("Surname"), "Kelly")
         };
         using var jobs = new ClientJobsDataContext(ContextHelper.GetClientOpsContext(db.Tenant.Connections.OperationDatabase));
         var submitted = jobs.SubmitJob(Guid.NewGuid(), definition.GetXML(), definition.JobType, "Chart widget refresh", "Refresh", "jane", definition.DaysLifetime);
@@ -117,6 +119,6 @@ public sealed class ClientJobTests : IDisposable
 
         // read back as the chart widget reads it
         var read = Assert.IsType<AnalyzeResults>(jobs.GetResults(null, submitted.JobID, 1, false));
-        Assert.Equal(new[] { "Cork:2", "Dublin:1", "Galway:1" }, read.GetResults("Count").Select(p => p.XValue + ":" + p.YValue).OrderBy(p => p));
+        Assert.Equal(new[] { "Cork:1" }, read.GetResults("Count").Select(p => p.XValue + ":" + p.YValue).OrderBy(p => p));
     }
 }
