@@ -19,12 +19,14 @@ public sealed class FileStoreTests : IDisposable
     [Fact]
     public void Stored_object_and_attachment_read_back_from_a_fresh_context()
     {
+        // an object larger than a PostgreSQL index entry can hold, and not compressible below it
+        string name = string.Concat(Enumerable.Range(0, 150).Select(_ => Guid.NewGuid().ToString("N")));
         Guid fileID;
         using (var context = NewContext())
         {
             var store = new StorageDataContext(context);
             store.CreateFolder(new FolderStorageItem { Name = "Root" }, "jane", out var folder);
-            var item = store.SaveNewFile(new FileStorageItem(new PluginsProfile { PluginName = "Weather" }), "jane", folder.ID);
+            var item = store.SaveNewFile(new FileStorageItem(new PluginsProfile { PluginName = name }), "jane", folder.ID);
             store.StoreFileAttachment(item.ID, new byte[] { 1, 2, 3 }, true);
             fileID = item.ID;
 
@@ -36,7 +38,7 @@ public sealed class FileStoreTests : IDisposable
             var store = new StorageDataContext(context);
 
             Assert.Equal(new byte[] { 1, 2, 3 }, store.RetreiveFileAttachment(fileID));
-            Assert.Equal("Weather", ((PluginsProfile)store.GetSerializationObject(fileID)).PluginName);
+            Assert.Equal(name, ((PluginsProfile)store.GetSerializationObject(fileID)).PluginName);
         }
     }
 

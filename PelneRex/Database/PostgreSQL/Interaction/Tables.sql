@@ -943,7 +943,8 @@ CREATE INDEX "IX_op_DataWorkflows_InstanceStatus" ON "op_DataWorkflows" ("Dynami
 
 CREATE INDEX "IX_op_DataWorkflows_WorkflowInstanceID" ON "op_DataWorkflows" ("WorkflowInstanceID");
 
-CREATE INDEX "IX_op_Files_FolderContents" ON "op_Files" ("ApprovalDetails", "ApprovalState", "CurrentModifier", "CreatedBy", "DateCreated", "WikiPageID", "SubType", "Type", "VersionControlID", "VersionMajor", "VersionMinor", "IsDeleted", "ID", "IsCheckedOut", "IsEditRow", "ModifiedBy", "Name", "DateModified", "Description", "Details", "FileMeta", "FolderID", "IsLatest");
+-- The model's index also lists "ApprovalDetails", "Details" and "FileMeta": unbounded text that a btree entry cannot hold.
+CREATE INDEX "IX_op_Files_FolderContents" ON "op_Files" ("ApprovalState", "CurrentModifier", "CreatedBy", "DateCreated", "WikiPageID", "SubType", "Type", "VersionControlID", "VersionMajor", "VersionMinor", "IsDeleted", "ID", "IsCheckedOut", "IsEditRow", "ModifiedBy", "Name", "DateModified", "Description", "FolderID", "IsLatest");
 
 CREATE INDEX "IX_op_Files_FolderContentsNotDeleted" ON "op_Files" ("FolderID", "IsLatest", "IsDeleted");
 
@@ -961,7 +962,8 @@ CREATE INDEX "IX_op_Files_Modifier" ON "op_Files" ("FolderID", "IsEditRow", "Cur
 
 CREATE INDEX "IX_op_Files_Name" ON "op_Files" ("Name");
 
-CREATE INDEX "IX_op_Files_TypeSearch" ON "op_Files" ("Name", "ModifiedBy", "IsEditRow", "FolderID", "Description", "DateModified", "FileMeta", "Details", "ID", "IsCheckedOut", "VersionMinor", "VersionMajor", "ApprovalDetails", "VersionControlID", "DateCreated", "CreatedBy", "ApprovalState", "SubType", "WikiPageID", "CurrentModifier", "Type", "IsLatest", "IsDeleted");
+-- The model's index also lists "FileMeta", "Details" and "ApprovalDetails": unbounded text that a btree entry cannot hold.
+CREATE INDEX "IX_op_Files_TypeSearch" ON "op_Files" ("Name", "ModifiedBy", "IsEditRow", "FolderID", "Description", "DateModified", "ID", "IsCheckedOut", "VersionMinor", "VersionMajor", "VersionControlID", "DateCreated", "CreatedBy", "ApprovalState", "SubType", "WikiPageID", "CurrentModifier", "Type", "IsLatest", "IsDeleted");
 
 CREATE INDEX "IX_op_Files_VersionControlID" ON "op_Files" ("VersionControlID");
 
