@@ -1,8 +1,12 @@
 using PelneRex.Azure.Execution.AzurePostgreSQL;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.DatabaseObjects.TableJoin;
+using PelneRex.Resonance.DataSampler;
 using PelneRex.Resonance.QueryGenerator;
+using PelneRex.Resonance.SelectionRules;
+using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Shared.ClientAccess;
 using System;
 using System.Collections.Generic;
@@ -16,7 +20,8 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
     /// PostgreSQL generator writes; MySQL's own forms replace it where the two differ: back-quoted
     /// identifiers, string constants with their backslashes escaped, booleans as 1/0, the column types
     /// of AzureDatabaseMySQLDataTypes, sequences read with NEXT VALUE FOR, upserts with
-    /// ON DUPLICATE KEY UPDATE and the schema being the database.
+    /// ON DUPLICATE KEY UPDATE, random samples ordered by RAND(), date differences from EXTRACT and
+    /// TIMESTAMPDIFF, and the schema being the database.
     /// </summary>
     [Serializable]
     [Localizable(false)]
@@ -84,6 +89,112 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
             // The PostgreSQL form is NEXTVAL('<sequence>'); MySQL names the sequence itself.
             string nextValue = base.GetIdentityFunction(schema, tableName, identityFieldName);
             return "NEXT VALUE FOR " + nextValue.Substring("NEXTVAL('".Length, nextValue.Length - "NEXTVAL('".Length - "')".Length);
+        }
+
+        /// <summary>The PostgreSQL sample, a random one ordered by MySQL's RAND().</summary>
+        public override void GetDataSampleQueries_SimpleSampling(List<string> queries, string query, IDataSampler sampler, string orderBy, List<string> addedFields, string countQuery)
+        {
+            base.GetDataSampleQueries_SimpleSampling(queries, query, sampler, orderBy, addedFields, countQuery);
+            OrderRandomSamplesByRand(queries);
+        }
+
+        /// <summary>The PostgreSQL sample, a random one ordered by MySQL's RAND().</summary>
+        protected override void GetDataSampleQueries_ComplexSampling(List<string> queries, string schema, string tableName, IDataSampler sampler, List<string> addedFields, string columns, bool isTempTable)
+        {
+            base.GetDataSampleQueries_ComplexSampling(queries, schema, tableName, sampler, addedFields, columns, isTempTable);
+            OrderRandomSamplesByRand(queries);
+        }
+
+        private static void OrderRandomSamplesByRand(List<string> queries)
+        {
+            for (int i = 0; i < queries.Count; i++)
+            {
+                queries[i] = queries[i].Replace(" ORDER BY RANDOM()", " ORDER BY RAND()");
+            }
+        }
+
+        /// <summary>
+        /// A date rule as the PostgreSQL generator writes it, with the difference between the dates in MySQL's
+        /// forms: whole calendar years and months from EXTRACT, days, hours, minutes and seconds from TIMESTAMPDIFF,
+        /// in the same unit and number of units. A rule that compares the dates themselves is PostgreSQL's own.
+        /// </summary>
+        protected override string TranslateCriterion_DateComparison(CriterionAssociation criterionAssoc, string criterionAlias, bool isUnderNot, ActiveJoins activeJoins)
+        {
+            var dateCriterion = (CriterionDateComparison)criterionAssoc.Criterion;
+            if (dateCriterion.Operator != CriterionOperator.InTheLast && dateCriterion.Operator != CriterionOperator.Tomorrow && dateCriterion.Operator != CriterionOperator.Yesterday)
+            {
+                return base.TranslateCriterion_DateComparison(criterionAssoc, criterionAlias, isUnderNot, activeJoins);
+            }
+
+            string unit = GetDateDifferenceUnit(dateCriterion.TimeInterval, dateCriterion.NoOfIntervals, dateCriterion.Attribute.DataType, out int intervals);
+            string expression = unit switch
+            {
+                "YEAR" => "EXTRACT(YEAR FROM {0}) - EXTRACT(YEAR FROM {1})",
+                "MONTH" => "(EXTRACT(YEAR FROM {0}) - EXTRACT(YEAR FROM {1})) * 12 + (EXTRACT(MONTH FROM {0}) - EXTRACT(MONTH FROM {1}))",
+                _ => "TIMESTAMPDIFF(" + unit + ", {1}, {0})",
+            };
+            var difference = new AttributeFunction(dateCriterion.DatabaseTable, new QueryFunction(
+                Plugins.Globalization.Shared.CustomDateDifference,
+                expression,
+                new List<QueryFunction.FunctionArgument>
+                {
+                    new QueryFunction.FunctionArgument { Index = 0, DataType = ColumnDataType.DateTime, Description = Plugins.Globalization.Shared.StartDateTitle },
+                    new QueryFunction.FunctionArgument { Index = 1, DataType = ColumnDataType.DateTime, Description = Plugins.Globalization.Shared.EndDateTitle },
+                },
+                ColumnDataType.Decimal,
+                QueryFunction.FunctionType.DateTime));
+            difference.AddArgument(0, dateCriterion.Attribute);
+            // "Now" is the client clock at generation time, as in the PostgreSQL rule.
+            difference.AddArgument(1, dateCriterion.CompareToNow ? new AttributeConstant(DateTime.Now, ColumnDataType.DateTime) { CurrentDateConstant = true } : dateCriterion.ComparisonAttribute);
+
+            CriterionAssociation range = criterionAssoc.Copy();
+            range.Criterion = new CriterionAttributeInRange(difference,
+                new AttributeConstant(dateCriterion.Operator == CriterionOperator.Tomorrow ? 0 : -1 * intervals, ColumnDataType.Integer),
+                new AttributeConstant(dateCriterion.Operator == CriterionOperator.Yesterday ? 0 : intervals, ColumnDataType.Integer));
+            return TranslateCriterion_InRange(range, criterionAlias, isUnderNot, activeJoins);
+        }
+
+        /// <summary>
+        /// The unit a date difference is counted in, as the PostgreSQL generator picks it: short spans in a finer
+        /// unit (minutes and hours in seconds, days of a timestamp in minutes, months and years in days), the
+        /// number of units turned to match.
+        /// </summary>
+        private static string GetDateDifferenceUnit(DatePart datePart, int noOfIntervals, ColumnDataType attributeType, out int intervals)
+        {
+            intervals = noOfIntervals;
+            switch (datePart)
+            {
+                case DatePart.Seconds:
+                    return "SECOND";
+                case DatePart.Minutes when noOfIntervals >= -35000000 && noOfIntervals <= 35000000:
+                    intervals = noOfIntervals * 60;
+                    return "SECOND";
+                case DatePart.Minutes:
+                    return "MINUTE";
+                case DatePart.Hours when noOfIntervals >= -500000 && noOfIntervals <= 500000:
+                    intervals = noOfIntervals * 3600;
+                    return "SECOND";
+                case DatePart.Hours:
+                    return "HOUR";
+                case DatePart.Days when noOfIntervals >= -365 && noOfIntervals <= 365 && attributeType != ColumnDataType.Date:
+                    intervals = noOfIntervals * 1440;
+                    return "MINUTE";
+                case DatePart.Days:
+                case DatePart.MonthDayOnly:
+                    return "DAY";
+                case DatePart.Months when noOfIntervals >= -60 && noOfIntervals <= 60:
+                    intervals = (int)Math.Round(noOfIntervals * 30.4375);
+                    return "DAY";
+                case DatePart.Months:
+                    return "MONTH";
+                case DatePart.Year when noOfIntervals >= -10 && noOfIntervals <= 10:
+                    intervals = (int)Math.Round(noOfIntervals * 365.25);
+                    return "DAY";
+                case DatePart.Year:
+                    return "YEAR";
+                default:
+                    throw AzurePostgreSQLUserException.DatePartIsNotSupported();
+            }
         }
 
         /// <summary>INSERT ... ON DUPLICATE KEY UPDATE on the table's unique keys.</summary>

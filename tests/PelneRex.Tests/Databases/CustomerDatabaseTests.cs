@@ -20,8 +20,8 @@ namespace PelneRex.Tests.Databases;
 /// </summary>
 public sealed class CustomerDatabase : IDisposable
 {
-    private const string CustomersSql = "CREATE TABLE Customers (CustomerID int PRIMARY KEY, Surname varchar(50), City varchar(50))";
-    private const string RowsSql = "INSERT INTO Customers VALUES (1, 'Murphy', 'Cork'), (2, 'O''Brien', 'Dublin'), (3, 'Kelly', 'Cork'), (4, 'Walsh', 'Galway')";
+    private const string CustomersSql = "CREATE TABLE Customers (CustomerID int PRIMARY KEY, Surname varchar(50), City varchar(50), Joined date)";
+    private const string RowsSql = "INSERT INTO Customers VALUES (1, 'Murphy', 'Cork', '2026-01-10'), (2, 'O''Brien', 'Dublin', '2026-03-01'), (3, 'Kelly', 'Cork', '2026-01-20'), (4, 'Walsh', 'Galway', '2025-06-01')";
 
     private readonly DatabaseProvider _provider;
     private readonly string _server;
@@ -46,7 +46,7 @@ public sealed class CustomerDatabase : IDisposable
             Schema = "public";
             RunNpgsql(_server.TrimEnd(';') + ";Database=postgres", "CREATE DATABASE " + Name);
             // Unquoted names fold to lower case in PostgreSQL; the generator quotes them, so they are made as written.
-            RunNpgsql(ConnectionString, CustomersSql.Replace("Customers", "\"Customers\"").Replace("CustomerID", "\"CustomerID\"").Replace("Surname", "\"Surname\"").Replace("City", "\"City\""),
+            RunNpgsql(ConnectionString, CustomersSql.Replace("Customers", "\"Customers\"").Replace("CustomerID", "\"CustomerID\"").Replace("Surname", "\"Surname\"").Replace("City", "\"City\"").Replace("Joined", "\"Joined\""),
                 RowsSql.Replace("Customers", "\"Customers\""));
         }
 
@@ -57,6 +57,7 @@ public sealed class CustomerDatabase : IDisposable
         CustomerID = Customers.AddColumn("CustomerID", ColumnDataType.Integer, "int");
         Customers.AddColumn("Surname", ColumnDataType.String, "varchar", 50);
         Customers.AddColumn("City", ColumnDataType.String, "varchar", 50);
+        Customers.AddColumn("Joined", ColumnDataType.Date, "date");
     }
 
     public string Name { get; }
@@ -138,6 +139,28 @@ public class CustomerDatabaseTests
         Assert.Equal(new[] { 1, 3 }, keys);
         // a constant with a quote is escaped in the engine's own way
         Assert.Equal(1, db.Objects.DatabaseAccess.GetCount(db.Objects.QueryGenerator.GetCountQueryString(db.RuleOn(db.Customers.GetColumn("Surname"), "O'Brien"), true)));
+    }
+
+    [Theory]
+    [InlineData(DatabaseProvider.PostgreSQL)]
+    [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
+    public void Date_rule_counts_the_customers_who_joined_within_its_days_of_a_date(DatabaseProvider provider)
+    {
+        using var db = new CustomerDatabase(provider);
+        var rule = new SelectionRule("Joined mid January", new ResolutionLevel(db.Customers, db.CustomerID));
+        rule.Add(new CriterionDateComparison(new AttributeColumn(db.Customers.GetColumn("Joined")))
+        {
+            Operator = CriterionOperator.InTheLast,
+            ComparisonAttribute = new AttributeConstant(new DateTime(2026, 1, 15), ColumnDataType.DateTime),
+            TimeInterval = DatePart.Days,
+            NoOfIntervals = 7
+        });
+
+        var counted = (SelectionRuleCountResults)new SelectionRuleCountJob { Selection = rule }
+            .Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects }, "tester", 1);
+
+        // 10 and 20 January are 5 days either side of the 15th; 1 March and June 2025 are not within 7
+        Assert.Equal(2, counted.Count);
     }
 
     [Theory]
