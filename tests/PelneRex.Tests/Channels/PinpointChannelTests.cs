@@ -5,6 +5,8 @@ using PelneRex.Amazon.Shared.Pinpoint.Api;
 using PelneRex.Amazon.Shared.Pinpoint.Api.DataContracts;
 using PelneRex.Amazon.Shared.Pinpoint.SMS;
 using PelneRex.Plugins.Exceptions;
+using PelneRex.Resonance.Process.Dataflow.ProcessAction;
+using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Plugins;
@@ -47,6 +49,55 @@ public class PinpointChannelTests
         Assert.Equal("SMS", body.RootElement.GetProperty("Addresses").GetProperty("+15551230000").GetProperty("ChannelType").GetString());
         Assert.Equal("Hello", body.RootElement.GetProperty("MessageConfiguration").GetProperty("SMSMessage").GetProperty("Body").GetString());
         Assert.Equal("SUCCESSFUL", result.Result["+15551230000"].DeliveryStatus);
+    }
+
+    /// <summary>
+    /// One contact's message as the send pipeline carries it to SendFulfillment.
+    /// </summary>
+    private const string ContactMessage = """
+        {"Addresses":{"+15551230000":{"ChannelType":"SMS","Substitutions":{"First_Name":["Ann"],"Tier":["Gold"]}}},
+         "MessageConfiguration":{"SMSMessage":{"Body":"Hi {{First_Name}}{{#or (eq Tier.[0] \"Gold\")}}, gold{{else}}, standard{{/or}}","MessageType":"PROMOTIONAL"}},
+         "TraceId":"7_42"}
+        """;
+
+    private static ActionInstanceChannelExecutionTemplatingBase ActionInstance(ChannelPinpointSms channel)
+    {
+        var instance = Assert.IsAssignableFrom<ActionInstanceChannelExecutionTemplatingBase>(channel.GetActionInstance());
+        instance.ProcessAction = new ActionChannelExecution { Channel = channel };
+        return instance;
+    }
+
+    [Fact]
+    public void Pinpoint_channels_send_posts_each_contacts_direct_message_with_its_substitutions()
+    {
+        using var server = new LoopbackServer(_ => (200, "{\"ApplicationId\":\"app1\",\"Result\":{\"+15551230000\":{\"DeliveryStatus\":\"SUCCESSFUL\",\"StatusCode\":200}}}"));
+
+        ActionInstance(Pinpoint(server.Url)).SendFulfillment(ContactMessage);
+
+        var sent = Assert.Single(server.Requests);
+        Assert.Equal(("POST", "/v1/apps/app1/messages"), (sent.Method, sent.PathAndQuery));
+        using var body = JsonDocument.Parse(sent.Body);
+        var address = body.RootElement.GetProperty("Addresses").GetProperty("+15551230000");
+        Assert.Equal("SMS", address.GetProperty("ChannelType").GetString());
+        Assert.Equal("Ann", address.GetProperty("Substitutions").GetProperty("First_Name")[0].GetString());
+        Assert.StartsWith("Hi {{First_Name}}{{#or", body.RootElement.GetProperty("MessageConfiguration").GetProperty("SMSMessage").GetProperty("Body").GetString());
+        Assert.Equal("7_42", body.RootElement.GetProperty("TraceId").GetString());
+    }
+
+    [Fact]
+    public void End_user_messaging_channels_send_renders_the_contacts_text_and_sends_it_with_the_sms_voice_api()
+    {
+        using var server = new LoopbackServer(_ => (200, "{\"MessageId\":\"m-1\"}"));
+
+        ActionInstance(EndUserMessaging(server.Url)).SendFulfillment(ContactMessage);
+
+        var sent = Assert.Single(server.Requests);
+        Assert.Equal("PinpointSMSVoiceV2.SendTextMessage", sent.Headers["X-Amz-Target"]);
+        using var body = JsonDocument.Parse(sent.Body);
+        Assert.Equal("+15551230000", body.RootElement.GetProperty("DestinationPhoneNumber").GetString());
+        Assert.Equal("Hi Ann, gold", body.RootElement.GetProperty("MessageBody").GetString());
+        Assert.Equal("PROMOTIONAL", body.RootElement.GetProperty("MessageType").GetString());
+        Assert.Equal("7_42", body.RootElement.GetProperty("Context").GetProperty("TraceId").GetString());
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using PelneRex.Amazon.Shared.Pinpoint.SMS;
+using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Shared.HealthCheck;
 
 namespace PelneRex.Amazon.Shared.EndUserMessaging.SMS
@@ -13,5 +14,7 @@ namespace PelneRex.Amazon.Shared.EndUserMessaging.SMS
         protected override bool RequiresPinpointApplication => false;
 
         public override IConnectivityTester GetConnectivityTester() => new ConnectivityTesterEndUserMessagingSMS(this);
+
+        public override IActionInstance GetActionInstance() => new ActionInstanceEndUserMessagingSMS();
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace PelneRex.Amazon.Shared.EndUserMessaging.SMS
 {
     /// <summary>
@@ -12,5 +14,10 @@ namespace PelneRex.Amazon.Shared.EndUserMessaging.SMS
         /// Throws when the service refuses the channel's credentials.
         /// </summary>
         void ValidateCredentials();
+
+        /// <summary>
+        /// Sends one text message and returns the id the service gave it.
+        /// </summary>
+        string SendTextMessage(string destinationPhoneNumber, string messageBody, string messageType, IDictionary<string, string> context);
     }
 }

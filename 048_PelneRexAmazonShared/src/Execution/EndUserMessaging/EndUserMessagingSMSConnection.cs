@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using PelneRex.Amazon.Shared.EndUserMessaging.SMS;
 
 namespace PelneRex.Amazon.Execution.EndUserMessaging
@@ -21,6 +24,18 @@ namespace PelneRex.Amazon.Execution.EndUserMessaging
         public void ValidateCredentials()
         {
             _client.Call("DescribeAccountAttributes", "{}");
+        }
+
+        public string SendTextMessage(string destinationPhoneNumber, string messageBody, string messageType, IDictionary<string, string> context)
+        {
+            var request = new JObject
+            {
+                ["DestinationPhoneNumber"] = destinationPhoneNumber,
+                ["MessageBody"] = messageBody,
+                ["MessageType"] = messageType,
+                ["Context"] = JObject.FromObject(context),
+            };
+            return (string)JObject.Parse(_client.Call("SendTextMessage", request.ToString(Formatting.None)))["MessageId"];
         }
     }
 }

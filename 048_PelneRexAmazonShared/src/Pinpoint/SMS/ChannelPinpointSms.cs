@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using PelneRex.Amazon.Shared.Pinpoint.Api;
 using PelneRex.Plugins.Enums;
-using PelneRex.Plugins.Exceptions;
 using PelneRex.Plugins.Validation;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
@@ -162,13 +161,7 @@ namespace PelneRex.Amazon.Shared.Pinpoint.SMS
 
         public override IConnectivityTester GetConnectivityTester() => new ConnectivityTesterPinpoint(this);
 
-        /// <summary>
-        /// The send of this channel (its action instance) is not in the tree.
-        /// </summary>
-        public override IActionInstance GetActionInstance()
-        {
-            throw new AmazonPinpointPelneRexException($"The {ChannelLabel} channel's send is not available in this build");
-        }
+        public override IActionInstance GetActionInstance() => new ActionInstancePinpointSms();
 
         protected override void AddChannelSpecificStates(ChannelFulfillmentState targetedState)
         {
