@@ -28,9 +28,18 @@ namespace PelneRex.Amazon.Shared.Pinpoint.SMS
     {
         private readonly SendSmsDirectMessageResult _sendResult = new SendSmsDirectMessageResult();
 
+        private IReadOnlyDictionary<Guid, IContentFormat> _formattingList;
+
         protected ChannelPinpointSms Channel => (ChannelPinpointSms)((ActionChannelExecution)ProcessAction).Channel;
 
         public override bool IsSelectedCountRequired => true;
+
+        /// <summary>
+        /// The messages are sent from the contacts' rows, so no export file is written.
+        /// </summary>
+        public override bool IsOverrideChannelExportSettingsEnabled => true;
+
+        public override bool IsFileExportRequired_ChannelOverride => false;
 
         /// <summary>
         /// Attributes and dynamic content become tags under the attributes' bare names, the names of a
@@ -80,8 +89,7 @@ namespace PelneRex.Amazon.Shared.Pinpoint.SMS
                 return null;
             }
 
-            var template = ((ActionChannelExecution)ProcessAction).OfferTemplate as SMSTemplate;
-            var formattingList = template.GetContentAttributeFormattingList();
+            var formattingList = _formattingList ??= (((ActionChannelExecution)ProcessAction).OfferTemplate as SMSTemplate).GetContentAttributeFormattingList();
             var fields = new List<PersonalizeContentCacheField>();
             string phoneNumber = null;
             string rpContactId = null;
