@@ -752,4 +752,101 @@ public partial class InteractionDesignerPage
             aiWaitOverlay.IsWaiting = false;
         }
     }
+
+    /// <summary>
+    /// Runs the commands of the canvas panels that ActivityPanel_CanExecute enables: configuration mode and
+    /// the workflow and activity commands, through WorkflowService; the status returned is shown at once.
+    /// </summary>
+    private void ActivityPanel_Executed(object sender, ExecutedRoutedEventArgs e)
+    {
+        try
+        {
+            if (e.Command == InteractionActivityPanel.EnterConfigMode)
+            {
+                var content = e.Parameter as IDesignerContent ?? designerCanvas.SelectedContents.FirstOrDefault(item => item is DesignerNote || item is InteractionActivityPanel);
+                if (content is InteractionActivityPanel configPanel)
+                {
+                    configPanel.IsInConfigMode = true;
+                }
+                else if (content is DesignerNote note)
+                {
+                    note.IsInEditMode = true;
+                }
+                return;
+            }
+            if (e.Parameter is not InteractionActivityPanel panel)
+            {
+                return;
+            }
+            if (panel.Mode == InteractionActivityPanelMode.TriggerPanel && panel.AttachedAssociation != null)
+            {
+                int instanceID = panel.CurrentWorkflowStatus?.workflowAssociationInstanceID ?? -1;
+                WorkflowInfo info = null;
+                if (e.Command == ResonanceCommands.ActivateWorkflowTrigger || e.Command == ResonanceCommands.ActivateWorkflowTriggerUsingSandboxData)
+                {
+                    this.Control_ActivateWorkflowTrigger(panel, e.Command == ResonanceCommands.ActivateWorkflowTriggerUsingSandboxData);
+                    return;
+                }
+                else if (e.Command == ResonanceCommands.DeactivateWorkflowTrigger)
+                {
+                    info = WorkflowService.DeactivateWorkflowAssociation(panel.AttachedAssociation.ID);
+                }
+                else if (e.Command == ResonanceCommands.ReactivateWorkflowTrigger)
+                {
+                    info = WorkflowService.ReactivateWorkflowAssociation(panel.AttachedAssociation);
+                }
+                else if (e.Command == ResonanceCommands.FireWorkflowTrigger)
+                {
+                    info = WorkflowService.FireTrigger(panel.AttachedAssociation.ID);
+                }
+                else if (e.Command == ResonanceCommands.RollbackWorkflowTrigger)
+                {
+                    info = WorkflowService.RollbackWorkflowAssociationInstance(instanceID);
+                }
+                else if (e.Command == ResonanceCommands.PlayWorkflowInstance)
+                {
+                    info = WorkflowService.RequestPlayWorkflow(instanceID);
+                }
+                else if (e.Command == ResonanceCommands.PauseWorkflowInstance)
+                {
+                    info = WorkflowService.RequestPauseWorkflow(instanceID);
+                }
+                else if (e.Command == ResonanceCommands.StopWorkflowInstance)
+                {
+                    info = WorkflowService.RequestStopWorkflow(instanceID);
+                }
+                this.ApplyWorkflowInfos(new List<WorkflowInfo> { info });
+            }
+            else if (panel.Mode == InteractionActivityPanelMode.ActivityPanel && panel.AttachedActivity != null && panel.CurrentActivityStatus != null)
+            {
+                int instanceID = panel.CurrentActivityStatus.WorkflowAssociationInstanceID;
+                Guid activityID = panel.AttachedActivity.ID;
+                if (e.Command == ResonanceCommands.FireWorkflowTrigger)
+                {
+                    WorkflowService.RequestFireTriggerActivity(instanceID, activityID);
+                }
+                else if (e.Command == ResonanceCommands.PlayWorkflowInstance || e.Command == ResonanceCommands.PlayDataflowInstance)
+                {
+                    WorkflowService.RequestPlayActivity(instanceID, activityID);
+                }
+                else if (e.Command == ResonanceCommands.PauseDataflowInstance)
+                {
+                    WorkflowService.RequestPauseActivity(instanceID, activityID);
+                }
+                else if (e.Command == ResonanceCommands.StopDataflowInstance)
+                {
+                    WorkflowService.RequestStopActivity(instanceID, activityID);
+                }
+                else if (e.Command == ResonanceCommands.SkipForwardDataflowInstance)
+                {
+                    WorkflowService.RequestSkipForwardInteractiveActivity(instanceID, activityID);
+                }
+                this.Control_ForceBackgroundStatusUpdate(false);
+            }
+        }
+        catch (Exception ex)
+        {
+            AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
+        }
+    }
 }
