@@ -233,6 +233,26 @@ public partial class InteractionDesignerPage
     }
 
     /// <summary>
+    /// A block moved by the user is a change of the interaction's diagram (in design mode).
+    /// </summary>
+    private void DesignerCanvas_AfterElementMoved(object sender, ResonanceEvents.DesignerElementRoutedEventArgs e)
+    {
+        if (CurrentMode == InteractionDesignerMode.Interaction && !SuppressDiagramUpdateChanges && designerCanvas.IsLoaded)
+        {
+            SuppressDiagramUpdateChanges = true;
+            try
+            {
+                this.StoreDiagram();
+            }
+            finally
+            {
+                SuppressDiagramUpdateChanges = false;
+            }
+            CommandManager.InvalidateRequerySuggested();
+        }
+    }
+
+    /// <summary>
     /// Adds the block of a toolbox entry: a trigger starts a new workflow; an activity goes after the parent
     /// block (a trigger or an activity) when one is given and accepts it, else it stands alone (orphaned).
     /// Returns the new block's element.

@@ -32,6 +32,7 @@ public partial class InteractionDesignerPage
     public override void InitialiseAfterShow()
     {
         base.InitialiseAfterShow();
+        this.designerCanvas.AddHandler(ResonanceEvents.AfterElementMovedEvent, new ResonanceEvents.DesignerElementRoutedEventHandler(DesignerCanvas_AfterElementMoved));
         this.waitOverlay.IsWaiting = true;
         this.mainToolbar.IsEnabled = false;
         var initialisationWorker = new BackgroundWorker();
