@@ -233,6 +233,64 @@ public partial class InteractionDesignerPage
     }
 
     /// <summary>
+    /// A toolbox entry dropped on the canvas adds its block where it was dropped; an audience or offer
+    /// dragged from the search toolbox adds a batch dataflow or an offer activity using it. Dropped on or
+    /// near a block, the new block goes after it.
+    /// </summary>
+    private void DesignerCanvas_Drop(object sender, DragEventArgs e)
+    {
+        try
+        {
+            if (CurrentInteraction == null || CurrentMode != InteractionDesignerMode.Interaction)
+            {
+                return;
+            }
+            _droppedLocation = e.GetPosition(designerCanvas);
+            _droppedParentElement = DesignerCanvas.GetElementFromObject(e.OriginalSource as DependencyObject) ?? designerCanvas.GetElementWithinDistance(_droppedLocation.Value, AutomaticLinkDistance);
+            if (e.Data.GetDataPresent(typeof(ToolboxItem)) && ((ToolboxItem)e.Data.GetData(typeof(ToolboxItem))).Tag is InteractionToolboxItemInfo info)
+            {
+                if (!info.IsActivity && info.BlockType == InteractionActivityType.Note)
+                {
+                    this.AddDesignerNote(string.Empty, TextAlignment.Left, new Size(120, 50), _droppedLocation.Value);
+                }
+                else
+                {
+                    this.AddActivityBlock(info, _droppedParentElement, _droppedLocation);
+                }
+                return;
+            }
+            var typeName = DragDropHelper.GetTypeNameFromDataObject(e.Data, out _);
+            if (typeName != "Audience" && typeName != "Offer")
+            {
+                return;
+            }
+            Mouse.OverrideCursor = Cursors.Wait;
+            foreach (var item in DragDropHelper.GetDataObjectSerializorObjects<ISerializor>(e.Data, typeName))
+            {
+                _droppedFileStorageItem = item.StorageItem;
+                var element = this.AddActivityBlock(new InteractionToolboxItemInfo(typeName == "Offer" ? InteractionActivityType.Offer : InteractionActivityType.DataFlowBatch, _droppedFileStorageItem), _droppedParentElement, _droppedLocation);
+                if (element?.DesignerContent.AttachedObject is BatchDataflowActivity dataflow && item is PelneRex.Resonance.Process.Dataflow.IAudience audience)
+                {
+                    dataflow.DataflowTemplate = audience;
+                    this.StoreDiagram();
+                }
+                _droppedLocation = new Point(_droppedLocation.Value.X, _droppedLocation.Value.Y + ActivityBlockSize.Height + 30);
+            }
+        }
+        catch (Exception ex)
+        {
+            AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
+        }
+        finally
+        {
+            _droppedFileStorageItem = null;
+            _droppedLocation = null;
+            _droppedParentElement = null;
+            Mouse.OverrideCursor = null;
+        }
+    }
+
+    /// <summary>
     /// A block moved by the user is a change of the interaction's diagram (in design mode).
     /// </summary>
     private void DesignerCanvas_AfterElementMoved(object sender, ResonanceEvents.DesignerElementRoutedEventArgs e)
