@@ -233,6 +233,84 @@ public partial class InteractionDesignerPage
     }
 
     /// <summary>
+    /// A toolbox entry dropped on the canvas adds its block where it was dropped; an audience or offer
+    /// dragged from the search toolbox adds a batch dataflow or an offer activity using it. Dropped on or
+    /// near a block, the new block goes after it.
+    /// </summary>
+    private void DesignerCanvas_Drop(object sender, DragEventArgs e)
+    {
+        try
+        {
+            if (CurrentInteraction == null || CurrentMode != InteractionDesignerMode.Interaction)
+            {
+                return;
+            }
+            _droppedLocation = e.GetPosition(designerCanvas);
+            _droppedParentElement = DesignerCanvas.GetElementFromObject(e.OriginalSource as DependencyObject) ?? designerCanvas.GetElementWithinDistance(_droppedLocation.Value, AutomaticLinkDistance);
+            if (e.Data.GetDataPresent(typeof(ToolboxItem)) && ((ToolboxItem)e.Data.GetData(typeof(ToolboxItem))).Tag is InteractionToolboxItemInfo info)
+            {
+                if (!info.IsActivity && info.BlockType == InteractionActivityType.Note)
+                {
+                    this.AddDesignerNote(string.Empty, TextAlignment.Left, new Size(120, 50), _droppedLocation.Value);
+                }
+                else
+                {
+                    this.AddActivityBlock(info, _droppedParentElement, _droppedLocation);
+                }
+                return;
+            }
+            var typeName = DragDropHelper.GetTypeNameFromDataObject(e.Data, out _);
+            if (typeName != "Audience" && typeName != "Offer")
+            {
+                return;
+            }
+            Mouse.OverrideCursor = Cursors.Wait;
+            foreach (var item in DragDropHelper.GetDataObjectSerializorObjects<ISerializor>(e.Data, typeName))
+            {
+                _droppedFileStorageItem = item.StorageItem;
+                var element = this.AddActivityBlock(new InteractionToolboxItemInfo(typeName == "Offer" ? InteractionActivityType.Offer : InteractionActivityType.DataFlowBatch, _droppedFileStorageItem), _droppedParentElement, _droppedLocation);
+                if (element?.DesignerContent.AttachedObject is BatchDataflowActivity dataflow && item is PelneRex.Resonance.Process.Dataflow.IAudience audience)
+                {
+                    dataflow.DataflowTemplate = audience;
+                    this.StoreDiagram();
+                }
+                _droppedLocation = new Point(_droppedLocation.Value.X, _droppedLocation.Value.Y + ActivityBlockSize.Height + 30);
+            }
+        }
+        catch (Exception ex)
+        {
+            AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
+        }
+        finally
+        {
+            _droppedFileStorageItem = null;
+            _droppedLocation = null;
+            _droppedParentElement = null;
+            Mouse.OverrideCursor = null;
+        }
+    }
+
+    /// <summary>
+    /// A block moved by the user is a change of the interaction's diagram (in design mode).
+    /// </summary>
+    private void DesignerCanvas_AfterElementMoved(object sender, ResonanceEvents.DesignerElementRoutedEventArgs e)
+    {
+        if (CurrentMode == InteractionDesignerMode.Interaction && !SuppressDiagramUpdateChanges && designerCanvas.IsLoaded)
+        {
+            SuppressDiagramUpdateChanges = true;
+            try
+            {
+                this.StoreDiagram();
+            }
+            finally
+            {
+                SuppressDiagramUpdateChanges = false;
+            }
+            CommandManager.InvalidateRequerySuggested();
+        }
+    }
+
+    /// <summary>
     /// Adds the block of a toolbox entry: a trigger starts a new workflow; an activity goes after the parent
     /// block (a trigger or an activity) when one is given and accepts it, else it stands alone (orphaned).
     /// Returns the new block's element.
@@ -750,6 +828,103 @@ public partial class InteractionDesignerPage
         finally
         {
             aiWaitOverlay.IsWaiting = false;
+        }
+    }
+
+    /// <summary>
+    /// Runs the commands of the canvas panels that ActivityPanel_CanExecute enables: configuration mode and
+    /// the workflow and activity commands, through WorkflowService; the status returned is shown at once.
+    /// </summary>
+    private void ActivityPanel_Executed(object sender, ExecutedRoutedEventArgs e)
+    {
+        try
+        {
+            if (e.Command == InteractionActivityPanel.EnterConfigMode)
+            {
+                var content = e.Parameter as IDesignerContent ?? designerCanvas.SelectedContents.FirstOrDefault(item => item is DesignerNote || item is InteractionActivityPanel);
+                if (content is InteractionActivityPanel configPanel)
+                {
+                    configPanel.IsInConfigMode = true;
+                }
+                else if (content is DesignerNote note)
+                {
+                    note.IsInEditMode = true;
+                }
+                return;
+            }
+            if (e.Parameter is not InteractionActivityPanel panel)
+            {
+                return;
+            }
+            if (panel.Mode == InteractionActivityPanelMode.TriggerPanel && panel.AttachedAssociation != null)
+            {
+                int instanceID = panel.CurrentWorkflowStatus?.workflowAssociationInstanceID ?? -1;
+                WorkflowInfo info = null;
+                if (e.Command == ResonanceCommands.ActivateWorkflowTrigger || e.Command == ResonanceCommands.ActivateWorkflowTriggerUsingSandboxData)
+                {
+                    this.Control_ActivateWorkflowTrigger(panel, e.Command == ResonanceCommands.ActivateWorkflowTriggerUsingSandboxData);
+                    return;
+                }
+                else if (e.Command == ResonanceCommands.DeactivateWorkflowTrigger)
+                {
+                    info = WorkflowService.DeactivateWorkflowAssociation(panel.AttachedAssociation.ID);
+                }
+                else if (e.Command == ResonanceCommands.ReactivateWorkflowTrigger)
+                {
+                    info = WorkflowService.ReactivateWorkflowAssociation(panel.AttachedAssociation);
+                }
+                else if (e.Command == ResonanceCommands.FireWorkflowTrigger)
+                {
+                    info = WorkflowService.FireTrigger(panel.AttachedAssociation.ID);
+                }
+                else if (e.Command == ResonanceCommands.RollbackWorkflowTrigger)
+                {
+                    info = WorkflowService.RollbackWorkflowAssociationInstance(instanceID);
+                }
+                else if (e.Command == ResonanceCommands.PlayWorkflowInstance)
+                {
+                    info = WorkflowService.RequestPlayWorkflow(instanceID);
+                }
+                else if (e.Command == ResonanceCommands.PauseWorkflowInstance)
+                {
+                    info = WorkflowService.RequestPauseWorkflow(instanceID);
+                }
+                else if (e.Command == ResonanceCommands.StopWorkflowInstance)
+                {
+                    info = WorkflowService.RequestStopWorkflow(instanceID);
+                }
+                this.ApplyWorkflowInfos(new List<WorkflowInfo> { info });
+            }
+            else if (panel.Mode == InteractionActivityPanelMode.ActivityPanel && panel.AttachedActivity != null && panel.CurrentActivityStatus != null)
+            {
+                int instanceID = panel.CurrentActivityStatus.WorkflowAssociationInstanceID;
+                Guid activityID = panel.AttachedActivity.ID;
+                if (e.Command == ResonanceCommands.FireWorkflowTrigger)
+                {
+                    WorkflowService.RequestFireTriggerActivity(instanceID, activityID);
+                }
+                else if (e.Command == ResonanceCommands.PlayWorkflowInstance || e.Command == ResonanceCommands.PlayDataflowInstance)
+                {
+                    WorkflowService.RequestPlayActivity(instanceID, activityID);
+                }
+                else if (e.Command == ResonanceCommands.PauseDataflowInstance)
+                {
+                    WorkflowService.RequestPauseActivity(instanceID, activityID);
+                }
+                else if (e.Command == ResonanceCommands.StopDataflowInstance)
+                {
+                    WorkflowService.RequestStopActivity(instanceID, activityID);
+                }
+                else if (e.Command == ResonanceCommands.SkipForwardDataflowInstance)
+                {
+                    WorkflowService.RequestSkipForwardInteractiveActivity(instanceID, activityID);
+                }
+                this.Control_ForceBackgroundStatusUpdate(false);
+            }
+        }
+        catch (Exception ex)
+        {
+            AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
         }
     }
 }
