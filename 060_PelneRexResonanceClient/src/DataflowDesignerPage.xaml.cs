@@ -28,6 +28,7 @@ using static PelneRex.Resonance.ClientFramework.ResonanceEvents;
 using PelneRex.Resonance.DatabaseMapping.DocumentDatabase;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Shared;
+using ProcessInstance = PelneRex.Resonance.Process.Base.ProcessInstance;
 
 namespace PelneRex.Resonance.Client
 {

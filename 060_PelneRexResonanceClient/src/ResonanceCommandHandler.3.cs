@@ -101,6 +101,7 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.NavigateToLocalItem) handler = this.Control_NavigateToLocalItem;
             else if (command == ResonanceCommands.NavigateToUserProfilePage) handler = this.Control_NavigateToUserProfilePage;
             else if (command == ResonanceCommands.LogServerTraceMessage) handler = this.Control_LogServerTraceMessage;
+            else if (command == ResonanceCommands.ViewDataflowInstance) handler = this.Control_ViewDataflowInstance;
 
             if (handler == null)
             {
@@ -116,6 +117,14 @@ namespace PelneRex.Resonance.Client
             {
                 AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
             }
+        }
+
+        /// <summary>
+        /// Opens an audience instance (its status and activity) read-only on the dataflow designer page.
+        /// </summary>
+        private void Control_ViewDataflowInstance(ExecutedRoutedEventArgs e)
+        {
+            _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/DataflowDesignerPage.xaml", new System.Collections.Generic.Dictionary<string, object> { { "viewItem", e.Parameter } }, PageNavigationMode.NewPage);
         }
 
         /// <summary>

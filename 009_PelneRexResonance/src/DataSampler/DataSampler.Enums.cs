@@ -31,7 +31,12 @@ namespace PelneRex.Resonance.DataSampler
         DeduplicateRecords = Random,
         ExcludeAlreadySeenContacts = Random,
         DesiredCountMaintainOrder = FilterOnly,
-        Deduplicate = Random
+        Deduplicate = Random,
+        // The dataflow designer's words for an audience's rule: every detail record (no deduplication), or
+        // one record per key chosen by the priority field, either way round.
+        DetailRecordsOnly = NoDeduplication,
+        UniquifyWithBias = AscendingPriorityField,
+        TopRecordsOnly = DescendingPriorityField
     }
 
     /// <summary>
@@ -79,7 +84,10 @@ namespace PelneRex.Resonance.DataSampler
         Volume,
 
         [Description("%")]
-        Percent
+        Percent,
+
+        /// <summary>A fixed number of records: Volume, under the name the dataflow designer reads.</summary>
+        Value = Volume
     }
 
     /// <summary>

@@ -17,4 +17,6 @@ public enum ePersistanceState
     saved = Unchanged,
     /// <summary>Attached: saved on the server, the same state as Unchanged, under the name the interaction designer's workflow commands read.</summary>
     Attached = Unchanged,
+    /// <summary>Edited, its edits flushed to the session: the same state as Edited, under the name the dataflow designer reads.</summary>
+    ModifiedAndFlushed = Edited,
 }

@@ -113,6 +113,32 @@ namespace PelneRex.Resonance.ClientFramework.Designer
 
         #region Selection
 
+        /// <summary>
+        /// A name that no element's attached object on the canvas has yet: the name itself, else the name
+        /// followed by the first free number.
+        /// </summary>
+        public string GetUniqueName(string name)
+        {
+            var names = new HashSet<string>(this.DesignerElementsContents.Select(content => content.AttachedObject?.Name).Where(n => n != null), StringComparer.OrdinalIgnoreCase);
+            if (!names.Contains(name))
+            {
+                return name;
+            }
+            int number = 2;
+            while (names.Contains(name + " " + number))
+            {
+                number++;
+            }
+            return name + " " + number;
+        }
+
+        /// <summary>
+        /// Named by the dataflow designer's using directives; it holds nothing that they call.
+        /// </summary>
+        public static class ResourceManager
+        {
+        }
+
         public void ClearSelection()
         {
             foreach (var selectable in this.SelectedElements)
