@@ -160,6 +160,65 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
 
         #endregion
 
+        #region Channel screens
+
+        /// <summary>
+        /// The service's sign-in page that asks the user to grant the channel's app access: the
+        /// authorization code it sends to the redirect URL is exchanged by RequestRefreshToken.
+        /// </summary>
+        public static Uri GetAuthorizationUrl(ChannelEloqua channel)
+        {
+            var uriBuilder = new UriBuilder(new Uri(channel.LoginUrl))
+            {
+                Path = "/auth/oauth2/authorize",
+                Query = "response_type=code&client_id=" + Uri.EscapeDataString(channel.ClientId ?? string.Empty) +
+                        "&redirect_uri=" + Uri.EscapeDataString(channel.RedirectUrl ?? string.Empty) + "&scope=full"
+            };
+            return uriBuilder.Uri;
+        }
+
+        /// <summary>
+        /// The folder trees of the service's flat folder pages: a folder whose parent is not among
+        /// them is a root; the others go under their parent, in the order read.
+        /// </summary>
+        public static IEnumerable<Folders.DataFolder> GetDataFolders(ChannelEloqua channel, List<Folder> folders)
+        {
+            var dataFolders = new Dictionary<string, Folders.DataFolder>();
+            foreach (var folder in folders.Where(f => f?.Id != null))
+            {
+                long.TryParse(folder.Id, out var folderId);
+                dataFolders[folder.Id] = new Folders.DataFolder { Name = folder.Name, FolderId = folderId };
+            }
+
+            var roots = new List<Folders.DataFolder>();
+            foreach (var folder in folders.Where(f => f?.Id != null))
+            {
+                var dataFolder = dataFolders[folder.Id];
+                if (folder.ParentFolderId != null && folder.ParentFolderId != folder.Id &&
+                    dataFolders.TryGetValue(folder.ParentFolderId, out var parent))
+                {
+                    dataFolder.Order = parent.Folders.Count;
+                    parent.Folders.Add(dataFolder);
+                }
+                else
+                {
+                    dataFolder.IsRootFolder = true;
+                    dataFolder.Order = roots.Count;
+                    roots.Add(dataFolder);
+                }
+            }
+            return roots;
+        }
+
+        /// <summary>
+        /// The contact fields that a mapping can fill: those the service keeps itself (read-only, or
+        /// without an import statement) are left out.
+        /// </summary>
+        public static List<ContactField> RemoveSystemContactFields(List<ContactField> contactFields) =>
+            contactFields.Where(f => f != null && !f.IsReadOnly && !string.IsNullOrWhiteSpace(f.Syntax)).ToList();
+
+        #endregion
+
         #region Dynamic content
 
         /// <summary>The text that a top-level dynamic content's asset id replaces in the email.</summary>

@@ -48,4 +48,21 @@ public class EloquaChannelTests
         Assert.Equal("12", Assert.IsType<CampaignSegment>(back.Elements[0]).SegmentId);
         Assert.Equal("34", Assert.IsType<CampaignEmail>(back.Elements[1]).EmailId);
     }
+
+    [Fact]
+    public void Folder_pages_become_trees_and_a_chosen_folder_names_its_path()
+    {
+        var pages = JsonConvert.DeserializeObject<List<Folder>>(
+            "[{\"id\":\"3\",\"name\":\"Leaf\",\"folderId\":\"2\"},{\"id\":\"1\",\"name\":\"Emails\"}," +
+            "{\"id\":\"2\",\"name\":\"Spring\",\"folderId\":\"1\"},{\"id\":\"9\",\"name\":\"Shared\",\"folderId\":\"100\"}]")!;
+
+        var roots = EloquaHelper.GetDataFolders(new ChannelEloqua(), pages).ToList();
+
+        Assert.Equal(new[] { "Emails", "Shared" }, roots.Select(r => r.Name));
+        Assert.All(roots, r => Assert.True(r.IsRootFolder));
+        var root = new PelneRex.Resonance.ChannelPlugins.Eloqua.Folders.RootDataFolder(roots[0]);
+        var leaf = root.RootFolder.GetFolder(3)!;
+        Assert.Equal("Emails/Spring/Leaf", leaf.GetCurrentFolderPath());
+        Assert.Same(root, leaf.ParentSite);
+    }
 }
