@@ -26,6 +26,16 @@ namespace PelneRex.Resonance.Analyze
         [SerializorProperty("sums")]
         public List<ResultSummary> ResultSummaries { get; set; } = new List<ResultSummary>();
 
+        /// <summary>The page these cells are, of how many, and the number of cells in all (one page: the results are not paged).</summary>
+        [SerializorProperty("page")]
+        public int Page { get; set; } = 1;
+
+        [SerializorProperty("pages")]
+        public int NumberOfPages { get; set; } = 1;
+
+        [SerializorProperty("ncells")]
+        public int NumberOfCells { get; set; }
+
         public bool IsPagingSupported => false;
 
         public IClientJobResults? GetResultsForPage(string opsConnection, int pageNumber) => this;

@@ -356,6 +356,7 @@ namespace PelneRex.Resonance.Analyze
                     databaseObjects.DatabaseAccess.Execute(cleanupQueryString, connection);
                 }
                 connection.Close();
+                analyzeResults.NumberOfCells = analyzeResults.Cells.Count;
                 // Summaries are built only outside multi-attribute mode. With no results, Min and
                 // Max keep their defaults.
                 if (!analyzeDefinition.IsMultiAttributeEnabled)

@@ -7,6 +7,9 @@ namespace PelneRex.Resonance.Analyze
     {
         Off,
         UseIfAvailable,
-        OnlyUsePersisted
+        OnlyUsePersisted,
+        /// <summary>The chart widget's words: its results are not kept (Off), or kept and used when there (UseIfAvailable).</summary>
+        NotPersisted = Off,
+        Persisted = UseIfAvailable
     }
 }

@@ -24,6 +24,9 @@ namespace PelneRex.Resonance.Attribute
             Maximum,
             Average,
             Custom,
+            /// <summary>The count widget's words for Minimum and Maximum.</summary>
+            Min = Minimum,
+            Max = Maximum,
         }
 
         private AggregateFunction _function = AggregateFunction.Count;

@@ -60,6 +60,9 @@ namespace PelneRex.Resonance.DatabaseObjects
         ListReference,
         /// <summary>A date and time shown without seconds (Pinpoint's dynamic content treats it as a DateTime).</summary>
         ShortDateTime,
+        /// <summary>A length of time, and a time zone (the chart widget offers them the aggregations of a number).</summary>
+        TimeSpan,
+        TimeZone,
         /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         DatetimeTz = DateTimeOffset,
         DateTimeWithTimeZone = DateTimeOffset,

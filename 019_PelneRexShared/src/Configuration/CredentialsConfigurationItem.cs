@@ -10,6 +10,8 @@ namespace PelneRex.Shared.Configuration
     {
         private string _login;
         private PasswordEncryptor _password;
+        private string _loginLabel;
+        private string _passwordLabel;
 
         [SerializorProperty("lgn")]
         public string Login
@@ -49,6 +51,42 @@ namespace PelneRex.Shared.Configuration
                     _password.Parent = this;
                 }
                 RaisePropertyChanged("Password");
+            }
+        }
+
+        /// <summary>
+        /// The label the configuration screen shows for the login; empty gives the default label.
+        /// </summary>
+        [SerializorProperty("lgnlbl", Order = 2)]
+        public string LoginLabel
+        {
+            get { return _loginLabel; }
+            set
+            {
+                if (_loginLabel == value)
+                {
+                    return;
+                }
+                _loginLabel = value;
+                RaisePropertyChanged("LoginLabel");
+            }
+        }
+
+        /// <summary>
+        /// The label the configuration screen shows for the password; empty gives the default label.
+        /// </summary>
+        [SerializorProperty("pwdlbl", Order = 3)]
+        public string PasswordLabel
+        {
+            get { return _passwordLabel; }
+            set
+            {
+                if (_passwordLabel == value)
+                {
+                    return;
+                }
+                _passwordLabel = value;
+                RaisePropertyChanged("PasswordLabel");
             }
         }
     }

@@ -110,6 +110,19 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             get { return (Boolean)GetValue(IsWaitingProperty); }
             set { SetValue(IsWaitingProperty, value); }
         }
+
+        /// <summary>
+        /// Another name for IsWaiting (the table sample window binds it): setting it sets IsWaiting.
+        /// </summary>
+        public static readonly DependencyProperty IsActiveProperty =
+            DependencyProperty.Register("IsActive", typeof(Boolean), typeof(WaitOverlay),
+                new UIPropertyMetadata(false, (sender, e) => ((WaitOverlay)sender).SetCurrentValue(IsWaitingProperty, e.NewValue)));
+
+        public bool IsActive
+        {
+            get { return (Boolean)GetValue(IsActiveProperty); }
+            set { SetValue(IsActiveProperty, value); }
+        }
         public Boolean IsFailureMessageVisible
         {
             get { return (Boolean)GetValue(IsFailureMessageVisibleProperty); }

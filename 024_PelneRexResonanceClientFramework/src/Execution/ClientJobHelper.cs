@@ -938,15 +938,15 @@ namespace PelneRex.Resonance.ClientFramework.Execution
 
         /// <summary>
         /// Returns the deserialized results without checking their concrete type, so callers must
-        /// test for the type they expect. isSystem is used both for submission and for fetching the
+        /// test for the type they expect. runAsForeground is used both for submission and for fetching the
         /// results.
         /// </summary>
-        public static async Task<IClientJobResults> GetAnalysisResults(Guid objectID, AnalyzeDefinition definition, bool isSystem)
+        public static async Task<IClientJobResults> GetAnalysisResults(Guid objectID, AnalyzeDefinition definition, bool runAsForeground)
         {
             try
             {
                 IClientJobViewModel? submittedJob = ClientSessionHelper.CurrentSession.ClientJobService
-                    .SubmitJob(objectID, definition, false, false, null, isSystem, true);
+                    .SubmitJob(objectID, definition, false, false, null, runAsForeground, true);
 
                 if (submittedJob?.JobSummary != null)
                 {
@@ -964,9 +964,9 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         // Retrieve the job's results
                         if (jobSummary.HasResults)
                         {
-                            // Results are fetched with the same isSystem flag that was used when
+                            // Results are fetched with the same runAsForeground flag that was used when
                             // the job was submitted.
-                            XElement? results = await ClientJobService.GetClientJobResultsAsync(submittedJob.JobSummary.JobID, 1, isSystem);
+                            XElement? results = await ClientJobService.GetClientJobResultsAsync(submittedJob.JobSummary.JobID, 1, runAsForeground);
 
                             if (results != null)
                             {

@@ -195,7 +195,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         /// Ensures that the item container bound to the provided collection is in the view.
         /// </summary>
         /// <param name="itemsControl">The items control bound to a collection.</param>
-        public static void ScrollSelectedItemIntoView(ListBox itemsControl)
+        public static void ScrollSelectedItemIntoView(this ListBox itemsControl)
         {
             // Scrolling is best effort; any exception is swallowed so a failed scroll never
             // interrupts the caller.

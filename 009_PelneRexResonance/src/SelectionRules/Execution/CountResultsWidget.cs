@@ -40,7 +40,7 @@ namespace PelneRex.Resonance.SelectionRules.Execution
             using var storageContext = new StorageDataContext(connectionDetails.ConnectionStrings.OperationDatabase);
             foreach (var series in CountResultSeriesList)
             {
-                var result = new SelectionResults { SeriesID = series.ID, ScheduledExecutionDate = DateTime.Now };
+                var result = new SelectionResults { SeriesID = series.ID, ScheduledExecutionDate = DateTime.Now, Results = new List<ResultItem>() };
                 try
                 {
                     if (series.FileStorageItemID == null)

@@ -32,6 +32,22 @@ namespace PelneRex.Resonance.SelectionRules.Execution
         /// <summary>
         /// No results are known for the series yet
         /// </summary>
-        Unknown
+        Unknown,
+        /// <summary>
+        /// The count ran and its results are current
+        /// </summary>
+        Success,
+        /// <summary>
+        /// The count is running (a count widget's series waits for it)
+        /// </summary>
+        InProgress,
+        /// <summary>
+        /// The count was cancelled before it finished
+        /// </summary>
+        Cancelled,
+        /// <summary>
+        /// The series' rule file no longer exists
+        /// </summary>
+        FileStorageItemMissing
     }
 }
