@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Resonance.Analyze;
 using PelneRex.Resonance.Attribute;
@@ -5,13 +6,18 @@ using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.SingleView;
+using PelneRex.Resonance.SelectionRules.Execution;
 using PelneRex.Resonance.Shared;
+using PelneRex.Resonance.Shared.Lists;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Tests.Databases;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs.Administration;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.Serialization;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Shared.Storage;
 using PelneRex.Tests.Shared;
 using Xunit;
 
@@ -118,5 +124,64 @@ public sealed class ClientJobTests : IDisposable
         // read back as the chart widget reads it
         var read = Assert.IsType<AnalyzeResults>(jobs.GetResults(null, submitted.JobID, 1, false));
         Assert.Equal(new[] { "Cork:2", "Dublin:1", "Galway:1" }, read.GetResults("Count").Select(p => p.XValue + ":" + p.YValue).OrderBy(p => p));
+    }
+
+    /// <summary>Submits the definition on the tenant's operational database, and runs the job from its record as the execution service does, each step on its own context.</summary>
+    private static int Run(CustomerDatabase db, IClientJobDefinition definition, Guid objectID, SessionObjects? session = null)
+    {
+        var ops = db.Tenant.Connections.OperationDatabase;
+        int jobID;
+        IClientJob job;
+        using (var jobs = new ClientJobsDataContext(ops))
+        {
+            jobID = jobs.SubmitJob(objectID, definition.GetXML(), definition.JobType, definition.JobType, "Run", "jane", definition.DaysLifetime, true).JobID;
+            job = jobs.LoadDefinition(jobs.GetJobForExecuting(jobID)).CreateJob();
+        }
+        job.Session = session ?? new SessionObjects();
+        job.OutputWriter = db.Tenant.Connections.GetFileOutputWriter();
+        try
+        {
+            var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", jobID);
+            using var jobs = new ClientJobsDataContext(ops);
+            jobs.MarkJobAsCompleted(jobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+        }
+        catch (Exception ex)
+        {
+            using var jobs = new ClientJobsDataContext(ops);
+            jobs.MarkJobAsFailed(jobID, ex.Message, job.Log);
+        }
+        return jobID;
+    }
+
+    private static Guid Store(string opsConnection, ISerializor item)
+    {
+        using var store = new StorageDataContext(opsConnection);
+        store.CreateFolder(new FolderStorageItem { Name = "Folder " + Guid.NewGuid().ToString("N") }, "jane", out var folder);
+        return store.SaveNewFile(new FileStorageItem(item), "jane", folder.ID).ID;
+    }
+
+    [Fact]
+    public void Count_widget_job_counts_each_series_rule_within_the_saved_filter()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var city = db.Customers.GetColumn("City");
+        var cork = new CountResultSeries { FileStorageItemID = Store(ops, db.RuleOn(city, "Cork")) };
+        var dublin = new CountResultSeries { FileStorageItemID = Store(ops, db.RuleOn(city, "Dublin")) };
+        var definition = new CountWidgetRuleVisualizationDefinition
+        {
+            WidgetID = Guid.NewGuid(),
+            ResultSeries = { cork, dublin },
+            AdditionalFilterID = Store(ops, db.RuleOn(db.Customers.GetColumn("Surname"), "Murphy"))
+        };
+
+        var jobID = Run(db, definition, definition.WidgetID);
+        using var jobs = new ClientJobsDataContext(ops);
+
+        // read back as the count widget reads it: each series' latest count by its ID
+        Assert.Equal(ClientJobStatus.Completed, jobs.GetJobSummary(jobID).Status);
+        var read = Assert.IsType<CountResultsPersistedCollection>(jobs.GetResults(null, jobID, 1, false)).GetResults();
+        Assert.All(read, r => Assert.True(r.Status == CountStatus.Active, r.LastErrorMessage));
+        Assert.Equal(new double?[] { 1, 0 }, new[] { cork, dublin }.Select(s => read.Single(r => r.SeriesID == s.ID).LatestCount));
     }
 }
