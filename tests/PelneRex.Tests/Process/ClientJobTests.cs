@@ -184,4 +184,25 @@ public sealed class ClientJobTests : IDisposable
         Assert.All(read, r => Assert.True(r.Status == CountStatus.Active, r.LastErrorMessage));
         Assert.Equal(new double?[] { 1, 0 }, new[] { cork, dublin }.Select(s => read.Single(r => r.SeriesID == s.ID).LatestCount));
     }
+
+    [Fact]
+    public void Managed_list_job_refreshes_the_list_values_from_its_database_into_the_value_list_cache()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var cities = new ListDatabase { Name = "Cities", TableSchema = db.Schema, TableName = "Customers", ValueColumn = "City" };
+        CollectionPersistence.UpdateObjects(ops, new ManagedLists { cities });
+        var definition = new ManagedListJobDefinition { ListIDs = { cities.ID }, DatabaseID = cities.DatabaseID, RefreshFromDatabase = true };
+
+        var jobID = Run(db, definition, Guid.NewGuid());
+        using var jobs = new ClientJobsDataContext(ops);
+
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.True(summary.Status == ClientJobStatus.Completed, summary.ErrorMessage);
+        Assert.Equal("Lists refreshed: 1", summary.LastStatusMessage);
+        using var context = ContextHelper.GetClientOpsContext(ops);
+        var cache = Assert.Single(context.ValueListCaches.ToList());
+        Assert.Equal((cities.ID, "Cities", "jane", null), (cache.ListID, cache.ListName, cache.ListCreator, cache.ErrorMessage));
+        Assert.Equal(new[] { "Cork", "Dublin", "Galway" }, XElement.Parse(cache.Results).Elements().Select(e => ((ListItem)Deserializor.Deserialize(e)).Value));
+    }
 }
