@@ -205,4 +205,18 @@ public sealed class ClientJobTests : IDisposable
         Assert.Equal((cities.ID, "Cities", "jane", null), (cache.ListID, cache.ListName, cache.ListCreator, cache.ErrorMessage));
         Assert.Equal(new[] { "Cork", "Dublin", "Galway" }, XElement.Parse(cache.Results).Elements().Select(e => ((ListItem)Deserializor.Deserialize(e)).Value));
     }
+
+    [Fact]
+    public void Document_catalog_job_on_a_relational_database_fails_with_the_message_the_client_shows()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var definition = new DocumentDatabaseCatalogJobDefinition { DatabaseID = db.Objects.DatabaseID, CollectionName = "Customers" };
+
+        var jobID = Run(db, definition, definition.DatabaseID);
+        using var jobs = new ClientJobsDataContext(db.Tenant.Connections.OperationDatabase);
+
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.Equal((ClientJobStatus.Failed, false), (summary.Status, summary.HasResults));
+        Assert.StartsWith("The database is not a document database", summary.ErrorMessage);
+    }
 }
