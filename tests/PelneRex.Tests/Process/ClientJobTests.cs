@@ -13,6 +13,7 @@ using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Tests.Databases;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs.Administration;
+using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
@@ -218,5 +219,39 @@ public sealed class ClientJobTests : IDisposable
         var summary = jobs.GetJobSummary(jobID);
         Assert.Equal((ClientJobStatus.Failed, false), (summary.Status, summary.HasResults));
         Assert.StartsWith("The database is not a document database", summary.ErrorMessage);
+    }
+
+    [Fact]
+    public void Model_project_job_exports_the_training_set_and_fails_with_the_training_service_refusal_in_its_log()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var template = new ExportTemplate();
+        template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Surname")), false);
+        var trainingSet = new ModelTrainingSet { ExportTemplate = template, ModelProjectFolderID = Guid.NewGuid(), ReuseFileAssets = false };
+        var audience = new DataflowTemplateDefinition("Audience");
+        audience.TrainingSets.Add(trainingSet);
+        var session = new SessionObjects();
+        session.AddSerializationCollection(new DataflowTemplateDefinitions { audience });
+        var definition = new ModelProjectJobDefinition
+        {
+            RuleID = Store(ops, db.RuleOn(db.Customers.GetColumn("City"), "Cork")),
+            AudienceDefinitionID = audience.ID,
+            ModelTrainingSetID = trainingSet.ID,
+            MinimumNumberOfClusters = 2,
+            MaxNumberOfClusters = 4
+        };
+
+        var jobID = Run(db, definition, definition.RuleID, session);
+        using var jobs = new ClientJobsDataContext(ops);
+
+        // the client shows the failed job's message and its log
+        var refusal = QueryComponentUserException.ConfigurationSettingAIStudioAPIAddressHasNotBeenSet().Message;
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.Equal(ClientJobStatus.Failed, summary.Status);
+        Assert.StartsWith(refusal, summary.ErrorMessage);
+        var log = jobs.GetJobLog(jobID);
+        Assert.Contains("Training the model", log);
+        Assert.EndsWith("Job failed, " + refusal, log.TrimEnd());
     }
 }
