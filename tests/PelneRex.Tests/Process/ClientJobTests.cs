@@ -242,6 +242,9 @@ public sealed class ClientJobTests : IDisposable
             MaxNumberOfClusters = 4
         };
 
+        // no output directory is set, so the export writes under the working directory
+        var earlier = Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories);
+
         var jobID = Run(db, definition, definition.RuleID, session);
         using var jobs = new ClientJobsDataContext(ops);
 
@@ -253,5 +256,8 @@ public sealed class ClientJobTests : IDisposable
         var log = jobs.GetJobLog(jobID);
         Assert.Contains("Training the model", log);
         Assert.EndsWith("Job failed, " + refusal, log.TrimEnd());
+        var trainingFile = Assert.Single(Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories).Except(earlier));
+        Assert.Equal(new[] { "\"Kelly\"", "\"Murphy\"", "\"Surname\"" }, System.IO.File.ReadAllLines(trainingFile).Order());
+        Directory.Delete(Path.GetDirectoryName(trainingFile)!, true);
     }
 }
