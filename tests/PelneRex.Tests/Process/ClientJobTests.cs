@@ -13,6 +13,7 @@ using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Tests.Databases;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs.Administration;
+using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.Serialization;
@@ -185,5 +186,80 @@ public sealed class ClientJobTests : IDisposable
         var read = Assert.IsType<CountResultsPersistedCollection>(jobs.GetResults(null, jobID, 1, false)).GetResults();
         Assert.All(read, r => Assert.True(r.Status == CountStatus.Active, r.LastErrorMessage));
         Assert.Equal(new double?[] { 1, 0 }, new[] { cork, dublin }.Select(s => read.Single(r => r.SeriesID == s.ID).LatestCount));
+    }
+
+    [Fact]
+    public void Managed_list_job_refreshes_the_list_values_from_its_database_into_the_value_list_cache()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var cities = new ListDatabase { Name = "Cities", TableSchema = db.Schema, TableName = "Customers", ValueColumn = "City" };
+        CollectionPersistence.UpdateObjects(ops, new ManagedLists { cities });
+        var definition = new ManagedListJobDefinition { ListIDs = { cities.ID }, DatabaseID = cities.DatabaseID, RefreshFromDatabase = true };
+
+        var jobID = Run(db, definition, Guid.NewGuid());
+        using var jobs = new ClientJobsDataContext(ops);
+
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.True(summary.Status == ClientJobStatus.Completed, summary.ErrorMessage);
+        Assert.Equal("Lists refreshed: 1", summary.LastStatusMessage);
+        using var context = ContextHelper.GetClientOpsContext(ops);
+        var cache = Assert.Single(context.ValueListCaches.ToList());
+        Assert.Equal((cities.ID, "Cities", "jane", null), (cache.ListID, cache.ListName, cache.ListCreator, cache.ErrorMessage));
+        Assert.Equal(new[] { "Cork", "Dublin", "Galway" }, XElement.Parse(cache.Results).Elements().Select(e => ((ListItem)Deserializor.Deserialize(e)).Value));
+    }
+
+    [Fact]
+    public void Document_catalog_job_on_a_relational_database_fails_with_the_message_the_client_shows()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var definition = new DocumentDatabaseCatalogJobDefinition { DatabaseID = db.Objects.DatabaseID, CollectionName = "Customers" };
+
+        var jobID = Run(db, definition, definition.DatabaseID);
+        using var jobs = new ClientJobsDataContext(db.Tenant.Connections.OperationDatabase);
+
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.Equal((ClientJobStatus.Failed, false), (summary.Status, summary.HasResults));
+        Assert.StartsWith("The database is not a document database", summary.ErrorMessage);
+    }
+
+    [Fact]
+    public void Model_project_job_exports_the_training_set_and_fails_with_the_training_service_refusal_in_its_log()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var template = new ExportTemplate();
+        template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Surname")), false);
+        var trainingSet = new ModelTrainingSet { ExportTemplate = template, ModelProjectFolderID = Guid.NewGuid(), ReuseFileAssets = false };
+        var audience = new DataflowTemplateDefinition("Audience");
+        audience.TrainingSets.Add(trainingSet);
+        var session = new SessionObjects();
+        session.AddSerializationCollection(new DataflowTemplateDefinitions { audience });
+        var definition = new ModelProjectJobDefinition
+        {
+            RuleID = Store(ops, db.RuleOn(db.Customers.GetColumn("City"), "Cork")),
+            AudienceDefinitionID = audience.ID,
+            ModelTrainingSetID = trainingSet.ID,
+            MinimumNumberOfClusters = 2,
+            MaxNumberOfClusters = 4
+        };
+
+        // no output directory is set, so the export writes under the working directory
+        var earlier = Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories);
+
+        var jobID = Run(db, definition, definition.RuleID, session);
+        using var jobs = new ClientJobsDataContext(ops);
+
+        // the client shows the failed job's message and its log
+        var refusal = QueryComponentUserException.ConfigurationSettingAIStudioAPIAddressHasNotBeenSet().Message;
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.Equal(ClientJobStatus.Failed, summary.Status);
+        Assert.StartsWith(refusal, summary.ErrorMessage);
+        var log = jobs.GetJobLog(jobID);
+        Assert.Contains("Training the model", log);
+        Assert.EndsWith("Job failed, " + refusal, log.TrimEnd());
+        var trainingFile = Assert.Single(Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories).Except(earlier));
+        Assert.Equal(new[] { "\"Kelly\"", "\"Murphy\"", "\"Surname\"" }, System.IO.File.ReadAllLines(trainingFile).Order());
+        Directory.Delete(Path.GetDirectoryName(trainingFile)!, true);
     }
 }
