@@ -98,11 +98,16 @@ public partial class DataflowDesignerPage
 
     private void InitialiseWorker_DoWork(object sender, DoWorkEventArgs e)
     {
-        _outputDefinitions = (DataflowTemplateDefinitions)StorageItemHelper.LoadConfigurationCollection(this.CurrentSession, typeof(DataflowTemplateDefinitions));
-        _databaseKeys = (DatabaseKeys)StorageItemHelper.LoadConfigurationCollection(this.CurrentSession, typeof(DatabaseKeys));
-        _dataManagementProjects = (DataManagementProjects)StorageItemHelper.LoadConfigurationCollection(this.CurrentSession, typeof(DataManagementProjects));
-        _documentOfferHistoryDefinitions = (DocumentOfferHistoryDefinitions)StorageItemHelper.LoadConfigurationCollection(this.CurrentSession, typeof(DocumentOfferHistoryDefinitions));
+        _outputDefinitions = (DataflowTemplateDefinitions)this.CurrentSession.GetObjectCollection(typeof(DataflowTemplateDefinitions), false);
+        _databaseKeys = (DatabaseKeys)this.CurrentSession.GetObjectCollection(typeof(DatabaseKeys), false);
+        _dataManagementProjects = (DataManagementProjects)this.CurrentSession.GetObjectCollection(typeof(DataManagementProjects), false);
+        _documentOfferHistoryDefinitions = (DocumentOfferHistoryDefinitions)this.CurrentSession.GetObjectCollection(typeof(DocumentOfferHistoryDefinitions), false);
         _rootFolders = StorageItemHelper.GetRootFolders(this.CurrentSession);
+        e.Result = new object[]
+        {
+            this.CurrentSession.GetObjectCollection(typeof(ResolutionLevels), false),
+            this.CurrentSession.GetObjectCollection(typeof(PelneRex.Resonance.DatabaseMapping.DocumentDatabase.DocumentDatabaseDefinitions), false),
+        };
     }
 
     private void InitialiseWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -114,6 +119,9 @@ public partial class DataflowDesignerPage
             {
                 throw e.Error;
             }
+            var collections = (object[])e.Result;
+            this.AvailableResolutionLevels = (ResolutionLevels)collections[0];
+            this.AvailableNoSQLDocDefinitions = (PelneRex.Resonance.DatabaseMapping.DocumentDatabase.DocumentDatabaseDefinitions)collections[1];
             this.processOutputConfigComboBox.ItemsSource = _outputDefinitions;
             this.dedupeKeyOverrideComboBox.ItemsSource = _databaseKeys;
             this.offerHistoryDefinitionComboBox.ItemsSource = _documentOfferHistoryDefinitions;
@@ -270,7 +278,23 @@ public partial class DataflowDesignerPage
 
     public override bool BeforePageClosed(bool useRecoveryStorage)
     {
+        if (useRecoveryStorage && this.IsProcessDirty)
+        {
+            this.Control_SaveCurrentProcess(false, false, true);
+            return base.BeforePageClosed(useRecoveryStorage);
+        }
         return this.Control_ConfirmDiscardChanges() && base.BeforePageClosed(useRecoveryStorage);
+    }
+
+    /// <summary>Stops the status polling and closes the tool windows the page opened.</summary>
+    public override void AfterPageClosed()
+    {
+        base.AfterPageClosed();
+        _cancelBackgroundWorker = true;
+        this.Control_StopBackgroundStatusUpdates();
+        _logViewerWindow?.Close();
+        _metaDataEditorWindow?.Close();
+        _processBlockBuilder?.Close();
     }
 
     private void Control_CreateNewDataflow()
@@ -325,10 +349,18 @@ public partial class DataflowDesignerPage
         MessageBox.Show(issues == null || issues.Count == 0 ? "OK" : string.Join(Environment.NewLine, issues), this.Title);
     }
 
-    /// <summary>Saves the audience (as a new file with saveAs, as a template with asTemplate).</summary>
-    private void Control_SaveCurrentProcess(bool saveAs, bool asTemplate, bool silent)
+    /// <summary>
+    /// Saves the audience (as a new file with saveAs, as a template with asTemplate, or to the recovery storage
+    /// without asking with useRecoveryStorage).
+    /// </summary>
+    private void Control_SaveCurrentProcess(bool saveAs, bool asTemplate, bool useRecoveryStorage)
     {
         this.CurrentAudience.Diagram = DesignerDiagramHelper.GetDiagramFromCanvas(this.designerCanvas);
+        if (useRecoveryStorage)
+        {
+            StorageItemHelper.SaveRecoveryFile(this.CurrentSession, this.CurrentAudience);
+            return;
+        }
         ISerializor saved;
         bool wasSaved;
         if (saveAs)
@@ -617,7 +649,7 @@ public partial class DataflowDesignerPage
     private void Control_CreateSnapshot()
     {
         this.snapshotPopup.IsOpen = false;
-        var snapshots = (DataflowSnapshots)StorageItemHelper.LoadConfigurationCollection(this.CurrentSession, typeof(DataflowSnapshots));
+        var snapshots = (DataflowSnapshots)this.CurrentSession.GetObjectCollection(typeof(DataflowSnapshots), false);
         var file = StorageItemHelper.GetFileStorageItem(this.CurrentSession, this.CurrentAudience.ID);
         _currentSnapshot = new DataflowSnapshot { Name = this.snapshotNameTextBox.Text };
         _currentSnapshot.AudienceFile = file;
