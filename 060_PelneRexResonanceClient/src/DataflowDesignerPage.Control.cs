@@ -143,6 +143,10 @@ public partial class DataflowDesignerPage
             else if (parameters.TryGetValue("openStorageItem", out var item) && item is FileStorageItem file)
             {
                 this.Control_OpenAudience(StorageItemHelper.LoadSerializorObject(this.CurrentSession, file.ID) as IAudience);
+                if (parameters.ContainsKey("createFromTemplate") && this.CurrentAudience?.IsFileTemplate == true)
+                {
+                    this.Control_CreateNewItemFromTemplate();
+                }
             }
             else if (parameters.TryGetValue("viewItem", out var viewItem) && viewItem is DataflowInstanceViewerParams viewerParams)
             {
