@@ -145,11 +145,12 @@ namespace PelneRex.Resonance.SelectionRules
 
         /// <summary>
         /// True when the criterion is a criteria list on the same table as the list that holds
-        /// it, so it is written as a sub query of that table rather than through a join.
+        /// it and is keyed as a sub query (TreatAsSubQueryKey), so it is written as a sub query of
+        /// that table; an unkeyed list on the same table is written within its parent.
         /// </summary>
         public bool IsSameTableSubQuery()
         {
-            if (_criterion is not ICriteria || Parent == null || _criterion.DatabaseTable == null || Parent.DatabaseTable == null)
+            if (TreatAsSubQueryKey == null || _criterion is not ICriteria || Parent == null || _criterion.DatabaseTable == null || Parent.DatabaseTable == null)
             {
                 return false;
             }
