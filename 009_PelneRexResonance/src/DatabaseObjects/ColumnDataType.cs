@@ -62,12 +62,6 @@ namespace PelneRex.Resonance.DatabaseObjects
         ShortDateTime,
         /// <summary>A length of time, and a time zone (the chart widget offers them the aggregations of a number).</summary>
         TimeSpan,
-        TimeZone,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
-        DatetimeTz = DateTimeOffset,
-        DateTimeWithTimeZone = DateTimeOffset,
-        Blob = Binary,
-        COUNT = Integer,
-        DATETIME = DateTime
+        TimeZone
     }
 }

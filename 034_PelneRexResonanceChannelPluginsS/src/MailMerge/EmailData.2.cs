@@ -384,7 +384,7 @@ public sealed record EmailData : PelneRex.Resonance.Process.Dataflow.ProcessInst
                 switch (_dataType)
                 {
                     case ColumnDataType.DateTime:
-                    case ColumnDataType.DateTimeWithTimeZone:
+                    case ColumnDataType.DateTimeOffset:
                         // Only a DateTime value is formatted here. Strings are not parsed as they
                         // are on the function path.
                         if (FieldValue is DateTime dateTimeValue)

@@ -21,7 +21,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 case ColumnDataType.DateTime: return typeof(DateTime);
                 case ColumnDataType.String: return typeof(String);
                 case ColumnDataType.Double: return typeof(double);
-                case ColumnDataType.Blob: return typeof(String);
+                case ColumnDataType.Binary: return typeof(String);
             }
             return typeof(String);
         }

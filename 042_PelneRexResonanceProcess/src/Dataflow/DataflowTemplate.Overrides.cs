@@ -173,7 +173,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         {
                             list.Add(ValidationIssue.NoPriorityAttributeHasBeenConfiguredForDeduplication(name));
                         }
-                        else if (this._deduplicationPriorityField.DataType == ColumnDataType.Blob
+                        else if (this._deduplicationPriorityField.DataType == ColumnDataType.Binary
                             || this.DeduplicationPriorityField.DataType == ColumnDataType.Integer
                             || !this.DeduplicationPriorityField.IsSupportedInDatabaseQueries
                             || !this.DeduplicationPriorityField.IsSupportedInDataSampler)

@@ -82,7 +82,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         {
                             // add it to the source table if we have an override to it. We assume that it's a meta attribute and should put
                             // it into the actual source table; without that, we "lose" it entirely and it just becomes a text attribute.
-                            SourceTable.AddColumn(ResolutionKeyOverride.DatabaseColumnName, DatabaseObjects.ColumnDataType.Blob, 0);
+                            SourceTable.AddColumn(ResolutionKeyOverride.DatabaseColumnName, DatabaseObjects.ColumnDataType.Binary, 0);
                         }
                     }
                 }

@@ -591,8 +591,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                             list.Add(ValidationIssue.NoSamplingOrderAttributeHasBeenConfiguredForDeduplication(blockName));
                         }
                         else if (!DeduplicationPriorityFieldOverride.IsSupportedInDataSampler ||
-                            DeduplicationPriorityFieldOverride.DataType == ColumnDataType.DATETIME ||
-                            DeduplicationPriorityFieldOverride.DataType == ColumnDataType.COUNT ||
+                            DeduplicationPriorityFieldOverride.DataType == ColumnDataType.DateTime ||
+                            DeduplicationPriorityFieldOverride.DataType == ColumnDataType.Integer ||
                             DeduplicationPriorityFieldOverride.IsSupportedInDatabaseQueries == false)
                         {
                             list.Add(ValidationIssue.TheSamplingOrderAttributeIsOfAnInvalidType(blockName));

@@ -86,7 +86,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         string attributeValue = string.Empty;
                         if (pp != null)
                         {
-                            if (pp.PreviewValue is string && (exportedAttribute.Attribute.DataType == ColumnDataType.DatetimeTz || exportedAttribute.Attribute.DataType == ColumnDataType.DateTime))
+                            if (pp.PreviewValue is string && (exportedAttribute.Attribute.DataType == ColumnDataType.DateTimeOffset || exportedAttribute.Attribute.DataType == ColumnDataType.DateTime))
                             {
                                 DateTime? derivedDateValue = ProcessInstance.QueryGenerator.TryParseFormattedDatetime((string)pp.PreviewValue);
                                 if (derivedDateValue.HasValue)
@@ -101,7 +101,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                     attributeValue = pp.PreviewValue.ToString();
                                 }
                             }
-                            else if (pp.PreviewValue is DateTime && (exportedAttribute.Attribute.DataType == ColumnDataType.DatetimeTz || exportedAttribute.Attribute.DataType == ColumnDataType.DateTime))
+                            else if (pp.PreviewValue is DateTime && (exportedAttribute.Attribute.DataType == ColumnDataType.DateTimeOffset || exportedAttribute.Attribute.DataType == ColumnDataType.DateTime))
                             {
                                 var dd = (DateTime)pp.PreviewValue;
                                 // The "o" format keeps fractions and any offset, giving for
@@ -152,7 +152,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     string visitorKey = string.Empty;
                     if (pp != null)
                     {
-                        if (pp.PreviewValue is string && (channel.CacheKey.DataType == ColumnDataType.DatetimeTz || channel.CacheKey.DataType == ColumnDataType.DateTime))
+                        if (pp.PreviewValue is string && (channel.CacheKey.DataType == ColumnDataType.DateTimeOffset || channel.CacheKey.DataType == ColumnDataType.DateTime))
                         {
                             DateTime? derivedDateValue = ProcessInstance.QueryGenerator.TryParseFormattedDatetime((string)pp.PreviewValue);
                             if (derivedDateValue.HasValue)
@@ -164,7 +164,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 visitorKey = pp.PreviewValue.ToString();
                             }
                         }
-                        else if (pp.PreviewValue is DateTime && (channel.CacheKey.DataType == ColumnDataType.DatetimeTz || channel.CacheKey.DataType == ColumnDataType.DateTime))
+                        else if (pp.PreviewValue is DateTime && (channel.CacheKey.DataType == ColumnDataType.DateTimeOffset || channel.CacheKey.DataType == ColumnDataType.DateTime))
                         {
                             var dd = (DateTime)pp.PreviewValue;
                             visitorKey = dd.ToString("o");
@@ -763,7 +763,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             {
                 attributeValue = string.Empty;
                 List<string> parsedValues = null;
-                if (val is string && dataType.HasValue && (dataType.Value == ColumnDataType.DatetimeTz || dataType.Value == ColumnDataType.DateTime))
+                if (val is string && dataType.HasValue && (dataType.Value == ColumnDataType.DateTimeOffset || dataType.Value == ColumnDataType.DateTime))
                 {
                     DateTime? derivedDateValue = this.ProcessInstance.QueryGenerator.TryParseFormattedDatetime((string)val);
                     if (derivedDateValue.HasValue)
@@ -775,7 +775,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         attributeValue = val.ToString();
                     }
                 }
-                else if (val is DateTime && (dataType == null || dataType.Value == ColumnDataType.DatetimeTz || dataType.Value == ColumnDataType.DateTime))
+                else if (val is DateTime && (dataType == null || dataType.Value == ColumnDataType.DateTimeOffset || dataType.Value == ColumnDataType.DateTime))
                 {
                     var dd = (DateTime)val;
                     attributeValue = dd.ToString("o");

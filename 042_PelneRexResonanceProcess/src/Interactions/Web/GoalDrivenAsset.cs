@@ -1297,8 +1297,8 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
             resultsTable.AddColumn("ContentID", ColumnDataType.String,
                 queryGenerator.GetDatabaseType(ColumnDataType.String, 36, false), 0);
-            resultsTable.AddColumn("VisitDate", ColumnDataType.DateTimeWithTimeZone,
-                queryGenerator.GetDatabaseType(ColumnDataType.DateTimeWithTimeZone, 0, false), 0);
+            resultsTable.AddColumn("VisitDate", ColumnDataType.DateTimeOffset,
+                queryGenerator.GetDatabaseType(ColumnDataType.DateTimeOffset, 0, false), 0);
             resultsTable.AddColumn("ContentIndex", ColumnDataType.Integer,
                 queryGenerator.GetDatabaseType(ColumnDataType.Integer, 0, false), 0);
             resultsTable.AddColumn("GoalSuccess", ColumnDataType.Integer,
