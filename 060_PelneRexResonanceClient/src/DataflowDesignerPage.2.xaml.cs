@@ -420,13 +420,13 @@ namespace PelneRex.Resonance.Client
                     switch (this.processDedupeRuleComboBox.SelectedIndex)
                     {
                         case 1:
-                            df.DeduplicationRule = eDeduplicationRule.UniquifyWithBias;
+                            df.DeduplicationRule = eDeduplicationRule.AscendingPriorityField;
                             break;
                         case 2:
-                            df.DeduplicationRule = eDeduplicationRule.TopRecordsOnly;
+                            df.DeduplicationRule = eDeduplicationRule.DescendingPriorityField;
                             break;
                         default:
-                            df.DeduplicationRule = eDeduplicationRule.DetailRecordsOnly;
+                            df.DeduplicationRule = eDeduplicationRule.NoDeduplication;
                             break;
                     }
                 }

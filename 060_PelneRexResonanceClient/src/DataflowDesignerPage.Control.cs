@@ -227,8 +227,8 @@ public partial class DataflowDesignerPage
         }
         if (this.CurrentAudience is DataflowTemplate dataflow)
         {
-            this.processDedupeRuleComboBox.SelectedIndex = dataflow.DeduplicationRule == PelneRex.Resonance.DataSampler.eDeduplicationRule.UniquifyWithBias ? 1 :
-                dataflow.DeduplicationRule == PelneRex.Resonance.DataSampler.eDeduplicationRule.TopRecordsOnly ? 2 : 0;
+            this.processDedupeRuleComboBox.SelectedIndex = dataflow.DeduplicationRule == PelneRex.Resonance.DataSampler.eDeduplicationRule.AscendingPriorityField ? 1 :
+                dataflow.DeduplicationRule == PelneRex.Resonance.DataSampler.eDeduplicationRule.DescendingPriorityField ? 2 : 0;
         }
     }
 

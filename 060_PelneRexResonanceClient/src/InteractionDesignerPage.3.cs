@@ -105,7 +105,7 @@ public partial class InteractionDesignerPage : ClientPage, INotifyPropertyChange
                                         if (Enum.TryParse(item.InteractionActivityType, out InteractionActivityType activityType))
                                         {
                                             IDesignerElement block = null;
-                                            if (activityType == InteractionActivityType.Note)
+                                            if (activityType == InteractionActivityType.DesignerNote)
                                             {
                                                 if (item.Name == "PromptNote")
                                                 {

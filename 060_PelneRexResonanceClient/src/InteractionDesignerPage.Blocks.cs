@@ -61,7 +61,7 @@ public partial class InteractionDesignerPage
             InteractionActivityType.Control, InteractionActivityType.Transpromo, InteractionActivityType.Broadcast,
             InteractionActivityType.SubscriptionGroup, InteractionActivityType.Decision, InteractionActivityType.MessageList,
             InteractionActivityType.DataTransfer, InteractionActivityType.Operational, InteractionActivityType.Rollback,
-            InteractionActivityType.Note,
+            InteractionActivityType.DesignerNote,
         })
         {
             AddToolboxItem(activities, type.ToString(), type, new InteractionToolboxItemInfo(type));
@@ -100,7 +100,7 @@ public partial class InteractionDesignerPage
                 return;
             }
             var selected = designerCanvas.SelectedElements.Count == 1 ? designerCanvas.SelectedElements[0] as IDesignerElement : null;
-            if (!info.IsActivity && info.BlockType == InteractionActivityType.Note)
+            if (!info.IsActivity && info.BlockType == InteractionActivityType.DesignerNote)
             {
                 this.AddDesignerNote(string.Empty, TextAlignment.Left, new Size(120, 50), designerCanvas.GetStartingPosition(designerCanvas.DesignerElements.Count));
             }
@@ -249,7 +249,7 @@ public partial class InteractionDesignerPage
             _droppedParentElement = DesignerCanvas.GetElementFromObject(e.OriginalSource as DependencyObject) ?? designerCanvas.GetElementWithinDistance(_droppedLocation.Value, AutomaticLinkDistance);
             if (e.Data.GetDataPresent(typeof(ToolboxItem)) && ((ToolboxItem)e.Data.GetData(typeof(ToolboxItem))).Tag is InteractionToolboxItemInfo info)
             {
-                if (!info.IsActivity && info.BlockType == InteractionActivityType.Note)
+                if (!info.IsActivity && info.BlockType == InteractionActivityType.DesignerNote)
                 {
                     this.AddDesignerNote(string.Empty, TextAlignment.Left, new Size(120, 50), _droppedLocation.Value);
                 }

@@ -31,12 +31,7 @@ namespace PelneRex.Resonance.DataSampler
         DeduplicateRecords = Random,
         ExcludeAlreadySeenContacts = Random,
         DesiredCountMaintainOrder = FilterOnly,
-        Deduplicate = Random,
-        // The dataflow designer's words for an audience's rule: every detail record (no deduplication), or
-        // one record per key chosen by the priority field, either way round.
-        DetailRecordsOnly = NoDeduplication,
-        UniquifyWithBias = AscendingPriorityField,
-        TopRecordsOnly = DescendingPriorityField
+        Deduplicate = Random
     }
 
     /// <summary>

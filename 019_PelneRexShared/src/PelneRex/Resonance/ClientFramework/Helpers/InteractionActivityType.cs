@@ -65,7 +65,5 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 		Audience,
 		AttachedOffer,
 		ExportTemplate,
-		// The name the interaction AI job gives a designer note.
-		Note = DesignerNote,
 	}
 }
