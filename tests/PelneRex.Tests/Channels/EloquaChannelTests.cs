@@ -1,15 +1,79 @@
+using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.Eloqua;
 using PelneRex.Resonance.ChannelPlugins.Eloqua.Api.DataContracts;
+using PelneRex.Shared;
 using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Serialization;
+using PelneRex.Tests.Plugins;
+using PelneRex.Tests.Shared;
 using Xunit;
 
 namespace PelneRex.Tests.Channels;
 
+[Collection("Server")]
 public class EloquaChannelTests
 {
+    /// <summary>
+    /// A channel from the plugin loader whose service and login addresses are the loopback server, signed in with a
+    /// refresh token, for the tenant's client (its access tokens are pooled in the tenant's operational database).
+    /// </summary>
+    private static ChannelEloqua SignedInChannel(TestTenant tenant, string url)
+    {
+        AppSettingsConfig.Initialize(new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
+        {
+            ["ConnectionStrings:OperationalDatabase"] = tenant.Cluster.ConnectionString,
+        }).Build());
+        ClientDetails.ThreadClientID = tenant.ClientID;
+        var channel = Assert.IsType<ChannelEloqua>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.Eloqua", "PelneRex.Resonance.ChannelPlugins.Eloqua.ChannelEloqua"));
+        channel.ServiceUrl = url;
+        channel.LoginUrl = url;
+        channel.ClientId = Guid.NewGuid().ToString();
+        channel.ClientSecret.ClearTextPassword = "secret";
+        channel.RefreshToken = "refresh-1";
+        return channel;
+    }
+
+    private static (int, string) Token(LoopbackServer.Request request) =>
+        (200, "{\"access_token\":\"at-1\",\"refresh_token\":\"refresh-2\",\"token_type\":\"bearer\",\"expires_in\":28800}");
+
+    private static EmailDeploymentObject Deployment() =>
+        EmailDeploymentObject.Create("NORTALIA-Send-7", new Email { Id = "34", Name = "Spring" }, new[] { "101", "102" });
+
+    [Fact]
+    public void Channel_from_the_plugin_loader_deploys_its_email_to_the_contacts_with_a_refreshed_token()
+    {
+        using var tenant = new TestTenant();
+        using var server = new LoopbackServer(r => r.PathAndQuery == "/auth/oauth2/token" ? Token(r) : (201, "{\"id\":\"55\",\"status\":\"normal\"}"));
+        var channel = SignedInChannel(tenant, server.Url);
+
+        EloquaHelper.DeployTransactionalEmail(channel, Deployment(), out var deploymentId);
+
+        Assert.Equal("55", deploymentId);
+        Assert.Equal(new[] { "/auth/oauth2/token", "/api/rest/2.0/assets/email/deployment" }, server.Requests.Select(r => r.PathAndQuery));
+        var token = JObject.Parse(server.Requests[0].Body);
+        Assert.Equal(("refresh_token", "refresh-1"), ((string?)token["grant_type"], (string?)token["refresh_token"]));
+        var send = server.Requests[1];
+        Assert.Equal(("POST", "Bearer at-1"), (send.Method, send.Headers["Authorization"]));
+        var body = JObject.Parse(send.Body);
+        Assert.Equal(("EmailInlineDeployment", "34"), ((string?)body["type"], (string?)body["email"]!["id"]));
+        Assert.Equal(new[] { "101", "102" }, body["contacts"]!.Select(c => (string?)c["id"]));
+    }
+
+    [Fact]
+    public void Deployment_the_service_marks_failed_raises_the_send_error()
+    {
+        using var tenant = new TestTenant();
+        using var server = new LoopbackServer(r => r.PathAndQuery == "/auth/oauth2/token" ? Token(r) : (201, "{\"id\":\"56\",\"status\":\"failed\"}"));
+        var channel = SignedInChannel(tenant, server.Url);
+
+        var error = Assert.Throws<EloquaPelneRexException>(() => EloquaHelper.DeployTransactionalEmail(channel, Deployment(), out _));
+
+        Assert.Contains("Email deployment 'NORTALIA-Send-7' failed", error.Message);
+    }
+
     [Fact]
     public void Channel_from_the_plugin_loader_keeps_its_email_groups_in_its_saved_xml()
     {
