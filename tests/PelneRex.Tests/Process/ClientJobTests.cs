@@ -1,5 +1,6 @@
 using System.Xml.Linq;
 using PelneRex.Shared.Exceptions;
+using PelneRex.Resonance.Analysis;
 using PelneRex.Resonance.Analyze;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ClientJobs;
@@ -127,6 +128,29 @@ public sealed class ClientJobTests : IDisposable
         // read back as the chart widget reads it
         var read = Assert.IsType<AnalyzeResults>(jobs.GetResults(null, submitted.JobID, 1, false));
         Assert.Equal(new[] { "Cork:1" }, read.GetResults("Count").Select(p => p.XValue + ":" + p.YValue).OrderBy(p => p));
+    }
+
+    [Fact]
+    public void Word_cloud_panel_job_counts_the_words_of_its_attribute_leaving_out_its_exclusions()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var panel = new WordCloudAnalysisPanel
+        {
+            Attribute = new AttributeColumn(db.Customers.GetColumn("City")),
+            ResolutionLevel = new ResolutionLevel(db.Customers, db.CustomerID),
+            WordExclusions = { new WordCloudExclusion { Exclusion = "Dublin" } }
+        };
+        var definition = new AnalysisPanelJobDefinition { Name = "Count Cities", AnalysisPanel = panel };
+        using var jobs = new ClientJobsDataContext(ContextHelper.GetClientOpsContext(db.Tenant.Connections.OperationDatabase));
+        var submitted = jobs.SubmitJob(panel.ID, definition.GetXML(), definition.JobType, "Analysis panel refresh", "Refresh", "jane", definition.DaysLifetime);
+
+        var job = jobs.LoadDefinition(submitted.JobID).CreateJob();
+        var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", submitted.JobID);
+        jobs.MarkJobAsCompleted(submitted.JobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+
+        // read back as the word cloud designer reads it: the most frequent word first, the excluded word left out
+        var read = Assert.IsType<WordCountResults>(jobs.GetResults(null, submitted.JobID, 1, false));
+        Assert.Equal(new[] { "cork:2", "galway:1" }, read.Results.Select(r => r.Word + ":" + r.WordCount));
     }
 
     /// <summary>Submits the definition on the tenant's operational database, and runs the job from its record as the execution service does, each step on its own context.</summary>
