@@ -76,6 +76,16 @@ public static class LoggerHelper
         }
     }
 
+    /// <summary>The program's logger (see <see cref="Initialize"/>), for code that logs through ILogger.</summary>
+    public static ILogger Logger
+    {
+        get
+        {
+            Initialize();
+            return _logger;
+        }
+    }
+
     public static bool HandleException(this Exception exception)
     {
         return HandleException(exception, HandledBusinessName);

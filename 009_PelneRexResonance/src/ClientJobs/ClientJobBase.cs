@@ -57,6 +57,9 @@ namespace PelneRex.Resonance.ClientJobs
 
         public bool IsDemoLicense { get; set; }
 
+        /// <summary>The logger a job writes its errors to: the program's (LoggerHelper's).</summary>
+        protected static global::Microsoft.Extensions.Logging.ILogger LoggerInstance => LoggerHelper.Logger;
+
         public SessionObjects Session { get; set; } = null!;
 
         /// <summary>

@@ -127,6 +127,12 @@ namespace PelneRex.Resonance.DatabaseMapping
             }
         }
 
+        /// <inheritdoc />
+        public void RefreshDatabaseMappings(string opsConnection, DatabaseObjectsDataContext dbContext, string tableSchema, string offerHistorySchema)
+        {
+            RefreshDatabaseMappings(dbContext, tableSchema, offerHistorySchema, ConnectionStrings?.AdditionalSchema, ConnectionStrings?.DataImportSchema, ConnectionStrings?.PIIVaultSchema, DatabaseID);
+        }
+
         /// <summary>Reads the columns of the named tables of the schema and writes them to the catalog.</summary>
         public void RefreshTables(DatabaseObjectsDataContext dbContext, string schema, List<string> tables)
         {

@@ -28,6 +28,17 @@ namespace PelneRex.Resonance.DatabaseMapping
             string piiVaultSchema,
             Guid databaseID);
 
+        /// <summary>
+        /// Refreshes the mappings of the two schemas passed in and of the connection's additional,
+        /// data import and PII vault schemas, for this mapping's database. opsConnection is the
+        /// operational database whose catalog dbContext holds.
+        /// </summary>
+        void RefreshDatabaseMappings(
+            string opsConnection,
+            DatabaseObjectsDataContext dbContext,
+            string tableSchema,
+            string offerHistorySchema);
+
         void RefreshTables(
             DatabaseObjectsDataContext dbContext,
             string schema,

@@ -41,6 +41,11 @@ public interface IQueueConnector : ISerializationCollectionItem, IValidation, IW
     Task<IQueueInstance> GetInstanceAsync(string queuePath, QueueFunction function, int lockDuration,
         IPartitionHandler partitionHander = null, bool retainAndLock = false);
 
+    /// <summary>
+    /// Asynchronous form of GetInstance(queuePath, function).
+    /// </summary>
+    Task<IQueueInstance> GetInstanceAsync(string queuePath, QueueFunction function) => GetInstanceAsync(queuePath, function, 1);
+
     IQueueInstanceFactory GetInstanceFactory();
 
     string GetInstanceFactoryConfiguration();

@@ -63,7 +63,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
             {
                 // The error is logged and then rethrown unchanged, so the job still fails with the
                 // original exception.
-                LoggerHelper.HandleException(ex, "Business Error");
+                LoggerInstance.LogError(ex, "Business Error");
                 throw;
             }
         }

@@ -39,6 +39,12 @@ namespace PelneRex.Resonance.Process.ClientJobs
 
         public DynamicContentInstance DynamicSendFilter { get; set; }
 
+        /// <summary>
+        /// The queue message the job was taken from, whose lock a channel refreshes while the job
+        /// waits on its sends; null when the job runs as an execution command.
+        /// </summary>
+        public Web.Shared.Queues.QueueMessage? SyncResource { get; set; }
+
         public override ISerializor Execute(DatabaseConnectionDetails connectionDetails, string userName, int jobID)
         {
             ProcessInteractionActionInstance instance = null!;
@@ -329,7 +335,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                         base.UpdateLog(opsConnection, jobID, stringBuilder.ToString(), message);
 
                         // Blocks until the channel reports completion for this instance.
-                        actionIstance2.WaitForCompletion(null);
+                        actionIstance2.WaitForCompletion(this.SyncResource);
                         // The confirmation has been received, and we want to ensure that if a channel implementation
                         // is using Session Storage to hold the completion message, that we clear that cache
                         actionIstance2.InvalidateSendConfirmation();

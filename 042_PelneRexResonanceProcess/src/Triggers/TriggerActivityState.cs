@@ -13,6 +13,7 @@ namespace PelneRex.Resonance.Process.Triggers
     public class TriggerActivityState : TriggerBase
     {
         public TriggerActivityState()
+            : base(eTriggerType.ActivityState)
         {
             Activities = new UndoRedoCollection<IInteractionActivity>();
             // By default the trigger waits for all selected activities to finish, and it uses data

@@ -248,6 +248,11 @@ namespace PelneRex.Resonance.Process.Triggers
         public abstract List<TriggerPlannedSchedule> GetNextScheduleFireTimes(DateTime startdate, DateTime enddate, int maxrows);
         #endregion
 
+        /// <summary>
+        /// The kind of trigger, where the trigger's class names it; null otherwise.
+        /// </summary>
+        public eTriggerType? TriggerType { get; }
+
         #region Constructors
 
         protected TriggerBase()
@@ -269,6 +274,12 @@ namespace PelneRex.Resonance.Process.Triggers
             _NumberOfRetries = 0;
             _currentWave = 1;
             DisableTimer = false;
+        }
+
+        protected TriggerBase(eTriggerType triggerType)
+            : this()
+        {
+            TriggerType = triggerType;
         }
 
         protected TriggerBase(int sleepInterval)

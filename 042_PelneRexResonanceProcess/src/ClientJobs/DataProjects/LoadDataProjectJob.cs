@@ -151,7 +151,7 @@ namespace PelneRex.Resonance.Process.ClientJobs.DataProjects
                         connectionDetails.DatabaseObjects.DatabaseMapping.MainDBAccess.Context = "Catalog re-sync";
                     }
 
-                    connectionDetails.DatabaseObjects.DatabaseMapping.RefreshDatabaseMappings(databaseContext, defaultSchema, offerHistorySchema, connectionDetails.DatabaseObjects.QueryGenerator.AdditionalSchema, connectionDetails.DatabaseObjects.QueryGenerator.DataImportSchema, connectionDetails.DatabaseObjects.QueryGenerator.PIIVaultSchema, connectionDetails.DatabaseObjects.DatabaseID);
+                    connectionDetails.DatabaseObjects.DatabaseMapping.RefreshDatabaseMappings(opsConnection, databaseContext, defaultSchema, offerHistorySchema);
 
                     var joinsToRegenerate = CollectionPersistence.GetObjectCollection<TableJoinList>(opsConnection, false);
                     var resolutionLevels = CollectionPersistence.GetObjectCollection<ResolutionLevels>(opsConnection, false);

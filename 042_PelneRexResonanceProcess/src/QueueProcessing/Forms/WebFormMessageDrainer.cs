@@ -143,9 +143,9 @@ class WebFormMessageDrainer : MessageDrainerBase<WebFormQueueReader>
                             .GetWebQueueConnector();
                         this._qlInstance = await wcf.GetInstanceAsync(
                             this._reader.ServiceConfiguration.QueueListener.QueuePath,
-                            QueueFunction.Send, 5);
+                            QueueFunction.Send);
                     }
-                    await this._qlInstance.SendMessageAsync(rootXml.ToString(), 7, string.Empty);
+                    await this._qlInstance.SendMessageAsync(rootXml.ToString(), QueuePlatform.Web, string.Empty);
                 }
             }
             catch (Exception ex)
