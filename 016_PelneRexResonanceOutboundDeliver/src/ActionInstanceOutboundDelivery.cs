@@ -1469,7 +1469,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     var existingFile = allFilesWithinFolder.FirstOrDefault(item => item.FileName.Equals(fileName, StringComparison.InvariantCultureIgnoreCase) || item.FileName.Contains(fileName));
 
                     var fileItem = existingFile ?? contentManagementConnector.UploadFileStream(folderItem, fileName,
-                                                                    new MemoryStream(embeddedImageBytes), true);
+                                                                    new MemoryStream(embeddedImageBytes));
 
                     LogCurrentActivity(string.Format(PelneRex.Plugins.Globalization.Shared.EmbeddedImageContentSuccessfullyUploaded, counter));
                     // Add throws if the same image appears twice in the embedded list.

@@ -86,6 +86,13 @@ public interface IContentManagementConnector : ISerializationCollectionItem, IVa
     ContentManagementFileItem UploadFileStream(ContentManagementFolderItem folder, string fileName, Stream stream,
         bool isPubliclyAccessible);
 
+    /// <summary>
+    /// Uploads the stream as a publicly accessible file, as content linked from sent messages (embedded
+    /// images) must be.
+    /// </summary>
+    ContentManagementFileItem UploadFileStream(ContentManagementFolderItem folder, string fileName, Stream stream)
+        => UploadFileStream(folder, fileName, stream, true);
+
     ContentManagementFileItem UploadFile(ContentManagementFolderItem folder, string filePath, string fileName,
         bool isPubliclyAccessible);
 
