@@ -50,7 +50,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
                         serviceUrlCheck.Result = eConnectivityResult.ERROR;
                         // URL problems mark the overall result as non-critical, so the connection
                         // itself still counts as reachable.
-                        overallResult = eConnectivityResult.NONCRITICALERROR;
+                        overallResult = eConnectivityResult.Warning;
                     }
                     else
                     {
@@ -62,13 +62,13 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
                         {
                             serviceUrlCheck.Message = "Service URL is not valid";
                             serviceUrlCheck.Result = eConnectivityResult.ERROR;
-                            overallResult = eConnectivityResult.NONCRITICALERROR;
+                            overallResult = eConnectivityResult.Warning;
                         }
                         else if (!uriResult.Host.Equals(serviceUri.Host, StringComparison.InvariantCultureIgnoreCase))
                         {
                             serviceUrlCheck.Message = $"Discovered service URL '{serviceUri.Host}' not match with service URL '{uriResult.Host}' provided";
                             serviceUrlCheck.Result = eConnectivityResult.ERROR;
-                            overallResult = eConnectivityResult.NONCRITICALERROR;
+                            overallResult = eConnectivityResult.Warning;
                         }
                     }
                 }

@@ -63,7 +63,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     // overall result is left unchanged.
                     if (string.Equals(requestID, "ok", StringComparison.InvariantCultureIgnoreCase) == false)
                     {
-                        resultServiceTest.Result = eConnectivityResult.WARNING;
+                        resultServiceTest.Result = eConnectivityResult.Warning;
                         resultServiceTest.Message = requestID;
                     }
                 }
@@ -134,10 +134,10 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     // only set if not failed
                                     if (overallResult == eConnectivityResult.PASS)
                                     {
-                                        overallResult = eConnectivityResult.WARNING;
+                                        overallResult = eConnectivityResult.Warning;
                                     }
 
-                                    resultFTPTest.Result = eConnectivityResult.WARNING;
+                                    resultFTPTest.Result = eConnectivityResult.Warning;
                                     resultFTPTest.Message = cmdException.Message;
                                 }
                             }

@@ -35,7 +35,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             // including when it is a WARNING from the SFTP test.
             if (overallResult != eConnectivityResult.PASS)
             {
-                validateAccountSetUp.Result = eConnectivityResult.WARNING;
+                validateAccountSetUp.Result = eConnectivityResult.Warning;
                 validateAccountSetUp.Message = UnableToTestAccountSetUpDueToConnectivityIssues;
                 return outputReport;
             }

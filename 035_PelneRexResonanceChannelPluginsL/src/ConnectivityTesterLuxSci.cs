@@ -52,7 +52,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 // that lacks "smtp" gives Caution.
                 if (luxSciProfile is not null and { Services: var services } && !services.Contains("smtp"))
                 {
-                    connectToLuxSciServiceTest.Result = eConnectivityResult.Caution;
+                    connectToLuxSciServiceTest.Result = eConnectivityResult.Warning;
                     connectToLuxSciServiceTest.Message = PelneRex.Plugins.Globalization.Shared.UserIsAuthenticatedButNoSMTPServicePermissionToSendEmail;
                 }
 

@@ -9,7 +9,6 @@ public enum eConnectivityResult
     // The same three results under the names the plugins' connectivity testers use.
     SUCCESS = Success, PASS = Success, Pass = Success, Passed = Success, Successful = Success, OK = Success,
     Operational = Success, ResultSuccess = Success, CONNECTIVITY_OK = Success,
-    WARNING = Warning, NONCRITICALERROR = Warning, Caution = Warning,
     ERROR = Error, FAIL = Error, Fail = Error, Failed = Error, Failure = Error, Errors = Error, ErrorsFound = Error,
     ResultFailure = Error, BadConfiguration = Error, CONNECTIVITY_FAILED = Error, BUSINESS_FAILURE = Error
 }
