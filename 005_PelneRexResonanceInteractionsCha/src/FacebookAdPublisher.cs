@@ -254,7 +254,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         break;
                     }
 
-                case WebPublishMethod.ExternalFile:
+                case WebPublishMethod.ExternalContentProvider:
                     {
                         var contentRoot = siteMap.ExternalContentProvider;
                         contentRoot.CreateFolderPath(siteMap.ExternalContentRootFolderName, "/");
@@ -267,7 +267,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         break;
                     }
 
-                case WebPublishMethod.LocalFile:
+                case WebPublishMethod.NetworkCopy:
                     {
                         var folderPath = Path.Combine(siteMap.RootFolderPath, recordID);
                         Directory.CreateDirectory(folderPath);

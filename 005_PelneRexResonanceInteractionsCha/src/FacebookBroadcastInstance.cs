@@ -232,7 +232,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                     break;
                                 }
 
-                            case WebPublishMethod.ExternalFile:
+                            case WebPublishMethod.ExternalContentProvider:
                                 {
                                     var contentRoot = this.FacebookChannel.WebPublishSiteMap.ExternalContentProvider;
                                     // The root folder is ensured first, then the per-record folder
@@ -268,7 +268,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                     break;
                                 }
 
-                            case WebPublishMethod.LocalFile:
+                            case WebPublishMethod.NetworkCopy:
                                 {
                                     // Check if a directory with this GUID exist and if not create a new folder
                                     if (!Directory.Exists(recordID))

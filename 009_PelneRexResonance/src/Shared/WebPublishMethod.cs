@@ -26,15 +26,6 @@ namespace PelneRex.Resonance.Shared
         Untracked,
 
         // Other names the callers use for the same methods.
-        ECP = ExternalContentProvider,
-        Connector = ExternalContentProvider,
-        ContentManagementSystem = ExternalContentProvider,
-        SFTP = FTP,
-        ExternalFile = ExternalContentProvider,
-        Local = NetworkCopy,
-        LocalFile = NetworkCopy,
-        PhysicalFolder = NetworkCopy,
-        SharedNetwork = NetworkCopy,
-        Database = Cache
+        SFTP = FTP
     }
 }

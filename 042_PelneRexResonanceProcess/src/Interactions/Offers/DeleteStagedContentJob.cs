@@ -113,7 +113,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                                 switch (site.PublishMethod)
                                 {
-                                    case WebPublishMethod.ContentManagementSystem:
+                                    case WebPublishMethod.ExternalContentProvider:
                                         if (site.ExternalContentProvider == null) {
                                             // This continue skips the IsDeleted line at the loop
                                             // end, so the record stays pending for a later run.
@@ -208,7 +208,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                         }
                                         break;
 
-                                    case WebPublishMethod.Local:
+                                    case WebPublishMethod.NetworkCopy:
 
                                         // Each local delete is tried on its own, so one locked
                                         // file does not stop the others.

@@ -115,7 +115,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                                 switch (lstWebSiteMap.PublishMethod)
                                 {
-                                    case WebPublishMethod.Connector:
+                                    case WebPublishMethod.ExternalContentProvider:
                                         {
                                             if (lstWebSiteMap.ExternalContentProvider == null)
                                             {
@@ -211,7 +211,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                                             break;
                                         }
-                                    case WebPublishMethod.PhysicalFolder:
+                                    case WebPublishMethod.NetworkCopy:
                                         {
                                             foreach (var item in files)
                                             {

@@ -137,7 +137,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         }
                     }
                     break;
-                case WebPublishMethod.ECP:
+                case WebPublishMethod.ExternalContentProvider:
                     if (site.ExternalContentProvider == null)
                     {
                         throw InteractionsException.PublishingWebSiteDoesNotHaveExternalContentProviderConfigured();
@@ -150,7 +150,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         ecpConnector.UploadFileStream(folder, fileName, stream, true);
                     }
                     break;
-                case WebPublishMethod.Local:
+                case WebPublishMethod.NetworkCopy:
                     if (!OutputWriter.DirectoryExists(siteFolder))
                     {
                         OutputWriter.CreateDirectory(siteFolder);

@@ -110,7 +110,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                 switch (this._locationType)
                 {
-                    case WebPublishMethod.Database:
+                    case WebPublishMethod.Cache:
                     case WebPublishMethod.FTP:
                         if (this._publishedLocation == null || !this._publishedLocation.EndsWith('/'))
                         {
@@ -118,7 +118,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         }
                         break;
                     case WebPublishMethod.File:
-                    case WebPublishMethod.SharedNetwork:
+                    case WebPublishMethod.NetworkCopy:
                     // Any other method, including values not listed, is treated as a file path
                     // with '\\'.
                     default:

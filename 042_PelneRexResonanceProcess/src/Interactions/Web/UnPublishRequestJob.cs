@@ -161,7 +161,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 FTPLocations ftpCollection = CollectionPersistence.GetObjectCollection<FTPLocations>(connectionDetails.ConnectionStrings.OperationDatabase);
                                 ftpLocation = ftpCollection.GetObject(site.FTPLocation.ID);
                             }
-                            else if ((site.PublishMethod == WebPublishMethod.ECP) &&
+                            else if ((site.PublishMethod == WebPublishMethod.ExternalContentProvider) &&
                                      site.ExternalContentProvider != null)
                             {
                                 var contentProviders =
@@ -259,7 +259,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             }
                         }
                         break;
-                    case WebPublishMethod.ECP:
+                    case WebPublishMethod.ExternalContentProvider:
                         if (!string.IsNullOrWhiteSpace(pageName))
                         {
                             if (string.IsNullOrEmpty(htmlFolderPath))
@@ -280,7 +280,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         }
                         break;
 
-                    case WebPublishMethod.Local:
+                    case WebPublishMethod.NetworkCopy:
                         if (!string.IsNullOrWhiteSpace(pageName))
                         {
                             var htmlFilePath = OutputWriter.Combine(htmlFolderPath, pageName);
