@@ -1127,7 +1127,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 Name = PelneRex.Plugins.Globalization.Shared.InvalidEvent,
                 DBFieldName = "InvalidEvent",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = Guid.Parse("6CAA89DC-42AF-433D-88DD-7645FB1421FD")
             };
 

@@ -915,35 +915,35 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
             {
                 Name = GlobalizationShared.Sent,
                 DBFieldName = "Sent",
-                StateType = eFulfillmentStateType.Initial,
+                StateType = eFulfillmentStateType.TransitionalState,
                 ID = new Guid("BE4316E1-52DC-4DA8-8333-FE8DC9A86BF0")
             };
             var openState = new ChannelFulfillmentState
             {
                 Name = GlobalizationShared.Opened,
                 DBFieldName = "Opened",
-                StateType = eFulfillmentStateType.Initial,
+                StateType = eFulfillmentStateType.TransitionalState,
                 ID = new Guid("228ED21D-BD86-4C80-AD44-8CD45C91B58E")
             };
             var clickThroughState = new ClickThroughFulfillmentState
             {
                 Name = GlobalizationShared.ClickThrough,
                 DBFieldName = "ClickThrough",
-                StateType = eFulfillmentStateType.Positive,
+                StateType = eFulfillmentStateType.PositiveEndState,
                 ID = new Guid("ED97057E-7735-428C-9E31-86B9C8619CA9")
             };
             var bouncedState = new ChannelFulfillmentState
             {
                 Name = GlobalizationShared.Bounced,
                 DBFieldName = "Bounced",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("4FBB7A63-EF90-49BB-B493-A52725F22409")
             };
             var unsubscribeState = new ChannelFulfillmentState
             {
                 Name = GlobalizationShared.Unsubscribed,
                 DBFieldName = "Unsubscribed",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("3A1AF0AE-05F6-4E23-9BC3-64E622F1BC7F")
             };
             // This state reads the same "Opened" column as openState, and IsExcludeState marks it
@@ -952,7 +952,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
             {
                 Name = GlobalizationShared.NotOpened,
                 DBFieldName = "Opened",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("EAE8B990-9AA2-46AF-8485-734AB09E4360"),
                 IsExcludeState = true
             };
@@ -961,7 +961,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
             {
                 Name = GlobalizationShared.OpenedNotClickedThrough,
                 DBFieldName = "ClickThrough",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("B2184B0D-E352-4FD2-A1B2-CF22E17DF79F"),
                 IsExcludeState = true
             };

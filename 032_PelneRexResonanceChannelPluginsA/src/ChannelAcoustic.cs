@@ -734,7 +734,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.Opened,
                 DBFieldName = "Opened",
-                StateType = eFulfillmentStateType.Neutral,
+                StateType = eFulfillmentStateType.TransitionalState,
                 ID = new Guid("bc99ae5f-2b0b-4b5d-8bae-64317d1c4bda")
             };
 
@@ -742,7 +742,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.SoftBounce,
                 DBFieldName = "SoftBounced",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("b8be3039-0b6d-4299-ae02-feb18d6f8f19")
             };
 
@@ -750,7 +750,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.HardBounce,
                 DBFieldName = "HardBounced",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("f90fb6d7-85ba-413f-958c-eeaf3e9c6509")
             };
 
@@ -758,7 +758,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.ClickThrough,
                 DBFieldName = "ClickThrough",
-                StateType = eFulfillmentStateType.Success,
+                StateType = eFulfillmentStateType.PositiveEndState,
                 ID = new Guid("97f3096d-e906-4df7-a20f-a85f228a16db")
             };
 
@@ -766,7 +766,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.OptedOut,
                 DBFieldName = "Unsubscribed",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("98d370db-6fc6-47ff-bdc0-03d66a71e75f")
             };
 
@@ -776,7 +776,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.NotOpened,
                 DBFieldName = "Opened",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("41e87ee3-fb9a-4598-ba20-6bb244e16bde"),
                 IsExcludeState = true
             };
@@ -787,7 +787,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.OpenedNotClickedThrough,
                 DBFieldName = "ClickThrough",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("7307e1e3-f66c-4156-ad82-0b6423d9d6ec"),
                 IsExcludeState = true
             };
@@ -796,7 +796,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.Suppressed,
                 DBFieldName = "Suppressed",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("bb77aaab-e3c2-490f-8cd2-92fd39c1ad35")
             };
 
@@ -804,7 +804,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.ReplyAbuse,
                 DBFieldName = "ReplyAbuse",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("f79ef48a-da21-45c8-90b7-2a50795d6781")
             };
 
@@ -812,7 +812,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.ReplyChangeAddress,
                 DBFieldName = "ReplyChangeAddress",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("06e575d8-179a-429c-991d-cb4a204ea972")
             };
 
@@ -820,7 +820,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.ReplyMailBlock,
                 DBFieldName = "ReplyMailBlock",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("8e3a410f-0dbd-4679-a032-4d3816b02ced")
             };
 
@@ -828,7 +828,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.ReplyMailRestriction,
                 DBFieldName = "ReplyMailRestriction",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("4b6a93fa-507c-4c43-a7bc-7116ef1f10e0")
             };
 
@@ -836,7 +836,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             {
                 Name = Shared.ReplyOther,
                 DBFieldName = "ReplyOther",
-                StateType = eFulfillmentStateType.Failure,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("ba040c49-7edf-4807-9a83-d0afb84b19e0")
             };
 

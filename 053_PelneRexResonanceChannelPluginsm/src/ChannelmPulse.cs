@@ -710,28 +710,28 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
             {
                 Name = StandardStrings.Unsubscribed,
                 DBFieldName = StandardStrings.Unsubscribed,
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("EF3273B2-3B8D-4CF8-A7A8-EFF446E76E97")
             });
             targetedState.FollowingStates.Add(new ChannelFulfillmentState()
             {
                 Name = "Help",
                 DBFieldName = "Help",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("432A8ABE-0644-43F0-A75B-02428F000891")
             });
             targetedState.FollowingStates.Add(new ChannelFulfillmentState()
             {
                 Name = "Start",
                 DBFieldName = "Start",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("716E0C15-5443-4CEA-A6E3-054864B1052C")
             });
             targetedState.FollowingStates.Add(new ChannelFulfillmentState()
             {
                 Name = "Mobile Originated",
                 DBFieldName = "MobileOriginated",
-                StateType = eFulfillmentStateType.Negative,
+                StateType = eFulfillmentStateType.NegativeEndState,
                 ID = new Guid("716E0C15-5443-4CEA-A6E3-054864B1052C")
             });
         }

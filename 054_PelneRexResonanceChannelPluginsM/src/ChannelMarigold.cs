@@ -757,15 +757,15 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             {
                 Name = GlobalizationShared.Sent,
                 DBFieldName = "sent",
-                StateType = eFulfillmentStateType.Initial,
+                StateType = eFulfillmentStateType.TransitionalState,
                 ID = new Guid("51166467-4780-4ad2-b654-263372e3c13a")
             };
-            var opened = new ChannelFulfillmentState() { Name = GlobalizationShared.Opened, DBFieldName = "Opened", StateType = eFulfillmentStateType.Initial, ID = new Guid("681befb7-88f9-413f-b3f2-3386052a8079") };
+            var opened = new ChannelFulfillmentState() { Name = GlobalizationShared.Opened, DBFieldName = "Opened", StateType = eFulfillmentStateType.TransitionalState, ID = new Guid("681befb7-88f9-413f-b3f2-3386052a8079") };
             var hardbounce = new ChannelFulfillmentState() { Name = GlobalizationShared.HardBounce, DBFieldName = "HardBounced", StateType = eFulfillmentStateType.Final, ID = new Guid("c0a91935-848b-435a-9658-97494e9c8ee0") };
             var softbounce = new ChannelFulfillmentState() { Name = GlobalizationShared.SoftBounce, DBFieldName = "SoftBounced", StateType = eFulfillmentStateType.Final, ID = new Guid("0a22be92-e5f0-4ec1-9f8f-5e698c4a4e05") };
 
             // Create click throughs
-            var click = new ClickThroughFulfillmentState() { Name = GlobalizationShared.ClickThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.Intermediate, ID = new Guid("673b1118-610d-4680-89b7-2b68da2fbff8") };
+            var click = new ClickThroughFulfillmentState() { Name = GlobalizationShared.ClickThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.TransitionalState, ID = new Guid("673b1118-610d-4680-89b7-2b68da2fbff8") };
 
             // Create final states
             var unsubscribed = new ChannelFulfillmentState() { Name = GlobalizationShared.Unsubscribed, DBFieldName = "Unsubscribed", StateType = eFulfillmentStateType.Final, ID = new Guid("d06248cb-005a-4a45-84a9-f0f0763098be") };

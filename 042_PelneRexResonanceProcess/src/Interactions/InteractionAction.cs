@@ -19,35 +19,29 @@ namespace PelneRex.Resonance.Process.Interactions
         /// Defines the NegativeEndState.
         /// </summary>
         NegativeEndState,
-        // The names the Eloqua channel (010) gives these states.
-        Initial = TransitionalState,
-        Positive = PositiveEndState,
-        Negative = NegativeEndState,
-        // The channels' own words for these states (ExactTarget, LuxSci, Twilio): where a state comes
-        // from, or how its message fared, and so the end it stands for.
-        FromContact = PositiveEndState,
-        FromContactLink = PositiveEndState,
-        FromChannel = NegativeEndState,
-        Opt_Out = NegativeEndState,
-        Delivery = PositiveEndState,
-        Open = PositiveEndState,
-        NotDelivered = NegativeEndState,
-        Terminal = PositiveEndState,
-        Failed = NegativeEndState,
-        NotFailed = TransitionalState,
-        // Those of EmailDataTransfer, Marigold, Acoustic, SendGrid and Azure push.
-        Unique = PositiveEndState,
-        Mutable = TransitionalState,
-        NonMutable = NegativeEndState,
-        Intermediate = TransitionalState,
-        Final = NegativeEndState,
-        Success = PositiveEndState,
-        Neutral = TransitionalState,
-        Failure = NegativeEndState,
-        IncludeState = PositiveEndState,
-        ClickThroughState = PositiveEndState,
-        ExcludeState = NegativeEndState,
-        Instantiation = TransitionalState
+        // The channels' words for a state that name something other than the three kinds above: where
+        // the state comes from (ExactTarget), the event it records (LuxSci, SMS opt-out, SendGrid click
+        // through, Azure push), how far a message has come without its outcome (Twilio's Terminal and
+        // NotFailed, Marigold's Final), whether the contact's value may still change (EmailDataTransfer)
+        // or whether it takes contacts in or out (SendGrid).
+        // Each is a type of its own; the state tree offers to set any of them to one of the three.
+        FromContact,
+        FromContactLink,
+        FromChannel,
+        Opt_Out,
+        Delivery,
+        Open,
+        NotDelivered,
+        Terminal,
+        NotFailed,
+        Unique,
+        Mutable,
+        NonMutable,
+        Final,
+        IncludeState,
+        ClickThroughState,
+        ExcludeState,
+        Instantiation
     }
 
     /// <summary>

@@ -35,14 +35,14 @@ public static class TwilioFulfillmentStateFactory
         result.Add(new ChannelFulfillmentState { Name = "Read", DBFieldName = "Read", ID = TwilioFulfillmentStateIds.Read, StateType = eFulfillmentStateType.Terminal });
         // Undelivered, Failed, Canceled and InvalidNumber are the outbound states classed as
         // Failed.
-        result.Add(new ChannelFulfillmentState { Name = Strings.Undelivered, DBFieldName = "Undelivered", ID = TwilioFulfillmentStateIds.Undelivered, StateType = eFulfillmentStateType.Failed });
-        result.Add(new ChannelFulfillmentState { Name = Strings.Failed, DBFieldName = "Failed", ID = TwilioFulfillmentStateIds.Failed, StateType = eFulfillmentStateType.Failed });
-        result.Add(new ChannelFulfillmentState { Name = "Canceled", DBFieldName = "Canceled", ID = TwilioFulfillmentStateIds.Canceled, StateType = eFulfillmentStateType.Failed });
+        result.Add(new ChannelFulfillmentState { Name = Strings.Undelivered, DBFieldName = "Undelivered", ID = TwilioFulfillmentStateIds.Undelivered, StateType = eFulfillmentStateType.NegativeEndState });
+        result.Add(new ChannelFulfillmentState { Name = Strings.Failed, DBFieldName = "Failed", ID = TwilioFulfillmentStateIds.Failed, StateType = eFulfillmentStateType.NegativeEndState });
+        result.Add(new ChannelFulfillmentState { Name = "Canceled", DBFieldName = "Canceled", ID = TwilioFulfillmentStateIds.Canceled, StateType = eFulfillmentStateType.NegativeEndState });
         // Marked Terminal like the delivery statuses, although its name is kept in the inbound
         // map.
         result.Add(new ChannelFulfillmentState { Name = Strings.MobileOriginated, DBFieldName = "Mobile Originated", ID = TwilioFulfillmentStateIds.MobileOriginated, StateType = eFulfillmentStateType.Terminal });
         // The display name is plural (InvalidNumbers) while the column and map key are singular.
-        result.Add(new ChannelFulfillmentState { Name = Strings.InvalidNumbers, DBFieldName = "InvalidNumber", ID = TwilioFulfillmentStateIds.InvalidNumbers, StateType = eFulfillmentStateType.Failed });
+        result.Add(new ChannelFulfillmentState { Name = Strings.InvalidNumbers, DBFieldName = "InvalidNumber", ID = TwilioFulfillmentStateIds.InvalidNumbers, StateType = eFulfillmentStateType.NegativeEndState });
 
         // Inbound keyword states.
         result.Add(new ChannelFulfillmentState { Name = Strings.Stop, DBFieldName = "Stop", ID = TwilioFulfillmentStateIds.Stop, StateType = eFulfillmentStateType.NotFailed });
