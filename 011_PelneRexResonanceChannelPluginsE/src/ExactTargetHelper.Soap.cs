@@ -347,6 +347,39 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
         }
 
         /// <summary>
+        /// Checks the channel's service credentials before the service is browsed: the service
+        /// address, and the login name and password unless OAuth is used, must be set; then the
+        /// service at that address is asked for its system status with those credentials (with
+        /// OAuth, its token is requested first). A refused login or a status other than "OK" throws.
+        /// </summary>
+        public static void ValidateServiceCredentials(IExactTargetChannel channel)
+        {
+            if (string.IsNullOrWhiteSpace(channel.ServiceAddress))
+            {
+                throw ExactTargetUserException.PleaseProvideAPIServiceAddress();
+            }
+
+            if (!channel.OAuthAuthenticationEnabled)
+            {
+                if (string.IsNullOrEmpty(channel.LoginName))
+                {
+                    throw ExactTargetUserException.PleaseProvideServiceUsername();
+                }
+
+                if (string.IsNullOrEmpty(channel.LoginPassword?.EncryptedPassword))
+                {
+                    throw ExactTargetUserException.PleaseProvideTheServicePassword();
+                }
+            }
+
+            using (SoapClient client = GetExactTargetClient(channel))
+            {
+                SystemStatusResult[] results = client.GetSystemStatus(null, out string overallStatus, out string overallStatusMessage, out _);
+                HandleExactTargetError(overallStatus, results, "GetSystemStatus", overallStatusMessage);
+            }
+        }
+
+        /// <summary>
         /// Writes an error of the channel to the server log (category "Business Error").
         /// </summary>
         public static void LogErrorMessage(IExactTargetChannel channel, string message)

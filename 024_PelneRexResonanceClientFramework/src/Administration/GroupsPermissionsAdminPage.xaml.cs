@@ -20,6 +20,7 @@ using PelneRex.Resonance.ClientFramework;
 
 namespace PelneRex.Resonance.ClientFramework.Administration
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     using Shared = PelneRex.Client.Globalization.Shared;
 
     [ResonancePlugin("da22d839-c21f-4ac4-b165-20580587147f", Type = "AdminPage", TitleKey = "PelneRex.Client.Globalization.Shared.UserGroups", XAMLFileName = "pack://application:,,,/PelneRex.Client;component/Administration/GroupsPermissionsAdminPage.xaml", Icon = "/PelneRex.Client;component/images/group_64.png")]

@@ -22,6 +22,7 @@ using PelneRex.Shared.Security;
 using PelneRex.Shared.Storage;
 
 namespace PelneRex.Resonance.ClientFramework.Administration;
+using TextBlock = System.Windows.Controls.TextBlock;
 
 using Shared = PelneRex.Client.Globalization.Shared;
 

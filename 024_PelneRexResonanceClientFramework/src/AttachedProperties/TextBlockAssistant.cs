@@ -7,6 +7,7 @@ using System.Windows.Media;
 
 namespace PelneRex.Resonance.ClientFramework.AttachedProperties
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     /// <summary>
     /// Renders plain text into a TextBlock with web addresses turned into clickable links.
     /// </summary>

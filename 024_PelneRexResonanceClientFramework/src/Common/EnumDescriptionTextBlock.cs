@@ -5,6 +5,7 @@ using System.Windows.Controls;
 
 namespace PelneRex.Resonance.ClientFramework.Common
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     /// <summary>
     /// Shows an enum value's [Description], or its name when it has none. The value is Value when that
     /// is an enum value, otherwise the item the block stands for (its DataContext).

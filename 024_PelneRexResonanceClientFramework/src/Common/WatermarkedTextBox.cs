@@ -5,6 +5,7 @@ using System.Windows.Media;
 
 namespace PelneRex.Resonance.ClientFramework.Common
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     /// <summary>
     /// A text box that shows InactiveText, in InactiveForegroundBrush, as its background while it is
     /// empty and not focused.

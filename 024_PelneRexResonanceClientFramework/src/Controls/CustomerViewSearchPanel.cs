@@ -1,5 +1,6 @@
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;

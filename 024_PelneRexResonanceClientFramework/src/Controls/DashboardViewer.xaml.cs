@@ -19,6 +19,7 @@ using Strings = PelneRex.Client.Globalization.Shared;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     /// <summary>
     /// Interaction logic for DashboardViewer.xaml
     /// </summary>

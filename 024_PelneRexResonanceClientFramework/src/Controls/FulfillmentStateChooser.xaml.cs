@@ -21,6 +21,7 @@ using Telerik.Windows.Controls;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     /// <summary>
     /// Interaction logic for FulfillmentStateChooser.xaml
     /// </summary>

@@ -225,6 +225,47 @@ public partial class KeyVaultSecretEditor : UserControl, INotifyPropertyChanged
         set { SetValue(TestConnectionButtonTooltipProperty, value); }
     }
 
+    /// <summary>
+    /// The label shown before the input; none when empty.
+    /// </summary>
+    public static readonly DependencyProperty PasswordLabelProperty = DependencyProperty.Register(
+        "PasswordLabel", typeof(string), typeof(KeyVaultSecretEditor),
+        new PropertyMetadata(string.Empty));
+
+    public string PasswordLabel
+    {
+        get { return (string)GetValue(PasswordLabelProperty); }
+        set { SetValue(PasswordLabelProperty, value); }
+    }
+
+    /// <summary>
+    /// The width of the label, the same on the editors of one screen so that their inputs line up;
+    /// the label's own width when not set.
+    /// </summary>
+    public static readonly DependencyProperty StandardWidthProperty = DependencyProperty.Register(
+        "StandardWidth", typeof(double), typeof(KeyVaultSecretEditor),
+        new PropertyMetadata(double.NaN));
+
+    public double StandardWidth
+    {
+        get { return (double)GetValue(StandardWidthProperty); }
+        set { SetValue(StandardWidthProperty, value); }
+    }
+
+    /// <summary>
+    /// Whether the host validates the editor's values through its bindings; screens that copy the
+    /// secret into the channel from the change events set it to false.
+    /// </summary>
+    public static readonly DependencyProperty BindingWillValidateProperty = DependencyProperty.Register(
+        "BindingWillValidate", typeof(bool), typeof(KeyVaultSecretEditor),
+        new PropertyMetadata(true));
+
+    public bool BindingWillValidate
+    {
+        get { return (bool)GetValue(BindingWillValidateProperty); }
+        set { SetValue(BindingWillValidateProperty, value); }
+    }
+
     #endregion
 
     public KeyVaultSecretEditor()

@@ -12,6 +12,18 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         public static readonly DependencyProperty IsAvailableProperty =
             DependencyProperty.Register("IsAvailable", typeof(bool), typeof(PopupPanelComboBoxItem), new PropertyMetadata(true));
 
+        /// <summary>
+        /// The value the item stands for (for example "ByName"), beside the text it shows.
+        /// </summary>
+        public static readonly DependencyProperty HolderValueProperty =
+            DependencyProperty.Register("HolderValue", typeof(object), typeof(PopupPanelComboBoxItem), new PropertyMetadata(null));
+
+        public object HolderValue
+        {
+            get { return GetValue(HolderValueProperty); }
+            set { SetValue(HolderValueProperty, value); }
+        }
+
         public PopupPanelComboBoxItem()
         {
         }

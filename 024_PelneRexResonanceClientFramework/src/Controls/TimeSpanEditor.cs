@@ -6,6 +6,7 @@ using System.Windows.Data;
 
 namespace PelneRex.Resonance.ClientFramework.Controls
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     /// <summary>
     /// Edits a (nullable) TimeSpan as days, hours and minutes in three numeric boxes. Value is the
     /// bindable result (two-way by default); all boxes empty or zero gives null.

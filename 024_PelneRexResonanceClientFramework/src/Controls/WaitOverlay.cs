@@ -118,6 +118,20 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             DependencyProperty.Register("IsActive", typeof(Boolean), typeof(WaitOverlay),
                 new UIPropertyMetadata(false, (sender, e) => ((WaitOverlay)sender).SetCurrentValue(IsWaitingProperty, e.NewValue)));
 
+        /// <summary>
+        /// What the overlay waits for (for example "Folders"): setting it sets the overlay's Text to
+        /// "Retrieving Folders...".
+        /// </summary>
+        public static readonly DependencyProperty ItemDescriptionProperty =
+            DependencyProperty.Register("ItemDescription", typeof(String), typeof(WaitOverlay),
+                new UIPropertyMetadata(null, (sender, e) => ((WaitOverlay)sender).SetCurrentValue(TextProperty, e.NewValue == null ? String.Empty : $"Retrieving {e.NewValue}...")));
+
+        public String ItemDescription
+        {
+            get { return (String)GetValue(ItemDescriptionProperty); }
+            set { SetValue(ItemDescriptionProperty, value); }
+        }
+
         public bool IsActive
         {
             get { return (Boolean)GetValue(IsActiveProperty); }

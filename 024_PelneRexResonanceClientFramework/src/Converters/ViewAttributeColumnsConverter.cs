@@ -12,6 +12,7 @@ using PelneRex.Shared.Exceptions;
 
 namespace PelneRex.Resonance.ClientFramework.Converters
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     /// <summary>
     /// Builds one grid column per view attribute in the group. Anything that isn't a group gives an
     /// empty list, never null.

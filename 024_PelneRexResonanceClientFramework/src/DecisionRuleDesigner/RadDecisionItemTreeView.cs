@@ -7,6 +7,7 @@ using Telerik.Windows.Controls;
 
 namespace PelneRex.Resonance.ClientFramework.DecisionRuleDesigner
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     /// <summary>
     /// https://stackoverflow.com/questions/20094401/custom-drag-drop-visual-content-of-radtreeview-drag-drop
     /// </summary>

@@ -21,6 +21,7 @@ using WpfApplication = System.Windows.Application;
 
 namespace PelneRex.Resonance.ClientFramework.Explorers
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     /// <summary>
     /// Interaction logic for FilePreviewExplorer.xaml
     /// </summary>

@@ -14,6 +14,7 @@ using PelneRex.Resonance.Process.SingleView;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     using Shared = global::PelneRex.Client.Globalization.Shared;
     public class ListViewHelper
     {

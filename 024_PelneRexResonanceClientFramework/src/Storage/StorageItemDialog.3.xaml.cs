@@ -15,6 +15,7 @@ using PelneRex.Client;
 
 namespace PelneRex.Resonance.ClientFramework.Storage
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     using Globalization = global::PelneRex.Client.Globalization;
     /// <summary>
     /// Interaction logic for StorageItemDialog.xaml

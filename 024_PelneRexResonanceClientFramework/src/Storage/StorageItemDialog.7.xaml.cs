@@ -18,6 +18,7 @@ using System.Net.Mime;
 
 namespace PelneRex.Resonance.ClientFramework.Storage
 {
+    using TextBlock = System.Windows.Controls.TextBlock;
     public partial class StorageItemDialog : Window, INotifyPropertyChanged
     {
         internal Button BackButton;
