@@ -46,4 +46,29 @@ public class ExactTargetChannelTests
 
         Assert.Contains("Error Code: invalid_client, Error Description: Bad secret", error.Message);
     }
+
+    [Fact]
+    public void Credentials_check_of_the_data_transfer_channel_asks_for_the_login_before_calling_the_service_and_with_OAuth_asks_the_token_service()
+    {
+        using var server = new LoopbackServer(_ => (401, "{\"error\":\"invalid_client\",\"error_description\":\"Bad secret\"}"));
+        var channel = Assert.IsType<global::PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer.ChannelEmailDataTransfer>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.ExactTarget",
+            "PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer.ChannelEmailDataTransfer"));
+        channel.ServiceAddress = server.Url + "Service.asmx";
+        channel.APIProxy = ExactTargetAPIProxy.Custom;
+
+        var missing = Assert.Throws<ExactTargetUserException>(() => ExactTargetHelper.ValidateServiceCredentials(channel));
+
+        Assert.Equal("PleaseProvideServiceUsername", missing.ResourceKey);
+        Assert.Empty(server.Requests);
+
+        channel.UseOAuthAuthentication = true;
+        channel.OauthClientId = "client" + Guid.NewGuid().ToString("N");
+        channel.OauthClientSecret.ClearTextPassword = "secret";
+        channel.AccountMid = "7001";
+
+        var refused = Assert.Throws<ExactTargetPelneRexException>(() => ExactTargetHelper.ValidateServiceCredentials(channel));
+
+        Assert.Contains("Error Code: invalid_client, Error Description: Bad secret", refused.Message);
+        Assert.Equal(("POST", "/v2/token"), (Assert.Single(server.Requests).Method, server.Requests[0].PathAndQuery));
+    }
 }
