@@ -386,7 +386,7 @@ namespace PelneRex.Resonance.Web.Shared.Cache
                 {
                     await ExecuteNonQueryProcAsync("nortalia_realtimecache_putmessagehistory", new Dictionary<string, object>()
                     {
-                        { "@cachevalue", Newtonsoft.Json.JsonConvert.SerializeObject(message) },
+                        { "@cachevalue", SerializorHelper.Serialize(message, false, SerializorMode.JSON, false) },
                     }).ConfigureAwait(false);
                 }
             }
