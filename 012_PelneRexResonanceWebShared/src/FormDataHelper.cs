@@ -175,9 +175,9 @@ namespace PelneRex.Resonance.Web.Shared
                             if (!item.Key.StartsWith("nortalia"))
                             {
                                 visitorDetails.SetValue(
-                                    parameterName: item.Key,
+                                    gid: item.Key,
                                     value: item.Value,
-                                    isLoadEnabled: true);
+                                    overrideIfExists: true);
                             }
                         }
 

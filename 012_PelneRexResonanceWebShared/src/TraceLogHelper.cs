@@ -79,6 +79,17 @@ namespace PelneRex.Resonance.Web.Shared
             }
         }
 
+        /// <summary>
+        /// The message with its one format argument, for callers that name it (arguments:).
+        /// </summary>
+        public static void SendTraceInformation(string message,
+                                                LogLevel level,
+                                                string? visitorID,
+                                                object? arguments)
+        {
+            SendTraceInformation(message, level, visitorID, new object?[] { arguments });
+        }
+
         public static void SendTraceInformation(string message,
                                                 LogLevel level,
                                                 string? visitorID,

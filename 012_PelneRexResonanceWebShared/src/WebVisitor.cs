@@ -505,6 +505,21 @@ namespace PelneRex.Resonance.Web.Shared
         }
 
         /// <summary>
+        /// Sets a value kept under the key gid (a name, as a form field names it, stored with the
+        /// empty-GUID ID like SetValue by name). Without overrideIfExists a value already held under
+        /// that key is kept and returned unchanged.
+        /// </summary>
+        public WebParameter SetValue(string gid, object value, bool overrideIfExists, bool isLoadEnabled = true)
+        {
+            var existing = Values.Where(pm => gid != null && gid.Equals(pm.ParameterName, StringComparison.InvariantCultureIgnoreCase) && pm.ParameterID == Guid.Empty.ToString()).FirstOrDefault();
+            if (existing != null && existing.Value != null && !overrideIfExists)
+            {
+                return existing;
+            }
+            return SetValue(gid, value, isLoadEnabled);
+        }
+
+        /// <summary>
         /// Sets a value by name; only values with the empty-GUID ID are matched, so a parameter
         /// that has a real ID is never overwritten here even if its name is the same.
         /// </summary>

@@ -17,6 +17,8 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using System.Xml.XPath;
+// The results of a value lookup (VisitorRegistrationHelper.GetValueLookupValuesAsync), under the name they are read by here.
+using ValueLookupResults = PelneRex.Resonance.Web.Shared.VisitorProfile.LookupResult;
 
 namespace PelneRex.Resonance.Web.Shared.Decisions
 {
@@ -394,11 +396,11 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                         if (predecisionPluginFactory.GetPlugin() is IPredecisionPlugin predecisionPlugin)
                         {
                             TraceLogHelper.SendTraceInformation("Running predecision plugin '{0}'", LogLevel.Information, visitorID,
-                                predecisionPluginFactory.Name);
+                                arguments: predecisionPluginFactory.Name);
                             await predecisionPlugin.ExecuteAsync(visitorID, decisionContext, slot, decisionID, visitorDetails, apiContext)
                                 .ConfigureAwait(false);
                             TraceLogHelper.SendTraceInformation("Completed predecision plugin '{0}'", LogLevel.Information, visitorID,
-                                predecisionPluginFactory.Name);
+                                arguments: predecisionPluginFactory.Name);
                         }
                     }
                     catch (Exception e)
@@ -554,7 +556,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                     {
                         // Perform value lookup in personalization content appropriately
                         // Get the items requested so we can get the output values one by one in the document order of the content
-                        LookupResult pResults = await VisitorRegistrationHelper.GetValueLookupValuesAsync(visitorDetails, resultPersonalization, 
+                        ValueLookupResults pResults = await VisitorRegistrationHelper.GetValueLookupValuesAsync(visitorDetails, resultPersonalization, 
                             requestDetails, webEvents).ConfigureAwait(false);
                         List<ValueLookupResult> pResultValues = pResults.Values;
                         // Only direct "c" children with an "i" attribute are processed, in

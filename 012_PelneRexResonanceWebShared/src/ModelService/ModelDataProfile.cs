@@ -79,6 +79,16 @@ namespace PelneRex.Resonance.Web.Shared.ModelService
 		}
 
 		/// <summary>
+		/// The input row a real-time prediction sends for one visitor: the model fields only, quoted,
+		/// as a JSON array, without the content index and the output column.
+		/// </summary>
+		public string GetExportText(string visitorID, DateTime serverTimestamp, DateTime visitDate, XElement elemVisitor, string delimiter)
+		{
+			return GetExportText(visitorID, serverTimestamp, visitDate, elemVisitor, delimiter, wrapQuotes: true,
+				contentIndex: 0, includeNonModelFields: false, isJSONArray: true, includeOutput: false);
+		}
+
+		/// <summary>
 		/// With includeNonModelFields the row starts with VisitorID, ContentIndex and VisitDate.
 		/// Without it, only ContentIndex is written, and it is dropped when includeOutput is false.
 		/// The tab flag then keeps DayOfWeek from taking a leading delimiter.

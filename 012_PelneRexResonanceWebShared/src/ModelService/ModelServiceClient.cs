@@ -903,8 +903,7 @@ public class ModelServiceClient : MercuryClientBase
 
             // The export text is built with the current time as well as the visit date, so the
             // same visit can produce different input at different times.
-            string strInput = dataProfile.GetExportText(visitorID, DateTime.Now, visitDate, visitorDetails, ",", wrapQuotes: true,
-                contentIndex: 0, includeNonModelFields: false, isJSONArray: true, includeOutput: false);
+            string strInput = dataProfile.GetExportText(visitorID, DateTime.Now, visitDate, visitorDetails, ",");
             string strServiceURL = string.Empty;
 
             // The route is chosen by the data profile's own IsDirectPublish flag; the

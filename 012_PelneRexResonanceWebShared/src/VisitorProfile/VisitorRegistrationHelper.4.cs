@@ -12,6 +12,8 @@ using System.Xml.Linq;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
+// The model service's real-time recommendation result (RecommendResult), under the name the results are read by here.
+using RecommendResults = PelneRex.Resonance.Web.Shared.ModelService.Models.RecommendResult;
 
 namespace PelneRex.Resonance.Web.Shared.VisitorProfile
 {
@@ -21,6 +23,15 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
     /// </summary>
     public static partial class VisitorRegistrationHelper
     {
+        /// <summary>
+        /// Whether the decision needs data fetched for it: cached attribute lookups or decision
+        /// models to score. The data fetch steps below log their errors under this name.
+        /// </summary>
+        public static bool RequestDecisionFetchRequired(DataFetchRequirements requirements)
+        {
+            return requirements != null && (requirements.CALLookups.Any() || requirements.DecisionModelDetails.Any());
+        }
+
         public static void CheckForDataFetchRequirements(WebVisitor visitorDetails,
             DataFetchRequirements dblkRequirements,
             WebEventsWrapper visitorEvents,
@@ -71,7 +82,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                     }
                     catch (Exception ex)
                     {
-                        TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements));
+                        TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired));
                     }
                 }
             }
@@ -128,7 +139,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 }
                 catch (Exception ex)
                 {
-                    TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements) + " - cacheTableTasks");
+                    TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - cacheTableTasks");
                 }
             }
 
@@ -183,7 +194,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 }
                 catch (Exception ex)
                 {
-                    TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements) + " - cacheCalResults");
+                    TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - cacheCalResults");
                 }
             }
 
@@ -269,7 +280,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                     }
                     catch (Exception ex)
                     {
-                        TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements) + " - model score");
+                        TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - model score");
                     }
                 }
             }
@@ -384,7 +395,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 }
                 catch (Exception ex)
                 {
-                    TraceLogHelper.SendTraceError(ex, nameof(CheckForDataFetchRequirements) + " - modelScoreResults");
+                    TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - modelScoreResults");
                 }
             }
 
@@ -488,7 +499,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             {
                 if (model.ModelType == "Recommender")
                 {
-                    RecommendResult result = modelClient.GetPredictRecommendResults_Realtime(model.ModelID,
+                    RecommendResults result = modelClient.GetPredictRecommendResults_Realtime(model.ModelID,
                         model.Inputs.Select(i => i.InputName).ToList(),
                         vals
                         );
@@ -727,7 +738,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             }
             catch (Exception ex)
             {
-                TraceLogHelper.SendTraceError(ex, nameof(CheckForSelectionRuleRequirementsAsync) + " - SR");
+                TraceLogHelper.SendTraceError(ex, nameof(RequestDecisionFetchRequired) + " - SR");
 
             }
         }
