@@ -282,6 +282,15 @@ public static class ClusterSharedDatabaseHelper
     }
 
     /// <summary>
+    /// The sys-admin string for a database on the server the connection parameters name, with no
+    /// name suffix (for the cluster's own databases).
+    /// </summary>
+    public static string GetSysAdminConnectionString(this IOpsDatabaseInstallAid installAid, DatabaseConnectionParameters connectionParameters, string databaseName, bool isInteractionDB = false)
+    {
+        return installAid.GetSysAdminConnectionString(connectionParameters, databaseName, isInteractionDB);
+    }
+
+    /// <summary>
     /// Deactivates every client plugin with an id, then reactivates only the one matching the
     /// provider. Providers without an id leave all plugins inactive.
     /// </summary>

@@ -78,6 +78,15 @@ namespace PelneRex.Shared.SessionStorage
             return folderID == AdministrationFolderID;
         }
 
+        /// <summary>
+        /// The administration folder of an operational (client) database: not a cluster collection,
+        /// so its permissions are brought in line with the administration groups.
+        /// </summary>
+        public static Folder GetAdministrationFolder(StorageDataContext dataContext)
+        {
+            return GetAdministrationFolder(dataContext, false);
+        }
+
         public static Folder GetAdministrationFolder(StorageDataContext dataContext, bool isClusterCollection)
         {
             try

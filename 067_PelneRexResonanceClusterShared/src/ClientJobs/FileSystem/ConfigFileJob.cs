@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
                     var editor = new ConfigFileEditor(configFile);
                     // The logging database uses the same server, credentials and port as the
                     // operational database, only the database name differs.
-                    var loggingConnectionParams = new DatabaseConnectionParameters
+                    var loggingConnectionParams = new ClientConnectionStringParameters
                     {
                         Server = ConfigurationParameters.OperationalDatabase.Server,
                         DatabaseName = "Pulse_Logging",
@@ -66,11 +66,11 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
                     // Existing LoggingDatabase and OperationalDatabase entries are overwritten
                     // with sysadmin-built strings for Pulse_Logging and Pulse.
                     editor.OverwriteConnectionString("LoggingDatabase",
-                                                     OpsDatabaseHelper.GetSysAdminConnectionString(loggingConnectionParams,
+                                                     OpsDatabaseHelper.GetSysAdminConnectionString(loggingConnectionParams.SharedConnectionStringParameters,
                                                                                                    "Pulse_Logging", true),
                                                      OpsDatabaseHelper.ProviderName);
                     editor.OverwriteConnectionString("OperationalDatabase",
-                                                     OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase.ConnectionParameters,
+                                                     OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase.SharedConnectionStringParameters,
                                                                                                    "Pulse", true),
                                                      OpsDatabaseHelper.ProviderName);
                     

@@ -157,7 +157,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Processors
             get
             {
                 return OpsDatabaseHelper?.GetSysAdminConnectionString(
-                    database: ConfigurationParameters.OperationalDatabase,
+                    connectionParameters: ConfigurationParameters.OperationalDatabase.ConnectionParameters,
                     databaseName: this.PulseDatabaseName);
             }
         }

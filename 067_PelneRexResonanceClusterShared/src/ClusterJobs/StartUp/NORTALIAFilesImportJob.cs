@@ -49,7 +49,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
                     ConfigurationParameters.OperationalDatabase.DatabaseName = "Interaction";
                 }
                 var connectionString = this.OpsDatabaseHelper.GetSysAdminConnectionString(ConfigurationParameters.OperationalDatabase, ConfigurationParameters.OperationalDatabase.DatabaseName);
-                CollectionPersistence.GetAdministrationFolder(new StorageDataContext(connectionString), false);
+                CollectionPersistence.GetAdministrationFolder(new StorageDataContext(connectionString));
 
                 var workingOnProductionMachine = Directory.Exists(importFolder);
 

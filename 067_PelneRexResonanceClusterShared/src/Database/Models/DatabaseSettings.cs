@@ -10,6 +10,12 @@ namespace PelneRex.Resonance.ClusterShared.Database.Models
         public DatabaseDeploymentSettings DeploymentSettings { get; set; } = new DatabaseDeploymentSettings();
 
         /// <summary>
+        /// The connection's parameters in the shared form that the connection-string builders take
+        /// (OpsDatabaseHelper.GetSysAdminConnectionString): ConnectionParameters itself.
+        /// </summary>
+        public DatabaseConnectionParameters SharedConnectionStringParameters => ConnectionParameters;
+
+        /// <summary>
         /// The connection's values and the name suffix, under the names the jobs read and set them by.
         /// </summary>
         public string Server { get => ConnectionParameters.Server; set => ConnectionParameters.Server = value; }
