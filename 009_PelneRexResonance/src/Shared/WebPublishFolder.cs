@@ -20,5 +20,17 @@ namespace PelneRex.Resonance.Shared
                 RaisePropertyChanged("Folders");
             }
         }
+
+        /// <summary>
+        /// The site the folder belongs to; the site links its folders to itself when its
+        /// RootFolder is read. Not saved.
+        /// </summary>
+        public WebPublishSiteMap ParentSite { get; set; }
+
+        /// <summary>
+        /// Whether this is a site's root folder (WebPublishSiteMap.RootFolder): the site itself,
+        /// holding the site's top folders. Not saved.
+        /// </summary>
+        public bool IsRootFolder { get; set; }
     }
 }

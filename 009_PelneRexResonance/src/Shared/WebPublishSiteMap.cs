@@ -24,6 +24,7 @@ namespace PelneRex.Resonance.Shared
         private List<WebPublishFolder> _folders = new List<WebPublishFolder>();
         private Guid? _defaultContentFolderID;
         private bool _isDefault;
+        private WebPublishFolder _rootFolder;
 
         public override Type GetParentCollectionType()
         {
@@ -103,6 +104,39 @@ namespace PelneRex.Resonance.Shared
         }
 
         /// <summary>
+        /// The site's root as a folder, built from the site (not saved): it has the site's ID and
+        /// name and holds the site's top folders (Folders); reading it links every folder of the
+        /// site to this site (ParentSite).
+        /// </summary>
+        public WebPublishFolder RootFolder
+        {
+            get
+            {
+                if (_rootFolder == null)
+                {
+                    _rootFolder = new WebPublishFolder { IsRootFolder = true, ParentSite = this };
+                }
+                _rootFolder.ID = ID;
+                _rootFolder.Name = Name;
+                if (!ReferenceEquals(_rootFolder.Folders, _folders))
+                {
+                    _rootFolder.Folders = _folders;
+                }
+                LinkToSite(_folders);
+                return _rootFolder;
+            }
+        }
+
+        private void LinkToSite(IEnumerable<WebPublishFolder> folders)
+        {
+            foreach (var folder in folders.Where(f => f != null))
+            {
+                folder.ParentSite = this;
+                LinkToSite(folder.Folders);
+            }
+        }
+
+        /// <summary>
         /// The folder images and other content go to when none is chosen.
         /// </summary>
         [SerializorProperty("dCnt")]
@@ -123,10 +157,15 @@ namespace PelneRex.Resonance.Shared
         }
 
         /// <summary>
-        /// The folder of the site with that ID, at any depth; null when the site has none.
+        /// The folder of the site with that ID, at any depth (the site's own ID gives RootFolder); null
+        /// when the site has none.
         /// </summary>
         public WebPublishFolder GetFolder(Guid folderID)
         {
+            if (folderID == ID && ID != Guid.Empty)
+            {
+                return RootFolder;
+            }
             var path = FindPath(_folders, folderID);
             return path?.Last();
         }
@@ -137,6 +176,10 @@ namespace PelneRex.Resonance.Shared
         /// </summary>
         public string GetFolderRelativePath(Guid folderID)
         {
+            if (folderID == ID && ID != Guid.Empty)
+            {
+                return string.Empty;
+            }
             var path = FindPath(_folders, folderID);
             return path == null ? null : string.Join("/", path.Select(f => f.Name));
         }

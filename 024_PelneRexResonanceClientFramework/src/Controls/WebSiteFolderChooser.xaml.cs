@@ -5,7 +5,6 @@ using PelneRex.Shared;
 using PelneRex.Shared.Serialization;
 using System;
 using System.ComponentModel;
-using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
@@ -212,14 +211,6 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         }
 
         /// <summary>
-        /// The site among the available ones whose folders (at any depth) hold the folder; null when none does.
-        /// </summary>
-        private WebPublishSiteMap GetParentSite(WebPublishFolder folder)
-        {
-            return this.AvailableSiteMaps?.FirstOrDefault(site => site.GetFolder(folder.ID) != null);
-        }
-
-        /// <summary>
         /// Sorts each folder level by name and recurses into every subfolder, so deep trees mean
         /// one recursive call per folder. An exception is reported and stops sorting below that
         /// folder, while sibling folders are still sorted.
@@ -246,15 +237,16 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         {
             try
             {
-                // Leaves CanExecute false unless a folder with a parent site, or a site map (its
-                // root), is selected, which keeps the accept button disabled for anything else.
+                // Leaves CanExecute false unless a folder with a parent site, or a site map with a
+                // root folder, is selected, which keeps the accept button disabled for anything
+                // else.
                 if (e.Command == ResonanceCommands.ChooseItem)
                 {
-                    if (webSitesTreeView != null && webSitesTreeView.SelectedItem is WebPublishFolder && this.GetParentSite((WebPublishFolder)webSitesTreeView.SelectedItem) != null)
+                    if (webSitesTreeView != null && webSitesTreeView.SelectedItem is WebPublishFolder && (webSitesTreeView.SelectedItem as WebPublishFolder).ParentSite != null)
                     {
                         e.CanExecute = true;
                     }
-                    else if (webSitesTreeView != null && webSitesTreeView.SelectedItem is WebPublishSiteMap)
+                    else if (webSitesTreeView != null && webSitesTreeView.SelectedItem is WebPublishSiteMap && (webSitesTreeView.SelectedItem as WebPublishSiteMap).RootFolder != null)
                     {
                         e.CanExecute = true;
                     }
@@ -285,7 +277,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         /// <summary>
         /// Both the site map and the folder are set before the popup closes, so listeners of the
         /// folder change event already see the matching site map. Picking a site map picks its root
-        /// (no folder).
+        /// folder.
         /// </summary>
         private void Control_ChooseItem()
         {
@@ -297,10 +289,9 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     WebPublishFolder chosenFolder = (webSitesTreeView.SelectedItem as WebPublishFolder);
 
                     // A folder without a parent site is ignored and the popup stays open.
-                    var parentSite = this.GetParentSite(chosenFolder);
-                    if (parentSite != null)
+                    if (chosenFolder.ParentSite != null)
                     {
-                        SetCurrentValue(ChosenSiteMapProperty, parentSite);
+                        SetCurrentValue(ChosenSiteMapProperty, chosenFolder.ParentSite);
                         SetCurrentValue(ChosenPublishFolderProperty, chosenFolder);
                         chooserPopup.IsOpen = false;
                     }
@@ -310,11 +301,10 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // Web site map was chosen.
                     WebPublishSiteMap chosenSiteMap = (webSitesTreeView.SelectedItem as WebPublishSiteMap);
 
-                    // The site's root has no folder of its own: no folder stands for the root.
-                    if (chosenSiteMap != null)
+                    if (chosenSiteMap != null && chosenSiteMap.RootFolder != null)
                     {
                         SetCurrentValue(ChosenSiteMapProperty, chosenSiteMap);
-                        SetCurrentValue(ChosenPublishFolderProperty, null);
+                        SetCurrentValue(ChosenPublishFolderProperty, chosenSiteMap.RootFolder);
                         chooserPopup.IsOpen = false;
                     }
                 }
@@ -361,11 +351,9 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
                 foreach (var siteMap in this.AvailableSiteMaps)
                 {
-                    CollectionViewHelper.ApplySorting(siteMap.Folders, "Name", ListSortDirection.Ascending);
-                    foreach (var folder in siteMap.Folders)
-                    {
-                        SortFolders(folder);
-                    }
+                    // Assumes every site map has a RootFolder. A null root makes SortFolders
+                    // throw, and that exception is caught and reported inside SortFolders.
+                    SortFolders(siteMap.RootFolder);
                 }
 
                 // Show browser window.
@@ -391,7 +379,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 this.webSitesTreeView.LayoutUpdated -= new EventHandler(webSitesTreeView_LayoutUpdated);
 
                 // Look up folder.
-                if (ChosenSiteMap != null && ChosenPublishFolder == null)
+                if (ChosenSiteMap != null && (ChosenPublishFolder?.IsRootFolder ?? false))
                 {
                     // Just find the web site.
                     var treeItem = TreeViewHelper.GetTreeViewItem(webSitesTreeView, ChosenSiteMap);
