@@ -462,7 +462,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 // Each trigger keeps its own cache records, so the messages of one trigger never mix with another's.
                 var triggers = sendArguments
                     .Select(sendArg => (sendArg.RecordID, Cache: TwilioPersonalizeContentCachedRecord.FromRealtimeSendArgs(
-                        new[] { sendArg },
+                        new JsonArgument<SendArguments>(sendArg),
                         channel.RegionLanguageCodeAttribute,
                         ExportedAttributes,
                         IsDocumentDatabase,
