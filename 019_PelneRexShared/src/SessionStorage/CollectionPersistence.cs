@@ -594,8 +594,10 @@ namespace PelneRex.Shared.SessionStorage
 
         /// <summary>
         /// Reads the collection whole; isLoadAll: false (the Pinpoint helper's word) asks for no more than that.
+        /// The collection is read from its own file without the objects it depends on (an empty
+        /// dependency list), which linked: false asks for.
         /// </summary>
-        public static T GetObjectCollection<T>(this string connection, bool isClusterCollection = false, bool isLoadAll = true) where T : ISerializationCollection
+        public static T GetObjectCollection<T>(this string connection, bool isClusterCollection = false, bool isLoadAll = true, bool linked = false) where T : ISerializationCollection
         {
             try
             {

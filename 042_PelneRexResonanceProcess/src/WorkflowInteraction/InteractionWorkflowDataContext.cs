@@ -15,10 +15,20 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
     /// </summary>
     public sealed class InteractionWorkflowDataContext : IDisposable
     {
-        public InteractionWorkflowDataContext(string connectionString, bool isUncommittedReadContext = false)
+        /// <summary>
+        /// pooled: the program keeps no pool of contexts, so every context opens its own connection
+        /// (what pooled: false asks for). optionalInformationOnly: the caller reads only what it can
+        /// do without, so a failed connection is not retried. trackEfEntities: false reads without
+        /// change tracking.
+        /// </summary>
+        public InteractionWorkflowDataContext(string connectionString, bool isUncommittedReadContext = false, bool pooled = false, bool optionalInformationOnly = false, bool trackEfEntities = true)
         {
             // Despite the flag's name, the isolation is set to read committed.
-            this.Context = ContextHelper.GetClientOpsContext(connectionString);
+            this.Context = ContextHelper.GetClientOpsContext(connectionString, disableRetryOnFailure: optionalInformationOnly);
+            if (!trackEfEntities)
+            {
+                this.Context.ChangeTracker.QueryTrackingBehavior = QueryTrackingBehavior.NoTracking;
+            }
             if (isUncommittedReadContext)
             {
                 this.Context.SetIsolationLevelReadCommitted();

@@ -35,7 +35,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.Metrics;
             => ClientAccessHelper.GetConnectionStrings;
 
         public static Func<ConnectionStrings, InteractionWorkflowDataContext> DefaultDataContextFactory
-            => cs => new InteractionWorkflowDataContext(cs.OperationDatabase);
+            => cs => new InteractionWorkflowDataContext(cs.OperationDatabase, pooled: false);
 
         public async Task ApplyStateCountsAsync(
             Guid clientId,

@@ -47,10 +47,11 @@ public sealed class EfOfferKeywordStore : IOfferKeywordStore
         ClientAccessHelper.GetConnectionStrings;
 
     /// <summary>
-    /// Creates the data context from the operation database connection.
+    /// Creates the data context from the operation database connection with
+    /// <c>optionalInformationOnly</c> = false.
     /// </summary>
     public static Func<ConnectionStrings, InteractionWorkflowDataContext> DefaultDataContextFactory =>
-        cs => new InteractionWorkflowDataContext(cs.OperationDatabase);
+        cs => new InteractionWorkflowDataContext(cs.OperationDatabase, optionalInformationOnly: false);
 
     public async Task<OfferKeywords?> ResolveAsync(Guid clientId, int channelExecutionId, CancellationToken cancellationToken)
     {

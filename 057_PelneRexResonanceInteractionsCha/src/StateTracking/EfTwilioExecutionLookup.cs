@@ -42,14 +42,14 @@ public sealed class EfTwilioExecutionLookup : ITwilioExecutionLookup
     /// The default data context factory: opens a fresh <see cref="InteractionWorkflowDataContext" /> against the supplied connection strings' operation database. Non-tracked.
     /// </summary>
     public static Func<ConnectionStrings, InteractionWorkflowDataContext> DefaultDataContextFactory =>
-        static (cs) => new InteractionWorkflowDataContext(cs.OperationDatabase);
+        static (cs) => new InteractionWorkflowDataContext(cs.OperationDatabase, trackEfEntities: false);
 
     /// <summary>
     /// The default channels resolver: loads the per-client Interactions collection from the supplied
     /// operation database via <see cref="CollectionPersistence.GetObjectCollection{T}" />.
     /// </summary>
     public static Func<string, Channels> DefaultChannelsResolver =>
-        static (opsConnectionString) => CollectionPersistence.GetObjectCollection<Channels>(opsConnectionString);
+        static (opsConnectionString) => CollectionPersistence.GetObjectCollection<Channels>(opsConnectionString, linked: false);
 
     /// <inheritdoc />
     public async Task<IReadOnlyList<TwilioExecutionDescriptor>> ResolveAsync(
