@@ -78,6 +78,15 @@ namespace PelneRex.Shared.SessionStorage
             return folderID == AdministrationFolderID;
         }
 
+        /// <summary>
+        /// The administration folder of an operational (client) database: not a cluster collection,
+        /// so its permissions are brought in line with the administration groups.
+        /// </summary>
+        public static Folder GetAdministrationFolder(StorageDataContext dataContext)
+        {
+            return GetAdministrationFolder(dataContext, false);
+        }
+
         public static Folder GetAdministrationFolder(StorageDataContext dataContext, bool isClusterCollection)
         {
             try
@@ -585,8 +594,10 @@ namespace PelneRex.Shared.SessionStorage
 
         /// <summary>
         /// Reads the collection whole; isLoadAll: false (the Pinpoint helper's word) asks for no more than that.
+        /// The collection is read from its own file without the objects it depends on (an empty
+        /// dependency list), which linked: false asks for.
         /// </summary>
-        public static T GetObjectCollection<T>(this string connection, bool isClusterCollection = false, bool isLoadAll = true) where T : ISerializationCollection
+        public static T GetObjectCollection<T>(this string connection, bool isClusterCollection = false, bool isLoadAll = true, bool linked = false) where T : ISerializationCollection
         {
             try
             {
