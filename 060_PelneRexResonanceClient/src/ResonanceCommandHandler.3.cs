@@ -22,6 +22,7 @@ namespace PelneRex.Resonance.Client
         private ClientSession _currentSession = null!;
         private ClientJobsWindow? _clientJobsWindow;
         private MetaDataEditorWindow? _metaDataEditorWindow;
+        private readonly System.Collections.Generic.List<PelneRex.Resonance.Client.InteractionDesigner.WorkflowResultsWindow> _workflowResultsWindows = new();
 
         /// <summary>The application's single command handler.</summary>
         public static ResonanceCommandHandler ThisInstance { get; } = new ResonanceCommandHandler();
@@ -102,6 +103,8 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.NavigateToUserProfilePage) handler = this.Control_NavigateToUserProfilePage;
             else if (command == ResonanceCommands.LogServerTraceMessage) handler = this.Control_LogServerTraceMessage;
             else if (command == ResonanceCommands.ViewDataflowInstance) handler = this.Control_ViewDataflowInstance;
+            else if (command == ResonanceCommands.ViewWorkflowResults) handler = this.Control_ViewWorkflowResults;
+            else if (command == ResonanceCommands.CloseWorkflowResultsWindow) handler = this.Control_CloseWorkflowResultsWindow;
 
             if (handler == null)
             {
@@ -125,6 +128,33 @@ namespace PelneRex.Resonance.Client
         private void Control_ViewDataflowInstance(ExecutedRoutedEventArgs e)
         {
             _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/DataflowDesignerPage.xaml", new System.Collections.Generic.Dictionary<string, object> { { "viewItem", e.Parameter } }, PageNavigationMode.NewPage);
+        }
+
+        /// <summary>
+        /// Shows the results the parameters ask for in the results window of their workflow container, opening
+        /// one (owned by the main window) when none is open for it.
+        /// </summary>
+        private void Control_ViewWorkflowResults(ExecutedRoutedEventArgs e)
+        {
+            var parameters = (PelneRex.Resonance.ClientFramework.ViewModels.WorkflowResultsViewerParams)e.Parameter;
+            var window = _workflowResultsWindows.FirstOrDefault(w => parameters.WorkflowContainer != null && w.CurrentWorkflowContainerID == parameters.WorkflowContainer.ID);
+            if (window == null)
+            {
+                window = new PelneRex.Resonance.Client.InteractionDesigner.WorkflowResultsWindow(_currentSession) { Owner = Application.Current.MainWindow };
+                window.Closed += (sender, args) => _workflowResultsWindows.Remove((PelneRex.Resonance.Client.InteractionDesigner.WorkflowResultsWindow)sender!);
+                _workflowResultsWindows.Add(window);
+            }
+
+            window.ViewResults(parameters);
+        }
+
+        /// <summary>Closes the results windows of the workflow container whose ID is given.</summary>
+        private void Control_CloseWorkflowResultsWindow(ExecutedRoutedEventArgs e)
+        {
+            foreach (var window in _workflowResultsWindows.Where(w => w.CurrentWorkflowContainerID == (Guid)e.Parameter).ToList())
+            {
+                window.Close();
+            }
         }
 
         /// <summary>

@@ -95,4 +95,9 @@ namespace Telerik.Windows.Controls
     public class GridViewDataColumn : GridViewBoundColumnBase
     {
     }
+
+    /// <summary>The grid view: the nearest plain WPF control, a DataGrid, whose rows, columns and selected items it shows.</summary>
+    public class RadGridView : DataGrid
+    {
+    }
 }

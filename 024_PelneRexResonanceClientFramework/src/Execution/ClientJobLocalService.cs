@@ -78,7 +78,9 @@ namespace PelneRex.Resonance.ClientFramework.Execution
             byte[] attachment = null,
             bool isSystem = false,
             bool setMouseCursor = true,
-            bool groupJobsWithTheSameName = false)
+            bool groupJobsWithTheSameName = false,
+            bool waitForCompletion = false,
+            bool showJobDetailWindowOnError = false)
         {
             try
             {
@@ -123,6 +125,21 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                 }
 
                 if (showJobs)
+                {
+                    UIHelper.ShowClientJobs(true);
+                }
+
+                // With waitForCompletion the call returns only once the server has run the job (its status is
+                // read each second), so what the caller sets on the returned job is in place before its
+                // post-activity runs; with showJobDetailWindowOnError a failed job opens the jobs window.
+                while (waitForCompletion &&
+                    (jobViewModel.JobStatus == ClientJobViewModelStatus.Waiting || jobViewModel.JobStatus == ClientJobViewModelStatus.Running))
+                {
+                    System.Threading.Thread.Sleep(1000);
+                    jobViewModel.JobSummary = ClientJobService.GetClientJobStatus(jobViewModel.JobSummary.JobID);
+                }
+
+                if (showJobDetailWindowOnError && jobViewModel.JobStatus == ClientJobViewModelStatus.Failed)
                 {
                     UIHelper.ShowClientJobs(true);
                 }

@@ -14,5 +14,13 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
         Audience,
         EngagementGroup,
         DataConnector,
+        InteractionInstanceResults,
+        InteractionInstanceResultsForViewing,
+        InteractionGridContainerInstanceResults,
+        DataConnectorResults,
+        WorkflowInstanceResults,
+        OutlookExtendTrackingSummary,
+        OutlookExtendTracking,
+        OutlookArchiveMessage,
     }
 }

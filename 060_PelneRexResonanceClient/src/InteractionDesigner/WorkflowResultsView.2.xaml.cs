@@ -14,6 +14,7 @@ using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using Telerik.Windows.Controls;
 using Globalization = PelneRex.Client.Globalization;
+using ProcessInstance = PelneRex.Resonance.Process.Base.ProcessInstance;
 
 namespace PelneRex.Resonance.Client.InteractionDesigner
 {

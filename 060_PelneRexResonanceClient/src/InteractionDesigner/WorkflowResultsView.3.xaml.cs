@@ -29,6 +29,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
     using PelneRex.Resonance.Process.WorkflowInteraction;
     using Telerik.Windows.Controls.ChartView;
     using PelneRex.Resonance.ClientFramework.Execution;
+    using ProcessInstance = PelneRex.Resonance.Process.Base.ProcessInstance;
 
     /// <summary>
     /// Interaction logic for WorkflowResultsView.xaml
@@ -557,8 +558,8 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
 
                     switch (asset.LocationType)
                     {
-                        case ProcessInstance.AssetLocation.FtpServer:
-                        case ProcessInstance.AssetLocation.SftpServer:
+                        case ProcessInstance.AssetLocation.NuvemSecureFTP:
+                        case ProcessInstance.AssetLocation.OtherSecureFTP:
                             saveFileDialog.Title = Shared.DownloadFileViaFtp;
                             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK && !String.IsNullOrEmpty(saveFileDialog.FileName))
                             {
@@ -584,7 +585,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                                 job.ExportFilePath = saveFileDialog.FileName;
                             }
                             break;
-                        case ProcessInstance.AssetLocation.ContentManagement:
+                        case ProcessInstance.AssetLocation.ExternalContentLocation:
                             saveFileDialog.Title = Shared.DownloadFileFromExternalStorage;
                             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK && !String.IsNullOrEmpty(saveFileDialog.FileName))
                             {
@@ -629,7 +630,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                                 job.ExportFilePath = saveFileDialog.FileName;
                             }
                             break;
-                        case ProcessInstance.AssetLocation.ObjectOutbox:
+                        case ProcessInstance.AssetLocation.ResonanceServer:
                             saveFileDialog.Title = Shared.DownloadFileFromServer;
                             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK && !String.IsNullOrEmpty(saveFileDialog.FileName))
                             {
