@@ -342,7 +342,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                 cellSummaryRadGridView.Columns.Add(new DataGridTextColumn { Header = Globalization.Shared.Name, Binding = new Binding("SampleName") });
                 for (int i = 0; i < columns.Count; i++)
                 {
-                    cellSummaryRadGridView.Columns.Add(new DataGridTextColumn { Header = columns[i].Name, Binding = new Binding($"MetadataViewModels[{i}].Value") });
+                    cellSummaryRadGridView.Columns.Add(this.CreateCellSummaryColumn(columns[i].Name, i));
                 }
 
                 cellSummaryRadGridView.ItemsSource = rows;
@@ -352,6 +352,27 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
             {
                 throw InteractionDesignerPelneRexException.FailedToUpdateSegmentSummaryGridColumnChooser(ex);
             }
+        }
+
+        /// <summary>
+        /// A column showing the row's value of one metadata column, with a button that reverts an overridden value
+        /// to its default.
+        /// </summary>
+        private DataGridTemplateColumn CreateCellSummaryColumn(string header, int index)
+        {
+            var cell = new FrameworkElementFactory(typeof(DockPanel));
+            cell.SetBinding(FrameworkElement.DataContextProperty, new Binding($"MetadataViewModels[{index}]"));
+            var revertButton = new FrameworkElementFactory(typeof(Button));
+            revertButton.SetValue(DockPanel.DockProperty, Dock.Right);
+            revertButton.SetValue(ContentControl.ContentProperty, "↺");
+            revertButton.SetBinding(UIElement.VisibilityProperty, new Binding("IsValueOverridden") { Converter = new BooleanToVisibilityConverter() });
+            revertButton.AddHandler(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new RoutedEventHandler(this.revertToDefaultButton_Click));
+            cell.AppendChild(revertButton);
+            var value = new FrameworkElementFactory(typeof(TextBlock));
+            value.SetBinding(TextBlock.TextProperty, new Binding("Value"));
+            cell.AppendChild(value);
+
+            return new DataGridTemplateColumn { Header = header, CellTemplate = new DataTemplate { VisualTree = cell } };
         }
 
         private void ClearCellSummaryGrid()
