@@ -22,5 +22,6 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
         OutlookExtendTrackingSummary,
         OutlookExtendTracking,
         OutlookArchiveMessage,
+        JustTriggers,
     }
 }

@@ -663,7 +663,7 @@ namespace PelneRex.Resonance.Client.Pages
                 Interaction interaction = (Interaction)StorageItemHelper.LoadSerializorObject(this.CurrentSession, searchItem.InteractionID);
                 WorkflowResultsViewerParams parameters = new WorkflowResultsViewerParams
                 {
-                    Mode = WorkflowResultsMode.Association,
+                    Mode = WorkflowResultsMode.JustTriggers,
                     WorkflowContainer = (IWorkflowContainer)interaction,
                     Association = interaction.GetWorkflowAssociation(searchItem.WorkflowAssociationID),
                 };
