@@ -503,7 +503,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
             {
                 if (this.CurrentAudience != null)
                 {
-                    ResonanceCommands.OpenDetailedResults.Execute(this.CurrentAudience, this);
+                    ResonanceCommands.OpenRealtimeHub.Execute(this.CurrentAudience, this);
                 }
             }
             catch (Exception ex)
