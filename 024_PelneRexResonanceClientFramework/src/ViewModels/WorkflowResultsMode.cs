@@ -14,5 +14,14 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
         Audience,
         EngagementGroup,
         DataConnector,
+        InteractionInstanceResults,
+        InteractionInstanceResultsForViewing,
+        InteractionGridContainerInstanceResults,
+        DataConnectorResults,
+        WorkflowInstanceResults,
+        OutlookExtendTrackingSummary,
+        OutlookExtendTracking,
+        OutlookArchiveMessage,
+        JustTriggers,
     }
 }
