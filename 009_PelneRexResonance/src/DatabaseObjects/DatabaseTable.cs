@@ -175,6 +175,15 @@ namespace PelneRex.Resonance.DatabaseObjects
 
         public List<DatabaseColumn> Columns => _databaseColumns;
 
+        /// <summary>The deserializer fills the column list in place, so each column is given its table here.</summary>
+        protected override void AfterObjectDeserialization()
+        {
+            foreach (DatabaseColumn column in _databaseColumns)
+            {
+                column.DatabaseTable = this;
+            }
+        }
+
         /// <summary>The columns the table's rows are distributed on, for generators that support distribution keys.</summary>
         public List<string> DistributionKeys { get; } = new List<string>();
 

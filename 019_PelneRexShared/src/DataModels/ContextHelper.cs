@@ -39,6 +39,16 @@ namespace PelneRex.Shared.DataModels
         }
 
         /// <summary>
+        /// Npgsql reads date and time columns as DateOnly and TimeOnly; a DataTable that holds them (a job's
+        /// sample of a table) is read back from its XML only when the two types are allowed.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void AllowDateOnlyInDataTables()
+        {
+            AppContext.SetData("System.Data.DataSetDefaultAllowedTypes", new[] { typeof(DateOnly), typeof(TimeOnly) });
+        }
+
+        /// <summary>
         /// The SQL helper for the given connection string.
         /// </summary>
         public static IOpsDatabaseContextHelper GetContextHelper(string connectionString)

@@ -12,6 +12,9 @@ using PelneRex.Resonance.Shared.Lists;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Tests.Databases;
 using PelneRex.Resonance.Process.ClientJobs;
+using PelneRex.Resonance.Process.Interactions.Channels;
+using PelneRex.Resonance.SelectionRules;
+using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.Process.ClientJobs.Administration;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Shared.DataModels;
@@ -261,5 +264,106 @@ public sealed class ClientJobTests : IDisposable
         var trainingFile = Assert.Single(Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories).Except(earlier));
         Assert.Equal(new[] { "\"Kelly\"", "\"Murphy\"", "\"Surname\"" }, System.IO.File.ReadAllLines(trainingFile).Order());
         Directory.Delete(Path.GetDirectoryName(trainingFile)!, true);
+    }
+
+    /// <summary>A configuration value as the administrator sets it: its value and, in its system info, the type it is read as.</summary>
+    private static void SetConfig(string ops, string name, string value, string type)
+    {
+        using var context = ContextHelper.GetClientOpsContext(ops);
+        context.ConfigValues.Add(new ConfigValue
+        {
+            Name = name, Description = name, Group = "Test", Value = value,
+            SystemInfo = new XElement("ConfigValue", new XElement("val", new XElement("v", new XAttribute("ObjectType", type)))).ToString()
+        });
+        context.SaveChanges();
+    }
+
+    [Fact]
+    public void Broadcast_response_feed_job_reads_the_feed_of_a_broadcast_channels_execution()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var channel = new ChannelATL { Name = "Posters", ATLDeliveryMethod = "Poster" };
+        CollectionPersistence.UpdateObjects(ops, new PelneRex.Resonance.Process.Interactions.Channels.Channels { channel });
+        var execution = new ChannelExecution
+        {
+            OfferActivityName = "Posters", OfferChannelSubName = "", ResultsTableName = "", ExecutionDate = DateTime.Now, ExecutionStatus = "Completed",
+            ChannelAssemblyName = "PelneRex", ChannelClassName = typeof(ChannelATL).FullName!, ChannelID = channel.ID, IsActive = true
+        };
+        using (var context = ContextHelper.GetClientOpsContext(ops))
+        {
+            context.ChannelExecutions.Add(execution);
+            context.SaveChanges();
+        }
+        var definition = new BroadcastResponseFeedDefinition { ChannelExecutionID = execution.ChannelExecutionID, FeedType = "Comments" };
+
+        var jobID = Run(db, definition, Guid.NewGuid());
+        using var jobs = new ClientJobsDataContext(ops);
+
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.True(summary.Status == ClientJobStatus.Completed, summary.ErrorMessage);
+        // a poster campaign has no responses to read back
+        Assert.Empty(Assert.IsType<BroadcastResponseFeedResults>(jobs.GetResults(null, jobID, 1, false)).ResponseItems);
+    }
+
+    [Fact]
+    public void Customer_view_job_returns_the_attribute_groups_of_the_customer_its_key_names()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var surname = new CustomerViewAttribute { Attribute = new AttributeColumn(db.Customers.GetColumn("Surname")) };
+        // a view is read at the resolution of its audience definition; a new view holds one group
+        var view = new CustomerView { Name = "Customer", AudienceDefinition = new DataflowTemplateDefinition("Customers") { ResolutionLevel = new ResolutionLevel(db.Customers, db.CustomerID) } };
+        Assert.Single(view.AttributeGroups).ViewAttributes.Add(surname);
+        CollectionPersistence.UpdateObjects(ops, new CustomerViews { view });
+        // the view's timeline reads the audience's offer history tables; this tenant turns it off
+        SetConfig(ops, "SingleViewDisableTimeline", "true", "Boolean");
+        var definition = new CustomerViewJobDefinition { CustomerViewID = view.ID, Key = "3" };
+
+        var jobID = Run(db, definition, view.ID);
+        using var jobs = new ClientJobsDataContext(ops);
+
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.True(summary.Status == ClientJobStatus.Completed, summary.ErrorMessage);
+        var read = Assert.IsType<CustomerViewResult>(jobs.GetResults(null, jobID, 1, false));
+        var row = Assert.Single(Assert.Single(read.AttributeGroups).ResultRows);
+        Assert.Equal(("3", surname.ID, "Kelly"), (row.ResolutionKeyValue, Assert.Single(row.Values).ViewAttributeID, (string)row.Values[0].Value));
+    }
+
+    [Fact]
+    public void Sample_table_job_returns_as_many_rows_of_the_table_as_the_tenant_configures()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        SetConfig(ops, "TableSampleCount", "2", "Int32");
+        var definition = new SampleDataTableDefinition { TableName = "Customers" };
+
+        var jobID = Run(db, definition, Guid.NewGuid());
+        using var jobs = new ClientJobsDataContext(ops);
+
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.True(summary.Status == ClientJobStatus.Completed, summary.ErrorMessage);
+        var sample = Assert.IsType<SampleDataTableResult>(jobs.GetResults(null, jobID, 1, false)).TableSample;
+        Assert.Equal(2, sample.Rows.Count);
+        Assert.Contains(sample.Columns.Cast<System.Data.DataColumn>(), c => c.ColumnName == "Surname");
+    }
+
+    [Fact]
+    public void Waterfall_job_counts_the_customers_left_after_each_criterion_of_the_rule()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var rule = db.RuleOn(db.Customers.GetColumn("City"), "Cork");
+        rule.Add(new CriterionAttributeComparison(new AttributeColumn(db.Customers.GetColumn("Surname")), new AttributeConstant("Kelly", ColumnDataType.String), CriterionOperator.EqualTo));
+        var definition = new SelectionRuleWaterfallDefinition { Selection = rule };
+
+        // the installer's default for EnableNonNestedStyleWaterfallReport: nested counts
+        var jobID = Run(db, definition, rule.ID);
+        using var jobs = new ClientJobsDataContext(db.Tenant.Connections.OperationDatabase);
+
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.True(summary.Status == ClientJobStatus.Completed, summary.ErrorMessage);
+        var read = Assert.IsType<SelectionRuleWaterfallResults>(jobs.GetResults(null, jobID, 1, false));
+        Assert.Equal(new long?[] { 2, 1 }, rule.Select(c => read.CriterionCounts.Single(r => r.CriterionID == c.Criterion!.ID).Count));
+        Assert.Equal(1, read.TotalCount);
     }
 }

@@ -84,7 +84,7 @@ CREATE TABLE "dm_TableMappings" (
     "IsCommonTable" boolean NOT NULL,
     "IsVisible" boolean NOT NULL,
     "ExtendedProperties" text,
-    "HashID" uuid NOT NULL,
+    "HashID" uuid NOT NULL DEFAULT gen_random_uuid(),
     "Description" character varying(1000),
     CONSTRAINT "PK_TableMappings" PRIMARY KEY ("DatabaseID", "Schema", "TableName")
 );
@@ -180,7 +180,7 @@ CREATE TABLE "op_ConfigValues" (
     "Value" text,
     "SystemInfo" text,
     "IsSystemDefined" boolean NOT NULL DEFAULT TRUE,
-    "HashID" uuid NOT NULL,
+    "HashID" uuid NOT NULL DEFAULT gen_random_uuid(),
     CONSTRAINT "PK_op_ConfigValues" PRIMARY KEY ("Name")
 );
 
@@ -635,7 +635,7 @@ CREATE TABLE "dm_ColumnMappings" (
     "IsPIIField" boolean NOT NULL,
     "NestedDataTypes" text,
     "DisplayName" text,
-    "HashID" uuid NOT NULL,
+    "HashID" uuid NOT NULL DEFAULT gen_random_uuid(),
     CONSTRAINT "PK_ColumnMappings" PRIMARY KEY ("DatabaseID", "Schema", "TableName", "ColumnName")
 );
 
@@ -1180,3 +1180,9 @@ CREATE INDEX "IX_rep_Fulfillment_WorkflowAssociationInstanceID_ActivityID" ON "r
 CREATE INDEX "IX_rep_FulfillmentTranspromo_WorkflowAssociationInstanceID_Act~" ON "rep_FulfillmentTranspromo" ("WorkflowAssociationInstanceID", "ActivityID");
 
 CREATE INDEX "IX_rep_ParentOutputFilterLookup_WorkflowAssociationInstanceID_~" ON "rep_ParentOutputFilterLookup" ("WorkflowAssociationInstanceID", "ParentActivityID", "ParentOutputName");
+
+-- Configuration values whose default the code states: a waterfall report is nested and counts resolutions only
+-- (SelectionRuleWaterfallJob).
+INSERT INTO "op_ConfigValues" ("Name", "Description", "Group", "Value", "SystemInfo", "IsSystemDefined")
+VALUES ('EnableNonNestedStyleWaterfallReport', 'Waterfall reports count each criterion on its own, not nested', 'Selection Rules', 'False',
+    '<ConfigValue><val><v ObjectType="Boolean" /></val></ConfigValue>', TRUE);
