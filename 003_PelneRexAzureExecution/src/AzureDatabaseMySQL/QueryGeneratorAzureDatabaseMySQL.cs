@@ -197,6 +197,39 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
             }
         }
 
+        /// <summary>
+        /// The PostgreSQL function list, with MariaDB's forms of the date functions that take their unit as text:
+        /// MariaDB has no DATE_PART or DATE_TRUNC, and its INTERVAL takes the unit as a keyword, so the unit given
+        /// chooses the keyword form (SECOND to YEAR, the units the generator writes).
+        /// </summary>
+        public override QueryFunctionCollection GetFunctions(System.Globalization.CultureInfo cultureInfo)
+        {
+            var functions = base.GetFunctions(cultureInfo);
+            // each unit with the date format that truncates a date to it
+            var truncations = new Dictionary<string, string>
+            {
+                ["SECOND"] = "%Y-%m-%d %H:%i:%s", ["MINUTE"] = "%Y-%m-%d %H:%i:00", ["HOUR"] = "%Y-%m-%d %H:00:00",
+                ["DAY"] = "%Y-%m-%d", ["MONTH"] = "%Y-%m-01", ["YEAR"] = "%Y-01-01",
+            };
+            string ByUnit(Func<string, string> form) => "CASE UPPER({0})" + string.Concat(truncations.Keys.Select(u => $" WHEN '{u}' THEN {form(u)}")) + " END";
+            foreach (var function in functions)
+            {
+                if (function.FunctionFormat.StartsWith("DATE_PART("))
+                {
+                    function.FunctionFormat = ByUnit(u => $"EXTRACT({u} FROM {{1}})");
+                }
+                else if (function.FunctionFormat.StartsWith("DATE_TRUNC("))
+                {
+                    function.FunctionFormat = ByUnit(u => $"CAST(DATE_FORMAT({{1}}, '{truncations[u]}') AS DATETIME)");
+                }
+                else if (function.ID == new Guid("4AAB8474-8830-4EC0-9C4D-C96EA8E0F6BD"))
+                {
+                    function.FunctionFormat = ByUnit(u => $"DATE_ADD({{2}}, INTERVAL {{1}} {u})");
+                }
+            }
+            return functions;
+        }
+
         /// <summary>INSERT ... ON DUPLICATE KEY UPDATE on the table's unique keys.</summary>
         public override void GetQueryStrings_UpsertValueRow(List<string> queries, DatabaseTable upsertTable, List<AttributeConstant> constants, List<string> keyFields)
         {

@@ -1074,10 +1074,10 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     SelectionRuleType = QueryFunction.FunctionType.DateTime
                 });
 
-                // The argument order is unit, count, date, while the template uses them as {2} +
-                // INTERVAL '{1} {0}'. For example, (DAY, 3, d) gives "d + INTERVAL '3 DAY'".
+                // The argument order is unit, count, date; the unit is a text constant. For example,
+                // ('DAY', 3, d) gives "d + 3 * CAST('1 ' || 'DAY' AS INTERVAL)".
                 // GetDateAddFunction finds this entry by this Guid, so the two must stay equal.
-                functions.Add(new QueryFunction(Shared.DateAdd, "{2} + INTERVAL '{1} {0}'")
+                functions.Add(new QueryFunction(Shared.DateAdd, "{2} + {1} * CAST('1 ' || {0} AS INTERVAL)")
                 {
                     ID = new Guid("4AAB8474-8830-4EC0-9C4D-C96EA8E0F6BD"),
                     Description = Shared.ReturnsTheDatetime,

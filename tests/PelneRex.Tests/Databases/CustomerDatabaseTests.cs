@@ -166,6 +166,36 @@ public class CustomerDatabaseTests
     [Theory]
     [InlineData(DatabaseProvider.PostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
+    public void Date_functions_of_the_engine_count_the_customers_who_joined_in_march_since_a_number_of_days_before_now(DatabaseProvider provider)
+    {
+        using var db = new CustomerDatabase(provider);
+        var joined = new AttributeColumn(db.Customers.GetColumn("Joined"));
+        var rule = new SelectionRule("Joined in March since mid January", new ResolutionLevel(db.Customers, db.CustomerID));
+        // the engine's date add: now less the days since 15 January 2026
+        rule.Add(new CriterionRelativeDateRange
+        {
+            Attribute = joined,
+            LowerOperator = RelativeDateRangeOperator.BeforeNow,
+            LowerDatePart = DatePart.Days,
+            LowerNumberOfIntervals = (DateTime.Now.Date - new DateTime(2026, 1, 15)).Days,
+            UpperOperator = RelativeDateRangeOperator.Now
+        });
+        // the date part function of the engine's function list
+        var month = new AttributeFunction(db.Customers, db.Objects.QueryGenerator.GetFunctions(null).Single(f => f.Name == PelneRex.Plugins.Globalization.Shared.DatePart));
+        month.AddArgument(0, new AttributeConstant("MONTH", ColumnDataType.String));
+        month.AddArgument(1, joined);
+        rule.Add(new CriterionAttributeComparison(month, new AttributeConstant(3, ColumnDataType.Integer), CriterionOperator.EqualTo));
+
+        var counted = (SelectionRuleCountResults)new SelectionRuleCountJob { Selection = rule }
+            .Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects }, "tester", 1);
+
+        // 1 March; 20 January is in another month, 10 January and June 2025 before the range
+        Assert.Equal(1, counted.Count);
+    }
+
+    [Theory]
+    [InlineData(DatabaseProvider.PostgreSQL)]
+    [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
     public void Mapping_reads_the_customer_table_and_its_column_types(DatabaseProvider provider)
     {
         using var db = new CustomerDatabase(provider);
