@@ -161,13 +161,20 @@ namespace PelneRex.Resonance.SelectionRules
 
         /// <summary>
         /// The join from the parent criteria's table to this criterion's table: the override when
-        /// set, else the catalogued join; null when both are on one table or none is known.
+        /// set; for a same-table sub query, the table joined to itself on TreatAsSubQueryKey; else
+        /// the catalogued join; null when both are on one table or none is known.
         /// </summary>
         public ITableJoin? GetJoin(TableJoinList joinList)
         {
             if (TableJoinOverride != null)
             {
                 return TableJoinOverride;
+            }
+            if (IsSameTableSubQuery())
+            {
+                var join = new TableJoinSimple(Parent!.DatabaseTable, _criterion!.DatabaseTable);
+                join.AddJoinKeyPair(Parent.DatabaseTable.GetColumn(TreatAsSubQueryKey!.ColumnName) ?? TreatAsSubQueryKey, _criterion.DatabaseTable.GetColumn(TreatAsSubQueryKey.ColumnName) ?? TreatAsSubQueryKey);
+                return join;
             }
             if (_criterion?.DatabaseTable == null || Parent?.DatabaseTable == null)
             {

@@ -193,6 +193,23 @@ public class CustomerDatabaseTests
         Assert.Equal(1, counted.Count);
     }
 
+    [Fact]
+    public void Suppression_on_a_key_other_than_the_tables_own_excludes_every_customer_that_shares_the_key()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        // as a data flow's suppression on the same table by a key other than its primary key: Kelly's city, Cork
+        var rule = new SelectionRule("Not in Kelly's city", new ResolutionLevel(db.Customers, db.CustomerID));
+        var suppression = rule.AddCriteria(db.RuleOn(db.Customers.GetColumn("Surname"), "Kelly"));
+        suppression.InclusionRule = InclusionRule.Exclude;
+        suppression.TreatAsSubQueryKey = db.Customers.GetColumn("City");
+
+        var counted = (SelectionRuleCountResults)new SelectionRuleCountJob { Selection = rule }
+            .Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects }, "tester", 1);
+
+        // Murphy and Kelly live in Cork; O'Brien and Walsh remain
+        Assert.Equal(2, counted.Count);
+    }
+
     [Theory]
     [InlineData(DatabaseProvider.PostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
