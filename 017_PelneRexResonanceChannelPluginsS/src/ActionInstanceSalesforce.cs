@@ -762,7 +762,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                 // Only trigger values whose column is mapped to a CRM field are
                                 // sent, keyed by CRM field name. The first value wins for a
                                 // duplicate field.
-                                var matchingParameter = fieldIncludedChannel.Where(df => df[2].Equals(p.Attribute.DatabaseColumnName, StringComparison.InvariantCultureIgnoreCase))
+                                var matchingParameter = fieldIncludedChannel.Where(df => df[1].Equals(p.Attribute.DatabaseColumnName, StringComparison.InvariantCultureIgnoreCase))
                                         .Select(df => df[2]).FirstOrDefault();
 
                                 if (matchingParameter != null && !bodyObj.ContainsKey(matchingParameter))

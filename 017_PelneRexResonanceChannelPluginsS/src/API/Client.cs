@@ -2648,7 +2648,12 @@ public class Client
         {
             // Keys that do not name a property of the SObject are ignored without any error.
             var property = type.GetProperty(keyValuePair.Key);
-            property?.SetValue(sObject, keyValuePair.Value, null);
+            // A value is converted to the field's type (a channel execution id to the custom field's number).
+            property?.SetValue(sObject, keyValuePair.Value is IConvertible value
+                ? Convert.ChangeType(value, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType, System.Globalization.CultureInfo.InvariantCulture)
+                : keyValuePair.Value, null);
+            // A number field is sent only when its Specified flag is set, as UpsertCampaign sets it.
+            type.GetProperty(keyValuePair.Key + "Specified")?.SetValue(sObject, true, null);
         }
 
         var sfMemberId = string.Empty;
@@ -2667,8 +2672,7 @@ public class Client
     }
 
     /// <summary>
-    /// Creates a campaign member carrying only CampaignId; the xmlElements built here never reach
-    /// the created record.
+    /// Creates a campaign member of the campaign for the lead, contact or account that memberId names.
     /// </summary>
     public string CreateCampaignMember(string campaignId, string memberId, SalesforceObjectEnum entityType)
     {
@@ -2698,7 +2702,10 @@ public class Client
         var campaignMemberId = string.Empty;
         var campaignMember = new SalesforceCampaignMember
         {
-            CampaignId = campaignId
+            CampaignId = campaignId,
+            LeadId = entityType == SalesforceObjectEnum.Lead ? memberId : null,
+            ContactId = entityType == SalesforceObjectEnum.Contact ? memberId : null,
+            AccountId = entityType == SalesforceObjectEnum.Account ? memberId : null
         };
 
         var createResult = HttpClientInstance.CreateRecords(new SObject[] { campaignMember });

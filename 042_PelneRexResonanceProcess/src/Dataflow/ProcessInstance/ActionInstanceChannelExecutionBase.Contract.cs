@@ -360,7 +360,8 @@ public abstract partial class ActionInstanceChannelExecutionBase
     /// </summary>
     protected void LogCurrentActivity(string message, bool showDiagnostics = false, bool forceFlush = false, bool flushOnOutputOperation = false, bool logToOperationDB = false)
     {
-        this.LogCurrentActivity(message, forceFlush || flushOnOutputOperation || logToOperationDB);
+        // Through the interface: by name within this class the (message, flag) call binds to this method itself.
+        ((IInstance)this).LogCurrentActivity(message, forceFlush || flushOnOutputOperation || logToOperationDB);
         if (showDiagnostics)
         {
             LoggerHelper.Log(message, System.Diagnostics.TraceEventType.Verbose, "Diagnostics");
