@@ -358,19 +358,19 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 var validationIssues = base.ValidationIssues;
 
                 var validationContext = new TwilioChannelConfigurationContext(
-                    DefaultFilterDatabaseId: this.DefaultFilter?.DatabaseID,
-                    MainDatabaseId: DatabaseAdapterFactory.MainDatabaseID,
-                    ContactKey: this.ContactKey == null
+                    sharedDatabaseID: this.DefaultFilter?.DatabaseID,
+                    mainDatabaseID: DatabaseAdapterFactory.MainDatabaseID,
+                    contactKey: this.ContactKey == null
                         ? null
                         : new TwilioContactKeySnapshot(this.ContactKey.Name, this.ContactKey.IsSupportedInDatabaseQueries),
-                    MessagingServiceId: MessagingServiceID,
-                    EnforceMessagingServiceId: this.PersistanceState == ePersistanceState.Readonly,
-                    HasNonUrlShortenerWebAdaptor: this.IsWebAdaptorSupported &&
+                    messagingServiceID: MessagingServiceID,
+                    this.PersistanceState == ePersistanceState.Readonly,
+                    hasUrlShortenerWebAdaptor: this.IsWebAdaptorSupported &&
                         this.WebAdaptors is not null &&
                         this.WebAdaptors.Any(wA => wA.IsURLShortener == false),
-                    IsSuppressionTableOverridden: this.IsSuppressionTableOverridden,
-                    SuppressionTableNameOverride: this.SuppressionTableNameOverride,
-                    DefaultSuppressionTableName: "TwilioSMS_Suppression");
+                    isSuppressionTableOverridden: this.IsSuppressionTableOverridden,
+                    suppressionTableNameOverride: this.SuppressionTableNameOverride,
+                    defaultSuppressionTableName: "TwilioSMS_Suppression");
 
                 foreach (var issue in validationContext.Validate())
                 {

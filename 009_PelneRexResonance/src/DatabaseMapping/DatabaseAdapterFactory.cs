@@ -57,6 +57,25 @@ namespace PelneRex.Resonance.DatabaseMapping
             return CreateDatabaseObjects(connectionStrings, dataWarehouseTimeout, databaseID, useSqlContext ? sqlContext : null);
         }
 
+        /// <summary>
+        /// The main warehouse's database objects for a caller that works per tenant (the Twilio event store): without a
+        /// connection context of the caller's, a given <paramref name="tenantId"/> (the client) or <paramref name="traceId"/>
+        /// (the name its trace logging shows) makes the connection's context. <paramref name="isDocumentDb"/> false leaves
+        /// document mode to the adapter; this factory makes no document-database objects, so true is not supported.
+        /// </summary>
+        public static DatabaseAdapterObjects CreateDatabaseObjects(ConnectionStrings connectionStrings, Guid? tenantId, string? traceId, bool isDocumentDb, DatabaseConnectionContext? connectionContext)
+        {
+            if (isDocumentDb)
+            {
+                throw PelneRexException.NotSupportedException("CreateDatabaseObjects(isDocumentDb)");
+            }
+            if (connectionContext == null && (tenantId.HasValue || traceId != null))
+            {
+                connectionContext = new DatabaseConnectionContext { ClientID = tenantId ?? connectionStrings.ClientID, DatabaseID = MainDatabaseID, ExecutionName = traceId! };
+            }
+            return CreateDatabaseObjects(connectionStrings, null, MainDatabaseID, connectionContext);
+        }
+
         public static DatabaseAdapterObjects CreateDatabaseObjects(ConnectionStrings connectionStrings, int? dataWarehouseTimeout, AuxiliaryDatabase auxiliaryDatabase, DatabaseConnectionContext? connectionContext = null)
         {
             PluginInfo? plugin = auxiliaryDatabase.PluginID.HasValue ? PluginHelper.GetPlugin(connectionStrings.ClientAccess, auxiliaryDatabase.PluginID.Value) : null;

@@ -58,9 +58,13 @@ public sealed class TwilioEventStore : ITwilioEventStore
     /// </summary>
     public static DatabaseAdapterObjects DefaultTenantResolver(Guid clientId)
     {
-        // Whether a tenant counts as document mode is up to the adapter factory.
+        // Document mode is always passed as false here, so whether a tenant counts as document
+        // mode is up to the adapter factory.
         return DatabaseAdapterFactory.CreateDatabaseObjects(
             ClientAccessHelper.GetConnectionStrings(clientId),
+            tenantId: null,
+            traceId: null,
+            isDocumentDb: false,
             connectionContext: null);
     }
 
@@ -239,7 +243,7 @@ public sealed class TwilioEventStore : ITwilioEventStore
         void CreateIfAbsent()
         {
             var query = new List<string>();
-            queryGenerator.GetQueryStrings_CreateTable(query, definition, (string?)null, string.Empty);
+            queryGenerator.GetQueryStrings_CreateTable(query, definition, null, string.Empty, unlimitedMax: true);
             dbObjects.DatabaseAccess.Execute(query);
         }
 

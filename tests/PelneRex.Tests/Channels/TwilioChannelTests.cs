@@ -29,4 +29,16 @@ public class TwilioChannelTests
         var request = Assert.Single(server.Requests);
         Assert.Equal(("GET", "/api/v1/messagingService"), (request.Method, request.PathAndQuery));
     }
+
+    [Fact]
+    public void Channel_validation_reports_a_suppression_table_override_that_names_the_shared_table()
+    {
+        var channel = new ChannelTwilio { MessagingServiceID = "MG123", IsSuppressionTableOverridden = true, SuppressionTableNameOverride = "twiliosms_SUPPRESSION" };
+        var collision = new PelneRex.Resonance.Interactions.Channels.Twilio.Models.Validation.TwilioChannelValidationIssue.SuppressionTableNameCollision().ToValidationIssue();
+
+        Assert.Contains(collision, channel.ValidationIssues);
+
+        channel.SuppressionTableNameOverride = "TwilioSMS_Suppression_Marketing";
+        Assert.DoesNotContain(collision, channel.ValidationIssues);
+    }
 }

@@ -17,6 +17,26 @@ public sealed record TwilioChannelConfigurationContext(
     string DefaultSuppressionTableName)
 {
     /// <summary>
+    /// The channel's form (ChannelTwilio's names): the database its default filter reads (sharedDatabaseID), whether it
+    /// has a web adaptor that is not a URL shortener (hasUrlShortenerWebAdaptor, as the channel works it out), and the
+    /// suppression table's default name before its override. The same values as the positional form.
+    /// </summary>
+    public TwilioChannelConfigurationContext(
+        Guid? sharedDatabaseID,
+        Guid mainDatabaseID,
+        TwilioContactKeySnapshot? contactKey,
+        string? messagingServiceID,
+        bool enforceMessagingServiceID,
+        bool hasUrlShortenerWebAdaptor,
+        string defaultSuppressionTableName,
+        bool isSuppressionTableOverridden,
+        string? suppressionTableNameOverride)
+        : this(sharedDatabaseID, mainDatabaseID, contactKey, messagingServiceID, enforceMessagingServiceID,
+            hasUrlShortenerWebAdaptor, isSuppressionTableOverridden, suppressionTableNameOverride, defaultSuppressionTableName)
+    {
+    }
+
+    /// <summary>
     /// Runs the rule set against this context and returns the issues found.
     /// </summary>
     public IReadOnlyList<TwilioChannelValidationIssue> Validate()

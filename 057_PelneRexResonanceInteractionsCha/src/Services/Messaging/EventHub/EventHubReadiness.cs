@@ -17,6 +17,17 @@ public abstract record EventHubReadiness
 
     public sealed record Ready : EventHubReadiness
     {
+        /// <summary>The probe's form: the namespace and hub that were found ready.</summary>
+        public Ready(string fullyQualifiedNamespace, string hubName)
+        {
+            FullyQualifiedNamespace = fullyQualifiedNamespace;
+            HubName = hubName;
+        }
+
+        public string FullyQualifiedNamespace { get; }
+
+        public string HubName { get; }
+
         public override string Describe() => "Ready.";
     }
 

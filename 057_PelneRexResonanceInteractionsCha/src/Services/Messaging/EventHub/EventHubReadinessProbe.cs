@@ -69,7 +69,7 @@ internal sealed class EventHubReadinessProbe
                 $"sending to event hub '{hubName}'");
         }
 
-        return new EventHubReadiness.Ready();
+        return new EventHubReadiness.Ready(FullyQualifiedNamespace, hubName);
     }
 
     public async Task<EventHubReadiness> CheckConsumeSourceAsync(
@@ -144,7 +144,7 @@ internal sealed class EventHubReadinessProbe
             return ClassifyCheckpointFailure(checkpointContainer.Uri, ex);
         }
 
-        return new EventHubReadiness.Ready();
+        return new EventHubReadiness.Ready(FullyQualifiedNamespace, hubName);
     }
 
     /// <summary>
