@@ -1,4 +1,8 @@
+using Microsoft.Extensions.Logging.Abstractions;
 using PelneRex.Resonance.Interactions.Channels.Twilio;
+using PelneRex.Resonance.Interactions.Channels.Twilio.EventHandling;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Tests.Databases;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration.Plugins;
 using PelneRex.Tests.Plugins;
@@ -41,4 +45,29 @@ public class TwilioChannelTests
         channel.SuppressionTableNameOverride = "TwilioSMS_Suppression_Marketing";
         Assert.DoesNotContain(collision, channel.ValidationIssues);
     }
+    [Fact]
+    public async Task Event_store_creates_the_events_table_in_the_tenants_warehouse_and_writes_the_batch()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var store = new TwilioEventStore(_ => db.Objects, NullLogger<TwilioEventStore>.Instance);
+
+        await store.WriteNortaliaTwilioEventsAsync(db.Tenant.ClientID, [Event("SM1", "delivered", "C1"), Event("SM2", "failed", "C1")]);
+        await store.WriteNortaliaTwilioEventsAsync(db.Tenant.ClientID, [Event("SM3", "sent", "C2")]);
+
+        var rows = db.Objects.DatabaseAccess.GetDatatable(
+            "SELECT \"MessageSid\", \"MessageStatus\", \"CorrelationID\", \"NortaliaTwilioEventsId\" FROM public.\"NORTALIA_TwilioEvents\" ORDER BY \"MessageSid\"");
+        Assert.Equal(["SM1 delivered C1", "SM2 failed C1", "SM3 sent C2"], rows.Rows.Cast<System.Data.DataRow>().Select(r => $"{r[0]} {r[1]} {r[2]}"));
+        Assert.Equal(3, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[3]).Distinct().Count());
+        Assert.Equal([db.Tenant.ClientID], store.WrittenTenants);
+    }
+
+    private static NortaliaTwilioEvent Event(string messageSid, string status, string correlationId) => new()
+    {
+        MessagingServiceSid = "MG123", ApiVersion = "2010-04-01", MessageStatus = status, SmsSid = messageSid, SmsStatus = status,
+        To = "+353871234567", From = "+353861234567", MessageSid = messageSid, AccountSid = "AC1", ErrorMessage = null, ErrorCode = null,
+        EventType = "outbound_message", MessagingServiceSidFromEvent = null, ClickTime = null, SmsSidFromEvent = null, Link = null,
+        AccountSidFromEvent = null, StatusCallback = null, UserAgent = null, ToCountry = "IE", ToState = null, SmsMessageSid = null,
+        NumMedia = null, ToCity = null, FromZip = null, FromState = null, FromCity = null, Body = null, FromCountry = "IE", ToZip = null,
+        NumSegments = "1", CorrelationId = correlationId,
+    };
 }

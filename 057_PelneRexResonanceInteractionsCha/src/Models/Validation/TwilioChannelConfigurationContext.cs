@@ -19,7 +19,8 @@ public sealed record TwilioChannelConfigurationContext(
     /// <summary>
     /// The channel's form (ChannelTwilio's names): the database its default filter reads (sharedDatabaseID), whether it
     /// has a web adaptor that is not a URL shortener (hasUrlShortenerWebAdaptor, as the channel works it out), and the
-    /// suppression table's default name before its override. The same values as the positional form.
+    /// suppression table's default name before its override. The same values as the positional form; the suppression
+    /// names come in another order, as a constructor of the positional form's types in its order cannot stand beside it.
     /// </summary>
     public TwilioChannelConfigurationContext(
         Guid? sharedDatabaseID,
