@@ -103,6 +103,7 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.NavigateToUserProfilePage) handler = this.Control_NavigateToUserProfilePage;
             else if (command == ResonanceCommands.LogServerTraceMessage) handler = this.Control_LogServerTraceMessage;
             else if (command == ResonanceCommands.ViewDataflowInstance) handler = this.Control_ViewDataflowInstance;
+            else if (command == ResonanceCommands.ViewWorkflowInstance) handler = this.Control_ViewWorkflowInstance;
             else if (command == ResonanceCommands.ViewWorkflowResults) handler = this.Control_ViewWorkflowResults;
             else if (command == ResonanceCommands.CloseWorkflowResultsWindow) handler = this.Control_CloseWorkflowResultsWindow;
 
@@ -128,6 +129,15 @@ namespace PelneRex.Resonance.Client
         private void Control_ViewDataflowInstance(ExecutedRoutedEventArgs e)
         {
             _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/DataflowDesignerPage.xaml", new System.Collections.Generic.Dictionary<string, object> { { "viewItem", e.Parameter } }, PageNavigationMode.NewPage);
+        }
+
+        /// <summary>
+        /// Opens a workflow instance (its interaction's workflow association, with the instance's status) read-only
+        /// on the interaction designer page.
+        /// </summary>
+        private void Control_ViewWorkflowInstance(ExecutedRoutedEventArgs e)
+        {
+            _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/InteractionDesignerPage.xaml", new System.Collections.Generic.Dictionary<string, object> { { "viewWorkflowInstance", e.Parameter } }, PageNavigationMode.NewPage);
         }
 
         /// <summary>
