@@ -103,6 +103,8 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.NavigateToUserProfilePage) handler = this.Control_NavigateToUserProfilePage;
             else if (command == ResonanceCommands.LogServerTraceMessage) handler = this.Control_LogServerTraceMessage;
             else if (command == ResonanceCommands.ViewDataflowInstance) handler = this.Control_ViewDataflowInstance;
+            else if (command == ResonanceCommands.OpenStorageItem) handler = this.Control_OpenStorageItem;
+            else if (command == ResonanceCommands.OpenSerializorObject) handler = this.Control_OpenSerializorObject;
             else if (command == ResonanceCommands.ViewWorkflowInstance) handler = this.Control_ViewWorkflowInstance;
             else if (command == ResonanceCommands.ViewWorkflowResults) handler = this.Control_ViewWorkflowResults;
             else if (command == ResonanceCommands.CloseWorkflowResultsWindow) handler = this.Control_CloseWorkflowResultsWindow;
@@ -129,6 +131,40 @@ namespace PelneRex.Resonance.Client
         private void Control_ViewDataflowInstance(ExecutedRoutedEventArgs e)
         {
             _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/DataflowDesignerPage.xaml", new System.Collections.Generic.Dictionary<string, object> { { "viewItem", e.Parameter } }, PageNavigationMode.NewPage);
+        }
+
+        /// <summary>
+        /// Opens a file (given as its ID, its storage item, or a loaded object) on the page its type opens on.
+        /// </summary>
+        private void Control_OpenStorageItem(ExecutedRoutedEventArgs e)
+        {
+            if (e.Parameter is Guid fileID)
+            {
+                var file = PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, fileID)
+                    ?? throw PelneRex.Client.Exceptions.ResonanceCommandHandlerUserException.SelectedFileCouldNotBeFound();
+                _pageHost.NavigateToFile(file);
+            }
+            else if (e.Parameter is PelneRex.Shared.Storage.FileStorageItem file)
+            {
+                _pageHost.NavigateToFile(file);
+            }
+            else if (e.Parameter is PelneRex.Shared.Serialization.ISerializor serializor)
+            {
+                _pageHost.NavigateToObject(serializor, new System.Collections.Generic.Dictionary<string, object>());
+            }
+        }
+
+        /// <summary>Opens an object (with the page parameters its SerializorObjectParam carries) on the page its type opens on.</summary>
+        private void Control_OpenSerializorObject(ExecutedRoutedEventArgs e)
+        {
+            if (e.Parameter is PelneRex.Resonance.ClientFramework.SerializorObjectParam param)
+            {
+                _pageHost.NavigateToObject(param.SerializorObject, param.Parameters ?? new System.Collections.Generic.Dictionary<string, object>());
+            }
+            else
+            {
+                _pageHost.NavigateToObject((PelneRex.Shared.Serialization.ISerializor)e.Parameter, new System.Collections.Generic.Dictionary<string, object>());
+            }
         }
 
         /// <summary>
