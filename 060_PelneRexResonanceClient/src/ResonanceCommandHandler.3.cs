@@ -104,6 +104,7 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.LogServerTraceMessage) handler = this.Control_LogServerTraceMessage;
             else if (command == ResonanceCommands.ViewDataflowInstance) handler = this.Control_ViewDataflowInstance;
             else if (command == ResonanceCommands.OpenStorageItem) handler = this.Control_OpenStorageItem;
+            else if (command == ResonanceCommands.OpenLatestFileVersion) handler = this.Control_OpenLatestFileVersion;
             else if (command == ResonanceCommands.OpenSerializorObject) handler = this.Control_OpenSerializorObject;
             else if (command == ResonanceCommands.ViewWorkflowInstance) handler = this.Control_ViewWorkflowInstance;
             else if (command == ResonanceCommands.ViewWorkflowResults) handler = this.Control_ViewWorkflowResults;
@@ -152,6 +153,41 @@ namespace PelneRex.Resonance.Client
             {
                 _pageHost.NavigateToObject(serializor, new System.Collections.Generic.Dictionary<string, object>());
             }
+        }
+
+        /// <summary>
+        /// Opens the latest version of a file (given as its ID, a StorageItemParam with its page parameters, a recent
+        /// item, its storage item or view model, or an object stored in it) on the page its type opens on.
+        /// </summary>
+        private void Control_OpenLatestFileVersion(ExecutedRoutedEventArgs e)
+        {
+            var parameters = new System.Collections.Generic.Dictionary<string, object>();
+            PelneRex.Shared.Storage.FileStorageItem? file = null;
+            switch (e.Parameter)
+            {
+                case Guid fileID:
+                    file = PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, fileID);
+                    break;
+                case PelneRex.Resonance.ClientFramework.ViewModels.FileRecentItem recentItem:
+                    _pageHost.NavigateToRecentItem(recentItem);
+                    return;
+                case StorageItemParam storageParam:
+                    file = storageParam.StorageItem as PelneRex.Shared.Storage.FileStorageItem
+                        ?? PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, storageParam.StorageItemID);
+                    parameters = storageParam.Parameters ?? parameters;
+                    break;
+                case PelneRex.Shared.Storage.FileStorageItem fileItem:
+                    file = fileItem;
+                    break;
+                case PelneRex.Resonance.ClientFramework.ViewModels.FileViewModel fileViewModel:
+                    file = fileViewModel.FileStorageItem;
+                    break;
+                case PelneRex.Shared.Serialization.ISerializor serializor:
+                    file = serializor.StorageItem as PelneRex.Shared.Storage.FileStorageItem;
+                    break;
+            }
+
+            _pageHost.NavigateToFile(file ?? throw PelneRex.Client.Exceptions.ResonanceCommandHandlerUserException.SelectedFileCouldNotBeFound(), null, parameters);
         }
 
         /// <summary>Opens an object (with the page parameters its SerializorObjectParam carries) on the page its type opens on.</summary>
