@@ -22,6 +22,7 @@ namespace PelneRex.Resonance.Client
         private ClientSession _currentSession = null!;
         private ClientJobsWindow? _clientJobsWindow;
         private MetaDataEditorWindow? _metaDataEditorWindow;
+        private PelneRex.Resonance.ClientFramework.Pulses.PulseMessageBrowserWindow? _pulseMessageBrowserWindow;
         private readonly System.Collections.Generic.List<PelneRex.Resonance.Client.InteractionDesigner.WorkflowResultsWindow> _workflowResultsWindows = new();
 
         /// <summary>The application's single command handler.</summary>
@@ -104,6 +105,7 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.LogServerTraceMessage) handler = this.Control_LogServerTraceMessage;
             else if (command == ResonanceCommands.ViewDataflowInstance) handler = this.Control_ViewDataflowInstance;
             else if (command == ResonanceCommands.OpenStorageItem) handler = this.Control_OpenStorageItem;
+            else if (command == ResonanceCommands.OpenPulseMessageBrowser) handler = this.Control_OpenPulseMessageBrowser;
             else if (command == ResonanceCommands.OpenLatestFileVersion) handler = this.Control_OpenLatestFileVersion;
             else if (command == ResonanceCommands.OpenSerializorObject) handler = this.Control_OpenSerializorObject;
             else if (command == ResonanceCommands.ViewWorkflowInstance) handler = this.Control_ViewWorkflowInstance;
@@ -152,6 +154,33 @@ namespace PelneRex.Resonance.Client
             else if (e.Parameter is PelneRex.Shared.Serialization.ISerializor serializor)
             {
                 _pageHost.NavigateToObject(serializor, new System.Collections.Generic.Dictionary<string, object>());
+            }
+        }
+
+        /// <summary>
+        /// Shows the pulse browser (one, owned by the main window) on a message thread (its ID), on the pulses of a
+        /// file, or, from the main window's pulse menu, on those of the open file (all pulses on a page that is no file).
+        /// </summary>
+        private void Control_OpenPulseMessageBrowser(ExecutedRoutedEventArgs e)
+        {
+            if (_pulseMessageBrowserWindow == null)
+            {
+                _pulseMessageBrowserWindow = new PelneRex.Resonance.ClientFramework.Pulses.PulseMessageBrowserWindow(_pageHost) { Owner = Application.Current.MainWindow };
+                _pulseMessageBrowserWindow.Closed += (sender, args) => _pulseMessageBrowserWindow = null;
+            }
+
+            var context = e.Parameter as PelneRex.Shared.Storage.FileStorageItem ?? (e.Parameter == null ? _pageHost.GetCurrentFileContext() : null);
+            if (e.Parameter is int threadID)
+            {
+                _pulseMessageBrowserWindow.ViewMessages(threadID);
+            }
+            else if (context != null && context.TypeName != "ClientPage")
+            {
+                _pulseMessageBrowserWindow.ViewMessages(context);
+            }
+            else
+            {
+                _pulseMessageBrowserWindow.ViewMessages();
             }
         }
 
