@@ -22,6 +22,7 @@ namespace PelneRex.Resonance.Client
         private ClientSession _currentSession = null!;
         private ClientJobsWindow? _clientJobsWindow;
         private MetaDataEditorWindow? _metaDataEditorWindow;
+        private PelneRex.Resonance.ClientFramework.Pulses.PulseMessageBrowserWindow? _pulseMessageBrowserWindow;
         private readonly System.Collections.Generic.List<PelneRex.Resonance.Client.InteractionDesigner.WorkflowResultsWindow> _workflowResultsWindows = new();
 
         /// <summary>The application's single command handler.</summary>
@@ -103,6 +104,11 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.NavigateToUserProfilePage) handler = this.Control_NavigateToUserProfilePage;
             else if (command == ResonanceCommands.LogServerTraceMessage) handler = this.Control_LogServerTraceMessage;
             else if (command == ResonanceCommands.ViewDataflowInstance) handler = this.Control_ViewDataflowInstance;
+            else if (command == ResonanceCommands.OpenStorageItem) handler = this.Control_OpenStorageItem;
+            else if (command == ResonanceCommands.OpenPulseMessageBrowser) handler = this.Control_OpenPulseMessageBrowser;
+            else if (command == ResonanceCommands.OpenLatestFileVersion) handler = this.Control_OpenLatestFileVersion;
+            else if (command == ResonanceCommands.OpenSerializorObject) handler = this.Control_OpenSerializorObject;
+            else if (command == ResonanceCommands.ViewWorkflowInstance) handler = this.Control_ViewWorkflowInstance;
             else if (command == ResonanceCommands.ViewWorkflowResults) handler = this.Control_ViewWorkflowResults;
             else if (command == ResonanceCommands.CloseWorkflowResultsWindow) handler = this.Control_CloseWorkflowResultsWindow;
 
@@ -128,6 +134,111 @@ namespace PelneRex.Resonance.Client
         private void Control_ViewDataflowInstance(ExecutedRoutedEventArgs e)
         {
             _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/DataflowDesignerPage.xaml", new System.Collections.Generic.Dictionary<string, object> { { "viewItem", e.Parameter } }, PageNavigationMode.NewPage);
+        }
+
+        /// <summary>
+        /// Opens a file (given as its ID, its storage item, or a loaded object) on the page its type opens on.
+        /// </summary>
+        private void Control_OpenStorageItem(ExecutedRoutedEventArgs e)
+        {
+            if (e.Parameter is Guid fileID)
+            {
+                var file = PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, fileID)
+                    ?? throw PelneRex.Client.Exceptions.ResonanceCommandHandlerUserException.SelectedFileCouldNotBeFound();
+                _pageHost.NavigateToFile(file);
+            }
+            else if (e.Parameter is PelneRex.Shared.Storage.FileStorageItem file)
+            {
+                _pageHost.NavigateToFile(file);
+            }
+            else if (e.Parameter is PelneRex.Shared.Serialization.ISerializor serializor)
+            {
+                _pageHost.NavigateToObject(serializor, new System.Collections.Generic.Dictionary<string, object>());
+            }
+        }
+
+        /// <summary>
+        /// Shows the pulse browser (one, owned by the main window) on a message thread (its ID), on the pulses of a
+        /// file, or, from the main window's pulse menu, on those of the open file (all pulses on a page that is no file).
+        /// </summary>
+        private void Control_OpenPulseMessageBrowser(ExecutedRoutedEventArgs e)
+        {
+            if (_pulseMessageBrowserWindow == null)
+            {
+                _pulseMessageBrowserWindow = new PelneRex.Resonance.ClientFramework.Pulses.PulseMessageBrowserWindow(_pageHost) { Owner = Application.Current.MainWindow };
+                _pulseMessageBrowserWindow.Closed += (sender, args) => _pulseMessageBrowserWindow = null;
+            }
+
+            var context = e.Parameter as PelneRex.Shared.Storage.FileStorageItem ?? (e.Parameter == null ? _pageHost.GetCurrentFileContext() : null);
+            if (e.Parameter is int threadID)
+            {
+                _pulseMessageBrowserWindow.ViewMessages(threadID);
+            }
+            else if (context != null && context.TypeName != "ClientPage")
+            {
+                _pulseMessageBrowserWindow.ViewMessages(context);
+            }
+            else
+            {
+                _pulseMessageBrowserWindow.ViewMessages();
+            }
+        }
+
+        /// <summary>
+        /// Opens the latest version of a file (given as its ID, a StorageItemParam with its page parameters, a recent
+        /// item, its storage item or view model, or an object stored in it) on the page its type opens on.
+        /// </summary>
+        private void Control_OpenLatestFileVersion(ExecutedRoutedEventArgs e)
+        {
+            var parameters = new System.Collections.Generic.Dictionary<string, object>();
+            PelneRex.Shared.Storage.FileStorageItem? file = null;
+            switch (e.Parameter)
+            {
+                case Guid fileID:
+                    file = PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, fileID);
+                    break;
+                case PelneRex.Resonance.ClientFramework.ViewModels.FileRecentItem recentItem:
+                    _pageHost.NavigateToRecentItem(recentItem);
+                    return;
+                case StorageItemParam storageParam:
+                    file = storageParam.StorageItem as PelneRex.Shared.Storage.FileStorageItem
+                        ?? PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, storageParam.StorageItemID);
+                    parameters = storageParam.Parameters ?? parameters;
+                    break;
+                case PelneRex.Shared.Storage.FileStorageItem fileItem:
+                    file = fileItem;
+                    break;
+                case PelneRex.Resonance.ClientFramework.ViewModels.FileViewModel fileViewModel:
+                    file = fileViewModel.FileStorageItem;
+                    break;
+                case PelneRex.Shared.Serialization.ISerializor serializor:
+                    file = serializor.StorageItem as PelneRex.Shared.Storage.FileStorageItem;
+                    break;
+            }
+
+            _pageHost.NavigateToFile(file ?? throw PelneRex.Client.Exceptions.ResonanceCommandHandlerUserException.SelectedFileCouldNotBeFound(), null, parameters);
+        }
+
+        /// <summary>Opens an object (with the page parameters its SerializorObjectParam carries) on the page its type opens on.</summary>
+        private void Control_OpenSerializorObject(ExecutedRoutedEventArgs e)
+        {
+            if (e.Parameter is PelneRex.Resonance.ClientFramework.SerializorObjectParam param)
+            {
+                _pageHost.NavigateToObject(param.SerializorObject, param.Parameters ?? new System.Collections.Generic.Dictionary<string, object>());
+            }
+            else
+            {
+                _pageHost.NavigateToObject((PelneRex.Shared.Serialization.ISerializor)e.Parameter, new System.Collections.Generic.Dictionary<string, object>());
+            }
+        }
+
+        /// <summary>
+        /// Opens a workflow instance (its interaction's workflow association, with the instance's status) read-only
+        /// on the interaction designer page.
+        /// </summary>
+        private void Control_ViewWorkflowInstance(ExecutedRoutedEventArgs e)
+        {
+            _pageHost.NavigateToPage("pack://application:,,,/PelneRex.Client;component/Pages/InteractionDesignerPage.xaml", new System.Collections.Generic.Dictionary<string, object> { { "viewWorkflowInstance", e.Parameter } }, PageNavigationMode.NewPage);
         }
 
         /// <summary>
