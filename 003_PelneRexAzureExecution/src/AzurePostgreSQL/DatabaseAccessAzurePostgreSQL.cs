@@ -206,6 +206,31 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
             return new NpgsqlDataAdapter((NpgsqlCommand)command);
         }
 
+        protected override void AddDataTable(DataSet dataset, ref string query, IDbConnection connection)
+        {
+            base.AddDataTable(dataset, ref query, connection);
+
+            // Npgsql 10 loads date and time columns as DateOnly and TimeOnly; the callers read them as DateTime and TimeSpan.
+            foreach (DataTable table in dataset.Tables)
+            {
+                foreach (var column in table.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(DateOnly) || c.DataType == typeof(TimeOnly)).ToList())
+                {
+                    var replacement = table.Columns.Add(Guid.NewGuid().ToString("N"), column.DataType == typeof(DateOnly) ? typeof(DateTime) : typeof(TimeSpan));
+                    foreach (DataRow row in table.Rows)
+                    {
+                        row[replacement] = row[column] switch { DateOnly d => d.ToDateTime(TimeOnly.MinValue), TimeOnly t => t.ToTimeSpan(), _ => DBNull.Value };
+                    }
+
+                    var ordinal = column.Ordinal;
+                    table.Columns.Remove(column);
+                    replacement.SetOrdinal(ordinal);
+                    replacement.ColumnName = column.ColumnName;
+                }
+
+                table.AcceptChanges();
+            }
+        }
+
         private static bool IsValidJson(string content)
         {
             try

@@ -107,6 +107,26 @@ public sealed class ClientJobTests : IDisposable
     }
 
     [Fact]
+    public void Data_viewer_job_returns_a_date_column_of_a_postgresql_table_as_dates()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var template = new ExportTemplate();
+        template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Joined")), false);
+        var filter = db.RuleOn(db.Customers.GetColumn("City"), "Cork");
+        var definition = new DataVisualizationDefinition { AttributeTemplate = template, Filter = filter };
+        using var jobs = new ClientJobsDataContext(ContextHelper.GetClientOpsContext(db.Tenant.Connections.OperationDatabase));
+        var submitted = jobs.SubmitJob(filter.ID, definition.GetXML(), definition.JobType, "Data viewer", "Results", "jane", definition.DaysLifetime);
+
+        var job = jobs.LoadDefinition(submitted.JobID).CreateJob();
+        var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", submitted.JobID);
+        jobs.MarkJobAsCompleted(submitted.JobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+
+        // the date column (Npgsql reads it as DateOnly) reaches the client as the DateTime it reads
+        var read = Assert.IsType<CustomerViewSearchResult>(jobs.GetResults(null, submitted.JobID, 1, false));
+        Assert.Equal(new[] { new DateTime(2026, 1, 10), new DateTime(2026, 1, 20) }, read.AttributeGroup.ResultRows.Select(r => Assert.IsType<DateTime>(r.Values?.Single().Value)).OrderBy(d => d));
+    }
+
+    [Fact]
     public void Analysis_job_counts_the_customers_of_each_value_that_its_filter_selects()
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
