@@ -103,9 +103,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.Metrics;
                     category,
                     entry.Count,
                     now,
-                    addAsIncrement: false,
-                    allowCountDecrease: entry.Count > 0,
-                    elemBreakdown: entry.Breakdown?.ToXElement());
+                    dispatchedOverride: false,
+                    atRiskOverride: entry.Count > 0,
+                    detailsOverride: entry.Breakdown?.ToXElement());
             }
 
             // Changes are saved in one call after all states are applied; the cancellation token

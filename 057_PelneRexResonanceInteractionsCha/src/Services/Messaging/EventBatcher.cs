@@ -30,6 +30,24 @@ public sealed class EventBatcher<T>
             });
     }
 
+    /// <summary>
+    /// The batcher with its batch size (<paramref name="maxEventsPerBatch"/>, the default size when
+    /// null) and its buffer's bound (<paramref name="capacity"/> items; when null, as the
+    /// batch-size form bounds it). Both are named by the caller; a call by position takes the
+    /// batch-size form.
+    /// </summary>
+    public EventBatcher(int? maxEventsPerBatch = null, int? capacity = null)
+    {
+        BatchSize = maxEventsPerBatch ?? DefaultMaxBatchSize;
+        Buffer = Channel.CreateBounded<T>(
+            new BoundedChannelOptions(capacity ?? Math.Max(2048, BatchSize))
+            {
+                FullMode = BoundedChannelFullMode.Wait,
+                SingleReader = true,
+                SingleWriter = false
+            });
+    }
+
     private int BatchSize { get; }
     private Channel<T> Buffer { get; }
 

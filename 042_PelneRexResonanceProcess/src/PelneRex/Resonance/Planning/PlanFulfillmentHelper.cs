@@ -1019,6 +1019,29 @@ namespace PelneRex.Resonance.Planning
         }
 
         /// <summary>
+        /// The form the channel stores call by name: <paramref name="detailsOverride"/> is the
+        /// breakdown that replaces the stored one, <paramref name="dispatchedOverride"/> adds the value
+        /// to the stored count (false: the value stands for the count), and
+        /// <paramref name="atRiskOverride"/> lets a lower value override the stored count. The
+        /// parameters stand in another order than the positional form's only so both can stand.
+        /// </summary>
+        public static void UpdateStateResults(
+            InteractionWorkflowDataContext dataContext,
+            ChannelExecution channelEx,
+            Guid stateID,
+            string stateName,
+            string stateCategory,
+            decimal value,
+            DateTime currentTimestamp,
+            XElement detailsOverride,
+            bool dispatchedOverride,
+            bool atRiskOverride)
+        {
+            UpdateStateResults(dataContext, channelEx, stateID, stateName, stateCategory, value, currentTimestamp,
+                dispatchedOverride, atRiskOverride, detailsOverride);
+        }
+
+        /// <summary>
         /// Keeps one current result per execution and state name, and stamps it with the given
         /// timestamp. elemBreakdown is stored as text, and the breakdown is replaced on every
         /// update.

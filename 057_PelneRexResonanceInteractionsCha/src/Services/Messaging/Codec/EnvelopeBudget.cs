@@ -51,6 +51,15 @@ public sealed record EnvelopeBudget
         new(codec.FramingBytesPerLine, budgetBytes, base64Encoded: true);
 
     /// <summary>
+    /// The same budget, named for what it counts: <paramref name="encodedBudgetBytes"/> is the
+    /// base64 text's byte budget. Generic only so it stands beside the (codec, int) form; a call
+    /// by position takes that form.
+    /// </summary>
+    public static EnvelopeBudget ForBase64Text<TCodec>(TCodec codec, int encodedBudgetBytes)
+        where TCodec : IEnvelopeCodec =>
+        ForBase64Text((IEnvelopeCodec)codec, encodedBudgetBytes);
+
+    /// <summary>
     /// Returns the transport byte cost of <paramref name="lineCount"/> lines with
     /// <paramref name="lineBytes"/> of encoded event payload.
     /// </summary>

@@ -501,7 +501,7 @@ private sealed class PartitionPump
 /// A batch holds at most 10,000 lines, which also bounds the size of the parsed list handed to the
 /// handler.
 /// </summary>
-public EventBatcher<EventHubBatchInputConsumer<T>.EnvelopeLine> Batcher { get; } = new(maxBatchSize: 10_000);
+public EventBatcher<EventHubBatchInputConsumer<T>.EnvelopeLine> Batcher { get; } = new(maxEventsPerBatch: 10_000);
 
 public PartitionPump(Func<List<EventHubBatchInputConsumer<T>.EnvelopeLine>, Task> processBatch, CancellationToken cancellationToken)
 {

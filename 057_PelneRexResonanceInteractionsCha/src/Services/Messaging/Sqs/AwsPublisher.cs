@@ -46,7 +46,7 @@ public sealed class AwsPublisher : ISendSmsPublisher, IAsyncDisposable
         InputQueueUrl = inputQueueUrl;
         // The budget is derived once from the codec and the encoded target, so every batch in the
         // publisher's lifetime packs against the same prediction.
-        Budget = EnvelopeBudget.ForBase64Text(envelopeCodec, budgetBytes: EnvelopeEncodedBudgetBytes);
+        Budget = EnvelopeBudget.ForBase64Text(envelopeCodec, encodedBudgetBytes: EnvelopeEncodedBudgetBytes);
         // Initial and maximum counts are equal, so each Release must match an earlier WaitAsync or
         // the count would exceed its cap and throw.
         PublishSlots = new SemaphoreSlim(MaxConcurrentPublishes, MaxConcurrentPublishes);

@@ -104,7 +104,7 @@ public sealed class SqsBatchInputConsumer<T> : IBatchInputConsumer<T>, IAsyncDis
         return ValueTask.CompletedTask;
     }
     
-    private static EventBatcher<EnvelopeLine> NewBatcher() { return new EventBatcher<EnvelopeLine>(maxBatchSize: 10_000); }
+    private static EventBatcher<EnvelopeLine> NewBatcher() { return new EventBatcher<EnvelopeLine>(capacity: 10_000); }
 
     /// <summary>
     /// One accumulated batch: parse every line across every envelope, hand the results to
