@@ -20,8 +20,7 @@ public class WebDAVConnector : ContentManagementConnectorBase
 {
     public override string DisplayName => PelneRex.Plugins.Globalization.Shared.WebDAV;
 
-    // The execution class (WebDAVClientProvider) is built into the PelneRex assembly.
-    private const string ExecutionAssembly = "PelneRex";
+    private const string ExecutionAssembly = "PelneRex.Resonance.WebDAV.Execution";
 
     private const string ExecutionClass = "PelneRex.Resonance.WebDAV.WebDAVClientProvider";
 

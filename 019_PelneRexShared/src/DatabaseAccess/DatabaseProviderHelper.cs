@@ -23,7 +23,7 @@ namespace PelneRex.Shared.DatabaseAccess
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
                         DefaultSchema = "dbo",
-                        AssemblyName = "PelneRex",
+                        AssemblyName = "PelneRex.Resonance.Common",
                         ClassName = "PelneRex.Azure.Execution.AzureSQLDatabase.DatabaseAdapterAzureSQLDatabase"
                     },
                     new DatabaseProviderInfo
@@ -52,7 +52,7 @@ namespace PelneRex.Shared.DatabaseAccess
                         DisplayName = "Azure SQL Server",
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
-                        AssemblyName = "PelneRex",
+                        AssemblyName = "PelneRex.AzureSQLDatabase",
                         ClassName = "PelneRex.Azure.Execution.AzureSQLDatabase.DatabaseAdapterAzureSQLDatabase"
                     },
                     new DatabaseProviderInfo
@@ -82,7 +82,7 @@ namespace PelneRex.Shared.DatabaseAccess
                         DisplayName = "Azure MySQL",
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
-                        AssemblyName = "PelneRex",
+                        AssemblyName = "PelneRex.AzureDatabaseMySQL",
                         ClassName = "PelneRex.Azure.Execution.AzureDatabaseMySQL.DatabaseAdapterAzureDatabaseMySQL"
                     },
                     new DatabaseProviderInfo
@@ -92,7 +92,7 @@ namespace PelneRex.Shared.DatabaseAccess
                         DisplayName = "Azure PostgreSQL",
                         IsDatawarehouseSupported = true,
                         IsNoSQLDatabase = false,
-                        AssemblyName = "PelneRex",
+                        AssemblyName = "PelneRex.AzurePostgreSQL",
                         ClassName = "PelneRex.Azure.Execution.AzurePostgreSQL.DatabaseAdapterAzurePostgreSQL"
                     },
                     new DatabaseProviderInfo
