@@ -111,6 +111,9 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.ViewWorkflowInstance) handler = this.Control_ViewWorkflowInstance;
             else if (command == ResonanceCommands.ViewWorkflowResults) handler = this.Control_ViewWorkflowResults;
             else if (command == ResonanceCommands.CloseWorkflowResultsWindow) handler = this.Control_CloseWorkflowResultsWindow;
+            else if (command == ResonanceCommands.CopyToClipboard) handler = this.Control_CopyToClipboard;
+            else if (command == ResonanceCommands.ChooseSerializorObject) handler = this.Control_ChooseSerializorObject;
+            else if (command == ResonanceCommands.ChooseStorageItem) handler = this.Control_ChooseStorageItem;
 
             if (handler == null)
             {
@@ -265,6 +268,82 @@ namespace PelneRex.Resonance.Client
             foreach (var window in _workflowResultsWindows.Where(w => w.CurrentWorkflowContainerID == (Guid)e.Parameter).ToList())
             {
                 window.Close();
+            }
+        }
+
+        /// <summary>
+        /// Copies a text, a grid list (its column headers, then a line a row, tab-separated) or a tree (a line an item,
+        /// indented by its depth) to the clipboard; the views pass what they do not copy themselves on to here.
+        /// </summary>
+        private void Control_CopyToClipboard(ExecutedRoutedEventArgs e)
+        {
+            var text = new System.Text.StringBuilder();
+            if (e.Parameter is System.Windows.Controls.ListView listView && listView.View is System.Windows.Controls.GridView gridView)
+            {
+                text.AppendLine(string.Join("\t", gridView.Columns.Select(c => c.Header?.ToString())));
+                foreach (var item in listView.Items)
+                {
+                    text.AppendLine(string.Join("\t", gridView.Columns.Select(c => (c.DisplayMemberBinding as System.Windows.Data.Binding)?.Path?.Path is string path && item != null
+                        ? item.GetType().GetProperty(path)?.GetValue(item)?.ToString() : item?.ToString())));
+                }
+            }
+            else if (e.Parameter is System.Windows.Controls.TreeView treeView)
+            {
+                void AppendItems(System.Collections.IEnumerable items, int depth)
+                {
+                    foreach (var item in items)
+                    {
+                        text.Append('\t', depth).AppendLine(item?.ToString());
+                        var children = (item as System.Windows.Controls.ItemsControl)?.Items
+                            ?? (treeView.ItemContainerGenerator.ContainerFromItem(item!) as System.Windows.Controls.ItemsControl)?.Items;
+                        if (children != null) AppendItems(children, depth + 1);
+                    }
+                }
+
+                AppendItems(treeView.Items, 0);
+            }
+            else
+            {
+                text.Append(e.Parameter?.ToString());
+            }
+
+            Clipboard.SetText(text.ToString());
+            PelneRex.Resonance.ClientFramework.Helpers.UIHelper.SetStatusBarText(PelneRex.Client.Globalization.Shared.ValueCopiedToClipboard);
+        }
+
+        /// <summary>
+        /// Lets the user choose a file of the chooser's allowed types (starting where its current choice is) and
+        /// puts the loaded object into the chooser; a cancelled dialog keeps the previous choice.
+        /// </summary>
+        private void Control_ChooseSerializorObject(ExecutedRoutedEventArgs e)
+        {
+            var chooser = (SerializorChooser)e.Parameter;
+            var typeNames = chooser.AllowedTypeNames ?? new System.Collections.Generic.List<string> { chooser.AllowedTypeName };
+            var start = chooser.ChosenItem?.StorageItem as PelneRex.Shared.Storage.StorageItemBase;
+            var item = PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.LoadSerializorObjectUsingDialog(_currentSession, PelneRex.Client.Globalization.Shared.ChooseItem, typeNames, false, false, false,
+                start as PelneRex.Shared.Storage.FolderStorageItem ?? start?.ParentFolder, false);
+            if (item != null)
+            {
+                chooser.ChosenItem = item;
+            }
+        }
+
+        /// <summary>
+        /// Lets the user choose a file or folder for a chooser in All mode (external files as the chooser allows);
+        /// a cancelled dialog keeps the previous choice.
+        /// </summary>
+        private void Control_ChooseStorageItem(ExecutedRoutedEventArgs e)
+        {
+            var chooser = (StorageItemChooser)e.Parameter;
+            var dialog = new PelneRex.Resonance.ClientFramework.Storage.StorageItemDialog(_currentSession, PelneRex.Resonance.ClientFramework.Storage.StorageItemDialog.StorageItemDialogMode.Open)
+            {
+                Title = PelneRex.Client.Globalization.Shared.ChooseItem,
+                AllowExternalFiles = chooser.AllowExternalFiles,
+                Owner = Window.GetWindow(chooser)
+            };
+            if (dialog.ShowDialog() == true && (dialog.ChosenFile ?? (PelneRex.Shared.Storage.IStorageItem?)dialog.ChosenFolder) is PelneRex.Shared.Storage.IStorageItem chosen)
+            {
+                chooser.ChosenStorageItem = chosen;
             }
         }
 
