@@ -114,6 +114,8 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.CopyToClipboard) handler = this.Control_CopyToClipboard;
             else if (command == ResonanceCommands.ChooseSerializorObject) handler = this.Control_ChooseSerializorObject;
             else if (command == ResonanceCommands.ChooseStorageItem) handler = this.Control_ChooseStorageItem;
+            else if (command == ResonanceCommands.MiniBrowseWikiPage) handler = this.Control_MiniBrowseWikiPage;
+            else if (command == ResonanceCommands.ManageFileSystem) handler = this.Control_ManageFileSystem;
 
             if (handler == null)
             {
@@ -345,6 +347,59 @@ namespace PelneRex.Resonance.Client
             {
                 chooser.ChosenStorageItem = chosen;
             }
+        }
+
+        /// <summary>
+        /// Shows a wiki page in a mini browser window (owned by the main window): the default page ("openDefault"), a page
+        /// by its ID or itself, a wiki page file, or the wiki page or external address a file is linked to. A closed
+        /// browser cannot be shown again, so each call opens a new one.
+        /// </summary>
+        private void Control_MiniBrowseWikiPage(ExecutedRoutedEventArgs e)
+        {
+            var browser = new PelneRex.Resonance.ClientFramework.Wiki.MiniWikiBrowserWindow(_currentSession) { Owner = Application.Current.MainWindow };
+            switch (e.Parameter)
+            {
+                case "openDefault":
+                    browser.NavigateToPageID(_currentSession.GetConfigRawValueOrDefault<PelneRex.Shared.Storage.FileStorageItem>("DefaultWikiPage")?.VersionControlID ?? Guid.Empty);
+                    break;
+                case Guid pageID:
+                    browser.NavigateToPageID(pageID);
+                    break;
+                case PelneRex.Resonance.Process.General.WikiWebPage page:
+                    browser.NavigateToPage(page);
+                    break;
+                case PelneRex.Shared.Storage.FileStorageItem file when file.TypeName == "Wiki Page":
+                    browser.NavigateToPageID(file.VersionControlID);
+                    break;
+                case PelneRex.Shared.Storage.FileStorageItem file when file.WikiPageID.HasValue:
+                    browser.NavigateToPageID(file.WikiPageID.Value);
+                    break;
+                case PelneRex.Shared.Storage.FileStorageItem file:
+                    browser.NavigateToExternalURL(file.ExternalURL);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Opens the file system manager (StorageItemDialog in ManageFileSystem mode) on a folder: given by its ID or
+        /// itself, or the folder of a file or recent file; with no folder it opens where the dialog last was.
+        /// </summary>
+        private void Control_ManageFileSystem(ExecutedRoutedEventArgs e)
+        {
+            Guid? folderID = e.Parameter switch
+            {
+                Guid id => id,
+                PelneRex.Shared.Storage.FolderStorageItem folder => folder.ID,
+                PelneRex.Shared.Storage.StorageItemBase item => item.ParentFolder?.ID,
+                PelneRex.Resonance.ClientFramework.ViewModels.FileRecentItem recentItem => PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, recentItem.FileID)?.ParentFolder?.ID,
+                _ => null,
+            };
+            var dialog = new PelneRex.Resonance.ClientFramework.Storage.StorageItemDialog(_currentSession, PelneRex.Resonance.ClientFramework.Storage.StorageItemDialog.StorageItemDialogMode.ManageFileSystem)
+            {
+                InitialFolderID = folderID,
+                Owner = Application.Current.MainWindow
+            };
+            dialog.ShowDialog();
         }
 
         /// <summary>
