@@ -116,6 +116,7 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.ChooseStorageItem) handler = this.Control_ChooseStorageItem;
             else if (command == ResonanceCommands.MiniBrowseWikiPage) handler = this.Control_MiniBrowseWikiPage;
             else if (command == ResonanceCommands.ManageFileSystem) handler = this.Control_ManageFileSystem;
+            else if (command == ResonanceCommands.OpenSpecificFileVersion) handler = this.Control_OpenSpecificFileVersion;
 
             if (handler == null)
             {
@@ -222,6 +223,16 @@ namespace PelneRex.Resonance.Client
             }
 
             _pageHost.NavigateToFile(file ?? throw PelneRex.Client.Exceptions.ResonanceCommandHandlerUserException.SelectedFileCouldNotBeFound(), null, parameters);
+        }
+
+        /// <summary>
+        /// Opens one version of a file, given by that version's ID (the approval panel's last approved version), on the
+        /// page its type opens on.
+        /// </summary>
+        private void Control_OpenSpecificFileVersion(ExecutedRoutedEventArgs e)
+        {
+            _pageHost.NavigateToFile(PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, (Guid)e.Parameter)
+                ?? throw PelneRex.Client.Exceptions.ResonanceCommandHandlerUserException.SelectedFileCouldNotBeFound());
         }
 
         /// <summary>Opens an object (with the page parameters its SerializorObjectParam carries) on the page its type opens on.</summary>
