@@ -117,6 +117,7 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.MiniBrowseWikiPage) handler = this.Control_MiniBrowseWikiPage;
             else if (command == ResonanceCommands.ManageFileSystem) handler = this.Control_ManageFileSystem;
             else if (command == ResonanceCommands.OpenSpecificFileVersion) handler = this.Control_OpenSpecificFileVersion;
+            else if (command == ResonanceCommands.RenameStorageItem) handler = this.Control_RenameStorageItem;
 
             if (handler == null)
             {
@@ -411,6 +412,18 @@ namespace PelneRex.Resonance.Client
                 Owner = Application.Current.MainWindow
             };
             dialog.ShowDialog();
+        }
+
+        /// <summary>
+        /// Saves the name a folder was given in the storage tree's in-place edit (an empty or unchanged name is not saved).
+        /// </summary>
+        private void Control_RenameStorageItem(ExecutedRoutedEventArgs e)
+        {
+            var viewModel = (PelneRex.Resonance.ClientFramework.ViewModels.FolderViewModel)e.Parameter;
+            if (!string.IsNullOrWhiteSpace(viewModel.NameAfterRename) && viewModel.NameAfterRename != viewModel.FolderStorageItem.Name)
+            {
+                PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.RenameFolder(_currentSession, viewModel.FolderStorageItem, viewModel.NameAfterRename);
+            }
         }
 
         /// <summary>
