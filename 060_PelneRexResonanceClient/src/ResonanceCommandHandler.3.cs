@@ -111,6 +111,13 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.ViewWorkflowInstance) handler = this.Control_ViewWorkflowInstance;
             else if (command == ResonanceCommands.ViewWorkflowResults) handler = this.Control_ViewWorkflowResults;
             else if (command == ResonanceCommands.CloseWorkflowResultsWindow) handler = this.Control_CloseWorkflowResultsWindow;
+            else if (command == ResonanceCommands.CopyToClipboard) handler = this.Control_CopyToClipboard;
+            else if (command == ResonanceCommands.ChooseSerializorObject) handler = this.Control_ChooseSerializorObject;
+            else if (command == ResonanceCommands.ChooseStorageItem) handler = this.Control_ChooseStorageItem;
+            else if (command == ResonanceCommands.MiniBrowseWikiPage) handler = this.Control_MiniBrowseWikiPage;
+            else if (command == ResonanceCommands.ManageFileSystem) handler = this.Control_ManageFileSystem;
+            else if (command == ResonanceCommands.OpenSpecificFileVersion) handler = this.Control_OpenSpecificFileVersion;
+            else if (command == ResonanceCommands.RenameStorageItem) handler = this.Control_RenameStorageItem;
 
             if (handler == null)
             {
@@ -219,6 +226,16 @@ namespace PelneRex.Resonance.Client
             _pageHost.NavigateToFile(file ?? throw PelneRex.Client.Exceptions.ResonanceCommandHandlerUserException.SelectedFileCouldNotBeFound(), null, parameters);
         }
 
+        /// <summary>
+        /// Opens one version of a file, given by that version's ID (the approval panel's last approved version), on the
+        /// page its type opens on.
+        /// </summary>
+        private void Control_OpenSpecificFileVersion(ExecutedRoutedEventArgs e)
+        {
+            _pageHost.NavigateToFile(PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, (Guid)e.Parameter)
+                ?? throw PelneRex.Client.Exceptions.ResonanceCommandHandlerUserException.SelectedFileCouldNotBeFound());
+        }
+
         /// <summary>Opens an object (with the page parameters its SerializorObjectParam carries) on the page its type opens on.</summary>
         private void Control_OpenSerializorObject(ExecutedRoutedEventArgs e)
         {
@@ -265,6 +282,147 @@ namespace PelneRex.Resonance.Client
             foreach (var window in _workflowResultsWindows.Where(w => w.CurrentWorkflowContainerID == (Guid)e.Parameter).ToList())
             {
                 window.Close();
+            }
+        }
+
+        /// <summary>
+        /// Copies a text, a grid list (its column headers, then a line a row, tab-separated) or a tree (a line an item,
+        /// indented by its depth) to the clipboard; the views pass what they do not copy themselves on to here.
+        /// </summary>
+        private void Control_CopyToClipboard(ExecutedRoutedEventArgs e)
+        {
+            var text = new System.Text.StringBuilder();
+            if (e.Parameter is System.Windows.Controls.ListView listView && listView.View is System.Windows.Controls.GridView gridView)
+            {
+                text.AppendLine(string.Join("\t", gridView.Columns.Select(c => c.Header?.ToString())));
+                foreach (var item in listView.Items)
+                {
+                    text.AppendLine(string.Join("\t", gridView.Columns.Select(c => (c.DisplayMemberBinding as System.Windows.Data.Binding)?.Path?.Path is string path && item != null
+                        ? item.GetType().GetProperty(path)?.GetValue(item)?.ToString() : item?.ToString())));
+                }
+            }
+            else if (e.Parameter is System.Windows.Controls.TreeView treeView)
+            {
+                void AppendItems(System.Collections.IEnumerable items, int depth)
+                {
+                    foreach (var item in items)
+                    {
+                        text.Append('\t', depth).AppendLine(item?.ToString());
+                        var children = (item as System.Windows.Controls.ItemsControl)?.Items
+                            ?? (treeView.ItemContainerGenerator.ContainerFromItem(item!) as System.Windows.Controls.ItemsControl)?.Items;
+                        if (children != null) AppendItems(children, depth + 1);
+                    }
+                }
+
+                AppendItems(treeView.Items, 0);
+            }
+            else
+            {
+                text.Append(e.Parameter?.ToString());
+            }
+
+            Clipboard.SetText(text.ToString());
+            PelneRex.Resonance.ClientFramework.Helpers.UIHelper.SetStatusBarText(PelneRex.Client.Globalization.Shared.ValueCopiedToClipboard);
+        }
+
+        /// <summary>
+        /// Lets the user choose a file of the chooser's allowed types (starting where its current choice is) and
+        /// puts the loaded object into the chooser; a cancelled dialog keeps the previous choice.
+        /// </summary>
+        private void Control_ChooseSerializorObject(ExecutedRoutedEventArgs e)
+        {
+            var chooser = (SerializorChooser)e.Parameter;
+            var typeNames = chooser.AllowedTypeNames ?? new System.Collections.Generic.List<string> { chooser.AllowedTypeName };
+            var start = chooser.ChosenItem?.StorageItem as PelneRex.Shared.Storage.StorageItemBase;
+            var item = PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.LoadSerializorObjectUsingDialog(_currentSession, PelneRex.Client.Globalization.Shared.ChooseItem, typeNames, false, false, false,
+                start as PelneRex.Shared.Storage.FolderStorageItem ?? start?.ParentFolder, false);
+            if (item != null)
+            {
+                chooser.ChosenItem = item;
+            }
+        }
+
+        /// <summary>
+        /// Lets the user choose a file or folder for a chooser in All mode (external files as the chooser allows);
+        /// a cancelled dialog keeps the previous choice.
+        /// </summary>
+        private void Control_ChooseStorageItem(ExecutedRoutedEventArgs e)
+        {
+            var chooser = (StorageItemChooser)e.Parameter;
+            var dialog = new PelneRex.Resonance.ClientFramework.Storage.StorageItemDialog(_currentSession, PelneRex.Resonance.ClientFramework.Storage.StorageItemDialog.StorageItemDialogMode.Open)
+            {
+                Title = PelneRex.Client.Globalization.Shared.ChooseItem,
+                AllowExternalFiles = chooser.AllowExternalFiles,
+                Owner = Window.GetWindow(chooser)
+            };
+            if (dialog.ShowDialog() == true && (dialog.ChosenFile ?? (PelneRex.Shared.Storage.IStorageItem?)dialog.ChosenFolder) is PelneRex.Shared.Storage.IStorageItem chosen)
+            {
+                chooser.ChosenStorageItem = chosen;
+            }
+        }
+
+        /// <summary>
+        /// Shows a wiki page in a mini browser window (owned by the main window): the default page ("openDefault"), a page
+        /// by its ID or itself, a wiki page file, or the wiki page or external address a file is linked to. A closed
+        /// browser cannot be shown again, so each call opens a new one.
+        /// </summary>
+        private void Control_MiniBrowseWikiPage(ExecutedRoutedEventArgs e)
+        {
+            var browser = new PelneRex.Resonance.ClientFramework.Wiki.MiniWikiBrowserWindow(_currentSession) { Owner = Application.Current.MainWindow };
+            switch (e.Parameter)
+            {
+                case "openDefault":
+                    browser.NavigateToPageID(_currentSession.GetConfigRawValueOrDefault<PelneRex.Shared.Storage.FileStorageItem>("DefaultWikiPage")?.VersionControlID ?? Guid.Empty);
+                    break;
+                case Guid pageID:
+                    browser.NavigateToPageID(pageID);
+                    break;
+                case PelneRex.Resonance.Process.General.WikiWebPage page:
+                    browser.NavigateToPage(page);
+                    break;
+                case PelneRex.Shared.Storage.FileStorageItem file when file.TypeName == "Wiki Page":
+                    browser.NavigateToPageID(file.VersionControlID);
+                    break;
+                case PelneRex.Shared.Storage.FileStorageItem file when file.WikiPageID.HasValue:
+                    browser.NavigateToPageID(file.WikiPageID.Value);
+                    break;
+                case PelneRex.Shared.Storage.FileStorageItem file:
+                    browser.NavigateToExternalURL(file.ExternalURL);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Opens the file system manager (StorageItemDialog in ManageFileSystem mode) on a folder: given by its ID or
+        /// itself, or the folder of a file or recent file; with no folder it opens where the dialog last was.
+        /// </summary>
+        private void Control_ManageFileSystem(ExecutedRoutedEventArgs e)
+        {
+            Guid? folderID = e.Parameter switch
+            {
+                Guid id => id,
+                PelneRex.Shared.Storage.FolderStorageItem folder => folder.ID,
+                PelneRex.Shared.Storage.StorageItemBase item => item.ParentFolder?.ID,
+                PelneRex.Resonance.ClientFramework.ViewModels.FileRecentItem recentItem => PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.GetFileStorageItem(_currentSession, recentItem.FileID)?.ParentFolder?.ID,
+                _ => null,
+            };
+            var dialog = new PelneRex.Resonance.ClientFramework.Storage.StorageItemDialog(_currentSession, PelneRex.Resonance.ClientFramework.Storage.StorageItemDialog.StorageItemDialogMode.ManageFileSystem)
+            {
+                InitialFolderID = folderID,
+                Owner = Application.Current.MainWindow
+            };
+            dialog.ShowDialog();
+        }
+
+        /// <summary>
+        /// Saves the name a folder was given in the storage tree's in-place edit (an empty or unchanged name is not saved).
+        /// </summary>
+        private void Control_RenameStorageItem(ExecutedRoutedEventArgs e)
+        {
+            var viewModel = (PelneRex.Resonance.ClientFramework.ViewModels.FolderViewModel)e.Parameter;
+            if (!string.IsNullOrWhiteSpace(viewModel.NameAfterRename) && viewModel.NameAfterRename != viewModel.FolderStorageItem.Name)
+            {
+                PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.RenameFolder(_currentSession, viewModel.FolderStorageItem, viewModel.NameAfterRename);
             }
         }
 
