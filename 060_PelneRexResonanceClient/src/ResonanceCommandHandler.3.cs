@@ -118,6 +118,14 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.ManageFileSystem) handler = this.Control_ManageFileSystem;
             else if (command == ResonanceCommands.OpenSpecificFileVersion) handler = this.Control_OpenSpecificFileVersion;
             else if (command == ResonanceCommands.RenameStorageItem) handler = this.Control_RenameStorageItem;
+            else if (command == ResonanceCommands.DeleteFile) handler = this.Control_DeleteFile;
+            else if (command == ResonanceCommands.DeleteFolder) handler = this.Control_DeleteFolder;
+            else if (command == ResonanceCommands.CreateFolder) handler = this.Control_CreateFolder;
+            else if (command == ResonanceCommands.CopyStorageItem) handler = this.Control_CopyStorageItem;
+            else if (command == ResonanceCommands.FavouriteFolder) handler = this.Control_FavouriteFolder;
+            else if (command == ResonanceCommands.RemoveFavouriteFolder) handler = this.Control_RemoveFavouriteFolder;
+            else if (command == ResonanceCommands.RemoveToolboxItem) handler = this.Control_RemoveToolboxItem;
+            else if (command == ResonanceCommands.LinkToWikiPage) handler = this.Control_LinkToWikiPage;
 
             if (handler == null)
             {
@@ -423,6 +431,131 @@ namespace PelneRex.Resonance.Client
             if (!string.IsNullOrWhiteSpace(viewModel.NameAfterRename) && viewModel.NameAfterRename != viewModel.FolderStorageItem.Name)
             {
                 PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.RenameFolder(_currentSession, viewModel.FolderStorageItem, viewModel.NameAfterRename);
+            }
+        }
+
+        /// <summary>
+        /// Sends a file of the storage tree to the recycle bin after the user confirms, and drops it from the session.
+        /// </summary>
+        private void Control_DeleteFile(ExecutedRoutedEventArgs e)
+        {
+            var viewModel = (PelneRex.Resonance.ClientFramework.ViewModels.FileViewModel)e.Parameter;
+            if (RPDialog.Show(Application.Current.MainWindow, PelneRex.Client.Globalization.Shared.Delete, viewModel.Name, MessageBoxButton.OKCancel, icon: MessageBoxImage.Warning) == MessageBoxResult.OK
+                && PelneRex.Resonance.ClientFramework.Services.StorageItemService.DeleteFile(viewModel.ID))
+            {
+                _currentSession.SessionObjects.RemoveStorageItem(viewModel.ID);
+            }
+        }
+
+        /// <summary>
+        /// Deletes a folder of the storage tree after the user confirms (an external-content folder
+        /// through its provider), and drops it from the session.
+        /// </summary>
+        private void Control_DeleteFolder(ExecutedRoutedEventArgs e)
+        {
+            var viewModel = (PelneRex.Resonance.ClientFramework.ViewModels.FolderViewModel)e.Parameter;
+            if (RPDialog.Show(Application.Current.MainWindow, PelneRex.Client.Globalization.Shared.Delete, viewModel.Name, MessageBoxButton.OKCancel, icon: MessageBoxImage.Warning) != MessageBoxResult.OK)
+            {
+                return;
+            }
+
+            if (viewModel.StorageItem is PelneRex.Shared.ContentManagement.ContentManagementFolderItem externalFolder)
+            {
+                PelneRex.Resonance.ClientFramework.Services.StorageItemService.DeleteExternalFolder(externalFolder);
+                externalFolder.ParentFolder?.RemoveStorageItem(externalFolder.ID);
+            }
+            else if (PelneRex.Resonance.ClientFramework.Services.StorageItemService.DeleteFolder(viewModel.ID, false))
+            {
+                _currentSession.SessionObjects.RemoveStorageItem(viewModel.ID);
+            }
+        }
+
+        /// <summary>
+        /// Creates a new folder in the given folder (at the root for the tree's root) and adds it to the session.
+        /// </summary>
+        private void Control_CreateFolder(ExecutedRoutedEventArgs e)
+        {
+            var parent = ((PelneRex.Resonance.ClientFramework.ViewModels.FolderViewModel)e.Parameter).FolderStorageItem;
+            var created = PelneRex.Resonance.ClientFramework.Services.StorageItemService.CreateFolder(new PelneRex.Shared.Storage.FolderStorageItem()
+            {
+                ID = Guid.NewGuid(),
+                Name = PelneRex.Client.Globalization.Shared.NewFolder,
+                ParentFolder = parent,
+            });
+            if (created != null)
+            {
+                lock (_currentSession.SessionObjects)
+                {
+                    _currentSession.SessionObjects.AddStorageItem(created);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Copies a file (or, keeping the original, a folder) into its own folder under a free name, then refreshes that folder.
+        /// </summary>
+        private void Control_CopyStorageItem(ExecutedRoutedEventArgs e)
+        {
+            var item = (PelneRex.Shared.Storage.IStorageItem)e.Parameter;
+            var parent = item.ParentFolder;
+            if (item is PelneRex.Shared.Storage.FileStorageItem)
+            {
+                PelneRex.Resonance.ClientFramework.Services.StorageItemService.CopyFile(item.ID, parent?.ID ?? Guid.Empty, null, true);
+            }
+            else
+            {
+                PelneRex.Resonance.ClientFramework.Services.StorageItemService.MoveMultipleItems(new System.Collections.ObjectModel.ObservableCollection<Guid> { item.ID }, parent?.ID, true, false, true);
+            }
+
+            if (parent != null)
+            {
+                PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.RefreshFolderContents(_currentSession, parent, false, null);
+            }
+            else
+            {
+                PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.RefreshRootFolders(_currentSession);
+            }
+        }
+
+        /// <summary>Adds a folder of the storage tree to the user's favourites.</summary>
+        private void Control_FavouriteFolder(ExecutedRoutedEventArgs e)
+        {
+            _currentSession.FavouriteItems.Add(((PelneRex.Resonance.ClientFramework.ViewModels.FolderViewModel)e.Parameter).StorageItem);
+        }
+
+        /// <summary>Removes a folder of the storage tree from the user's favourites.</summary>
+        private void Control_RemoveFavouriteFolder(ExecutedRoutedEventArgs e)
+        {
+            _currentSession.FavouriteItems.Remove(((PelneRex.Resonance.ClientFramework.ViewModels.FolderViewModel)e.Parameter).StorageItem);
+        }
+
+        /// <summary>
+        /// Removes a search toolbox's item: the file goes to the recycle bin after the user confirms,
+        /// leaves the session, and the toolbox is told through its ItemRemoved callback.
+        /// </summary>
+        private void Control_RemoveToolboxItem(ExecutedRoutedEventArgs e)
+        {
+            var options = (SearchToolboxParam)e.Parameter;
+            var viewModel = options.ViewModel;
+            if (RPDialog.Show(Application.Current.MainWindow, PelneRex.Client.Globalization.Shared.Delete, viewModel.StorageItem.Name, MessageBoxButton.OKCancel, icon: MessageBoxImage.Warning) == MessageBoxResult.OK
+                && PelneRex.Resonance.ClientFramework.Services.StorageItemService.DeleteFile(viewModel.StorageItem.ID))
+            {
+                _currentSession.SessionObjects.RemoveStorageItem(viewModel.StorageItem.ID);
+                options.ItemRemoved?.Invoke(viewModel);
+            }
+        }
+
+        /// <summary>
+        /// Links a file to a wiki page the user picks, saving the file's WikiPageID.
+        /// </summary>
+        private void Control_LinkToWikiPage(ExecutedRoutedEventArgs e)
+        {
+            var file = (PelneRex.Shared.Storage.FileStorageItem)e.Parameter;
+            var page = PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.LoadFileUsingDialog(_currentSession, PelneRex.Client.Globalization.Shared.ChooseAWikiPageAndLinkThisFileToIt, "Wiki Page");
+            if (page != null)
+            {
+                PelneRex.Resonance.ClientFramework.Storage.StorageItemHelper.SaveWikiPageID(_currentSession, file.ID, page.ID, null);
+                file.WikiPageID = page.ID;
             }
         }
 
