@@ -231,6 +231,24 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
             }
         }
 
+        /// <summary>
+        /// A reader whose date and time values (DateOnly and TimeOnly from Npgsql 10) reach the callers as DateTime and TimeSpan.
+        /// </summary>
+        public override ISQLDataReader GetSQLDataReader(DatabaseReaderArguments readerArgs)
+        {
+            var reader = (SQLDataReader)base.GetSQLDataReader(readerArgs);
+            return new PostgreSQLDataReader { DataReader = reader.DataReader, DatabaseAccess = this };
+        }
+
+        private sealed class PostgreSQLDataReader : SQLDataReader, ISQLDataReader
+        {
+            public new object[] GetValues() => base.GetValues().Select(ReaderValue).ToArray();
+            public new object GetRowValue(string field) => ReaderValue(base.GetRowValue(field));
+            public new object GetRowValue(int fieldIndex) => ReaderValue(base.GetRowValue(fieldIndex));
+
+            private static object ReaderValue(object value) => value switch { DateOnly d => d.ToDateTime(TimeOnly.MinValue), TimeOnly t => t.ToTimeSpan(), _ => value };
+        }
+
         private static bool IsValidJson(string content)
         {
             try

@@ -310,6 +310,31 @@ public sealed class ClientJobTests : IDisposable
         Directory.Delete(Path.GetDirectoryName(trainingFile)!, true);
     }
 
+    [Fact]
+    public void Model_project_job_exports_a_date_column_of_a_postgresql_table_in_the_system_date_format()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var template = new ExportTemplate();
+        template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Joined")), false);
+        template.ExportSettings.IsDateFormatOverridden = true;
+        template.ExportSettings.DateFormatOverride = "yyyy-MM-dd";
+        var trainingSet = new ModelTrainingSet { ExportTemplate = template, ModelProjectFolderID = Guid.NewGuid(), ReuseFileAssets = false };
+        var audience = new DataflowTemplateDefinition("Audience");
+        audience.TrainingSets.Add(trainingSet);
+        var session = new SessionObjects();
+        session.AddSerializationCollection(new DataflowTemplateDefinitions { audience });
+        var definition = new ModelProjectJobDefinition { RuleID = Store(ops, db.RuleOn(db.Customers.GetColumn("City"), "Cork")), AudienceDefinitionID = audience.ID, ModelTrainingSetID = trainingSet.ID };
+        var earlier = Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories);
+
+        Run(db, definition, definition.RuleID, session);
+
+        // the date column (Npgsql reads it as DateOnly) is written in the export's date format
+        var trainingFile = Assert.Single(Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories).Except(earlier));
+        Assert.Equal(new[] { "\"Joined\"", "2026-01-10", "2026-01-20" }, System.IO.File.ReadAllLines(trainingFile).Order());
+        Directory.Delete(Path.GetDirectoryName(trainingFile)!, true);
+    }
+
     /// <summary>A configuration value as the administrator sets it: its value and, in its system info, the type it is read as.</summary>
     private static void SetConfig(string ops, string name, string value, string type)
     {
