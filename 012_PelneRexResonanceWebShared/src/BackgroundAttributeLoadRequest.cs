@@ -84,7 +84,7 @@ public class BackgroundAttributeLoadResult : WebSerializorBase
             // Values are read back by key, so the order here need not match Deserialize.
             SerializorHelper.AddPropertyBool(elem, json, "ij", IsJson, mode);
             SerializorHelper.AddPropertyString(elem, json, "lv", LookupValue, mode);
-            SerializorHelper.AddArray(elem, json, DatabaseValues, "Val", "Vals", mode);
+            SerializorHelper.AddArray<DatabaseValue>(elem, json, DatabaseValues, "Val", "Vals", mode);
         }
         catch (Exception ex)
         {

@@ -1092,6 +1092,12 @@ public class SerializorHelper
     }
 
     /// <summary>
+    /// Add the list of child objects of one type for serialization (as <see cref="AddArray(XElement, JObject, IEnumerable{IWebSerializor}, string, string, SerializorMode)"/>).
+    /// </summary>
+    internal static void AddArray<T>(XElement elem, JObject json, IEnumerable<T> childObjects, string childNameSingular, string childNamePlural, SerializorMode mode) where T : class, IWebSerializor
+        => AddArray(elem, json, (IEnumerable<IWebSerializor>)childObjects, childNameSingular, childNamePlural, mode);
+
+    /// <summary>
     /// Add the list of child objects for serialization
     /// </summary>
     internal static void AddArray(XElement elem, JObject json, IEnumerable<IWebSerializor> childObjects, string childNameSingular, string childNamePlural, SerializorMode mode)
@@ -1189,6 +1195,12 @@ public class SerializorHelper
 
         return childList;
     }
+
+    /// <summary>
+    /// Add the list of child objects of one type for serialization (as <see cref="AddObject(XElement, JObject, IEnumerable{IWebSerializor}, string, string, SerializorMode)"/>).
+    /// </summary>
+    internal static void AddObject<T>(XElement elem, JObject json, IEnumerable<T> childObjects, string childNameSingular, string childNamePlural, SerializorMode mode) where T : class, IWebSerializor
+        => AddObject(elem, json, (IEnumerable<IWebSerializor>)childObjects, childNameSingular, childNamePlural, mode);
 
     /// <summary>
     /// Add the list of child objects for serialization

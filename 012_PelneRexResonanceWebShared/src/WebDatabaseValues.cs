@@ -22,7 +22,7 @@ public class WebDatabaseValues : WebSerializorBase
 
     public override void Serialize(XElement elem, JObject json, SerializorMode mode)
     {
-        SerializorHelper.AddObject(elem, json, DatabaseValues, "DBVal", "DBVals", mode);
+        SerializorHelper.AddObject<DatabaseValue>(elem, json, DatabaseValues, "DBVal", "DBVals", mode);
     }
 }
 

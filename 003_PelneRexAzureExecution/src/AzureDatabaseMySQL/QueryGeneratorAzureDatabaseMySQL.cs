@@ -198,9 +198,9 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
         }
 
         /// <summary>
-        /// The PostgreSQL function list, with MariaDB's forms of the date functions that take their unit as text:
-        /// MariaDB has no DATE_PART or DATE_TRUNC, and its INTERVAL takes the unit as a keyword, so the unit given
-        /// chooses the keyword form (SECOND to YEAR, the units the generator writes).
+        /// The PostgreSQL function list, with MariaDB's forms of the date functions: MariaDB has no DATE_PART or
+        /// DATE_TRUNC, so the text unit given to them chooses the keyword form (SECOND to YEAR, the units the
+        /// generator writes); its INTERVAL takes the date add's unit, a bare date part, after the count.
         /// </summary>
         public override QueryFunctionCollection GetFunctions(System.Globalization.CultureInfo cultureInfo)
         {
@@ -224,7 +224,8 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
                 }
                 else if (function.ID == new Guid("4AAB8474-8830-4EC0-9C4D-C96EA8E0F6BD"))
                 {
-                    function.FunctionFormat = ByUnit(u => $"DATE_ADD({{2}}, INTERVAL {{1}} {u})");
+                    // the date add's unit is a date part, written as a bare keyword
+                    function.FunctionFormat = "DATE_ADD({2}, INTERVAL {1} {0})";
                 }
             }
             return functions;

@@ -1012,7 +1012,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                          {
                              Index = 0,
-                             DataType = ColumnDataType.String,
+                             DataType = ColumnDataType.DateOrDatepart,
                              Description = Shared.DateOrTimeToBeEvaluated
                          },
                          new QueryFunction.FunctionArgument()
@@ -1074,10 +1074,10 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     SelectionRuleType = QueryFunction.FunctionType.DateTime
                 });
 
-                // The argument order is unit, count, date; the unit is a text constant. For example,
-                // ('DAY', 3, d) gives "d + 3 * CAST('1 ' || 'DAY' AS INTERVAL)".
+                // The argument order is unit, count, date, while the template uses them as {2} +
+                // INTERVAL '{1} {0}'. For example, (DAY, 3, d) gives "d + INTERVAL '3 DAY'".
                 // GetDateAddFunction finds this entry by this Guid, so the two must stay equal.
-                functions.Add(new QueryFunction(Shared.DateAdd, "{2} + {1} * CAST('1 ' || {0} AS INTERVAL)")
+                functions.Add(new QueryFunction(Shared.DateAdd, "{2} + INTERVAL '{1} {0}'")
                 {
                     ID = new Guid("4AAB8474-8830-4EC0-9C4D-C96EA8E0F6BD"),
                     Description = Shared.ReturnsTheDatetime,
@@ -1086,7 +1086,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 0,
-                            DataType = ColumnDataType.String,
+                            DataType = ColumnDataType.DateOrDatepart,
                             Description = Shared.ValidDatepartExpression
                         },
                         new QueryFunction.FunctionArgument()
@@ -3102,7 +3102,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 GetDateParts(datePartType, noOfIntervals, dataType, true, out int dbInterval, out string dbDatepart);
                 QueryFunction func = this.GetFunctions(null).GetObject(new Guid("4AAB8474-8830-4EC0-9C4D-C96EA8E0F6BD"));
                 AttributeFunction attr = new AttributeFunction(attribute.DatabaseTable, func);
-                attr.AddArgument(0, new AttributeConstant(dbDatepart, ColumnDataType.String));
+                attr.AddArgument(0, new AttributeConstant(dbDatepart, ColumnDataType.DateOrDatepart));
                 attr.AddArgument(1, new AttributeConstant(dbInterval, ColumnDataType.Integer));
                 attr.AddArgument(2, attribute);
                 return attr;

@@ -5,6 +5,7 @@ using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 
 namespace PelneRex.Resonance.Attribute
 {
@@ -127,6 +128,10 @@ namespace PelneRex.Resonance.Attribute
                 case ColumnDataType.Time:
                     TimeSpan time = _value is TimeSpan span ? span : TimeSpan.Parse(_value.ToString()!, CultureInfo.InvariantCulture);
                     return Quote(queryGenerator.GetFormattedTime(time), queryGenerator.IsDateConstantQuoted, queryGenerator);
+                case ColumnDataType.DateOrDatepart:
+                    // a date part keyword is written bare; anything but a plain word stays quoted text
+                    string datePart = Convert.ToString(_value, CultureInfo.InvariantCulture)!;
+                    return datePart.Length > 0 && datePart.All(char.IsLetter) ? datePart : Quote(datePart, true, queryGenerator);
                 default:
                     return Quote(Convert.ToString(_value, CultureInfo.InvariantCulture)!, true, queryGenerator);
             }

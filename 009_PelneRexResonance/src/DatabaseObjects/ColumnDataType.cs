@@ -62,6 +62,9 @@ namespace PelneRex.Resonance.DatabaseObjects
         ShortDateTime,
         /// <summary>A length of time, and a time zone (the chart widget offers them the aggregations of a number).</summary>
         TimeSpan,
-        TimeZone
+        TimeZone,
+        /// <summary>A date part (DAY, MONTH, ...) given to a date function: a constant of it is written as the
+        /// bare keyword that EXTRACT and INTERVAL take, not as quoted text.</summary>
+        DateOrDatepart
     }
 }

@@ -10,6 +10,8 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
     using PelneRex.Resonance.Web.Shared.Plugins;
     using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
     using PelneRex.Resonance.Web.Shared.VisitorProfile;
+    // the request's merge mode under the name this file gives its type
+    using ProfileMergeMode = PelneRex.Resonance.Web.Shared.RealtimeServiceModels.ProfileMergeType;
 
     /// <summary>
     /// Provides support for the RTP API decision services
@@ -91,11 +93,11 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                  * If the attribute overwrite flag is enabled, iterate through the supplied attributes and add / update them on the visitor profile
                 */
 
-                if (smartAssetRequest.ProfileMergeMode != ProfileMergeType.DisableMerge)
+                if (smartAssetRequest.ProfileMergeMode == ProfileMergeMode.BeforeDecision)
                 {
                     // Parameters and geolocation are applied before any decision is made, so the
-                    // rules see the merged values. With merging disabled (the default) this method
-                    // never applies them.
+                    // rules see the merged values. With other merge modes this method never
+                    // applies them.
                     await VisitorRegistrationHelper.SetVisitorParametersAsync(visitorID, visitorDetails, smartAssetRequest.Parameters, visitorEvents, requestDetails).ConfigureAwait(false);
                     VisitorRegistrationHelper.SetGeoLocationDetails(visitorID, visitorDetails, smartAssetRequest.Geolocation);
                 }

@@ -21,6 +21,12 @@ namespace PelneRex.Resonance.Web.Shared.RealtimeServiceModels {
 		/// set actions to updates regardless of whether it's the first visit
 		/// or not.
 		/// </summary>
-		MergeOnly
+		MergeOnly,
+
+		/// <summary>
+		/// Merge before decision - the request's parameters and geolocation are set on the
+		/// visitor profile before the smart asset's decisions run, so its rules see them.
+		/// </summary>
+		BeforeDecision
 	}
 }
