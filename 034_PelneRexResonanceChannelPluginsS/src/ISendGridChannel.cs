@@ -104,4 +104,6 @@ public enum SmtpRelayAuthenticationType
     Anonymous,
     Credentials,
     WindowsIntegrated,
+    /// <summary>The relay accepts the sender by its TLS connection: no user name or password is sent.</summary>
+    TransportLayerSecurity,
 }

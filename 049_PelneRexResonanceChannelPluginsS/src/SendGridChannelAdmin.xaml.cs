@@ -314,10 +314,10 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     if (this.CurrentChannel is ChannelSendGrid channel)
                     {
                         // The SMTP and relay flags are checked only for the None case. Choosing
-                        // WindowsIntegrated clears the user name and password box whatever
+                        // TransportLayerSecurity clears the user name and password box whatever
                         // those flags are.
                         if ((channel.IsSmtpEnabled && channel.UseSMTPRelay && channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.Anonymous)
-                        || channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.WindowsIntegrated)
+                        || channel.RelayServiceAuthenticationType == SmtpRelayAuthenticationType.TransportLayerSecurity)
                         {
                             channel.SMTPRelayUsername = string.Empty;
                             // Setting the box raises PasswordChanged. That handler writes to the

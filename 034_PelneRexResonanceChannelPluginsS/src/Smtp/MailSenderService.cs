@@ -188,6 +188,12 @@ public sealed class MailSenderService
                         client.Credentials = CredentialCache.DefaultNetworkCredentials;
                         break;
                     }
+                    case SmtpRelayAuthenticationType.TransportLayerSecurity:
+                    {
+                        // No credentials; the connection itself is TLS, whatever the SSL setting.
+                        client.EnableSsl = true;
+                        break;
+                    }
                 }
             }
 
