@@ -202,7 +202,7 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 CurrentPage = this.CurrentPage,
                 FileMetaSearchCriteria = this.FileMetaSearchCriteria.ToList(),
-                ResultsOrder = SearchOrderBy.TypeAndName,
+                ResultsOrder = SearchOrderBy.FileNameAlphabetical,
                 OrganizationNodeFilters = this.OrganizationNodeFilters.ToList(),
                 PageSizeOverride = this.PageSizeOverride,
                 SearchString = this.SearchString,

@@ -17,20 +17,20 @@ public class ExceptionDisplayAttribute : Attribute, IPelneRexException, IResourc
     /// </summary>
     public ExceptionDisplayAttribute(
         string exceptionCode,
-        string exceptionCodeEnd,
+        string resourceKeyHash,
         string resourceGroupName,
         string resourceFileName,
         string resourceKey,
-        string exceptionClassName)
+        string exceptionTypeName)
     {
         // Values are stored as given with no null or empty check, so the three non-nullable
         // properties hold whatever callers pass.
         ExceptionCode = exceptionCode;
-        ResourceKeyHash = exceptionCodeEnd;
+        ResourceKeyHash = resourceKeyHash;
         ResourceGroupName = resourceGroupName;
         ResourceFileName = resourceFileName;
         ResourceKey = resourceKey;
-        ExceptionTypeName = exceptionClassName;
+        ExceptionTypeName = exceptionTypeName;
     }
 
     /// <summary>

@@ -614,6 +614,9 @@ namespace PelneRex.Shared.Storage
                                 .ThenBy(storageFile => storageFile.Type)
                                 .ThenBy(storageFile => storageFile.Name);
                             break;
+                        case SearchOrderBy.FileNameAlphabetical:
+                            query = query.OrderBy(storageFile => storageFile.Name);
+                            break;
                         default:
                             query = query.OrderBy(storageFile => storageFile.Type)
                                 .ThenBy(storageFile => storageFile.Name);

@@ -8,5 +8,7 @@ public enum SearchOrderBy
     TypeAndName,
     FolderName,
     DateModified,
-    DateCreated
+    DateCreated,
+    /// <summary>By file name alone, alphabetically (the file search's results as the client asks for them).</summary>
+    FileNameAlphabetical
 }

@@ -1028,6 +1028,7 @@ namespace PelneRex.Shared.Storage
                 SearchOrderBy.FolderName => query.OrderBy(f => f.Folder.Name).ThenBy(f => f.Name),
                 SearchOrderBy.DateModified => query.OrderByDescending(f => f.DateModified),
                 SearchOrderBy.DateCreated => query.OrderByDescending(f => f.DateCreated),
+                SearchOrderBy.FileNameAlphabetical => query.OrderBy(f => f.Name),
                 _ => query.OrderBy(f => f.Type).ThenBy(f => f.Name),
             };
             var fullControl = storage.HasFullControl;
