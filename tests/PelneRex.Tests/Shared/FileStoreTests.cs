@@ -69,4 +69,22 @@ public sealed class FileStoreTests : IDisposable
         Assert.Equal(new[] { north.Name }, Found("meta:Region=O'Neil"));
         Assert.Empty(Found("tagname:West"));
     }
+
+    [Fact]
+    public void File_name_order_lists_the_files_by_name_alone_where_type_and_name_groups_them_by_type()
+    {
+        using var context = NewContext();
+        var store = new StorageDataContext(context);
+        store.CreateFolder(new FolderStorageItem { Name = "Root" }, "jane", out var folder);
+        foreach (var (name, type) in new[] { ("Able", "Zulu"), ("Baker", "Alpha") })
+        {
+            store.SaveNewFile(new FileStorageItem(new PluginsProfile { PluginName = name }) { Name = name, TypeName = type }, "jane", folder.ID);
+        }
+
+        string[] Found(SearchOrderBy order) => FileSearchHelper.PerformSearch(store, new SearchRequest { ResultsOrder = order }, 20, null, new NoKnownFields())
+            .Results.Select(r => r.Name).ToArray();
+
+        Assert.Equal(new[] { "Baker", "Able" }, Found(SearchOrderBy.TypeAndName));
+        Assert.Equal(new[] { "Able", "Baker" }, Found(SearchOrderBy.FileNameAlphabetical));
+    }
 }
