@@ -47,7 +47,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                     // A missing collection or channel leaves ResultBody null and does not raise an
                     // error.
                     var channel = obs?.GetObject(ChannelId);
-                    results.ResultBody = channel?.PerformOfflineConfiguration(connectionDetails.ConnectionStrings.OperationDatabase, OperationType, Arguments);
+                    results.ResultBody = channel?.PerformOfflineChannelConfiguration(OperationType, Arguments);
                 }
             }
             catch (Exception e)

@@ -3580,8 +3580,8 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             // The SQL Server query generator is only used here to build the expected table shapes.
             // Column names and types are compared against the session catalog, not against
             // generated SQL.
-            var proposedOfferTable = CampaignOutputHelper.GetOfferHistoryTable(this.OfferTableName, this, "", new global::PelneRex.Azure.Execution.AzureSQLDatabase.QueryGeneratorAzureSQLDatabase(new DatabaseObjects.TableJoin.TableJoinList()));
-            var proposedMetaTable = CampaignOutputHelper.GetMetaTable(this.MetaTableName, this, "", new global::PelneRex.Azure.Execution.AzureSQLDatabase.QueryGeneratorAzureSQLDatabase(new DatabaseObjects.TableJoin.TableJoinList()));
+            var proposedOfferTable = CampaignOutputHelper.GetOfferHistoryTable(this.OfferTableName, this, "", new QueryGenerator.QueryGeneratorSQLServer(new DatabaseObjects.TableJoin.TableJoinList()));
+            var proposedMetaTable = CampaignOutputHelper.GetMetaTable(this.MetaTableName, this, "", new QueryGenerator.QueryGeneratorSQLServer(new DatabaseObjects.TableJoin.TableJoinList()));
 
             // The IterationNumber column is additive and may not exist on a pre-existing offer
             // history table. Tolerate it rather than flagging the missing column.

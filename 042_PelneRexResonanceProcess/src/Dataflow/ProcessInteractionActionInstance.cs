@@ -1,4 +1,5 @@
 using PelneRex.Shared.Serialization;
+using ControlGroupMethod = PelneRex.Resonance.Process.Dataflow.eControlGroupMethod;
 
 namespace PelneRex.Resonance.Process.Dataflow
 {
@@ -230,7 +231,7 @@ namespace PelneRex.Resonance.Process.Dataflow
             }
 
             // If control groups are off, then we don't need to filter.
-            if (def.GlobalControlGroupMethod == eControlGroupMethod.None || template.DisableControlGroups)
+            if (def.GlobalControlGroupMethod == ControlGroupMethod.None || template.DisableControlGroups)
             {
                 return this.ParentProcessFilter;
             }

@@ -323,7 +323,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         /// <summary>
         /// This upserts the row for trigger.ID. Nullable parameters are written only when they have
         /// a value. NextScheduleCheck is cleared only when clearNextScheduleCheck is true and no
-        /// new value is given. forceSetNextTriggerTime writes nextScheduleCheck even when it is null,
+        /// new value is given.
+        /// forceSetNextTriggerTime writes nextScheduleCheck even when it is null,
         /// and resetNextPolling clears it like clearNextScheduleCheck.
         /// </summary>
         public static void SaveTrigger(string connectionString, ITrigger trigger, bool reset, int hostID, bool isActive, bool useScheduler, bool? isInitialized = null, DateTime? nextScheduleCheck = null, string scheduleState = null, bool releaseLock = false, TriggerActivationArguments activationArguments = null, bool clearNextScheduleCheck = false, bool forceSetNextTriggerTime = false, bool resetNextPolling = false)
@@ -356,8 +357,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     LoggerHelper.HandleException(ex, "Business Error");
                 }
 
-                var persistableTrigger = LinqQueryHelper.GetLinqObject(dbContext.op_InteractionTriggers
-                    .Where(trig => trig.TriggerID == trigger.ID));
+                var persistableTrigger = dbContext.op_InteractionTriggers
+                    .Where(trig => trig.TriggerID == trigger.ID).GetLinqObject();
 
                 if (persistableTrigger == null)
                 {

@@ -9,6 +9,7 @@ using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using DataflowAction = PelneRex.Resonance.Process.Interactions.Channels.IChannelDataflow;
 
 namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 {
@@ -72,7 +73,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 }
                 
                 ActionChannelExecution processAction = ProcessAction as ActionChannelExecution;
-                Interactions.Channels.IChannelDataflow action = processAction.Channel;
+                DataflowAction action = processAction.Channel;
 
                 // Both result sets are added before the template checks, so a step without a
                 // transpromo template still records empty count sets.

@@ -319,5 +319,12 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
         /// Set a list of any other channel dependencies (If applicable)
         /// </summary>
         void SetDependencyFileItems(List<FileStorageItem> deps);
+
+        /// <summary>
+        /// Runs the named offline configuration operation on the channel (OfflineChannelConfigurationJob).
+        /// No channel reads the operations connection string, so none is handed on.
+        /// </summary>
+        string PerformOfflineChannelConfiguration(string operationType, string arguments)
+            => PerformOfflineConfiguration(string.Empty, operationType, arguments);
     }
 }
