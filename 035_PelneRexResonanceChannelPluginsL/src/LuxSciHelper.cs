@@ -148,10 +148,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     Schema = dbObjects.QueryGenerator.WriteSchema
                 };
 
-                table.AddColumn(MessageIdColumnName, DatabaseObjects.ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100));
-                table.AddColumn(ChannelExecutionIDColumnName, DatabaseObjects.ColumnDataType.Integer, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0));
-                table.AddColumn(DateSentColumnName, DatabaseObjects.ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.DateTime, 0));
-                table.AddColumn(ChannelIDColumnName, DatabaseObjects.ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 50));
+                table.AddColumn(MessageIdColumnName, DatabaseObjects.ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100), DatabaseObjects.DatabaseColumnFlags.None);
+                table.AddColumn(ChannelExecutionIDColumnName, DatabaseObjects.ColumnDataType.Integer, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0), DatabaseObjects.DatabaseColumnFlags.None);
+                table.AddColumn(DateSentColumnName, DatabaseObjects.ColumnDataType.DateTime, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.DateTime, 0), DatabaseObjects.DatabaseColumnFlags.None);
+                table.AddColumn(ChannelIDColumnName, DatabaseObjects.ColumnDataType.String, dbObjects.QueryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 50), DatabaseObjects.DatabaseColumnFlags.None);
 
                 return table;
             }
@@ -983,16 +983,16 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 Schema = defaultSchema
             };
 
-            dmTable.AddColumn("EmailAddress", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100));
-            dmTable.AddColumn("OfferTemplateInstanceID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0));
-            dmTable.AddColumn(LuxSciHelper.ChannelExecutionIDColumnName, DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0));
-            dmTable.AddColumn("EventDate", DatabaseObjects.ColumnDataType.DateTime, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.DateTime, 0));
-            dmTable.AddColumn("EventType", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 64));
-            dmTable.AddColumn("FulfillmentState", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 64));
-            dmTable.AddColumn("EventName", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 2000));
-            dmTable.AddColumn("EventID", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 255));
-            dmTable.AddColumn("RPContactID", DatabaseObjects.ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.BigInteger, 0));
-            dmTable.AddColumn("UnsubscribedMethod", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 50));
+            dmTable.AddColumn("EmailAddress", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 100), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn("OfferTemplateInstanceID", DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn(LuxSciHelper.ChannelExecutionIDColumnName, DatabaseObjects.ColumnDataType.Integer, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.Integer, 0), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn("EventDate", DatabaseObjects.ColumnDataType.DateTime, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.DateTime, 0), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn("EventType", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 64), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn("FulfillmentState", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 64), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn("EventName", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 2000), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn("EventID", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 255), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn("RPContactID", DatabaseObjects.ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.BigInteger, 0), DatabaseObjects.DatabaseColumnFlags.None);
+            dmTable.AddColumn("UnsubscribedMethod", DatabaseObjects.ColumnDataType.String, queryGenerator.GetDatabaseType(DatabaseObjects.ColumnDataType.String, 50), DatabaseObjects.DatabaseColumnFlags.None);
 
             return dmTable;
         }

@@ -177,7 +177,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     type += " NOT NULL";
                 }
 
-                columns.Add(GetDatabaseObjectIndentifier(column.ColumnName) + " " + type);
+                columns.Add(GetDatabaseObjectIndentifier(column.ColumnName) + " " + WithDateTimePrecision(column, type));
             }
 
             if (!string.IsNullOrEmpty(identityField) && !identityListed)

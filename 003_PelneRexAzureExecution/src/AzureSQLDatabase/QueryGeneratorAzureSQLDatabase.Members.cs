@@ -341,7 +341,9 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                     continue;
                 }
 
-                columns.Add(GetDatabaseObjectIndentifier(column.ColumnName) + " " + GetColumnDefinition(column, isKey));
+                // datetime and smalldatetime have a fixed precision; datetime2 and time take the column's.
+                string definition = GetColumnDefinition(column, isKey);
+                columns.Add(GetDatabaseObjectIndentifier(column.ColumnName) + " " + (Regex.IsMatch(definition, @"^(small)?datetime\b", RegexOptions.IgnoreCase) ? definition : WithDateTimePrecision(column, definition)));
             }
 
             if (!string.IsNullOrEmpty(identityField) && !identityListed)

@@ -125,6 +125,12 @@ namespace PelneRex.Resonance.DatabaseObjects
             }
         }
 
+        /// <summary>
+        /// The fractional-second digits a date and time column keeps (0: whole seconds); null leaves the
+        /// database type's own precision.
+        /// </summary>
+        public int? DateTimePrecision { get; set; }
+
         /// <summary>The element types of a nested (map, list or tuple) column.</summary>
         [SerializorProperty("ndt")]
         public List<PelneRex.Resonance.Attribute.NestedDataType> NestedDataTypes

@@ -219,6 +219,23 @@ namespace PelneRex.Resonance.DatabaseObjects
             return AddColumn(columnName, dataType, databaseDataType, 0);
         }
 
+        /// <summary>As above, at the default length, with the column's flags (<see cref="DatabaseColumnFlags.None"/>: a plain column).</summary>
+        public DatabaseColumn AddColumn(string columnName, ColumnDataType dataType, string databaseDataType, DatabaseColumnFlags flags)
+        {
+            return AddColumn(columnName, dataType, databaseDataType, 0);
+        }
+
+        /// <summary>
+        /// As above, at the default length, with the fractional-second digits that a date and time column
+        /// keeps (<see cref="DatabaseColumn.DateTimePrecision"/>; the create-table statements write it).
+        /// </summary>
+        public DatabaseColumn AddColumn(string name, ColumnDataType dataType, string databaseType, int? dateTimePrecision)
+        {
+            DatabaseColumn column = AddColumn(name, dataType, databaseType, 0);
+            column.DateTimePrecision = dateTimePrecision;
+            return column;
+        }
+
         public DatabaseColumn AddColumn(string columnName, ColumnDataType dataType, int length)
         {
             return AddColumn(columnName, dataType, string.Empty, length);

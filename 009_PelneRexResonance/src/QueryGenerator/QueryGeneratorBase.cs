@@ -157,6 +157,22 @@ namespace PelneRex.Resonance.QueryGenerator
 
         public abstract string GetJsonDataType();
 
+        /// <summary>
+        /// A date and time column's database type with its <see cref="DatabaseColumn.DateTimePrecision"/> after
+        /// the type's name ("timestamp NOT NULL" with 0: "timestamp(0) NOT NULL"). Other columns, columns with no
+        /// precision and types that state their own keep the type as given.
+        /// </summary>
+        protected static string WithDateTimePrecision(DatabaseColumn column, string type)
+        {
+            if (column.DateTimePrecision is not int precision || type.Contains('(')
+                || (column.DataType != ColumnDataType.DateTime && column.DataType != ColumnDataType.Time))
+            {
+                return type;
+            }
+            int nameEnd = type.IndexOf(' ');
+            return nameEnd < 0 ? type + "(" + precision + ")" : type.Substring(0, nameEnd) + "(" + precision + ")" + type.Substring(nameEnd);
+        }
+
         public abstract string GetCounterDataType(bool isNullable);
 
         public abstract string RemoveIllegalCharacters(string DBName);

@@ -141,25 +141,30 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio.Suppression
             // Phone numbers, Twilio numbers and activities are capped at 50 characters and service
             // ids at 100; longer values exceed the column size.
             table.AddColumn(
-                columnName: "PhoneNumber",
+                name: "PhoneNumber",
                 dataType: ColumnDataType.String,
-                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true));
+                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true),
+                dateTimePrecision: 0);
             table.AddColumn(
-                columnName: "ActivityDate",
+                name: "ActivityDate",
                 dataType: ColumnDataType.DateTime,
-                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, true));
+                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, true),
+                dateTimePrecision: 0);
             table.AddColumn(
-                columnName: "MessagingServiceID",
+                name: "MessagingServiceID",
                 dataType: ColumnDataType.String,
-                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true));
+                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.String, 100, true),
+                dateTimePrecision: 0);
             table.AddColumn(
-                columnName: "TwilioNumber",
+                name: "TwilioNumber",
                 dataType: ColumnDataType.String,
-                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true));
+                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true),
+                dateTimePrecision: 0);
             table.AddColumn(
-                columnName: "Activity",
+                name: "Activity",
                 dataType: ColumnDataType.String,
-                databaseDataType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true));
+                databaseType: queryGenerator.GetDatabaseType(ColumnDataType.String, 50, true),
+                dateTimePrecision: 0);
             return table;
         }
 

@@ -61,6 +61,19 @@ public class TwilioChannelTests
         Assert.Equal([db.Tenant.ClientID], store.WrittenTenants);
     }
 
+    [Fact]
+    public void Suppression_store_keeps_activity_dates_to_the_whole_second()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var store = PelneRex.Resonance.Interactions.Channels.Twilio.Suppression.TwilioSuppressionStore.ForTenant(db.Tenant.Connections, db.Objects);
+
+        store.Append([new("+353871234567", new DateTime(2026, 3, 1, 10, 15, 30, 400), "MG123", "+353861234567", "STOP")]);
+
+        Assert.Equal("+353871234567 STOP", string.Join(",", store.ReadActivityEntries("MG123").Select(e => $"{e.PhoneNumber} {e.Activity}")));
+        var stored = db.Objects.DatabaseAccess.GetDatatable("SELECT \"ActivityDate\" FROM public.\"TwilioSMS_Suppression\"");
+        Assert.Equal(new DateTime(2026, 3, 1, 10, 15, 30), (DateTime)stored.Rows[0][0]);
+    }
+
     private static NortaliaTwilioEvent Event(string messageSid, string status, string correlationId) => new()
     {
         MessagingServiceSid = "MG123", ApiVersion = "2010-04-01", MessageStatus = status, SmsSid = messageSid, SmsStatus = status,
