@@ -159,18 +159,18 @@ namespace PelneRex.Resonance.QueryGenerator
 
         /// <summary>
         /// A date and time column's database type with its <see cref="DatabaseColumn.DateTimePrecision"/> after
-        /// the type's name ("timestamp NOT NULL" with 0: "timestamp(0) NOT NULL"). Other columns, columns with no
-        /// precision and types that state their own keep the type as given.
+        /// the type's name, in place of the precision the type states ("timestamp NOT NULL" with 0:
+        /// "timestamp(0) NOT NULL"; "datetime(3)": "datetime(0)"). Other columns and columns with no precision keep
+        /// the type as given.
         /// </summary>
         protected static string WithDateTimePrecision(DatabaseColumn column, string type)
         {
-            if (column.DateTimePrecision is not int precision || type.Contains('(')
+            if (column.DateTimePrecision is not int precision
                 || (column.DataType != ColumnDataType.DateTime && column.DataType != ColumnDataType.Time))
             {
                 return type;
             }
-            int nameEnd = type.IndexOf(' ');
-            return nameEnd < 0 ? type + "(" + precision + ")" : type.Substring(0, nameEnd) + "(" + precision + ")" + type.Substring(nameEnd);
+            return System.Text.RegularExpressions.Regex.Replace(type, @"^(\w+)(\(\d+\))?", "${1}(" + precision + ")");
         }
 
         public abstract string GetCounterDataType(bool isNullable);

@@ -70,7 +70,8 @@ public class TwilioChannelTests
         store.Append([new("+353871234567", new DateTime(2026, 3, 1, 10, 15, 30, 400), "MG123", "+353861234567", "STOP")]);
 
         Assert.Equal("+353871234567 STOP", string.Join(",", store.ReadActivityEntries("MG123").Select(e => $"{e.PhoneNumber} {e.Activity}")));
-        var stored = db.Objects.DatabaseAccess.GetDatatable("SELECT \"ActivityDate\" FROM public.\"TwilioSMS_Suppression\"");
+        var qg = db.Objects.QueryGenerator;
+        var stored = db.Objects.DatabaseAccess.GetDatatable($"SELECT {qg.GetDatabaseObjectIndentifier("ActivityDate")} FROM {qg.GetDatabaseObjectIndentifier(qg.WriteSchema)}.{qg.GetDatabaseObjectIndentifier("TwilioSMS_Suppression")}");
         Assert.Equal(new DateTime(2026, 3, 1, 10, 15, 30), (DateTime)stored.Rows[0][0]);
     }
 
