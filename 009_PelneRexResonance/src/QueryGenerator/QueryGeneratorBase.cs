@@ -157,6 +157,22 @@ namespace PelneRex.Resonance.QueryGenerator
 
         public abstract string GetJsonDataType();
 
+        /// <summary>
+        /// A date and time column's database type with its <see cref="DatabaseColumn.DateTimePrecision"/> after
+        /// the type's name, in place of the precision the type states ("timestamp NOT NULL" with 0:
+        /// "timestamp(0) NOT NULL"; "datetime(3)": "datetime(0)"). Other columns and columns with no precision keep
+        /// the type as given.
+        /// </summary>
+        protected static string WithDateTimePrecision(DatabaseColumn column, string type)
+        {
+            if (column.DateTimePrecision is not int precision
+                || (column.DataType != ColumnDataType.DateTime && column.DataType != ColumnDataType.Time))
+            {
+                return type;
+            }
+            return System.Text.RegularExpressions.Regex.Replace(type, @"^(\w+)(\(\d+\))?", "${1}(" + precision + ")");
+        }
+
         public abstract string GetCounterDataType(bool isNullable);
 
         public abstract string RemoveIllegalCharacters(string DBName);
