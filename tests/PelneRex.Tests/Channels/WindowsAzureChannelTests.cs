@@ -1,0 +1,51 @@
+using System.Xml.Linq;
+using PelneRex.Azure.Shared.AzureNotificationHub;
+using PelneRex.Shared;
+using PelneRex.Shared.DataModels;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.Plugins;
+using PelneRex.Tests.Shared;
+using Xunit;
+
+namespace PelneRex.Tests.Channels;
+
+/// <summary>
+/// The hub's broadcast and registration counts go through part 003's notification hub service on the Notification Hubs
+/// stand-in, which reaches no hub and holds no registrations; what runs here is the synchronisation's write of the
+/// counts to each active execution's subscriber metrics.
+/// </summary>
+public class WindowsAzureChannelTests
+{
+    [Fact]
+    public void Synchronisation_writes_the_hubs_registration_counts_to_each_executions_subscriber_metrics()
+    {
+        using var tenant = new TestTenant();
+        var channel = Assert.IsType<ChannelWindowsAzure>(PluginHelper.GetClass("PelneRex.Azure.Shared", "PelneRex.Azure.Shared.AzureNotificationHub.ChannelWindowsAzure"));
+        channel.NotificationHubName = "offers";
+        channel.ConnectionString = "Endpoint=sb://offers.servicebus.windows.net/;SharedAccessKeyName=DefaultFullSharedAccessSignature;SharedAccessKey=a2V5";
+        var execution = new ChannelExecution
+        {
+            OfferActivityName = "Push", OfferChannelSubName = "", ResultsTableName = "NA", ExecutionDate = DateTime.UtcNow, ExecutionStatus = "Completed",
+            ChannelAssemblyName = "PelneRex", ChannelClassName = typeof(ChannelWindowsAzure).FullName!, ChannelID = channel.ID, IsActive = true
+        };
+        using (var context = ContextHelper.GetClientOpsContext(tenant.Connections.OperationDatabase))
+        {
+            context.ChannelExecutions.Add(execution);
+            // the reporting time zone setting (none: local time) that state results are dated by; the shipped scripts hold no such row
+            context.ConfigValues.Add(new ConfigValue { Name = "WidgetTimezoneOverride", Description = "", Group = "Reporting", Value = "", SystemInfo = "<ConfigValue />", HashID = Guid.NewGuid() });
+            context.SaveChanges();
+        }
+
+        channel.SynchroniseData(null!, tenant.Connections, null!, new List<ChannelExecution> { execution }, "", new XElement("task"));
+
+        using var ops = ContextHelper.GetClientOpsContext(tenant.Connections.OperationDatabase);
+        var results = ops.ChannelExecutionResults.Where(r => r.ChannelExecutionID == execution.ChannelExecutionID).ToList()
+            .Select(r => (r.StateID, r.StateCategory, r.CurrentValue)).OrderBy(r => r.StateID);
+        Assert.Equal(new[]
+        {
+            (Guid.Parse("63bb65f5-432c-405a-b056-a6f6c3b390c9"), channel.Name, 0m),
+            (Guid.Parse("63138854-3603-4911-a155-90164e2dcfac"), channel.Name, 0m),
+            (Guid.Parse("41d696ba-295c-4a47-94c9-1958a0cf7b7b"), channel.Name, 0m),
+        }.OrderBy(r => r.Item1), results);
+    }
+}
