@@ -1,0 +1,59 @@
+using Newtonsoft.Json.Linq;
+using PelneRex.Plugins.Exceptions;
+using PelneRex.Resonance.Attribute;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.Interactions.Channels.Facebook;
+using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Tests.Databases;
+using Xunit;
+using static PelneRex.Tests.Channels.FacebookCustomAudienceChannelTests;
+
+namespace PelneRex.Tests.Channels;
+
+/// <summary>The upload itself goes to the fixed Graph API address (see FacebookCustomAudienceChannelTests).</summary>
+public class FacebookOfflineEventChannelTests
+{
+    [Fact]
+    public void Real_time_fulfilment_writes_the_valid_events_as_the_upload_and_tracks_the_invalid_ones_in_the_warehouse()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var eventName = db.Customers.AddColumn("EventName", ColumnDataType.String, "varchar", 50);
+        var eventTime = db.Customers.AddColumn("EventTime", ColumnDataType.String, "varchar", 50);
+        var amount = db.Customers.AddColumn("Amount", ColumnDataType.String, "varchar", 50);
+        var currency = db.Customers.AddColumn("Currency", ColumnDataType.String, "varchar", 50);
+        OfflineEventData Field(DatabaseColumn column, string header, bool isEvent = false, bool isCustom = false) =>
+            new() { FieldName = header, FieldHeader = header, FieldAttribute = new AttributeColumn(column), IsEventData = isEvent, IsCustomData = isCustom };
+        var template = new FacebookOfflineEventTemplate
+        {
+            UseExisting = true, UploadTag = "store-sales",
+            CustomerData = new()
+            {
+                Field(eventName, "event_name", isEvent: true), Field(eventTime, "event_time", isEvent: true), Field(amount, "value", isEvent: true),
+                Field(currency, "currency", isEvent: true), Field(db.Customers.GetColumn("Surname"), "ln"), Field(db.Customers.GetColumn("City"), "Store", isCustom: true)
+            }
+        };
+        var when = DateTime.Now.AddDays(-1).ToString("s");
+        PreviewParameter[] Event(string name, string? price) => new[]
+        {
+            Value(db, "EventName", name), Value(db, "EventTime", when), Value(db, "Amount", price ?? ""), Value(db, "Currency", price == null ? "" : "EUR"),
+            Value(db, "Surname", "kelly"), Value(db, "City", "Cork")
+        };
+        var (instance, fulfil, outgoing) = RealtimeRun<ActionInstanceFacebookOfflineEvent>(db, nameof(ChannelFacebookOfflineEvent), template,
+            ("c1", Event("purchase", "12.50")), ("c2", Event("Refund", "3")), ("c3", Event("Purchase", null)));
+
+        // with no event set staged for the activity (upload.xml) the upload is refused before any request
+        var error = Assert.Throws<FacebookPelneRexException>(fulfil);
+
+        Assert.Equal("Plugins-Facebook-6C793B9D", error.ExceptionCode);
+        var sent = (JObject)Assert.Single(JArray.Parse(System.IO.File.ReadAllText(Assert.Single(Directory.GetFiles(outgoing, "*.json")))));
+        Assert.Equal(("Purchase", DateTimeOffset.Parse(when).ToUnixTimeSeconds(), "12.50", "EUR"),
+            ((string)sent["event_name"]!, (long)sent["event_time"]!, (string)sent["value"]!, (string)sent["currency"]!));
+        Assert.Equal(("c1", ActionInstanceFacebookCustomAudience.ToSha256("kelly", true)), ((string)sent["user_data"]!["extern_id"]!, (string)sent["user_data"]!["ln"]!));
+        Assert.Equal("Cork", (string)sent["custom_data"]!["store"]!);
+        var invalid = db.Objects.DatabaseAccess.GetDatatable(
+            "SELECT \"RPContactID\", \"EventName\", \"ChannelExecutionID\" FROM public.\"OfferHistory_FBOfflineInvalidEventsTracking\" ORDER BY \"RPContactID\"");
+        Assert.Equal(new[] { $"c2 Refund {instance.ChannelExecutionID}", $"c3 Purchase {instance.ChannelExecutionID}" },
+            invalid.Rows.Cast<System.Data.DataRow>().Select(r => $"{r[0]} {r[1]} {r[2]}"));
+    }
+}
