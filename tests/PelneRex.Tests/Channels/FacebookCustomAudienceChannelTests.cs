@@ -27,9 +27,9 @@ public class FacebookCustomAudienceChannelTests
 {
     /// <summary>
     /// The channel from the plugin loader with its action instance as a real-time activity runs it: its channel execution,
-    /// the tenant's file output folder, and the trigger messages' send addresses with their values for the mapped columns.
+    /// the tenant's file output folder and reporting time zone, and the trigger messages' send addresses with their values for the mapped columns.
     /// </summary>
-    internal static (T Instance, Action Fulfil, string Outgoing) RealtimeRun<T>(CustomerDatabase db, string channelClass, IOfferTemplate template,
+    internal static (T Instance, Action Fulfil) RealtimeRun<T>(CustomerDatabase db, string channelClass, IOfferTemplate template,
         params (string Address, PreviewParameter[] Values)[] sends) where T : ActionInstanceChannelExecutionBase
     {
         var output = Directory.CreateTempSubdirectory().FullName;
@@ -44,6 +44,8 @@ public class FacebookCustomAudienceChannelTests
         {
             context.ChannelExecutions.Add(execution);
             context.ConfigValues.Add(new ConfigValue { Name = "FileOutputDirectory", Description = "FileOutputDirectory", Group = "Test", Value = output });
+            // metrics are dated in the server's own time zone
+            context.ConfigValues.Add(new ConfigValue { Name = "WidgetTimezoneOverride", Description = "WidgetTimezoneOverride", Group = "Test", Value = "" });
             context.SaveChanges();
         }
 
@@ -70,20 +72,22 @@ public class FacebookCustomAudienceChannelTests
             messages.Messages.Add(message);
         }
         var listener = new ListenerChannelExecution { ChannelExecutionID = execution.ChannelExecutionID, Channel = channel };
-        var outgoing = Path.Combine(output, typeof(T) == typeof(ActionInstanceFacebookOfflineEvent) ? "FacebookOfflineEventQueue" : "FacebookCustomAudienceQueue",
-            db.Tenant.ClientID.ToString(), $"NORTALIA_7_{execution.ChannelExecutionID}_{channel.ID.ToString()[..3]}_{db.Tenant.ClientID.ToString()[..3]}", "outgoing");
-        return (instance, () => Invoke(instance, "ExecuteFufillment_OperationalActivity", messages, listener), outgoing);
+        return (instance, () => Invoke(instance, "ExecuteFufillment_OperationalActivity", messages, listener));
     }
 
-    internal static void Invoke(object instance, string method, params object[] arguments)
+    /// <summary>The activity's outgoing folder, where the job writes its upload files, as the job names it.</summary>
+    internal static string Outgoing(object instance) => (string)Invoke(instance, "GetOutgoingDirectory")!;
+
+    internal static object? Invoke(object instance, string method, params object[] arguments)
     {
         try
         {
-            instance.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, arguments);
+            return instance.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, arguments);
         }
         catch (System.Reflection.TargetInvocationException e)
         {
             System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException!).Throw();
+            throw;
         }
     }
 
@@ -104,14 +108,14 @@ public class FacebookCustomAudienceChannelTests
                 new CustomAudienceData { FieldHeader = "DOBY", FieldAttribute = new AttributeColumn(db.Customers.GetColumn("Joined")) }
             }
         };
-        var (_, fulfil, outgoing) = RealtimeRun<ActionInstanceFacebookCustomAudience>(db, nameof(ChannelFacebookCustomAudience), template,
+        var (instance, fulfil) = RealtimeRun<ActionInstanceFacebookCustomAudience>(db, nameof(ChannelFacebookCustomAudience), template,
             ("ann@example.com", new[] { Value(db, "City", "Cork"), Value(db, "Joined", new DateTime(1984, 7, 3)), Value(db, "Surname", "Kelly") }));
 
         // with no audience staged for the activity (upload.xml) the upload is refused before any request
         var error = Assert.Throws<FacebookPelneRexException>(fulfil);
 
         Assert.Equal("Plugins-Facebook-F2A4B9C0", error.ExceptionCode);
-        var upload = JObject.Parse(System.IO.File.ReadAllText(Assert.Single(Directory.GetFiles(outgoing, "*.json"))));
+        var upload = JObject.Parse(System.IO.File.ReadAllText(Assert.Single(Directory.GetFiles(Outgoing(instance), "*.json"))));
         Assert.Equal(new[] { "EXTERN_ID", "LN", "CT", "DOBY" }, upload["schema"]!.Values<string>());
         Assert.Equal(new[] { "ann@example.com", ActionInstanceFacebookCustomAudience.ToSha256("kelly", true), ActionInstanceFacebookCustomAudience.ToSha256("cork", true),
             ActionInstanceFacebookCustomAudience.ToSha256("1984", true) }, upload["data"]![0]!.Values<string>());
