@@ -1,0 +1,127 @@
+using Newtonsoft.Json.Linq;
+using PelneRex.Plugins.Exceptions;
+using PelneRex.Resonance.ChannelPlugins.Marigold;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.Process.Dataflow;
+using PelneRex.Resonance.Process.Dataflow.ProcessAction;
+using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
+using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Shared.DataModels;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.Plugins;
+using PelneRex.Tests.Databases;
+using PelneRex.Tests.Plugins;
+using Xunit;
+
+namespace PelneRex.Tests.Channels;
+
+public class MarigoldChannelTests
+{
+    /// <summary>
+    /// The channel's action instance at its send step, as a marketing email's fulfilment reaches it: the channel from the
+    /// plugin loader with its service address on the loopback server, its channel execution, the audience filter and
+    /// e-mail field that the earlier steps found, and the subject and HTML body that its create-email step stored.
+    /// </summary>
+    private static ActionInstanceMarigold Send(CustomerDatabase db, string url)
+    {
+        var channel = Assert.IsType<ChannelMarigold>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.Marigold", "PelneRex.Resonance.ChannelPlugins.Marigold.ChannelMarigold"));
+        channel.ServiceUrl = url;
+        channel.Username = "user-" + Guid.NewGuid().ToString("N")[..8];
+        channel.Password = "pw&1";
+        var execution = new ChannelExecution
+        {
+            OfferActivityName = "Spring", OfferChannelSubName = "", ResultsTableName = "", ExecutionDate = DateTime.Now, ExecutionStatus = "Executing",
+            ChannelAssemblyName = "PelneRex", ChannelClassName = typeof(ChannelMarigold).FullName!, ChannelID = channel.ID, IsActive = true
+        };
+        using (var context = ContextHelper.GetClientOpsContext(db.Tenant.Connections.OperationDatabase))
+        {
+            context.ChannelExecutions.Add(execution);
+            context.SaveChanges();
+        }
+
+        var instance = Assert.IsType<ActionInstanceMarigold>(channel.GetActionInstance());
+        instance.ProcessAction = new ActionChannelExecution
+        {
+            Channel = channel, OfferName = "Spring",
+            OfferTemplate = new EmailTemplate { EmailMessageType = MessageType.Marketing, SenderName = "Acme", SenderAddress = "news@acme.example" }
+        };
+        instance.ProcessInstance = new ProcessInteractionActionInstance
+        {
+            ConnectionDetails = new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections },
+            ClientID = db.Tenant.ClientID
+        };
+        instance.ChannelExecutionID = execution.ChannelExecutionID;
+        instance.ContentTemplateGroupId = Guid.NewGuid();
+        instance.AudienceFilterId = 77;
+        instance.EmailFieldId = 5;
+        instance.AddPersonalizeContentTemplates(new[]
+        {
+            PersonalizeContentTemplate.Create("subject_line.txt", "Spring offers"),
+            PersonalizeContentTemplate.Create("html_body.html", "<p>Hello {(Email)}</p>")
+        });
+        return instance;
+    }
+
+    private static void SendCampaign(ActionInstanceMarigold instance)
+    {
+        try
+        {
+            typeof(ActionInstanceMarigold).GetMethod("SendCampaign", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, null);
+        }
+        catch (System.Reflection.TargetInvocationException e)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException!).Throw();
+        }
+    }
+
+    private static (int, string) Marigold(LoopbackServer.Request r, (int, string) created) => (r.Method, r.PathAndQuery.Split('?')[0]) switch
+    {
+        ("POST", "/services/authorization/oauth2/token") => (200, "{\"access_token\":\"at-1\",\"token_type\":\"bearer\",\"expires_in\":3600}"),
+        ("GET", "/services2/api/Object") => (200, "[]"),
+        ("POST", "/services2/api/EmailCampaign") => created,
+        ("GET", "/services2/api/CampaignStat") => (404, "{\"message\":\"Not found\"}"),
+        ("PUT", "/services2/api/EmailCampaign") => (200, "{\"campId\":901}"),
+        _ => (404, "")
+    };
+
+    [Fact]
+    public void Send_creates_the_campaign_for_the_audience_launches_and_approves_it_and_records_it_in_the_send_lookup()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        using var server = new LoopbackServer(r => Marigold(r, (200, "{\"campId\":901}")));
+        var instance = Send(db, server.Url);
+
+        SendCampaign(instance);
+
+        Assert.Equal(new[] { "POST /services/authorization/oauth2/token", "GET /services2/api/Object", "POST /services2/api/EmailCampaign",
+            "GET /services2/api/CampaignStat?campId=901", "PUT /services2/api/EmailCampaign?id=901", "PUT /services2/api/EmailCampaign?id=901" },
+            server.Requests.Select(r => r.Method + " " + (r.PathAndQuery.StartsWith("/services2/api/Object") ? "/services2/api/Object" : r.PathAndQuery)));
+        var login = System.Web.HttpUtility.ParseQueryString(server.Requests[0].Body);
+        Assert.Equal((((ChannelMarigold)((ActionChannelExecution)instance.ProcessAction!).Channel!).Username, "pw&1", "password"), (login["username"], login["password"], login["grant_type"]));
+        Assert.All(server.Requests.Skip(1), r => Assert.Equal("Bearer at-1", r.Headers["Authorization"]));
+        var campaign = JObject.Parse(server.Requests[2].Body);
+        var name = $"NORTALIA_{instance.ChannelExecutionID}_Spring_";
+        Assert.StartsWith(name, (string)campaign["name"]!);
+        Assert.Equal(("Spring offers", "<p>Hello {(Email)}</p>", 77L, 5L, "news@acme.example", "Acme"),
+            ((string)campaign["subject"]!, (string)campaign["html_body"]!, (long)campaign["filter_id"]!, (long)campaign["email_prop_id"]!, (string)campaign["from_address"]!, (string)campaign["from_name"]!));
+        Assert.Equal(new[] { "LAUNCH", "APPROVE" }, server.Requests.Skip(4).Select(r => (string)JObject.Parse(r.Body)["CampAction"]!));
+        var sent = db.Objects.DatabaseAccess.GetDatatable("SELECT \"CampaignId\", \"ChannelExecutionID\", \"ChannelID\" FROM public.\"PelneRexMarigoldSendLookup\"");
+        var row = Assert.Single(sent.Rows.Cast<System.Data.DataRow>());
+        Assert.Equal((901L, instance.ChannelExecutionID, ((ActionChannelExecution)instance.ProcessAction!).Channel!.ID.ToString()),
+            (Convert.ToInt64(row[0]), Convert.ToInt32(row[1]), (string)row[2]));
+    }
+
+    [Fact]
+    public void Refused_campaign_fails_the_send_with_the_services_message_and_launches_nothing()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        using var server = new LoopbackServer(r => Marigold(r, (400, "{\"message\":\"Filter 77 does not exist\"}")));
+        var instance = Send(db, server.Url);
+
+        var error = Assert.Throws<MarigoldPelneRexException>(() => SendCampaign(instance));
+
+        Assert.Contains("Filter 77 does not exist", error.Message);
+        Assert.DoesNotContain(server.Requests, r => r.Method == "PUT");
+    }
+}
