@@ -1186,3 +1186,8 @@ CREATE INDEX "IX_rep_ParentOutputFilterLookup_WorkflowAssociationInstanceID_~" O
 INSERT INTO "op_ConfigValues" ("Name", "Description", "Group", "Value", "SystemInfo", "IsSystemDefined")
 VALUES ('EnableNonNestedStyleWaterfallReport', 'Waterfall reports count each criterion on its own, not nested', 'Selection Rules', 'False',
     '<ConfigValue><val><v ObjectType="Boolean" /></val></ConfigValue>', TRUE);
+
+-- The reporting widgets' time zone: blank is the server's local time (InteractionWorkflowDataContext.ConvertToReportingDate,
+-- which every fulfilment state result update reads).
+INSERT INTO "op_ConfigValues" ("Name", "Description", "Group", "Value", "SystemInfo", "IsSystemDefined")
+VALUES ('WidgetTimezoneOverride', 'Time zone of the reporting widgets; blank is the server''s local time', 'Reporting', '', NULL, TRUE);
