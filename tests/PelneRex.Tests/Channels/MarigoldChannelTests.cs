@@ -1,5 +1,6 @@
 using Newtonsoft.Json.Linq;
 using PelneRex.Plugins.Exceptions;
+using States = PelneRex.Plugins.Globalization.Shared;
 using PelneRex.Resonance.ChannelPlugins.Marigold;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Dataflow;
@@ -123,5 +124,50 @@ public class MarigoldChannelTests
 
         Assert.Contains("Filter 77 does not exist", error.Message);
         Assert.DoesNotContain(server.Requests, r => r.Method == "PUT");
+    }
+
+    /// <summary>
+    /// The channel's data sync as the import task runs it, for a channel with no FTP location (so the activity export files
+    /// are not read): the send-level counts of each active execution come from its results' states table.
+    /// </summary>
+    [Fact]
+    public void Data_sync_imports_each_executions_state_counts_from_its_states_table_with_the_derived_not_opened_counts()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var channel = Assert.IsType<ChannelMarigold>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.Marigold", "PelneRex.Resonance.ChannelPlugins.Marigold.ChannelMarigold"));
+        var execution = new ChannelExecution
+        {
+            OfferActivityName = "Spring", OfferChannelSubName = "", ResultsTableName = "OH_Spring", ExecutionDate = DateTime.Now, ExecutionStatus = "Completed",
+            ChannelAssemblyName = "PelneRex", ChannelClassName = typeof(ChannelMarigold).FullName!, ChannelID = channel.ID, IsActive = true
+        };
+        var connections = db.Tenant.Connections;
+        using (var context = ContextHelper.GetClientOpsContext(connections.OperationDatabase))
+        {
+            context.ChannelExecutions.Add(execution);
+            context.SaveChanges();
+            context.ChannelExecutionResults.Add(new ChannelExecutionResult
+            {
+                ChannelExecutionID = execution.ChannelExecutionID, StateName = "Targeted", StateID = Guid.NewGuid(), StateCategory = channel.Name ?? "", CurrentValue = 5, DateLastUpdated = DateTime.UtcNow
+            });
+            context.SaveChanges();
+        }
+        var id = execution.ChannelExecutionID;
+        db.Objects.DatabaseAccess.Execute(new List<string>
+        {
+            "CREATE TABLE public.\"OH_Spring_States\" (\"ChannelExecutionID\" int, \"FulfillmentState\" varchar(50), \"EventName\" varchar(100), \"RPContactID\" bigint, \"MetricValue\" decimal)",
+            $"INSERT INTO public.\"OH_Spring_States\" VALUES ({id}, 'Opened', NULL, 1, NULL), ({id}, 'Opened', NULL, 2, NULL), ({id}, 'Opened', NULL, 2, NULL), ({id}, 'Opened', NULL, 3, NULL), " +
+            $"({id}, 'ClickThrough', 'https://acme.example/spring', 1, NULL), ({id}, 'HardBounced', NULL, 4, NULL), ({id + 1}, 'Opened', NULL, 5, NULL)"
+        });
+
+        using (var dataContext = new PelneRex.Resonance.Process.WorkflowInteraction.InteractionWorkflowDataContext(connections.OperationDatabase))
+        {
+            var active = dataContext.ChannelExecutions.Where(c => c.ChannelID == channel.ID && c.IsActive).ToList();
+            channel.SynchroniseData(dataContext, connections, db.Objects, active, "", new System.Xml.Linq.XElement("task"));
+        }
+
+        using var check = ContextHelper.GetClientOpsContext(connections.OperationDatabase);
+        var results = check.ChannelExecutionResults.Where(r => r.ChannelExecutionID == id).ToDictionary(r => r.StateName, r => r.CurrentValue);
+        Assert.Equal((3m, 1m, 1m, 0m, 2m, 2m, 1m), (results[States.Opened], results[States.ClickThrough], results[States.HardBounce], results[States.Unsubscribed],
+            results[States.NotOpened], results[States.OpenedNotClickedThrough], results[States.SpecificLinkClicks]));
     }
 }
