@@ -7,6 +7,7 @@ using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DatabaseAccess;
@@ -44,13 +45,14 @@ public class MarigoldChannelTests
         var instance = Assert.IsType<ActionInstanceMarigold>(channel.GetActionInstance());
         instance.ProcessAction = new ActionChannelExecution
         {
-            Channel = channel, OfferName = "Spring",
+            Channel = channel, OfferName = "Spring", ActivityName = "Spring", Name = "Email",
             OfferTemplate = new EmailTemplate { EmailMessageType = MessageType.Marketing, SenderName = "Acme", SenderAddress = "news@acme.example" }
         };
         instance.ProcessInstance = new ProcessInteractionActionInstance
         {
             ConnectionDetails = new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections },
-            ClientID = db.Tenant.ClientID
+            ClientID = db.Tenant.ClientID,
+            OutputWriter = new FileOutputWriter(new FileSystemFileManager(), PelneRex.Shared.Configuration.Security.CloudProvider.None, Directory.CreateTempSubdirectory().FullName)
         };
         instance.ChannelExecutionID = execution.ChannelExecutionID;
         instance.ContentTemplateGroupId = Guid.NewGuid();
@@ -124,6 +126,36 @@ public class MarigoldChannelTests
 
         Assert.Contains("Filter 77 does not exist", error.Message);
         Assert.DoesNotContain(server.Requests, r => r.Method == "PUT");
+    }
+
+    [Fact]
+    public void Upload_sends_each_export_file_as_a_batch_import_into_the_channels_folder_and_keeps_the_import_ids()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        using var server = new LoopbackServer(r => r.PathAndQuery == "/services/authorization/oauth2/token"
+            ? (200, "{\"access_token\":\"at-1\",\"expires_in\":3600}")
+            : (200, "{\"import_id\":4401,\"import_name\":\"contacts_1\"}"));
+        var instance = Send(db, server.Url);
+        var channel = (ChannelMarigold)((ActionChannelExecution)instance.ProcessAction!).Channel!;
+        channel.SelectedDataMap = new() { CustomerId = 12 };
+        channel.SelectedPropertyMapInfo = new() { PropertyMapId = 34 };
+        channel.SelectedBatchImportFolderInfo = new() { FolderId = 56 };
+        channel.DataImportPriority = PelneRex.Resonance.ChannelPlugins.Marigold.Model.DataImportPriority.High;
+        var upload = Path.Combine(Path.GetDirectoryName(instance.ExportFilePath)!, "Upload");
+        Directory.CreateDirectory(upload);
+        System.IO.File.WriteAllText(Path.Combine(upload, "contacts_1.txt"), "Email|RPContactID\nann@example.com|1\n");
+        System.IO.File.WriteAllText(Path.Combine(upload, "contacts_1_SEEDS.txt"), "Email|RPContactID\nseed@example.com|0\n");
+
+        typeof(ActionInstanceMarigold).GetMethod("UploadContacts", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, null);
+
+        var import = Assert.Single(server.Requests, r => r.PathAndQuery != "/services/authorization/oauth2/token");
+        Assert.Equal(("POST", "/services2/api/Import", "Bearer at-1"), (import.Method, import.PathAndQuery, import.Headers["Authorization"]));
+        var body = JObject.Parse(import.Body);
+        Assert.Equal((12L, 34L, "contacts_1.txt", "FILE", "UTF8", 800L, 56L), ((long)body["cust_id"]!, (long)body["prop_map_id"]!, (string)body["import_file"]!,
+            (string)body["type_id"]!, (string)body["encoding"]!, (long)body["task_priority"]!, (long)body["Obj"]!["parent_obj_id"]!));
+        Assert.Equal("Email|RPContactID\nann@example.com|1\n", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)body["file"]!)));
+        Assert.StartsWith("NORTALIA Batch Import - ", (string)body["Obj"]!["display_name"]!);
+        Assert.Equal(new[] { 4401L }, instance.ImportIds);
     }
 
     /// <summary>
