@@ -44,8 +44,6 @@ public class FacebookCustomAudienceChannelTests
         {
             context.ChannelExecutions.Add(execution);
             context.ConfigValues.Add(new ConfigValue { Name = "FileOutputDirectory", Description = "FileOutputDirectory", Group = "Test", Value = output });
-            // metrics are dated in the server's own time zone
-            context.ConfigValues.Add(new ConfigValue { Name = "WidgetTimezoneOverride", Description = "WidgetTimezoneOverride", Group = "Test", Value = "" });
             context.SaveChanges();
         }
 

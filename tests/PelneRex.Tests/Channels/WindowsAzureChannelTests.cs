@@ -31,8 +31,6 @@ public class WindowsAzureChannelTests
         using (var context = ContextHelper.GetClientOpsContext(tenant.Connections.OperationDatabase))
         {
             context.ChannelExecutions.Add(execution);
-            // the reporting time zone setting (none: local time) that state results are dated by; the shipped scripts hold no such row
-            context.ConfigValues.Add(new ConfigValue { Name = "WidgetTimezoneOverride", Description = "", Group = "Reporting", Value = "", SystemInfo = "<ConfigValue />", HashID = Guid.NewGuid() });
             context.SaveChanges();
         }
 
