@@ -635,10 +635,10 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
     private bool FulfillExport()
     {
         try {
-            var channel = (Interactions.Channels.IChannelDataExtract)((ActionChannelExecution)ProcessAction).Channel!;
+            var channel = ((ActionChannelExecution)ProcessAction).Channel as Interactions.Channels.IChannelDataExtract;
 
             // A database-table extract has no file to deliver, so no assets are recorded for it.
-            if (channel.TargetFileConfiguration.ExtractLocationType == Interactions.Channels.eExtractLocation.DatabaseTable)
+            if (channel?.TargetFileConfiguration?.ExtractLocationType == Interactions.Channels.eExtractLocation.DatabaseTable)
             {
                 LogCurrentActivity("Export has been output to table " + DataExport?.PersistedTempTableName);
                 return true;
@@ -673,7 +673,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
 
             // Executing when the extract is complete and the file is ready to be sent to where it is 
             // has been configured
-            if (channel.TargetFileConfiguration?.IsPGPEncryptionRequired ?? false)
+            if (channel?.TargetFileConfiguration?.IsPGPEncryptionRequired ?? false)
             {
                 // generate temp file name
                 string tempFileName = "PGPTemp_" + Guid.NewGuid().ToString() + ".txt";
@@ -713,7 +713,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
 
             }
 
-            if (channel.TargetFileConfiguration?.IsZipRequired ?? false)
+            if (channel?.TargetFileConfiguration?.IsZipRequired ?? false)
             {
                 // The zip keeps the export's base name: for example, "Offers.csv" becomes
                 // "Offers.zip" in the same relative folder.
@@ -765,7 +765,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
             // A missing target configuration behaves like "Resonance server". The system default
             // location may then turn out to be an FTP server or a content store. If that default
             // is not configured, the files stay in the local output folder.
-            if (channel.TargetFileConfiguration == null ||
+            if (channel?.TargetFileConfiguration == null ||
                 channel.TargetFileConfiguration.ExtractLocationType == Interactions.Channels.eExtractLocation.UseDefault)
             {
                 locationType = CampaignOutputHelper.GetDefaultAssetLocation(ProcessInstance.OperationalDatabase.ConnectionString);
@@ -854,7 +854,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
 
                         // some channels - have not yet been checked, but will be overridden and be the export path
                         var isAppendPossible = false;
-                        if (channel.TargetFileConfiguration != null)
+                        if (channel?.TargetFileConfiguration != null)
                         {
                             // Appending is allowed only for plain files. A zipped or encrypted
                             // file cannot be concatenated onto an earlier file, so those cases
@@ -1324,7 +1324,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
             }
 
             // create instance asset
-            if (channel.TargetFileConfiguration.IsZipRequired)
+            if (channel?.TargetFileConfiguration?.IsZipRequired == true)
             {
                 var folderPath = Path.GetDirectoryName(upFullExportPath);
                 Assets.Add(
@@ -1932,7 +1932,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                 if (string.IsNullOrEmpty(_SetExportFileName))
                 {
                     var active = (ActionChannelExecution)ProcessAction;
-                    var channel = (IChannelDataExtract)active.Channel!;
+                    var channel = active.Channel as IChannelDataExtract;
 
                     // file name is not specified - create dynamic name.
                     var cid = String.Empty;
@@ -1949,7 +1949,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                         cid = ChannelExecutionID.ToString();
                     }
 
-                    if (channel.TargetFileConfiguration == null)
+                    if (channel?.TargetFileConfiguration == null)
                     {
                         return String.Format("NORTALIA_Export_{0}.txt", cid);
                     }
