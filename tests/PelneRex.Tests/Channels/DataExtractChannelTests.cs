@@ -12,6 +12,7 @@ using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Plugins;
+using PelneRex.Shared.TextBuilder;
 using PelneRex.Tests.Databases;
 using Xunit;
 
@@ -20,15 +21,19 @@ namespace PelneRex.Tests.Channels;
 public class DataExtractChannelTests
 {
     [Fact]
-    public void Real_time_extract_writes_each_trigger_as_a_row_of_the_template_columns_into_the_output_folder_and_records_the_file()
+    public void Real_time_extract_writes_each_trigger_as_a_row_of_the_template_columns_and_delivers_the_file_to_the_channels_network_folder()
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
         var output = Directory.CreateTempSubdirectory().FullName;
+        var deliveries = Path.Combine(output, "Deliveries");
         var channel = Assert.IsType<ChannelDataExtract>(PluginHelper.GetClass("PelneRex", "PelneRex.Resonance.Process.Interactions.Channels.ChannelDataExtract"));
         channel.Name = "Extract";
         channel.ExportTemplate = new ExportTemplate();
         channel.ExportTemplate.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Surname")), false);
         channel.ExportTemplate.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("CustomerID")), false);
+        // a network folder, taken as written while the cluster allows all server locations (its default)
+        channel.TargetFileConfiguration.ExtractLocationType = eExtractLocation.NetworkPath;
+        channel.TargetFileConfiguration.ExportPathTextBuilder.TextParts!.Add(new TextPartString { StringValue = deliveries });
         var instance = Assert.IsType<ActionInstanceExport>(channel.GetActionInstance());
         instance.ProcessAction = new ActionChannelExecution { Channel = channel, Name = "Extract", ActivityName = "Spring" };
         instance.ProcessInstance = new ProcessInteractionActionInstance
@@ -57,11 +62,12 @@ public class DataExtractChannelTests
             System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException!).Throw();
         }
 
-        var file = Path.Combine(output, "Spring", "Extract", "5", "NORTALIA_Export_7.txt");
+        var file = Path.Combine(deliveries, "NORTALIA_Export_7.txt");
         // the trigger's text for the integer column is written as a number
         Assert.Equal(new[] { "\"Surname\",\"CustomerID\"", "\"Kelly\",3" }, File.ReadAllLines(file));
         var asset = Assert.Single(instance.Assets);
-        Assert.Equal(("Full export file", "NORTALIA_Export_7.txt", AssetLocation.ResonanceServer), (asset.Name, asset.FileName, asset.LocationType));
+        Assert.Equal(("Full export file", deliveries, "NORTALIA_Export_7.txt", AssetLocation.ResonanceServer), (asset.Name, asset.FolderPath, asset.FileName, asset.LocationType));
+        Assert.Empty(Directory.GetFiles(Path.Combine(output, "Spring"), "*", SearchOption.AllDirectories));
         Directory.Delete(output, true);
     }
 }
