@@ -8,6 +8,7 @@ using PelneRex.Resonance.Process.QueueProcessing;
 using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.Web.Shared.Metrics;
+using PelneRex.Resonance.Web.Shared.Security;
 using PelneRex.Shared;
 using PelneRex.Shared.Cache;
 using PelneRex.Shared.ClientAccess;
@@ -48,6 +49,8 @@ public sealed class ServerHost
     public async Task StartAsync()
     {
         AppSettingsConfig.Initialize(_configuration);
+        // Config passwords go to the cloud key vault that the settings' KeyVault section names; without one, local encryption.
+        EncryptionHelper.SetEncryptionClient(_configuration.GetKeyVaultConfiguration()!, AppSettingsConfig.CloudIdentity);
         AppSettingsConfig.InternalCacheService = new InternalCacheService();
         AppSettingsConfig.Logger = LoggerFactory.Create(builder => builder.AddConsole()).CreateLogger("PelneRex.Server");
         AppSettingsConfig.InitializeHttpClientFactory(new ServiceCollection().AddHttpClient().BuildServiceProvider().GetRequiredService<IHttpClientFactory>());
