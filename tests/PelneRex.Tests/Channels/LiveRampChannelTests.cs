@@ -1,0 +1,93 @@
+using System.Data;
+using System.Xml.Linq;
+using Newtonsoft.Json.Linq;
+using PelneRex.Plugins.Exceptions;
+using PelneRex.Resonance.ChannelPlugins.LiveRamp;
+using PelneRex.Resonance.Process.WorkflowInteraction;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.Plugins;
+using PelneRex.Tests.Databases;
+using PelneRex.Tests.Plugins;
+using Xunit;
+
+namespace PelneRex.Tests.Channels;
+
+public class LiveRampChannelTests
+{
+    /// <summary>A channel from the plugin loader whose API base address is the loopback server.</summary>
+    internal static T Channel<T>(string url) where T : IChannelLiveRamp
+    {
+        var channel = Assert.IsType<T>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.LiveRamp", typeof(T).FullName!));
+        var channelBase = (PelneRex.Resonance.Process.Interactions.Channels.ChannelBase)(object)channel;
+        channelBase.Name = "LiveRamp";
+        channelBase.ApiCallMaxRetry = 0;
+        channel.ApiBaseUrl = url;
+        channel.ApiKey.ClearTextPassword = "key-1";
+        return channel;
+    }
+
+    /// <summary>The upload of a fulfilment as the channel's job records it in the warehouse's tracking table.</summary>
+    internal static void TrackUpload(CustomerDatabase db, string executionId, int channelExecutionId, Guid channelId)
+    {
+        LiveRampHelper.CreateTrackingTable(db.Objects);
+        LiveRampHelper.AddUploadToTrackingTable(db.Objects, executionId, Newtonsoft.Json.JsonConvert.SerializeObject(new DistributeSegmentDetail
+        {
+            IsDistributeSegment = true, ChannelId = channelId.ToString(), SegmentName = "HIGH_VALUE", DestinationAccounts = { 11, 12 }
+        }), DateTime.Now, channelExecutionId, channelId);
+    }
+
+    /// <summary>The upload is complete, the segment HIGH_VALUE is 77, and each account answers the batch with <paramref name="batch"/>.</summary>
+    internal static (int, string) LiveRamp(LoopbackServer.Request r, string executionId, (int, string) batch) => (r.Method, r.PathAndQuery) switch
+    {
+        ("GET", var q) when q == "/v1/data_management/segments/segment_lookup?field_name=RPIEXECUTIONID&value_name=" + executionId =>
+            (200, "{\"total\":1,\"segments\":[{\"id\":9,\"value\":\"" + executionId + "\"}]}"),
+        ("GET", "/v1/data_management/segments/segment_lookup?field_name=HIGH_VALUE&value_name=1") => (200, "{\"total\":1,\"segments\":[{\"id\":77,\"value\":\"1\"}]}"),
+        ("POST", var p) when p.EndsWith("/segments/batch_create") => batch,
+        _ => (400, "{\"errors\":[{\"detail\":\"unexpected\"}]}")
+    };
+
+    internal static bool IsDistributed(CustomerDatabase db) => Convert.ToBoolean(db.Objects.DatabaseAccess.GetDatatable(
+        $"SELECT \"IsDistributed\" FROM \"{db.Objects.QueryGenerator.WriteSchema}\".\"LiveRampUploadTracking\"").Rows[0][0]);
+
+    private static void Synchronise(CustomerDatabase db, ChannelLiveRamp channel, int channelExecutionId) =>
+        channel.SynchroniseData(new InteractionWorkflowDataContext(db.Tenant.Connections.OperationDatabase), db.Tenant.Connections, db.Objects,
+            new List<ChannelExecution> { new() { ChannelExecutionID = channelExecutionId } }, string.Empty, new XElement("task"));
+
+    [Fact]
+    public void Data_synchronisation_distributes_the_uploaded_segment_to_each_selected_account_and_marks_it_distributed()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        using var server = new LoopbackServer(r => LiveRamp(r, "c_5_1", (200, "{\"segments\":[{\"id\":77}]}")));
+        var channel = Channel<ChannelLiveRamp>(server.Url);
+        TrackUpload(db, "c_5_1", 5, channel.ID);
+
+        Synchronise(db, channel, 5);
+
+        Assert.Equal(new[]
+        {
+            "GET /v1/data_management/segments/segment_lookup?field_name=RPIEXECUTIONID&value_name=c_5_1",
+            "GET /v1/data_management/segments/segment_lookup?field_name=HIGH_VALUE&value_name=1",
+            "POST /v1/distribution/accounts/11/segments/batch_create",
+            "POST /v1/distribution/accounts/12/segments/batch_create"
+        }, server.Requests.Select(r => r.Method + " " + r.PathAndQuery));
+        Assert.All(server.Requests, r => Assert.Equal("key-1", r.Headers["X-Api-Key"]));
+        Assert.Equal(77, (int)JObject.Parse(server.Requests[2].Body)["segments"]![0]!["id"]!);
+        Assert.True(IsDistributed(db));
+    }
+
+    [Fact]
+    public void Refused_distribution_fails_the_synchronisation_with_the_services_error_and_leaves_the_upload_to_distribute()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        using var server = new LoopbackServer(r => LiveRamp(r, "c_5_1", (400, "{\"errors\":[{\"code\":\"VAL\",\"detail\":\"Account 11 is not active\"}]}")));
+        var channel = Channel<ChannelLiveRamp>(server.Url);
+        TrackUpload(db, "c_5_1", 5, channel.ID);
+
+        var error = Assert.Throws<LiveRampPelneRexException>(() => Synchronise(db, channel, 5));
+
+        Assert.Contains("Account 11 is not active", error.Message);
+        Assert.Single(server.Requests, r => r.Method == "POST");
+        Assert.False(IsDistributed(db));
+    }
+}
