@@ -62,12 +62,12 @@ namespace PelneRex.Resonance.Shared
 
         /// <summary>
         /// The column name written to the file header (a template without overridden naming uses
-        /// the attribute's column name instead).
+        /// the attribute's column name instead); until one is set, the attribute's column name.
         /// </summary>
         [SerializorProperty("expNm")]
         public string ExportedAttributeName
         {
-            get { return _exportedAttributeName; }
+            get { return _exportedAttributeName ?? _attribute?.DatabaseColumnName; }
             set
             {
                 if (_exportedAttributeName == value)

@@ -2,7 +2,13 @@ using System.Data;
 using System.Xml.Linq;
 using Newtonsoft.Json.Linq;
 using PelneRex.Plugins.Exceptions;
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.LiveRamp;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.Process.Dataflow;
+using PelneRex.Resonance.Process.Dataflow.ProcessAction;
+using PelneRex.Resonance.Shared;
+using PelneRex.Shared;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DatabaseAccess;
@@ -89,5 +95,36 @@ public class LiveRampChannelTests
         Assert.Contains("Account 11 is not active", error.Message);
         Assert.Single(server.Requests, r => r.Method == "POST");
         Assert.False(IsDistributed(db));
+    }
+
+    [Fact]
+    public void Fulfilment_exports_the_template_with_the_segment_and_execution_id_columns_under_upper_case_names()
+    {
+        var channel = Channel<ChannelLiveRamp>("http://localhost/");
+        var instance = Assert.IsType<ActionInstanceLiveRamp>(channel.GetActionInstance());
+        instance.ProcessAction = new ActionChannelExecution
+        {
+            Channel = channel, OfferTemplate = new LiveRampOffer { IsDistributeSegment = true, SelectedChannelId = channel.ID, SegmentName = "High Value" }
+        };
+        var clientId = Guid.NewGuid();
+        instance.ProcessInstance = new ProcessInteractionActionInstance { ClientID = clientId };
+        instance.ChannelExecutionID = 5;
+        var template = new ExportTemplate { OverrideAttributeNaming = true };
+        template.AddAttribute(new AttributeConstant("Email", "ann@example.com", ColumnDataType.String), false).ExportedAttributeName = "email1";
+
+        try
+        {
+            typeof(ActionInstanceLiveRamp).GetMethod("SetExportSettings", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, new object[] { template });
+        }
+        catch (System.Reflection.TargetInvocationException e)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException!).Throw();
+        }
+
+        Assert.Equal(new[] { "EMAIL1", "HIGH_VALUE", "RPIEXECUTIONID" }, template.Attributes.Select(a => template.GetColumnHeader(a)));
+        Assert.Equal(1, ((AttributeConstant)template.Attributes[1].Attribute).Value);
+        Assert.Equal(instance.LiveRampNortaliaExecutionId, ((AttributeConstant)template.Attributes[2].Attribute).Value);
+        Assert.StartsWith($"{clientId}_5_", instance.LiveRampNortaliaExecutionId);
+        Assert.False(template.ExportSettings.SampleFileOptions.CreateSampleFile);
     }
 }
