@@ -1,0 +1,53 @@
+using System.Xml.Linq;
+using PelneRex.Resonance.ChannelPlugins.LiveRamp;
+using PelneRex.Resonance.Process.WorkflowInteraction;
+using PelneRex.Shared;
+using PelneRex.Shared.DataModels;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Tests.Databases;
+using PelneRex.Tests.Plugins;
+using Xunit;
+
+namespace PelneRex.Tests.Channels;
+
+public class LiveRampIdentityLinkChannelTests
+{
+    [Fact]
+    public void Data_synchronisation_records_the_activations_exported_count_and_distributes_its_upload()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        using var server = new LoopbackServer(r => LiveRampChannelTests.LiveRamp(r, "c_5_1", (200, "{\"segments\":[{\"id\":77}]}")));
+        var channel = LiveRampChannelTests.Channel<ChannelLiveRampIdentityLink>(server.Url);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var execution = new ChannelExecution
+        {
+            OfferActivityName = "Ramp", OfferChannelSubName = "", ResultsTableName = "NA", ExecutionDate = DateTime.UtcNow, ExecutionStatus = "Executing",
+            ChannelAssemblyName = "PelneRex", ChannelClassName = typeof(ChannelLiveRampIdentityLink).FullName!, ChannelID = channel.ID, IsActive = true
+        };
+        using (var context = ContextHelper.GetClientOpsContext(ops))
+        {
+            context.ChannelExecutions.Add(execution);
+            // the reporting time zone that recording state results reads; as the administrator leaves it, none
+            context.ConfigValues.Add(new ConfigValue
+            {
+                Name = "WidgetTimezoneOverride", Description = "", Group = "Test", Value = "",
+                SystemInfo = new XElement("ConfigValue", new XElement("val", new XElement("v", new XAttribute("ObjectType", "System.String")))).ToString()
+            });
+            context.SaveChanges();
+            // the activation's result, as its completion records it
+            WorkflowHelper.UpdateExecutionStatus(context, channel, execution.ChannelExecutionID, ChannelExecutionStatus.Completed,
+                new XElement("LiveRamp", new XAttribute("rpiexecutionid", "c_5_1"), new XAttribute("segmentname", "HIGH_VALUE"), new XAttribute("count", 30)), 1);
+        }
+        LiveRampChannelTests.TrackUpload(db, "c_5_1", execution.ChannelExecutionID, channel.ID);
+        var data = new InteractionWorkflowDataContext(ops);
+
+        channel.SynchroniseData(data, db.Tenant.Connections, db.Objects, data.ChannelExecutions.ToList(), string.Empty, new XElement("task"));
+
+        var result = ContextHelper.GetClientOpsContext(ops).ChannelExecutionResults.Single();
+        Assert.Equal((channel.SubscribersMetricName, 30m), (result.StateName, result.CurrentValue));
+        Assert.Equal(new[] { "/v1/distribution/accounts/11/segments/batch_create", "/v1/distribution/accounts/12/segments/batch_create" },
+            server.Requests.Where(r => r.Method == "POST").Select(r => r.PathAndQuery));
+        Assert.True(LiveRampChannelTests.IsDistributed(db));
+    }
+}
