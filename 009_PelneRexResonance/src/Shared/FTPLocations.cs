@@ -21,7 +21,7 @@ namespace PelneRex.Resonance.Shared
 
         /// <summary>
         /// The stored version of a location: the one with its ID, else the one with its name;
-        /// null when the location is no longer stored.
+        /// a location that is not stored (a channel's own) is given back as it is.
         /// </summary>
         public FTPLocation GetCurrent(FTPLocation location)
         {
@@ -29,7 +29,7 @@ namespace PelneRex.Resonance.Shared
             {
                 return null;
             }
-            return GetObject(location.ID) ?? GetObject(location);
+            return GetObject(location.ID) ?? GetObject(location) ?? location;
         }
     }
 }

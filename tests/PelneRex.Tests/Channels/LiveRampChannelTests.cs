@@ -127,4 +127,24 @@ public class LiveRampChannelTests
         Assert.StartsWith($"{clientId}_5_", instance.LiveRampNortaliaExecutionId);
         Assert.False(template.ExportSettings.SampleFileOptions.CreateSampleFile);
     }
+
+    [Fact]
+    public void Connectivity_test_before_the_fulfilment_logs_on_to_the_channels_own_sftp_location_and_finds_an_active_destination_account()
+    {
+        using var tenant = new PelneRex.Tests.Shared.TestTenant();
+        using var server = new LoopbackServer(_ => (200, "{\"accounts\":[{\"id\":11,\"name\":\"DSP\",\"status\":\"active\"}]}"));
+        var channel = Channel<ChannelLiveRamp>(server.Url);
+        channel.SftpHost = "sftp.example";
+        channel.SftpUserName = "acme";
+        channel.SftpPassword.ClearTextPassword = "pw";
+        var tester = channel.GetConnectivityTester();
+        var commands = new List<PelneRex.Shared.Commands.IWorkflowCommand>();
+        tester.OnCommandRequest += (_, e) => commands.Add(e.Command);
+
+        var items = tester.PerformConnectivityTest(tenant.Connections, out var overall);
+
+        Assert.True(overall == PelneRex.Shared.HealthCheck.eConnectivityResult.Success, string.Join("; ", items.Select(i => $"{i.Name}: {i.Result} {i.Message}")));
+        Assert.Contains(commands, c => c is PelneRex.Shared.Commands.TestSFTPCommand { Host: "sftp.example", UserName: "acme" });
+        Assert.Equal("GET /v1/distribution/accounts?page=1&count=100", server.Requests.Select(r => r.Method + " " + r.PathAndQuery).Single());
+    }
 }
