@@ -28,12 +28,6 @@ public class LiveRampIdentityLinkChannelTests
         using (var context = ContextHelper.GetClientOpsContext(ops))
         {
             context.ChannelExecutions.Add(execution);
-            // the reporting time zone that recording state results reads; as the administrator leaves it, none
-            context.ConfigValues.Add(new ConfigValue
-            {
-                Name = "WidgetTimezoneOverride", Description = "", Group = "Test", Value = "",
-                SystemInfo = new XElement("ConfigValue", new XElement("val", new XElement("v", new XAttribute("ObjectType", "System.String")))).ToString()
-            });
             context.SaveChanges();
             // the activation's result, as its completion records it
             WorkflowHelper.UpdateExecutionStatus(context, channel, execution.ChannelExecutionID, ChannelExecutionStatus.Completed,
