@@ -85,7 +85,9 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
 
                 if (Channel.IsConnectivityTestSupported)
                 {
-                    var testResults = Channel.GetConnectivityTester().PerformConnectivityTest(ConnectionStrings,
+                    var tester = Channel.GetConnectivityTester();
+                    tester.OnCommandRequest += Tester_OnCommandRequest;
+                    var testResults = tester.PerformConnectivityTest(ConnectionStrings,
                         out var broadcastResult);
 
                     if (broadcastResult != eConnectivityResult.Success)
@@ -442,6 +444,15 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 exception = InteractionsException.NoWorkflowCommandHandlerHasBeenRegistered();
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Passes the connectivity tester's command requests on as this instance's own.
+        /// </summary>
+        protected void Tester_OnCommandRequest(object source, WorkflowCommandArgs args)
+        {
+            args.Result = RequestCommand(args.Command, out var exception);
+            args.Error = exception;
         }
         #endregion
 

@@ -29,7 +29,9 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 this.CreateNewExecutionRecord();
                 if (this.Channel.IsConnectivityTestSupported)
                 {
-                    var results = this.Channel.GetConnectivityTester().PerformConnectivityTest(this.ConnectionStrings, out var connectivityResult);
+                    var tester = this.Channel.GetConnectivityTester();
+                    tester.OnCommandRequest += this.Tester_OnCommandRequest;
+                    var results = tester.PerformConnectivityTest(this.ConnectionStrings, out var connectivityResult);
                     if (connectivityResult != PelneRex.Shared.HealthCheck.eConnectivityResult.Success)
                     {
                         this.AddLogMessage("Unable to activate the subscription group for the following reasons:");

@@ -210,6 +210,8 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                     // A null result skips activation but still reports Complete.
                     if (result != null)
                     {
+                        // The activation's command requests go on to the executing service.
+                        result.OnCommandRequest += (source, e) => RequestCommand(e);
                         result.ActivateSubscriptionGroup(subscriptionGroup);
                     }
                 }
