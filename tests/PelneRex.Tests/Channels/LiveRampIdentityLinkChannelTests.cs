@@ -1,10 +1,15 @@
 using System.Xml.Linq;
 using PelneRex.Resonance.ChannelPlugins.LiveRamp;
+using PelneRex.Resonance.Execution;
+using PelneRex.Resonance.Process.Interactions.Commands;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.Commands;
 using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Shared.Storage;
 using PelneRex.Tests.Databases;
 using PelneRex.Tests.Plugins;
 using Xunit;
@@ -43,5 +48,38 @@ public class LiveRampIdentityLinkChannelTests
         Assert.Equal(new[] { "/v1/distribution/accounts/11/segments/batch_create", "/v1/distribution/accounts/12/segments/batch_create" },
             server.Requests.Where(r => r.Method == "POST").Select(r => r.PathAndQuery));
         Assert.True(LiveRampChannelTests.IsDistributed(db));
+    }
+
+    [Fact]
+    public void Subscription_group_step_hands_the_connectivity_tests_sftp_check_to_the_executing_service_and_logs_its_refusal()
+    {
+        using var tenant = new PelneRex.Tests.Shared.TestTenant();
+        using var server = new LoopbackServer(_ => (200, "{\"accounts\":[{\"id\":11,\"name\":\"DSP\",\"status\":\"active\"}]}"));
+        var channel = LiveRampChannelTests.Channel<ChannelLiveRampIdentityLink>(server.Url);
+        channel.SftpHost = "sftp.example";
+        channel.SftpUserName = "acme";
+        channel.SftpPassword.ClearTextPassword = "pw";
+        var ops = tenant.Connections.OperationDatabase;
+        CollectionPersistence.UpdateObjects(ops, new PelneRex.Resonance.Process.Interactions.Channels.Channels { channel });
+        Guid groupID;
+        using (var store = new StorageDataContext(ops))
+        {
+            store.CreateFolder(new FolderStorageItem { Name = "Groups" }, "jane", out var folder);
+            groupID = store.SaveNewFile(new FileStorageItem(new LiveRampIdentityLinkSubscriptionGroup { Name = "Ramp", SegmentName = "HIGH_VALUE" }), "jane", folder.ID).ID;
+        }
+        var session = new InteractionExecutionSessionFactory().CreateSession();
+        (session.ClientID, session.ConnectionStrings) = (tenant.ClientID, tenant.Connections);
+        session.LoadSessionCollections();
+        var step = new SubscriptionGroupCommand { Name = "Activate", ChannelID = channel.ID, SubscriptionGroupID = groupID };
+        var commands = new List<IWorkflowCommand>();
+        // the executing service refuses the SFTP log-on, so the activation stops before its export
+        step.OnCommandRequest += (_, e) => { commands.Add(e.Command); e.Error = new InvalidOperationException("SFTP log-on refused"); };
+
+        step.Execute(new ExecutionArguments { Session = session, ClientID = tenant.ClientID });
+
+        Assert.Contains(commands, c => c is TestSFTPCommand { Host: "sftp.example", UserName: "acme" });
+        var execution = ContextHelper.GetClientOpsContext(ops).ChannelExecutions.Single();
+        Assert.Contains("SFTP log-on refused", execution.ExecutionLog);
+        Assert.Equal(ChannelExecutionStatus.BroadcastFailed.ToString(), execution.ExecutionStatus);
     }
 }
