@@ -128,6 +128,9 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
         protected override bool AddUniqueIDPostTableCreation => true;
 
         /// <inheritdoc />
+        protected override bool IsCreateTableAsSupported => true;
+
+        /// <inheritdoc />
         protected override string TempTablePrefix 
         {
             get

@@ -60,12 +60,12 @@ namespace PelneRex.Resonance.DataSampler
         public OrderedCollection<OrderByAttribute> SamplingOrderAttributes { get; set; } = new OrderedCollection<OrderByAttribute>();
 
         /// <summary>
-        /// None with no sampling and no deduplication; Simple for one sample (or none) taken by a
-        /// random or top rule without deduplication; Complex otherwise.
+        /// None with no sampling and no deduplication after sampling; Simple for one sample (or none)
+        /// taken by a random or top rule without it; Complex otherwise.
         /// </summary>
         public SamplingComplexity GetSamplingComplexity()
         {
-            bool deduplicates = DeduplicationRule != eDeduplicationRule.NoDeduplication;
+            bool deduplicates = IsDedupePostSamplingRequired;
             if (SamplingRule == eSamplingRule.NoSampling && !deduplicates)
             {
                 return SamplingComplexity.None;
@@ -84,15 +84,15 @@ namespace PelneRex.Resonance.DataSampler
         public DatabaseColumn? OverrideUniqueID { get; set; }
 
         [SerializorProperty("uidn")]
-        public string? UniqueIDName { get; set; }
+        public string? UniqueIDName { get; set; } = "RP_UniqueID";
 
         [SerializorProperty("nl")]
         public bool ApplyNoLock { get; set; }
 
-        /// <summary>The column that identifies a record: the override when set, else the attributes' resolution key.</summary>
+        /// <summary>The column that identifies a row: the override when set, else the generated UniqueIDName column.</summary>
         public DatabaseColumn GetUniqueIDColumn(IQueryGenerator QG)
         {
-            return OverrideUniqueID ?? Attributes.ResolutionKeyOverride ?? Attributes.ResolutionLevel?.ResolutionKey!;
+            return OverrideUniqueID ?? new DatabaseColumn { ColumnName = UniqueIDName, DataType = ColumnDataType.BigInteger, DatabaseDataType = QG.GetDatabaseType(ColumnDataType.BigInteger) };
         }
 
         /// <summary>
