@@ -1191,3 +1191,11 @@ VALUES ('EnableNonNestedStyleWaterfallReport', 'Waterfall reports count each cri
 -- which every fulfilment state result update reads).
 INSERT INTO "op_ConfigValues" ("Name", "Description", "Group", "Value", "SystemInfo", "IsSystemDefined")
 VALUES ('WidgetTimezoneOverride', 'Time zone of the reporting widgets; blank is the server''s local time', 'Reporting', '', NULL, TRUE);
+
+-- The caps on a dynamic test send (FulfillmentTestJob reads both before every test send): the content instances built
+-- from the offer, and the test emails sent (the job's own example configures 10).
+INSERT INTO "op_ConfigValues" ("Name", "Description", "Group", "Value", "SystemInfo", "IsSystemDefined")
+VALUES ('MaxNoDynamicContentInstances', 'Most dynamic content instances built for an offer', 'Offers', '10',
+    '<ConfigValue><val><v ObjectType="Int32" /></val></ConfigValue>', TRUE),
+    ('MaxNoDynamicTestSendEmails', 'Most test emails a dynamic test send sends', 'Offers', '10',
+    '<ConfigValue><val><v ObjectType="Int32" /></val></ConfigValue>', TRUE);
