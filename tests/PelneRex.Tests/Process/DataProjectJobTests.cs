@@ -1,0 +1,79 @@
+using System.Xml.Linq;
+using PelneRex.Resonance.ClientJobs;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.Process.ClientJobs.DataProjects;
+using PelneRex.Resonance.Process.DataIntake.FileDefinition;
+using PelneRex.Resonance.Process.DataIntake.Project;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.DataModels;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Tests.Databases;
+using Xunit;
+
+namespace PelneRex.Tests.Process;
+
+public sealed class DataProjectJobTests : IDisposable
+{
+    private readonly string _landing = Directory.CreateTempSubdirectory("pelnerex-landing").FullName;
+
+    public void Dispose() => Directory.Delete(_landing, true);
+
+    private static int Run(CustomerDatabase db, IClientJobDefinition definition, Guid objectID)
+    {
+        var ops = db.Tenant.Connections.OperationDatabase;
+        using var jobs = new ClientJobsDataContext(ops);
+        int jobID = jobs.SubmitJob(objectID, definition.GetXML(), definition.JobType, definition.JobType, "Run", "jane", definition.DaysLifetime, true).JobID;
+        var job = jobs.LoadDefinition(jobs.GetJobForExecuting(jobID)).CreateJob();
+        job.Session = new SessionObjects();
+        job.OutputWriter = db.Tenant.Connections.GetFileOutputWriter();
+        try
+        {
+            var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", jobID);
+            jobs.MarkJobAsCompleted(jobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+        }
+        catch (Exception ex)
+        {
+            jobs.MarkJobAsFailed(jobID, ex.Message, job.Log);
+        }
+        return jobID;
+    }
+
+    private static void SetConfig(string ops, string name, string value, string type)
+    {
+        using var context = ContextHelper.GetClientOpsContext(ops);
+        context.ConfigValues.Add(new ConfigValue
+        {
+            Name = name, Description = name, Group = "Test", Value = value,
+            SystemInfo = new XElement("ConfigValue", new XElement("val", new XElement("v", new XAttribute("ObjectType", type)))).ToString()
+        });
+        context.SaveChanges();
+    }
+
+    [Fact]
+    public void Analysis_request_job_finds_the_layout_of_the_projects_uploaded_file()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        SetConfig(ops, "DataIntakeLandingDirectory", _landing, "String");
+        // this tenant's file analysis settings: comma or tab delimited, else fixed width
+        foreach (var (name, value) in new[] { ("FileAnalysisDelimitersSeparator", "|"), ("FileAnalysisDelimiters", ",|\\t"), ("FixedWidthSpaceThreshold", "50"),
+            ("MaximumLinesToReadForFixedWidth", "100"), ("MinimumNumberOfAnalyzeFailures", "10"), ("MaximumPercentAnalyzeFailures", "5"), ("NumberFirstLinesToRead", "1000"), ("AnalyzeEveryNLines", "1") })
+        {
+            SetConfig(ops, name, value, "String");
+        }
+        var project = new DataProject { FileName = "people.csv" };
+        Directory.CreateDirectory(Path.Combine(_landing, project.ServerFolderName));
+        System.IO.File.WriteAllLines(Path.Combine(_landing, project.ServerFolderName, "people.csv"), new[] { "Name,Age", "Ann,34", "Bob,41" });
+
+        var jobID = Run(db, new AnalysisRequestDefinition { Project = project }, project.VersionControlID!.Value);
+
+        using var jobs = new ClientJobsDataContext(ops);
+        var summary = jobs.GetJobSummary(jobID);
+        Assert.True(summary.Status == ClientJobStatus.Completed, summary.ErrorMessage);
+        var read = Assert.IsType<AnalysisRequestJobResult>(jobs.GetResults(null, jobID, 1, false));
+        Assert.True(read.IsAnalysisSuccessful);
+        Assert.IsType<FileOptionsDelimited>(read.Project.Instance.Options);
+        Assert.Equal(new[] { "Name", "Age" }, read.Project.Instance.Schema.Fields.Select(f => f.DisplayName));
+    }
+}
