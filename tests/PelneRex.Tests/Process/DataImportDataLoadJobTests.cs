@@ -1,0 +1,57 @@
+using Npgsql;
+using PelneRex.Resonance.ClientJobs;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.Process.ClientJobs;
+using PelneRex.Resonance.Process.Dataflow;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Shared.Storage;
+using PelneRex.Tests.Databases;
+using Xunit;
+
+namespace PelneRex.Tests.Process;
+
+public class DataImportDataLoadJobTests
+{
+    [Fact]
+    public void Data_import_job_loads_the_uploaded_file_into_a_new_table_of_the_warehouse()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var import = new DataImport { TableName = "Scores", HasHeaderRow = true, RetentionPeriod = 7 };
+        import.Columns!.Add(new DataImportColumn { Name = "CustomerID", DataType = ColumnDataType.Integer, SourceOrdinal = 0 });
+        import.Columns.Add(new DataImportColumn { Name = "Score", DataType = ColumnDataType.Integer, SourceOrdinal = 1 });
+        Guid importID;
+        using (var store = new StorageDataContext(ops))
+        {
+            store.CreateFolder(new FolderStorageItem { Name = "Imports" }, "jane", out var folder);
+            importID = store.SaveNewFile(new FileStorageItem(import), "jane", folder.ID).ID;
+        }
+        var writer = db.Tenant.Connections.GetFileOutputWriter();
+        var definition = new DataImportDataLoadJobDefinition { ImportFolderId = Guid.NewGuid(), SourceFileName = "scores.csv", DataImportFileID = importID };
+        var folderPath = writer.CombineWithBase(definition.ImportFolderId.ToString());
+        Directory.CreateDirectory(folderPath);
+        System.IO.File.WriteAllLines(Path.Combine(folderPath, "scores.csv"), new[] { "CustomerID,Score", "1,70", "3,95" });
+
+        int jobID;
+        using (var jobs = new ClientJobsDataContext(ops))
+        {
+            jobID = jobs.SubmitJob(importID, definition.GetXML(), definition.JobType, definition.SystemDescription, "Load", "jane", definition.DaysLifetime, true).JobID;
+            var job = jobs.LoadDefinition(jobs.GetJobForExecuting(jobID)).CreateJob();
+            job.Session = new SessionObjects();
+            job.OutputWriter = writer;
+            var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", jobID);
+            jobs.MarkJobAsCompleted(jobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+        }
+
+        using var read = new ClientJobsDataContext(ops);
+        var loaded = Assert.IsType<DataImportDataLoadJobResult>(read.GetResults(null, jobID, 1, false));
+        Assert.Equal((2, 2), (loaded.RowsRead, loaded.RowsImported));
+        using var connection = new NpgsqlConnection(db.ConnectionString);
+        connection.Open();
+        using var command = new NpgsqlCommand("SELECT SUM(\"Score\") FROM \"Scores\"", connection);
+        Assert.Equal(165L, Convert.ToInt64(command.ExecuteScalar()));
+    }
+}
