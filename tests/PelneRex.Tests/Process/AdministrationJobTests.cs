@@ -1,6 +1,8 @@
 using Microsoft.Extensions.Configuration;
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs.Administration;
 using PelneRex.Shared;
@@ -80,5 +82,21 @@ public sealed class AdministrationJobTests
         var missing = Results<DatabaseTestJobResult>(db, definition);
         Assert.False(missing.ConnectionSuccess);
         Assert.Contains(db.Name + "_gone", missing.ErrorMessage);
+    }
+
+    [Fact]
+    public void Validate_sql_expression_job_samples_a_value_of_a_valid_expression_and_refuses_a_statement()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var upperCity = new AttributeRawSQL { Name = "Expression", AttributeTable = db.Customers, SQLDataType = ColumnDataType.String, RawSQL = "upper({alias}.\"City\")" };
+        var dropTable = new AttributeRawSQL { Name = "Expression", AttributeTable = db.Customers, SQLDataType = ColumnDataType.String, RawSQL = "1); DROP TABLE \"Customers\"; --" };
+
+        var valid = Results<ValidateSQLExpressionAttributeResults>(db, new ValidateSQLExpressionAttributeDefinition { ExpressionObject = upperCity });
+        var refused = Results<ValidateSQLExpressionAttributeResults>(db, new ValidateSQLExpressionAttributeDefinition { ExpressionObject = dropTable });
+
+        Assert.True(valid.IsExpressionValid, valid.ErrorMessage);
+        Assert.Contains(valid.ExampleValue, new[] { "CORK", "DUBLIN", "GALWAY" });
+        Assert.False(refused.IsExpressionValid);
+        Assert.Equal("The SQL contains statements that are not permitted", refused.ErrorMessage);
     }
 }
