@@ -233,8 +233,8 @@ public class DatabaseMappingAzurePostgreSQL : DatabaseMappingBase
                 {
                     if (row["ParentTableName"] != DBNull.Value && row["ChildTableName"] != DBNull.Value)
                     {
-                        DatabaseTable? parentTable = tables.ItemByTableName(tableSchema, row["ParentTableName"].ToString()?.Trim());
-                        DatabaseTable? childTable = tables.ItemByTableName(tableSchema, row["ChildTableName"].ToString()?.Trim());
+                        DatabaseTable? parentTable = tables.ItemByTableName(tableSchema, row["ParentTableName"].ToString()?.Trim().Trim('"'));
+                        DatabaseTable? childTable = tables.ItemByTableName(tableSchema, row["ChildTableName"].ToString()?.Trim().Trim('"'));
                         // Only one join per parent and child pair is added, so a second foreign
                         // key between the same two tables is ignored. Tables missing from the
                         // collection are skipped.
@@ -242,8 +242,8 @@ public class DatabaseMappingAzurePostgreSQL : DatabaseMappingBase
                         {
                             if (row["ParentColumnName"] != DBNull.Value && row["ChildColumnName"] != DBNull.Value)
                             {
-                                DatabaseColumn? parentColumn = parentTable.GetColumn(row["ParentColumnName"].ToString()?.Trim());
-                                DatabaseColumn? childColumn = childTable.GetColumn(row["ChildColumnName"].ToString()?.Trim());
+                                DatabaseColumn? parentColumn = parentTable.GetColumn(row["ParentColumnName"].ToString()?.Trim().Trim('"'));
+                                DatabaseColumn? childColumn = childTable.GetColumn(row["ChildColumnName"].ToString()?.Trim().Trim('"'));
                                 // GetColumn may return null when the parsed name does not match a
                                 // column exactly; the join is still created with that key pair.
                                 TableJoinSimple j1 = new TableJoinSimple(parentTable, childTable);
