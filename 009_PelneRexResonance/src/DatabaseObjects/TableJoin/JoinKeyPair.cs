@@ -1,3 +1,4 @@
+using PelneRex.Shared.Serialization;
 using System;
 
 namespace PelneRex.Resonance.DatabaseObjects.TableJoin
@@ -19,8 +20,10 @@ namespace PelneRex.Resonance.DatabaseObjects.TableJoin
             JoinKey2 = joinKey2;
         }
 
+        [SerializorProperty("k1")]
         public DatabaseColumn? JoinKey1 { get; set; }
 
+        [SerializorProperty("k2")]
         public DatabaseColumn? JoinKey2 { get; set; }
     }
 }
