@@ -1,8 +1,10 @@
 using Microsoft.Extensions.Configuration;
+using Npgsql;
 using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.DatabaseObjects.TableJoin;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs.Administration;
 using PelneRex.Shared;
@@ -98,5 +100,36 @@ public sealed class AdministrationJobTests
         Assert.Contains(valid.ExampleValue, new[] { "CORK", "DUBLIN", "GALWAY" });
         Assert.False(refused.IsExpressionValid);
         Assert.Equal("The SQL contains statements that are not permitted", refused.ErrorMessage);
+    }
+
+    [Fact]
+    public void Joins_refresh_job_adds_the_join_of_a_warehouse_foreign_key_between_catalogued_tables()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        using (var connection = new NpgsqlConnection(db.ConnectionString))
+        {
+            connection.Open();
+            using var create = new NpgsqlCommand("CREATE TABLE \"Orders\" (\"OrderID\" int PRIMARY KEY, \"CustomerID\" int REFERENCES \"Customers\"(\"CustomerID\"))", connection);
+            create.ExecuteNonQuery();
+        }
+        // the warehouse schema, as the installer (067's AddClientJob) sets it on the client's row
+        using (var cluster = ContextHelper.GetPulseContext(db.Tenant.Cluster.ConnectionString))
+        {
+            cluster.NortaliaClients.Single().DataWarehouseSchema = db.Schema;
+            cluster.SaveChanges();
+        }
+        using (var catalog = new DatabaseObjectsDataContext(ops))
+        {
+            db.Objects.DatabaseMapping.RefreshDatabaseMappings(ops, catalog, db.Schema, db.Schema);
+        }
+
+        Run(db, new JoinsRefreshDefinition(), out var summary);
+
+        Assert.True(summary.Status == ClientJobStatus.Completed, summary.ErrorMessage);
+        var join = Assert.IsType<TableJoinSimple>(Assert.Single(CollectionPersistence.GetObjectCollection<TableJoinList>(ops, false)));
+        Assert.Equal(("Customers", "Orders"), (join.Table1.TableName, join.Table2.TableName));
+        var keys = Assert.Single(join.JoinKeyPairs);
+        Assert.Equal(("CustomerID", "CustomerID"), (keys.JoinKey1?.ColumnName, keys.JoinKey2?.ColumnName));
     }
 }
