@@ -1,6 +1,7 @@
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Interactions.Web;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
@@ -27,7 +28,7 @@ public sealed class WebPublishingJobTests : IDisposable
     }
 
     /// <summary>Submits the definition, loads it back and runs its job as JobCommandObject does.</summary>
-    internal static (int JobID, ISerializor? Results) Run(ConnectionStrings connections, IClientJobDefinition definition, FileOutputWriter? writer = null)
+    internal static (int JobID, ISerializor? Results) Run(ConnectionStrings connections, IClientJobDefinition definition, FileOutputWriter? writer = null, DatabaseAdapterObjects? objects = null)
     {
         var ops = connections.OperationDatabase;
         int jobID;
@@ -41,7 +42,7 @@ public sealed class WebPublishingJobTests : IDisposable
             job.OutputWriter = writer!;
             try
             {
-                var results = job.Execute(new DatabaseConnectionDetails { ConnectionStrings = connections }, "jane", jobID);
+                var results = job.Execute(new DatabaseConnectionDetails { ConnectionStrings = connections, DatabaseObjects = objects! }, "jane", jobID);
                 jobs.MarkJobAsCompleted(jobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
                 return (jobID, results);
             }
