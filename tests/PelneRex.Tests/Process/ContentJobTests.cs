@@ -1,6 +1,12 @@
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Resonance.WebDAV;
+using PelneRex.Shared.ContentManagement;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.Security;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Shared.Storage;
 using PelneRex.Tests.Plugins;
 using PelneRex.Tests.Shared;
 using Xunit;
@@ -22,5 +28,49 @@ public sealed class ContentJobTests
         Assert.Equal(new[] { eLinkTestStatus.LinkActive, eLinkTestStatus.RedirectedOrMissingPage, eLinkTestStatus.InvalidURL }, links.Select(l => l.LinkStatus));
         using var jobs = new ClientJobsDataContext(tenant.Connections.OperationDatabase);
         Assert.Equal("3 links tested. 1 verified successfully, 1 invalid link and 1 redirected or page not found.", jobs.GetJobSummary(jobID).LastStatusMessage);
+    }
+
+    /// <summary>A WebDAV connector saved among the tenant's content providers, on a loopback server that serves one file.</summary>
+    private static (WebDAVConnector Connector, LoopbackServer Server) Provider(TestTenant tenant)
+    {
+        var server = new LoopbackServer(r => r.Method == "GET" && r.PathAndQuery == "/Docs/note.txt" ? (200, "Hello from the provider") : (404, ""));
+        var connector = new WebDAVConnector { Name = "Docs", ServerURL = server.Url };
+        CollectionPersistence.UpdateObjects(tenant.Connections.OperationDatabase, new ContentManagementConnectors { connector });
+        return (connector, server);
+    }
+
+    /// <summary>An asset folder that everyone may read and write to.</summary>
+    private static Guid SharedFolder(TestTenant tenant)
+    {
+        using var store = new StorageDataContext(tenant.Connections.OperationDatabase);
+        store.CreateFolder(new FolderStorageItem { Name = "Assets" }, "jane", out var folder);
+        store.Permissions.Add(new FolderPermission { FolderID = folder.ID, GroupID = PulsePermissions.EveryoneGroupID, Access = (byte)FolderPermissionLevel.FullControl });
+        store.SubmitChanges();
+        return folder.ID;
+    }
+
+    [Fact]
+    public void Download_external_content_job_saves_the_providers_file_as_an_asset_in_the_chosen_folder()
+    {
+        using var tenant = new TestTenant();
+        var (connector, server) = Provider(tenant);
+        using var _ = server;
+        var folderID = SharedFolder(tenant);
+        var definition = new DownloadExternalContentToAssetDefinition
+        {
+            FileToDownload = new ExternalFileObject { ConnectorID = connector.ID, Name = "note.txt", FilePath = "/Docs/note.txt", ExternalFileSubType = "Text" },
+            DestinationFolderID = folderID,
+            DestinationFileName = "Provider note"
+        };
+
+        var (_, results) = WebPublishingJobTests.Run(tenant.Connections, definition);
+
+        Assert.NotNull(results);
+        using (var store = new StorageDataContext(tenant.Connections.OperationDatabase))
+        {
+            var file = Assert.Single(store.Files.Where(f => f.FolderID == folderID));
+            Assert.Equal("Provider note", file.Name);
+            Assert.Equal("Hello from the provider", Assert.IsType<TextContent>(store.GetSerializationObject(file.ID)).Content);
+        }
     }
 }
