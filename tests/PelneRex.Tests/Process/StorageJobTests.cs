@@ -83,4 +83,44 @@ public sealed class StorageJobTests : IDisposable
         Assert.Equal(cities.ID.ToString(), (string?)file.Attribute("id"));
         Assert.Contains(nameof(ManagedLists), (string?)file.Attribute("collectionType"));
     }
+
+    [Fact]
+    public void Storage_item_export_job_writes_the_stored_file_to_a_new_export_folder()
+    {
+        var ops = _tenant.Connections.OperationDatabase;
+        Guid fileID;
+        using (var store = new StorageDataContext(ops))
+        {
+            store.CreateFolder(new FolderStorageItem { Name = "Lists" }, "jane", out var folder);
+            fileID = store.SaveNewFile(new FileStorageItem(new ListDatabase { Name = "Cities", TableName = "Customers", ValueColumn = "City" }) { Name = "Cities" }, "jane", folder.ID).ID;
+        }
+        var definition = new StorageItemExportJobDefinition { StorageItemIDs = new List<Guid> { fileID } };
+
+        var run = Run(definition);
+
+        Assert.True(run.Status == ClientJobStatus.Completed, run.Error);
+        var read = Assert.IsType<StorageItemExportResults>(run.Results);
+        var name = Assert.Single(read.ExportedServerFileNames);
+        var writer = _tenant.Connections.GetFileOutputWriter();
+        Assert.True(writer.FileExists(read.ExportFolderID.ToString(), name), name);
+    }
+
+    [Fact]
+    public void Storage_item_import_job_runs_at_submission_and_hands_the_import_to_the_client()
+    {
+        var definition = new StorageItemImportJobDefinition
+        {
+            SourceFolder = "/exports/1",
+            SourceFileNames = new List<string> { "a.rpf", "b.rpf" },
+            ModifiedFileExistsBehavior = ModifiedFileExistsBehavior.UseDestinationCopy,
+            PreviousVersionFileExistsBehavior = PreviousVersionFileExistsBehavior.NewVersionMustBeNewer
+        };
+        using var jobs = new ClientJobsDataContext(ContextHelper.GetClientOpsContext(_tenant.Connections.OperationDatabase));
+        var submitted = jobs.SubmitClientSideOnlyJob(Guid.NewGuid(), definition, definition.JobType, "Import", "Import", "jane", new DatabaseConnectionDetails());
+
+        Assert.Equal(ClientJobStatus.Completed, jobs.GetJobSummary(submitted.JobID).Status);
+        var read = Assert.IsType<StorageItemImportJobResults>(jobs.GetResults(null, submitted.JobID, 1, false));
+        Assert.Equal(("/exports/1", ModifiedFileExistsBehavior.UseDestinationCopy, PreviousVersionFileExistsBehavior.NewVersionMustBeNewer), (read.SourceFolder, read.ModifiedFileExistsBehavior, read.PreviousVersionFileExistsBehavior));
+        Assert.Equal(new[] { "a.rpf", "b.rpf" }, read.SourceFileNames);
+    }
 }
