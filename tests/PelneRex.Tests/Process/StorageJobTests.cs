@@ -1,4 +1,7 @@
 using System.Xml.Linq;
+using Microsoft.Extensions.Configuration;
+using PelneRex.Shared.Configuration;
+using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.ClientJobs;
@@ -7,6 +10,7 @@ using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.Security;
 using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
@@ -122,5 +126,64 @@ public sealed class StorageJobTests : IDisposable
         var read = Assert.IsType<StorageItemImportJobResults>(jobs.GetResults(null, submitted.JobID, 1, false));
         Assert.Equal(("/exports/1", ModifiedFileExistsBehavior.UseDestinationCopy, PreviousVersionFileExistsBehavior.NewVersionMustBeNewer), (read.SourceFolder, read.ModifiedFileExistsBehavior, read.PreviousVersionFileExistsBehavior));
         Assert.Equal(new[] { "a.rpf", "b.rpf" }, read.SourceFileNames);
+    }
+}
+
+/// <summary>The copy to other clients finds them by the cluster setting, so it runs in the collection that owns that setting.</summary>
+[Collection("Server")]
+public sealed class StorageItemExternalCopyJobTests : IDisposable
+{
+    private readonly TestTenant _tenant = new();
+    private readonly TestDatabase _destination = new("Interaction");
+
+    public void Dispose()
+    {
+        _tenant.Dispose();
+        _destination.Dispose();
+    }
+
+    [Fact]
+    public void External_copy_job_copies_the_stored_file_into_the_destination_clients_storage()
+    {
+        AppSettingsConfig.Initialize(new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?> { ["ConnectionStrings:OperationalDatabase"] = _tenant.Cluster.ConnectionString }).Build());
+        var destinationID = Guid.NewGuid();
+        using (var cluster = ContextHelper.GetPulseContext(_tenant.Cluster.ConnectionString))
+        {
+            cluster.NortaliaClients.Add(new NortaliaClients { ClientID = destinationID, Name = "Beta", Status = "Installed", OperationalConnection = _destination.ConnectionString, AuditConnection = _destination.ConnectionString });
+            cluster.SaveChanges();
+        }
+        using (var destinationOps = ContextHelper.GetClientOpsContext(_destination.ConnectionString))
+        {
+            // the destination's administrator lets everyone create root folders there
+            destinationOps.UserPermissionsInGroups.Add(new PermissionsInGroups { GroupID = PulsePermissions.EveryoneGroupID, PermissionName = PulsePermissions.FileSystemCreateRootFolder });
+            destinationOps.SaveChanges();
+        }
+        var ops = _tenant.Connections.OperationDatabase;
+        Guid fileID;
+        using (var store = new StorageDataContext(ops))
+        {
+            store.CreateFolder(new FolderStorageItem { Name = "Lists" }, "jane", out var folder);
+            fileID = store.SaveNewFile(new FileStorageItem(new ListDatabase { Name = "Cities", TableName = "Customers", ValueColumn = "City" }) { Name = "Cities" }, "jane", folder.ID).ID;
+        }
+        var definition = new StorageItemExternalCopyJobDefinition { StorageItemIDs = new List<Guid> { fileID }, DestinationClientIDs = new List<Guid> { destinationID } };
+
+        int jobID;
+        IClientJob job;
+        using (var jobs = new ClientJobsDataContext(ops))
+        {
+            jobID = jobs.SubmitJob(Guid.NewGuid(), definition.GetXML(), definition.JobType, definition.JobType, "Run", "jane", definition.DaysLifetime, true).JobID;
+            job = jobs.LoadDefinition(jobs.GetJobForExecuting(jobID)).CreateJob();
+        }
+        var results = job.Execute(new DatabaseConnectionDetails { ClientID = _tenant.ClientID, ConnectionStrings = _tenant.Connections }, "jane", jobID);
+        using (var jobs = new ClientJobsDataContext(ops))
+        {
+            jobs.MarkJobAsCompleted(jobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+            var read = Assert.IsType<StorageItemExternalCopyJobResults>(jobs.GetResults(null, jobID, 1, false));
+            var copied = Assert.Single(Assert.Single(read.Results).FileImportResults);
+            Assert.True(copied.Success, copied.Message);
+            Assert.Equal("Copied 1 out of 1 file(s) to client 'Beta'", jobs.GetJobSummary(jobID).LastStatusMessage.Trim());
+        }
+        using var destination = new StorageDataContext(_destination.ConnectionString);
+        Assert.Equal("Cities", Assert.Single(destination.Files.Where(f => f.IsLatest && !f.IsDeleted).ToList()).Name);
     }
 }
