@@ -1,0 +1,70 @@
+using System.IO.Compression;
+using PelneRex.Resonance.ClientJobs;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.Process.ClientJobs;
+using PelneRex.Shared.DataModels;
+using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.Security;
+using PelneRex.Tests.Shared;
+using Xunit;
+
+namespace PelneRex.Tests.Process;
+
+/// <summary>The administration jobs that export a tenant's settings and diagnostics to files, each run from its submitted record.</summary>
+public sealed class AdministrationExportJobTests : IDisposable
+{
+    private readonly TestTenant _tenant = new();
+
+    public void Dispose() => _tenant.Dispose();
+
+    /// <summary>Submits the definition on the tenant's operational database and runs the job from its record, as the execution service does.</summary>
+    private (ClientJobStatus Status, string? Error, IClientJobResults? Results) Run(IClientJobDefinition definition)
+    {
+        var ops = _tenant.Connections.OperationDatabase;
+        int jobID;
+        IClientJob job;
+        using (var jobs = new ClientJobsDataContext(ops))
+        {
+            jobID = jobs.SubmitJob(Guid.NewGuid(), definition.GetXML(), definition.JobType, definition.JobType, "Run", "jane", definition.DaysLifetime, true).JobID;
+            job = jobs.LoadDefinition(jobs.GetJobForExecuting(jobID)).CreateJob();
+        }
+        job.OutputWriter = _tenant.Connections.GetFileOutputWriter();
+        using (var jobs = new ClientJobsDataContext(ops))
+        {
+            try
+            {
+                var results = job.Execute(new DatabaseConnectionDetails { ClientID = _tenant.ClientID, ConnectionStrings = _tenant.Connections }, "jane", jobID);
+                jobs.MarkJobAsCompleted(jobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+            }
+            catch (Exception ex)
+            {
+                jobs.MarkJobAsFailed(jobID, ex.ToString(), job.Log);
+            }
+            var summary = jobs.GetJobSummary(jobID);
+            return (summary.Status, summary.ErrorMessage, summary.Status == ClientJobStatus.Completed ? jobs.GetResults(null, jobID, 1, false) : null);
+        }
+    }
+
+    [Fact]
+    public void Golden_tenant_export_job_archives_the_user_groups_and_their_permissions()
+    {
+        var group = new PelneRex.Shared.DataModels.Client.UserGroup { ID = Guid.NewGuid(), Name = "Marketing", Description = "", IsActive = true };
+        using (var context = ContextHelper.GetClientOpsContext(_tenant.Connections.OperationDatabase))
+        {
+            context.UserGroups.Add(group);
+            context.UserPermissionsInGroups.Add(new PermissionsInGroups { GroupID = group.ID, PermissionName = PulsePermissions.FileSystemCreateRootFolder });
+            context.SaveChanges();
+        }
+        var definition = new ExportGoldenTenantDefinition { ExportFolder = "/tmp", ExportDefinition = new ExportGoldenTenant { ExportUserGroups = true } };
+
+        var run = Run(definition);
+
+        Assert.True(run.Status == ClientJobStatus.Completed, run.Error);
+        var read = Assert.IsType<ExportGoldenTenantJobResult>(run.Results);
+        Assert.False(read.NoDataExported);
+        var writer = _tenant.Connections.GetFileOutputWriter();
+        using var archive = ZipFile.OpenRead(writer.CombineWithBase(read.FolderID.ToString(), read.ExportFileName));
+        var names = archive.Entries.Select(e => Path.GetFileName(e.FullName)).OrderBy(n => n).ToList();
+        Assert.Equal(new[] { $"{group.ID}-{PulsePermissions.FileSystemCreateRootFolder}.json", $"{group.ID}.json" }.OrderBy(n => n), names);
+    }
+}
