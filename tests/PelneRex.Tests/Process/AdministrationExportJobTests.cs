@@ -67,4 +67,33 @@ public sealed class AdministrationExportJobTests : IDisposable
         var names = archive.Entries.Select(e => Path.GetFileName(e.FullName)).OrderBy(n => n).ToList();
         Assert.Equal(new[] { $"{group.ID}-{PulsePermissions.FileSystemCreateRootFolder}.json", $"{group.ID}.json" }.OrderBy(n => n), names);
     }
+
+    [Fact]
+    public void Telemetry_export_job_attaches_the_tenants_telemetry_workbook()
+    {
+        using var audit = new TestDatabase("InteractionAudit");
+        using (var cluster = ContextHelper.GetPulseContext(_tenant.Cluster.ConnectionString))
+        {
+            cluster.NortaliaClients.Single().AuditConnection = audit.ConnectionString;
+            cluster.SaveChanges();
+        }
+        var definition = new TelemetryExportDefinition { FileName = "telemetry.xlsx", ReportStartDate = new DateTime(2026, 1, 1), ReportEndDate = new DateTime(2026, 1, 31) };
+        var ops = _tenant.Connections.OperationDatabase;
+        int jobID;
+        IClientJob job;
+        using (var jobs = new ClientJobsDataContext(ops))
+        {
+            jobID = jobs.SubmitJob(Guid.NewGuid(), definition.GetXML(), definition.JobType, definition.JobType, "Run", "jane", definition.DaysLifetime, true).JobID;
+            job = jobs.LoadDefinition(jobs.GetJobForExecuting(jobID)).CreateJob();
+        }
+
+        var results = job.Execute(new DatabaseConnectionDetails { ClientID = _tenant.ClientID, ConnectionStrings = _tenant.Connections }, "jane", jobID);
+
+        var read = Assert.IsType<TelemetryExportResults>(results);
+        Assert.Equal((new DateTime(2026, 1, 1), new DateTime(2026, 1, 31)), (read.ReportStartDate, read.ReportEndtDate));
+        using var workbook = new ZipArchive(new MemoryStream(job.FileAttachment));
+        using var reader = new StreamReader(workbook.GetEntry("xl/workbook.xml")!.Open());
+        var sheets = System.Xml.Linq.XElement.Parse(reader.ReadToEnd()).Descendants().Where(e => e.Name.LocalName == "sheet").Select(e => (string?)e.Attribute("name")).ToList();
+        Assert.Equal(10, sheets.Count);
+    }
 }
