@@ -1,4 +1,7 @@
 using System.IO.Compression;
+using Microsoft.Extensions.Configuration;
+using PelneRex.Shared;
+using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.ClientJobs;
@@ -95,5 +98,54 @@ public sealed class AdministrationExportJobTests : IDisposable
         using var reader = new StreamReader(workbook.GetEntry("xl/workbook.xml")!.Open());
         var sheets = System.Xml.Linq.XElement.Parse(reader.ReadToEnd()).Descendants().Where(e => e.Name.LocalName == "sheet").Select(e => (string?)e.Attribute("name")).ToList();
         Assert.Equal(10, sheets.Count);
+    }
+}
+
+/// <summary>The diagnostics export reads the cluster's settings, so it runs in the collection that owns them.</summary>
+[Collection("Server")]
+public sealed class DiagnosticsDataExportJobTests : IDisposable
+{
+    private readonly TestTenant _tenant = new();
+    private readonly string _output = Directory.CreateTempSubdirectory().FullName;
+
+    public void Dispose()
+    {
+        _tenant.Dispose();
+        Directory.Delete(_output, true);
+    }
+
+    [Fact]
+    public void Diagnostics_export_job_hands_back_the_latest_diagnostics_data_file()
+    {
+        AppSettingsConfig.Initialize(new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
+        {
+            ["ConnectionStrings:OperationalDatabase"] = _tenant.Cluster.ConnectionString,
+            ["NORTALIA:FileOutput:Directory"] = _output,
+        }).Build());
+        using (var cluster = ContextHelper.GetPulseContext(_tenant.Cluster.ConnectionString))
+        {
+            cluster.DiagnosticsHistory.Add(new DiagnosticsHistory { ID = Guid.NewGuid(), IsLatest = false, UserName = "jane", ComputerName = "a", DataFile = "old.zip" });
+            cluster.DiagnosticsHistory.Add(new DiagnosticsHistory { ID = Guid.NewGuid(), IsLatest = true, UserName = "jane", ComputerName = "a", DataFile = "new.zip" });
+            cluster.SaveChanges();
+        }
+        System.IO.File.WriteAllText(Path.Combine(_output, "old.zip"), "old");
+        System.IO.File.WriteAllText(Path.Combine(_output, "new.zip"), "new");
+        var definition = new DiagnosticsDataExportDefinition();
+        var ops = _tenant.Connections.OperationDatabase;
+        int jobID;
+        IClientJob job;
+        using (var jobs = new ClientJobsDataContext(ops))
+        {
+            jobID = jobs.SubmitJob(Guid.NewGuid(), definition.GetXML(), definition.JobType, definition.JobType, "Run", "jane", definition.DaysLifetime, true).JobID;
+            job = jobs.LoadDefinition(jobs.GetJobForExecuting(jobID)).CreateJob();
+        }
+
+        var results = job.Execute(new DatabaseConnectionDetails { ClientID = _tenant.ClientID, ConnectionStrings = _tenant.Connections }, "jane", jobID);
+
+        using (var jobs = new ClientJobsDataContext(ops))
+        {
+            jobs.MarkJobAsCompleted(jobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
+            Assert.Equal("new.zip", Assert.IsType<DiagnosticsDataExportResult>(jobs.GetResults(null, jobID, 1, false)).ExportFileName);
+        }
     }
 }
