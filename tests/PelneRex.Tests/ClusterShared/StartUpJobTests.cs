@@ -1,0 +1,77 @@
+using System.Xml.Linq;
+using PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem;
+using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
+using PelneRex.Resonance.ClusterShared.Deployment;
+using Xunit;
+
+namespace PelneRex.Tests.ClusterShared;
+
+public class StartUpJobTests
+{
+    [Fact]
+    public void Config_file_job_writes_the_operational_and_logging_connections_the_certificate_and_the_thread_limit()
+    {
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            var file = Path.Combine(folder, "service.config");
+            File.WriteAllText(file,
+                "<configuration><connectionStrings><add name=\"OperationalDatabase\" connectionString=\"old\"/></connectionStrings>" +
+                "<system.serviceModel><behaviors><behavior name=\"PelneRex.Services.ServiceBehavior\"><serviceCredentials><serviceCertificate findValue=\"old\" x509FindType=\"FindBySubjectName\"/></serviceCredentials></behavior></behaviors></system.serviceModel>" +
+                "<applicationSettings><s><setting name=\"MaximumThreads\"><value>4</value></setting></s></applicationSettings></configuration>");
+            var job = new ConfigFileJob
+            {
+                Name = "Config",
+                ConfigurationParameters = new ConfigurationParameters
+                {
+                    CoreDatabaseType = OpDatabaseType.PostgreSQL,
+                    IISCertificateHash = "AB12",
+                    MaxThreads = 16,
+                    OperationalDatabase = { ConnectionParameters = { Server = "127.0.0.1", Port = 5432, IsUsingCredentials = true, Username = "u", Password = "p" } }
+                },
+                RootConfigurationElement = XElement.Parse($"<Job><ModifyConfigFile fileName=\"{file}\"/></Job>")
+            };
+
+            job.Execute();
+
+            Assert.False(job.HasErrors, job.LastErrorMessage);
+            Assert.Equal(1, job.CompletedStepCount);
+            var saved = XElement.Load(file);
+            var connections = saved.Element("connectionStrings")!.Elements("add").ToDictionary(e => (string)e.Attribute("name")!, e => (string)e.Attribute("connectionString")!);
+            Assert.Equal("Server=127.0.0.1;Port=5432;Database=Pulse;User Id=u;Password=p", connections["OperationalDatabase"]);
+            Assert.Equal("Server=127.0.0.1;Port=5432;Database=Pulse_Logging;User Id=u;Password=p", connections["LoggingDatabase"]);
+            var certificate = saved.Descendants("serviceCertificate").Single();
+            Assert.Equal("AB12", (string)certificate.Attribute("findValue")!);
+            Assert.Equal("FindByThumbprint", (string)certificate.Attribute("x509FindType")!);
+            Assert.Equal("16", saved.Descendants("value").Single().Value);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public void File_exists_check_reports_the_missing_file_of_a_package_and_checks_the_rest()
+    {
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            File.WriteAllText(Path.Combine(folder, "a.dll"), "a");
+            var job = new FileExistsCheckJob { Name = "Files" };
+            job.RootConfigurationElement = XElement.Parse(
+                $"<Job><Package sourceFolder=\"{folder}\"><FileExists name=\"missing.dll\"/><FileExists name=\"a.dll\"/></Package></Job>");
+
+            job.Execute();
+
+            Assert.Equal(2, job.TotalStepCount);
+            Assert.Equal(2, job.CompletedStepCount);
+            Assert.True(job.HasErrors);
+            Assert.Equal($"File '{Path.Combine(folder, "missing.dll")}' does not exist", job.LastErrorMessage);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+}
