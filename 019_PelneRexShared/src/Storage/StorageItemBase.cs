@@ -35,6 +35,7 @@ public abstract class StorageItemBase : PersistanceObjectBase, IStorageItem
     [DataMember]
     public string? Description { get => _description; set { _description = value; OnPropertyChanged(nameof(Description)); } }
 
+    [DataMember]
     public abstract string TypeName { get; set; }
 
     [DataMember]

@@ -1,7 +1,15 @@
 using System.Xml.Linq;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
+using PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp;
 using PelneRex.Resonance.ClusterShared.Deployment;
+using PelneRex.Shared;
+using PelneRex.Shared.Configuration.Core;
+using PelneRex.Shared.DataModels;
+using PelneRex.Shared.RealtimeProfile;
+using PelneRex.Shared.Storage;
+using PelneRex.Tests.Shared;
+using Npgsql;
 using Xunit;
 
 namespace PelneRex.Tests.ClusterShared;
@@ -68,6 +76,58 @@ public class StartUpJobTests
             Assert.Equal(2, job.CompletedStepCount);
             Assert.True(job.HasErrors);
             Assert.Equal($"File '{Path.Combine(folder, "missing.dll")}' does not exist", job.LastErrorMessage);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public void Files_import_job_loads_the_exported_files_of_its_import_folder_into_the_operational_database()
+    {
+        using var source = new TestDatabase();
+        using var target = new TestDatabase();
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            FileStorageItem item;
+            using (var context = ContextHelper.GetClientOpsContext(source.ConnectionString))
+            {
+                var store = new StorageDataContext(context);
+                store.CreateFolder(new FolderStorageItem { Name = "Root" }, "jane", out var root);
+                item = store.SaveNewFile(new FileStorageItem(new PluginsProfile { PluginName = "Imported" }) { Name = "Imported" }, "jane", root.ID);
+                FileImportExportHelper.ExportFile(new FileOutputWriter(), store, item, folder);
+            }
+            var server = new NpgsqlConnectionStringBuilder(target.ConnectionString["PostgreSQL:".Length..]);
+            var job = new NORTALIAFilesImportJob
+            {
+                Name = "Import",
+                ConfigurationParameters = new ConfigurationParameters
+                {
+                    CoreDatabaseType = OpDatabaseType.PostgreSQL,
+                    NORTALIAFileImportFolder = folder,
+                    OperationalDatabase = { ConnectionParameters = { Server = server.Host, Port = server.Port, DatabaseName = target.Name, IsUsingCredentials = true, Username = server.Username, Password = server.Password } }
+                },
+                RootConfigurationElement = new XElement("Job")
+            };
+            var saved = AppSettingsConfig.OperationalDatabaseType;
+            AppSettingsConfig.OperationalDatabaseType = OperationalDatabaseTypes.PostgreSQL;
+            try
+            {
+                job.Execute();
+            }
+            finally
+            {
+                AppSettingsConfig.OperationalDatabaseType = saved;
+            }
+
+            Assert.True(job.CompletedStepCount == 1, job.LastErrorMessage ?? job.LastWarningMessage);
+            using var imported = ContextHelper.GetClientOpsContext(target.ConnectionString);
+            var file = imported.Files.Single(f => f.Name == "Imported" && f.IsLatest);
+            Assert.Equal(item.VersionControlID, file.VersionControlID);
+            Assert.Equal("PelneRex.Shared.RealtimeProfile.PluginsProfile", file.Type);
+            Assert.Contains("plgN=\"Imported\"", file.Details);
         }
         finally
         {
