@@ -1,4 +1,6 @@
 using System.Xml.Linq;
+using PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites;
+using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp;
@@ -132,6 +134,80 @@ public class StartUpJobTests
         finally
         {
             Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public void Help_install_copies_a_newer_help_version_over_the_installed_one()
+    {
+        var root = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            Directory.CreateDirectory(Path.Combine(root, "NetHelp", "topics"));
+            File.WriteAllText(Path.Combine(root, "NetHelp", "version.xml"), "<help version=\"2.0\"/>");
+            File.WriteAllText(Path.Combine(root, "NetHelp", "topics", "index.htm"), "new");
+            var installed = Path.Combine(root, "installed");
+            Directory.CreateDirectory(installed);
+            File.WriteAllText(Path.Combine(installed, "version.xml"), "<help version=\"1.0\"/>");
+            var job = new InstallHelpJob
+            {
+                Name = "Help",
+                ConfigurationParameters = new ConfigurationParameters { SourceRootFolder = root },
+                RootConfigurationElement = XElement.Parse($"<Job><InstallHelp physicalPath=\"{installed}\"/></Job>")
+            };
+
+            job.Execute();
+
+            Assert.False(job.HasWarnings || job.HasErrors, job.LastWarningMessage ?? job.LastErrorMessage);
+            Assert.Equal(1, job.CompletedStepCount);
+            Assert.Equal("new", File.ReadAllText(Path.Combine(installed, "topics", "index.htm")));
+            Assert.Equal("2.0", (string)XElement.Load(Path.Combine(installed, "version.xml")).Attribute("version")!);
+        }
+        finally
+        {
+            Directory.Delete(root, true);
+        }
+    }
+
+    [Fact]
+    public void Domain_name_check_reports_a_host_name_that_does_not_resolve()
+    {
+        var job = new PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp.QualifiedDomainNameCheckJob
+        {
+            Name = "Domain",
+            ConfigurationParameters = new ConfigurationParameters { IISHostName = "pelnerex.invalid" },
+            RootConfigurationElement = new XElement("Job")
+        };
+
+        job.Execute();
+
+        Assert.True(job.HasErrors);
+        Assert.Equal("Unable to resolve the host name 'pelnerex.invalid'", job.LastErrorMessage);
+        Assert.Equal(1, job.CompletedStepCount);
+    }
+
+    [Fact]
+    public void License_file_check_refuses_an_unsigned_license_file()
+    {
+        var file = Path.GetTempFileName();
+        try
+        {
+            File.WriteAllText(file, "<license expiry=\"2099-01-01\"/>");
+            var job = new LicenseFileCheckJob
+            {
+                Name = "License",
+                ConfigurationParameters = new ClientConfigurationParameters { LicenseFilename = file },
+                RootConfigurationElement = new XElement("Job")
+            };
+
+            job.Execute();
+
+            Assert.True(job.HasErrors);
+            Assert.Equal(0, job.CompletedStepCount);
+        }
+        finally
+        {
+            File.Delete(file);
         }
     }
 }
