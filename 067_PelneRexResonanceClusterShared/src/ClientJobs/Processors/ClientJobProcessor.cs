@@ -40,13 +40,14 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Processors
             StatusChanged?.Invoke(this, new ClientJobProcessorEventArgs(ProcessorType.ToString(), DeploymentJobStatus.Running, ProcessorType));
             foreach (var job in Jobs)
             {
+                // the parameters first: setting them reads the job's dependencies from its configuration
+                job.ConfigurationParameters = ConfigurationParameters;
                 var failed = job.Dependencies.Any(name => Jobs.Any(other => other.Name == name && (other.HasErrors || other.CurrentStatus != DeploymentJobStatus.CompletedSuccessfully && other.CurrentStatus != DeploymentJobStatus.CompletedWithWarnings)));
                 if (failed)
                 {
                     job.CurrentStatus = DeploymentJobStatus.DependentJobHasErrors;
                     continue;
                 }
-                job.ConfigurationParameters = ConfigurationParameters;
                 JobStarting?.Invoke(this, new ClientJobEventArgs(job, this));
                 job.CurrentStatus = DeploymentJobStatus.Running;
                 job.Execute();
