@@ -439,3 +439,7 @@ CREATE INDEX "IX_nortalia_UsersInClient_ClientID" ON "nortalia_UsersInClient" ("
 CREATE INDEX "IX_op_OperactionalActivitiesResults_TriggerInfoID" ON "op_OperactionalActivitiesResults" ("TriggerInfoID");
 
 CREATE INDEX "IX_op_Plugins_AssemblyID" ON "op_Plugins" ("AssemblyID");
+
+-- The cluster's own row, which the cluster version and maintenance mode are read from and written to
+-- (ClientAccessHelper.UpdateClusterVersion, MaintenanceModeScheduler).
+INSERT INTO "nortalia_Cluster" ("Cluster", "IsInMaintenanceMode") VALUES ('Cluster', FALSE);
