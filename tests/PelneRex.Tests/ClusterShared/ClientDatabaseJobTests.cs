@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Xml.Linq;
 using Npgsql;
 using PelneRex.Resonance.ClusterShared;
@@ -78,6 +79,19 @@ public class ClientDatabaseJobTests
         {
             Assert.Equal("AQAAAAEAACcQ", cluster.AspNetUsers.Single(u => u.UserID == core).PasswordHash);
         }
+    }
+
+    [Fact]
+    public void Cluster_version_job_records_the_installers_file_version_on_the_cluster_row()
+    {
+        using var tenant = new TestTenant();
+        var job = Job<UpdateClusterVersionJob>(tenant, "<Job/>");
+
+        Assert.True(Run(Parameters(), job) == DeploymentJobStatus.CompletedSuccessfully, job.LastErrorMessage);
+
+        using var cluster = ContextHelper.GetPulseContext(tenant.Cluster.ConnectionString);
+        var version = Version.Parse(FileVersionInfo.GetVersionInfo(typeof(UpdateClusterVersionJob).Assembly.Location).FileVersion!);
+        Assert.Equal(version.ToString(), cluster.NortaliaCluster.Single(c => c.Cluster == "Cluster").Version);
     }
 
     [Fact]
