@@ -4,6 +4,7 @@ using Npgsql;
 using PelneRex.Resonance.ClusterShared;
 using PelneRex.Resonance.ClusterShared.ClientJobs.Database;
 using PelneRex.Resonance.ClusterShared.ClientJobs.Processors;
+using PelneRex.Resonance.ClusterShared.ClusterJobs.Processors;
 using PelneRex.Resonance.ClusterShared.Deployment;
 using PelneRex.Shared;
 using PelneRex.Shared.Configuration.Core;
@@ -111,6 +112,36 @@ public class ClientDatabaseJobTests
 
         Assert.Equal(DeploymentJobStatus.CompletedSuccessfully, Run(Parameters(), Job<NodeOfflineJob>(tenant, "<Job><Requests isOfflineRequest=\"false\"/></Job>")));
         Assert.False(LeadNode(tenant).IsUpgradePending);
+    }
+
+    [Fact]
+    public void Cluster_database_check_warns_of_each_database_that_exists_under_the_installations_suffix()
+    {
+        using var tenant = new TestTenant();
+        var suffix = tenant.Cluster.Name["Pulse_".Length..];
+        var job = new global::PelneRex.Resonance.ClusterShared.ClusterJobs.Database.WarnIfDatabaseExistsJob
+        {
+            Name = "Databases",
+            ConfigurationParameters = new ConfigurationParameters
+            {
+                CoreDatabaseType = OpDatabaseType.PostgreSQL,
+                OperationalDatabase =
+                {
+                    ConnectionParameters = { Server = Server.Host, Port = Server.Port, IsUsingCredentials = true, Username = Server.Username, Password = Server.Password },
+                    DeploymentSettings = { DatabaseNameSuffix = suffix }
+                }
+            },
+            RootConfigurationElement = XElement.Parse("<Job><Database name=\"Pulse\"/><Database name=\"Reporting\"/></Job>")
+        };
+        var warnings = new List<string>();
+        job.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(job.LastWarningMessage)) warnings.Add(job.LastWarningMessage); };
+
+        job.Execute();
+
+        Assert.Equal("Check if all databases [2] exist: Pulse, Reporting", job.Description);
+        Assert.Equal((2, 2), (job.TotalStepCount, job.CompletedStepCount));
+        Assert.Equal(new[] { $"Database '{tenant.Cluster.Name}' already exists. This database will be dropped during the installation" }, warnings);
+        Assert.False(job.HasErrors);
     }
 
     private static NortaliaActiveNodeManager LeadNode(TestTenant tenant)
