@@ -144,6 +144,36 @@ public class ClientDatabaseJobTests
         Assert.False(job.HasErrors);
     }
 
+    [Fact]
+    public void Cluster_install_check_connects_to_each_named_database_and_warns_of_its_missing_objects()
+    {
+        using var tenant = new TestTenant();
+        var job = new global::PelneRex.Resonance.ClusterShared.ClusterJobs.Database.DatabaseInstallCheckJob
+        {
+            Name = "Objects",
+            ConfigurationParameters = new ConfigurationParameters
+            {
+                CoreDatabaseType = OpDatabaseType.PostgreSQL,
+                OperationalDatabase = { ConnectionParameters = { Server = Server.Host, Port = Server.Port, IsUsingCredentials = true, Username = Server.Username, Password = Server.Password } }
+            },
+            RootConfigurationElement = XElement.Parse($"<Job><Database name=\"{tenant.Cluster.Name}\"><DatabaseCheck name=\"nortalia_Clients\" type=\"Table\" hasRows=\"True\"/>" +
+                $"<DatabaseCheck name=\"FireTrigger\" type=\"Proc\"/><DatabaseCheck name=\"PelneRex.dll\" type=\"Plugin\"/></Database><Database name=\"{tenant.Operational.Name}\"><DatabaseCheck name=\"nortalia_Clients\" type=\"Table\"/></Database></Job>")
+        };
+        var warnings = new List<string>();
+        job.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(job.LastWarningMessage)) warnings.Add(job.LastWarningMessage); };
+
+        job.Execute();
+
+        Assert.Equal("Check if 3 database object(s) and 1 plugin(s) exist", job.Description);
+        Assert.Equal((4, 4), (job.TotalStepCount, job.CompletedStepCount));
+        Assert.Equal(new[]
+        {
+            $"Plugin 'PelneRex.dll' has not been uploaded into table 'op_PlugInAssemblies' in database '{tenant.Cluster.Name}'",
+            $"Table 'nortalia_Clients' does not exist in database '{tenant.Operational.Name}'",
+        }, warnings);
+        Assert.False(job.HasErrors, job.LastErrorMessage);
+    }
+
     private static NortaliaActiveNodeManager LeadNode(TestTenant tenant)
     {
         using var cluster = ContextHelper.GetPulseContext(tenant.Cluster.ConnectionString);
