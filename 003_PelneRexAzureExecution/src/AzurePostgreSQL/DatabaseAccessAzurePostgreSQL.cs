@@ -185,8 +185,9 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
         protected override IDbCommand dbOverride_CreateNewCommand(string query, IDbConnection connection)
         {
             // The casts assume every connection and transaction passed in came from this class's
-            // own factory methods; any other provider type throws here. Npgsql 10 reads no regclass value, so a query
-            // that selects one (the foreign-key joins) has its results sent as text.
+            // own factory methods; any other provider type throws here.
+            // Npgsql 10 reads no regclass value, so a query that selects one (the foreign-key joins) has its results
+            // sent as text.
             return new NpgsqlCommand(query, (NpgsqlConnection)connection) { AllResultTypesAreUnknown = query.Contains("::regclass AS ") };
         }
 
