@@ -1,4 +1,5 @@
 using PelneRex.Resonance.Attribute;
+using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;
