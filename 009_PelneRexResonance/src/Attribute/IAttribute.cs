@@ -16,14 +16,9 @@ namespace PelneRex.Resonance.Attribute
     /// Contract for an audience attribute: how it maps to database tables and columns, generates
     /// query syntax and keeps its value list.
     /// </summary>
-    public interface IAttribute : ISerializationCollectionItem, IWikiPageAssociation, IValidateDatabaseObjects
+    public interface IAttribute : ISerializationCollectionItem, IWikiPageAssociation, IValidateDatabaseObjects, PelneRex.Shared.DatabaseAccess.IDatabaseObject
     {
         DatabaseTable DatabaseTable { get; }
-
-        /// <summary>
-        /// The database the attribute reads (null for the main database).
-        /// </summary>
-        Guid? DatabaseID { get; }
 
         DatabaseTable DatasamplerTable(ResolutionLevel samplerResolution);
 

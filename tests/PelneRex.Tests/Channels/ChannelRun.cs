@@ -7,6 +7,7 @@ using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared;
+using PelneRex.Shared.Commands;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Tests.Databases;
 
@@ -19,7 +20,12 @@ namespace PelneRex.Tests.Channels;
 /// </summary>
 internal static class ChannelRun
 {
-    internal static T Execute<T>(CustomerDatabase db, IChannelDataflow channel, IOfferTemplate? template, string output, Action<ActionChannelExecution>? configure = null)
+    /// <remarks>
+    /// The commands the run asks for are run by the server's command invoker, as the execution service hands them on;
+    /// those that <paramref name="remote"/> answers (a remote service's file transfer) are taken as done.
+    /// </remarks>
+    internal static T Execute<T>(CustomerDatabase db, IChannelDataflow channel, IOfferTemplate? template, string output,
+        Action<ActionChannelExecution>? configure = null, Func<IWorkflowCommand, bool>? remote = null)
         where T : ActionInstanceChannelExecutionBase
     {
         var action = new ActionChannelExecution { Channel = channel, OfferTemplate = template, Name = channel.Name, ActivityName = "Spring", OfferName = "Spring offer", DisableOfferHistory = true };
@@ -32,10 +38,33 @@ internal static class ChannelRun
         instance.OutputWriter = new FileOutputWriter(new FileSystemFileManager(), PelneRex.Shared.Configuration.Security.CloudProvider.None, output);
         instance.Initialise(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections });
         instance.ParentProcessFilter = db.RuleOn(db.Customers.GetColumn("City"), "Cork");
+        instance.OnCommandRequest += (_, request) =>
+        {
+            try
+            {
+                request.Result = remote?.Invoke(request.Command) == true ? null! : new WorkflowCommandInvoker().Invoke(request.Command);
+            }
+            catch (Exception ex)
+            {
+                request.Error = ex;
+            }
+        };
         instance.SetAudience(new DataflowTemplate("Cork", new DataflowTemplateDefinition("Customers") { ResolutionLevel = new ResolutionLevel(db.Customers, db.CustomerID) }));
 
         var actionInstance = Xunit.Assert.IsType<T>(action.GetInstance(instance));
         actionInstance.Execute();
         return actionInstance;
+    }
+
+    /// <summary>The customers' e-mail addresses (surname@example.com), a column the channels send to.</summary>
+    internal static DatabaseColumn AddEmail(CustomerDatabase db)
+    {
+        var table = $"{db.Objects.QueryGenerator.DefaultSchema}.\"Customers\"";
+        db.Objects.DatabaseAccess.Execute(new List<string>
+        {
+            $"ALTER TABLE {table} ADD \"Email\" varchar(100)",
+            $"UPDATE {table} SET \"Email\" = lower(\"Surname\") || '@example.com'"
+        });
+        return db.Customers.AddColumn("Email", ColumnDataType.String, "varchar", 100);
     }
 }

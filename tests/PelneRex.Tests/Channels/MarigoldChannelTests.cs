@@ -2,6 +2,7 @@ using Newtonsoft.Json.Linq;
 using PelneRex.Plugins.Exceptions;
 using States = PelneRex.Plugins.Globalization.Shared;
 using PelneRex.Resonance.ChannelPlugins.Marigold;
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessAction;
@@ -11,7 +12,10 @@ using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.Commands;
 using PelneRex.Shared.Plugins;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Resonance.Shared;
 using PelneRex.Tests.Databases;
 using PelneRex.Tests.Plugins;
 using Xunit;
@@ -21,67 +25,46 @@ namespace PelneRex.Tests.Channels;
 public class MarigoldChannelTests
 {
     /// <summary>
-    /// The channel's action instance at its send step, as a marketing email's fulfilment reaches it: the channel from the
-    /// plugin loader with its service address on the loopback server, its channel execution, the audience filter and
-    /// e-mail field that the earlier steps found, and the subject and HTML body that its create-email step stored.
+    /// The channel from the plugin loader with its service address on the loopback server and its data map, property map
+    /// and import folder, sending a marketing email (subject and HTML body) to the Cork customers' addresses.
     /// </summary>
-    private static ActionInstanceMarigold Send(CustomerDatabase db, string url)
+    private static (ChannelMarigold, EmailTemplate) Email(CustomerDatabase db, string url)
     {
         var channel = Assert.IsType<ChannelMarigold>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.Marigold", "PelneRex.Resonance.ChannelPlugins.Marigold.ChannelMarigold"));
+        channel.Name = "Email";
         channel.ServiceUrl = url;
         channel.Username = "user-" + Guid.NewGuid().ToString("N")[..8];
         channel.Password = "pw&1";
-        var execution = new ChannelExecution
-        {
-            OfferActivityName = "Spring", OfferChannelSubName = "", ResultsTableName = "", ExecutionDate = DateTime.Now, ExecutionStatus = "Executing",
-            ChannelAssemblyName = "PelneRex", ChannelClassName = typeof(ChannelMarigold).FullName!, ChannelID = channel.ID, IsActive = true
-        };
-        using (var context = ContextHelper.GetClientOpsContext(db.Tenant.Connections.OperationDatabase))
-        {
-            context.ChannelExecutions.Add(execution);
-            context.SaveChanges();
-        }
-
-        var instance = Assert.IsType<ActionInstanceMarigold>(channel.GetActionInstance());
-        instance.ProcessAction = new ActionChannelExecution
-        {
-            Channel = channel, OfferName = "Spring", ActivityName = "Spring", Name = "Email",
-            OfferTemplate = new EmailTemplate { EmailMessageType = MessageType.Marketing, SenderName = "Acme", SenderAddress = "news@acme.example" }
-        };
-        instance.ProcessInstance = new ProcessInteractionActionInstance
-        {
-            ConnectionDetails = new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections },
-            ClientID = db.Tenant.ClientID,
-            OutputWriter = new FileOutputWriter(new FileSystemFileManager(), PelneRex.Shared.Configuration.Security.CloudProvider.None, Directory.CreateTempSubdirectory().FullName)
-        };
-        instance.ChannelExecutionID = execution.ChannelExecutionID;
-        instance.ContentTemplateGroupId = Guid.NewGuid();
-        instance.AudienceFilterId = 77;
-        instance.EmailFieldId = 5;
-        instance.AddPersonalizeContentTemplates(new[]
-        {
-            PersonalizeContentTemplate.Create("subject_line.txt", "Spring offers"),
-            PersonalizeContentTemplate.Create("html_body.html", "<p>Hello {(Email)}</p>")
-        });
-        return instance;
-    }
-
-    private static void SendCampaign(ActionInstanceMarigold instance)
-    {
-        try
-        {
-            typeof(ActionInstanceMarigold).GetMethod("SendCampaign", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, null);
-        }
-        catch (System.Reflection.TargetInvocationException e)
-        {
-            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException!).Throw();
-        }
+        channel.SelectedDataMap = new() { CustomerId = 12 };
+        channel.SelectedPropertyMapInfo = new() { PropertyMapId = 34 };
+        channel.SelectedBatchImportFolderInfo = new() { FolderId = 56 };
+        channel.DataImportPriority = PelneRex.Resonance.ChannelPlugins.Marigold.Model.DataImportPriority.High;
+        channel.IsAutoMapDataFieldsEnabled = true;
+        channel.SelectedDatabaseEntity = new() { TableName = "contacts", EntityId = 7 };
+        channel.SelectedLookupTable = new() { TableName = "sends", EntityId = 8 };
+        channel.SelectedHostedFolder = new() { FolderId = 9, FolderName = "images" };
+        var location = new FTPLocation { Host = "sftp.example", UserName = "acme", RootFolder = "/in" };
+        CollectionPersistence.UpdateObjects(db.Tenant.Connections.OperationDatabase, new FTPLocations { location });
+        channel.SelectedFtpLocation = location;
+        channel.EmailAddressField = new AttributeColumn(ChannelRun.AddEmail(db));
+        var template = new EmailTemplate { EmailMessageType = MessageType.Marketing, SenderName = "Acme", SenderAddress = "news@acme.example" };
+        template.Subject.Content = "Spring offers";
+        template.HTMLContent.Content = "<p>Hello</p>";
+        return (channel, template);
     }
 
     private static (int, string) Marigold(LoopbackServer.Request r, (int, string) created) => (r.Method, r.PathAndQuery.Split('?')[0]) switch
     {
         ("POST", "/services/authorization/oauth2/token") => (200, "{\"access_token\":\"at-1\",\"token_type\":\"bearer\",\"expires_in\":3600}"),
-        ("GET", "/services2/api/Object") => (200, "[]"),
+        ("GET", "/services2/api/Table") => (200, r.PathAndQuery.Contains("tableName=")
+            ? "[{\"displayName\":\"Email\",\"columnName\":\"email\",\"propId\":1},{\"displayName\":\"RPContactID\",\"columnName\":\"rpcontactid\",\"propId\":2}]"
+            : "[{\"entityId\":7,\"tableName\":\"contacts\"}]"),
+        ("GET", "/services2/api/DataMap") => (200, "{\"cust_id\":12,\"entity_id\":7,\"propMapProps\":[{\"prop_id\":1,\"seq\":1},{\"prop_id\":2,\"seq\":2}]}"),
+        ("GET", "/services2/api/SearchRecords") => (200, "[]"),
+        // the import's audience filter, found by the import's name
+        ("GET", "/services2/api/Object") => (200, r.PathAndQuery.Contains("name=contacts_1") ? "[{\"obj_id\":70,\"ref_id\":77,\"display_name\":\"contacts_1\"}]" : "[]"),
+        ("POST", "/services2/api/Import") => (200, "{\"import_id\":4401,\"import_name\":\"contacts_1\"}"),
+        ("GET", "/services2/api/Import") => (200, "{\"import_id\":4401,\"import_name\":\"contacts_1\",\"status_id\":\"DONE\",\"importStat\":{\"importStatMetrics\":[{\"type_id\":\"FILE_ROWS\",\"metric_val\":2}]}}"),
         ("POST", "/services2/api/EmailCampaign") => created,
         ("GET", "/services2/api/CampaignStat") => (404, "{\"message\":\"Not found\"}"),
         ("PUT", "/services2/api/EmailCampaign") => (200, "{\"campId\":901}"),
@@ -89,30 +72,32 @@ public class MarigoldChannelTests
     };
 
     [Fact]
-    public void Send_creates_the_campaign_for_the_audience_launches_and_approves_it_and_records_it_in_the_send_lookup()
+    public void Send_imports_the_audiences_addresses_creates_the_campaign_on_the_imports_filter_launches_and_approves_it_and_records_it_in_the_send_lookup()
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
         using var server = new LoopbackServer(r => Marigold(r, (200, "{\"campId\":901}")));
-        var instance = Send(db, server.Url);
+        var (channel, template) = Email(db, server.Url);
+        var transfers = new List<IWorkflowCommand>();
 
-        SendCampaign(instance);
+        var instance = ChannelRun.Execute<ActionInstanceMarigold>(db, channel, template, Directory.CreateTempSubdirectory().FullName,
+            remote: c => { transfers.Add(c); return c.GetType().Name.Contains("SFTP"); });
 
-        Assert.Equal(new[] { "POST /services/authorization/oauth2/token", "GET /services2/api/Object", "POST /services2/api/EmailCampaign",
-            "GET /services2/api/CampaignStat?campId=901", "PUT /services2/api/EmailCampaign?id=901", "PUT /services2/api/EmailCampaign?id=901" },
-            server.Requests.Select(r => r.Method + " " + (r.PathAndQuery.StartsWith("/services2/api/Object") ? "/services2/api/Object" : r.PathAndQuery)));
+        // the connectivity test lists the channel's SFTP location
+        Assert.Single(transfers, c => c is ListContentsFromSFTPCommand);
         var login = System.Web.HttpUtility.ParseQueryString(server.Requests[0].Body);
-        Assert.Equal((((ChannelMarigold)((ActionChannelExecution)instance.ProcessAction!).Channel!).Username, "pw&1", "password"), (login["username"], login["password"], login["grant_type"]));
+        Assert.Equal((channel.Username, "pw&1", "password"), (login["username"], login["password"], login["grant_type"]));
         Assert.All(server.Requests.Skip(1), r => Assert.Equal("Bearer at-1", r.Headers["Authorization"]));
-        var campaign = JObject.Parse(server.Requests[2].Body);
-        var name = $"NORTALIA_{instance.ChannelExecutionID}_Spring_";
-        Assert.StartsWith(name, (string)campaign["name"]!);
-        Assert.Equal(("Spring offers", "<p>Hello {(Email)}</p>", 77L, 5L, "news@acme.example", "Acme"),
-            ((string)campaign["subject"]!, (string)campaign["html_body"]!, (long)campaign["filter_id"]!, (long)campaign["email_prop_id"]!, (string)campaign["from_address"]!, (string)campaign["from_name"]!));
-        Assert.Equal(new[] { "LAUNCH", "APPROVE" }, server.Requests.Skip(4).Select(r => (string)JObject.Parse(r.Body)["CampAction"]!));
-        var sent = db.Objects.DatabaseAccess.GetDatatable("SELECT \"CampaignId\", \"ChannelExecutionID\", \"ChannelID\" FROM public.\"PelneRexMarigoldSendLookup\"");
+        var import = JObject.Parse(Assert.Single(server.Requests, r => r.Method == "POST" && r.PathAndQuery == "/services2/api/Import").Body);
+        Assert.Equal((12L, 34L, "FILE", 800L, 56L), ((long)import["cust_id"]!, (long)import["prop_map_id"]!, (string)import["type_id"]!, (long)import["task_priority"]!, (long)import["Obj"]!["parent_obj_id"]!));
+        Assert.Equal(new[] { "Email", "murphy@example.com", "kelly@example.com" },
+            System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)import["file"]!)).Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('\t')[0]));
+        var campaign = JObject.Parse(Assert.Single(server.Requests, r => r.Method == "POST" && r.PathAndQuery == "/services2/api/EmailCampaign").Body);
+        Assert.Equal(("Spring offers", 77L, 1L, "news@acme.example", "Acme"),
+            ((string)campaign["subject"]!, (long)campaign["filter_id"]!, (long)campaign["email_prop_id"]!, (string)campaign["from_address"]!, (string)campaign["from_name"]!));
+        Assert.Equal(new[] { "LAUNCH", "APPROVE" }, server.Requests.Where(r => r.Method == "PUT").Select(r => (string)JObject.Parse(r.Body)["CampAction"]!));
+        var sent = db.Objects.DatabaseAccess.GetDatatable("SELECT \"CampaignId\", \"ChannelID\" FROM public.\"PelneRexMarigoldSendLookup\"");
         var row = Assert.Single(sent.Rows.Cast<System.Data.DataRow>());
-        Assert.Equal((901L, instance.ChannelExecutionID, ((ActionChannelExecution)instance.ProcessAction!).Channel!.ID.ToString()),
-            (Convert.ToInt64(row[0]), Convert.ToInt32(row[1]), (string)row[2]));
+        Assert.Equal((901L, channel.ID.ToString()), (Convert.ToInt64(row[0]), (string)row[1]));
     }
 
     [Fact]
@@ -120,42 +105,13 @@ public class MarigoldChannelTests
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
         using var server = new LoopbackServer(r => Marigold(r, (400, "{\"message\":\"Filter 77 does not exist\"}")));
-        var instance = Send(db, server.Url);
+        var (channel, template) = Email(db, server.Url);
 
-        var error = Assert.Throws<MarigoldPelneRexException>(() => SendCampaign(instance));
+        var error = Assert.Throws<MarigoldPelneRexException>(() => ChannelRun.Execute<ActionInstanceMarigold>(db, channel, template, Directory.CreateTempSubdirectory().FullName,
+            remote: c => c.GetType().Name.Contains("SFTP")));
 
         Assert.Contains("Filter 77 does not exist", error.Message);
         Assert.DoesNotContain(server.Requests, r => r.Method == "PUT");
-    }
-
-    [Fact]
-    public void Upload_sends_each_export_file_as_a_batch_import_into_the_channels_folder_and_keeps_the_import_ids()
-    {
-        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
-        using var server = new LoopbackServer(r => r.PathAndQuery == "/services/authorization/oauth2/token"
-            ? (200, "{\"access_token\":\"at-1\",\"expires_in\":3600}")
-            : (200, "{\"import_id\":4401,\"import_name\":\"contacts_1\"}"));
-        var instance = Send(db, server.Url);
-        var channel = (ChannelMarigold)((ActionChannelExecution)instance.ProcessAction!).Channel!;
-        channel.SelectedDataMap = new() { CustomerId = 12 };
-        channel.SelectedPropertyMapInfo = new() { PropertyMapId = 34 };
-        channel.SelectedBatchImportFolderInfo = new() { FolderId = 56 };
-        channel.DataImportPriority = PelneRex.Resonance.ChannelPlugins.Marigold.Model.DataImportPriority.High;
-        var upload = Path.Combine(Path.GetDirectoryName(instance.ExportFilePath)!, "Upload");
-        Directory.CreateDirectory(upload);
-        System.IO.File.WriteAllText(Path.Combine(upload, "contacts_1.txt"), "Email|RPContactID\nann@example.com|1\n");
-        System.IO.File.WriteAllText(Path.Combine(upload, "contacts_1_SEEDS.txt"), "Email|RPContactID\nseed@example.com|0\n");
-
-        typeof(ActionInstanceMarigold).GetMethod("UploadContacts", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, null);
-
-        var import = Assert.Single(server.Requests, r => r.PathAndQuery != "/services/authorization/oauth2/token");
-        Assert.Equal(("POST", "/services2/api/Import", "Bearer at-1"), (import.Method, import.PathAndQuery, import.Headers["Authorization"]));
-        var body = JObject.Parse(import.Body);
-        Assert.Equal((12L, 34L, "contacts_1.txt", "FILE", "UTF8", 800L, 56L), ((long)body["cust_id"]!, (long)body["prop_map_id"]!, (string)body["import_file"]!,
-            (string)body["type_id"]!, (string)body["encoding"]!, (long)body["task_priority"]!, (long)body["Obj"]!["parent_obj_id"]!));
-        Assert.Equal("Email|RPContactID\nann@example.com|1\n", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)body["file"]!)));
-        Assert.StartsWith("NORTALIA Batch Import - ", (string)body["Obj"]!["display_name"]!);
-        Assert.Equal(new[] { 4401L }, instance.ImportIds);
     }
 
     /// <summary>

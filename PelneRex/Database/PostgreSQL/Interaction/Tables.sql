@@ -1199,3 +1199,9 @@ VALUES ('MaxNoDynamicContentInstances', 'Most dynamic content instances built fo
     '<ConfigValue><val><v ObjectType="Int32" /></val></ConfigValue>', TRUE),
     ('MaxNoDynamicTestSendEmails', 'Most test emails a dynamic test send sends', 'Offers', '10',
     '<ConfigValue><val><v ObjectType="Int32" /></val></ConfigValue>', TRUE);
+
+-- The suppression (unsubscribers) tables of the email and SMS channels, named by these values (ChannelDataflowBase.
+-- SuppressionTableName, read by every email or SMS channel's send); ValidateChannelsJob makes them in the warehouse.
+INSERT INTO "op_ConfigValues" ("Name", "Description", "Group", "Value", "SystemInfo", "IsSystemDefined")
+VALUES ('EmailUnsubscribersTable', 'Suppression table of the email channels', 'Channels', 'EmailUnsubscribers', NULL, TRUE),
+    ('SMSUnsubscribersTable', 'Suppression table of the SMS channels', 'Channels', 'SMSUnsubscribers', NULL, TRUE);
