@@ -2,6 +2,7 @@ using PelneRex.Resonance.ClientFramework;
 using PelneRex.Resonance.ClientFramework.Helpers;
 using PelneRex.Resonance.ClientFramework.Services;
 using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.Plugins;
 using PelneRex.Shared.Security;
 using System;
 using System.Linq;
@@ -118,7 +119,12 @@ public partial class LoginWindow : Window
             ClientSession.ClientID = client.ID;
             LoginHelper.LogDetails($"LOGINTRACE: client chosen: {client.Name} ({client.ID})");
             _loginDetails = AccountService.Login(serverName, this.UserNameTextBox.Text.Trim(), _password!);
-            this.Session = new ClientSession(serverName, _loginDetails, client);
+            var session = new ClientSession(serverName, _loginDetails, client);
+            // The session's plugins (api/Plugins): the file types, pages, admin pages, designers and
+            // their icons are looked up in them from here on.
+            session.SessionObjects.PlugIns = ClientPluginHelper.GetAllPlugins(session) ?? new List<PluginInfo>();
+            ClientPlugins.RefreshPluginLookups(session);
+            this.Session = session;
             this.SaveUserSettings(client);
             this.DialogResult = true;
         }

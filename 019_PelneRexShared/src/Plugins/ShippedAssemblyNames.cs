@@ -18,12 +18,13 @@ namespace PelneRex.Shared.Plugins
         {
             "PelneRex.Shared", "PelneRex.Plugins.Globalization", "PelneRex.Resonance.Common", "PelneRex.Resonance.Process",
             "PelneRex.Resonance.Web.Shared", "PelneRex.Resonance.Facebook", "PelneRex.Resonance.Salesforce",
-            "PelneRex.Resonance.LiveRamp", "PelneRex.Resonance.ExactTarget", "PelneRex.Azure.Shared", "PelneRex.Google.Shared"
+            "PelneRex.Resonance.LiveRamp", "PelneRex.Resonance.ExactTarget", "PelneRex.Azure.Shared", "PelneRex.Google.Shared",
+            "PelneRex.Resonance.OutboundDelivery"
         };
 
-        /// <summary>The client framework, the client pages and the plugins' client assemblies (...Client).</summary>
+        /// <summary>The client program (Interaction), the client framework, the client pages and the plugins' client assemblies (...Client).</summary>
         private static bool IsClientPart(string name) =>
-            name == "PelneRex.Resonance.ClientFramework" || name.StartsWith("PelneRex.Resonance.AllClients.", StringComparison.Ordinal) ||
+            name == "Interaction" || name == "PelneRex.Resonance.ClientFramework" || name.StartsWith("PelneRex.Resonance.AllClients.", StringComparison.Ordinal) ||
             (name.StartsWith("PelneRex.", StringComparison.Ordinal) && name.EndsWith("Client", StringComparison.Ordinal));
 
         [System.Runtime.CompilerServices.ModuleInitializer]

@@ -243,6 +243,13 @@ public class ClientPluginHelper
                     LoggerHelper.Log($"Plugin assembly '{assemblyPath}' for plugin '{plugin.Name}' was not found in the application directory '{AppContext.BaseDirectory}'. Loading it relative to the working directory '{Environment.CurrentDirectory}' instead.", TraceEventType.Warning);
                 }
 
+                // A shipped plugin assembly that is not beside the program is built into this program's assemblies:
+                // its name is resolved as the other shipped names are (ShippedAssemblyNames).
+                if (!string.IsNullOrWhiteSpace(assemblyPath) && !File.Exists(assemblyPath))
+                {
+                    assemblyPath = Assembly.Load(Path.GetFileNameWithoutExtension(assemblyPath)).Location;
+                }
+
                 Assembly newPlugInAssembly = Assembly.LoadFrom(assemblyPath);
                 if (newPlugInAssembly != null)
                 {
