@@ -311,6 +311,8 @@ namespace PelneRex.Client
                     }
                 }
 
+                this.LoadHomePage();
+
                 InitialiseInactivityTimer();
 
                 // Tabs are reopened here, before the window has loaded. Window_Loaded shows the

@@ -171,6 +171,7 @@ namespace PelneRex.Resonance.ClientFramework
             this.ClientSummary = clientSummary;
             this.CurrentUser = loginDetails.CurrentUser;
             this.ServerVersion = loginDetails.ServerVersion;
+            this.LastAuditedLogin = loginDetails.LastAuditedLogin;
             this.CurrentLicense = loginDetails.License;
             this.VSTSBuildType = loginDetails.VSTSBuildType;
             this.RealtimeDetails = loginDetails.RealtimeDetails;
@@ -195,6 +196,11 @@ namespace PelneRex.Resonance.ClientFramework
         public bool IsDemoLicense => this.CurrentLicense?.IsTrial == true;
 
         public string? ServerVersion { get; private set; }
+
+        /// <summary>
+        /// The user's previous sign-in (local time), as the sign-in's answer gives it; null when there is none.
+        /// </summary>
+        public DateTime? LastAuditedLogin { get; private set; }
 
         public VSTSBuildType VSTSBuildType { get; private set; }
 
