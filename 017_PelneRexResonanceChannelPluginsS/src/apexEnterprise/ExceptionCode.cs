@@ -1,5 +1,5 @@
-// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil) that the first commit lacks:
-// written from its callers in this folder; its values are those the service publishes for the fault's exceptionCode
+// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil), for its callers in this folder;
+// its values are those the service publishes for the fault's exceptionCode
 // (the enterprise WSDL's ExceptionCode, API version 48.0), so that a fault carrying one can be read.
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise {
 

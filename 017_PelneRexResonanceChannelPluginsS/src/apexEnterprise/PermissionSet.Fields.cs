@@ -1,7 +1,6 @@
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise {
 
-    // The backing fields of the PermissionSet properties that its other pieces declare (the generated
-    // piece that held them is not in the first commit).
+    // The backing fields of the PermissionSet properties that its other pieces declare.
     public partial class PermissionSet : sObject {
 
         private bool permissionsCloseConversationsFieldSpecified;

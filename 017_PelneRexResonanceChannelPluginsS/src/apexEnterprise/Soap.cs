@@ -1,5 +1,5 @@
-// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil) that the first commit lacks:
-// written from its callers in this folder, with only the members they use; each operation names the faults the
+// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil): only the members that its
+// callers in this folder use; each operation names the faults the
 // service answers it with, so that a fault's detail (its exceptionCode and message) is read.
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexEnterprise {
 

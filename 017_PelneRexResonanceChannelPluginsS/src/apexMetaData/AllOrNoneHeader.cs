@@ -1,5 +1,5 @@
-// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil) that the first commit lacks:
-// written from its callers in this folder, with only the members they use.
+// Stand-in for a type of the generated Salesforce SOAP proxy (svcutil): only the members that its
+// callers in this folder use.
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexMetaData {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("PelneRex", "stand-in")]

@@ -1,6 +1,5 @@
 // Stand-in piece of the generated Salesforce SOAP proxy: the derived types that XmlSerializer must know
-// to read and write a Metadata by its xsi:type (kept apart from Metadata.cs because most of them sit in
-// first-commit files that come into the build together with this piece).
+// to read and write a Metadata by its xsi:type.
 namespace PelneRex.Resonance.ChannelPlugins.Salesforce.apexMetaData {
 
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AnalyticsSettings))]
