@@ -20,8 +20,8 @@ namespace PelneRex.Resonance.Web.Shared
          {
             EvaluationMode = elemDecision.Attribute("op").Value;
          }
-         // The first commit's modes that evaluate the rule as it stands (a referenced rule, the
-         // main rule, per row, when its branch is taken) pass with it.
+         // The modes that evaluate the rule as it stands (a referenced rule, the main rule, per
+         // row, when its branch is taken) are read as "RuleIsPassed".
          if (EvaluationMode is "ReferenceRule" or "EvaluateAsMain" or "PerRow" or "WhenBranchTaken")
             EvaluationMode = "RuleIsPassed";
 

@@ -23,7 +23,6 @@ namespace PelneRex.Resonance.Web.Shared
         XML,
         DECISION,
         BOOLEAN,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         XHTMLBody
     }
 

@@ -17,7 +17,6 @@ namespace PelneRex.Shared
         String,
         Integer,
         Boolean,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         Date,
         Constrained,
         List,

@@ -18,7 +18,7 @@ namespace PelneRex.Resonance.ClientJobs
         Completed,
         NotFound,
         Canceled,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        /// <summary>Running and HasResults are other names for Executing and Completed.</summary>
         Running = Executing,
         HasResults = Completed
     }

@@ -18,7 +18,6 @@ namespace PelneRex.Resonance.DataSampler
 
         /// <summary>The sampler only filters: no deduplication and no unique ID of its own.</summary>
         FilterOnly,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         FirstWins,
         FilterKeyDuplicates,
         ApplyDedupe,
@@ -65,7 +64,6 @@ namespace PelneRex.Resonance.DataSampler
 
         [Description("Create New Table")]
         CreateNew,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         Snapshot,
         View
     }
@@ -106,7 +104,6 @@ namespace PelneRex.Resonance.DataSampler
 
         /// <summary>A percentage sample (document audience modelling blocks); without a set percentage the block falls back to Top.</summary>
         Percent,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         TransactionBased,
         /// <summary>A random sample (a data processing block's default), taken like Random.</summary>
         RandomPickAndDuplicate,

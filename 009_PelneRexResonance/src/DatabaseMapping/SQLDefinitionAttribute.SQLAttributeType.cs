@@ -7,7 +7,7 @@ namespace PelneRex.Resonance.DatabaseMapping
     {
         AttributeOnly,
         Parameter,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
+        /// <summary>Another name for <see cref="AttributeOnly"/>.</summary>
         Basic = AttributeOnly
     }
 }

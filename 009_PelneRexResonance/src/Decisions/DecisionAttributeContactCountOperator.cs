@@ -15,7 +15,6 @@ namespace PelneRex.Resonance.Decisions
         EqualTo,
         MoreThan,
         LessThan,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         LessThanOrEqualTo
     }
 }

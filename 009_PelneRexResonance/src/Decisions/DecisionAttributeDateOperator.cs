@@ -51,7 +51,6 @@ namespace PelneRex.Resonance.Decisions
         /// </summary>
         [XmlEnumRemapValue("FallsWithin")]
         PresetTimespan,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         IsAfterOrEqual,
         /// <summary>
         /// Rule is passed if the date is later than now (the date period converter keeps None for it alone)

@@ -15,7 +15,6 @@ namespace PelneRex.Resonance.Decisions
         /// The rule is not passed
         /// </summary>
         RuleIsNotPassed,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         ReferenceRule,
         EvaluateAsMain,
         PerRow,

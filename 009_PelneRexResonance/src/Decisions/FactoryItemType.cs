@@ -45,7 +45,6 @@ namespace PelneRex.Resonance.Decisions
         count,
         /// <summary>A metadata value held for the contact in the offer history.</summary>
         metacontact,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         DecisionAttributeOfferInformation,
         TextValueWithList,
         NumericSubRange,

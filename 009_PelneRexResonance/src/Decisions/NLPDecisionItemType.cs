@@ -10,7 +10,6 @@ namespace PelneRex.Resonance.Decisions
         /// </summary>
         DecisionAttribute,
         DecisionRuleAssociation,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         Rule
     }
 }

@@ -37,7 +37,6 @@ namespace PelneRex.Resonance.Decisions
         /// Field held in the offer history metadata.
         /// </summary>
         Metadata,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         Text
     }
 }

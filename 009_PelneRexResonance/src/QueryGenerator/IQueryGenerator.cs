@@ -24,7 +24,6 @@ namespace PelneRex.Resonance.QueryGenerator
         Other,
         MessageHistory,
         Audience,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         Eternal
     }
 

@@ -304,8 +304,8 @@ namespace PelneRex.Resonance.QueryGenerator
 			{
 				CriterionAttributeComparison criterion = (CriterionAttributeComparison)critAssoc.Criterion;
 
-				// The first commit's own operators: DontCare sets no condition; the gate and
-				// date-part operators are written as their plain comparison.
+				// DontCare sets no condition; the gate, date-part and any-of operators are
+				// written as their plain comparison.
 				if (criterion.Operator == CriterionOperator.DontCare)
 				{
 					return "1 = 1";

@@ -79,7 +79,8 @@ namespace PelneRex.Resonance.SelectionRules
     }
 
     /// <summary>
-    /// The plain comparison that the query generator writes for the first commit's own operators.
+    /// The plain comparison that the query generator writes for the gate, date-part and any-of
+    /// operators; any other operator is written as it stands.
     /// </summary>
     public static class CriterionOperatorExtensions
     {

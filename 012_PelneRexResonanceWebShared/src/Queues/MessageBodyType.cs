@@ -7,7 +7,6 @@ namespace PelneRex.Resonance.Web.Shared.Queues
         JSON,
 
         String,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         Unknown
     }
 }

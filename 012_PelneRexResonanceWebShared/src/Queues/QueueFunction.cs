@@ -10,7 +10,6 @@ namespace PelneRex.Resonance.Web.Shared.Queues
         Send = 1,
 
         QueueListenerRead = 2,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         WebRead_Cache
     }
 }

@@ -57,7 +57,6 @@ namespace PelneRex.Shared.Audit
         QueueListener,
         WebForms,
         Event,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         DataFlowTrigger
     }
 
@@ -109,7 +108,6 @@ namespace PelneRex.Shared.Audit
         /// A user opened a dataflow command's activity (ExecutionRequest.Open).
         /// </summary>
         UserOpened,
-        /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
         Activated,
         Deactivated,
         Resumed,

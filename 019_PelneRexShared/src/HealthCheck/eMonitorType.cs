@@ -16,6 +16,5 @@ public enum eMonitorType
     DataManagement,
     API,
     Connectivity,
-    /// <summary>Values that the first commit's files name (one set equal to another is that file's word for the same value).</summary>
     Performance
 }
