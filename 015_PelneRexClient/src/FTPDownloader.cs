@@ -76,7 +76,7 @@ namespace PelneRex.Client
                 }
                 else
                 {
-                    // SFTP through SSH.NET (the first commit used Rebex, a paid package): port 22 unless
+                    // SFTP through SSH.NET: port 22 unless
                     // one is configured; log-on with the location's user name and decrypted password.
                     var port = ftpLocation.PortNumber.HasValue ? Convert.ToInt32(ftpLocation.PortNumber.Value) : 22;
                     using (var sftpClient = new SftpClient(ftpLocation.Host, port, ftpLocation.UserName, ftpLocation.Password.GetDecryptedPassword()))

@@ -4,7 +4,7 @@ using PelneRex.Resonance.ChannelPlugins.Salesforce;
 namespace PelneRex.Resonance.Interactions.Channels.Salesforce
 {
     /// <summary>
-    /// The Salesforce channel's administration screen, which the first commit does not hold: only the display texts
+    /// The Salesforce channel's administration screen: it holds the display texts
     /// of the channel's update behaviours, which <see cref="Converters.UpdateBehaviorTypeConverter"/> shows and reads back.
     /// </summary>
     public partial class SalesforceChannelAdmin

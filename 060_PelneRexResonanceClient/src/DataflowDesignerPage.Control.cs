@@ -27,10 +27,9 @@ using ProcessInstance = PelneRex.Resonance.Process.Base.ProcessInstance;
 namespace PelneRex.Resonance.Client;
 
 /// <summary>
-/// Members of the dataflow designer page that its other pieces call and the first commit does not hold: its
-/// initialisation, the audience's life on the canvas (create, open, save, blocks, clipboard), the audience tests
-/// and snapshots, and the status polling of an audience instance, written from their callers and the services
-/// they reach.
+/// Members of the dataflow designer page that its other pieces call: its initialisation, the audience's life
+/// on the canvas (create, open, save, blocks, clipboard), the audience tests and snapshots, and the status
+/// polling of an audience instance.
 /// </summary>
 public partial class DataflowDesignerPage
 {

@@ -31,10 +31,10 @@ using Globalization = PelneRex.Client.Globalization;
 namespace PelneRex.Resonance.Client;
 
 /// <summary>
-/// The designer members of the interaction designer page that the first commit calls and does not hold:
+/// The designer members of the interaction designer page that its other pieces call:
 /// the toolbox, drawing the interaction's diagram on the canvas, adding, removing, copying and pasting
-/// blocks, new/open/save, the organisation links and the AI prompt and model, written from their callers,
-/// the page's other pieces and the designer helpers of the client framework.
+/// blocks, new/open/save, the organisation links and the AI prompt and model, through the designer
+/// helpers of the client framework.
 /// </summary>
 public partial class InteractionDesignerPage
 {

@@ -17,9 +17,8 @@ using PelneRex.Shared.Serialization;
 namespace PelneRex.Resonance.Client;
 
 /// <summary>
-/// Members of the interaction designer page that its other pieces call and the first commit does not hold:
-/// the start of its initialisation, the workflow status polling and the workflow commands, written from
-/// their callers and the workflow service they reach.
+/// Members of the interaction designer page that its other pieces call: the start of its initialisation,
+/// the workflow status polling and the workflow commands, through the workflow service.
 /// </summary>
 public partial class InteractionDesignerPage
 {

@@ -1,5 +1,5 @@
-// The direct push service that the Azure push direct channel (006) loads by name from this execution assembly; no part
-// of the first commit holds it. Each message goes to the notification hub named by the channel, to the registrations
+// The direct push service that the Azure push direct channel (006) loads by name from this execution assembly.
+// Each message goes to the notification hub named by the channel, to the registrations
 // tagged with the message's recipient address (the contact key), on every platform.
 using System;
 using System.Collections.Generic;

@@ -10,9 +10,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
 {
     /// <summary>
     /// The metadata lists admin page's usage report: every metadata list with the number of files
-    /// that use it, and the files that use the list chosen. Written from its caller
-    /// (MetadataListsAdminPage) and the two ConfigurationService calls it makes; the first commit
-    /// ships no markup for it.
+    /// that use it, and the files that use the list chosen. MetadataListsAdminPage opens it.
     /// </summary>
     public partial class AttributeListUsageWindow : Window
     {

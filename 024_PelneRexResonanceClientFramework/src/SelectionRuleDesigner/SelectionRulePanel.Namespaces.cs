@@ -1,5 +1,5 @@
-// Namespaces that SelectionRulePanel's using directives name and that hold no type of the first
-// commit (the panel uses none of their types): declared here so that its usings resolve.
+// Namespaces that SelectionRulePanel's using directives name (the panel uses none of their
+// types): declared here so that its usings resolve.
 namespace PelneRex.Resonance.ClientFramework.ViewModels.RuleTesting { }
 namespace PelneRex.Resonance.ClientFramework.Editors.SQLExpressions { }
 namespace PelneRex.Resonance.ClientFramework.Logging { }

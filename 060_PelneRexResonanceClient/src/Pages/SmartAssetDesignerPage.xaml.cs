@@ -10,9 +10,8 @@ namespace PelneRex.Resonance.Client.Pages
     /// The smart asset designer (Pages/SmartAssetDesignerPage.xaml, which the smart asset file
     /// type's navigation options open): it opens, creates and saves a smart asset through
     /// SerializorClientPage and shows the designer of the asset's kind (SmartAssetTypeConverter's
-    /// key) in its scroll viewer. Written from its callers (SystemFileTypeUIPlugin,
-    /// GoalDrivenAssetDesignerPage) and IDigitalAssetDesignerPage; the first commit holds no page
-    /// of this name and, of the kinds, only the goal-driven asset's designer.
+    /// key) in its scroll viewer. Only the goal-driven asset has a designer; an asset of another
+    /// kind shows none.
     /// </summary>
     public partial class SmartAssetDesignerPage : SmartAssetClientPage
     {

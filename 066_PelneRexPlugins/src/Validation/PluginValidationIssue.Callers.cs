@@ -1,7 +1,6 @@
-// Factories that callers in other parts (032, 035, 054, 056, 057) use and that neither version of
-// PluginValidationIssue holds; their resource keys are in Globalization/ValidationIssue. They follow the
-// pattern of the other factories. Their codes are new (the first commit has none for these keys): the
-// suffix is the key's 32-bit string hash in hex, as in the existing codes.
+// Factories that callers in other parts (032, 035, 054, 056, 057) use; their resource keys are in
+// Globalization/ValidationIssue. They follow the pattern of the other factories: the code's
+// suffix is the key's 32-bit string hash in hex, as in the other codes.
 using PelneRex.Shared;
 using PelneRex.Shared.Validation;
 

@@ -1,4 +1,4 @@
-// The namespace that the IIS helpers (ClusterJobs/WebServices/Helpers) and ValidateOfferHistoryJob import; no part holds a type of it.
+// The namespace that the IIS helpers (ClusterJobs/WebServices/Helpers) and ValidateOfferHistoryJob import; it holds no type.
 namespace PelneRex.KnownException
 {
 }

@@ -14,7 +14,7 @@ namespace PelneRex.Azure.Server.AzureKeyVault
 {
     /// <summary>
     /// The Azure Key Vault encryption client that EncryptionHelper creates by name from the server
-    /// assembly (which the first commit lacks), written as the Amazon Secrets Manager client is:
+    /// assembly. As in the Amazon Secrets Manager client,
     /// configuration passwords are kept as secrets in the vault at the key vault configuration's
     /// VaultURI, reached with the credential the Azure identity settings name.
     /// </summary>

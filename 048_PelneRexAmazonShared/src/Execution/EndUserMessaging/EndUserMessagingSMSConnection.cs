@@ -6,8 +6,8 @@ using PelneRex.Amazon.Shared.EndUserMessaging.SMS;
 namespace PelneRex.Amazon.Execution.EndUserMessaging
 {
     /// <summary>
-    /// The connection EndUserMessagingSMSHelper loads by name from the execution assembly (which
-    /// the first commit lacks): calls the SMS and voice API with the channel's credentials.
+    /// The connection EndUserMessagingSMSHelper loads by name from the execution assembly: it
+    /// calls the SMS and voice API with the channel's credentials.
     /// </summary>
     public class EndUserMessagingSMSConnection : IEndUserMessagingSMSConnection
     {

@@ -6,7 +6,7 @@ namespace PelneRex.Google.Execution.GoogleAds
 {
     /// <summary>
     /// Stand-in for the Google Ads connection that GoogleAdsHelper loads by name from the execution
-    /// assembly (which the first commit lacks). Google Ads is an ad service and is not rebuilt: this
+    /// assembly. Google Ads is an ad service and is not rebuilt: this
     /// keeps the audience lists and offline user data jobs it is given in memory, per customer ID,
     /// for the life of the process. It makes no remote calls; a job that is run adds its
     /// identifiers and addresses to its list, or removes them.

@@ -16,8 +16,8 @@ using GcsObject = Google.Apis.Storage.v1.Data.Object;
 namespace PelneRex.Google.Execution.GoogleCloudStorage;
 
 /// <summary>
-/// The provider GoogleCloudStorageConnector loads by name from the execution assembly (which the
-/// first commit lacks): works on the Cloud Storage JSON API through the storage client library,
+/// The provider GoogleCloudStorageConnector loads by name from the execution assembly: it
+/// works on the Cloud Storage JSON API through the storage client library,
 /// with the connector's OAuth access token, or with the host's default credentials and project when
 /// the connector uses the default project ID.
 /// </summary>

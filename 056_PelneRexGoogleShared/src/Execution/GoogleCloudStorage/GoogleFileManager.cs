@@ -16,9 +16,9 @@ using GcsObject = Google.Apis.Storage.v1.Data.Object;
 namespace PelneRex.Google.Execution.GoogleCloudStorage;
 
 /// <summary>
-/// The file manager FileOutputWriter loads by name from the execution assembly (which the first
-/// commit lacks) when the cluster's file output provider is Google: the cluster's output files in
-/// Google Cloud Storage, written as AzureFileManager is for Blob storage, through the storage client
+/// The file manager FileOutputWriter loads by name from the execution assembly when the cluster's
+/// file output provider is Google: the cluster's output files in Google Cloud Storage, kept as
+/// AzureFileManager keeps them in Blob storage, through the storage client
 /// library with the host's default credentials. Paths use '/'. With RootBucketName set, every path
 /// is an object name in that bucket; without it, the first segment names the bucket, as it names
 /// the container for Azure.

@@ -9,8 +9,8 @@ using System.Threading.Tasks;
 namespace PelneRex.Google.Execution.GoogleCloudStorage;
 
 /// <summary>
-/// The stream writer GoogleFileManager hands out (missing from the first commit, as the manager
-/// is), written as AzureFileStreamWriter is for append blobs: text is buffered and each flush
+/// The stream writer GoogleFileManager hands out. As AzureFileStreamWriter does for append
+/// blobs, it buffers text and each flush
 /// appends the buffer to the object. Cloud Storage objects cannot be appended to, so a flush
 /// uploads the buffer as a temporary object and composes the two into the target.
 /// </summary>

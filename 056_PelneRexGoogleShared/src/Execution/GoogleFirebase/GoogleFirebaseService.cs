@@ -15,7 +15,7 @@ namespace PelneRex.Google.Execution.GoogleFirebase;
 
 /// <summary>
 /// The service the Firebase channels' action and broadcast instances load by name from the execution
-/// assembly (which the first commit lacks). Sign-in and token refresh go through the channel's
+/// assembly. Sign-in and token refresh go through the channel's
 /// GoogleFirebaseServiceProvider; messages go to the FCM HTTP v1 API at GoogleFirebaseSettings' address.
 /// </summary>
 public class GoogleFirebaseService : IGoogleFirebaseService

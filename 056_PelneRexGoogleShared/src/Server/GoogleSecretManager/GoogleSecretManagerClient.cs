@@ -14,8 +14,8 @@ namespace PelneRex.Google.Server.GoogleSecretManager
 {
     /// <summary>
     /// The Google Secret Manager encryption client that EncryptionHelper creates by name from the
-    /// server assembly (which the first commit lacks), written as the Amazon Secrets Manager client
-    /// is: configuration passwords are kept as secrets of the Google identity settings' project,
+    /// server assembly. As in the Amazon Secrets Manager client,
+    /// configuration passwords are kept as secrets of the Google identity settings' project,
     /// reached with the host's application default credentials.
     /// </summary>
     public class GoogleSecretManagerClient : EncryptionClient

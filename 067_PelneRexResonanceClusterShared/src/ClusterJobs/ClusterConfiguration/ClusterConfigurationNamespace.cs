@@ -1,4 +1,4 @@
-// The namespace that ClusterJobs/StartUp/ValidateClientLicenseJob.cs imports; no part holds a type of it.
+// The namespace that ClusterJobs/StartUp/ValidateClientLicenseJob.cs imports; it holds no type.
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.ClusterConfiguration
 {
 }

@@ -1,4 +1,4 @@
-// The namespaces that the web service jobs (ClusterJobs/WebServices) import; no part holds a type of them.
+// The namespaces that the web service jobs (ClusterJobs/WebServices) import; they hold no type.
 namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Services.Jobs.Processors.Exceptions
 {
 }

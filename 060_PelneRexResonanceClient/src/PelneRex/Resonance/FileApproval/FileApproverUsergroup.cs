@@ -21,8 +21,7 @@ namespace PelneRex.Resonance.FileApproval
     /// all of them or a given number. Each approver's answer is kept in the file's approval
     /// details under "pluginUserGroup" (one "approver" element a user, with its status, comments,
     /// request and response dates), which UserApprovalFileApproverConfigPanel shows.
-    /// Written from its callers (UserApprovalFileApproverAdmin, UserApprovalFileApproverConfigPanel)
-    /// and FileApproverBase; the first commit holds no concrete approver.
+    /// UserApprovalFileApproverAdmin creates and edits it.
     /// </summary>
     public class FileApproverUsergroup : FileApproverBase
     {
