@@ -1,15 +1,21 @@
-// Stand-in for Microsoft.Azure.NotificationHubs, which no registry serves: only the members that part 003's
-// NotificationHubService calls. The hub is a remote push service that this stand-in does not rebuild: the client
-// checks its connection string and hub name, holds no registrations, and a notification sent through it reaches
-// no device.
+// Stand-in for Microsoft.Azure.NotificationHubs, which no registry serves: the members that part 003's notification hub
+// and direct push services call, and the registration a device makes. A small hub in this process: each hub (endpoint
+// and name) keeps the registrations it is given, and a notification goes to those of its platform (a template one to
+// all) whose tags meet the tags it is sent to (all of them when it is sent to none), which keep what they received.
 using System.Collections;
+using System.Collections.Concurrent;
 
 namespace Microsoft.Azure.NotificationHubs
 {
     /// <summary>A device registration and the tags it was registered with.</summary>
     public class RegistrationDescription
     {
+        public string? RegistrationId { get; set; }
+
         public ISet<string>? Tags { get; set; }
+
+        /// <summary>The payloads the hub delivered to this registration, in the order it sent them.</summary>
+        public List<string> ReceivedNotifications { get; } = new();
     }
 
     public class AppleRegistrationDescription : RegistrationDescription
@@ -21,6 +27,10 @@ namespace Microsoft.Azure.NotificationHubs
     }
 
     public class MpnsRegistrationDescription : RegistrationDescription
+    {
+    }
+
+    public class WindowsRegistrationDescription : RegistrationDescription
     {
     }
 
@@ -39,12 +49,15 @@ namespace Microsoft.Azure.NotificationHubs
     /// <summary>The client of one notification hub.</summary>
     public class NotificationHubClient
     {
-        private readonly List<RegistrationDescription> _registrations = new();
+        private static readonly ConcurrentDictionary<string, List<RegistrationDescription>> Hubs = new(StringComparer.OrdinalIgnoreCase);
+
+        private readonly List<RegistrationDescription> _registrations;
 
         private NotificationHubClient(Uri endpoint, string hubName)
         {
             Endpoint = endpoint;
             HubName = hubName;
+            _registrations = Hubs.GetOrAdd(endpoint.Host + "/" + hubName, _ => new List<RegistrationDescription>());
         }
 
         public Uri Endpoint { get; }
@@ -75,36 +88,69 @@ namespace Microsoft.Azure.NotificationHubs
             return new NotificationHubClient(uri, notificationHubPath);
         }
 
+        /// <summary>Adds a device's registration to the hub, with an ID of its own.</summary>
+        public Task<T> CreateRegistrationAsync<T>(T registration) where T : RegistrationDescription
+        {
+            ArgumentNullException.ThrowIfNull(registration);
+            lock (_registrations)
+            {
+                registration.RegistrationId ??= Guid.NewGuid().ToString("N");
+                _registrations.Add(registration);
+            }
+            return Task.FromResult(registration);
+        }
+
         /// <summary>Up to top of the hub's registrations.</summary>
         public Task<ICollectionQueryResult<RegistrationDescription>> GetAllRegistrationsAsync(int top)
         {
-            return Task.FromResult<ICollectionQueryResult<RegistrationDescription>>(new CollectionQueryResult<RegistrationDescription>(_registrations.Take(Math.Max(top, 0)).ToList()));
+            lock (_registrations)
+            {
+                return Task.FromResult<ICollectionQueryResult<RegistrationDescription>>(new CollectionQueryResult<RegistrationDescription>(_registrations.Take(Math.Max(top, 0)).ToList()));
+            }
         }
 
-        public Task SendAppleNativeNotificationAsync(string jsonPayload) => Send(jsonPayload, null);
+        public Task SendAppleNativeNotificationAsync(string jsonPayload) => Send<AppleRegistrationDescription>(jsonPayload, null);
 
-        public Task SendAppleNativeNotificationAsync(string jsonPayload, IEnumerable<string> tags) => Send(jsonPayload, tags);
+        public Task SendAppleNativeNotificationAsync(string jsonPayload, IEnumerable<string> tags) => Send<AppleRegistrationDescription>(jsonPayload, tags);
 
-        public Task SendFcmNativeNotificationAsync(string jsonPayload) => Send(jsonPayload, null);
+        public Task SendFcmNativeNotificationAsync(string jsonPayload) => Send<FcmRegistrationDescription>(jsonPayload, null);
 
-        public Task SendFcmNativeNotificationAsync(string jsonPayload, IEnumerable<string> tags) => Send(jsonPayload, tags);
+        public Task SendFcmNativeNotificationAsync(string jsonPayload, IEnumerable<string> tags) => Send<FcmRegistrationDescription>(jsonPayload, tags);
 
-        public Task SendWindowsNativeNotificationAsync(string windowsNativePayload) => Send(windowsNativePayload, null);
+        public Task SendWindowsNativeNotificationAsync(string windowsNativePayload) => Send<WindowsRegistrationDescription>(windowsNativePayload, null);
 
-        public Task SendWindowsNativeNotificationAsync(string windowsNativePayload, IEnumerable<string> tags) => Send(windowsNativePayload, tags);
+        public Task SendWindowsNativeNotificationAsync(string windowsNativePayload, IEnumerable<string> tags) => Send<WindowsRegistrationDescription>(windowsNativePayload, tags);
 
-        public Task SendMpnsNativeNotificationAsync(string nativePayload) => Send(nativePayload, null);
+        public Task SendMpnsNativeNotificationAsync(string nativePayload) => Send<MpnsRegistrationDescription>(nativePayload, null);
 
-        public Task SendMpnsNativeNotificationAsync(string nativePayload, IEnumerable<string> tags) => Send(nativePayload, tags);
+        public Task SendMpnsNativeNotificationAsync(string nativePayload, IEnumerable<string> tags) => Send<MpnsRegistrationDescription>(nativePayload, tags);
 
-        public Task SendTemplateNotificationAsync(IDictionary<string, string> properties) => Send(properties, null);
+        public Task SendTemplateNotificationAsync(IDictionary<string, string> properties) => SendTemplate(properties, null);
 
-        public Task SendTemplateNotificationAsync(IDictionary<string, string> properties, IEnumerable<string> tags) => Send(properties, tags);
+        public Task SendTemplateNotificationAsync(IDictionary<string, string> properties, IEnumerable<string> tags) => SendTemplate(properties, tags);
 
-        /// <summary>A send with no payload fails; any other reaches the registrations this client holds, none.</summary>
-        private static Task Send(object payload, IEnumerable<string>? tags)
+        /// <summary>The template's properties go to every platform, as "name=value" lines in the order given.</summary>
+        private Task SendTemplate(IDictionary<string, string> properties, IEnumerable<string>? tags)
+        {
+            ArgumentNullException.ThrowIfNull(properties);
+            return Send<RegistrationDescription>(string.Join("\n", properties.Select(p => p.Key + "=" + p.Value)), tags);
+        }
+
+        /// <summary>A send with no payload fails; any other reaches the registrations of the platform that carry one of the tags.</summary>
+        private Task Send<TPlatform>(string payload, IEnumerable<string>? tags) where TPlatform : RegistrationDescription
         {
             ArgumentNullException.ThrowIfNull(payload);
+            var wanted = tags?.ToList();
+            lock (_registrations)
+            {
+                foreach (var registration in _registrations.OfType<TPlatform>())
+                {
+                    if (wanted == null || wanted.Count == 0 || wanted.Any(tag => registration.Tags?.Contains(tag) == true))
+                    {
+                        registration.ReceivedNotifications.Add(payload);
+                    }
+                }
+            }
             return Task.CompletedTask;
         }
     }

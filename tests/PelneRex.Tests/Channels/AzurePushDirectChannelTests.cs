@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using Microsoft.Azure.NotificationHubs;
 using Newtonsoft.Json;
 using PelneRex.Azure.Shared.AzurePushDirect;
 using PelneRex.Resonance.Attribute;
@@ -21,8 +22,8 @@ namespace PelneRex.Tests.Channels;
 /// <summary>
 /// The channel's send hands each message to the direct push service that the program loads from the execution
 /// assembly (PelneRex.Azure.Execution.AzurePushDirect.AzurePushDirectService), which sends through the Notification Hubs
-/// stand-in (it reaches no hub); what runs here is the message the send queue carries to it and the counts the send
-/// records.
+/// stand-in, a hub in the process; what runs here is the message the send queue carries to it, what the hub delivers to
+/// the devices registered under the recipient's tag, and the counts the send records.
 /// </summary>
 public class AzurePushDirectChannelTests
 {
@@ -67,12 +68,16 @@ public class AzurePushDirectChannelTests
     }
 
     [Fact]
-    public void Send_pushes_each_contacts_message_through_the_hub_and_records_sent_failed_and_invalid_counts()
+    public void Send_pushes_each_contacts_message_through_the_hub_to_their_devices_and_records_sent_failed_and_invalid_counts()
     {
         using var tenant = new TestTenant();
         var channel = Assert.IsType<ChannelAzurePushDirect>(PluginHelper.GetClass("PelneRex.Azure.Shared", "PelneRex.Azure.Shared.AzurePushDirect.ChannelAzurePushDirect"));
-        channel.NotificationHubName = "offers";
+        channel.NotificationHubName = "offers-" + Guid.NewGuid().ToString("N");
         channel.ConnectionString = "Endpoint=sb://offers.servicebus.windows.net/;SharedAccessKeyName=DefaultFullSharedAccessSignature;SharedAccessKey=a2V5";
+        var hub = NotificationHubClient.CreateClientFromConnectionString(channel.ConnectionString, channel.NotificationHubName);
+        var phone = hub.CreateRegistrationAsync(new AppleRegistrationDescription { Tags = new HashSet<string> { "customer-1" } }).GetAwaiter().GetResult();
+        var tablet = hub.CreateRegistrationAsync(new FcmRegistrationDescription { Tags = new HashSet<string> { "customer-1" } }).GetAwaiter().GetResult();
+        var other = hub.CreateRegistrationAsync(new AppleRegistrationDescription { Tags = new HashSet<string> { "customer-2" } }).GetAwaiter().GetResult();
         var execution = new ChannelExecution
         {
             OfferActivityName = "Push", OfferChannelSubName = "", ResultsTableName = "NA", ExecutionDate = DateTime.UtcNow, ExecutionStatus = "Running",
@@ -94,6 +99,9 @@ public class AzurePushDirectChannelTests
         instance.ChannelExecutionID = execution.ChannelExecutionID;
 
         instance.SendFulfillment(JsonConvert.SerializeObject(new AzurePushDirectMessage { RecipientAddress = "customer-1", Content = "Hi Zoë" }));
+        Assert.Equal("Hi Zoë", (string?)Newtonsoft.Json.Linq.JObject.Parse(Assert.Single(phone.ReceivedNotifications))["aps"]?["alert"]);
+        Assert.Equal("Hi Zoë", (string?)Newtonsoft.Json.Linq.JObject.Parse(Assert.Single(tablet.ReceivedNotifications))["notification"]?["body"]);
+        Assert.Empty(other.ReceivedNotifications);
         // Without a recipient the hub would send to every registration: the send is refused and counted as failed.
         Assert.Equal("Plugins-AzurePushDirect-5FC47D2A", Assert.ThrowsAny<PelneRexException>(() =>
             instance.SendFulfillment(JsonConvert.SerializeObject(new AzurePushDirectMessage { RecipientAddress = " ", Content = "Hi" }))).ExceptionCode);

@@ -1,4 +1,5 @@
 using System.Xml.Linq;
+using Microsoft.Azure.NotificationHubs;
 using PelneRex.Azure.Shared.AzureNotificationHub;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
@@ -10,19 +11,24 @@ using Xunit;
 namespace PelneRex.Tests.Channels;
 
 /// <summary>
-/// The hub's broadcast and registration counts go through part 003's notification hub service on the Notification Hubs
-/// stand-in, which reaches no hub and holds no registrations; what runs here is the synchronisation's write of the
-/// counts to each active execution's subscriber metrics.
+/// The hub's registration counts go through part 003's notification hub service to the Notification Hubs stand-in, a
+/// hub in the process that keeps the registrations devices make; the synchronisation writes the counts to each active
+/// execution's subscriber metrics.
 /// </summary>
 public class WindowsAzureChannelTests
 {
     [Fact]
-    public void Synchronisation_writes_the_hubs_registration_counts_to_each_executions_subscriber_metrics()
+    public void Synchronisation_writes_the_hubs_registration_counts_of_each_platform_to_each_executions_subscriber_metrics()
     {
         using var tenant = new TestTenant();
         var channel = Assert.IsType<ChannelWindowsAzure>(PluginHelper.GetClass("PelneRex.Azure.Shared", "PelneRex.Azure.Shared.AzureNotificationHub.ChannelWindowsAzure"));
-        channel.NotificationHubName = "offers";
+        channel.NotificationHubName = "offers-" + Guid.NewGuid().ToString("N");
         channel.ConnectionString = "Endpoint=sb://offers.servicebus.windows.net/;SharedAccessKeyName=DefaultFullSharedAccessSignature;SharedAccessKey=a2V5";
+        var hub = NotificationHubClient.CreateClientFromConnectionString(channel.ConnectionString, channel.NotificationHubName);
+        foreach (var device in new RegistrationDescription[] { new AppleRegistrationDescription(), new AppleRegistrationDescription(), new FcmRegistrationDescription(), new MpnsRegistrationDescription(), new WindowsRegistrationDescription() })
+        {
+            hub.CreateRegistrationAsync(device).GetAwaiter().GetResult();
+        }
         var execution = new ChannelExecution
         {
             OfferActivityName = "Push", OfferChannelSubName = "", ResultsTableName = "NA", ExecutionDate = DateTime.UtcNow, ExecutionStatus = "Completed",
@@ -41,9 +47,9 @@ public class WindowsAzureChannelTests
             .Select(r => (r.StateID, r.StateCategory, r.CurrentValue)).OrderBy(r => r.StateID);
         Assert.Equal(new[]
         {
-            (Guid.Parse("63bb65f5-432c-405a-b056-a6f6c3b390c9"), channel.Name, 0m),
-            (Guid.Parse("63138854-3603-4911-a155-90164e2dcfac"), channel.Name, 0m),
-            (Guid.Parse("41d696ba-295c-4a47-94c9-1958a0cf7b7b"), channel.Name, 0m),
+            (Guid.Parse("63bb65f5-432c-405a-b056-a6f6c3b390c9"), channel.Name, 1m),
+            (Guid.Parse("63138854-3603-4911-a155-90164e2dcfac"), channel.Name, 1m),
+            (Guid.Parse("41d696ba-295c-4a47-94c9-1958a0cf7b7b"), channel.Name, 2m),
         }.OrderBy(r => r.Item1), results);
     }
 }
