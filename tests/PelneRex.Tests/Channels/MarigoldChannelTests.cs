@@ -184,12 +184,27 @@ public class MarigoldChannelTests
             context.SaveChanges();
         }
         var id = execution.ChannelExecutionID;
-        db.Objects.DatabaseAccess.Execute(new List<string>
+        using (var connection = new Npgsql.NpgsqlConnection(db.ConnectionString))
         {
-            "CREATE TABLE public.\"OH_Spring_States\" (\"ChannelExecutionID\" int, \"FulfillmentState\" varchar(50), \"EventName\" varchar(100), \"RPContactID\" bigint, \"MetricValue\" decimal)",
-            $"INSERT INTO public.\"OH_Spring_States\" VALUES ({id}, 'Opened', NULL, 1, NULL), ({id}, 'Opened', NULL, 2, NULL), ({id}, 'Opened', NULL, 2, NULL), ({id}, 'Opened', NULL, 3, NULL), " +
-            $"({id}, 'ClickThrough', 'https://acme.example/spring', 1, NULL), ({id}, 'HardBounced', NULL, 4, NULL), ({id + 1}, 'Opened', NULL, 5, NULL)"
-        });
+            connection.Open();
+            using (var create = new Npgsql.NpgsqlCommand("CREATE TABLE public.\"OH_Spring_States\" (\"ChannelExecutionID\" int, \"FulfillmentState\" varchar(50), \"EventName\" varchar(100), \"RPContactID\" bigint, \"MetricValue\" decimal)", connection))
+            {
+                create.ExecuteNonQuery();
+            }
+            foreach (var (executionID, state, eventName, contactID) in new (int, string, string?, long)[]
+            {
+                (id, "Opened", null, 1), (id, "Opened", null, 2), (id, "Opened", null, 2), (id, "Opened", null, 3),
+                (id, "ClickThrough", "https://acme.example/spring", 1), (id, "HardBounced", null, 4), (id + 1, "Opened", null, 5)
+            })
+            {
+                using var insert = new Npgsql.NpgsqlCommand("INSERT INTO public.\"OH_Spring_States\" VALUES (@id, @state, @event, @contact, NULL)", connection);
+                insert.Parameters.AddWithValue("id", executionID);
+                insert.Parameters.AddWithValue("state", state);
+                insert.Parameters.AddWithValue("event", (object?)eventName ?? DBNull.Value);
+                insert.Parameters.AddWithValue("contact", contactID);
+                insert.ExecuteNonQuery();
+            }
+        }
 
         using (var dataContext = new PelneRex.Resonance.Process.WorkflowInteraction.InteractionWorkflowDataContext(connections.OperationDatabase))
         {

@@ -57,8 +57,12 @@ public class BackfillStateExportTaskTests
             {
                 create.ExecuteNonQuery();
             }
-            var values = string.Join(", ", states.Columns.Select(c => c.ColumnName == "FulfillmentState" ? "'Delivered'" : c.DataType is ColumnDataType.Date or ColumnDataType.DateTime ? "'2026-02-01'" : c.DataType == ColumnDataType.String ? "''" : "1"));
-            using var insert = new NpgsqlCommand($"INSERT INTO \"{states.Schema}\".\"{states.TableName}\" VALUES ({values})", connection);
+            using var insert = new NpgsqlCommand($"INSERT INTO \"{states.Schema}\".\"{states.TableName}\" VALUES ({string.Join(", ", states.Columns.Select((_, i) => "@p" + i))})", connection);
+            foreach (var (column, i) in states.Columns.Select((c, i) => (c, i)))
+            {
+                insert.Parameters.AddWithValue("p" + i, column.ColumnName == "FulfillmentState" ? "Delivered"
+                    : column.DataType is ColumnDataType.Date or ColumnDataType.DateTime ? new DateTime(2026, 2, 1) : column.DataType == ColumnDataType.String ? "" : 1);
+            }
             insert.ExecuteNonQuery();
         }
         var rows = ClientTaskHelper.GetTasks(tenant.ClientID, ClientDatabaseMode.SQL);

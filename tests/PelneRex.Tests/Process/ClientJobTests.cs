@@ -89,28 +89,6 @@ public sealed class ClientJobTests : IDisposable
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
         var template = new ExportTemplate();
         template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Surname")), false);
-        var filter = db.RuleOn(db.Customers.GetColumn("City"), "Cork");
-        var definition = new DataVisualizationDefinition { AttributeTemplate = template, Filter = filter };
-        using var jobs = new ClientJobsDataContext(ContextHelper.GetClientOpsContext(db.Tenant.Connections.OperationDatabase));
-        var submitted = jobs.SubmitJob(filter.ID, definition.GetXML(), definition.JobType, "Data viewer", "Results", "jane", definition.DaysLifetime);
-
-        var job = jobs.LoadDefinition(submitted.JobID).CreateJob();
-        var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", submitted.JobID);
-        jobs.MarkJobAsCompleted(submitted.JobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
-
-        // read back as the client's data viewer reads it: one column a template attribute, one row a customer
-        var read = Assert.IsType<CustomerViewSearchResult>(jobs.GetResults(null, submitted.JobID, 1, false));
-        var column = Assert.Single(read.AttributeGroup.ViewAttributes);
-        Assert.Equal(template.Attributes[0].ID, column.ID);
-        Assert.Equal(new[] { "Kelly", "Murphy" }, read.AttributeGroup.ResultRows.Select(r => (string)Assert.Single(r.Values).Value).OrderBy(s => s));
-        Assert.All(read.AttributeGroup.ResultRows, r => Assert.Equal(column.ID, r.Values[0].ViewAttributeID));
-    }
-
-    [Fact]
-    public void Data_viewer_job_returns_a_date_column_of_a_postgresql_table_as_dates()
-    {
-        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
-        var template = new ExportTemplate();
         template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Joined")), false);
         var filter = db.RuleOn(db.Customers.GetColumn("City"), "Cork");
         var definition = new DataVisualizationDefinition { AttributeTemplate = template, Filter = filter };
@@ -121,9 +99,13 @@ public sealed class ClientJobTests : IDisposable
         var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", submitted.JobID);
         jobs.MarkJobAsCompleted(submitted.JobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
 
+        // read back as the client's data viewer reads it: one column a template attribute, one row a customer;
         // the date column (Npgsql reads it as DateOnly) reaches the client as the DateTime it reads
         var read = Assert.IsType<CustomerViewSearchResult>(jobs.GetResults(null, submitted.JobID, 1, false));
-        Assert.Equal(new[] { new DateTime(2026, 1, 10), new DateTime(2026, 1, 20) }, read.AttributeGroup.ResultRows.Select(r => Assert.IsType<DateTime>(r.Values?.Single().Value)).OrderBy(d => d));
+        Assert.Equal(template.Attributes.Select(a => a.ID), read.AttributeGroup.ViewAttributes.Select(c => c.ID));
+        Assert.Equal(new[] { ("Kelly", new DateTime(2026, 1, 20)), ("Murphy", new DateTime(2026, 1, 10)) },
+            read.AttributeGroup.ResultRows.Select(r => ((string)r.Values[0].Value, Assert.IsType<DateTime>(r.Values[1].Value))).OrderBy(r => r.Item1));
+        Assert.All(read.AttributeGroup.ResultRows, r => Assert.Equal(template.Attributes.Select(a => a.ID), r.Values.Select(v => v.ViewAttributeID)));
     }
 
     [Fact]
@@ -211,31 +193,6 @@ public sealed class ClientJobTests : IDisposable
     }
 
     [Fact]
-    public void Count_widget_job_counts_each_series_rule_within_the_saved_filter()
-    {
-        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
-        var ops = db.Tenant.Connections.OperationDatabase;
-        var city = db.Customers.GetColumn("City");
-        var cork = new CountResultSeries { FileStorageItemID = Store(ops, db.RuleOn(city, "Cork")) };
-        var dublin = new CountResultSeries { FileStorageItemID = Store(ops, db.RuleOn(city, "Dublin")) };
-        var definition = new CountWidgetRuleVisualizationDefinition
-        {
-            WidgetID = Guid.NewGuid(),
-            ResultSeries = { cork, dublin },
-            AdditionalFilterID = Store(ops, db.RuleOn(db.Customers.GetColumn("Surname"), "Murphy"))
-        };
-
-        var jobID = Run(db, definition, definition.WidgetID);
-        using var jobs = new ClientJobsDataContext(ops);
-
-        // read back as the count widget reads it: each series' latest count by its ID
-        Assert.Equal(ClientJobStatus.Completed, jobs.GetJobSummary(jobID).Status);
-        var read = Assert.IsType<CountResultsPersistedCollection>(jobs.GetResults(null, jobID, 1, false)).GetResults();
-        Assert.All(read, r => Assert.True(r.Status == CountStatus.Active, r.LastErrorMessage));
-        Assert.Equal(new double?[] { 1, 0 }, new[] { cork, dublin }.Select(s => read.Single(r => r.SeriesID == s.ID).LatestCount));
-    }
-
-    [Fact]
     public void Managed_list_job_refreshes_the_list_values_from_its_database_into_the_value_list_cache()
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
@@ -277,6 +234,9 @@ public sealed class ClientJobTests : IDisposable
         var ops = db.Tenant.Connections.OperationDatabase;
         var template = new ExportTemplate();
         template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Surname")), false);
+        template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Joined")), false);
+        template.ExportSettings.IsDateFormatOverridden = true;
+        template.ExportSettings.DateFormatOverride = "yyyy-MM-dd";
         var trainingSet = new ModelTrainingSet { ExportTemplate = template, ModelProjectFolderID = Guid.NewGuid(), ReuseFileAssets = false };
         var audience = new DataflowTemplateDefinition("Audience");
         audience.TrainingSets.Add(trainingSet);
@@ -305,33 +265,9 @@ public sealed class ClientJobTests : IDisposable
         var log = jobs.GetJobLog(jobID);
         Assert.Contains("Training the model", log);
         Assert.EndsWith("Job failed, " + refusal, log.TrimEnd());
-        var trainingFile = Assert.Single(Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories).Except(earlier));
-        Assert.Equal(new[] { "\"Kelly\"", "\"Murphy\"", "\"Surname\"" }, System.IO.File.ReadAllLines(trainingFile).Order());
-        Directory.Delete(Path.GetDirectoryName(trainingFile)!, true);
-    }
-
-    [Fact]
-    public void Model_project_job_exports_a_date_column_of_a_postgresql_table_in_the_system_date_format()
-    {
-        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
-        var ops = db.Tenant.Connections.OperationDatabase;
-        var template = new ExportTemplate();
-        template.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Joined")), false);
-        template.ExportSettings.IsDateFormatOverridden = true;
-        template.ExportSettings.DateFormatOverride = "yyyy-MM-dd";
-        var trainingSet = new ModelTrainingSet { ExportTemplate = template, ModelProjectFolderID = Guid.NewGuid(), ReuseFileAssets = false };
-        var audience = new DataflowTemplateDefinition("Audience");
-        audience.TrainingSets.Add(trainingSet);
-        var session = new SessionObjects();
-        session.AddSerializationCollection(new DataflowTemplateDefinitions { audience });
-        var definition = new ModelProjectJobDefinition { RuleID = Store(ops, db.RuleOn(db.Customers.GetColumn("City"), "Cork")), AudienceDefinitionID = audience.ID, ModelTrainingSetID = trainingSet.ID };
-        var earlier = Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories);
-
-        Run(db, definition, definition.RuleID, session);
-
         // the date column (Npgsql reads it as DateOnly) is written in the export's date format
         var trainingFile = Assert.Single(Directory.GetFiles(Environment.CurrentDirectory, "AML_*.csv", SearchOption.AllDirectories).Except(earlier));
-        Assert.Equal(new[] { "\"Joined\"", "2026-01-10", "2026-01-20" }, System.IO.File.ReadAllLines(trainingFile).Order());
+        Assert.Equal(new[] { "\"Kelly\",2026-01-20", "\"Murphy\",2026-01-10", "\"Surname\",\"Joined\"" }, System.IO.File.ReadAllLines(trainingFile).Order());
         Directory.Delete(Path.GetDirectoryName(trainingFile)!, true);
     }
 

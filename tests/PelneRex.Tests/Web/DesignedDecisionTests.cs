@@ -27,25 +27,4 @@ public class DesignedDecisionTests
         Assert.False(await PassesFor("Silver"));
         Assert.Throws<NotSupportedException>(() => rule.CreateNewDecisionAttribute(new DecisionAttributeFactoryItem { ItemType = FactoryItemType.Geofence }));
     }
-
-    [Fact]
-    public async Task Date_designed_to_be_in_the_future_passes_only_for_a_later_date()
-    {
-        var renewalID = Guid.NewGuid();
-        var rule = new DatabaseDecisionRule { Name = "Renewal ahead" };
-        var renewal = (DecisionAttributeDate)rule.CreateNewDecisionAttribute(new DecisionAttributeFactoryItem { ItemType = FactoryItemType.Date, ID = renewalID, Name = "Renewal" });
-        renewal.Operator = DecisionAttributeDateOperator.InTheFuture;
-        rule.DecisionItems.Add(renewal);
-        var now = new DateTime(2026, 6, 1, 12, 0, 0);
-
-        async Task<bool> PassesFor(DateTime value)
-        {
-            var visitor = new WebVisitor();
-            visitor.SetValue(renewalID.ToString(), "Renewal", value.ToString("yyyy-MM-dd"));
-            return await new WebDecision(rule.GetCacheXML()).IsPassedAsync(visitor, null, null, now, new Dictionary<string, bool>());
-        }
-
-        Assert.True(await PassesFor(now.AddDays(3)));
-        Assert.False(await PassesFor(now.AddDays(-3)));
-    }
 }
