@@ -76,9 +76,14 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
 
         public override string GetBoolConstantValue(bool val) => val ? "1" : "0";
 
+        /// <summary>
+        /// The column type of AzureDatabaseMySQLDataTypes. Its type format gives a varchar its name alone, so the
+        /// length asked for follows the name here ("varchar(36)"): MySQL and MariaDB take no varchar without one.
+        /// </summary>
         public override string GetDatabaseType(ColumnDataType dataType, int length, bool isNullable)
         {
-            return AzureDatabaseMySQLDataTypes.ConvertFromNORTALIADataType(dataType, length, isNullable);
+            string type = AzureDatabaseMySQLDataTypes.ConvertFromNORTALIADataType(dataType, length, isNullable);
+            return type == AzureDatabaseMySQLDataTypes.Varchar ? type + "(" + length + ")" : type;
         }
 
         public override string GetJsonDataType() => "JSON";

@@ -50,6 +50,10 @@ public abstract class StorageItemBase : PersistanceObjectBase, IStorageItem
     [DataMember]
     public string? ModifiedBy { get => _modifiedBy; set { _modifiedBy = value; OnPropertyChanged(nameof(ModifiedBy)); } }
 
+    /// <summary>
+    /// A data member, so an exported file carries its folder (and that folder its own parents) and is imported into it.
+    /// </summary>
+    [DataMember]
     public FolderStorageItem? ParentFolder { get => _parentFolder; set { _parentFolder = value; OnPropertyChanged(nameof(ParentFolder)); } }
 
     [DataMember]

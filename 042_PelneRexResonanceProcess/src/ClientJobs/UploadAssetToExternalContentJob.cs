@@ -62,6 +62,10 @@ namespace PelneRex.Resonance.Process.ClientJobs
                             throw FilePermissionUserException.YouDoNotHavePermissionToViewThisFile(fileItem.Name);
                         }
 
+                        // The latest version is read without its binary: its own attachment, keyed by
+                        // the version's ID, is loaded here.
+                        file.Attachment ??= dbStorage.Attachments.FirstOrDefault(aT => aT.ID == file.ID);
+
                         // When the latest version has no attachment loaded, the attachment is
                         // looked up by the file's VersionControlID.
                         if(file.Attachment == null)

@@ -86,7 +86,7 @@ public class StartUpJobTests
     }
 
     [Fact]
-    public void Files_import_job_loads_the_exported_files_of_its_import_folder_into_the_operational_database()
+    public void Files_import_job_loads_the_exported_files_of_its_import_folder_into_their_folders_of_the_operational_database()
     {
         using var source = new TestDatabase();
         using var target = new TestDatabase();
@@ -128,6 +128,7 @@ public class StartUpJobTests
             using var imported = ContextHelper.GetClientOpsContext(target.ConnectionString);
             var file = imported.Files.Single(f => f.Name == "Imported" && f.IsLatest);
             Assert.Equal(item.VersionControlID, file.VersionControlID);
+            Assert.Equal("Root", imported.Folders.Single(f => f.ID == file.FolderID).Name);
             Assert.Equal("PelneRex.Shared.RealtimeProfile.PluginsProfile", file.Type);
             Assert.Contains("plgN=\"Imported\"", file.Details);
         }

@@ -73,4 +73,31 @@ public sealed class ContentJobTests
             Assert.Equal("Hello from the provider", Assert.IsType<TextContent>(store.GetSerializationObject(file.ID)).Content);
         }
     }
+
+    [Fact]
+    public void Upload_asset_job_puts_the_latest_version_of_the_asset_into_the_providers_folder()
+    {
+        using var tenant = new TestTenant();
+        using var server = new LoopbackServer(r => r.Method == "PUT" ? (201, "") : (404, ""));
+        var connector = new WebDAVConnector { Name = "Docs", ServerURL = server.Url };
+        CollectionPersistence.UpdateObjects(tenant.Connections.OperationDatabase, new ContentManagementConnectors { connector });
+        var folderID = SharedFolder(tenant);
+        Guid fileID;
+        using (var store = new StorageDataContext(tenant.Connections.OperationDatabase))
+        {
+            fileID = store.SaveNewFile(new FileStorageItem(new TextContent { Content = "logo" }) { Name = "Logo" }, "jane", folderID).ID;
+            store.StoreFileAttachment(fileID, System.Text.Encoding.UTF8.GetBytes("the logo's bytes"), true);
+        }
+        var definition = new UploadAssetToExternalContentDefinition
+        {
+            FileID = fileID,
+            FileNameIncludingExtension = "logo.png",
+            ExternalFolder = new ContentManagementFolderItem { ConnectorID = connector.ID, Name = "Docs", FullPath = "/Docs" }
+        };
+
+        WebPublishingJobTests.Run(tenant.Connections, definition);
+
+        var upload = Assert.Single(server.Requests, r => r.Method == "PUT");
+        Assert.Equal(("/Docs/logo.png", "the logo's bytes"), (upload.PathAndQuery, upload.Body));
+    }
 }

@@ -1,10 +1,10 @@
-using Npgsql;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
@@ -15,25 +15,35 @@ namespace PelneRex.Tests.Process;
 
 public class DataImportDataLoadJobTests
 {
-    [Fact]
-    public void Data_import_job_loads_the_uploaded_file_into_a_new_table_of_the_warehouse()
+    [Theory]
+    [InlineData(DatabaseProvider.PostgreSQL)]
+    [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
+    public void Data_import_job_loads_the_uploaded_file_into_a_new_table_of_the_warehouse(DatabaseProvider provider)
     {
-        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        using var db = new CustomerDatabase(provider);
         var ops = db.Tenant.Connections.OperationDatabase;
         var import = new DataImport { TableName = "Scores", HasHeaderRow = true, RetentionPeriod = 7 };
         import.Columns!.Add(new DataImportColumn { Name = "CustomerID", DataType = ColumnDataType.Integer, SourceOrdinal = 0 });
         import.Columns.Add(new DataImportColumn { Name = "Score", DataType = ColumnDataType.Integer, SourceOrdinal = 1 });
+        import.Columns.Add(new DataImportColumn { Name = "Grade", DataType = ColumnDataType.String, Length = 2, SourceOrdinal = 2 });
         Guid importID;
         using (var store = new StorageDataContext(ops))
         {
             store.CreateFolder(new FolderStorageItem { Name = "Imports" }, "jane", out var folder);
             importID = store.SaveNewFile(new FileStorageItem(import), "jane", folder.ID).ID;
         }
+        // the warehouse schema, as the installer (067's AddClientJob) sets it on the client's row
+        using (var cluster = ContextHelper.GetPulseContext(db.Tenant.Cluster.ConnectionString))
+        {
+            cluster.NortaliaClients.Single().DataWarehouseSchema = db.Schema;
+            cluster.SaveChanges();
+        }
+        var objects = DatabaseAdapterFactory.CreateDatabaseObjects(db.Tenant.Connections);
         var writer = db.Tenant.Connections.GetFileOutputWriter();
         var definition = new DataImportDataLoadJobDefinition { ImportFolderId = Guid.NewGuid(), SourceFileName = "scores.csv", DataImportFileID = importID };
         var folderPath = writer.CombineWithBase(definition.ImportFolderId.ToString());
         Directory.CreateDirectory(folderPath);
-        System.IO.File.WriteAllLines(Path.Combine(folderPath, "scores.csv"), new[] { "CustomerID,Score", "1,70", "3,95" });
+        System.IO.File.WriteAllLines(Path.Combine(folderPath, "scores.csv"), new[] { "CustomerID,Score,Grade", "1,70,B", "3,95,A" });
 
         int jobID;
         using (var jobs = new ClientJobsDataContext(ops))
@@ -42,16 +52,16 @@ public class DataImportDataLoadJobTests
             var job = jobs.LoadDefinition(jobs.GetJobForExecuting(jobID)).CreateJob();
             job.Session = new SessionObjects();
             job.OutputWriter = writer;
-            var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections }, "jane", jobID);
+            var results = job.Execute(new DatabaseConnectionDetails { DatabaseObjects = objects, ConnectionStrings = db.Tenant.Connections }, "jane", jobID);
             jobs.MarkJobAsCompleted(jobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
         }
 
         using var read = new ClientJobsDataContext(ops);
         var loaded = Assert.IsType<DataImportDataLoadJobResult>(read.GetResults(null, jobID, 1, false));
         Assert.Equal((2, 2), (loaded.RowsRead, loaded.RowsImported));
-        using var connection = new NpgsqlConnection(db.ConnectionString);
-        connection.Open();
-        using var command = new NpgsqlCommand("SELECT SUM(\"Score\") FROM \"Scores\"", connection);
-        Assert.Equal(165L, Convert.ToInt64(command.ExecuteScalar()));
+        var generator = objects.QueryGenerator;
+        var table = generator.GetDatabaseObjectIndentifier(db.Schema) + "." + generator.GetDatabaseObjectIndentifier("Scores");
+        var rows = objects.DatabaseAccess.GetDatatable($"SELECT {generator.GetDatabaseObjectIndentifier("Score")}, {generator.GetDatabaseObjectIndentifier("Grade")} FROM {table}").Rows.Cast<System.Data.DataRow>();
+        Assert.Equal(new[] { (70L, "B"), (95L, "A") }, rows.Select(r => (Convert.ToInt64(r[0]), (string)r[1])).OrderBy(r => r.Item1));
     }
 }
