@@ -767,14 +767,36 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                     // create is set to true so that the state result can be added when it does not
                     // exist yet.
-                    PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dc, channelExecution, channelReceived, resultMetricReceived, channelReceivedName, received, DateTime.Now, true, true);
+                    var stateResultReceived = PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults
+                    (
+                            connection: dc,
+                            channelExecution: channelExecution,
+                            deliveryMessageId: channelReceived,
+                            metricName: resultMetricReceived,
+                            deliveryMessage: channelReceivedName,
+                            messageValue: received,
+                            updateDateTime: DateTime.Now,
+                            notApplicable: true,
+                            create: true
+                    );
 
                     //Update State Results Invalid
                     var resultMetricInvalid = Plugins.Globalization.Shared.InvalidEntries;
                     var channelInvalid = channel.ID;
                     var channelInvalidName = channel.Name;
 
-                    PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dc, channelExecution, channelInvalid, resultMetricInvalid, channelInvalidName, invalid, DateTime.Now, true, true);
+                    PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults
+                    (
+                        connection: dc,
+                        channelExecution: channelExecution,
+                        deliveryMessageId: channelInvalid,
+                        metricName: resultMetricInvalid,
+                        deliveryMessage: channelInvalidName,
+                        messageValue: invalid,
+                        updateDateTime: DateTime.Now,
+                        notApplicable: true,
+                        create: true
+                    );
 
                     dc.SubmitChanges();
                 }

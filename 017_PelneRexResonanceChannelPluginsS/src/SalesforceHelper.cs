@@ -277,7 +277,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                             {
 
                                 if (activityMemberStatus.Attribute("status")?.Value ==
-                                    ChannelExecutionStatus.ContactsSent.ToString())
+                                    ChannelExecutionStatus.Successful.ToString())
                                 {
                                     // An execution is added once per successful status element, so
                                     // its id can appear several times in the IN list; duplicates

@@ -82,9 +82,40 @@ namespace PelneRex.Resonance.ClientFramework
             this.Result = MessageBoxResult.Cancel;
         }
 
-        public static MessageBoxResult Show(string title, string text, MessageBoxButton button = MessageBoxButton.OK, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage icon = MessageBoxImage.Information, string overrideSuppressionText = null)
+        public static MessageBoxResult Show(string title, string text, MessageBoxButton button, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage dialogImage = MessageBoxImage.Information, string overrideSuppressionText = null)
         {
-            return Show(null, title, text, button, allowUserToSuppress, overrideCopyClipboardToolTip, icon, overrideSuppressionText);
+            return Show(null, title, text, button, allowUserToSuppress, overrideCopyClipboardToolTip, dialogImage, overrideSuppressionText);
+        }
+
+        /// <summary>
+        /// The OK dialog with its image named icon.
+        /// </summary>
+        public static MessageBoxResult Show(string title, string text, MessageBoxImage icon = MessageBoxImage.Information)
+        {
+            return Show(title, text, MessageBoxButton.OK, dialogImage: icon);
+        }
+
+        /// <summary>
+        /// The dialog with its buttons and its image named icon.
+        /// </summary>
+        public static MessageBoxResult Show(string title, string text, MessageBoxButton button, MessageBoxImage icon)
+        {
+            return Show(title, text, button, dialogImage: icon);
+        }
+
+        /// <summary>
+        /// The form that names its owner and the status bar's text: with allowParentOverride the dialog is owned by
+        /// parentOverride (when one is given) instead of the main window, and customisedStatusBarText, when given, is
+        /// shown on the application's status bar. The image stands before them only so this form and the positional
+        /// one can both stand.
+        /// </summary>
+        public static MessageBoxResult Show(string title, string text, MessageBoxButton button, MessageBoxImage icon, bool allowParentOverride, Window parentOverride, string customisedStatusBarText)
+        {
+            if (!string.IsNullOrEmpty(customisedStatusBarText))
+            {
+                UIHelper.SetStatusBarText(customisedStatusBarText);
+            }
+            return Show(allowParentOverride ? parentOverride : null, title, text, button, dialogImage: icon);
         }
 
         /// <summary>
@@ -92,7 +123,7 @@ namespace PelneRex.Resonance.ClientFramework
         /// </summary>
         public static MessageBoxResult Show(string title, string text, MessageBoxButton button, string headerErrorCode, MessageBoxImage image = MessageBoxImage.Information)
         {
-            return Show(string.IsNullOrEmpty(headerErrorCode) ? title : title + " (" + headerErrorCode + ")", text, button, icon: image);
+            return Show(string.IsNullOrEmpty(headerErrorCode) ? title : title + " (" + headerErrorCode + ")", text, button, dialogImage: image);
         }
 
         /// <summary>
@@ -100,15 +131,23 @@ namespace PelneRex.Resonance.ClientFramework
         /// </summary>
         public static MessageBoxResult Show(string title, string text, MessageBoxButton button, bool allowUserToSuppress, MessageBoxImage dialogImage)
         {
-            return Show(title, text, button, allowUserToSuppress, icon: dialogImage);
+            return Show(null, title, text, button, allowUserToSuppress, dialogImage: dialogImage);
         }
 
         /// <summary>
-        /// The indented-lines form, with the dialog's image named dialogImage.
+        /// The indented-lines OK dialog, its suffix optional and its image named icon.
         /// </summary>
-        public static MessageBoxResult Show(string title, string textPrefix, List<string> indentedLines, string textSuffix, MessageBoxButton button, bool allowUserToSuppress, MessageBoxImage dialogImage)
+        public static MessageBoxResult Show(string title, string textPrefix, List<string> indentedLines, string textSuffix = null, MessageBoxImage icon = MessageBoxImage.Information)
         {
-            return Show(title, textPrefix, indentedLines, textSuffix, button, allowUserToSuppress, icon: dialogImage);
+            return Show(title, textPrefix, indentedLines, textSuffix, MessageBoxButton.OK, dialogImage: icon);
+        }
+
+        /// <summary>
+        /// The indented-lines dialog with its buttons and its image named icon.
+        /// </summary>
+        public static MessageBoxResult Show(string title, string textPrefix, List<string> indentedLines, string textSuffix, MessageBoxButton button, MessageBoxImage icon)
+        {
+            return Show(title, textPrefix, indentedLines, textSuffix, button, dialogImage: icon);
         }
 
         /// <summary>
@@ -131,11 +170,27 @@ namespace PelneRex.Resonance.ClientFramework
             return dialog;
         }
 
-        public static MessageBoxResult Show(Window owner, string title, string text, MessageBoxButton button = MessageBoxButton.OK, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage icon = MessageBoxImage.Information, string overrideSuppressionText = null)
+        /// <summary>
+        /// The owned OK dialog with its image named icon.
+        /// </summary>
+        public static MessageBoxResult Show(Window owner, string title, string text, MessageBoxImage icon = MessageBoxImage.Information)
+        {
+            return Show(owner, title, text, MessageBoxButton.OK, dialogImage: icon);
+        }
+
+        /// <summary>
+        /// The owned dialog with its buttons and its image named icon.
+        /// </summary>
+        public static MessageBoxResult Show(Window owner, string title, string text, MessageBoxButton button, MessageBoxImage icon)
+        {
+            return Show(owner, title, text, button, dialogImage: icon);
+        }
+
+        public static MessageBoxResult Show(Window owner, string title, string text, MessageBoxButton button, bool allowUserToSuppress = false, string overrideCopyClipboardToolTip = null, MessageBoxImage dialogImage = MessageBoxImage.Information, string overrideSuppressionText = null)
         {
             try
             {
-                var dialog = CreateDialog(owner, title, text, button, allowUserToSuppress, overrideCopyClipboardToolTip, icon, overrideSuppressionText);
+                var dialog = CreateDialog(owner, title, text, button, allowUserToSuppress, overrideCopyClipboardToolTip, dialogImage, overrideSuppressionText);
                 dialog.ShowDialog();
                 return dialog.Result;
             }
@@ -152,11 +207,11 @@ namespace PelneRex.Resonance.ClientFramework
             string title,
             string textPrefix,
             List<string> indentedLines,
-            string textSuffix = null,
-            MessageBoxButton button = MessageBoxButton.OK,
+            string textSuffix,
+            MessageBoxButton button,
             bool allowUserToSuppress = false,
             string overrideCopyClipboardToolTip = null,
-            MessageBoxImage icon = MessageBoxImage.Information,
+            MessageBoxImage dialogImage = MessageBoxImage.Information,
             string overrideSuppressionText = null)
         {
             try
@@ -188,7 +243,7 @@ namespace PelneRex.Resonance.ClientFramework
 
                 // TrimEnd removes only the trailing newlines left by AppendLine. For example,
                 // prefix "P", items ["x"] and no suffix give "P\r\n\r\n  x" on Windows.
-                return Show(title, entire.ToString().TrimEnd('\r', '\n'), button, allowUserToSuppress, overrideCopyClipboardToolTip, icon, overrideSuppressionText);
+                return Show(title, entire.ToString().TrimEnd('\r', '\n'), button, allowUserToSuppress, overrideCopyClipboardToolTip, dialogImage, overrideSuppressionText);
             }
             catch
             {

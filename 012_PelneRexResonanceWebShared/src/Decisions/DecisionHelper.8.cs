@@ -216,7 +216,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
 
                     // When results are held only in memory, the raw model output is shown as it
                     // is, with no field lookup.
-                    if (recommenderModel.LookupLocation == RecommendLookupSource.NoLookup)
+                    if (recommenderModel.LookupLocation == Agent.Models.RecommenderLookupLocation.JustInMemory)
                     {
                         TraceLogHelper.SendTraceInformation("Received recommed result - No Lookup required.", LogLevel.Information, args.VisitorID);
                         foreach (KeyValuePair<int, string> kvp in recommendationOutputs)

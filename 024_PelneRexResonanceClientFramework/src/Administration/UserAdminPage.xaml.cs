@@ -476,7 +476,7 @@ public partial class UserAdminPage : AdministrationBasePage
                     // will be removed, not the whole user.
                     message = Shared.AreYouSureYouWantToDeleteSelectedUserFromTheTenant;
                 }
-                if (RPDialog.Show(Shared.ConfirmUserDeletion, message, MessageBoxButton.OKCancel, icon: MessageBoxImage.Information) == MessageBoxResult.OK)
+                if (RPDialog.Show(Shared.ConfirmUserDeletion, message, MessageBoxButton.OKCancel, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null) == MessageBoxResult.OK)
                 {
                     Mouse.OverrideCursor = Cursors.Wait;
 
@@ -496,7 +496,7 @@ public partial class UserAdminPage : AdministrationBasePage
                             // The wait cursor is cleared before the error dialog so the dialog
                             // does not show a busy cursor.
                             Mouse.OverrideCursor = null;
-                            RPDialog.Show(Shared.RemovalError, string.Format(Shared.UserCouldNotBeDeletedWithFormat, item.Username, exception.Message), MessageBoxButton.OK, icon: MessageBoxImage.Information);
+                            RPDialog.Show(Shared.RemovalError, string.Format(Shared.UserCouldNotBeDeletedWithFormat, item.Username, exception.Message), MessageBoxButton.OK, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null);
                             break;
                         }
                     }
@@ -520,7 +520,7 @@ public partial class UserAdminPage : AdministrationBasePage
     {
         try
         {
-            if (RPDialog.Show(Shared.ConfirmUserDeletion, Shared.AreYouSureYouWantToDeleteSelectedUserFromTheCluster, MessageBoxButton.OKCancel, icon: MessageBoxImage.Information) == MessageBoxResult.OK)
+            if (RPDialog.Show(Shared.ConfirmUserDeletion, Shared.AreYouSureYouWantToDeleteSelectedUserFromTheCluster, MessageBoxButton.OKCancel, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null) == MessageBoxResult.OK)
             {
                 Mouse.OverrideCursor = Cursors.Wait;
 
@@ -538,7 +538,7 @@ public partial class UserAdminPage : AdministrationBasePage
                     catch (Exception exception)
                     {
                         Mouse.OverrideCursor = null;
-                        RPDialog.Show(Shared.RemovalError, string.Format(Shared.UserCouldNotBeDeletedWithFormat, item.Username, exception.Message), MessageBoxButton.OK, icon: MessageBoxImage.Information);
+                        RPDialog.Show(Shared.RemovalError, string.Format(Shared.UserCouldNotBeDeletedWithFormat, item.Username, exception.Message), MessageBoxButton.OK, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null);
                         break;
                     }
                 }
@@ -646,7 +646,7 @@ public partial class UserAdminPage : AdministrationBasePage
                 // example, with MaximumUsers 10 and 10 users loaded, creation is refused.
                 if (CurrentUsers.Count >= _currentLicense.MaximumUsers)
                 {
-                    RPDialog.Show("User Limit", "The licensed number of users has been reached.", MessageBoxButton.OK, icon: MessageBoxImage.Information);
+                    RPDialog.Show("User Limit", "The licensed number of users has been reached.", MessageBoxButton.OK, allowParentOverride: false, parentOverride: null, icon: MessageBoxImage.Information, customisedStatusBarText: null);
                     return;
                 }
                 Control_AddNewUser();

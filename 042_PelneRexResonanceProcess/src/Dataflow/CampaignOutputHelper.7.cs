@@ -52,6 +52,31 @@ namespace PelneRex.Resonance.Process.Dataflow
         }
 
         /// <summary>
+        /// The form the channel executions' details backfill calls by name: originalRule is the rule the
+        /// rows are selected by (null: all), wasTransactional marks rows that a transaction took out (a
+        /// delete file), backfillTemplateAvailable that the rows already stood (an upsert file), and
+        /// invalidSpecialChars the separator put in the file name. The seeds are taken as any sequence
+        /// only so this form and the positional one can both stand.
+        /// </summary>
+        public static void ExportBackfill(FileOutputWriter outputWriter,
+            ExportTemplate backfillTemplate,
+            DataflowTemplateDefinition dflowDefinition,
+            PelneRex.Resonance.SelectionRules.SelectionRule originalRule,
+            BackfillProperties backfillProperties,
+            IInstance? currentInstance,
+            bool wasTransactional,
+            CommandInvokerContext invoker,
+            DatabaseConnectionDetails connectionDetails,
+            string? tablenameOverride,
+            IEnumerable<PelneRex.Resonance.Shared.Seeds.Seed>? seeds,
+            bool backfillTemplateAvailable,
+            string invalidSpecialChars)
+        {
+            ExportBackfill(outputWriter, backfillTemplate, dflowDefinition, originalRule, backfillProperties, currentInstance, wasTransactional,
+                invoker, connectionDetails, tablenameOverride, seeds?.ToList(), backfillTemplateAvailable, invalidSpecialChars);
+        }
+
+        /// <summary>
         /// Writes one backfill file for the source table, then delivers it to the chosen location.
         /// Any failure is logged and swallowed, so callers never see an exception from this method.
         /// Each delivery failure falls back to leaving the file on the local server.

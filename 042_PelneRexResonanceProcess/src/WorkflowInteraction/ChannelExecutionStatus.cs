@@ -66,6 +66,12 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         [Description("Skipped")]
         Skipped,
         [Description("TimedOut")]
-        TimedOut
+        TimedOut,
+        /// <summary>
+        /// The Salesforce plugin's word for an iteration whose contacts were sent: the same value as
+        /// ContactsSent, declared after it, so its name (and the status text stored) stays
+        /// "ContactsSent".
+        /// </summary>
+        Successful = ContactsSent
     }
 }

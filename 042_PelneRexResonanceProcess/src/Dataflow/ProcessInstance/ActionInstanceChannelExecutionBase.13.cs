@@ -491,16 +491,16 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 this.ProcessInstance.OutputWriter!,
                                 backfillTemplate!,
                                 definition,
-                                filter: null,
+                                originalRule: null,
                                 backfillProperties,
                                 this,
-                                isDelete: false,
+                                wasTransactional: false,
                                 context,
                                 output.ConnectionDetails,
                                 null,
                                 backfillSeedsList,
-                                isUpsert: alreadyExists,
-                                fileNameSeperator: "_"); //GetDetails function uses -1 for display purposes. By using "_" instead of the default "-", details backfill files can be easily differentiated.)
+                                backfillTemplateAvailable: alreadyExists,
+                                invalidSpecialChars: "_"); //GetDetails function uses -1 for display purposes. By using "_" instead of the default "-", details backfill files can be easily differentiated.)
                         }
                         catch (Exception ex)
                         {
@@ -695,16 +695,16 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 output.OutputWriter!,
                                 backfillTemplate,
                                 definition,
-                                filter: null,
+                                originalRule: null,
                                 backfillProperties,
                                 this,
-                                isDelete: false,
+                                wasTransactional: false,
                                 context,
                                 output.ConnectionDetails,
                                 null,
                                 backfillSeedsList,
-                                isUpsert: true,
-                                fileNameSeperator: "_"); //GetDetails function uses -1 for display purposes. By using "_" instead of the default "-", details backfill files can be easily differentiated.)
+                                backfillTemplateAvailable: true,
+                                invalidSpecialChars: "_"); //GetDetails function uses -1 for display purposes. By using "_" instead of the default "-", details backfill files can be easily differentiated.)
                         }
                         catch (Exception ex)
                         {

@@ -125,7 +125,13 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
 
                 // Register the queue consumer that will receive messages from the queue server
                 // for us to do work on.
-                await AppSettingsConfig.InternalQueueService.AddQueueConsumerAsync<CacheVisitor>(_internalQueueChannelId, _reader.Cache.CacheVisitorKey, this, true, false, false);
+                await AppSettingsConfig.InternalQueueService.AddQueueConsumerAsync<CacheVisitor>(
+                    channelId: _internalQueueChannelId,
+                    queueName: _reader.Cache.CacheVisitorKey,
+                    consumer: this,
+                    exclusive: true,
+                    noLocal: false,
+                    noAck: false);
             }
             catch (Exception ex)
             {

@@ -1042,6 +1042,37 @@ namespace PelneRex.Resonance.Planning
         }
 
         /// <summary>
+        /// The form the Facebook custom audience calls by name, per uploaded file: the metric's value
+        /// (messageValue) under its name and ID, in the channel's category (deliveryMessage). With
+        /// notApplicable the rule that a value only raises the stored count does not apply: the value
+        /// is added to it. With create a result not stored yet is added; without, only a stored one is
+        /// updated. Returns the metric's result (null when none was stored and create is false). The
+        /// timestamp stands last only so this form and the positional one can both stand.
+        /// </summary>
+        public static ChannelExecutionResult UpdateStateResults(
+            InteractionWorkflowDataContext connection,
+            ChannelExecution channelExecution,
+            Guid deliveryMessageId,
+            string metricName,
+            string deliveryMessage,
+            decimal messageValue,
+            bool notApplicable,
+            bool create,
+            DateTime updateDateTime)
+        {
+            ChannelExecutionResult Stored() => connection.ChannelExecutionResults.Local
+                .FirstOrDefault(r => r.ChannelExecutionID == channelExecution.ChannelExecutionID && r.StateName == metricName)
+                ?? connection.ChannelExecutionResults.FirstOrDefault(r => r.ChannelExecutionID == channelExecution.ChannelExecutionID && r.StateName == metricName);
+
+            if (!create && Stored() == null)
+            {
+                return null;
+            }
+            UpdateStateResults(connection, channelExecution, deliveryMessageId, metricName, deliveryMessage, messageValue, updateDateTime, notApplicable, false);
+            return Stored();
+        }
+
+        /// <summary>
         /// Keeps one current result per execution and state name, and stamps it with the given
         /// timestamp. elemBreakdown is stored as text, and the breakdown is replaced on every
         /// update.
