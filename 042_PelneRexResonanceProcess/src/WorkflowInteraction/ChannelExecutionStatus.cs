@@ -66,12 +66,19 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         [Description("Skipped")]
         Skipped,
         [Description("TimedOut")]
-        TimedOut,
-        /// <summary>
-        /// The Salesforce plugin's word for an iteration whose contacts were sent: the same value as
-        /// ContactsSent, declared after it, so its name (and the status text stored) stays
-        /// "ContactsSent".
-        /// </summary>
-        Successful = ContactsSent
+        TimedOut
+    }
+
+    public static class ChannelExecutionStatusNames
+    {
+        extension(ChannelExecutionStatus)
+        {
+            /// <summary>
+            /// The Salesforce plugin's word for an iteration whose contacts were sent: ContactsSent
+            /// itself, so the status text it is compared with is "ContactsSent" (an enum member of the
+            /// same value would give both values one name).
+            /// </summary>
+            public static ChannelExecutionStatus Successful => ChannelExecutionStatus.ContactsSent;
+        }
     }
 }
