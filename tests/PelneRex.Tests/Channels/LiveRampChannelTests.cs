@@ -1,5 +1,6 @@
 using System.Data;
 using System.Xml.Linq;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.Attribute;
@@ -98,34 +99,47 @@ public class LiveRampChannelTests
     }
 
     [Fact]
-    public void Fulfilment_exports_the_template_with_the_segment_and_execution_id_columns_under_upper_case_names()
+    public void Fulfilment_uploads_the_templates_columns_with_the_segment_and_execution_id_columns_to_the_sftp_location_and_tracks_the_upload()
     {
-        var channel = Channel<ChannelLiveRamp>("http://localhost/");
-        var instance = Assert.IsType<ActionInstanceLiveRamp>(channel.GetActionInstance());
-        instance.ProcessAction = new ActionChannelExecution
-        {
-            Channel = channel, OfferTemplate = new LiveRampOffer { IsDistributeSegment = true, SelectedChannelId = channel.ID, SegmentName = "High Value" }
-        };
-        var clientId = Guid.NewGuid();
-        instance.ProcessInstance = new ProcessInteractionActionInstance { ClientID = clientId };
-        instance.ChannelExecutionID = 5;
-        var template = new ExportTemplate { OverrideAttributeNaming = true };
-        template.AddAttribute(new AttributeConstant("Email", "ann@example.com", ColumnDataType.String), false).ExportedAttributeName = "email1";
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        // LiveRamp takes 25 records or more: 25 more customers in Cork
+        db.Objects.DatabaseAccess.Execute($"INSERT INTO {db.Objects.QueryGenerator.DefaultSchema}.\"Customers\" SELECT n, 'Cork' || n, 'Cork', '2026-01-01' FROM generate_series(100, 124) n");
+        using var server = new LoopbackServer(_ => (200, "{\"accounts\":[{\"id\":11,\"name\":\"DSP\",\"status\":\"active\"}]}"));
+        var channel = Channel<ChannelLiveRamp>(server.Url);
+        channel.SftpHost = "sftp.example";
+        channel.SftpUserName = "acme";
+        channel.SftpPassword.ClearTextPassword = "pw";
+        channel.ExportTemplate = new ExportTemplate();
+        channel.ExportTemplate.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Surname")), false);
+        var uploads = new List<string>();
 
-        try
-        {
-            typeof(ActionInstanceLiveRamp).GetMethod("SetExportSettings", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, new object[] { template });
-        }
-        catch (System.Reflection.TargetInvocationException e)
-        {
-            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException!).Throw();
-        }
+        var instance = ChannelRun.Execute<ActionInstanceLiveRamp>(db, channel, new LiveRampOffer
+            {
+                IsDistributeSegment = true, SelectedChannelId = channel.ID, SegmentName = "High Value",
+                DestinationAccounts = new() { new() { DestinationAccountId = 11, IsSelected = true }, new() { DestinationAccountId = 12 } }
+            },
+            Directory.CreateTempSubdirectory().FullName, remote: c =>
+            {
+                if (c is PelneRex.Shared.Commands.SendToSFTPCommand send)
+                {
+                    uploads.Add($"{send.DestinationFolder}/{send.DestinationFileName}:" + new StreamReader(send.OutputWriter.OpenReadStream(send.LocalFilePath)).ReadToEnd());
+                }
+                return c is PelneRex.Shared.Commands.SFTPCommandBase;
+            });
 
-        Assert.Equal(new[] { "EMAIL1", "HIGH_VALUE", "RPIEXECUTIONID" }, template.Attributes.Select(a => template.GetColumnHeader(a)));
-        Assert.Equal(1, ((AttributeConstant)template.Attributes[1].Attribute).Value);
-        Assert.Equal(instance.LiveRampNortaliaExecutionId, ((AttributeConstant)template.Attributes[2].Attribute).Value);
-        Assert.StartsWith($"{clientId}_5_", instance.LiveRampNortaliaExecutionId);
-        Assert.False(template.ExportSettings.SampleFileOptions.CreateSampleFile);
+        var upload = Assert.Single(uploads);
+        Assert.StartsWith("pelnerex_onboarding_pii_us/", upload);
+        var lines = upload[(upload.IndexOf(':') + 1)..].Trim('\uFEFF').Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        Assert.Equal(new[] { "Surname", "HIGH_VALUE", "RPIEXECUTIONID" }, lines[0].Split(',').Select(h => h.Trim('"')));
+        Assert.Equal(27, lines.Length - 1);
+        Assert.Contains($"\"Kelly\",\"1\",\"{instance.LiveRampNortaliaExecutionId}\"", lines);
+        Assert.StartsWith($"{db.Tenant.ClientID}_0_", instance.LiveRampNortaliaExecutionId);
+        // the upload to distribute to the selected account, tracked in the warehouse
+        var tracked = db.Objects.DatabaseAccess.GetDatatable($"SELECT \"NORTALIAExecutionID\", \"DistributeDetails\" FROM \"{db.Objects.QueryGenerator.WriteSchema}\".\"LiveRampUploadTracking\"").Rows[0];
+        Assert.Equal(instance.LiveRampNortaliaExecutionId, (string)tracked[0]);
+        var details = JsonConvert.DeserializeObject<DistributeSegmentDetail>((string)tracked[1])!;
+        Assert.Equal(("HIGH_VALUE", "11"), (details.SegmentName, string.Join(",", details.DestinationAccounts)));
+        Assert.False(IsDistributed(db));
     }
 
     [Fact]
