@@ -9,13 +9,16 @@ using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.Serialization;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Shared.Storage;
 
 namespace PelneRex.Server;
 
 /// <summary>
 /// The typed commands that stand in for the requests of the API host (not in this program) that
 /// give these services their work. Each calls the program's own entry:
-///   activate &lt;client id&gt; &lt;workflow association .xml&gt; [interaction name]
+///   activate &lt;client id&gt; &lt;workflow association .xml&gt; [sandbox|live] [interaction name]
+///   save &lt;client id&gt; &lt;offer, audience, channel, resolution level or audience definition .xml&gt; [folder]
 ///   submit &lt;client id&gt; &lt;client job definition .xml&gt;
 ///   dataflow &lt;client id&gt; &lt;data flow template .xml&gt;
 ///   exit
@@ -31,7 +34,7 @@ public sealed class ServerCommands
         _output = output;
     }
 
-    public const string Usage = "commands: activate <client id> <association.xml> [interaction name] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | exit";
+    public const string Usage = "commands: activate <client id> <association.xml> [sandbox|live] [interaction name] | save <client id> <design.xml> [folder] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | exit";
 
     /// <summary>
     /// Runs one typed line; false when it was exit.
@@ -59,10 +62,16 @@ public sealed class ServerCommands
             {
                 case "activate":
                     var association = Deserializor.Deserialize<WorkflowAssociation>(xml);
-                    var name = words.Length > 3 ? string.Join(' ', words.Skip(3)) : association.Name;
+                    // The user's choice of a test (sandbox) or production run, as the activation route takes it; a test run unless live is typed.
+                    var mode = words.Length > 3 && words[3] is "sandbox" or "live" ? words[3] : null;
+                    var nameWords = words.Skip(mode == null ? 3 : 4).ToArray();
+                    var name = nameWords.Length > 0 ? string.Join(' ', nameWords) : association.Name;
                     var info = Context(clientID).ActivateWorkflowAssociation(ClientAccessHelper.GetConnectionStrings(clientID, AppSettingsConfig.OperationalDatabase),
-                        new WorkflowActivationArguments(Guid.NewGuid(), name, association, "Interaction"));
+                        new WorkflowActivationArguments(Guid.NewGuid(), name, association, "Interaction") { IsSandBox = mode != "live" });
                     _output.WriteLine($"workflow run {info?.WorkflowAssociationInstanceID}: {info?.Status}");
+                    break;
+                case "save":
+                    _output.WriteLine(Save(clientID, Deserializor.Deserialize(xml), words.Length > 3 ? string.Join(' ', words.Skip(3)) : "Designs"));
                     break;
                 case "submit":
                     var summary = Context(clientID).SubmitClientJob(new ClientJobSubmitRequest { ObjectID = Guid.NewGuid(), JobDefinitionSurrogate = xml });
@@ -90,6 +99,41 @@ public sealed class ServerCommands
             _output.WriteLine("error: " + ex.Message);
         }
         return true;
+    }
+
+    /// <summary>
+    /// Saves a design as the client's save route stores it: a configuration item (a channel, resolution level or audience
+    /// definition) in its collection, stored as the collection's next version; any other object (an offer, an audience)
+    /// as the next version of its file, or as a new file in the named folder (made at the top when there is none).
+    /// </summary>
+    private static string Save(Guid clientID, ISerializor design, string folderName)
+    {
+        var operational = ClientAccessHelper.GetConnectionStrings(clientID, AppSettingsConfig.OperationalDatabase).OperationDatabase;
+        if (design is ISerializationCollectionItem item)
+        {
+            var collection = CollectionPersistence.GetObjectCollection(operational, item.GetParentCollectionType().AssemblyQualifiedName);
+            var stored = collection.GetSerializationCollectionItem(item.ID);
+            if (stored != null)
+            {
+                collection.Objects.Remove(stored);
+            }
+            collection.AddSerializationCollectionItem(item);
+            CollectionPersistence.UpdateObjects(operational, collection);
+            return $"{item.Name} saved in {collection.GetType().Name}";
+        }
+        using var storage = new StorageDataContext(operational);
+        var existing = storage.GetLatest(design.ID);
+        if (existing != null)
+        {
+            var version = storage.SaveExistingFile(existing, design, Environment.UserName);
+            return $"{version.Type} {version.Name} saved: {version.ID}, version {version.VersionMajor}.{version.VersionMinor}";
+        }
+        if (!storage.FolderExists(null, folderName, out var folderID))
+        {
+            folderID = storage.CreateFolder(new FolderStorageItem { Name = folderName }, Environment.UserName, out _).ID;
+        }
+        var file = storage.SaveNewFile(new FileStorageItem(design), Environment.UserName, folderID);
+        return $"{file.TypeName} {file.Name} saved in {folderName}: {file.ID}";
     }
 
     private static APIContext Context(Guid clientID) => new APIContext

@@ -5,7 +5,9 @@ using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.ClientJobs;
 using PelneRex.Resonance.Process.Helpers;
 using PelneRex.Resonance.Process.Interactions;
+using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Commands;
+using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Resonance.Process.WorkflowInteraction;
@@ -17,6 +19,8 @@ using PelneRex.Shared.Commands;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.Plugins;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Shared.Storage;
 using PelneRex.Resonance.ClusterShared;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Tests.Shared;
@@ -197,6 +201,36 @@ public sealed class ServerTests : IDisposable
         Assert.All(schedules, s => Assert.Equal(("Completed", false), (s.ExecutionStatus, s.IsActive)));
         using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
         Assert.Equal(("Completed", false), context.NortaliaExecutionPlans.Select(p => new ValueTuple<string, bool>(p.ExecutionStatus, p.IsActive)).Single());
+    }
+
+    [Fact]
+    public void Saved_designs_are_stored_where_the_activities_read_them_each_save_their_next_version()
+    {
+        var channel = new ChannelDataExtract { Name = "Extract" };
+        var offer = new Offer { Name = "Spring" };
+        var typed = new StringWriter();
+        var commands = new ServerCommands(new ServerHost(_configuration), typed);
+        void Save(PelneRex.Shared.Serialization.ISerializor design)
+        {
+            var file = Path.GetTempFileName();
+            design.GetXML().Save(file);
+            commands.Run($"save {_clientID} {file}");
+            File.Delete(file);
+        }
+
+        Save(channel);
+        Save(offer);
+        channel.Name = "Extract files";
+        offer.Name = "Spring sale";
+        Save(channel);
+        Save(offer);
+
+        Assert.DoesNotContain("error", typed.ToString());
+        // the channel collection, stored afresh, is found again by its name with the channel's latest settings
+        var channels = CollectionPersistence.GetObjectCollection<PelneRex.Resonance.Process.Interactions.Channels.Channels>(Connections.OperationDatabase);
+        Assert.Equal("Extract files", Assert.Single(channels).Name);
+        using var storage = new StorageDataContext(Connections.OperationDatabase);
+        Assert.Equal(("Spring sale", "Designs"), (storage.GetSerializationObject(offer.ID, true).Name, storage.GetFolder(storage.GetLatest(offer.ID).FolderID).Name));
     }
 
     [Fact]

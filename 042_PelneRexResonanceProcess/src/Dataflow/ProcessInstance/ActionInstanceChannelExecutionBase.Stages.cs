@@ -45,9 +45,10 @@ public abstract partial class ActionInstanceChannelExecutionBase
     }
 
     /// <summary>
-    /// Loads the latest approved version of the action's offer and takes its template for the
-    /// channel's delivery method. False when the offer has no approved version or no template for
-    /// the channel; an action without an offer keeps its template and returns true.
+    /// Loads the action's offer, its latest approved version when offers need approval (else its
+    /// latest saved version), and takes its template for the channel's delivery method. False when
+    /// the offer has no such version or no template for the channel; an action without an offer
+    /// keeps its template and returns true.
     /// </summary>
     protected bool ReLoadOfferTemplate()
     {
@@ -59,8 +60,13 @@ public abstract partial class ActionInstanceChannelExecutionBase
                 return true;
             }
 
-            var storage = new StorageDataContext(this.ProcessInstance.OperationalDatabase.ConnectionString);
-            if (storage.GetLatestApprovedSerializorObject(action.OfferID.Value) is not Offer offer)
+            var operational = this.ProcessInstance.OperationalDatabase.ConnectionString;
+            var storage = new StorageDataContext(operational);
+            var approvers = CollectionPersistence.GetObjectCollection<FileTypeApprovers>(operational, false);
+            var stored = approvers != null && approvers.IsApprovalEnabled("Offer")
+                ? storage.GetLatestApprovedSerializorObject(action.OfferID.Value)
+                : storage.GetSerializationObject(action.OfferID.Value, true);
+            if (stored is not Offer offer)
             {
                 return false;
             }
