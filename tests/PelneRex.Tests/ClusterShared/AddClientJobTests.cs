@@ -33,9 +33,6 @@ public class AddClientJobTests
         var job = new AddClientJob
         {
             Name = "Add client",
-            // the shipped scripts hold no settings rows (UsersFolderID) that a new client's folders are recorded in,
-            // so the client is added as from a template that holds them
-            IsUsingTemplate = true,
             PulseDatabaseNameOverride = tenant.Cluster.Name,
             ConfigurationParameters = new ConfigurationParameters
             {

@@ -404,7 +404,10 @@ public sealed class ClientJobTests : IDisposable
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
         var ops = db.Tenant.Connections.OperationDatabase;
-        SetConfig(ops, "TableSampleCount", "2", "Int32");
+        // the tenant's sample size, set over the one the scripts ship
+        var sampleCount = PelneRex.Shared.Configuration.ConfigurationHelper.GetValue(ops, "TableSampleCount");
+        sampleCount.RawValue = 2;
+        PelneRex.Shared.Configuration.ConfigurationHelper.UpdateValue(ops, sampleCount);
         var definition = new SampleDataTableDefinition { TableName = "Customers" };
 
         var jobID = Run(db, definition, Guid.NewGuid());

@@ -1199,3 +1199,26 @@ VALUES ('MaxNoDynamicContentInstances', 'Most dynamic content instances built fo
     '<ConfigValue><val><v ObjectType="Int32" /></val></ConfigValue>', TRUE),
     ('MaxNoDynamicTestSendEmails', 'Most test emails a dynamic test send sends', 'Offers', '10',
     '<ConfigValue><val><v ObjectType="Int32" /></val></ConfigValue>', TRUE);
+
+-- The tenant's seeds (019 SeedService, NORTALIAContext.GetNextSeed): the last ID handed out for each seed type that the
+-- code draws from (process instances, outputs, messages, web forms and their submissions), starting from none.
+CREATE TABLE "Pulse_Seed" (
+    "SeedType" character varying(50) NOT NULL,
+    "CurrentSeed" bigint NOT NULL,
+    CONSTRAINT "PK_Pulse_Seed" PRIMARY KEY ("SeedType")
+);
+
+INSERT INTO "Pulse_Seed" ("SeedType", "CurrentSeed")
+VALUES ('Process', 0), ('OutputID', 0), ('Messages', 0), ('WebForm', 0), ('WebFormSubmission', 0);
+
+-- The sandbox run of a data flow writes no offer history details (the default DataflowCommandBase reads when it is
+-- unset); the rows of a sample of a table (SampleDataTableJob); the settings that AddClientJob records a client's Users
+-- folder and its use of the cluster's file output directory in, unset until then.
+INSERT INTO "op_ConfigValues" ("Name", "Description", "Group", "Value", "SystemInfo", "IsSystemDefined")
+VALUES ('OfferHistoryDetailsSandboxEnabled', 'Sandbox runs write offer history details', 'Offers', 'False',
+    '<ConfigValue><val><v ObjectType="Boolean" /></val></ConfigValue>', TRUE),
+    ('TableSampleCount', 'Rows in a sample of a table', 'Data', '100',
+    '<ConfigValue><val><v ObjectType="Int32" /></val></ConfigValue>', TRUE),
+    ('UsersFolderID', 'The folder that holds the users'' folders', 'Storage', NULL, NULL, TRUE),
+    ('FileOutputDirectoryUseGlobal', 'Files are written to the cluster''s file output directory', 'Storage', 'False',
+    '<ConfigValue><val><v ObjectType="Boolean" /></val></ConfigValue>', TRUE);

@@ -443,3 +443,13 @@ CREATE INDEX "IX_op_Plugins_AssemblyID" ON "op_Plugins" ("AssemblyID");
 -- The cluster's own row, which the cluster version and maintenance mode are read from and written to
 -- (ClientAccessHelper.UpdateClusterVersion, MaintenanceModeScheduler).
 INSERT INTO "nortalia_Cluster" ("Cluster", "IsInMaintenanceMode") VALUES ('Cluster', FALSE);
+
+-- The cluster's seeds (019 SeedService without a tenant): the last ID handed out for each seed type, starting from none
+-- (the operational queue's activities).
+CREATE TABLE "nortalia_ClusterSeed" (
+    "SeedType" character varying(50) NOT NULL,
+    "CurrentSeed" bigint NOT NULL,
+    CONSTRAINT "PK_nortalia_ClusterSeed" PRIMARY KEY ("SeedType")
+);
+
+INSERT INTO "nortalia_ClusterSeed" ("SeedType", "CurrentSeed") VALUES ('OperationalActivity', 0);
