@@ -18,6 +18,7 @@ namespace PelneRex.Server;
 ///   activate &lt;client id&gt; &lt;workflow association .xml&gt; [interaction name]
 ///   submit &lt;client id&gt; &lt;client job definition .xml&gt;
 ///   dataflow &lt;client id&gt; &lt;data flow template .xml&gt;
+///   addclient &lt;name&gt; &lt;warehouse connection&gt; [schema]
 ///   exit
 /// </summary>
 public sealed class ServerCommands
@@ -31,7 +32,7 @@ public sealed class ServerCommands
         _output = output;
     }
 
-    public const string Usage = "commands: activate <client id> <association.xml> [interaction name] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | exit";
+    public const string Usage = "commands: activate <client id> <association.xml> [interaction name] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | addclient <name> <warehouse connection> [schema] | exit";
 
     /// <summary>
     /// Runs one typed line; false when it was exit.
@@ -49,6 +50,14 @@ public sealed class ServerCommands
         }
         try
         {
+            // The client is added as the API host's AddClient route adds it (see ServerInstall.AddClient); its ID is
+            // what the other commands take.
+            if (words[0] == "addclient" && words.Length is 3 or 4)
+            {
+                var added = ServerInstall.AddClient(AppSettingsConfig.OperationalDatabase, words[1], words[2], words.Length > 3 ? words[3] : null);
+                _output.WriteLine($"client {added} added: {words[1]}, operational database Interaction_{words[1]}");
+                return true;
+            }
             if (words.Length < 3 || !Guid.TryParse(words[1], out var clientID))
             {
                 _output.WriteLine(Usage);

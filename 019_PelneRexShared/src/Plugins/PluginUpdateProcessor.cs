@@ -202,6 +202,9 @@ namespace PelneRex.Shared.Plugins
                                     if (isInteractionAssembly)
                                     {
                                         assembly = Assembly.Load(buffer);
+                                        // An assembly the program already runs (the library that holds the parts) is taken as loaded: the copy
+                                        // loaded from its bytes has types of its own, whose attributes are not ResonancePluginAssembly and ResonancePlugin.
+                                        assembly = System.Runtime.Loader.AssemblyLoadContext.Default.Assemblies.FirstOrDefault(a => a.FullName == assembly.FullName) ?? assembly;
                                         assemblyAttributes = assembly.GetCustomAttributes(typeof(ResonancePluginAssembly), true);
                                     }
 

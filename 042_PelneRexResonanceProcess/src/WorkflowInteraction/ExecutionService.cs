@@ -258,11 +258,17 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         }
 
         /// <summary>
-        /// The client's session (built once, then reused) copied for one command run.
+        /// The client's session (built once, then reused while it holds the client's database objects) copied for one command run.
         /// </summary>
         private IExecutionSession GetRunTimeSession(Guid? clientID, ICommandObject command)
         {
             var id = clientID ?? Guid.Empty;
+            // The kept session is checked at each run: one made before the client's database adapter was set holds no
+            // database objects, and is made again.
+            if (_sessions.TryGetValue(id, out var kept) && kept.ConnectionObjects?.DatabaseObjects == null)
+            {
+                _sessions.TryRemove(id, out _);
+            }
             var session = _sessions.GetOrAdd(id, _ =>
             {
                 var newSession = _sessionFactory.CreateSession();

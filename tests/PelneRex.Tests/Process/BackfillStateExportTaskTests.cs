@@ -61,10 +61,12 @@ public class BackfillStateExportTaskTests
             using var insert = new NpgsqlCommand($"INSERT INTO \"{states.Schema}\".\"{states.TableName}\" VALUES ({values})", connection);
             insert.ExecuteNonQuery();
         }
-        var rows = ClientTaskHelper.GetTasks(tenant.ClientID, ClientDatabaseMode.SQL);
+        // the client's task rows as addclient registers them; only this one is enabled
+        using var registered = ContextHelper.GetPulseContext(tenant.Cluster.ConnectionString);
+        var rows = registered.NortaliaTasks.Where(t => t.ClientID == tenant.ClientID).ToList();
         var row = rows.Single(t => t.TaskClassName == typeof(TaskProcessorBackfillStateExport).FullName);
         rows.ForEach(t => t.IsEnabled = t == row);
-        TaskManagerHelper.AddTasks(tenant.Cluster.ConnectionString, rows);
+        registered.SaveChanges();
         // no output directory is set, so the file (and its summary) is written under the working directory
         var earlier = Directory.GetFiles(Environment.CurrentDirectory, states.TableName + "_*.csv", SearchOption.AllDirectories);
 

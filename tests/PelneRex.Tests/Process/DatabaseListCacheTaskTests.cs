@@ -50,10 +50,11 @@ public class DatabaseListCacheTaskTests
             context.SaveChanges();
         }
         // the client's task rows as the installer registers them; the value list cache is run now
-        var rows = ClientTaskHelper.GetTasks(tenant.ClientID, ClientDatabaseMode.SQL);
+        using var registered = ContextHelper.GetPulseContext(tenant.Cluster.ConnectionString);
+        var rows = registered.NortaliaTasks.Where(t => t.ClientID == tenant.ClientID).ToList();
         var row = rows.Single(t => t.TaskClassName == typeof(DatabaseListCacheTask).FullName);
         rows.ForEach(t => t.IsEnabled = t == row);
-        TaskManagerHelper.AddTasks(tenant.Cluster.ConnectionString, rows);
+        registered.SaveChanges();
 
         var runs = new TaskManagerService(tenant.Cluster.ConnectionString, new NoCommands()).RunDueTasks();
         System.Threading.Tasks.Task.WaitAll(runs.ToArray());

@@ -1,4 +1,8 @@
 using Microsoft.Extensions.Configuration;
+using Npgsql;
+using PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Execution;
 using PelneRex.Resonance.Interactions;
@@ -31,8 +35,8 @@ public class ServerCollection
 }
 
 /// <summary>
-/// The server's start and its execution service on a cluster database and a client's operational
-/// database made by the installer's job, with the client's row pointing at the second.
+/// The server's start and its execution service on a cluster database made by the installer's job and a client
+/// added by the server's addclient command (<see cref="TestTenant"/>).
 /// </summary>
 [Collection("Server")]
 public sealed class ServerTests : IDisposable
@@ -145,7 +149,8 @@ public sealed class ServerTests : IDisposable
     [Fact]
     public async Task Started_server_plays_a_triggers_workflow_once_when_it_comes_due()
     {
-        _tenant.SetDatabaseAdapter(DatabaseProvider.AzureDatabasePostgreSQL, _tenant.Operational.ConnectionString["PostgreSQL:".Length..]);
+        // the install's plugin upload: the client's warehouse, which addclient recorded, is reached through its adapter
+        ServerInstall.UploadPlugins(_tenant.Cluster.ConnectionString, TextWriter.Null);
 
         var (association, trigger) = SaveTrigger(DateTime.UtcNow.AddSeconds(5));
         AssertPlayedOnce(await RunServerUntilPlanned(), association, trigger);
@@ -234,6 +239,84 @@ public sealed class ServerTests : IDisposable
         using var jobs = new ClientJobsDataContext(Connections.OperationDatabase);
         Assert.Equal(ClientJobStatus.Completed, jobs.GetJobSummary(submitted.JobID).Status);
         Assert.Equal("Completed", Assert.Single(Schedules()).ExecutionStatus);
+    }
+
+    [Fact]
+    public void Client_added_by_its_command_is_ready_with_its_tasks_and_its_warehouse_reached_through_the_uploaded_adapter()
+    {
+        var uploaded = new StringWriter();
+        ServerInstall.UploadPlugins(_tenant.Cluster.ConnectionString, uploaded);
+        Assert.Equal("plugin upload PelneRex.dll: loaded", uploaded.ToString().Trim());
+        var name = "Beta" + Guid.NewGuid().ToString("N")[..8];
+        var warehouse = _tenant.Operational.ConnectionString["PostgreSQL:".Length..];
+        var typed = new StringWriter();
+        try
+        {
+            new ServerCommands(new ServerHost(_configuration), typed).Run($"addclient {name} {warehouse} public");
+            Assert.StartsWith("client ", typed.ToString());
+            var clientID = Guid.Parse(typed.ToString().Split(' ')[1]);
+
+            using (var cluster = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase))
+            {
+                var row = cluster.NortaliaClients.Single(c => c.ClientID == clientID);
+                Assert.Equal(("Ready", "Interaction_" + name, "InteractionAudit_" + name, "public"), (row.Status, row.OperationalConnection, row.AuditConnection, row.DataWarehouseSchema));
+                Assert.Equal(ClientTaskHelper.GetTasks(clientID, ClientDatabaseMode.SQL).Select(t => t.TaskName).Order(), cluster.NortaliaTasks.Where(t => t.ClientID == clientID).Select(t => t.TaskName).ToList().Order());
+            }
+            var connections = ClientAccessHelper.GetConnectionStrings(clientID, AppSettingsConfig.OperationalDatabase);
+            // the client's table catalog has its main database, of the warehouse's provider
+            var main = Assert.Single(CollectionPersistence.GetObjectCollection<PelneRex.Resonance.DatabaseObjects.Databases>(connections.OperationDatabase));
+            Assert.Equal((DatabaseAdapterFactory.MainDatabaseID, DatabaseProvider.PostgreSQL), (main.ID, main.DatabaseType));
+            // the warehouse (here the first client's operational database) is read through the PostgreSQL adapter
+            var objects = DatabaseAdapterFactory.CreateDatabaseObjects(connections);
+            Assert.Equal(5, objects.DatabaseAccess.GetCount("SELECT COUNT(*) FROM public.\"Pulse_Seed\""));
+        }
+        finally
+        {
+            using var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(warehouse) { Database = "postgres" }.ConnectionString);
+            connection.Open();
+            foreach (var database in new[] { "Interaction_", "InteractionAudit_" })
+            {
+                using var drop = new NpgsqlCommand($"DROP DATABASE IF EXISTS \"{database}{name}\" WITH (FORCE)", connection);
+                drop.ExecuteNonQuery();
+            }
+        }
+    }
+
+    [Fact]
+    public void Session_made_before_the_clients_adapter_is_there_is_made_again_with_its_database_objects()
+    {
+        ProbeCommand.Seen.Clear();
+        var service = NewExecutionService();
+        foreach (var upload in new[] { false, true })
+        {
+            if (upload)
+            {
+                ServerInstall.UploadPlugins(_tenant.Cluster.ConnectionString, TextWriter.Null);
+            }
+            var plan = new ExecutionPlan { ID = Guid.NewGuid() };
+            var probe = new ProbeCommand { Name = "Probe" };
+            plan.CommandObjects.Add(probe);
+            plan.InitialCommands.Add(probe.ID);
+            plan.FinalCommand = new WorkflowTidyUpCommand { PlanID = plan.ID, PlanInstanceID = plan.InstanceID };
+            ExecutionHelper.ActivatePlan(Connections.ClientAccess, _clientID, plan, null, Guid.NewGuid(), "Probe", null);
+            Pass(service);
+        }
+        // before the plugin upload the client's adapter cannot be made; after it, the same service's session has it
+        Assert.Equal(new[] { false, true }, ProbeCommand.Seen);
+    }
+
+    /// <summary>A plan step that notes whether its session holds the client's database objects.</summary>
+    public class ProbeCommand : CommandObjectBase
+    {
+        public static readonly List<bool> Seen = new();
+
+        public override string TypeName => "Probe";
+
+        public override CommandResponse Execute(ExecutionArguments args)
+        {
+            Seen.Add(args.Session.ConnectionObjects?.DatabaseObjects != null);
+            return new CommandResponse { ResponseStatus = ExecutionStatus.Completed };
+        }
     }
 
     /// <summary>A plan step whose work throws.</summary>

@@ -112,10 +112,12 @@ public class EventAlertingTaskTests
         }
         EventHelper.AddNewEventNotification(ops, new EventNotification { EventName = "Workflow Failed", Subject = "Welcome failed", Description = "The welcome workflow stopped." });
         EventHelper.AddNewEventNotification(ops, new EventNotification { EventName = "Audience Refreshed", Subject = "Refreshed" });
-        var rows = ClientTaskHelper.GetTasks(tenant.ClientID, ClientDatabaseMode.SQL);
+        // the client's task rows as addclient registers them; only this one is enabled
+        using var registered = ContextHelper.GetPulseContext(tenant.Cluster.ConnectionString);
+        var rows = registered.NortaliaTasks.Where(t => t.ClientID == tenant.ClientID).ToList();
         var row = rows.Single(t => t.TaskClassName == typeof(EventAlertingTask).FullName);
         rows.ForEach(t => t.IsEnabled = t == row);
-        TaskManagerHelper.AddTasks(tenant.Cluster.ConnectionString, rows);
+        registered.SaveChanges();
 
         var runs = new TaskManagerService(tenant.Cluster.ConnectionString, new NoCommands()).RunDueTasks();
         System.Threading.Tasks.Task.WaitAll(runs.ToArray());

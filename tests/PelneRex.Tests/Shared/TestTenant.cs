@@ -1,56 +1,53 @@
+using Npgsql;
 using PelneRex.Resonance.ClusterShared;
-using PelneRex.Resonance.Execution;
+using PelneRex.Server;
+using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.Configuration.Core;
 using PelneRex.Shared.DataModels;
-using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.Plugins;
 
 namespace PelneRex.Tests.Shared;
 
 /// <summary>
-/// A client on a cluster database of its own (Pulse), with its row pointing at its operational database (Interaction),
-/// both made by <see cref="TestDatabase"/>; Dispose drops both.
+/// A client added by the server's addclient command (<see cref="ServerInstall.AddClient"/>) on a cluster database of its
+/// own (Pulse) made by <see cref="TestDatabase"/>, as the installer makes it. The client's operational database
+/// (Interaction_&lt;suffix&gt;) is made first by <see cref="TestDatabase"/> and the client is named by its suffix, so the
+/// command finds that database and leaves it, and makes the audit one beside it. Its warehouse is its operational
+/// database (PostgreSQL, schema public). Dispose drops the three.
 /// </summary>
 public sealed class TestTenant : IDisposable
 {
     public TestTenant()
     {
-        using var context = ContextHelper.GetPulseContext(Cluster.ConnectionString);
-        context.NortaliaClients.Add(new NortaliaClients
-        {
-            ClientID = ClientID,
-            Name = "Acme",
-            Status = "Installed",
-            OperationalConnection = Operational.ConnectionString,
-            AuditConnection = Operational.ConnectionString
-        });
-        context.SaveChanges();
+        // The installer's setting: the system databases are PostgreSQL (AddClientJob reaches them by plain connection strings).
+        AppSettingsConfig.OperationalDatabaseType = OperationalDatabaseTypes.PostgreSQL;
+        ClientID = ServerInstall.AddClient(Cluster.ConnectionString, Suffix, Operational.ConnectionString["PostgreSQL:".Length..], "public");
     }
 
     public TestDatabase Cluster { get; } = new("Pulse");
 
     public TestDatabase Operational { get; } = new("Interaction");
 
-    public Guid ClientID { get; } = Guid.NewGuid();
+    private string Suffix => Operational.Name["Interaction_".Length..];
+
+    public Guid ClientID { get; }
 
     public ConnectionStrings Connections => ClientAccessHelper.GetConnectionStrings(ClientID, Cluster.ConnectionString);
 
     /// <summary>
-    /// The tenant's database adapter, as the installer sets it: the program's plugin rows, and the client's warehouse
-    /// and the provider's adapter (067's AddClientJob).
+    /// The tenant's warehouse and database adapter: the installer's plugin upload (the program's plugin rows), the
+    /// warehouse saved as the client administration saves a client's details, and the provider's adapter turned on for
+    /// the client as AddClientJob turns it on.
     /// </summary>
     public void SetDatabaseAdapter(DatabaseProvider provider, string warehouseConnection)
     {
+        ServerInstall.UploadPlugins(Cluster.ConnectionString, TextWriter.Null);
         using (var cluster = ContextHelper.GetPulseContext(Cluster.ConnectionString))
         {
-            var assemblyID = Guid.NewGuid();
-            cluster.OpPlugInAssemblies.Add(new OpPlugInAssembly { ID = assemblyID, AssemblyName = "PelneRex", Name = "PelneRex", FileName = "PelneRex.dll", Version = "1.0" });
-            cluster.SaveChanges();
-            PluginHelper.AddAssemblyPluginRecords(cluster, typeof(ExecutionHelper).Assembly, assemblyID);
-            cluster.SaveChanges();
-            cluster.NortaliaClients.Single().DataWarehouseConnection = warehouseConnection;
-            cluster.SaveChanges();
+            var client = ClientAccessHelper.GetFullClientDetails(Cluster.ConnectionString, cluster, ClientID);
+            client.DataWarehouseConnection = new KeyVaultDatabaseConnection(warehouseConnection);
+            client.UpdateFullClientDetails(cluster);
         }
         ClusterSharedDatabaseHelper.SetClientDatabaseConfiguration(Connections.OperationDatabase, provider);
     }
@@ -59,5 +56,11 @@ public sealed class TestTenant : IDisposable
     {
         Cluster.Dispose();
         Operational.Dispose();
+        // the audit database that the command made beside the operational one
+        var server = new NpgsqlConnectionStringBuilder(Operational.ConnectionString["PostgreSQL:".Length..]) { Database = "postgres" };
+        using var connection = new NpgsqlConnection(server.ConnectionString);
+        connection.Open();
+        using var command = new NpgsqlCommand($"DROP DATABASE IF EXISTS \"InteractionAudit_{Suffix}\" WITH (FORCE)", connection);
+        command.ExecuteNonQuery();
     }
 }

@@ -221,6 +221,11 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database
                     var databases = CollectionPersistence.GetObjectCollection<Databases>(
                         interactionConnectionString, false);
                     var mainDb = databases.GetObject(DatabaseAdapterFactory.MainDatabaseID);
+                    if (mainDb == null)
+                    {
+                        // A new client's collection holds no main database yet: it is added, named as its warehouse.
+                        databases.Add(mainDb = new Resonance.DatabaseObjects.Database { ID = DatabaseAdapterFactory.MainDatabaseID, Name = this.ConfigurationParameters.MainDatabase.DatabaseName });
+                    }
                     if (mainDb != null)
                     {
                         mainDb.DatabaseType = this.ConfigurationParameters.MainDatabase.Provider;
