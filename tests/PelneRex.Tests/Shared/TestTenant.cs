@@ -47,6 +47,8 @@ public sealed class TestTenant : IDisposable
         {
             var client = ClientAccessHelper.GetFullClientDetails(Cluster.ConnectionString, cluster, ClientID);
             client.DataWarehouseConnection = new KeyVaultDatabaseConnection(warehouseConnection);
+            // the new warehouse's writes and imports go to its main schema
+            client.DatabaseWriteSchema = client.DataImportSchema = null;
             client.UpdateFullClientDetails(cluster);
         }
         ClusterSharedDatabaseHelper.SetClientDatabaseConfiguration(Connections.OperationDatabase, provider);
