@@ -8,6 +8,7 @@ using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.Serialization;
+using PelneRex.Shared.SessionStorage;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -269,6 +270,16 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             {
                 _sessions.TryRemove(id, out _);
             }
+            // It reads the client's collections again once a design or the table catalog has changed since it last
+            // read them, so the commands that follow see what a command saved or made.
+            else if (kept != null && IsChangedSince(kept))
+            {
+                lock (kept)
+                {
+                    kept.LoadSessionCollections();
+                    kept.LastSessionCheck = DateTime.UtcNow;
+                }
+            }
             var session = _sessions.GetOrAdd(id, _ =>
             {
                 var newSession = _sessionFactory.CreateSession();
@@ -290,7 +301,23 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 newSession.LastSessionCheck = DateTime.UtcNow;
                 return newSession;
             });
-            return session.GetRunTimeSession(command.RequiresSessionObjects, session.ConfigurationSettings);
+            lock (session)
+            {
+                return session.GetRunTimeSession(command.RequiresSessionObjects, session.ConfigurationSettings);
+            }
+        }
+
+        /// <summary>
+        /// Whether one of the client's collections (the files of its administration folder) or its
+        /// table catalog has changed since the session last read them.
+        /// </summary>
+        private static bool IsChangedSince(IExecutionSession session)
+        {
+            var since = session.LastSessionCheck ?? DateTime.MinValue;
+            using var context = ContextHelper.GetClientOpsContext(session.ConnectionStrings.OperationDatabase, false, false);
+            var localSince = since.ToLocalTime();
+            return context.Files.Any(f => f.FolderID == CollectionPersistence.AdministrationFolderID && f.DateModified > since)
+                || context.DatabaseTables.Any(t => t.ModifiedDate > localSince);
         }
 
         /// <summary>

@@ -16,6 +16,7 @@ using PelneRex.Resonance.Shared;
 using PelneRex.Resonance.Shared.DataManagement;
 using PelneRex.Shared;
 using PelneRex.Shared.ContentManagement;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
 using System;
@@ -46,6 +47,7 @@ public class InteractionExecutionSession : ExecutionSessionBase
         {
             LoadCollection<MetadataListsCollection>(ConnectionStrings.OperationDatabase);
             LoadCollection<Databases>(ConnectionStrings.OperationDatabase);
+            LoadDatabaseCatalogs();
             LoadCollection<DatabaseKeys>(ConnectionStrings.OperationDatabase);
             LoadCollection<ResolutionLevels>(ConnectionStrings.OperationDatabase);
             LoadCollection<TableJoinList>(ConnectionStrings.OperationDatabase);
@@ -70,6 +72,26 @@ public class InteractionExecutionSession : ExecutionSessionBase
             LoggerHelper.HandleException(e, "Business Error");
             throw;
         }
+    }
+
+    /// <summary>
+    /// The client's databases with their table catalogs (the tables and columns catalogued for each),
+    /// as the session service holds them: the Databases collection's file holds no tables.
+    /// </summary>
+    private void LoadDatabaseCatalogs()
+    {
+        using var context = ContextHelper.GetClientOpsContext(ConnectionStrings.OperationDatabase, false, false);
+        var databases = CollectionPersistence.GetObjectCollection<Databases>(context, false);
+        using var catalog = new DatabaseObjectsDataContext(context);
+        foreach (var database in databases)
+        {
+            database.Catalog = catalog.GetTableCollection(database.ID);
+        }
+        SessionCollections[typeof(Databases).FullName] = new SessionCollectionXML
+        {
+            CollectionType = typeof(Databases).AssemblyQualifiedName,
+            XML = databases.GetXML(new Dictionary<string, object>()),
+        };
     }
 
     public APIServiceDetails? RealtimeAPIDetails { get; set; }
