@@ -33,9 +33,14 @@ public class SerializorProperty : Attribute {
         SerializationParameters = new Dictionary<String, Object?>();
     }
 
+    /// <summary>
+    /// A property named by its tag is a primary reference (unless it sets IsPrimaryReference = false): its value is
+    /// walked for shared objects and dynamic dependencies, and updated from the session.
+    /// </summary>
     /// <param name="tag">The name of the element in serialized form.</param>
     public SerializorProperty(string tag) : this() {
         Tag = tag;
+        IsPrimaryReference = true;
     }
 
     /// <summary>

@@ -132,7 +132,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     attributes.Add(new AttributeConstant(outputDefinition.ChannelNameField, ((ISerializor)currentAction.Channel).Name, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.ActivityNameField, OfferHistoryActivityName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.TimestampField, ActionTimestamp, ColumnDataType.DateTime));
-                    attributes.Add(new AttributeConstant(outputDefinition.SelectedField, 1, ColumnDataType.Integer));
+                    attributes.Add(new AttributeConstant(outputDefinition.SelectedField, 1, ColumnDataType.Bool));
 
                     filteredFinalColumns.Add(outputDefinition.ChannelExecutionIDField);
                     filteredFinalColumns.Add(outputDefinition.OfferTemplateInstanceField);
@@ -193,7 +193,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     attributes.Add(new AttributeConstant(outputDefinition.ChannelNameField, ((ISerializor)currentAction.Channel).Name, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.ActivityNameField, OfferHistoryActivityName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.TimestampField, ActionTimestamp, ColumnDataType.DateTime));
-                    attributes.Add(new AttributeConstant(outputDefinition.SelectedField, 1, ColumnDataType.Integer));
+                    attributes.Add(new AttributeConstant(outputDefinition.SelectedField, 1, ColumnDataType.Bool));
 
                     filteredFinalColumns.Add(outputDefinition.ChannelExecutionIDField);
                     filteredFinalColumns.Add(outputDefinition.OfferTemplateInstanceField);
