@@ -173,7 +173,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                         // The SQL count is scoped by offer channel sub-name, activity name and
                         // this process instance, and is limited to rows whose selected field
-                        // equals 1.
+                        // is set.
                         var offersAttribute = dataflowTemplate.OutputDefinition.GetVirtualOfferHistoryTable(ProcessInstance.QueryGenerator).GetAsAttributeGroup();
 
                         var rule = new SelectionRule("Count", offersAttribute.ResolutionLevel);
@@ -204,7 +204,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                         var critOffers = new CriterionAttributeComparison(
                             (AttributeColumn)offersAttribute.Item(dataflowTemplate.OutputDefinition.SelectedField),
-                            new AttributeConstant(1, ColumnDataType.Integer),
+                            new AttributeConstant(1, ColumnDataType.Bool),
                             CriterionOperator.EqualTo);
 
                         totalCrit.Add(critOffers);

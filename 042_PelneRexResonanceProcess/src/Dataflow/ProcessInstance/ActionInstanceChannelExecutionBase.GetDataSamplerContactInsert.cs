@@ -465,7 +465,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                     var subSelection2 = new CriterionAttributeComparison(
                         new AttributeColumn(sampleTable.GetColumn(outputDefinition.SelectedField)),
-                        new AttributeConstant("", 1, ColumnDataType.Integer),
+                        new AttributeConstant("", 1, ColumnDataType.Bool),
                         CriterionOperator.EqualTo);
 
                     filters3.Add(subSelection2);
