@@ -270,15 +270,10 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             {
                 _sessions.TryRemove(id, out _);
             }
-            // It reads the client's collections again once a design or the table catalog has changed since it last
-            // read them, so the commands that follow see what a command saved or made.
+            // So is one made before a design, the table catalog or the joins changed (what a command saved or made).
             else if (kept != null && IsChangedSince(kept))
             {
-                lock (kept)
-                {
-                    kept.LoadSessionCollections();
-                    kept.LastSessionCheck = DateTime.UtcNow;
-                }
+                _sessions.TryRemove(id, out _);
             }
             var session = _sessions.GetOrAdd(id, _ =>
             {
@@ -301,15 +296,12 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 newSession.LastSessionCheck = DateTime.UtcNow;
                 return newSession;
             });
-            lock (session)
-            {
-                return session.GetRunTimeSession(command.RequiresSessionObjects, session.ConfigurationSettings);
-            }
+            return session.GetRunTimeSession(command.RequiresSessionObjects, session.ConfigurationSettings);
         }
 
         /// <summary>
-        /// Whether one of the client's collections (the files of its administration folder) or its
-        /// table catalog has changed since the session last read them.
+        /// Whether one of the client's collections (the files of its administration folder: its
+        /// designs and joins) or its table catalog has changed since the session was made.
         /// </summary>
         private static bool IsChangedSince(IExecutionSession session)
         {
