@@ -285,6 +285,9 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 {
                     newSession.ConnectionObjects = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(id, null, false,
                         new DatabaseConnectionContext { ExecutionName = "Execution", ClientID = id });
+                    // The queries join the client's tables by the client's joins.
+                    newSession.ConnectionObjects.DatabaseObjects.QueryGenerator.JoinList =
+                        CollectionPersistence.GetObjectCollection<Resonance.DatabaseObjects.TableJoin.TableJoinList>(newSession.ConnectionStrings.OperationDatabase);
                 }
                 catch (Exception ex)
                 {
