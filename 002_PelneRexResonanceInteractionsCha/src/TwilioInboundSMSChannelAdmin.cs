@@ -13,6 +13,13 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
     /// <summary>
     /// Interaction logic for TwilioInboundSMSChannelAdmin.xaml
     /// </summary>
+    [PelneRex.Shared.Plugins.ResonancePlugin(
+        "1121c02f-3712-4ff8-8ae4-0721b7649906",
+        TitleKey = "PelneRex.Plugins.Globalization.Shared.TwilioInboundSMSChannelAdmin",
+        IsAdministrationRequired = false,
+        Type = "ChannelAdminDesigner",
+        XAMLFileName = "/PelneRex.Client;component/TwilioInboundSMSChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/Twilio-Logo.png")]
     public partial class TwilioInboundSMSChannelAdmin
         : ChannelAdminBase
     {

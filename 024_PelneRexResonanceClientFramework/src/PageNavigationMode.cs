@@ -1,27 +1,30 @@
 namespace PelneRex.Resonance.ClientFramework
 {
     /// <summary>
-    /// How IClientPageHost.NavigateToPage opens a page.
+    /// How IClientPageHost.NavigateToPage opens a page. The main window opens pages in a new tab
+    /// (OpenInTab), in the tab already showing the page (SelectExistingTab) or in place of the
+    /// current tab's page (ReplaceCurrent); the other names are those the file type options and
+    /// commands use for the same three modes.
     /// </summary>
     public enum PageNavigationMode
     {
-        /// <summary>A new tab.</summary>
-        NewPage,
-        /// <summary>A new tab (same as NewPage).</summary>
-        OpenInNewTab,
+        /// <summary>The page opens in a new tab.</summary>
+        OpenInTab,
         /// <summary>A tab already showing the page is selected; otherwise a new tab.</summary>
-        FindExistingTab,
-        /// <summary>Only select a tab already showing the page.</summary>
         SelectExistingTab,
         /// <summary>The page replaces the current tab's page.</summary>
-        OpenInCurrentTab,
-        /// <summary>The page opens in a tab (existing one first).</summary>
-        OpenInTab,
-        /// <summary>The page replaces the current page.</summary>
         ReplaceCurrent,
-        /// <summary>The page replaces the current page.</summary>
-        ReplacePage,
         /// <summary>No page: the option's navigation command is executed.</summary>
-        ExecuteNavigationCommand
+        ExecuteNavigationCommand,
+        /// <summary>A new tab (OpenInTab).</summary>
+        NewPage = OpenInTab,
+        /// <summary>A new tab (OpenInTab).</summary>
+        OpenInNewTab = OpenInTab,
+        /// <summary>The tab already showing the page, else a new tab (SelectExistingTab).</summary>
+        FindExistingTab = SelectExistingTab,
+        /// <summary>The page replaces the current tab's page (ReplaceCurrent).</summary>
+        OpenInCurrentTab = ReplaceCurrent,
+        /// <summary>The page replaces the current page (ReplaceCurrent).</summary>
+        ReplacePage = ReplaceCurrent,
     }
 }

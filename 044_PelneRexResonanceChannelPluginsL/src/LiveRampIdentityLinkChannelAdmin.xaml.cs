@@ -14,6 +14,14 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
     /// <summary>
     /// Interaction logic for LiveRampIdentityLinkChannelAdmin.xaml
     /// </summary>
+    [ResonancePlugin(
+        "a4f9b033-73e8-447d-93b1-cff843ad9a1f",
+        TitleKey = "PelneRex.Plugins.Globalization.Shared.LiveRampIdentityLinkChannelAdmin",
+        IsAdministrationRequired = false,
+        Type = "ChannelAdminDesigner",
+        XAMLFileName = "/PelneRex.Client;component/LiveRampIdentityLinkChannelAdmin.xaml",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/liveramp.png",
+        IsDocumentDatabaseEnabled = true)]
     public partial class LiveRampIdentityLinkChannelAdmin : ChannelAdminBase
     {
         /// <summary>

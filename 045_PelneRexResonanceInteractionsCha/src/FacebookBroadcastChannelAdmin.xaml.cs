@@ -22,6 +22,14 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
     /// <summary>
     /// Interaction logic for FacebookBroadcastChannelAdmin.xaml
     /// </summary>
+    [PelneRex.Shared.Plugins.ResonancePlugin(
+        "d90d984a-1d36-4432-9a03-b68f981586df",
+        TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookBroadcastChannelAdmin",
+        IsAdministrationRequired = false,
+        Type = "ChannelAdminDesigner",
+        XAMLFileName = "/PelneRex.Client;component/FacebookBroadcastChannelAdmin.xaml",
+        Icon = "/PelneRex.Client;component/images/facebook_256.png",
+        IsDocumentDatabaseEnabled = true)]
     public partial class FacebookBroadcastChannelAdmin : ChannelAdminBase
     {
         private TextBox _verificationUrlTextBox;

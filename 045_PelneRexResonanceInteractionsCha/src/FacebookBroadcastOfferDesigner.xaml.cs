@@ -17,6 +17,15 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
     using System.Windows.Documents;
     using System.Windows.Input;
 
+    [PelneRex.Shared.Plugins.ResonancePlugin(
+        "e4fb7dc2-9430-405e-99ac-7f9d42c052a6",
+        TitleKey = "PelneRex.Plugins.Globalization.Shared.FacebookBroadcastOfferDesigner",
+        IsAdministrationRequired = false,
+        Type = "OfferTemplateDesigner",
+        XAMLFileName = "/PelneRex.Client;component/FacebookBroadcastOfferDesigner.xaml",
+        UserInterfaceObjectType = "PelneRex.Resonance.Interactions.Channels.Facebook.FacebookBroadcastTemplate, PelneRex.Resonance.Facebook",
+        Icon = "/PelneRex.Client;component/images/facebook_256.png",
+        IsDocumentDatabaseEnabled = true)]
     public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
     {
         private BackgroundWorker _facebookBackgroundWorker;

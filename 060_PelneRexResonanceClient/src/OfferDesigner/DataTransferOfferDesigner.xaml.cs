@@ -21,6 +21,14 @@ namespace PelneRex.Resonance.Client.OfferDesigner
     /// <summary>
     /// Interaction logic for DataTransferOfferDesigner.xaml
     /// </summary>
+    [PelneRex.Shared.Plugins.ResonancePlugin(
+        "44ed9e9f-d1b3-4f1e-b099-80c47cb923ca",
+        Title = "Data Transfer",
+        IsAdministrationRequired = false,
+        Type = "OfferTemplateDesigner",
+        XAMLFileName = "/PelneRex.Client;component/OfferDesigner/DataTransferOfferDesigner.xaml",
+        UserInterfaceObjectType = "PelneRex.Resonance.Process.Interactions.Offers.DataTransferOffer, PelneRex.Resonance.Process",
+        Icon = "pack://application:,,,/PelneRex.Client;component/images/kernel_data_64.png")]
     public partial class DataTransferOfferDesigner : OfferDesignerBase
     {
         private readonly System.ComponentModel.BackgroundWorker _loadAudienceListBackgroundWorker;
