@@ -147,6 +147,12 @@ public partial class DataflowDesignerPage
                 {
                     this.Control_CreateNewItemFromTemplate();
                 }
+                else if (parameters.TryGetValue("configureBlockID", out var blockID) && blockID is Guid id &&
+                    this.CurrentAudience?.GetChildBlockIncludingOrphans(id) is IBlock block)
+                {
+                    // The block a workflow results view asked to configure (ConfigureProcessBlock).
+                    this.Control_ConfigureProcessBlock(block);
+                }
             }
             else if (parameters.TryGetValue("viewItem", out var viewItem) && viewItem is DataflowInstanceViewerParams viewerParams)
             {

@@ -126,6 +126,21 @@ namespace PelneRex.Resonance.Client
             else if (command == ResonanceCommands.RemoveFavouriteFolder) handler = this.Control_RemoveFavouriteFolder;
             else if (command == ResonanceCommands.RemoveToolboxItem) handler = this.Control_RemoveToolboxItem;
             else if (command == ResonanceCommands.LinkToWikiPage) handler = this.Control_LinkToWikiPage;
+            else if (command == ResonanceCommands.ShowHelpWindow) handler = this.Control_ShowHelpWindow;
+            else if (command == ResonanceCommands.OpenWidgetsViewer) handler = this.Control_OpenWidgetsViewer;
+            else if (command == ResonanceCommands.AddSelectionRuleToCriteriaList) handler = this.Control_AddSelectionRuleToCriteriaList;
+            else if (command == ResonanceCommands.RefreshFolderContents) handler = this.Control_RefreshFolderContents;
+            else if (command == ResonanceCommands.ConfigureProcessBlock) handler = this.Control_ConfigureProcessBlock;
+            else if (command == ResonanceCommands.RequestFileApproval || command == ResonanceCommands.CancelFileApprovalRequest ||
+                command == ResonanceCommands.ResendFileApprovalRequest || command == ResonanceCommands.ApproveFile ||
+                command == ResonanceCommands.DenyFileApproval) handler = this.Control_FileApprovalAction;
+            else if (command == ResonanceCommands.DownloadContentManagementFile) handler = this.Control_DownloadContentManagementFile;
+            else if (command == ResonanceCommands.UploadToContentManagementFolder) handler = this.Control_UploadToContentManagementFolder;
+            else if (command == ResonanceCommands.ConvertContentManagementFileToDigitalAsset) handler = this.Control_ConvertContentManagementFileToDigitalAsset;
+            else if (command == ResonanceCommands.ConvertDigitalAssetToContentManagementFile) handler = this.Control_ConvertDigitalAssetToContentManagementFile;
+            else if (command == ResonanceCommands.ExportFiles) handler = this.Control_ExportFiles;
+            else if (command == ResonanceCommands.ImportFiles) handler = this.Control_ImportFiles;
+            else if (command == ResonanceCommands.CopyFilesToAnotherClient) handler = this.Control_CopyFilesToAnotherClient;
 
             if (handler == null)
             {

@@ -35,6 +35,28 @@ namespace PelneRex.Resonance.Client.Pages
             this.mainScrollViewer.ScrollToBottom();
         }
 
+        /// <summary>
+        /// Runs the start parameters of the smart asset file type's options: "createNewItem" (the kind),
+        /// "openItem" (the open dialog) or "openStorageItem" (a file).
+        /// </summary>
+        protected override void OnInitialisationCompleted()
+        {
+            var parameters = this.Parameters ?? new Dictionary<string, object>();
+            if (parameters.TryGetValue("createNewItem", out var kind))
+            {
+                this.Control_CreateNewItem(kind as string);
+            }
+            else if (parameters.ContainsKey("openItem"))
+            {
+                this.Control_OpenItem();
+            }
+            else if (parameters.TryGetValue("openStorageItem", out var file) && file is PelneRex.Shared.Storage.FileStorageItem storageItem)
+            {
+                this.CurrentItem = this.CurrentSession.LoadObject(storageItem.ID) as ISmartAsset
+                    ?? throw PelneRex.Client.Exceptions.ClientUserException.FileCouldNotBeLoadedIntoThisPage();
+            }
+        }
+
         protected override ISmartAsset OnCreateNewItem(string parameter, out bool saveAfterCreate)
         {
             saveAfterCreate = false;
