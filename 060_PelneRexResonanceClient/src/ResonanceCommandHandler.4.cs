@@ -50,8 +50,9 @@ namespace PelneRex.Resonance.Client
         }
 
         /// <summary>
-        /// Shows the item (a file, recent item, file view model or loaded object) as its widget in a widget
-        /// window (the widget that WidgetFactory makes for a selection rule, analysis panel or decision).
+        /// Shows the item (a file, its ID, a recent item, a file view model or a loaded object) as its widget in a
+        /// widget window: the widget that WidgetFactory makes for a selection rule, analysis panel or decision
+        /// (any other item, such as an audience or its instance, is reported as not supported).
         /// </summary>
         private void Control_OpenWidgetsViewer(ExecutedRoutedEventArgs e)
         {
@@ -61,7 +62,8 @@ namespace PelneRex.Resonance.Client
                 FileStorageItem file => StorageItemHelper.LoadSerializorObject(_currentSession, file.ID),
                 FileRecentItem recentItem => StorageItemHelper.LoadSerializorObject(_currentSession, recentItem.FileID),
                 FileViewModel fileViewModel => StorageItemHelper.LoadSerializorObject(_currentSession, fileViewModel.FileStorageItem.ID),
-                _ => null,
+                Guid fileID => StorageItemHelper.LoadSerializorObject(_currentSession, fileID),
+                _ => throw PageUserException.TypeOfItemIsNotSupported(),
             } ?? throw ResonanceCommandHandlerUserException.SelectedFileCouldNotBeLoaded();
 
             var widget = new WidgetFactory(_currentSession).CreateWidget(item);

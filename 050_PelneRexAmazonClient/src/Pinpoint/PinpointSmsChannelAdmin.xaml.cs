@@ -24,6 +24,13 @@ using PelneRex.Shared.Storage;
 
 namespace PelneRex.Amazon.Client.Pinpoint;
 
+[PelneRex.Shared.Plugins.ResonancePlugin(
+    "8358f57e-d672-48db-b0b8-eab63ab0c1f1",
+    Title = "Amazon Pinpoint SMS",
+    IsAdministrationRequired = false,
+    Type = "ChannelAdminDesigner",
+    XAMLFileName = "/PelneRex.Client;component/Pinpoint/PinpointSmsChannelAdmin.xaml",
+    Icon = "pack://application:,,,/PelneRex.Client;component/Pinpoint/images/pinpoint_300x300.png")]
 public partial class PinpointSmsChannelAdmin
 {
     private readonly BackgroundWorker _loadPinpointApplicationsBackgroundWorker = new();

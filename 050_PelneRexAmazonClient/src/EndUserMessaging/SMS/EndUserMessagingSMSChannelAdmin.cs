@@ -19,6 +19,13 @@ namespace PelneRex.Amazon.Client.EndUserMessaging.SMS;
 /// <summary>
 /// Interaction logic for EndUserMessagingSMSChannelAdmin.xaml
 /// </summary>
+[PelneRex.Shared.Plugins.ResonancePlugin(
+    "e44fa289-180f-407b-ab4a-9a01c6439be2",
+    Title = "AWS End User Messaging SMS",
+    IsAdministrationRequired = false,
+    Type = "ChannelAdminDesigner",
+    XAMLFileName = "/PelneRex.Client;component/EndUserMessaging/SMS/EndUserMessagingSMSChannelAdmin.xaml",
+    Icon = "pack://application:,,,/PelneRex.Client;component/EndUserMessaging/images/endusermessaging_logo.png")]
 public partial class EndUserMessagingSMSChannelAdmin
 {
     /// <summary>
