@@ -13,7 +13,6 @@ namespace PelneRex.Resonance.Client.Pages
     using PelneRex.Shared;
     using PelneRex.Shared.Exceptions;
     using PelneRex.Shared.Help;
-    using PelneRex.Shared.Personalization;
     using PelneRex.Shared.Security;
     using PelneRex.Shared.Serialization;
     using PelneRex.Shared.Storage;
@@ -23,9 +22,10 @@ namespace PelneRex.Resonance.Client.Pages
     /// which the rule file types' navigation options name): each rule, analysis panel, realtime decision or
     /// scorecard opened on the page is shown as the widget that WidgetFactory makes for it (the selection rule
     /// panel, the analysis panel designer or the decision rule panel of its plugin) in the page's widgets
-    /// part, which saves them. Start parameters: "openStorageItem" (a file), "viewItem" (an object),
+    /// part, which saves them. Start parameters: "openStorageItem" (a file), "openStorageItems" (the files of a
+    /// restored workspace, GetWorkspaceFileIDs), "viewItem" (an object),
     /// "createRule" (a new selection rule), "loadRule" and "openItem" (the open dialog, "openItem" naming the
-    /// type); "viewStorageItem" adds a file to an open page.
+    /// type), and "viewStorageItem" (a file added to an open page).
     /// </summary>
     public class RuleDesignerPageBase : ClientPage
     {
@@ -59,27 +59,7 @@ namespace PelneRex.Resonance.Client.Pages
         {
             try
             {
-                var parameters = this.Parameters ?? new Dictionary<string, object>();
-                if (parameters.TryGetValue("openStorageItem", out var file) && file is FileStorageItem storageItem)
-                {
-                    this.OpenFile(storageItem.ID);
-                }
-                else if (parameters.TryGetValue("viewItem", out var item) && item is ISerializor serializor)
-                {
-                    this.ShowObject(serializor);
-                }
-                else if (parameters.ContainsKey("createRule"))
-                {
-                    this.ShowObject(this.CreateSelectionRule());
-                }
-                else if (parameters.TryGetValue("openItem", out var typeName) && typeName is string name)
-                {
-                    this.OpenUsingDialog(new List<string> { name });
-                }
-                else if (parameters.ContainsKey("loadRule"))
-                {
-                    this.OpenUsingDialog(RuleTypeNames);
-                }
+                this.Open(this.Parameters ?? new Dictionary<string, object>());
             }
             catch (UserException)
             {
@@ -91,18 +71,12 @@ namespace PelneRex.Resonance.Client.Pages
             }
         }
 
+        /// <summary>An open page runs the parameters of a file or option that names it again.</summary>
         public override void AfterNavigateTo(string? sourcePageTitle, string fullPath, Dictionary<string, object> arguments)
         {
             try
             {
-                if (arguments?.TryGetValue("viewStorageItem", out var file) == true && file is FileStorageItem storageItem)
-                {
-                    this.OpenFile(storageItem.ID);
-                }
-                else if (arguments?.TryGetValue("viewItem", out var item) == true && item is ISerializor serializor)
-                {
-                    this.ShowObject(serializor);
-                }
+                this.Open(arguments ?? new Dictionary<string, object>());
             }
             catch (Exception ex)
             {
@@ -115,11 +89,35 @@ namespace PelneRex.Resonance.Client.Pages
         protected override List<Guid> GetWorkspaceFileIDs() =>
             this.WidgetsPart.GetAllWidgetAttachedObjects().Where(item => item.StorageItem != null).Select(item => item.StorageItem.ID).ToList();
 
-        public override void ApplyWorkspaceSettings(SessionWorkspaceSettings workspaceSettings)
+        /// <summary>Opens what the page's parameters name (see the class summary).</summary>
+        private void Open(Dictionary<string, object> parameters)
         {
-            foreach (var fileID in workspaceSettings?.FileIDs ?? new List<Guid>())
+            if ((parameters.TryGetValue("openStorageItem", out var file) || parameters.TryGetValue("viewStorageItem", out file)) && file is FileStorageItem storageItem)
             {
-                this.OpenFile(fileID);
+                this.OpenFile(storageItem.ID);
+            }
+            else if (parameters.TryGetValue("openStorageItems", out var files) && files is IEnumerable<FileStorageItem> storageItems)
+            {
+                foreach (var restored in storageItems)
+                {
+                    this.OpenFile(restored.ID);
+                }
+            }
+            else if (parameters.TryGetValue("viewItem", out var item) && item is ISerializor serializor)
+            {
+                this.ShowObject(serializor);
+            }
+            else if (parameters.ContainsKey("createRule"))
+            {
+                this.ShowObject(this.CreateSelectionRule());
+            }
+            else if (parameters.TryGetValue("openItem", out var typeName) && typeName is string name)
+            {
+                this.OpenUsingDialog(new List<string> { name });
+            }
+            else if (parameters.ContainsKey("loadRule"))
+            {
+                this.OpenUsingDialog(RuleTypeNames);
             }
         }
 
