@@ -68,4 +68,17 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         [Description("TimedOut")]
         TimedOut
     }
+
+    public static class ChannelExecutionStatusNames
+    {
+        extension(ChannelExecutionStatus)
+        {
+            /// <summary>
+            /// The Salesforce plugin's word for an iteration whose contacts were sent: ContactsSent
+            /// itself, so the status text it is compared with is "ContactsSent" (an enum member of the
+            /// same value would give both values one name).
+            /// </summary>
+            public static ChannelExecutionStatus Successful => ChannelExecutionStatus.ContactsSent;
+        }
+    }
 }

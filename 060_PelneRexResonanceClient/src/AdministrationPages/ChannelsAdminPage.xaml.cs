@@ -151,7 +151,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                 if (issues.Count > 0)
                 {
                     RPDialog.Show(Shared.ValidationIssues, Shared.OneOrMoreOfChannelsCannotBeSavedDueToFollowingIssuesWithColon, issues,
-                        Shared.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, false, MessageBoxImage.Information);
+                        Shared.PleaseCorrectTheseIssuesBeforeTryingAgain, MessageBoxButton.OK, MessageBoxImage.Information);
                     return false;
                 }
 
