@@ -202,12 +202,16 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
             return GetDatabaseObjectIndentifier(identityField) + " integer NOT NULL DEFAULT " + GetIdentityFunction(schema, tableName, identityField);
         }
 
-        /// <summary>CREATE INDEX IF NOT EXISTS (unique, descending and included columns as the index says).</summary>
+        /// <summary>
+        /// CREATE INDEX IF NOT EXISTS (unique, descending and included columns as the index says). PostgreSQL names
+        /// an index once in its schema, so the name is IX_&lt;table&gt;_&lt;index field name or columns&gt;, the name
+        /// GetQueryStrings_DropIndexColumn drops.
+        /// </summary>
         public override void GetQueryStrings_IndexColumn(List<string> queries, string schema, string tableName, DatabaseIndex index)
         {
             string table = GetTableNameFromFullyQualifiedName(tableName);
             var columnNames = index.ColumnNames.Select(RemoveDatabaseObjectIdentifier).ToList();
-            string indexName = string.IsNullOrEmpty(index.IndexFieldName) ? "IX_" + table + "_" + string.Join("_", columnNames) : index.IndexFieldName;
+            string indexName = "IX_" + table + "_" + (string.IsNullOrEmpty(index.IndexFieldName) ? string.Join("_", columnNames) : index.IndexFieldName);
             string sql = string.Format("CREATE {0}INDEX IF NOT EXISTS {1} ON {2}.{3} ({4})",
                 index.IsUnique ? "UNIQUE " : string.Empty,
                 GetDatabaseObjectIndentifier(GetDBLimitedFieldName(indexName)),

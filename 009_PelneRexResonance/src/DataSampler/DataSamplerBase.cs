@@ -81,7 +81,24 @@ namespace PelneRex.Resonance.DataSampler
         [SerializorProperty("slf")]
         public string SampleLabelField { get; set; } = string.Empty;
 
-        public DatabaseColumn? OverrideUniqueID { get; set; }
+        private DatabaseColumn? _overrideUniqueID;
+
+        /// <summary>
+        /// A column of the input that identifies its rows, taken as the unique ID in place of a generated one: the
+        /// unique ID's name (the column the sampling queries read) becomes the column's.
+        /// </summary>
+        public DatabaseColumn? OverrideUniqueID
+        {
+            get => _overrideUniqueID;
+            set
+            {
+                _overrideUniqueID = value;
+                if (value != null)
+                {
+                    UniqueIDName = value.ColumnName;
+                }
+            }
+        }
 
         [SerializorProperty("uidn")]
         public string? UniqueIDName { get; set; } = "RP_UniqueID";

@@ -99,7 +99,7 @@ namespace PelneRex.Resonance.DataSampler
             return CreateAsTemp ? queryGenerator.General_CovertToTempTableName(name) : name;
         }
 
-        /// <summary>The output table as the generator writes it: one column an attribute, in the write schema.</summary>
+        /// <summary>The output table as the generator writes it: one column an attribute (and the sample label), in the write schema.</summary>
         public DatabaseTable GetDatabaseTable(IQueryGenerator queryGenerator)
         {
             var table = new DatabaseTable
@@ -118,6 +118,11 @@ namespace PelneRex.Resonance.DataSampler
                 {
                     table.AddColumn(column.ColumnName, column.DataType, column.DatabaseDataType, column.Length);
                 }
+            }
+            // A complex sample's rows also carry the name of the sample each fell in (the generator's label column).
+            if (GetSamplingComplexity() == SamplingComplexity.Complex && !string.IsNullOrEmpty(SampleLabelField) && table.GetColumn(SampleLabelField) == null)
+            {
+                table.AddColumn(SampleLabelField, ColumnDataType.String, 100);
             }
             return table;
         }

@@ -371,6 +371,8 @@ namespace PelneRex.Resonance.QueryGenerator {
                         // The final select reads the temp table, so it uses output column names
                         // and the name-based ordering.
                         queries.Add($"SELECT {GetDataSampleQueries_ColumnDisplayNames(sampler, fieldNames)} FROM {GetDatabaseObjectIndentifier(this.WriteSchema)}.{tempTable}{sortByColumnName}");
+                    } else if (tempTable == saveTable) {
+                        // A new output table was made as the temp table itself (see step 1): its rows are in it already.
                     } else if (sampler is DataSamplerTable) {
                         DataSamplerTable df = (DataSamplerTable)sampler;
 
