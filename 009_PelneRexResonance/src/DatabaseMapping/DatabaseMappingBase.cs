@@ -133,7 +133,10 @@ namespace PelneRex.Resonance.DatabaseMapping
             RefreshDatabaseMappings(dbContext, tableSchema, offerHistorySchema, ConnectionStrings?.AdditionalSchema, ConnectionStrings?.DataImportSchema, ConnectionStrings?.PIIVaultSchema, DatabaseID);
         }
 
-        /// <summary>Reads the columns of the named tables of the schema and writes them to the catalog.</summary>
+        /// <summary>
+        /// Reads the columns of the named tables of the schema and writes them to the catalog; a table that the
+        /// warehouse does not hold (no columns read) is not catalogued, so that it is created, not altered.
+        /// </summary>
         public void RefreshTables(DatabaseObjectsDataContext dbContext, string schema, List<string> tables)
         {
             try
@@ -142,7 +145,11 @@ namespace PelneRex.Resonance.DatabaseMapping
                     .Where(t => t.DatabaseID == DatabaseID && t.Schema == schema).ToList();
                 foreach (var tableName in tables)
                 {
-                    WriteTable(dbContext, catalogued, DatabaseID, schema, tableName, GetTableColumns(MainDBAccess, schema, tableName));
+                    var columns = GetTableColumns(MainDBAccess, schema, tableName);
+                    if (columns.Count > 0)
+                    {
+                        WriteTable(dbContext, catalogued, DatabaseID, schema, tableName, columns);
+                    }
                 }
                 dbContext.SubmitChanges();
             }

@@ -3140,6 +3140,12 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
             if (cloud.ContainsSerializationCollection(typeof(DatabaseObjects.DatabaseKeys)))
             {
                 this._sessionKeys = cloud.GetSerializationCollection(typeof(DatabaseObjects.DatabaseKeys)) as DatabaseObjects.DatabaseKeys;
+                // A definition without key attributes (one read before the session keys were known) takes its
+                // resolution level's default keys now.
+                if (_keyAttributes.Count == 0)
+                {
+                    this.SetResolutionKeyAttributes();
+                }
             }
 
             if (this._DefaultMetadata != null)
