@@ -2,9 +2,11 @@ using System.Xml.Linq;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Interactions;
+using PelneRex.Resonance.Process.Base.ProcessInstance;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Helpers;
 using PelneRex.Resonance.Process.Interactions;
+using PelneRex.Resonance.Process.Interactions.Commands;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DatabaseAccess;
@@ -72,13 +74,26 @@ public sealed class ServerCommands
                     var template = (DataflowTemplate)Deserializor.Deserialize(xml);
                     var connectionDetails = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(clientID, null, false,
                         new DatabaseConnectionContext { ExecutionName = "Data flow", ClientID = clientID });
-                    var manager = new Resonance.Process.ProcessManager.ProcessManager(connectionDetails, connectionDetails.ConnectionStrings.GetFileOutputWriter())
+                    // As an audience command runs it: the template updated from the client's collections (its
+                    // definition's tables from the catalog, made first when the client has none).
+                    var session = new InteractionExecutionSession { ClientID = clientID, ConnectionStrings = connectionDetails.ConnectionStrings };
+                    session.LoadSessionCollections();
+                    var sessionObjects = session.GetSessionObjects();
+                    template.UpdateFromSessionObjects(sessionObjects);
+                    template.OutputDefinition = (DataflowTemplateDefinition)sessionObjects.GetUpdate(template.OutputDefinition);
+                    if (template.OutputDefinition.MetaDataTable == null)
                     {
-                        CommandInvoker = _host.CommandInvoker
-                    };
-                    var instanceID = manager.AddProcessInstance(template.GetInstance());
-                    manager.TriggerProcessInstance(instanceID);
-                    _output.WriteLine($"data flow {template.Name}: {manager.GetProcessInstance(instanceID).CurrentState}");
+                        connectionDetails.DatabaseObjects.QueryGenerator.JoinList = CampaignOutputHelper.ValidateCustomOutputDefintion(
+                            connectionDetails.ConnectionStrings, connectionDetails.DatabaseObjects, template.OutputDefinition, sessionObjects);
+                    }
+                    // The run's instance ID is the client's next process seed, which Play gives an instance without one.
+                    var run = template.GetInstance();
+                    run.Initialise(connectionDetails);
+                    run.OutputWriter = connectionDetails.ConnectionStrings.GetFileOutputWriter();
+                    run.OnCommandRequest += (_, request) => request.Result = _host.CommandInvoker.Invoke(request.Command);
+                    run.Play();
+                    _output.WriteLine($"data flow {template.Name} run {run.InstanceID}: {run.CurrentState}" +
+                        (run.CurrentState == ProcessState.Failed ? $" ({run.Error?.Message}; the reasons stand in the logging database's \"Log\" table)" : string.Empty));
                     break;
                 default:
                     _output.WriteLine(Usage);
