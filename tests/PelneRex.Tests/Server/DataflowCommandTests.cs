@@ -30,7 +30,6 @@ public sealed class DataflowCommandTests : IDisposable
         AppSettingsConfig.Initialize(_configuration);
         Run(Server + ";Database=postgres", "CREATE DATABASE " + _warehouse);
         Run(Warehouse, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "samples", "customers.sql")));
-        Run(_tenant.Operational.ConnectionString["PostgreSQL:".Length..], "CREATE TABLE \"Pulse_Seed\" (\"SeedType\" varchar(50) PRIMARY KEY, \"CurrentSeed\" bigint NOT NULL); INSERT INTO \"Pulse_Seed\" VALUES ('Process', 0), ('OutputID', 0)");
         _tenant.SetDatabaseAdapter(DatabaseProvider.PostgreSQL, Warehouse);
     }
 
