@@ -48,17 +48,7 @@ public class AddClientJobTests
             }
         };
 
-        var saved = AppSettingsConfig.OperationalDatabaseType;
-        // The installer's setting: the cluster database is PostgreSQL.
-        AppSettingsConfig.OperationalDatabaseType = OperationalDatabaseTypes.PostgreSQL;
-        try
-        {
-            job.Execute();
-        }
-        finally
-        {
-            AppSettingsConfig.OperationalDatabaseType = saved;
-        }
+        job.Execute();
 
         Assert.True(job.CompletedStepCount == 1, job.LastErrorMessage);
         using (var cluster = ContextHelper.GetPulseContext(tenant.Cluster.ConnectionString))

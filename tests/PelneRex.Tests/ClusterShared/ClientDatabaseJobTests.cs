@@ -197,16 +197,6 @@ public class ClientDatabaseJobTests
 
     private static DeploymentJobStatus Run(ClientConfigurationParameters parameters, params IClientConfigurationJob[] jobs)
     {
-        var saved = AppSettingsConfig.OperationalDatabaseType;
-        // The installer's setting: the cluster database is PostgreSQL.
-        AppSettingsConfig.OperationalDatabaseType = OperationalDatabaseTypes.PostgreSQL;
-        try
-        {
-            return new ClientJobProcessor(ClientJobProcessorTypes.PreInstallCore, parameters, jobs).Run();
-        }
-        finally
-        {
-            AppSettingsConfig.OperationalDatabaseType = saved;
-        }
+        return new ClientJobProcessor(ClientJobProcessorTypes.PreInstallCore, parameters, jobs).Run();
     }
 }

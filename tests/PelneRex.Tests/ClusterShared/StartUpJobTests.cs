@@ -113,16 +113,7 @@ public class StartUpJobTests
                 },
                 RootConfigurationElement = new XElement("Job")
             };
-            var saved = AppSettingsConfig.OperationalDatabaseType;
-            AppSettingsConfig.OperationalDatabaseType = OperationalDatabaseTypes.PostgreSQL;
-            try
-            {
-                job.Execute();
-            }
-            finally
-            {
-                AppSettingsConfig.OperationalDatabaseType = saved;
-            }
+            job.Execute();
 
             Assert.True(job.CompletedStepCount == 1, job.LastErrorMessage ?? job.LastWarningMessage);
             using var imported = ContextHelper.GetClientOpsContext(target.ConnectionString);

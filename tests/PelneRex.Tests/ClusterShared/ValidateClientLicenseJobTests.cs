@@ -16,35 +16,25 @@ public class ValidateClientLicenseJobTests
     {
         using var pulse = new TestDatabase("Pulse");
         var server = new NpgsqlConnectionStringBuilder(pulse.ConnectionString["PostgreSQL:".Length..]);
-        var saved = AppSettingsConfig.OperationalDatabaseType;
-        // The installer's setting: the cluster database is PostgreSQL.
-        AppSettingsConfig.OperationalDatabaseType = OperationalDatabaseTypes.PostgreSQL;
-        try
+        var job = new ValidateClientLicenseJob
         {
-            var job = new ValidateClientLicenseJob
+            Name = "Licence",
+            PulseDatabaseNameOverride = pulse.Name,
+            ConfigurationParameters = new ConfigurationParameters
             {
-                Name = "Licence",
-                PulseDatabaseNameOverride = pulse.Name,
-                ConfigurationParameters = new ConfigurationParameters
+                CoreDatabaseType = OpDatabaseType.PostgreSQL,
+                ClientID = Guid.NewGuid(),
+                OperationalDatabase =
                 {
-                    CoreDatabaseType = OpDatabaseType.PostgreSQL,
-                    ClientID = Guid.NewGuid(),
-                    OperationalDatabase =
-                    {
-                        ConnectionParameters = { Server = server.Host, Port = server.Port, IsUsingCredentials = true, Username = server.Username, Password = server.Password }
-                    }
+                    ConnectionParameters = { Server = server.Host, Port = server.Port, IsUsingCredentials = true, Username = server.Username, Password = server.Password }
                 }
-            };
+            }
+        };
 
-            job.Execute();
+        job.Execute();
 
-            Assert.True(job.HasErrors);
-            Assert.Equal($"Unable to add the client '{job.ConfigurationParameters.ClientID}' as the system has already reached the maximum number of clients permitted under the license", job.LastErrorMessage);
-            Assert.Equal(1, job.CompletedStepCount);
-        }
-        finally
-        {
-            AppSettingsConfig.OperationalDatabaseType = saved;
-        }
+        Assert.True(job.HasErrors);
+        Assert.Equal($"Unable to add the client '{job.ConfigurationParameters.ClientID}' as the system has already reached the maximum number of clients permitted under the license", job.LastErrorMessage);
+        Assert.Equal(1, job.CompletedStepCount);
     }
 }

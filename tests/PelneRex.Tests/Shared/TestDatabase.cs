@@ -17,6 +17,14 @@ public sealed class TestDatabase : IDisposable
     private static readonly NpgsqlConnectionStringBuilder Server =
         new(Environment.GetEnvironmentVariable("PELNEREX_TEST_POSTGRES") ?? "Host=127.0.0.1;Port=5432;Username=pelnerex;Password=pelnerex");
 
+    /// <summary>
+    /// The installer's setting for the whole test run: the system databases are PostgreSQL (the jobs reach them by plain
+    /// connection strings). Set once as the tests load, since tests run side by side.
+    /// </summary>
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void SetOperationalDatabaseType() =>
+        PelneRex.Shared.AppSettingsConfig.OperationalDatabaseType = PelneRex.Shared.Configuration.Core.OperationalDatabaseTypes.PostgreSQL;
+
     public TestDatabase(string database = "Interaction")
     {
         var suffix = Guid.NewGuid().ToString("N");

@@ -20,8 +20,6 @@ public sealed class TestTenant : IDisposable
 {
     public TestTenant()
     {
-        // The installer's setting: the system databases are PostgreSQL (AddClientJob reaches them by plain connection strings).
-        AppSettingsConfig.OperationalDatabaseType = OperationalDatabaseTypes.PostgreSQL;
         ClientID = ServerInstall.AddClient(Cluster.ConnectionString, Suffix, Operational.ConnectionString["PostgreSQL:".Length..], "public");
     }
 
