@@ -3,6 +3,8 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.Tasks;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DataModels;
@@ -15,7 +17,8 @@ namespace PelneRex.Shared.TaskManager
     /// The task manager: runs the task rows of the cluster database (nortalia_Tasks) as their
     /// schedule says. An enabled task that is not running is due when a run is requested or its
     /// NextFireTime has come; it is claimed (IsRunning, CurrentStartDate, TaskManagerID), its class
-    /// (TaskAssemblyName, TaskClassName) performs it with its client's connection strings, and the
+    /// (TaskAssemblyName, TaskClassName) performs it with its client's connection strings (a warehouse
+    /// task of a client with the client's database objects too), and the
     /// outcome is recorded: LastExecutionStatus "Successful" or "Error" with LastErrorMessage, and the
     /// next fire time, the next ScheduleHour:ScheduleMinute for a scheduled task, else the start plus
     /// PollingIntervalSeconds. The task's command requests go to the command invoker.
@@ -147,7 +150,15 @@ namespace PelneRex.Shared.TaskManager
                     var connectionStrings = task.ClientID.HasValue
                         ? ClientAccessHelper.GetConnectionStrings(task.ClientID.Value, _clientAccessConnection)
                         : new ConnectionStrings { ClientAccess = _clientAccessConnection, SystemLoggingDatabase = AppSettingsConfig.LoggingDatabase, OperationalDatabaseType = AppSettingsConfig.OperationalDatabaseType };
-                    processor.PerformTask(task.ClientID, task, connectionStrings);
+                    if (processor is ITaskProcessorDataWarehouse warehouseTask && task.ClientID.HasValue)
+                    {
+                        // a warehouse task works on its client's main database, through the client's database adapter
+                        warehouseTask.PerformTask(task.ClientID, task, connectionStrings, DatabaseAdapterFactory.CreateDatabaseObjects(connectionStrings));
+                    }
+                    else
+                    {
+                        processor.PerformTask(task.ClientID, task, connectionStrings);
+                    }
                     task.LastExecutionStatus = "Successful";
                     task.LastErrorMessage = null;
                 }

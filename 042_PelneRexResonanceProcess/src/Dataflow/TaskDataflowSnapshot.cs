@@ -124,9 +124,9 @@ namespace PelneRex.Resonance.Process.Dataflow
             }
         }
         /// <summary>
-        /// Creates the request table, collects the distinct lowercased keys newer than the stored
-        /// last update, deletes the handled rows and writes the newest update time back into the
-        /// task details.
+        /// Creates the request table when it is missing, collects the distinct lowercased keys
+        /// newer than the stored last update, deletes the handled rows and writes the newest update
+        /// time back into the task details.
         /// </summary>
         private List<string> GetCommands(Task task, DatabaseAdapterObjects databaseObjects)
         {
@@ -146,7 +146,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 // The query generator fills commands with the create-table statements, and the
                 // same list is then returned holding those statements as well as the keys.
                 databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(
-                    commands, dataflowLastUpdateTable, (PrimaryKeyIndex)null, null, false);
+                    commands, dataflowLastUpdateTable, (PrimaryKeyIndex)null, null, true);
                 databaseObjects.DatabaseAccess.Execute(commands);
 
                 DateTime? lastUpdateDate = null;
