@@ -28,7 +28,8 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
     /// </summary>
     public partial class QueryGeneratorAzurePostgreSQL
     {
-        private const string DateTimeFormat = "yyyy-MM-dd HH:mm:ss.fff";
+        /// <summary>A timestamp keeps microseconds: a time written with fewer digits would miss the stored one it was read from.</summary>
+        private const string DateTimeFormat = "yyyy-MM-dd HH:mm:ss.ffffff";
 
         /// <summary>The longest character varying PostgreSQL accepts.</summary>
         private const int MaximumCharacterLength = 10485760;
@@ -115,7 +116,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
         /// <inheritdoc />
         public override DateTime? TryParseFormattedDatetime(string date)
         {
-            if (DateTime.TryParseExact(date, new[] { DateTimeFormat, "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime result))
+            if (DateTime.TryParseExact(date, new[] { DateTimeFormat, "yyyy-MM-dd HH:mm:ss.fff", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime result))
             {
                 return result;
             }

@@ -33,7 +33,8 @@ public class DataflowSnapshotTaskTests
             connection.Open();
             using var create = new NpgsqlCommand("CREATE TABLE public.\"NORTALIA_DataflowSnapshotRequests\" (\"KeyName\" varchar(100) NOT NULL, \"UpdateDate\" timestamp); " +
                                                  "INSERT INTO public.\"NORTALIA_DataflowSnapshotRequests\" VALUES ('Spring', @date)", connection);
-            create.Parameters.AddWithValue("date", new DateTime(2026, 2, 1, 9, 0, 0));
+            // a time with microseconds, as now() stamps it
+            create.Parameters.AddWithValue("date", new DateTime(2026, 2, 1, 9, 0, 0).AddTicks(1234560));
             create.ExecuteNonQuery();
         }
         // the client's task rows as addclient registers them; only this one is enabled
