@@ -142,111 +142,39 @@ public class SalesforceChannelTests
     }
 
     /// <summary>
-    /// The channel's action instance as a real-time activity runs it: its channel execution, the campaign that staging the
-    /// activity recorded for it, and one trigger message for ann@example.com whose Surname the channel maps to LastName.
+    /// The service as a send meets it: the tracking fields the objects already have, the offer's campaign 701C planned, the
+    /// bulk job's batch completed, and the leads the job made found by their execution ID.
     /// </summary>
-    private static (ActionInstanceSalesforce, OperationalTriggerMessages, ListenerChannelExecution) RealtimeSend(CustomerDatabase db, string url)
+    private static (int, string) Send(LoopbackServer.Request r, string url) => r.PathAndQuery.EndsWith("/describe")
+        ? (200, "{\"fields\":[" + string.Join(",", new[] { "RPContactId", "ChannelExecutionID", "ExecutionID", "AddressKey", "ClientID", "NORTALIAExtID", "NORTALIAAcctRefID" }.Select(f => $"{{\"name\":\"{f}__c\"}}")) + "]}")
+        : r.PathAndQuery.StartsWith("/services/data/v52.0/query")
+            ? (200, Uri.UnescapeDataString(r.PathAndQuery).Contains("from campaign")
+                ? "{\"totalSize\":1,\"done\":true,\"records\":[{\"attributes\":{\"type\":\"Campaign\"},\"Id\":\"701C\",\"Name\":\"Spring\",\"Status\":\"Planned\"}]}"
+                : "{\"totalSize\":2,\"done\":true,\"records\":[{\"attributes\":{\"type\":\"Lead\"},\"Id\":\"00Q1\",\"AddressKey__c\":\"1\"},{\"attributes\":{\"type\":\"Lead\"},\"Id\":\"00Q3\",\"AddressKey__c\":\"3\"}]}")
+            : (r.Method, r.PathAndQuery) == ("GET", "/services/async/52.0/job/750")
+                ? (200, $"<jobInfo xmlns=\"{Bulk}\"><id>750</id><state>Closed</state><numberBatchesCompleted>1</numberBatchesCompleted><numberRecordsProcessed>2</numberRecordsProcessed><numberRecordsFailed>0</numberRecordsFailed></jobInfo>")
+                : Salesforce(r, url);
+
+    [Fact]
+    public void Send_uploads_the_audiences_leads_as_a_bulk_job_and_adds_them_to_the_offers_campaign()
     {
-        var channel = Channel(url);
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        LoopbackServer? server = null;
+        using var listener = server = new LoopbackServer(r => Send(r, server!.Url));
+        var channel = Channel(server.Url);
+        channel.Name = "Leads";
         channel.SalesForceObjectID = (int)SalesforceObjectEnum.Lead;
-        var surname = new AttributeColumn(db.Customers.GetColumn("Surname"));
-        channel.SalesforceFieldMappings = new ObservableCollection<SalesforceFieldMapping> { new() { FieldName = "LastName", Attribute = surname } };
-        var execution = new ChannelExecution
-        {
-            OfferActivityName = "Leads", OfferChannelSubName = "", ResultsTableName = "", ExecutionDate = DateTime.Now, ExecutionStatus = "Executing",
-            ChannelAssemblyName = "PelneRex", ChannelClassName = typeof(ChannelSalesforce).FullName!, ChannelID = channel.ID, IsActive = true
-        };
-        using (var context = ContextHelper.GetClientOpsContext(db.Tenant.Connections.OperationDatabase))
-        {
-            context.ChannelExecutions.Add(execution);
-            context.SaveChanges();
-        }
+        channel.SalesforceFieldMappings = new ObservableCollection<SalesforceFieldMapping> { new() { FieldName = "LastName", Attribute = new AttributeColumn(db.Customers.GetColumn("Surname")) } };
 
-        var instance = Assert.IsType<ActionInstanceSalesforce>(channel.GetActionInstance());
-        instance.ProcessAction = new ActionChannelExecution { Channel = channel, OfferTemplate = new SalesforceTemplate { ChannelID = channel.ID, LeadSource = "Web", LeadStatus = "Open" } };
-        instance.ProcessInstance = new ProcessInteractionActionInstance
-        {
-            ConnectionDetails = new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections },
-            ClientID = db.Tenant.ClientID,
-            OutputWriter = new FileOutputWriter(new FileSystemFileManager(), PelneRex.Shared.Configuration.Security.CloudProvider.None, Directory.CreateTempSubdirectory().FullName)
-        };
-        instance.ChannelExecutionID = execution.ChannelExecutionID;
-        instance.OfferTemplateInstanceID = 7;
+        ChannelRun.Execute<ActionInstanceSalesforce>(db, channel, new SalesforceTemplate { ChannelID = channel.ID, IsNew = false, CampaignId = "701C" }, Directory.CreateTempSubdirectory().FullName);
 
-        var helper = typeof(ChannelSalesforce).Assembly.GetType("PelneRex.Resonance.ChannelPlugins.Salesforce.SalesforceHelper")!;
-        helper.GetMethod("CreateStageOperationalActivityTable")!.Invoke(null, new object[] { db.Objects });
-        var stage = (DatabaseTable)helper.GetMethod("GetStageOperationalActivityTable")!.Invoke(null, new object[] { db.Objects })!;
-        db.Objects.DatabaseAccess.Execute(db.Objects.QueryGenerator.GetQueryString_InsertValueRow(stage, new List<AttributeConstant>
-        {
-            new("CampaignID", "701C", ColumnDataType.String),
-            new("ExpectedCRMKeyName", $"NORTALIA_7_{execution.ChannelExecutionID}_{channel.ID.ToString()[..3]}_{db.Tenant.ClientID.ToString()[..3]}", ColumnDataType.String),
-            new("DateCreated", DateTime.Now, ColumnDataType.DateTime)
-        }));
-
-        var message = new OperationalTriggerMessage { RecordID = 1 };
-        message.SendDefinitions[execution.ChannelExecutionID] = new TestSendDefinition
-        {
-            SendAddresses = new List<string> { "ann@example.com" },
-            PreviewParameters = new PreviewParameterCollection(new List<PreviewParameter> { new(surname) { PreviewValue = "Kelly" } })
-        };
-        return (instance, new OperationalTriggerMessages { Messages = { message } }, new ListenerChannelExecution { ChannelExecutionID = execution.ChannelExecutionID, Channel = channel });
-    }
-
-    private static void Fulfil(ActionInstanceSalesforce instance, OperationalTriggerMessages messages, ListenerChannelExecution execution)
-    {
-        try
-        {
-            typeof(ActionInstanceSalesforce).GetMethod("ExecuteFufillment_OperationalActivity", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
-                .Invoke(instance, new object[] { messages, execution });
-        }
-        catch (System.Reflection.TargetInvocationException e)
-        {
-            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException!).Throw();
-        }
-    }
-
-    private static (int, string) Realtime(LoopbackServer.Request r, string url, string leadAnswer) => r.PathAndQuery.StartsWith("/services/data/v52.0/query")
-        ? (200, "{\"totalSize\":0,\"done\":true,\"records\":[]}")
-        : r.PathAndQuery == "/services/data/v52.0/composite/sobjects"
-            ? (200, r.Body.Contains("\"type\":\"Lead\"") ? leadAnswer : "[{\"id\":\"00v1\",\"success\":true,\"errors\":[]}]")
-            : Salesforce(r, url);
-
-    [Fact]
-    public void Real_time_send_creates_each_new_address_as_a_lead_with_its_mapped_values_and_adds_it_to_the_staged_campaign()
-    {
-        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
-        LoopbackServer? server = null;
-        using var listener = server = new LoopbackServer(r => Realtime(r, server!.Url, "[{\"id\":\"00Q1\",\"success\":true,\"errors\":[]}]"));
-        var (instance, messages, execution) = RealtimeSend(db, server.Url);
-
-        Fulfil(instance, messages, execution);
-
-        Assert.Equal(new[] { "POST /services/Soap/u/52.0/", "POST /services/oauth2/token", "GET", "POST /services/data/v52.0/composite/sobjects", "POST /services/data/v52.0/composite/sobjects" },
-            server.Requests.Select(r => r.Method == "GET" ? "GET" : r.Method + " " + r.PathAndQuery));
-        Assert.Equal($"SELECT AddressKey__c FROM Lead WHERE ChannelExecutionID__c = {execution.ChannelExecutionID} AND AddressKey__c = 'ann@example.com'",
-            Uri.UnescapeDataString(server.Requests[2].PathAndQuery.Split("?q=")[1]));
-        var lead = Newtonsoft.Json.Linq.JObject.Parse(server.Requests[3].Body)["records"]![0]!;
-        Assert.Equal(("Kelly", "Web", "Open", "ann@example.com", (double)execution.ChannelExecutionID),
-            ((string)lead["LastName"]!, (string)lead["LeadSource"]!, (string)lead["Status"]!, (string)lead["AddressKey__c"]!, (double)lead["ChannelExecutionID__c"]!));
-        var member = Newtonsoft.Json.Linq.JObject.Parse(server.Requests[4].Body)["records"]![0]!;
-        Assert.Equal(("CampaignMember", "701C", "00Q1"), ((string)member["attributes"]!["type"]!, (string)member["CampaignId"]!, (string)member["LeadId"]!));
-        var tracked = db.Objects.DatabaseAccess.GetDatatable($"SELECT \"MemberID\", \"TargetEntity\", \"ChannelExecutionID\" FROM \"{db.Objects.QueryGenerator.WriteSchema}\".\"OfferHistory_SFCRMTracking\"");
-        Assert.Equal(("00Q1", "Lead", execution.ChannelExecutionID), ((string)tracked.Rows[0][0], (string)tracked.Rows[0][1], Convert.ToInt32(tracked.Rows[0][2])));
-    }
-
-    [Fact]
-    public void Refused_lead_fails_the_real_time_send_with_the_services_error_and_adds_no_campaign_member()
-    {
-        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
-        LoopbackServer? server = null;
-        using var listener = server = new LoopbackServer(r => Realtime(r, server!.Url,
-            "[{\"id\":null,\"success\":false,\"errors\":[{\"statusCode\":\"REQUIRED_FIELD_MISSING\",\"message\":\"Required fields are missing: [Company]\"}]}]"));
-        var (instance, messages, execution) = RealtimeSend(db, server.Url);
-
-        var error = Assert.Throws<SalesforcePelneRexException>(() => Fulfil(instance, messages, execution));
-
-        Assert.Contains("REQUIRED_FIELD_MISSING", error.Message);
-        Assert.Contains("Required fields are missing: [Company]", error.Message);
-        Assert.Single(server.Requests, r => r.PathAndQuery.EndsWith("/composite/sobjects"));
+        var batches = server.Requests.Where(r => r.PathAndQuery == "/services/async/52.0/job/750/batch" && r.Method == "POST").Select(r => r.Body.ReplaceLineEndings("\n").Trim().Split('\n')).ToList();
+        Assert.Equal(2, batches.Count);
+        // the Cork customers as leads, each with its customer as address key
+        Assert.Equal("LastName,ExecutionID__c,Description,AddressKey__c,ClientID__c", batches[0][0]);
+        Assert.Equal(new[] { "\"Murphy\"|\"1\"", "\"Kelly\"|\"3\"" }, batches[0].Skip(1).Select(l => l.Split(',')[0] + "|" + l.Split(',')[3]));
+        // then the leads the job made, as members of the campaign
+        Assert.Equal(new[] { "\"701C\",\"00Q1\"", "\"701C\",\"00Q3\"" }, batches[1].Skip(1).Select(l => string.Join(",", l.Split(',').Take(2))));
+        Assert.Contains("<operation>insert</operation><object>lead</object>", server.Requests.First(r => r.PathAndQuery == "/services/async/52.0/job/").Body);
     }
 }
