@@ -8,6 +8,7 @@ using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.Serialization;
+using PelneRex.Shared.SessionStorage;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -269,6 +270,11 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             {
                 _sessions.TryRemove(id, out _);
             }
+            // So is one made before a design, the table catalog or the joins changed (what a command saved or made).
+            else if (kept != null && IsChangedSince(kept))
+            {
+                _sessions.TryRemove(id, out _);
+            }
             var session = _sessions.GetOrAdd(id, _ =>
             {
                 var newSession = _sessionFactory.CreateSession();
@@ -279,6 +285,9 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 {
                     newSession.ConnectionObjects = DatabaseAdapterFactory.CreateDatabaseConnectionDetails(id, null, false,
                         new DatabaseConnectionContext { ExecutionName = "Execution", ClientID = id });
+                    // The queries join the client's tables by the client's joins.
+                    newSession.ConnectionObjects.DatabaseObjects.QueryGenerator.JoinList =
+                        CollectionPersistence.GetObjectCollection<Resonance.DatabaseObjects.TableJoin.TableJoinList>(newSession.ConnectionStrings.OperationDatabase);
                 }
                 catch (Exception ex)
                 {
@@ -291,6 +300,19 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 return newSession;
             });
             return session.GetRunTimeSession(command.RequiresSessionObjects, session.ConfigurationSettings);
+        }
+
+        /// <summary>
+        /// Whether one of the client's collections (the files of its administration folder: its
+        /// designs and joins) or its table catalog has changed since the session was made.
+        /// </summary>
+        private static bool IsChangedSince(IExecutionSession session)
+        {
+            var since = session.LastSessionCheck ?? DateTime.MinValue;
+            using var context = ContextHelper.GetClientOpsContext(session.ConnectionStrings.OperationDatabase, false, false);
+            var localSince = since.ToLocalTime();
+            return context.Files.Any(f => f.FolderID == CollectionPersistence.AdministrationFolderID && f.DateModified > since)
+                || context.DatabaseTables.Any(t => t.ModifiedDate > localSince);
         }
 
         /// <summary>

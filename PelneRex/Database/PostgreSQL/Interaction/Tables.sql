@@ -1222,3 +1222,9 @@ VALUES ('OfferHistoryDetailsSandboxEnabled', 'Sandbox runs write offer history d
     ('UsersFolderID', 'The folder that holds the users'' folders', 'Storage', NULL, NULL, TRUE),
     ('FileOutputDirectoryUseGlobal', 'Files are written to the cluster''s file output directory', 'Storage', 'False',
     '<ConfigValue><val><v ObjectType="Boolean" /></val></ConfigValue>', TRUE);
+
+-- The suppression (unsubscribers) tables of the email and SMS channels, named by these values (ChannelDataflowBase.
+-- SuppressionTableName, read by every email or SMS channel's send); ValidateChannelsJob makes them in the warehouse.
+INSERT INTO "op_ConfigValues" ("Name", "Description", "Group", "Value", "SystemInfo", "IsSystemDefined")
+VALUES ('EmailUnsubscribersTable', 'Suppression table of the email channels', 'Channels', 'EmailUnsubscribers', NULL, TRUE),
+    ('SMSUnsubscribersTable', 'Suppression table of the SMS channels', 'Channels', 'SMSUnsubscribers', NULL, TRUE);
