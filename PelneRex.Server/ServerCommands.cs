@@ -19,7 +19,7 @@ namespace PelneRex.Server;
 /// <summary>
 /// The typed commands that stand in for the requests of the API host (not in this program) that
 /// give these services their work. Each calls the program's own entry:
-///   activate &lt;client id&gt; &lt;workflow association .xml&gt; [sandbox|live] [interaction name]
+///   activate &lt;client id&gt; &lt;saved interaction or workflow association .xml&gt; [sandbox|live] [interaction name]
 ///   save &lt;client id&gt; &lt;offer, audience, channel, resolution level or audience definition .xml&gt; [folder]
 ///   submit &lt;client id&gt; &lt;client job definition .xml&gt;
 ///   dataflow &lt;client id&gt; &lt;data flow template .xml&gt;
@@ -37,7 +37,7 @@ public sealed class ServerCommands
         _output = output;
     }
 
-    public const string Usage = "commands: activate <client id> <association.xml> [sandbox|live] [interaction name] | save <client id> <design.xml> [folder] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | addclient <name> <warehouse connection> [schema] | exit";
+    public const string Usage = "commands: activate <client id> <interaction.xml|association.xml> [sandbox|live] [interaction name] | save <client id> <design.xml> [folder] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | addclient <name> <warehouse connection> [schema] | exit";
 
     /// <summary>
     /// Runs one typed line; false when it was exit.
@@ -72,14 +72,31 @@ public sealed class ServerCommands
             switch (words[0])
             {
                 case "activate":
-                    var association = Deserializor.Deserialize<WorkflowAssociation>(xml);
+                    // As the client activates them: the workflows of a saved interaction, under its ID and name (a
+                    // production run reads the interaction's stored file); an association alone runs under a new ID.
+                    var design = Deserializor.Deserialize(xml);
+                    var interaction = design as Interaction;
                     // The user's choice of a test (sandbox) or production run, as the activation route takes it; a test run unless live is typed.
                     var mode = words.Length > 3 && words[3] is "sandbox" or "live" ? words[3] : null;
                     var nameWords = words.Skip(mode == null ? 3 : 4).ToArray();
-                    var name = nameWords.Length > 0 ? string.Join(' ', nameWords) : association.Name;
-                    var info = Context(clientID).ActivateWorkflowAssociation(ClientAccessHelper.GetConnectionStrings(clientID, AppSettingsConfig.OperationalDatabase),
-                        new WorkflowActivationArguments(Guid.NewGuid(), name, association, "Interaction") { IsSandBox = mode != "live" });
-                    _output.WriteLine($"workflow run {info?.WorkflowAssociationInstanceID}: {info?.Status}");
+                    if (interaction == null && mode == "live")
+                    {
+                        _output.WriteLine("a production run activates a saved interaction: save its .xml, then activate it");
+                        break;
+                    }
+                    if (interaction != null && !IsSaved(clientID, interaction.ID))
+                    {
+                        _output.WriteLine($"interaction {interaction.Name} is not saved: save {clientID} {words[2]} first");
+                        break;
+                    }
+                    var connections = ClientAccessHelper.GetConnectionStrings(clientID, AppSettingsConfig.OperationalDatabase);
+                    foreach (var association in interaction?.WorkflowAssociationsCollection ?? [(WorkflowAssociation)design])
+                    {
+                        var name = interaction?.Name ?? (nameWords.Length > 0 ? string.Join(' ', nameWords) : association.Name);
+                        var info = Context(clientID).ActivateWorkflowAssociation(connections,
+                            new WorkflowActivationArguments(interaction?.ID ?? Guid.NewGuid(), name, association, "Interaction") { IsSandBox = mode != "live" });
+                        _output.WriteLine($"workflow run {info?.WorkflowAssociationInstanceID}: {info?.Status}");
+                    }
                     break;
                 case "save":
                     _output.WriteLine(Save(clientID, Deserializor.Deserialize(xml), words.Length > 3 ? string.Join(' ', words.Skip(3)) : "Designs"));
@@ -158,6 +175,12 @@ public sealed class ServerCommands
         }
         var file = storage.SaveNewFile(new FileStorageItem(design), Environment.UserName, folderID);
         return $"{file.TypeName} {file.Name} saved in {folderName}: {file.ID}";
+    }
+
+    private static bool IsSaved(Guid clientID, Guid fileID)
+    {
+        using var storage = new StorageDataContext(ClientAccessHelper.GetConnectionStrings(clientID, AppSettingsConfig.OperationalDatabase).OperationDatabase);
+        return storage.GetLatest(fileID) != null;
     }
 
     private static APIContext Context(Guid clientID) => new APIContext

@@ -27,14 +27,15 @@ namespace PelneRex.Resonance.Shared
     /// the sample file and the summary file beside the data file. Progress is raised through
     /// ExportUpdate every batch; a handler that sets Cancel stops the export, and Play returns -1.
     /// </summary>
-    public class DataExport
+    public class DataExport : PelneRex.Shared.Serialization.SerializorBase
     {
         private FileOutputWriter _outputWriter;
 
         /// <summary>
-        /// For exports that set their template and paths themselves.
+        /// For exports that set their template and paths themselves, and for the serializer, which reads back the
+        /// export an action instance keeps (its DataExport property) when its process instance is loaded.
         /// </summary>
-        protected DataExport()
+        public DataExport()
         {
             Filters = new List<IDatabaseRule>();
             SamplingRule = eSamplingRule.NoSampling;

@@ -14,8 +14,9 @@ using Xunit;
 namespace PelneRex.Tests.Server;
 
 /// <summary>
-/// The shipped sample workflow (samples/spring-workflow.xml) activated by the server's command for a client whose
-/// PostgreSQL warehouse holds the sample's Customers, after the client's designs are saved as the README saves them.
+/// The shipped sample interaction's workflow (samples/spring-interaction.xml) activated by the server's command for a
+/// client whose PostgreSQL warehouse holds the sample's Customers, after the client's designs and the interaction are
+/// saved as the README saves them.
 /// </summary>
 [Collection("Server")]
 public sealed class WorkflowCommandTests : IDisposable
@@ -76,7 +77,7 @@ public sealed class WorkflowCommandTests : IDisposable
         var typed = new StringWriter();
         var commands = new ServerCommands(new ServerHost(_configuration), typed);
         var service = new ExecutionService(AppSettingsConfig.OperationalDatabase, new WorkflowCommandInvoker(), new ServiceMetrics(), new InteractionExecutionSessionFactory());
-        foreach (var design in new[] { Path.Combine(Samples, "customers-definition.xml"), extractChannel, Path.Combine(Samples, "mail-channel.xml"), Path.Combine(Samples, "cork-audience.xml"), Path.Combine(Samples, "spring-offer.xml") })
+        foreach (var design in new[] { Path.Combine(Samples, "customers-definition.xml"), extractChannel, Path.Combine(Samples, "mail-channel.xml"), Path.Combine(Samples, "cork-audience.xml"), Path.Combine(Samples, "spring-offer.xml"), Path.Combine(Samples, "spring-interaction.xml") })
         {
             commands.Run($"save {_tenant.ClientID} {design}");
         }
@@ -84,7 +85,7 @@ public sealed class WorkflowCommandTests : IDisposable
         commands.Run($"submit {_tenant.ClientID} {Path.Combine(Samples, "validate-definitions-job.xml")}");
         RunQueued(service);
 
-        commands.Run($"activate {_tenant.ClientID} {Path.Combine(Samples, "spring-workflow.xml")}");
+        commands.Run($"activate {_tenant.ClientID} {Path.Combine(Samples, "spring-interaction.xml")}");
         RunQueued(service);
 
         Assert.DoesNotContain("error", typed.ToString());
@@ -104,5 +105,24 @@ public sealed class WorkflowCommandTests : IDisposable
         warehouse.Open();
         using var history = new NpgsqlCommand("SELECT count(DISTINCT \"CustomerID\") FROM \"OfferHistory_SandBox\" WHERE \"ChannelName\" = 'Extract' AND \"Selected\"", warehouse);
         Assert.Equal(10L, history.ExecuteScalar());
+        // the tidy-up read the run's process instances back: the audience's and the offer activity's, with its channels' exports
+        Assert.Equal(2, WorkflowHelper.LoadAllProcessInstances(_tenant.Connections.OperationDatabase, 1).Count);
+    }
+
+    [Fact]
+    public void Live_activation_of_the_saved_interaction_is_refused_by_the_licence_check()
+    {
+        var typed = new StringWriter();
+        var commands = new ServerCommands(new ServerHost(_configuration), typed);
+        var interaction = Path.Combine(Samples, "spring-interaction.xml");
+        commands.Run($"save {_tenant.ClientID} {interaction}");
+        typed.GetStringBuilder().Clear();
+
+        // past the interaction's stored file (the template and approval checks), the licence refuses the production run
+        commands.Run($"activate {_tenant.ClientID} {interaction} live");
+
+        Assert.Equal("error: The current license does not permit production interactions", typed.ToString().Trim());
+        using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
+        Assert.Empty(context.NortaliaExecutionPlans);
     }
 }
