@@ -18,7 +18,9 @@ namespace PelneRex.Tests.Channels;
 /// The SMS channel's fulfilment of a large audience, in its job's order: the data extension gets a field for each
 /// exported column, an import definition maps the file's columns onto them, the import is started and polled, and the
 /// batch send is created with a message that looks each contact's fields up. The client the job builds speaks HTTPS only
-/// (its transport is fixed in code), so the job's steps are handed a plain HTTP client at the loopback service.
+/// (its transport is fixed in code) and checks the service's certificate against the machine's trusted roots, which no
+/// setting relaxes, so a run of the channel's action cannot reach a loopback service at the channel's address: the job's
+/// steps are handed a plain HTTP client at the loopback service instead.
 /// </summary>
 public class ExactTargetSMSChannelTests
 {

@@ -21,7 +21,8 @@ namespace PelneRex.Tests.Channels;
 
 /// <summary>
 /// The Graph API address is fixed in FacebookConnection and no setting points it elsewhere, so the uploads are not
-/// sent here: the tests run the real-time fulfilment up to the upload, whose payload files stay in the outgoing folder.
+/// sent here, nor is a run of the channel's action made, since its connectivity test calls that address first: the tests
+/// run the real-time fulfilment up to the upload, whose payload files stay in the outgoing folder.
 /// </summary>
 public class FacebookCustomAudienceChannelTests
 {
