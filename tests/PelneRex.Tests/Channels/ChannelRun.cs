@@ -10,6 +10,12 @@ using PelneRex.Shared;
 using PelneRex.Shared.Commands;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Tests.Databases;
+using PelneRex.Tests.Shared;
+using PelneRex.Resonance.SelectionRules;
+using PelneRex.Resonance.RabbitMQ;
+using PelneRex.Shared.Queues;
+using PelneRex.Shared.SessionStorage;
+using PelneRex.Resonance.Process.Interactions.Commands;
 
 namespace PelneRex.Tests.Channels;
 
@@ -30,14 +36,37 @@ internal static class ChannelRun
     {
         var action = new ActionChannelExecution { Channel = channel, OfferTemplate = template, Name = channel.Name, ActivityName = "Spring", OfferName = "Spring offer", DisableOfferHistory = true };
         configure?.Invoke(action);
+        return Execute<T>(action, db.Tenant.ClientID, new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections },
+            db.RuleOn(db.Customers.GetColumn("City"), "Cork"), new DataflowTemplate("Cork", new DataflowTemplateDefinition("Customers") { ResolutionLevel = new ResolutionLevel(db.Customers, db.CustomerID) }), 0, output, remote);
+    }
+
+    /// <summary>
+    /// With offer history on: the action takes the audience run's output as its input, as the offer activity that
+    /// follows an audience activity takes it (its instance numbered as the run, whose contact table it reads), and its
+    /// offer history rows go to the audience definition's table.
+    /// </summary>
+    internal static T Execute<T>(SampleAudience audience, IChannelDataflow channel, IOfferTemplate? template, string output)
+        where T : ActionInstanceChannelExecutionBase
+    {
+        var action = new ActionChannelExecution { Channel = channel, OfferTemplate = template, Name = channel.Name, ActivityName = "Spring", OfferName = "Spring offer" };
+        // the in-memory internal cache that the server's start sets, where the send queue's reader tracks its batches
+        AppSettingsConfig.InternalCacheService ??= new PelneRex.Shared.Cache.InternalCacheService();
+        return Execute<T>(action, audience.Tenant.ClientID, audience.Details, audience.Audience.GetOutputFilter(new(), new()), audience.Template, audience.Audience.InstanceID, output, null);
+    }
+
+    private static T Execute<T>(ActionChannelExecution action, Guid clientID, DatabaseConnectionDetails details, IDatabaseRule input, IAudience audience, int instanceID,
+        string output, Func<IWorkflowCommand, bool>? remote)
+        where T : ActionInstanceChannelExecutionBase
+    {
         var process = new ProcessInteractionAction { Name = "Spring" };
         process.AddAction(action);
         var instance = (ProcessInteractionActionInstance)process.GetInstance();
-        instance.ClientID = db.Tenant.ClientID;
+        instance.ClientID = clientID;
+        instance.InstanceID = instanceID;
         instance.WorkflowAssociationInstanceID = 1;
         instance.OutputWriter = new FileOutputWriter(new FileSystemFileManager(), PelneRex.Shared.Configuration.Security.CloudProvider.None, output);
-        instance.Initialise(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections });
-        instance.ParentProcessFilter = db.RuleOn(db.Customers.GetColumn("City"), "Cork");
+        instance.Initialise(details);
+        instance.ParentProcessFilter = input;
         instance.OnCommandRequest += (_, request) =>
         {
             try
@@ -49,7 +78,7 @@ internal static class ChannelRun
                 request.Error = ex;
             }
         };
-        instance.SetAudience(new DataflowTemplate("Cork", new DataflowTemplateDefinition("Customers") { ResolutionLevel = new ResolutionLevel(db.Customers, db.CustomerID) }));
+        instance.SetAudience(audience);
 
         var actionInstance = Xunit.Assert.IsType<T>(action.GetInstance(instance));
         actionInstance.Execute();
@@ -66,5 +95,80 @@ internal static class ChannelRun
             $"UPDATE {table} SET \"Email\" = lower(\"Surname\") || '@example.com'"
         });
         return db.Customers.AddColumn("Email", ColumnDataType.String, "varchar", 100);
+    }
+}
+
+/// <summary>
+/// The sample's Cork customers' audience (samples/cork-audience.xml) run as an audience activity runs it, for a client
+/// whose PostgreSQL warehouse holds the sample's Customers (samples/customers.sql and customers-email.sql) and what
+/// <c>sql</c> adds to them: its definition's tables made in the warehouse as the dataflow command makes them, and its
+/// output, the Cork customers in its contact table (Dataflow_n), left for the offer activity that takes it as input.
+/// </summary>
+internal sealed class SampleAudience : IDisposable
+{
+    private static readonly string Server = Environment.GetEnvironmentVariable("PELNEREX_TEST_POSTGRES") ?? "Host=127.0.0.1;Port=5432;Username=pelnerex;Password=pelnerex";
+    private readonly string _warehouse = "pelnerex_warehouse_" + Guid.NewGuid().ToString("N")[..12];
+
+    public SampleAudience(string sql = "")
+    {
+        var samples = Path.Combine(AppContext.BaseDirectory, "samples");
+        Run(Server + ";Database=postgres", "CREATE DATABASE " + _warehouse);
+        Run(Warehouse, File.ReadAllText(Path.Combine(samples, "customers.sql")) + File.ReadAllText(Path.Combine(samples, "customers-email.sql")) + sql);
+        Tenant.SetDatabaseAdapter(DatabaseProvider.PostgreSQL, Warehouse);
+
+        Details = new DatabaseConnectionDetails { DatabaseObjects = DatabaseAdapterFactory.CreateDatabaseObjects(Tenant.Connections), ConnectionStrings = Tenant.Connections };
+        Template = PelneRex.Shared.Serialization.Deserializor.Deserialize<DataflowTemplate>(System.Xml.Linq.XElement.Load(Path.Combine(samples, "cork-audience.xml")));
+        // updated from the client's collections and catalog, as an audience command updates it
+        var session = new InteractionExecutionSession { ClientID = Tenant.ClientID, ConnectionStrings = Tenant.Connections };
+        session.LoadSessionCollections();
+        Template.UpdateFromSessionObjects(session.GetSessionObjects());
+        Details.DatabaseObjects.QueryGenerator.JoinList = CampaignOutputHelper.ValidateCustomOutputDefintion(Details.ConnectionStrings, Details.DatabaseObjects, Template.OutputDefinition);
+        Audience = (DataflowInstance)Template.GetInstance();
+        Audience.ClientID = Tenant.ClientID;
+        Audience.Initialise(Details);
+        Audience.OutputWriter = Tenant.Connections.GetFileOutputWriter();
+        Audience.OnCommandRequest += (_, request) => request.Result = new WorkflowCommandInvoker().Invoke(request.Command);
+        Audience.Play();
+        Xunit.Assert.True(Audience.CurrentState == ProcessState.Completed, Audience.Error?.ToString());
+    }
+
+    public TestTenant Tenant { get; } = new();
+
+    public string Warehouse => Server + ";Database=" + _warehouse;
+
+    public DatabaseConnectionDetails Details { get; }
+
+    public DataflowTemplate Template { get; }
+
+    public DataflowInstance Audience { get; }
+
+    /// <summary>
+    /// The client's queue connector that a channel's personalized content goes through: the RabbitMQ server that
+    /// .ci/services runs (PELNEREX_TEST_RABBITMQ names its host, 127.0.0.1 unless set), saved in the client's
+    /// QueueConnectors collection as the administration saves it.
+    /// </summary>
+    public RabbitMQConnector SaveSendQueue()
+    {
+        var connector = new RabbitMQConnector { Name = "Send queue", HostName = Environment.GetEnvironmentVariable("PELNEREX_TEST_RABBITMQ") ?? "127.0.0.1", VirtualHost = "/", UserName = "pelnerex" };
+        connector.Password.ClearTextPassword = "pelnerex";
+        var connectors = CollectionPersistence.GetObjectCollection<QueueConnectors>(Tenant.Connections.OperationDatabase, false);
+        connectors.AddSerializationCollectionItem(connector);
+        CollectionPersistence.UpdateObjects(Tenant.Connections.OperationDatabase, connectors);
+        return connector;
+    }
+
+    public void Dispose()
+    {
+        Npgsql.NpgsqlConnection.ClearAllPools();
+        Run(Server + ";Database=postgres", "DROP DATABASE IF EXISTS " + _warehouse + " WITH (FORCE)");
+        Tenant.Dispose();
+    }
+
+    internal static void Run(string connectionString, string sql)
+    {
+        using var connection = new Npgsql.NpgsqlConnection(connectionString);
+        connection.Open();
+        using var command = new Npgsql.NpgsqlCommand(sql, connection);
+        command.ExecuteNonQuery();
     }
 }

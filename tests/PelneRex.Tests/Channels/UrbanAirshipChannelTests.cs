@@ -1,112 +1,133 @@
-using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Text;
 using Newtonsoft.Json.Linq;
+using Npgsql;
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.UrbanAirship;
-using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Resonance.Process.Dataflow;
-using PelneRex.Resonance.Process.Dataflow.ProcessAction;
-using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
+using PelneRex.Plugins.Exceptions;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
-using PelneRex.Shared.DatabaseAccess;
-using PelneRex.Shared.Exceptions;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.Plugins;
-using PelneRex.Tests.Databases;
+using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Tests.Plugins;
 using Xunit;
 
 namespace PelneRex.Tests.Channels;
 
+/// <summary>
+/// The push channel as the Spring offer activity runs it after the sample's Cork customers' audience, with offer history on:
+/// each customer's message goes through the client's send queue (RabbitMQ) to the service's push API at a loopback
+/// address (the channel's BaseUrl), to their channel id (the warehouse's AirshipChannel column).
+/// </summary>
 public class UrbanAirshipChannelTests
 {
-    /// <summary>
-    /// The channel's action instance as a fulfilment runs it on the tenant's warehouse: Android targeted by channel id,
-    /// the offer titled "Sale", its send started (InitializeFulfillmentExecution) as ExecuteFufillment starts it.
-    /// </summary>
-    private static ActionInstanceUrbanAirshipPushDirect Send(CustomerDatabase db, string url)
+    private static DatabaseTable Customers() => new() { TableName = "Customers", Schema = "public" };
+
+    /// <summary>The channel on the loopback server, its send queue (a queue of its own) on the client's saved RabbitMQ connector.</summary>
+    private static ChannelUrbanAirshipPushDirect Channel(SampleAudience audience, LoopbackServer server)
     {
         var channel = Assert.IsType<ChannelUrbanAirshipPushDirect>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.UrbanAirship", "PelneRex.Resonance.ChannelPlugins.UrbanAirship.ChannelUrbanAirshipPushDirect"));
-        channel.BaseUrl = url;
+        channel.Name = "Airship";
+        channel.BaseUrl = server.Url;
         channel.AppKey = "app-key";
         channel.AppMasterSecret.ClearTextPassword = "master-secret";
         channel.TargetAndroid = true;
         channel.SelectedAudience = AudienceSelectorEnum.ChannelID;
         channel.ApiCallMaxRetry = 0;
-
-        var instance = Assert.IsType<ActionInstanceUrbanAirshipPushDirect>(channel.GetActionInstance());
-        instance.ProcessAction = new ActionChannelExecution { Channel = channel, OfferTemplate = new PushNotificationDirectTemplate { Title = "Sale" } };
-        instance.ProcessInstance = new ProcessInteractionActionInstance
-        {
-            ConnectionDetails = new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections },
-            ClientID = db.Tenant.ClientID
-        };
-        instance.ChannelExecutionID = 42;
-        Invoke(instance, "InitializeFulfillmentExecution");
-        return instance;
+        channel.AudienceId = new AttributeColumn(Customers().AddColumn("AirshipChannel", ColumnDataType.String, 50));
+        channel.PersonalizeContentSendQueueConnector = audience.SaveSendQueue();
+        channel.PersonalizeContentSendQueuePath = "airship-" + Guid.NewGuid().ToString("N");
+        return channel;
     }
 
-    /// <summary>What the send queue hands SendFulfillment for the contact whose channel id is ch-1 and Surname Kelly.</summary>
-    private static string[] Rendered(ActionInstanceUrbanAirshipPushDirect instance)
+    /// <summary>The Spring offer titled "Sale", its message "Hi " and the customer's name.</summary>
+    private static ActionInstanceUrbanAirshipPushDirect Run(SampleAudience audience, ChannelUrbanAirshipPushDirect channel)
     {
-        var templates = new List<PersonalizeContentTemplate> { PersonalizeContentTemplate.Create("Text", "Hi {{Surname}}") };
-        var record = new AirshipPersonalizeContentCachedRecord("ch-1", "1", new[] { PersonalizeContentCacheField.Create("Surname", "Kelly") });
-        return ((IEnumerable<string>)Invoke(instance, "RenderPersonalizeContent", new PersonalizeContentConfiguration(templates, new PersonalizeContentConfigurationOptions()), record)!).ToArray();
-    }
-
-    private static object? Invoke(object instance, string method, params object[] args)
-    {
+        var message = new TextContent();
+        message.Content = "Hi " + message.EmbedObject(new AttributeColumn(Customers().AddColumn("Name", ColumnDataType.String, 50)));
+        var output = Directory.CreateTempSubdirectory().FullName;
         try
         {
-            return instance.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Single(m => m.Name == method && m.GetParameters().Length == args.Length && (args.Length == 0 || m.GetParameters()[1].ParameterType == typeof(IPersonalizeContentCachedRecord)))
-                .Invoke(instance, args);
+            return ChannelRun.Execute<ActionInstanceUrbanAirshipPushDirect>(audience, channel, new PushNotificationDirectTemplate { Title = "Sale", Message = message }, output);
         }
-        catch (TargetInvocationException e)
+        finally
         {
-            ExceptionDispatchInfo.Capture(e.InnerException!).Throw();
-            throw;
+            Directory.Delete(output, true);
         }
     }
 
-    private static System.Data.DataTable Tracked(CustomerDatabase db) => db.Objects.DatabaseAccess.GetDatatable(
-        $"SELECT \"PushID\", \"ChannelID\", \"ChannelExecutionID\" FROM \"{db.Objects.QueryGenerator.WriteSchema}\".\"OfferHistory_AirshipTracking\"");
+    private static SampleAudience Audience() => new("ALTER TABLE \"Customers\" ADD \"AirshipChannel\" varchar(50); UPDATE \"Customers\" SET \"AirshipChannel\" = 'ch-' || \"CustomerID\";");
 
-    [Fact]
-    public void Send_posts_the_contacts_personalised_push_to_its_channel_id_and_tracks_the_push_id()
+    private static List<(string PushID, int ChannelExecutionID)> Tracked(SampleAudience audience)
     {
-        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
-        using var server = new LoopbackServer(_ => (202, "{\"ok\":true,\"operation_id\":\"op-1\",\"push_ids\":[\"push-1\"]}"));
-        var instance = Send(db, server.Url);
-
-        foreach (var message in Rendered(instance))
+        using var connection = new NpgsqlConnection(audience.Warehouse);
+        connection.Open();
+        using var command = new NpgsqlCommand("SELECT \"PushID\", \"ChannelExecutionID\" FROM \"OfferHistory_AirshipTracking\"", connection);
+        using var reader = command.ExecuteReader();
+        var rows = new List<(string, int)>();
+        while (reader.Read())
         {
-            instance.SendFulfillment(message);
+            rows.Add((reader.GetString(0), Convert.ToInt32(reader.GetValue(1))));
         }
+        return rows;
+    }
 
-        var request = Assert.Single(server.Requests);
-        Assert.Equal(("POST", "/api/push"), (request.Method, request.PathAndQuery));
-        Assert.Equal("Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("app-key:master-secret")), request.Headers["Authorization"]);
-        Assert.Equal("application/vnd.urbanairship+json; version=3", request.Headers["Accept"]);
-        var push = JObject.Parse(request.Body);
-        Assert.Equal("ch-1", (string)push["audience"]!["OR"]![0]!["android_channel"]![0]!);
-        Assert.Equal(("Hi Kelly", "Sale"), ((string)push["notification"]!["alert"]!, (string)push["notification"]!["android"]!["title"]!));
-        Assert.Equal(new[] { "android" }, push["device_types"]!.Select(t => (string)t!));
-        var tracked = Tracked(db);
-        Assert.Equal(("push-1", ((ActionChannelExecution)instance.ProcessAction).Channel.ID.ToString(), 42),
-            ((string)tracked.Rows[0][0], (string)tracked.Rows[0][1], Convert.ToInt32(tracked.Rows[0][2])));
+    /// <summary>The messages waiting in a queue of the channel's send queue server; the queue, the test's own, is deleted after.</summary>
+    private static long? Pending(ChannelUrbanAirshipPushDirect channel, string queuePath)
+    {
+        var queue = channel.PersonalizeContentSendQueueConnector.GetInstance(queuePath, QueueFunction.Read);
+        try
+        {
+            return queue.GetPendingMessageCountAsync(queuePath).GetAwaiter().GetResult();
+        }
+        finally
+        {
+            queue.DeleteQueueAsync(queuePath, QueueFunction.Read).GetAwaiter().GetResult();
+            queue.CloseAsync().GetAwaiter().GetResult();
+        }
     }
 
     [Fact]
-    public void Refused_push_raises_the_services_error_and_tracks_nothing()
+    public void Offer_to_the_cork_customers_pushes_each_their_personalised_message_through_the_send_queue_to_their_channel_id()
     {
-        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
-        using var server = new LoopbackServer(_ => (400, "{\"ok\":false,\"error\":\"Could not parse request body.\",\"error_code\":40001,\"details\":{\"error\":\"No configured device_types could be resolved from request\"}}"));
-        var instance = Send(db, server.Url);
+        using var audience = Audience();
+        using var server = new LoopbackServer(r => (r.Method == "GET" ? 200 : 202,
+            $"{{\"ok\":true,\"operation_id\":\"op-1\",\"push_ids\":[\"push-{(r.Method == "GET" ? "" : JObject.Parse(r.Body)["audience"]!["OR"]![0]!["android_channel"]![0])}\"]}}"));
 
-        var error = Assert.ThrowsAny<PelneRexException>(() => instance.SendFulfillment(Rendered(instance).Single()));
+        var instance = Run(audience, Channel(audience, server));
 
-        Assert.Contains("40001", error.Message);
-        Assert.Contains("No configured device_types could be resolved from request", error.Message);
-        Assert.ThrowsAny<Exception>(() => Tracked(db));
+        // the channel's connectivity test, then one push a customer, each with their name and channel id
+        Assert.Equal(("GET", "/api/apids"), (server.Requests[0].Method, server.Requests[0].PathAndQuery));
+        var pushes = server.Requests.Skip(1).ToList();
+        Assert.All(pushes, request =>
+        {
+            Assert.Equal(("POST", "/api/push"), (request.Method, request.PathAndQuery));
+            Assert.Equal("Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("app-key:master-secret")), request.Headers["Authorization"]);
+            Assert.Equal("application/vnd.urbanairship+json; version=3", request.Headers["Accept"]);
+        });
+        var sent = pushes.Select(r => JObject.Parse(r.Body)).ToList();
+        Assert.Contains(sent, push => (string?)push["audience"]!["OR"]![0]!["android_channel"]![0] == "ch-1" && (string?)push["notification"]!["alert"] == "Hi Murphy");
+        Assert.All(sent, push => Assert.Equal(("Sale", "android"), ((string)push["notification"]!["android"]!["title"]!, (string)push["device_types"]![0]!)));
+        Assert.Equal(Enumerable.Range(1, 10).Select(id => "ch-" + id).Order(), sent.Select(push => (string)push["audience"]!["OR"]![0]!["android_channel"]![0]!).Order());
+        // each push id the service gave is tracked against the channel execution
+        Assert.Equal(Enumerable.Range(1, 10).Select(id => ("push-ch-" + id, instance.ChannelExecutionID)).Order(), Tracked(audience).Order());
+    }
+
+    [Fact]
+    public void Pushes_the_service_refuses_fail_the_send_and_wait_in_the_failed_queue_for_the_next_attempt()
+    {
+        using var audience = Audience();
+        using var server = new LoopbackServer(r => r.Method == "GET" ? (200, "{\"ok\":true}") :
+            (400, "{\"ok\":false,\"error\":\"Could not parse request body.\",\"error_code\":40001,\"details\":{\"error\":\"No configured device_types could be resolved from request\"}}"));
+        var channel = Channel(audience, server);
+
+        var error = Assert.Throws<UrbanAirshipPelneRexException>(() => Run(audience, channel));
+
+        Assert.Contains("No mail merge has been generated", error.Message);
+        // the batch stops at its refused push, and is moved whole to the queue that the next attempt reads first
+        Assert.Single(server.Requests, r => r.Method == "POST");
+        using var ops = ContextHelper.GetClientOpsContext(audience.Tenant.Connections.OperationDatabase);
+        Assert.Equal(1, Pending(channel, $"{channel.PersonalizeContentSendQueuePath}_{ops.ChannelExecutions.Single().ChannelExecutionID}Failed_1"));
     }
 }
