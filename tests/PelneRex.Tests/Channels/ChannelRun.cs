@@ -85,6 +85,21 @@ internal static class ChannelRun
         return actionInstance;
     }
 
+    /// <summary>The messages waiting in a queue of the channel's send queue server; the queue, the test's own, is deleted after.</summary>
+    internal static long? Pending(IChannelDataflow channel, string queuePath)
+    {
+        var queue = channel.PersonalizeContentSendQueueConnector.GetInstance(queuePath, PelneRex.Resonance.Web.Shared.Queues.QueueFunction.Read);
+        try
+        {
+            return queue.GetPendingMessageCountAsync(queuePath).GetAwaiter().GetResult();
+        }
+        finally
+        {
+            queue.DeleteQueueAsync(queuePath, PelneRex.Resonance.Web.Shared.Queues.QueueFunction.Read).GetAwaiter().GetResult();
+            queue.CloseAsync().GetAwaiter().GetResult();
+        }
+    }
+
     /// <summary>The customers' e-mail addresses (surname@example.com), a column the channels send to.</summary>
     internal static DatabaseColumn AddEmail(CustomerDatabase db)
     {

@@ -9,7 +9,6 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.Plugins;
-using PelneRex.Resonance.Web.Shared.Queues;
 using PelneRex.Tests.Plugins;
 using Xunit;
 
@@ -73,21 +72,6 @@ public class UrbanAirshipChannelTests
         return rows;
     }
 
-    /// <summary>The messages waiting in a queue of the channel's send queue server; the queue, the test's own, is deleted after.</summary>
-    private static long? Pending(ChannelUrbanAirshipPushDirect channel, string queuePath)
-    {
-        var queue = channel.PersonalizeContentSendQueueConnector.GetInstance(queuePath, QueueFunction.Read);
-        try
-        {
-            return queue.GetPendingMessageCountAsync(queuePath).GetAwaiter().GetResult();
-        }
-        finally
-        {
-            queue.DeleteQueueAsync(queuePath, QueueFunction.Read).GetAwaiter().GetResult();
-            queue.CloseAsync().GetAwaiter().GetResult();
-        }
-    }
-
     [Fact]
     public void Offer_to_the_cork_customers_pushes_each_their_personalised_message_through_the_send_queue_to_their_channel_id()
     {
@@ -128,6 +112,6 @@ public class UrbanAirshipChannelTests
         // the batch stops at its refused push, and is moved whole to the queue that the next attempt reads first
         Assert.Single(server.Requests, r => r.Method == "POST");
         using var ops = ContextHelper.GetClientOpsContext(audience.Tenant.Connections.OperationDatabase);
-        Assert.Equal(1, Pending(channel, $"{channel.PersonalizeContentSendQueuePath}_{ops.ChannelExecutions.Single().ChannelExecutionID}Failed_1"));
+        Assert.Equal(1, ChannelRun.Pending(channel, $"{channel.PersonalizeContentSendQueuePath}_{ops.ChannelExecutions.Single().ChannelExecutionID}Failed_1"));
     }
 }
