@@ -8,7 +8,8 @@ namespace PelneRex.Tests.Client;
 
 /// <summary>
 /// The client (WPF) does not run here: its built assembly is read for the pages it compiles (its
-/// PelneRex.Client.g.resources), against the pack URIs that the client's code opens them by.
+/// PelneRex.Client.g.resources), against the pack URIs that the client's code opens them by; and its
+/// markup and code for the resource keys they read, against the dictionaries that hold them.
 /// </summary>
 public class ClientPagePathTests
 {
@@ -37,6 +38,65 @@ public class ClientPagePathTests
         Assert.Contains("pages/operationspage.xaml", compiled);
         Assert.Contains("pages/homepage.xaml", compiled);
         Assert.Contains("pages/accessdeniedpage.xaml", compiled);
+    }
+
+    [Fact]
+    public void Each_resource_key_the_client_reads_is_defined_in_its_markup_or_the_application_dictionaries()
+    {
+        var root = RepositoryRoot();
+        var sources = Directory.EnumerateFiles(root, "*.*", SearchOption.AllDirectories)
+            .Where(path => path.EndsWith(".cs") || path.EndsWith(".xaml"))
+            .Where(path => !IsBuildOrTestFolder(root, path))
+            .ToDictionary(path => path, path => File.ReadAllText(path));
+        var markup = sources.Keys.Where(path => path.EndsWith(".xaml")).ToList();
+        var application = DefinedKeys(markup.Single(path => path.EndsWith(Path.Combine("015_PelneRexClient", "src", "App.xaml"))), markup, sources, new HashSet<string>());
+        var undefined = new List<string>();
+
+        // StaticResource and DynamicResource: from the markup itself, the dictionaries it merges, or the application's.
+        foreach (var path in markup)
+        {
+            var keys = DefinedKeys(path, markup, sources, new HashSet<string>());
+            undefined.AddRange(Regex.Matches(sources[path], @"\{(?:Static|Dynamic)Resource\s+(?:ResourceKey\s*=\s*)?([^\s{}]+)\s*\}")
+                .Select(match => match.Groups[1].Value)
+                .Where(key => !keys.Contains(key) && !application.Contains(key))
+                .Select(key => $"{key} ({Path.GetRelativePath(root, path)})"));
+        }
+
+        // FindResource in code (it throws on a missing key): from the class's own markup or the application's.
+        foreach (var path in sources.Keys.Where(path => path.EndsWith(".cs")))
+        {
+            var page = Regex.Replace(Path.GetFileName(path), @"(\.\d+)?(\.xaml)?\.cs$", ".xaml");
+            var keys = markup.Where(other => Path.GetFileName(other) == page).SelectMany(other => DefinedKeys(other, markup, sources, new HashSet<string>())).ToHashSet();
+            undefined.AddRange(Regex.Matches(sources[path], @"FindResource\(\s*""([^""]+)""")
+                .Select(match => match.Groups[1].Value)
+                .Where(key => !keys.Contains(key) && !application.Contains(key))
+                .Select(key => $"{key} ({Path.GetRelativePath(root, path)})"));
+        }
+
+        Assert.Empty(undefined);
+    }
+
+    /// <summary>The x:Keys of a markup file and of the dictionaries it merges (by Source, or by a dictionary class's element).</summary>
+    private static HashSet<string> DefinedKeys(string path, List<string> markup, Dictionary<string, string> sources, HashSet<string> seen)
+    {
+        var keys = new HashSet<string>();
+        if (!seen.Add(path))
+        {
+            return keys;
+        }
+        var text = sources[path];
+        keys.UnionWith(Regex.Matches(text, @"x:Key=""([^""]+)""").Select(match => match.Groups[1].Value));
+        foreach (Match merged in Regex.Matches(text, @"MergedDictionaries>(.*?)</", RegexOptions.Singleline))
+        {
+            var body = merged.Groups[1].Value;
+            var components = Regex.Matches(body, @"Source=""[^""]*component/([^""]+)""").Select(match => "/" + match.Groups[1].Value.ToLowerInvariant());
+            var classes = Regex.Matches(body, @"<\w+:(\w+)\s*/>").Select(match => match.Groups[1].Value + ".xaml");
+            foreach (var file in markup.Where(file => components.Any(component => file.Replace('\\', '/').ToLowerInvariant().EndsWith(component)) || classes.Contains(Path.GetFileName(file))))
+            {
+                keys.UnionWith(DefinedKeys(file, markup, sources, seen));
+            }
+        }
+        return keys;
     }
 
     /// <summary>The component paths of the client's compiled markup (lower case, as WPF stores them).</summary>
