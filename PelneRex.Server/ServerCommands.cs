@@ -68,7 +68,8 @@ public sealed class ServerCommands
                 _output.WriteLine(Usage);
                 return true;
             }
-            var xml = XElement.Load(words[2]);
+            // The design commands read their .xml; the others take a number or an ID in its place.
+            XElement xml = words[0] is "activate" or "save" or "submit" or "dataflow" ? XElement.Load(words[2]) : null;
             switch (words[0])
             {
                 case "activate":
