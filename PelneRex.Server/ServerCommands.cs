@@ -7,6 +7,7 @@ using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Helpers;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Commands;
+using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DatabaseAccess;
@@ -23,6 +24,7 @@ namespace PelneRex.Server;
 ///   save &lt;client id&gt; &lt;offer, audience, channel, resolution level or audience definition .xml&gt; [folder]
 ///   submit &lt;client id&gt; &lt;client job definition .xml&gt;
 ///   dataflow &lt;client id&gt; &lt;data flow template .xml&gt;
+///   workflow &lt;client id&gt; &lt;run number&gt; pause|play|stop|rollback
 ///   addclient &lt;name&gt; &lt;warehouse connection&gt; [schema]
 ///   exit
 /// </summary>
@@ -37,7 +39,7 @@ public sealed class ServerCommands
         _output = output;
     }
 
-    public const string Usage = "commands: activate <client id> <interaction.xml|association.xml> [sandbox|live] [interaction name] | save <client id> <design.xml> [folder] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | addclient <name> <warehouse connection> [schema] | exit";
+    public const string Usage = "commands: activate <client id> <interaction.xml|association.xml> [sandbox|live] [interaction name] | save <client id> <design.xml> [folder] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | workflow <client id> <run number> pause|play|stop|rollback | addclient <name> <warehouse connection> [schema] | exit";
 
     /// <summary>
     /// Runs one typed line; false when it was exit.
@@ -130,6 +132,16 @@ public sealed class ServerCommands
                     run.Play();
                     _output.WriteLine($"data flow {template.Name} run {run.InstanceID}: {run.CurrentState}" +
                         (run.CurrentState == ProcessState.Failed ? $" ({run.Error?.Message}; the reasons stand in the logging database's \"Log\" table)" : string.Empty));
+                    break;
+                case "workflow" when words.Length == 4 && words[3] is "pause" or "play" or "stop" or "rollback":
+                    // The client's api/Workflows/Instances/{id}?action=... route: an action on a run, by the number activate printed.
+                    if (!int.TryParse(words[2], out var runNumber))
+                    {
+                        _output.WriteLine($"{words[2]} is not a run number");
+                        break;
+                    }
+                    var workflowRun = APIExecutionHelper.RequestWorkflowInstanceCommand(Context(clientID), runNumber, Enum.Parse<WorkflowAction>(words[3], true));
+                    _output.WriteLine(workflowRun == null ? $"workflow run {runNumber}: no such run" : $"workflow run {runNumber}: {workflowRun.Status}");
                     break;
                 default:
                     _output.WriteLine(Usage);

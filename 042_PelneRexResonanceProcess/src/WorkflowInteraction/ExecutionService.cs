@@ -1,5 +1,6 @@
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Execution;
+using PelneRex.Resonance.Process.Interactions.Commands;
 using PelneRex.Resonance.Web.Shared.Metrics;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
@@ -118,14 +119,17 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     return started;
                 }
 
+                ActOnPlanRequests();
                 List<NortaliaExecutionSchedule> due;
                 var now = DateTime.UtcNow;
                 var queued = ExecutionStatus.Queued.ToString();
                 using (var context = ContextHelper.GetPulseContext(_clientAccessConnection))
                 {
+                    // A plan asked to pause starts none of its commands until it is resumed.
                     due = context.NortaliaExecutionSchedule
                         .Where(s => s.IsActive && s.ExecutionStatus == queued && (s.ScheduledDate == null || s.ScheduledDate <= now)
-                                    && (s.ExecutionServiceId == null || s.ExecutionServiceId == ServiceID))
+                                    && (s.ExecutionServiceId == null || s.ExecutionServiceId == ServiceID)
+                                    && !context.NortaliaExecutionPlans.Any(p => p.PlanInstanceId == s.PlanInstanceId && p.IsSuspendRequested))
                         .OrderBy(s => s.ScheduledDate).ThenBy(s => s.DateAdded)
                         .Take(free)
                         .ToList();
@@ -134,7 +138,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 foreach (var schedule in due.Where(s => !_running.ContainsKey(s.ExecutionId)))
                 {
                     // Claiming sets this service as the row's owner; a row another service took is left.
-                    if (!ExecutionHelper.UpdateStatus(_clientAccessConnection, schedule.ExecutionId, ServiceID, null, ExecutionStatus.Initializing, false))
+                    if (!ExecutionHelper.UpdateStatus(_clientAccessConnection, schedule.ExecutionId, ServiceID, new UpdateStatusResetOptions { ResetResume = true }, ExecutionStatus.Initializing, false))
                     {
                         continue;
                     }
@@ -166,7 +170,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 args = new ExecutionArguments
                 {
                     Session = GetRunTimeSession(schedule.ClientId, command),
-                    RequestAction = ExecutionRequest.Activate,
+                    // A resumed command carries on from its state.
+                    RequestAction = schedule.IsResumeRequested ? ExecutionRequest.Continue : ExecutionRequest.Activate,
                     ExecutionID = schedule.ExecutionId,
                     ClientID = schedule.ClientId,
                     PlanInstanceID = schedule.PlanInstanceId,
@@ -340,7 +345,14 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 {
                     schedule.ExecutionState = state;
                 }
-                if (response.IsResetRequired && response.ResponseStatus != ExecutionStatus.Failed)
+                if (schedule.IsTerminateRequested)
+                {
+                    // Its plan was stopped while it ran.
+                    schedule.ExecutionStatus = ExecutionStatus.Terminated.ToString();
+                    schedule.IsActive = false;
+                    isFinished = false;
+                }
+                else if (response.IsResetRequired && response.ResponseStatus != ExecutionStatus.Failed)
                 {
                     // The command (with what it keeps, such as a delay's resume time) runs again later.
                     schedule.CommandObject = command.GetXML().ToString(SaveOptions.DisableFormatting);
@@ -369,6 +381,11 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             }
 
             CountOutcome(command, claimed.ExecutionStatus);
+            if (planRow != null && claimed.ExecutionStatus == ExecutionStatus.Suspended.ToString() && !response.IsAutoResumeRequired)
+            {
+                // The run waits to be played again.
+                WorkflowHelper.UpdateWorkflowStatusOnSuspend(ClientAccessHelper.GetConnectionStrings(planRow.ClientId, _clientAccessConnection).OperationDatabase, planRow.PlanInstanceId);
+            }
             if (isFinished && planRow != null && planRow.IsActive)
             {
                 MovePlanOn(planRow, claimed, claimed.ExecutionStatus == ExecutionStatus.Completed.ToString());
@@ -379,6 +396,11 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
         {
             var plan = (ExecutionPlan)Deserializor.Deserialize(XElement.Parse(planRow.PlanObject));
             var customState = string.IsNullOrEmpty(planRow.ExecutionState) ? null : Deserializor.Deserialize(XElement.Parse(planRow.ExecutionState));
+            if (plan.FinalCommand is WorkflowTidyUpCommand tidyUp)
+            {
+                // A resume hands in the workflow's plan made again, under a new instance ID.
+                tidyUp.PlanInstanceID = planRow.PlanInstanceId;
+            }
             bool isFinal = plan.FinalCommand != null && plan.FinalCommand.ID == finished.CommandId;
             if (isFinal)
             {
@@ -418,6 +440,40 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 && !scheduledIDs.Contains(plan.FinalCommand.ID))
             {
                 ExecutionHelper.AddPlanSchedule(_clientAccessConnection, planRow.ClientId, planRow.PlanInstanceId, planRow.WorkflowAssociationInstanceId, plan.FinalCommand, plan.FinalCommand.GetInitialState(customState));
+            }
+        }
+
+        /// <summary>
+        /// Carries out the requests recorded on active plans (ExecutionHelper.RequestActionOnPlanInstance): a
+        /// resumed plan's suspended commands are queued again to carry on; a stopped plan ends (Terminated)
+        /// with its active commands, a running one once it returns.
+        /// </summary>
+        private void ActOnPlanRequests()
+        {
+            using var context = ContextHelper.GetPulseContext(_clientAccessConnection);
+            foreach (var plan in context.NortaliaExecutionPlans.Where(p => p.IsActive && (p.IsResumeRequested || p.IsTerminateRequested)).ToList())
+            {
+                foreach (var schedule in context.NortaliaExecutionSchedule.Where(s => s.PlanInstanceId == plan.PlanInstanceId && s.IsActive).ToList())
+                {
+                    if (plan.IsTerminateRequested)
+                    {
+                        ExecutionHelper.RequestActionOnCommandInstance(_clientAccessConnection, schedule.ExecutionId, ExecutionAction.Terminate, out _, out _);
+                    }
+                    else if (schedule.ExecutionStatus == ExecutionStatus.Suspended.ToString())
+                    {
+                        schedule.ExecutionStatus = ExecutionStatus.Queued.ToString();
+                        schedule.ScheduledDate = DateTime.UtcNow;
+                        schedule.IsResumeRequested = true;
+                        schedule.ExecutionServiceId = null;
+                    }
+                }
+                plan.IsResumeRequested = false;
+                if (plan.IsTerminateRequested)
+                {
+                    plan.ExecutionStatus = ExecutionStatus.Terminated.ToString();
+                    plan.IsActive = false;
+                }
+                context.SaveChanges();
             }
         }
 

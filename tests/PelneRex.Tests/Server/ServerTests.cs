@@ -209,6 +209,49 @@ public sealed class ServerTests : IDisposable
     }
 
     [Fact]
+    public void Sample_run_paused_in_its_first_delay_is_played_again_to_completed_and_another_run_is_stopped()
+    {
+        var typed = new StringWriter();
+        var commands = new ServerCommands(new ServerHost(_configuration), typed);
+        var service = NewExecutionService();
+        string Run(string line)
+        {
+            typed.GetStringBuilder().Clear();
+            commands.Run(line);
+            return typed.ToString().Trim();
+        }
+        string Plan() => PlanRows().OrderBy(p => p.DateAdded).Last().ExecutionStatus;
+        var sample = Path.Combine(AppContext.BaseDirectory, "samples", "activate-workflow.xml");
+        Assert.Equal("workflow run 1: Playing", Run($"activate {_clientID} {sample}"));
+        Assert.Equal(1, Pass(service));
+
+        // paused in its first five-second delay, nothing more of it runs
+        Assert.Equal("workflow run 1: Paused", Run($"workflow {_clientID} 1 pause"));
+        Thread.Sleep(6000);
+        Assert.Equal(0, Pass(service));
+        Assert.Equal("workflow run 1: Playing", Run($"workflow {_clientID} 1 play"));
+        for (var i = 0; i < 30 && Plan() == "Running"; i++)
+        {
+            Pass(service);
+            Thread.Sleep(500);
+        }
+        Assert.Equal("Completed", Plan());
+        Assert.Equal(new[] { "First", "Second" }, Schedules().Where(s => s.Type != "Workflow Tidyup").Select(s => s.Name));
+
+        // another run, of the sample under a new association ID, stopped in its first delay
+        var another = Path.GetTempFileName();
+        File.WriteAllText(another, File.ReadAllText(sample).Replace("b2e1fb62-c3b1-4af4-9d1f-e2024a3ddca6", Guid.NewGuid().ToString()));
+        Assert.Equal("workflow run 2: Playing", Run($"activate {_clientID} {another}"));
+        File.Delete(another);
+        Assert.Equal(1, Pass(service));
+        Assert.Equal("workflow run 2: Stopped", Run($"workflow {_clientID} 2 stop"));
+        Assert.Equal(0, Pass(service));
+        Assert.Equal("Terminated", Plan());
+        Assert.Equal(("First", "Terminated", false), Schedules().Select(s => (s.Name, s.ExecutionStatus, s.IsActive)).Last());
+        Assert.Equal("workflow run 99: no such run", Run($"workflow {_clientID} 99 play"));
+    }
+
+    [Fact]
     public void Saved_designs_are_stored_where_the_activities_read_them_each_save_their_next_version()
     {
         var channel = new ChannelDataExtract { Name = "Extract" };

@@ -68,20 +68,29 @@ public sealed class WorkflowCommandTests : IDisposable
         }
     }
 
-    [Fact]
-    public void Sample_workflow_selects_the_cork_customers_and_its_extract_channel_delivers_their_template_columns()
+    /// <summary>The README's six saves, the extract channel's folder set to this test's own.</summary>
+    private ServerCommands SaveSamples(StringWriter typed)
     {
-        // the extract channel's folder, set to this test's own
         var extractChannel = Path.GetTempFileName();
         File.WriteAllText(extractChannel, File.ReadAllText(Path.Combine(Samples, "extract-channel.xml")).Replace("/tmp/pelnerex-extracts", _extracts));
-        var typed = new StringWriter();
         var commands = new ServerCommands(new ServerHost(_configuration), typed);
-        var service = new ExecutionService(AppSettingsConfig.OperationalDatabase, new WorkflowCommandInvoker(), new ServiceMetrics(), new InteractionExecutionSessionFactory());
         foreach (var design in new[] { Path.Combine(Samples, "customers-definition.xml"), extractChannel, Path.Combine(Samples, "mail-channel.xml"), Path.Combine(Samples, "cork-audience.xml"), Path.Combine(Samples, "spring-offer.xml"), Path.Combine(Samples, "spring-interaction.xml") })
         {
             commands.Run($"save {_tenant.ClientID} {design}");
         }
         File.Delete(extractChannel);
+        return commands;
+    }
+
+    private static ExecutionService NewExecutionService() =>
+        new(AppSettingsConfig.OperationalDatabase, new WorkflowCommandInvoker(), new ServiceMetrics(), new InteractionExecutionSessionFactory());
+
+    [Fact]
+    public void Sample_workflow_selects_the_cork_customers_and_its_extract_channel_delivers_their_template_columns()
+    {
+        var typed = new StringWriter();
+        var commands = SaveSamples(typed);
+        var service = NewExecutionService();
         commands.Run($"submit {_tenant.ClientID} {Path.Combine(Samples, "validate-definitions-job.xml")}");
         RunQueued(service);
 
@@ -107,6 +116,34 @@ public sealed class WorkflowCommandTests : IDisposable
         Assert.Equal(10L, history.ExecuteScalar());
         // the tidy-up read the run's process instances back: the audience's and the offer activity's, with its channels' exports
         Assert.Equal(2, WorkflowHelper.LoadAllProcessInstances(_tenant.Connections.OperationDatabase, 1).Count);
+    }
+
+    [Fact]
+    public void Sample_run_activated_before_the_validation_job_is_played_on_by_the_workflow_command_after_it()
+    {
+        var typed = new StringWriter();
+        var commands = SaveSamples(typed);
+        var service = NewExecutionService();
+        commands.Run($"activate {_tenant.ClientID} {Path.Combine(Samples, "spring-interaction.xml")}");
+        RunQueued(service);
+        // the audience's table of offer history metadata is not there yet: its step waits, and the run with it
+        using (var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase))
+        {
+            Assert.Equal(("Audience", "Suspended"), context.NortaliaExecutionSchedule.Select(s => new ValueTuple<string, string>(s.Type, s.ExecutionStatus)).Single());
+        }
+        commands.Run($"submit {_tenant.ClientID} {Path.Combine(Samples, "validate-definitions-job.xml")}");
+        RunQueued(service);
+        typed.GetStringBuilder().Clear();
+
+        commands.Run($"workflow {_tenant.ClientID} 1 play");
+        RunQueued(service);
+
+        Assert.Equal("workflow run 1: Playing", typed.ToString().Trim());
+        using (var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase))
+        {
+            Assert.Equal("Completed", context.NortaliaExecutionPlans.Single().ExecutionStatus);
+        }
+        Assert.Equal(11, File.ReadAllLines(Path.Combine(_extracts, "NORTALIA_Export_0.txt")).Length);
     }
 
     [Fact]

@@ -662,6 +662,12 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                     {
                         procInst.CurrentState = ProcessState.Paused;
                     }
+                    // One that failed before it played its first block (while it was prepared, for instance
+                    // on a table its definition lacked) starts again from its preparation.
+                    if (procInst.CurrentState == ProcessState.Failed && procInst.ActiveProcess == null && procInst.BlockInstances.Count == 0)
+                    {
+                        procInst.CurrentState = ProcessState.NotStarted;
+                    }
 
                     // Update the process from tenant storage
                     if (procInst.Process != null && session != null)

@@ -16,3 +16,13 @@ CREATE OR REPLACE FUNCTION op_InteractionWorkflows_UpdateLastEventTimestamp(work
 UPDATE "op_InteractionWorkflows" SET "LastEventTimestamp" = lasteventtimestamp
 WHERE "WorkflowInstanceID" = workflowinstanceid AND "WorkflowAssociationID" = workflowassociationid;
 $$;
+
+-- The status triggers the context declares on op_InteractionWorkflows and op_DataWorkflows: a run's or a step's
+-- DynamicStatus, which the status reads take, follows its Status when an update sets the Status alone.
+CREATE OR REPLACE FUNCTION op_StatusUpdate() RETURNS trigger LANGUAGE plpgsql AS $$ BEGIN
+IF NEW."Status" IS DISTINCT FROM OLD."Status" AND NEW."DynamicStatus" IS NOT DISTINCT FROM OLD."DynamicStatus" THEN NEW."DynamicStatus" := NEW."Status"; END IF;
+RETURN NEW; END $$;
+
+CREATE OR REPLACE TRIGGER op_InteractionWorkflows_statusUpdate BEFORE UPDATE ON "op_InteractionWorkflows" FOR EACH ROW EXECUTE FUNCTION op_StatusUpdate();
+
+CREATE OR REPLACE TRIGGER op_DataWorkflow_statusUpdate BEFORE UPDATE ON "op_DataWorkflows" FOR EACH ROW EXECUTE FUNCTION op_StatusUpdate();
