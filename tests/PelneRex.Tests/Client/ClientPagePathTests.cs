@@ -130,7 +130,7 @@ public class ClientPagePathTests
         return parts.Contains("bin") || parts.Contains("obj") || parts[0] == "tests" || parts[0].StartsWith('.');
     }
 
-    private static string RepositoryRoot()
+    internal static string RepositoryRoot()
     {
         var directory = new DirectoryInfo(AppContext.BaseDirectory);
         while (!File.Exists(Path.Combine(directory.FullName, "PelneRex.sln")))

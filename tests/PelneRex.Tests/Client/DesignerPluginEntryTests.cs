@@ -58,7 +58,7 @@ public class DesignerPluginEntryTests
     }
 
     /// <summary>PelneRex.Client.dll of the build configuration the tests run in.</summary>
-    private static string ClientAssemblyPath()
+    internal static string ClientAssemblyPath()
     {
         var output = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
         var configuration = output.Parent!.Name;
