@@ -3088,6 +3088,16 @@ namespace PelneRex.Client
                         e.CanExecute = true;
                     }
                 }
+                else if (e.Command == PelneRex.Resonance.ClientFramework.ShellCommands.SearchInvokeOption)
+                {
+                    // Every tile's name stays enabled, so that its context menu opens; a tile without a primary
+                    // option opens nothing on a click, as quickNavPrimaryOptionButton_Click does.
+                    e.CanExecute = e.Parameter is TaskControlItem;
+                }
+                else if (e.Command == PelneRex.Resonance.ClientFramework.ShellCommands.SearchCancel)
+                {
+                    e.CanExecute = this.HasQuickAccessSearchText;
+                }
                 else
                 {
                     CommandHandler?.CanExecute(sender, e);
@@ -3176,6 +3186,21 @@ namespace PelneRex.Client
                 else if (e.Command == ResonanceCommands.ToggleHomeDashboard)
                 {
                     UIHelper.IsHomePageVisible = !UIHelper.IsHomePageVisible;
+                }
+                else if (e.Command == PelneRex.Resonance.ClientFramework.ShellCommands.SearchInvokeOption)
+                {
+                    // The tile's name button raises its Click first, whose handler opens the option and closes the
+                    // popup; the command opens it, as that handler does, while the popup is still open.
+                    if (this.quickAccessPopup.IsOpen && e.Parameter is TaskControlItem tile && tile.PrimaryOption != null)
+                    {
+                        CurrentSession.RecentNavigations.Add(tile.ID);
+                        ClientPluginHelper.OpenTask(this, tile.PrimaryOption);
+                        this.quickAccessPopup.IsOpen = false;
+                    }
+                }
+                else if (e.Command == PelneRex.Resonance.ClientFramework.ShellCommands.SearchCancel)
+                {
+                    this.QuickAccessSearchText = string.Empty;
                 }
                 else
                 {

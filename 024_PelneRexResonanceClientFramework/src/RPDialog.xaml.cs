@@ -104,10 +104,9 @@ namespace PelneRex.Resonance.ClientFramework
         }
 
         /// <summary>
-        /// The form that names its owner and the status bar's text: with allowParentOverride the dialog is owned by
-        /// parentOverride (when one is given) instead of the main window, and customisedStatusBarText, when given, is
-        /// shown on the application's status bar. The image stands before them only so this form and the positional
-        /// one can both stand.
+        /// The dialog with its buttons and image, owned by parentOverride (when allowParentOverride and one is given)
+        /// instead of the main window; customisedStatusBarText, when given, is shown on the application's status bar
+        /// before the dialog opens.
         /// </summary>
         public static MessageBoxResult Show(string title, string text, MessageBoxButton button, MessageBoxImage icon, bool allowParentOverride, Window parentOverride, string customisedStatusBarText)
         {

@@ -70,7 +70,12 @@ namespace PelneRex.Resonance.ClientFramework.Converters
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
     }
 
-    /// <summary>Whether an item is null to a visibility: InstanceVisibleWhenNull shows null items, InstanceVisibleWhenNotNull the others.</summary>
+    /// <summary>
+    /// Whether an item is null to a visibility: InstanceVisibleWhenNull shows null items, InstanceVisibleWhenNotNull the others.
+    /// A Quick Access tile (the main window's tile template binds its two buttons to the tile itself) stands for its name
+    /// and for the options behind its arrow: InstanceVisibleWhenNull, on the name, shows every tile (its button opens the
+    /// tile's primary option), and InstanceVisibleWhenNotNull, on the arrow, shows it when the tile has other options to list.
+    /// </summary>
     public class NullItemToVisibilityConverter : IValueConverter
     {
         public static readonly NullItemToVisibilityConverter InstanceVisibleWhenNull = new NullItemToVisibilityConverter(true);
@@ -85,6 +90,11 @@ namespace PelneRex.Resonance.ClientFramework.Converters
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
+            if (value is TaskControlItem tile)
+            {
+                return _visibleWhenNull || tile.HasOptions ? Visibility.Visible : Visibility.Collapsed;
+            }
+
             return (value == null) == _visibleWhenNull ? Visibility.Visible : Visibility.Collapsed;
         }
 
@@ -132,8 +142,9 @@ namespace PelneRex.Resonance.ClientFramework.Converters
     }
 
     /// <summary>
-    /// A task's options to those that open the home page (MustBeHomePageOption) or to the others:
-    /// the main window lists the two kinds in different menus.
+    /// A tile's options to those it lists: with MustBeHomePageOption, those a tile lists on the home page and in Quick
+    /// Access behind its arrow, every option but the tile's primary one (its name opens that); without, all of them (the
+    /// name button's context menu).
     /// </summary>
     public class FilterQuickAccessOptionsConverter : IValueConverter
     {
@@ -142,7 +153,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             return value is IEnumerable options
-                ? options.OfType<TaskControlOption>().Where(option => (option.NavigationOption?.DestinationPage == "HomePage") == this.MustBeHomePageOption).ToList()
+                ? options.OfType<TaskControlOption>().Where(option => !this.MustBeHomePageOption || option.Key != option.ParentItem?.PrimaryOption?.Key).ToList()
                 : null;
         }
 

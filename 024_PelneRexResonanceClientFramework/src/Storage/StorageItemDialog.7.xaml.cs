@@ -171,6 +171,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
             Unloaded += Window_Unloaded;
             AddHandler(CommandManager.CanExecuteEvent, new CanExecuteRoutedEventHandler(Window_CanExecute));
             AddHandler(CommandManager.ExecutedEvent, new ExecutedRoutedEventHandler(Window_Executed));
+            Resources.Add("fileTypeImageConverter", new Converters.FileTypeToImageSourceConverter());
 
             BackButton = new Button();
             ForwardButton = new Button();

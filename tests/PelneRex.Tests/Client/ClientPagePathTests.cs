@@ -41,6 +41,27 @@ public class ClientPagePathTests
     }
 
     [Fact]
+    public void Each_panel_designer_dictionary_the_main_window_merges_is_a_compiled_resource_dictionary()
+    {
+        // The main window's set-up merges each analysis and decision panel's DesignerResourceDictionarySource into the
+        // application's resources; a source that is not there throws and skips the rest of the set-up.
+        var root = RepositoryRoot();
+        var compiled = CompiledPages(root);
+        var sources = Directory.EnumerateFiles(root, "*.cs", SearchOption.AllDirectories).Where(path => !IsBuildOrTestFolder(root, path));
+        var dictionaries = sources
+            .SelectMany(path => Regex.Matches(File.ReadAllText(path), @"DesignerResourceDictionarySource\s*(?:=>|\{\s*get\s*\{\s*return)\s*""[^""]*component/([^""]+\.xaml)""").Select(match => match.Groups[1].Value))
+            .ToList();
+
+        Assert.Contains("FacebookDecisionRulePanelResources.xaml", dictionaries);
+        foreach (var dictionary in dictionaries)
+        {
+            Assert.Contains(dictionary.ToLowerInvariant(), compiled);
+            var markup = Directory.EnumerateFiles(root, Path.GetFileName(dictionary), SearchOption.AllDirectories).Single(path => !IsBuildOrTestFolder(root, path));
+            Assert.Equal("ResourceDictionary", System.Xml.Linq.XDocument.Load(markup).Root!.Name.LocalName);
+        }
+    }
+
+    [Fact]
     public void Each_resource_key_the_client_reads_is_defined_in_its_markup_or_the_application_dictionaries()
     {
         var root = RepositoryRoot();
@@ -62,12 +83,15 @@ public class ClientPagePathTests
                 .Select(key => $"{key} ({Path.GetRelativePath(root, path)})"));
         }
 
-        // FindResource in code (it throws on a missing key): from the class's own markup or the application's.
+        // FindResource and the Resources indexer in code (a cast of a missing key throws): from the class's own markup, the
+        // keys its code adds, or the application's.
+        var page = (string path) => Regex.Replace(Path.GetFileName(path), @"(\.\d+)?(\.xaml)?\.cs$", ".xaml");
         foreach (var path in sources.Keys.Where(path => path.EndsWith(".cs")))
         {
-            var page = Regex.Replace(Path.GetFileName(path), @"(\.\d+)?(\.xaml)?\.cs$", ".xaml");
-            var keys = markup.Where(other => Path.GetFileName(other) == page).SelectMany(other => DefinedKeys(other, markup, sources, new HashSet<string>())).ToHashSet();
-            undefined.AddRange(Regex.Matches(sources[path], @"FindResource\(\s*""([^""]+)""")
+            var keys = markup.Where(other => Path.GetFileName(other) == page(path)).SelectMany(other => DefinedKeys(other, markup, sources, new HashSet<string>())).ToHashSet();
+            keys.UnionWith(sources.Keys.Where(other => other.EndsWith(".cs") && page(other) == page(path))
+                .SelectMany(other => Regex.Matches(sources[other], @"Resources\.Add\(\s*""([^""]+)""").Select(match => match.Groups[1].Value)));
+            undefined.AddRange(Regex.Matches(sources[path], @"(?:FindResource\(|Resources\[)\s*""([^""]+)""(?!\]\s*=[^=])")
                 .Select(match => match.Groups[1].Value)
                 .Where(key => !keys.Contains(key) && !application.Contains(key))
                 .Select(key => $"{key} ({Path.GetRelativePath(root, path)})"));
@@ -130,7 +154,7 @@ public class ClientPagePathTests
         return parts.Contains("bin") || parts.Contains("obj") || parts[0] == "tests" || parts[0].StartsWith('.');
     }
 
-    private static string RepositoryRoot()
+    internal static string RepositoryRoot()
     {
         var directory = new DirectoryInfo(AppContext.BaseDirectory);
         while (!File.Exists(Path.Combine(directory.FullName, "PelneRex.sln")))
