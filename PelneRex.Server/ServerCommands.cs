@@ -7,6 +7,7 @@ using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Helpers;
 using PelneRex.Resonance.Process.Interactions;
 using PelneRex.Resonance.Process.Interactions.Commands;
+using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.DatabaseAccess;
@@ -19,9 +20,11 @@ namespace PelneRex.Server;
 /// <summary>
 /// The typed commands that stand in for the requests of the API host (not in this program) that
 /// give these services their work. Each calls the program's own entry:
-///   activate &lt;client id&gt; &lt;saved interaction or workflow association .xml&gt; [sandbox|live] [interaction name]
+///   activate &lt;client id&gt; &lt;saved interaction or workflow association .xml&gt; [sandbox|live] [trigger] [interaction name]
 ///   save &lt;client id&gt; &lt;offer, audience, channel, resolution level or audience definition .xml&gt; [folder]
 ///   submit &lt;client id&gt; &lt;client job definition .xml&gt;
+///   job &lt;client id&gt; &lt;job number&gt;
+///   trigger &lt;client id&gt; &lt;workflow association id&gt; fire|deactivate
 ///   dataflow &lt;client id&gt; &lt;data flow template .xml&gt;
 ///   addclient &lt;name&gt; &lt;warehouse connection&gt; [schema]
 ///   exit
@@ -37,7 +40,7 @@ public sealed class ServerCommands
         _output = output;
     }
 
-    public const string Usage = "commands: activate <client id> <interaction.xml|association.xml> [sandbox|live] [interaction name] | save <client id> <design.xml> [folder] | submit <client id> <job-definition.xml> | dataflow <client id> <template.xml> | addclient <name> <warehouse connection> [schema] | exit";
+    public const string Usage = "commands: activate <client id> <interaction.xml|association.xml> [sandbox|live] [trigger] [interaction name] | save <client id> <design.xml> [folder] | submit <client id> <job-definition.xml> | job <client id> <job number> | trigger <client id> <workflow association id> fire|deactivate | dataflow <client id> <template.xml> | addclient <name> <warehouse connection> [schema] | exit";
 
     /// <summary>
     /// Runs one typed line; false when it was exit.
@@ -79,7 +82,10 @@ public sealed class ServerCommands
                     var interaction = design as Interaction;
                     // The user's choice of a test (sandbox) or production run, as the activation route takes it; a test run unless live is typed.
                     var mode = words.Length > 3 && words[3] is "sandbox" or "live" ? words[3] : null;
-                    var nameWords = words.Skip(mode == null ? 3 : 4).ToArray();
+                    // trigger: saved to wait for its trigger, as the interaction designer activates (the route's triggerImmediately=False).
+                    var next = mode == null ? 3 : 4;
+                    var onTrigger = words.Length > next && words[next] == "trigger";
+                    var nameWords = words.Skip(onTrigger ? next + 1 : next).ToArray();
                     if (interaction == null && mode == "live")
                     {
                         _output.WriteLine("a production run activates a saved interaction: save its .xml, then activate it");
@@ -95,8 +101,8 @@ public sealed class ServerCommands
                     {
                         var name = interaction?.Name ?? (nameWords.Length > 0 ? string.Join(' ', nameWords) : association.Name);
                         var info = Context(clientID).ActivateWorkflowAssociation(connections,
-                            new WorkflowActivationArguments(interaction?.ID ?? Guid.NewGuid(), name, association, "Interaction") { IsSandBox = mode != "live" });
-                        _output.WriteLine($"workflow run {info?.WorkflowAssociationInstanceID}: {info?.Status}");
+                            new WorkflowActivationArguments(interaction?.ID ?? Guid.NewGuid(), name, association, "Interaction") { IsSandBox = mode != "live", TriggerImmediately = !onTrigger });
+                        _output.WriteLine(onTrigger ? $"workflow association {association.ID}: {info?.Status}" : $"workflow run {info?.WorkflowAssociationInstanceID}: {info?.Status}");
                     }
                     break;
                 case "save":
@@ -105,6 +111,24 @@ public sealed class ServerCommands
                 case "submit":
                     var summary = Context(clientID).SubmitClientJob(new ClientJobSubmitRequest { ObjectID = Guid.NewGuid(), JobDefinitionSurrogate = xml });
                     _output.WriteLine($"client job {summary.JobID}: {summary.Status}");
+                    break;
+                case "job":
+                    // As the client's job monitor reads them (api/ClientJobs/{id}/Status and /Log): the status, then the log.
+                    var job = int.TryParse(words[2], out var jobID) ? Context(clientID).GetClientJobStatus(jobID) : null;
+                    if (job == null)
+                    {
+                        _output.WriteLine($"no client job {words[2]}");
+                        break;
+                    }
+                    _output.WriteLine($"client job {job.JobID} ({job.JobType}): {job.Status}" + (job.LastStatusMessage != null ? $" ({job.LastStatusMessage})" : string.Empty));
+                    _output.WriteLine(Context(clientID).GetClientJobLog(jobID) ?? "(no log)");
+                    break;
+                case "trigger" when words.Length == 4 && Guid.TryParse(words[2], out var associationID) && words[3] is "fire" or "deactivate":
+                    // As the client's trigger route asks it (api/Workflows/{id}/Trigger?action=): a refused action
+                    // returns the association's status unchanged.
+                    var triggered = Context(clientID).RequestActionOnTrigger(associationID, words[3] == "fire" ? TriggerAction.Fire : TriggerAction.Deactivate);
+                    _output.WriteLine($"workflow association {associationID}: {triggered.Status}" +
+                        (triggered.workflowAssociationInstanceID > 0 ? $" (workflow run {triggered.workflowAssociationInstanceID})" : string.Empty));
                     break;
                 case "dataflow":
                     var template = (DataflowTemplate)Deserializor.Deserialize(xml);

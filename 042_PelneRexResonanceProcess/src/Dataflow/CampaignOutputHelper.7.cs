@@ -55,8 +55,8 @@ namespace PelneRex.Resonance.Process.Dataflow
         /// The form the channel executions' details backfill calls by name: originalRule is the rule the
         /// rows are selected by (null: all), wasTransactional marks rows that a transaction took out (a
         /// delete file), backfillTemplateAvailable that the rows already stood (an upsert file), and
-        /// invalidSpecialChars the separator put in the file name. The seeds are taken as any sequence
-        /// only so this form and the positional one can both stand.
+        /// invalidSpecialChars the separator put in the file name. It hands them all on to the form below,
+        /// with the seeds, of any sequence, copied into a list.
         /// </summary>
         public static void ExportBackfill(FileOutputWriter outputWriter,
             ExportTemplate backfillTemplate,

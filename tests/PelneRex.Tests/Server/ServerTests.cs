@@ -2,7 +2,6 @@ using Microsoft.Extensions.Configuration;
 using Npgsql;
 using PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp;
 using PelneRex.Resonance.DatabaseMapping;
-using PelneRex.Shared.SessionStorage;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.Execution;
 using PelneRex.Resonance.Interactions;
@@ -23,6 +22,7 @@ using PelneRex.Shared.Commands;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.Plugins;
+using PelneRex.Shared.Serialization;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Storage;
 using PelneRex.Resonance.ClusterShared;
@@ -90,8 +90,6 @@ public sealed class ServerTests : IDisposable
         Task.WaitAll(started.ToArray(), TimeSpan.FromMinutes(1));
         return started.Count;
     }
-
-    private APIContext Api => new() { ClientID = _clientID, ClusterConnectionString = AppSettingsConfig.OperationalDatabase, UserName = "jane" };
 
     /// <summary>A one-off trigger of the two-step workflow, saved as activation saves it.</summary>
     private (WorkflowAssociation Association, TriggerScheduleOnce Trigger) SaveTrigger(DateTime due)
@@ -185,9 +183,11 @@ public sealed class ServerTests : IDisposable
     {
         // Activated as the README shows: the association's XML typed to the server's activate command.
         var file = Path.GetTempFileName();
-        TwoSteps(TimeSpan.Zero).GetXML().Save(file);
+        var association = TwoSteps(TimeSpan.Zero);
+        association.GetXML().Save(file);
         var typed = new StringWriter();
-        new ServerCommands(new ServerHost(_configuration), typed).Run($"activate {_clientID} {file} Onboarding");
+        var commands = new ServerCommands(new ServerHost(_configuration), typed);
+        commands.Run($"activate {_clientID} {file} Onboarding");
         File.Delete(file);
         Assert.StartsWith("workflow run 1:", typed.ToString());
         var service = NewExecutionService();
@@ -206,6 +206,10 @@ public sealed class ServerTests : IDisposable
         Assert.All(schedules, s => Assert.Equal(("Completed", false), (s.ExecutionStatus, s.IsActive)));
         using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
         Assert.Equal(("Completed", false), context.NortaliaExecutionPlans.Select(p => new ValueTuple<string, bool>(p.ExecutionStatus, p.IsActive)).Single());
+        // the finished test run reads as such (its status row follows the tidy-up's), and its trigger, never saved, is not fired
+        typed.GetStringBuilder().Clear();
+        commands.Run($"trigger {_clientID} {association.ID} fire");
+        Assert.Equal($"workflow association {association.ID}: TestCompleted (workflow run 1)", typed.ToString().Trim());
     }
 
     [Fact]
@@ -263,16 +267,65 @@ public sealed class ServerTests : IDisposable
     }
 
     [Fact]
-    public void Submitted_client_job_is_run_by_the_service_to_completed()
+    public void Submitted_client_job_is_run_by_the_service_to_completed_and_its_job_command_prints_its_status_and_log()
     {
-        var definition = new WorkflowDiagnosticJobDefinition { WorkflowAssociationInstanceID = 1 };
-        var submitted = Api.SubmitClientJob(new ClientJobSubmitRequest { ObjectID = Guid.NewGuid(), JobDefinitionSurrogate = definition.GetXML() });
+        // the README's sample: the diagnostics of workflow run 1, typed as submit, then the job's number typed as job
+        var typed = new StringWriter();
+        var commands = new ServerCommands(new ServerHost(_configuration), typed);
+        commands.Run($"submit {_clientID} {Path.Combine(AppContext.BaseDirectory, "samples", "submit-job.xml")}");
+        var jobID = int.Parse(typed.ToString().Split(' ', ':')[2]);
 
         Assert.Equal(1, Pass(NewExecutionService()));
+        typed.GetStringBuilder().Clear();
+        commands.Run($"job {_clientID} {jobID}");
+        commands.Run($"job {_clientID} {jobID + 1}");
 
-        using var jobs = new ClientJobsDataContext(Connections.OperationDatabase);
-        Assert.Equal(ClientJobStatus.Completed, jobs.GetJobSummary(submitted.JobID).Status);
+        // the diagnostics job keeps no log; a number that no job has is answered
+        Assert.Equal(new[] { $"client job {jobID} (Workflow diagnostics): Completed", "(no log)", $"no client job {jobID + 1}" },
+            typed.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
         Assert.Equal("Completed", Assert.Single(Schedules()).ExecutionStatus);
+    }
+
+    [Fact]
+    public async Task Trigger_command_deactivates_a_waiting_trigger_and_fires_it_activated_again_so_its_workflow_plays_once()
+    {
+        // the install's plugin upload: the trigger service reaches the client's databases through its adapter
+        ServerInstall.UploadPlugins(_tenant.Cluster.ConnectionString, TextWriter.Null);
+        var sample = Path.Combine(AppContext.BaseDirectory, "samples", "trigger-workflow.xml");
+        var associationID = Deserializor.Deserialize<WorkflowAssociation>(System.Xml.Linq.XElement.Load(sample)).ID;
+        var host = new ServerHost(_configuration);
+        var typed = new StringWriter();
+        var commands = new ServerCommands(host, typed);
+        bool Triggers(Func<op_InteractionTrigger, bool> which)
+        {
+            using var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase);
+            return context.InteractionTriggers.AsEnumerable().Any(which);
+        }
+        await host.StartAsync();
+        try
+        {
+            // each action once the service has set the saved trigger up (its setup clears earlier requests)
+            commands.Run($"activate {_clientID} {sample} trigger");
+            await WaitFor(() => Triggers(t => t.IsInitialized == true));
+            commands.Run($"trigger {_clientID} {associationID} deactivate");
+            // a trigger whose workflow never ran is taken off when the service deactivates it; then nothing fires
+            await WaitFor(() => !Triggers(_ => true));
+            commands.Run($"trigger {_clientID} {associationID} fire");
+            commands.Run($"activate {_clientID} {sample} trigger");
+            await WaitFor(() => Triggers(t => t.IsInitialized == true));
+            commands.Run($"trigger {_clientID} {associationID} fire");
+            await WaitFor(() => PlanRows().Count > 0);
+        }
+        finally
+        {
+            host.Stop();
+        }
+
+        Assert.Equal(new[] { "WaitingForTrigger", "DeactivationRequested", "NotStarted", "WaitingForTrigger", "TriggerRequested" },
+            typed.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries).Select(line => line.Split(": ")[1]));
+        using var ops = ContextHelper.GetClientOpsContext(Connections.OperationDatabase);
+        Assert.Equal(associationID, Assert.Single(ops.InteractionWorkflows).WorkflowAssociationID);
+        Assert.Equal(1, host.Metrics.GetValue(AvailableServiceMetrics.NodeManager_Triggers_Fired));
     }
 
     [Fact]

@@ -16,3 +16,16 @@ CREATE OR REPLACE FUNCTION op_InteractionWorkflows_UpdateLastEventTimestamp(work
 UPDATE "op_InteractionWorkflows" SET "LastEventTimestamp" = lasteventtimestamp
 WHERE "WorkflowInstanceID" = workflowinstanceid AND "WorkflowAssociationID" = workflowassociationid;
 $$;
+
+-- op_InteractionWorkflows_statusUpdate, the trigger the operational model declares on the table: a run's DynamicStatus,
+-- which its status readers read, follows the Status that the code updates; a test (sandbox) run's Completed, Failed and
+-- Stopped read as TestCompleted, TestFailed and TestStopped, as a sandbox run is recorded when it starts completed.
+CREATE OR REPLACE FUNCTION op_InteractionWorkflows_StatusUpdate() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+NEW."DynamicStatus" := CASE WHEN NEW."IsSandBox" AND NEW."Status" IN ('Completed', 'Failed', 'Stopped') THEN 'Test' || NEW."Status" ELSE NEW."Status" END;
+RETURN NEW;
+END;
+$$;
+
+CREATE OR REPLACE TRIGGER "op_InteractionWorkflows_statusUpdate" BEFORE UPDATE OF "Status" ON "op_InteractionWorkflows"
+FOR EACH ROW EXECUTE FUNCTION op_InteractionWorkflows_StatusUpdate();

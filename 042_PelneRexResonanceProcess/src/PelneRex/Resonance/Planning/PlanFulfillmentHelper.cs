@@ -1047,7 +1047,7 @@ namespace PelneRex.Resonance.Planning
         /// notApplicable the rule that a value only raises the stored count does not apply: the value
         /// is added to it. With create a result not stored yet is added; without, only a stored one is
         /// updated. Returns the metric's result (null when none was stored and create is false). The
-        /// timestamp stands last only so this form and the positional one can both stand.
+        /// result is stamped with updateDateTime.
         /// </summary>
         public static ChannelExecutionResult UpdateStateResults(
             InteractionWorkflowDataContext connection,
