@@ -18,11 +18,19 @@ WHERE "WorkflowInstanceID" = workflowinstanceid AND "WorkflowAssociationID" = wo
 $$;
 
 -- The status triggers the context declares on op_InteractionWorkflows and op_DataWorkflows: a run's or a step's
--- DynamicStatus, which the status reads take, follows its Status when an update sets the Status alone.
+-- DynamicStatus, which the status reads take, follows its Status when an update sets the Status alone; a test (sandbox)
+-- run's Completed, Failed and Stopped read as TestCompleted, TestFailed and TestStopped, as a sandbox run is recorded
+-- when it starts completed.
+CREATE OR REPLACE FUNCTION op_InteractionWorkflows_StatusUpdate() RETURNS trigger LANGUAGE plpgsql AS $$ BEGIN
+IF NEW."Status" IS DISTINCT FROM OLD."Status" AND NEW."DynamicStatus" IS NOT DISTINCT FROM OLD."DynamicStatus" THEN
+NEW."DynamicStatus" := CASE WHEN NEW."IsSandBox" AND NEW."Status" IN ('Completed', 'Failed', 'Stopped') THEN 'Test' || NEW."Status" ELSE NEW."Status" END;
+END IF;
+RETURN NEW; END $$;
+
 CREATE OR REPLACE FUNCTION op_StatusUpdate() RETURNS trigger LANGUAGE plpgsql AS $$ BEGIN
 IF NEW."Status" IS DISTINCT FROM OLD."Status" AND NEW."DynamicStatus" IS NOT DISTINCT FROM OLD."DynamicStatus" THEN NEW."DynamicStatus" := NEW."Status"; END IF;
 RETURN NEW; END $$;
 
-CREATE OR REPLACE TRIGGER op_InteractionWorkflows_statusUpdate BEFORE UPDATE ON "op_InteractionWorkflows" FOR EACH ROW EXECUTE FUNCTION op_StatusUpdate();
+CREATE OR REPLACE TRIGGER "op_InteractionWorkflows_statusUpdate" BEFORE UPDATE ON "op_InteractionWorkflows" FOR EACH ROW EXECUTE FUNCTION op_InteractionWorkflows_StatusUpdate();
 
-CREATE OR REPLACE TRIGGER op_DataWorkflow_statusUpdate BEFORE UPDATE ON "op_DataWorkflows" FOR EACH ROW EXECUTE FUNCTION op_StatusUpdate();
+CREATE OR REPLACE TRIGGER "op_DataWorkflow_statusUpdate" BEFORE UPDATE ON "op_DataWorkflows" FOR EACH ROW EXECUTE FUNCTION op_StatusUpdate();
