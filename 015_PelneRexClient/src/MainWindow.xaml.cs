@@ -3189,14 +3189,8 @@ namespace PelneRex.Client
                 }
                 else if (e.Command == PelneRex.Resonance.ClientFramework.ShellCommands.SearchInvokeOption)
                 {
-                    // The tile's name button raises its Click first, whose handler opens the option and closes the
-                    // popup; the command opens it, as that handler does, while the popup is still open.
-                    if (this.quickAccessPopup.IsOpen && e.Parameter is TaskControlItem tile && tile.PrimaryOption != null)
-                    {
-                        CurrentSession.RecentNavigations.Add(tile.ID);
-                        ClientPluginHelper.OpenTask(this, tile.PrimaryOption);
-                        this.quickAccessPopup.IsOpen = false;
-                    }
+                    // The tile's name button opens the tile's primary option in its Click handler
+                    // (quickNavPrimaryOptionButton_Click), raised before the command: the command has nothing more to do.
                 }
                 else if (e.Command == PelneRex.Resonance.ClientFramework.ShellCommands.SearchCancel)
                 {
