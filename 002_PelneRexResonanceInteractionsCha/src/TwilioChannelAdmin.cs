@@ -483,11 +483,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                     return;
                 }
 
-                // All three fields are cleared together, so no root ID is left behind to be
+                // All four fields are cleared together, so no root ID is left behind to be
                 // re-resolved when the channel is next loaded.
                 channel.MmsUploadFolder = null;
                 channel.MmsUploadRootFolderId = null;
                 channel.MmsUploadRootFolder = null;
+                channel.MmsUploadFolderFormattedName = null;
             }
             catch (Exception ex)
             {

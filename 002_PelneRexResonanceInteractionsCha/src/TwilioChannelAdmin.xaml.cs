@@ -328,11 +328,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                     return;
                 }
 
-                // All three folder fields are cleared together so that a later channel change
+                // All four folder fields are cleared together so that a later channel change
                 // finds no root ID and does not try to restore the folder.
                 channel.MmsUploadFolder = null;
                 channel.MmsUploadRootFolderId = null;
                 channel.MmsUploadRootFolder = null;
+                channel.MmsUploadFolderFormattedName = null;
             }
             catch (Exception ex)
             {
