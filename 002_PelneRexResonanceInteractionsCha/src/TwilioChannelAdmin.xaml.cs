@@ -415,6 +415,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
 
         private readonly BackgroundWorker _loadMessagingServicesWorker;
 
+        private Guid _loadingMessagingServicesChannelId;
+
         private void RefreshMessagingServicesButton_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -438,6 +440,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                     Context = DisplayName
                 };
 
+                _loadingMessagingServicesChannelId = channel.ID;
                 _loadMessagingServicesWorker.RunWorkerAsync(args);
             }
             catch (Exception ex)
@@ -496,9 +499,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 }
 
                 // The current channel is checked again here because it may have changed while the
-                // worker ran. The services are applied to whichever Twilio channel is current at
-                // completion, not the one that started the load.
-                if (!(this.CurrentChannel is ChannelTwilio channel))
+                // worker ran. The services are applied only if the Twilio channel that started the
+                // load is still current at completion.
+                if (!(this.CurrentChannel is ChannelTwilio channel) || channel.ID != _loadingMessagingServicesChannelId)
                 {
                     return;
                 }
