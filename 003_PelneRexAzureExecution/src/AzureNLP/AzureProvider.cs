@@ -202,9 +202,18 @@ namespace PelneRex.Azure.Execution.AzureNLP
             // by throwing.
             var lastResult = await GetIndexerLatestExecutionResultAsync(sqlDefinitionKey, new CancellationTokenSource().Token);
 
+            // When the latest run did not succeed, or there has been no run, the most recent
+            // successful run is looked up in the execution history (newest first).
+            if (lastResult?.Status != IndexerExecutionStatus.Success)
+            {
+                var indexerClient = new SearchIndexerClient(new Uri(SearchEndpoint), new AzureKeyCredential(SearchKey));
+                var status = await indexerClient.GetIndexerStatusAsync(sqlDefinitionKey + "-indexer");
+                lastResult = status.Value.ExecutionHistory?.FirstOrDefault(r => r.Status == IndexerExecutionStatus.Success);
+            }
+
             // EndTime is null while a run has not finished, and DateTimeOffset.MinValue is
             // returned in that case.
-            return lastResult.EndTime ?? DateTimeOffset.MinValue;
+            return lastResult?.EndTime ?? DateTimeOffset.MinValue;
         }
 
         private async Task<IndexerExecutionResult> GetIndexerLatestExecutionResultAsync(string sqlDefinitionKey, CancellationToken cancellationToken)
@@ -664,11 +673,12 @@ namespace PelneRex.Azure.Execution.AzureNLP
                 if (matchingAttributes.Any())
                 {
                     var prompt = PromptBuilder.BuildAttributesToPrompt(matchingAttributes, promptType);
-                    ChatCompletionMessages = new List<OpenAI.Chat.ChatMessage>
+                    var requestMessages = new List<OpenAI.Chat.ChatMessage>
                     {
                         new SystemChatMessage(prompt),
                         new UserChatMessage(query)
                     };
+                    ChatCompletionMessages = requestMessages;
 
                     // The timeout from BuildCriteriaTimeOut covers every attempt and wait
                     // together, not each call on its own.
@@ -678,10 +688,9 @@ namespace PelneRex.Azure.Execution.AzureNLP
                     {
                         try
                         {
-                            // ChatMessages builds a new collection from ChatCompletionMessages
-                            // every time it is read, so the request sends a snapshot of the list
-                            // as it stands at that moment.
-                            ChatCompletion response = await chatClient.CompleteChatAsync(ChatMessages, cancellationToken: cts.Token);
+                            // The request sends this call's own message list, so other calls
+                            // that replace ChatCompletionMessages do not affect it.
+                            ChatCompletion response = await chatClient.CompleteChatAsync(requestMessages, cancellationToken: cts.Token);
                             if (response != null && response.Content.Any())
                             {
                                 var chatCompletionResponse = new ChatCompletionResponse
@@ -697,7 +706,7 @@ namespace PelneRex.Azure.Execution.AzureNLP
                                     // The system prompt and the user query follow it, converted
                                     // back to the caller's message type.
                                     chatCompletionResponse.ChatMessages = new List<ChatMessage> { chatMessages.FirstOrDefault(c => c.Role == ChatRole.Tool) };
-                                    chatCompletionResponse.ChatMessages.AddRange(ConvertChatRequestMessagesToChatMessages(ChatCompletionMessages));
+                                    chatCompletionResponse.ChatMessages.AddRange(ConvertChatRequestMessagesToChatMessages(requestMessages));
                                 }
 
                                 return chatCompletionResponse;
@@ -738,10 +747,11 @@ namespace PelneRex.Azure.Execution.AzureNLP
         private async Task<ChatCompletionResponse> GenerateGPTResponse(string prompt)
         {
             var chatClient = OpenAIClient.GetChatClient(ChatGptEngine);
-            ChatCompletionMessages = new List<OpenAI.Chat.ChatMessage>
+            var requestMessages = new List<OpenAI.Chat.ChatMessage>
                 {
                     new UserChatMessage(prompt)
                 };
+            ChatCompletionMessages = requestMessages;
 
             using var cts = CreateTimeoutToken(BuildCriteriaTimeOut);
             var delayMilliseconds = delayBetweenRetriesMilliseconds;
@@ -751,7 +761,7 @@ namespace PelneRex.Azure.Execution.AzureNLP
                 {
                     // Only the single user prompt is sent, with no system message and no attribute
                     // lookup.
-                    ChatCompletion response = await chatClient.CompleteChatAsync(ChatMessages, cancellationToken: cts.Token);
+                    ChatCompletion response = await chatClient.CompleteChatAsync(requestMessages, cancellationToken: cts.Token);
                     if (response != null && response.Content.Any())
                     {
                         return new ChatCompletionResponse
@@ -797,7 +807,8 @@ namespace PelneRex.Azure.Execution.AzureNLP
                 // Only User, Assistant and System messages are carried over. Messages with any
                 // other role, such as Tool, are dropped from the request.
                 var requestMessages = ConvertChatMessagesToChatRequestMessages(chatMessages);
-                ChatCompletionMessages = new List<OpenAI.Chat.ChatMessage>(requestMessages);
+                var completionMessages = new List<OpenAI.Chat.ChatMessage>(requestMessages);
+                ChatCompletionMessages = completionMessages;
                 var matchingAttributes = await GetAttributesAsync(modelIndexName, feedback);
 
                 // With no matching attributes, the existing history is sent without a new system
@@ -805,7 +816,7 @@ namespace PelneRex.Azure.Execution.AzureNLP
                 if (matchingAttributes.Count > 0)
                 {
                     var iterativePrompt = new SystemChatMessage(PromptBuilder.BuildAttributesToPrompt(matchingAttributes, PromptType.Refine));
-                    ChatCompletionMessages.Add(iterativePrompt);
+                    completionMessages.Add(iterativePrompt);
                     // The refine prompt is also appended to the caller's own list, which is then
                     // returned as ChatMessages. The assistant reply, however, is added only to
                     // ChatCompletionMessages.
@@ -818,11 +829,11 @@ namespace PelneRex.Azure.Execution.AzureNLP
                 {
                     try
                     {
-                        ChatCompletion iterativeResponse = await chatClient.CompleteChatAsync(ChatMessages, cancellationToken: cts.Token);
+                        ChatCompletion iterativeResponse = await chatClient.CompleteChatAsync(completionMessages, cancellationToken: cts.Token);
                         if (iterativeResponse != null && iterativeResponse.Content?.Count > 0)
                         {
                             var responseMessage = iterativeResponse.Content[0].Text;
-                            ChatCompletionMessages.Add(new AssistantChatMessage(responseMessage));
+                            completionMessages.Add(new AssistantChatMessage(responseMessage));
 
                             return new ChatCompletionResponse
                             {
@@ -1205,7 +1216,7 @@ namespace PelneRex.Azure.Execution.AzureNLP
                 var searchOptions = new SearchOptions
                 {
                     SearchMode = SearchMode.All,
-                    QueryType = SearchQueryType.Full,
+                    QueryType = SearchQueryType.Simple,
                     VectorSearch = new()
                     {
                         Queries =
