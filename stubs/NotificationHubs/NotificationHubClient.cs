@@ -2,6 +2,7 @@
 // and direct push services call, and the registration a device makes. A small hub in this process: each hub (endpoint
 // and name) keeps the registrations it is given, and a notification goes to those of its platform (a template one to
 // all) whose tags meet the tags it is sent to (all of them when it is sent to none), which keep what they received.
+// The registrations are listed a page of at most 100 at a time, each with the token of the next page.
 using System.Collections;
 using System.Collections.Concurrent;
 
@@ -37,10 +38,14 @@ namespace Microsoft.Azure.NotificationHubs
     /// <summary>One page of a query's results.</summary>
     public interface ICollectionQueryResult<out T> : IEnumerable<T>
     {
+        /// <summary>Where the next page starts; null on the last page.</summary>
+        string? ContinuationToken { get; }
     }
 
-    internal sealed class CollectionQueryResult<T>(IEnumerable<T> items) : ICollectionQueryResult<T>
+    internal sealed class CollectionQueryResult<T>(IEnumerable<T> items, string? continuationToken) : ICollectionQueryResult<T>
     {
+        public string? ContinuationToken => continuationToken;
+
         public IEnumerator<T> GetEnumerator() => items.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -100,14 +105,24 @@ namespace Microsoft.Azure.NotificationHubs
             return Task.FromResult(registration);
         }
 
-        /// <summary>Up to top of the hub's registrations.</summary>
-        public Task<ICollectionQueryResult<RegistrationDescription>> GetAllRegistrationsAsync(int top)
+        /// <summary>The first page of the hub's registrations: up to top, and at most PageSize.</summary>
+        public Task<ICollectionQueryResult<RegistrationDescription>> GetAllRegistrationsAsync(int top) => GetAllRegistrationsAsync(null, top);
+
+        /// <summary>The page that starts where the continuation token of the page before it says.</summary>
+        public Task<ICollectionQueryResult<RegistrationDescription>> GetAllRegistrationsAsync(string? continuationToken, int top)
         {
+            int start = int.TryParse(continuationToken, out int from) ? from : 0;
             lock (_registrations)
             {
-                return Task.FromResult<ICollectionQueryResult<RegistrationDescription>>(new CollectionQueryResult<RegistrationDescription>(_registrations.Take(Math.Max(top, 0)).ToList()));
+                var page = _registrations.Skip(start).Take(Math.Clamp(top, 0, PageSize)).ToList();
+                int next = start + page.Count;
+                string? token = page.Count > 0 && next < _registrations.Count ? next.ToString() : null;
+                return Task.FromResult<ICollectionQueryResult<RegistrationDescription>>(new CollectionQueryResult<RegistrationDescription>(page, token));
             }
         }
+
+        /// <summary>The most registrations that the hub returns in one page.</summary>
+        public const int PageSize = 100;
 
         public Task SendAppleNativeNotificationAsync(string jsonPayload) => Send<AppleRegistrationDescription>(jsonPayload, null);
 

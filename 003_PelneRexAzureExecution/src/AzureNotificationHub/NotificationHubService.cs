@@ -63,8 +63,8 @@ namespace PelneRex.Azure.Execution.AzureNotificationHub
                 // Builds its own client from the channel settings rather than using Client, so it
                 // still needs Initialize to have set Channel.
                 var client = NotificationHubClient.CreateClientFromConnectionString(Channel.ConnectionString, Channel.NotificationHubName);
-                // Requests every registration in one query so that all tags are collected.
-                ICollectionQueryResult<RegistrationDescription> registrations = await client.GetAllRegistrationsAsync(int.MaxValue);
+                // Requests every registration page by page so that all tags are collected.
+                List<RegistrationDescription> registrations = await GetAllRegistrationPagesAsync(client);
                 if (registrations != null && registrations.Any())
                 {
                     foreach (var registration in registrations)
@@ -166,13 +166,34 @@ namespace PelneRex.Azure.Execution.AzureNotificationHub
             DeviceRegistrationResult result = new DeviceRegistrationResult();
             // Blocks the caller until the full registration list arrives, since the method itself
             // is synchronous.
-            var allDevicesRegistration = Client.GetAllRegistrationsAsync(int.MaxValue).ConfigureAwait(false).GetAwaiter().GetResult();
+            var allDevicesRegistration = GetAllRegistrationPagesAsync(Client).ConfigureAwait(false).GetAwaiter().GetResult();
             // Only the Windows Phone, Apple and FCM counts are set; Windows and template
             // registrations are not counted.
             result.MpNsRegistrationCount = allDevicesRegistration.OfType<MpnsRegistrationDescription>().Count();
             result.AppleRegistrationCount = allDevicesRegistration.OfType<AppleRegistrationDescription>().Count();
             result.FcmRegistrationCount = allDevicesRegistration.OfType<FcmRegistrationDescription>().Count();
             return result;
+        }
+
+        private static async Task<List<RegistrationDescription>> GetAllRegistrationPagesAsync(NotificationHubClient client)
+        {
+            var registrations = new List<RegistrationDescription>();
+            string continuationToken = null;
+            do
+            {
+                ICollectionQueryResult<RegistrationDescription> page;
+                if (continuationToken == null)
+                {
+                    page = await client.GetAllRegistrationsAsync(int.MaxValue).ConfigureAwait(false);
+                }
+                else
+                {
+                    page = await client.GetAllRegistrationsAsync(continuationToken, int.MaxValue).ConfigureAwait(false);
+                }
+                registrations.AddRange(page);
+                continuationToken = page.ContinuationToken;
+            } while (!string.IsNullOrEmpty(continuationToken));
+            return registrations;
         }
 
         private ChannelWindowsAzure Channel { get; set; }
