@@ -210,11 +210,11 @@ public class DatabaseMappingAzurePostgreSQL : DatabaseMappingBase
         {
             //### FOREIGN KEY REFERENCES ###
             string reftableClause = @"CASE WHEN pg_get_constraintdef(c.oid) LIKE 'FOREIGN KEY %' THEN substring(pg_get_constraintdef(c.oid), 14, position(')' in pg_get_constraintdef(c.oid))-14) END AS ""ChildColumnName""";
-            string refColumnClause = @"CASE WHEN pg_get_constraintdef(c.oid) LIKE 'FOREIGN KEY %' THEN substring(pg_get_constraintdef(c.oid), position(' REFERENCES ' in pg_get_constraintdef(c.oid))+12, position('(' in substring(pg_get_constraintdef(c.oid), 14))-position(' REFERENCES ' in pg_get_constraintdef(c.oid))+1) END AS ""ParentTableName""";
+            string refColumnClause = @"CASE WHEN pg_get_constraintdef(c.oid) LIKE 'FOREIGN KEY %' THEN (SELECT p.relname FROM pg_class p WHERE p.oid = c.confrelid) END AS ""ParentTableName""";
             string joinKeysClause = @"CASE WHEN pg_get_constraintdef(c.oid) LIKE 'FOREIGN KEY %' THEN substring(pg_get_constraintdef(c.oid), position('(' in substring(pg_get_constraintdef(c.oid), 14))+14, position(')' in substring(pg_get_constraintdef(c.oid), position('(' in substring(pg_get_constraintdef(c.oid), 14))+14))-1) END AS ""ParentColumnName""";
 
             StringBuilder sql = new StringBuilder(128);
-            sql.Append("SELECT conrelid::regclass AS \"ChildTableName\"");
+            sql.Append("SELECT (SELECT t.relname FROM pg_class t WHERE t.oid = c.conrelid) AS \"ChildTableName\"");
             sql.Append($", {reftableClause}");
             sql.Append($", {refColumnClause}");
             sql.Append($", {joinKeysClause}");
@@ -245,12 +245,15 @@ public class DatabaseMappingAzurePostgreSQL : DatabaseMappingBase
                                 DatabaseColumn? parentColumn = parentTable.GetColumn(row["ParentColumnName"].ToString()?.Trim().Trim('"'));
                                 DatabaseColumn? childColumn = childTable.GetColumn(row["ChildColumnName"].ToString()?.Trim().Trim('"'));
                                 // GetColumn may return null when the parsed name does not match a
-                                // column exactly; the join is still created with that key pair.
-                                TableJoinSimple j1 = new TableJoinSimple(parentTable, childTable);
-                                j1.AddJoinKeyPair(parentColumn, childColumn);
+                                // column exactly; no join is created in that case.
+                                if (parentColumn != null && childColumn != null)
+                                {
+                                    TableJoinSimple j1 = new TableJoinSimple(parentTable, childTable);
+                                    j1.AddJoinKeyPair(parentColumn, childColumn);
 
-                                //add join
-                                currentJoins.Add(j1);
+                                    //add join
+                                    currentJoins.Add(j1);
+                                }
                             }
                         }
                     }
