@@ -784,11 +784,11 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         new QueryFunction.FunctionArgument()
                         {
                             Index = 0,
-                            DataType = ColumnDataType.Decimal,
-                            Description = Shared.ANumericExpression
+                            DataType = ColumnDataType.String,
+                            Description = Shared.CharacterExpression
                         }
                     },
-                    ReturnDataType = ColumnDataType.Decimal,
+                    ReturnDataType = ColumnDataType.String,
                     SelectionRuleType = QueryFunction.FunctionType.AnyColumnType
                 });
 
@@ -800,11 +800,11 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     new QueryFunction.FunctionArgument()
                     {
                         Index = 0,
-                        DataType = ColumnDataType.Decimal,
-                        Description = Shared.ANumericExpression
+                        DataType = ColumnDataType.String,
+                        Description = Shared.CharacterExpression
                     }
                 },
-                    ReturnDataType = ColumnDataType.Decimal,
+                    ReturnDataType = ColumnDataType.String,
                     SelectionRuleType = QueryFunction.FunctionType.AnyColumnType
                 });
 
@@ -1263,8 +1263,8 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
 
                 // A dotted key becomes a list of JSON path arguments. For example, "a.b" becomes
                 // 'a','b', and empty segments such as in "a..b" are dropped. The segments are put
-                // into SQL literals without escaping.
-                string jsonPath = string.Join(",", attribute.KeyValue?.ToString()?.Split('.', StringSplitOptions.RemoveEmptyEntries)?.Select(x => "'" + x + "'")?.ToArray() ?? Array.Empty<string>());
+                // into SQL literals with single quotes doubled.
+                string jsonPath = string.Join(",", attribute.KeyValue?.ToString()?.Split('.', StringSplitOptions.RemoveEmptyEntries)?.Select(x => "'" + ValidateStringConstant(x) + "'")?.ToArray() ?? Array.Empty<string>());
                 string sql = $"JSON_EXTRACT_PATH_TEXT({colSyntax},{jsonPath})";
 
                 // User types not listed here keep the text that JSON_EXTRACT_PATH_TEXT returns.
@@ -1453,6 +1453,11 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 bool hasCountedTotal = false;
                 foreach (string aggregation in analyzeDefinition.SelectedAggregations)
                 {
+                    if (aggregation == "Total Count")
+                    {
+                        continue;
+                    }
+
                     if (!isFirstAggregation)
                     {
                         queryBuilder.Append(", ");
@@ -1493,9 +1498,11 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 if (analyzeDefinition.IncludeTotalCount && !hasCountedTotal)
                 {
                     queryBuilder.Append(", COUNT(*)");
-                    // Changes the caller's definition. Running this again on the same definition
-                    // adds another "Total Count" entry.
-                    analyzeDefinition.SelectedAggregations.Add("Total Count");
+                    // Changes the caller's definition. The "Total Count" entry is added only once.
+                    if (!analyzeDefinition.SelectedAggregations.Contains("Total Count"))
+                    {
+                        analyzeDefinition.SelectedAggregations.Add("Total Count");
+                    }
                 }
 
                 SelectionRule selectionRule = this.GetAnalyzeDefinitionFilter(analyzeDefinition, resolutionLevel);
@@ -2100,9 +2107,11 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         break;
                     case AttributeAggregate.AggregateFunction.Custom:
                         var customSql = attrAg.CustomFunction ?? string.Empty;
-                        // The return value is ignored here, so the call does not stop generation
-                        // on its own.
-                        base.IsSQLInjectionRisk(customSql);
+                        // Generation stops when the custom text is not acceptable SQL.
+                        if (base.IsSQLInjectionRisk(customSql))
+                        {
+                            throw PelneRexException.InvalidOperationException("CustomFunction");
+                        }
                         // Custom SQL refers to the aggregated table through the "{alias}" token,
                         // which is replaced with the alias in use.
                         functionName = "(" + customSql.Replace("{alias}", leftTableAlias) + ")";
@@ -2768,7 +2777,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         sampleLimit = $"LIMIT {Convert.ToInt32(sampleDefinition.Value)}";
                         if (sampler.SamplingRule == eSamplingRule.OrderedSamplingNtile && !hasGrabbedTotal)
                         {
-                            queries.Add($"{{TOTAL}}SELECT COUNT(*) FROM " + this.GetDatabaseObjectIndentifier(schema) + "." + tableName);
+                            queries.Add($"{{TOTAL}}SELECT COUNT(*) FROM " + this.GetDatabaseObjectIndentifier(schema) + "." + this.GetDatabaseObjectIndentifier(tableName));
                             hasGrabbedTotal = true;
                         }
                     }
@@ -2779,7 +2788,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                             $"LIMIT //{{+{sampler.CumulativeSamplingCappingLimit}@{Convert.ToInt32(sampleDefinition.Value)}}}";
                         if (sampler.SamplingRule == eSamplingRule.OrderedSamplingNtile && !hasGrabbedTotal)
                         {
-                            queries.Add($"{{TOTAL}}SELECT COUNT(*) FROM " + this.GetDatabaseObjectIndentifier(schema) + "." + tableName);
+                            queries.Add($"{{TOTAL}}SELECT COUNT(*) FROM " + this.GetDatabaseObjectIndentifier(schema) + "." + this.GetDatabaseObjectIndentifier(tableName));
                             hasGrabbedTotal = true;
                         }
                     }
@@ -3135,11 +3144,16 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                 // Months are counted as calendar boundaries. For example, 31 Jan to 1 Feb is 1.
                 string datePartString = "(DATE_PART('YEAR', {0}) - DATE_PART('YEAR', {1})) * 12 + (DATE_PART('MONTH', {0}) - DATE_PART('MONTH', {1}))";
                 // TIMESTAMP makes the second argument a typed literal. When comparing to now, the
-                // argument is already a timestamp constant, so the prefix is left out.
+                // argument is already a timestamp constant, so the prefix is left out. A column or
+                // expression is cast instead, so that two date columns give an interval too.
                 string datePartDayOnString = "DATE_PART('DAY', {0} - TIMESTAMP {1})";
                 if (criterionDateComparison.CompareToNow)
                 {
                     datePartDayOnString = "DATE_PART('DAY', {0} - {1})";
+                }
+                else if (!(criterionDateComparison.ComparisonAttribute is AttributeConstant))
+                {
+                    datePartDayOnString = "DATE_PART('DAY', {0} - CAST({1} AS TIMESTAMP))";
                 }
 
                 string datePartHourString = $"({datePartDayOnString}) * 24 + DATE_PART('HOUR', {{0}} - {{1}})";

@@ -262,7 +262,10 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                 if (analyzeDefinition.IncludeTotalCount && !hasCountedTotal)
                 {
                     aggregations.Add(count);
-                    analyzeDefinition.SelectedAggregations.Add("Total Count");
+                    if (!analyzeDefinition.SelectedAggregations.Contains("Total Count"))
+                    {
+                        analyzeDefinition.SelectedAggregations.Add("Total Count");
+                    }
                 }
 
                 SelectionRule selectionRule = GetAnalyzeDefinitionFilter(analyzeDefinition, resolutionLevel);

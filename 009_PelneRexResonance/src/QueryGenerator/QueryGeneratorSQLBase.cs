@@ -342,7 +342,10 @@ public abstract partial class QueryGeneratorSQLBase : QueryGeneratorBase
                     break;
                 case AttributeAggregate.AggregateFunction.Custom:
                     string customFunction = attrAg.CustomFunction ?? string.Empty;
-                    IsSQLInjectionRisk(customFunction);
+                    if (IsSQLInjectionRisk(customFunction))
+                    {
+                        throw PelneRexException.InvalidOperationException("CustomFunction");
+                    }
                     SelectClauseWithoutAs = "(" + customFunction.Replace("{alias}", SelectClause) + ")";
                     break;
             }
