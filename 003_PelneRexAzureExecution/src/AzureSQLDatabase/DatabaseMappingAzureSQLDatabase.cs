@@ -424,11 +424,11 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                 case "float":
                 case "real":
                     nortaliaDataType = ColumnDataType.Decimal;
-                    if (dataType == "decimal")
+                    if (dataType == "decimal" || dataType == "numeric")
                     {
-                        // Only decimal keeps its precision and scale: decimal(18, 2), or
+                        // Only decimal and numeric keep their precision and scale: decimal(18, 2), or
                         // decimal(18) when scale is 0, or plain decimal when precision is unknown;
-                        // numeric, float and real keep the bare name.
+                        // float and real keep the bare name.
                         databaseType = (numericPrecision > 0) ?
                             (numericScale > 0) ?
                                 $"{dataType}({numericPrecision}, {numericScale})" :
