@@ -251,7 +251,7 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                     selectUpdateColumns.Append(whereClauses);
                 }
 
-                selectUpdateColumns.Insert(0, "SELECT *, ");
+                selectUpdateColumns.Insert(0, "SELECT " + alias + ".*, ");
                 selectNewColumns.Insert(0, "SELECT *, ");
 
                 var nolockHint = this.TryApplyTabLockHint();
@@ -260,8 +260,10 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                 // The same WHERE clause as the first INSERT removes the rows already copied with
                 // new values, so the second INSERT copies every other row exactly once. With no
                 // filters every row gets the new values and this DELETE empties the table.
-                queries.Add(String.Format(@"DELETE {0} FROM {1}.{2} {0} {3}",
-                alias, GetDatabaseObjectIndentifier(WriteSchema), GetDatabaseObjectIndentifier(updateTable.TableName), whereClauses));
+                queries.Add(string.IsNullOrEmpty(tableJoins)
+                ? String.Format(@"DELETE {0} FROM {1}.{2} {0} {3}",
+                alias, GetDatabaseObjectIndentifier(WriteSchema), GetDatabaseObjectIndentifier(updateTable.TableName), whereClauses)
+                : String.Format(@"DELETE {0} FROM {1} {2}", alias, tableJoins, whereClauses));
                 // selectNewColumns copies each updated column into its own "_temp" column, so rows
                 // outside the filter keep their current values after the rename.
                 queries.Add(String.Format(@"INSERT INTO {0}.{1}{3}{2}",
