@@ -130,7 +130,7 @@ public class AzureFileManager : FileOutputWriter, IFileManager
             var client = GetContainerClient(details.ContainerName);
             var existingBlobs = client.GetBlobs(new GetBlobsOptions
             {
-                Prefix = details.FilePath,
+                Prefix = FolderPrefix(details.FilePath),
             });
             var toDelete = new List<string>();
             foreach (var existingBlob in existingBlobs)
@@ -186,7 +186,7 @@ public class AzureFileManager : FileOutputWriter, IFileManager
         {
             BlobDetails details = new BlobDetails(path);
             BlobContainerClient containerClient = GetContainerClient(details.ContainerName);
-            foreach (var blobItem in containerClient.GetBlobs(new GetBlobsOptions { Prefix = details.FilePath }))
+            foreach (var blobItem in containerClient.GetBlobs(new GetBlobsOptions { Prefix = FolderPrefix(details.FilePath) }))
             {
                 var blobName = blobItem.Name.ToLower();
                 // Without recursive, only blobs with no further '/' below the path are deleted.
@@ -273,13 +273,18 @@ public class AzureFileManager : FileOutputWriter, IFileManager
             var client = GetContainerClient(details.ContainerName);
             var existingBlobs = client.GetBlobs(new GetBlobsOptions
             {
-                Prefix = details.FilePath,
+                Prefix = FolderPrefix(details.FilePath),
             });
             var result = new List<FileDetails>();
             if (existingBlobs != null)
             {
                 foreach (var item in existingBlobs)
                 {
+                    if (!includeSubDirectories && item.Name?.Substring(FolderPrefix(details.FilePath).Length).Contains('/') == true)
+                    {
+                        continue;
+                    }
+
                     if (!string.IsNullOrWhiteSpace(extensionFilter))
                     {
                         // The filter is matched against the end of the name, ignoring case.
@@ -583,6 +588,11 @@ public class AzureFileManager : FileOutputWriter, IFileManager
     }
 
     public string CleanFolderName(string folderName) => folderName;
+
+    private static string FolderPrefix(string filePath)
+    {
+        return string.IsNullOrEmpty(filePath) ? filePath : filePath + '/';
+    }
 }
 /// <summary>
 /// Splits a path into a container and a blob name. The first segment becomes the container and is
