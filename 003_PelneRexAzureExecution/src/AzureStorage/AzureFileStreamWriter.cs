@@ -102,7 +102,7 @@ public class AzureFileStreamWriter : FileOutputStreamWriterBase
             // A fresh buffer is created after each upload so that already appended bytes are never
             // sent again. The writer is rebuilt with it because it wrapped the disposed stream.
             _memoryStream = new MemoryStream();
-            _writer = new StreamWriter(_memoryStream, _args.Encoding) { AutoFlush = true };
+            _writer = new StreamWriter(_memoryStream, GetEncodingWithoutPreamble()) { AutoFlush = true };
         }
         catch (Exception ex)
         {
@@ -164,13 +164,27 @@ public class AzureFileStreamWriter : FileOutputStreamWriterBase
             // A fresh buffer is created after each upload so that already appended bytes are never
             // sent again. The writer is rebuilt with it because it wrapped the disposed stream.
             _memoryStream = new MemoryStream();
-            _writer = new StreamWriter(_memoryStream, _args.Encoding) { AutoFlush = true };
+            _writer = new StreamWriter(_memoryStream, GetEncodingWithoutPreamble()) { AutoFlush = true };
         }
         catch (Exception ex)
         {
             LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
+    }
+
+    private Encoding GetEncodingWithoutPreamble()
+    {
+        var encoding = _args.Encoding;
+        if (encoding.GetPreamble().Length == 0) return encoding;
+        var throwOnInvalid = encoding.DecoderFallback is DecoderExceptionFallback;
+        return encoding switch
+        {
+            UTF8Encoding => new UTF8Encoding(false, throwOnInvalid),
+            UnicodeEncoding => new UnicodeEncoding(encoding.CodePage == 1201, false, throwOnInvalid),
+            UTF32Encoding => new UTF32Encoding(encoding.CodePage == 12001, false, throwOnInvalid),
+            _ => encoding
+        };
     }
 
     public override void Open()
