@@ -258,6 +258,10 @@ namespace PelneRex.Azure.Execution.AzureStorage
                                 }
                             }
                         }
+                        else if (!string.IsNullOrWhiteSpace(currentFolderName))
+                        {
+                            continue;
+                        }
                         else if (paths.Any())
                         {
                             var node = paths.First();
@@ -354,10 +358,10 @@ namespace PelneRex.Azure.Execution.AzureStorage
                 if (useDataLakeGen2Storage)
                 {
                     // On the data lake path folderName is ignored and every file system is read,
-                    // and with no fullPath the nested listing call receives an empty string.
+                    // and each file system's own URI is passed as the path to list.
                     foreach (var folderRoot in roots)
                     {
-                        items.AddRange(GetFolderContents(folderRoot.Parent, true));
+                        items.AddRange(GetFolderContents(folderRoot.Parent, true, folderRoot.Uri));
                     }
                 }
                 else
@@ -426,9 +430,9 @@ namespace PelneRex.Azure.Execution.AzureStorage
                     {
                         if (string.Equals(fileName, blobItem.Name))
                         {
-                            // The delete task is not awaited, so a failure during deletion does
-                            // not reach the catch block below.
-                            fileSystemClient.GetFileClient(blobItem.Name).DeleteAsync();
+                            // The delete call blocks, so a failure during deletion reaches the
+                            // catch block below.
+                            fileSystemClient.GetFileClient(blobItem.Name).Delete();
                             break;
                         }
                     }
@@ -680,12 +684,11 @@ namespace PelneRex.Azure.Execution.AzureStorage
                     else
                     {
                         string filePath = contPath.Replace(containerName + "/", string.Empty);
-                        // The directory is URL-decoded for the listing, but the comparison below
-                        // uses the raw filePath, so encoded characters such as "%20" stop a match.
+                        // The path is URL-decoded for both the listing and the comparison below.
                         var blobs = fileSystemClient.GetDirectoryClient(HttpUtility.UrlDecode(filePath)).GetPaths();
                         foreach (var blobItem in blobs)
                         {
-                            if (string.Equals(filePath, blobItem.Name))
+                            if (string.Equals(HttpUtility.UrlDecode(filePath), blobItem.Name))
                             {
                                 var fileClient = fileSystemClient.GetFileClient(blobItem.Name);
                                 var properties = fileClient.GetProperties().Value;
@@ -750,12 +753,11 @@ namespace PelneRex.Azure.Execution.AzureStorage
                     else
                     {
                         string filePath = contPath.Replace(containerName + "/", string.Empty);
-                        // Decoding is applied to the listing only; the match below compares the
-                        // raw, still-encoded path.
+                        // Decoding is applied to both the listing and the match below.
                         var blobs = fileSystemClient.GetDirectoryClient(HttpUtility.UrlDecode(filePath)).GetPaths();
                         foreach (var blobItem in blobs)
                         {
-                            if (string.Equals(filePath, blobItem.Name))
+                            if (string.Equals(HttpUtility.UrlDecode(filePath), blobItem.Name))
                             {
                                 var fileClient = fileSystemClient.GetFileClient(blobItem.Name);
                                 fileClient.SetMetadata(properties);
