@@ -233,6 +233,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 {
                     LogCurrentActivity(Plugins.Globalization.Shared.ContactListEmpty);
                     CleanupFacebookCustomAudiencePath(OfferContentId);
+                    // Nothing is left to upload once the queue folder is removed.
+                    this.RegisterTaskComplete("uCau");
+                    return;
                 }
 
                 LogCurrentActivity_FlushOnLargeOutput(Plugins.Globalization.Shared.AboutToBuildCustomAudienceUsers, 1000);
