@@ -243,6 +243,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 {
                     LogCurrentActivity(Plugins.Globalization.Shared.ContactListEmpty);
                     CleanupFacebookOfflineEventPath(OfferContentId);
+                    // Nothing is left to upload once the queue folder is removed.
+                    RegisterTaskComplete("uCau");
+                    return;
                 }
 
                 LogCurrentActivity_FlushOnLargeOutput(
