@@ -173,8 +173,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         public PasswordEncryptor ClientSecret
         {
             // Created on first access and parented to this channel, so this getter never returns
-            // null. CredentialValidationIssues reads the field directly and relies on the secret
-            // having been touched first.
+            // null. CredentialValidationIssues reads the secret through this getter.
             get { return this._clientSecret ?? (this._clientSecret = new PasswordEncryptor { Parent = this }); }
             set
             {
@@ -1177,7 +1176,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 {
                     issues.Add(PluginValidationIssue.NoAppIdHasBeenProvided());
                 }
-                if (string.IsNullOrWhiteSpace(_clientSecret.EncryptedPassword))
+                if (string.IsNullOrWhiteSpace(ClientSecret.EncryptedPassword))
                 {
                     issues.Add(PluginValidationIssue.NoAppSecretHasBeenProvided());
                 }
@@ -1811,7 +1810,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             }
                             // Strips characters outside the ranges listed in the pattern so the
                             // post text can be stored and serialized.
-                            var validMsg = Regex.Replace(unescapedMsg, @"[^\x09\x0A\x0D\x20-\xD7FF\xE000-\xFFFD\x10000-x10FFFF]", string.Empty);
+                            var validMsg = Regex.Replace(unescapedMsg, @"[\uD800-\uDBFF](?![\uDC00-\uDFFF])|(?<![\uD800-\uDBFF])[\uDC00-\uDFFF]|[^\x09\x0A\x0D\x20-\uD7FF\uE000-\uFFFD\uD800-\uDFFF]", string.Empty);
 
                             PagePost postElement = new PagePost
                             {
@@ -1882,7 +1881,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                     {
                                         unescapedMsg = decodedMsg.Contains('\\') ? decodedMsg.Substring(0, decodedMsg.IndexOf("\\", StringComparison.InvariantCulture)) + "..." : decodedMsg;
                                     }
-                                    var validMsg = Regex.Replace(unescapedMsg, @"[^\x09\x0A\x0D\x20-\xD7FF\xE000-\xFFFD\x10000-x10FFFF]", string.Empty);
+                                    var validMsg = Regex.Replace(unescapedMsg, @"[\uD800-\uDBFF](?![\uDC00-\uDFFF])|(?<![\uD800-\uDBFF])[\uDC00-\uDFFF]|[^\x09\x0A\x0D\x20-\uD7FF\uE000-\uFFFD\uD800-\uDFFF]", string.Empty);
 
                                     PagePost postElement = new PagePost
                                     {
