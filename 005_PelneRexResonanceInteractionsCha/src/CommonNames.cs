@@ -86,6 +86,6 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         /// XML regex
         /// XML cannot contain any invalid characters that aren't unicode, so this doesn't match any of those characters.
         /// </summary>
-        public const string XMLRegEx = @"[^\x09\x0A\x0D\x20-\xD7FF\xE000-\xFFFD\x10000-x10FFFF]";
+        public const string XMLRegEx = @"[^\x09\x0A\x0D\x20-\uD7FF\uE000-\uFFFD\uD800-\uDBFF\uDC00-\uDFFF]";
     }
 }
