@@ -46,7 +46,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         public string GetJSON()
         {
             // The braces are passed as arguments, so the format string needs no escaped {{ or }}.
-            return string.Format("{2}\"name\":\"{0}\",\"link\":\"{1}\"{3}", _Name, _link, '{', '}');
+            return string.Format("{2}\"name\":\"{0}\",\"link\":\"{1}\"{3}", System.Web.HttpUtility.JavaScriptStringEncode(_Name), System.Web.HttpUtility.JavaScriptStringEncode(_link), '{', '}');
         }
 
 		public FacebookAction()
