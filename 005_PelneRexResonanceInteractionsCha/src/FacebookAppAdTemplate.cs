@@ -1416,7 +1416,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             issues.Add(PluginValidationIssue.ThumbnailImageForVideoIsRequired(_name));
                         }
                     }
-                    else if (Objective != CampaignObjective.LinkClicks)
+                    else
                     {
                         // OfferClaims needs an image; a video alone is not enough.
                         if (Objective == CampaignObjective.OfferClaims)
