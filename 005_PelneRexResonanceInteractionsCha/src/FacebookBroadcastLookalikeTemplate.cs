@@ -94,7 +94,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     _channel = value;
                     // This writes the backing field directly rather than the SelectedChannelName
                     // setter, so both notifications are raised here explicitly.
-                    _selectedChannelName = _channel.Name;
+                    _selectedChannelName = _channel?.Name;
                     RaisePropertyChanged(nameof(Channel));
                     RaisePropertyChanged(nameof(SelectedChannelName));
                     ValidationStateChanged();
