@@ -851,7 +851,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // The backing field is written directly, so the SelectedChannelName setter and its
                 // equality guard are bypassed. Both notifications are raised by hand on the next
                 // lines so that listeners bound to either property refresh.
-                this._selectedChannelName = _channel.Name;
+                this._selectedChannelName = _channel?.Name;
                 RaisePropertyChanged(nameof(Channel));
                 RaisePropertyChanged(nameof(SelectedChannelName));
                 ValidationStateChanged();
