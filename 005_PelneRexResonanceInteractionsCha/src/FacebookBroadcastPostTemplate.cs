@@ -90,6 +90,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     return;
                 _selectedChannelId = value;
                 RaisePropertyChanged("SelectedChannelId");
+                this.ValidationStateChanged();
             }
         }
 
@@ -262,7 +263,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         }
 
         /// <summary>
-        /// Changing the type raises no validation change, even though ValidationIssues picks
+        /// Changing the type raises a validation change, since ValidationIssues picks
         /// entirely different checks for each type.
         /// </summary>
         [SerializorProperty("type")]
@@ -279,6 +280,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     return;
                 _type = value;
                 RaisePropertyChanged("Type");
+                this.ValidationStateChanged();
             }
         }
 
