@@ -661,6 +661,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         // The id is split on every underscore and only the second piece is kept,
                         // so "a_b_c" queries "b"; an id with no underscore is sent unchanged.
+                        if (eventId == null)
+                        {
+                            continue;
+                        }
                         var offEventId = eventId;
                         if (eventId.Contains("_"))
                         {
