@@ -337,7 +337,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
         /// <summary>
         /// Unlike the other setters this one always notifies, even when the value is unchanged, and
-        /// never revalidates although ValidationIssues depends on it.
+        /// it revalidates because ValidationIssues depends on it.
         /// </summary>
         [SerializorProperty("bCT")]
         public BarcodeType BarcodeType
@@ -350,12 +350,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 _barcodeType = value;
                 RaisePropertyChanged(nameof(BarcodeType));
+                ValidationStateChanged();
             }
         }
 
         /// <summary>
-        /// Required when BarcodeType is not None; editing it does not trigger revalidation, so the
-        /// issue list may lag until another property changes.
+        /// Required when BarcodeType is not None; editing it triggers revalidation.
         /// </summary>
         [SerializorProperty("bCV")]
         public string BarcodeValue
@@ -373,6 +373,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 _barcodeValue = value;
                 RaisePropertyChanged(nameof(BarcodeValue));
+                ValidationStateChanged();
             }
         }
 
@@ -395,7 +396,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
         }
         /// <summary>
-        /// Required by validation, yet changing it does not call ValidationStateChanged.
+        /// Required by validation, so changing it calls ValidationStateChanged.
         /// </summary>
         [SerializorProperty("dtls")]
         public string Details
@@ -413,6 +414,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 _details = value;
                 RaisePropertyChanged(nameof(Details));
+                ValidationStateChanged();
             }
         }
 
