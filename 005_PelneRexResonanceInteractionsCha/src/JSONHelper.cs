@@ -49,9 +49,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         return xelement;
                     }
-                    // Key text has its quotes removed and is used as the attribute name. It is not
-                    // trimmed, so whitespace around a key ends up in the name.
-                    string attribute = json.Substring(0, colonIndex).Replace("\"", string.Empty);
+                    // Key text has its quotes and surrounding whitespace removed and is used as the
+                    // attribute name.
+                    string attribute = json.Substring(0, colonIndex).Replace("\"", string.Empty).Trim();
                     json = json.Substring(colonIndex + 1);
                     JSONTokenInstance tokenInstance = GetNextJSONTokem(json);
                     if (tokenInstance == null)
