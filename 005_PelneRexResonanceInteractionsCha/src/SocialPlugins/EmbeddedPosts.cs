@@ -76,8 +76,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                 if (isWidthValid)
                 {
                     // The inclusive bounds are 350 to 700: "350" and "700" pass, while "349" and
-                    // "701" add the issue.
-                    if (Convert.ToInt32(this._width) < 350 || Convert.ToInt32(this._width) > 700)
+                    // "701" add the issue, and so does a digit string beyond int range.
+                    if (!int.TryParse(this._width, out var width) || width < 350 || width > 700)
                     {
                         issues.Add(PluginValidationIssue.WidthMustBeBetween350To700Only());
                     }

@@ -164,9 +164,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
             get
             {
                 // isW and isH mean "present and all digits". Only then is the numeric range
-                // checked, which keeps Convert.ToInt32 from throwing on text like "12px".
+                // checked, so text like "12px" is reported as non-numeric rather than out of range.
                 bool isW = false;
                 bool isH = false;
+                int w;
+                int h;
                 List<string> issues = new List<string>();
 
                 if (string.IsNullOrWhiteSpace(_displayName))
@@ -175,8 +177,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                 if (string.IsNullOrWhiteSpace(_facebookURL))
                     issues.Add(PluginValidationIssue.FacebookPageUrlIsMissing());
 
-                // Null width is allowed. An empty string leaves isW true, and Convert.ToInt32("")
-                // then throws a FormatException.
+                // Null width is allowed, and so is an empty one (a cleared field): it leaves isW
+                // true and is not range checked.
                 if(_width != null)
                 {
                     isW = true;
@@ -195,9 +197,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                 if (isW == true)
                 {
                     // The range is inclusive: 280 and 500 pass, while 279 and 501 each add one
-                    // issue. A digit string larger than int.MaxValue, e.g. "99999999999", makes
-                    // Convert.ToInt32 throw an OverflowException.
-                    if (Convert.ToInt32(_width) < 280 || Convert.ToInt32(_width) > 500)
+                    // issue. A digit string larger than int.MaxValue, e.g. "99999999999", fails
+                    // to parse and is reported as out of range.
+                    if (_width.Length > 0 && (!int.TryParse(_width, out w) || w < 280 || w > 500))
                         issues.Add(PluginValidationIssue.WidthMustBeBetween280To500Only());
                 }
 
@@ -219,8 +221,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
                 if(isH == true)
                 {
                     // Only a lower bound is enforced for height, e.g. "129" fails and "130"
-                    // passes. The same empty-string and overflow cases apply as for width.
-                    if(Convert.ToInt32(_height) < 130)
+                    // passes. An empty string (a cleared field) is not checked; a digit string
+                    // beyond int range is above the bound and passes.
+                    if(int.TryParse(_height, out h) && h < 130)
                     {
                         issues.Add(PluginValidationIssue.HeightMustBeAtLeast130());
                     }
