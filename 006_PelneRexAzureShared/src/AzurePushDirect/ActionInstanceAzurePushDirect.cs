@@ -333,7 +333,10 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
                     }
                 }
 
-                builder.Append("{% endif %}");
+                if (!useIf)
+                {
+                    builder.Append("{% endif %}");
+                }
                 return builder.ToString();
             }
             else
@@ -415,9 +418,9 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
 
             // When column names repeat, the first value seen is kept and later duplicates are
             // ignored.
-            if (!attributeValues.Where(f => f.FieldName == customField.DatabaseColumnName).Any())
+            if (!attributeValues.Where(f => f.FieldName == currentFieldName).Any())
             {
-                attributeValues.Add(PersonalizeContentCacheField.Create(customField.DatabaseColumnName, customField.Value));
+                attributeValues.Add(PersonalizeContentCacheField.Create(currentFieldName, customField.Value));
             }
         }
 
