@@ -421,9 +421,9 @@ public class AzureStorageConnector : ContentManagementConnectorBase
     {
         try
         {
-            // A root path of "/" is joined without an extra slash so the result is "/name" rather
-            // than "//name".
-            var fullPath = "/".Equals(parentFolder.FullPath, StringComparison.InvariantCultureIgnoreCase) ? parentFolder.FullPath + folderName : parentFolder.FullPath + "/" + folderName;
+            // A parent path already ending in "/" (including the root "/") is joined without an
+            // extra slash so the result is "/name" rather than "//name".
+            var fullPath = parentFolder.FullPath?.EndsWith('/') == true ? parentFolder.FullPath + folderName : parentFolder.FullPath + "/" + folderName;
 
             // Create sub folder.
             if (this.UseDataLakeStorageGen2)
@@ -836,6 +836,7 @@ public class AzureStorageConnector : ContentManagementConnectorBase
         try
         {
             var fileItems = new ObservableCollection<FileStorageItem>();
+            var totalCount = 0;
             if (searchFolder is ContentManagementFolderItem cmsFolder)
             {
                 var items = this.ToContentManagementItems(this.Provider.SearchFolderFiles(searchRequest.SearchString, this.UseDataLakeStorageGen2, cmsFolder.Name), cmsFolder);
@@ -847,14 +848,15 @@ public class AzureStorageConnector : ContentManagementConnectorBase
                 // CurrentPage is one-based: page 2 with a page size of 20 skips 20 items and takes
                 // the next 20.
                 fileItems = new ObservableCollection<FileStorageItem>(items.Cast<FileStorageItem>().Skip(pagesSize * (searchRequest.CurrentPage - 1)).Take(pagesSize));
+                totalCount = items.Count;
             }
 
             return new SearchResults
             {
                 CurrentPage = searchRequest.CurrentPage,
-                NumberOfPages = (int)Math.Floor(Convert.ToDouble(fileItems.Count) / (double)pagesSize),
+                NumberOfPages = (int)Math.Ceiling(Convert.ToDouble(totalCount) / (double)pagesSize),
                 PageSize = pagesSize,
-                TotalNumberOfFiles = fileItems.Count,
+                TotalNumberOfFiles = totalCount,
                 Results = fileItems
             };
         }
