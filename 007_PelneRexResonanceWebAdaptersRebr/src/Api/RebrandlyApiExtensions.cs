@@ -76,9 +76,9 @@ namespace PelneRex.Resonance.WebAdapters.Rebrandly.Api
                 formUrlContent.Add("client_secret", tokenArgs.WebAdaptor.ClientSecret);
                 formUrlContent.Add("grant_type", "refresh_token");
             }
-            // Values are joined without URL encoding, so a secret or code containing '&' or '='
-            // would corrupt the form body.
-            var content = string.Join("&", formUrlContent.AllKeys.Select(x => $"{x}={formUrlContent[x]}"));
+            // Values are URL encoded before joining, so a secret or code containing '&' or '='
+            // keeps the form body intact.
+            var content = string.Join("&", formUrlContent.AllKeys.Select(x => $"{x}={Uri.EscapeDataString(formUrlContent[x] ?? string.Empty)}"));
             var formContent = BuildJsonContent(content, "application/x-www-form-urlencoded");
 
             var tokenEndpoint = RebrandlyRetryableHttpClient.BuildRequestUri(RebrandlyRetryableHttpClient.GetOAuthUri(tokenArgs.WebAdaptor).ToString(),
