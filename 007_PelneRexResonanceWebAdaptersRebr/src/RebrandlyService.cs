@@ -121,8 +121,7 @@ public class RebrandlyService(HttpClient client) : IRebrandlyService
         try
         {
             // No cancellation token is passed, so only the client's timeout applies. A timeout
-            // raises TaskCanceledException, which is not caught here and propagates instead of
-            // returning false.
+            // raises TaskCanceledException, which is caught here and maps to false.
             var response = await Client.GetAsync("health/ready");
 
             return response.IsSuccessStatusCode;
@@ -130,6 +129,10 @@ public class RebrandlyService(HttpClient client) : IRebrandlyService
         catch (HttpRequestException)
         {
             // Connection and DNS failures surface as HttpRequestException and map to false.
+            return false;
+        }
+        catch (TaskCanceledException)
+        {
             return false;
         }
     }
