@@ -503,7 +503,7 @@ namespace PelneRex.Resonance.Attribute
                             // covers From at Now or after now with no To limit, From after now
                             // with To at Now, and both after now with more From intervals than To
                             // intervals (for example From 5, To 3). The last branch also flags
-                            // both limits NoLimit with fewer lower than higher intervals.
+                            // both limits before now with fewer lower than higher intervals.
                             if ((relBand.LowerRangeLimitMode == RelativeDateOperator.Now || relBand.LowerRangeLimitMode == RelativeDateOperator.AfterNow) && 
                                 relBand.HigherRangeLimitMode == RelativeDateOperator.NoLimit)
                             {
@@ -518,7 +518,7 @@ namespace PelneRex.Resonance.Attribute
                             {
                                 missingRelativeDateLowerInterval = true;
                             }
-                            else if (relBand.LowerRangeLimitMode == RelativeDateOperator.NoLimit && relBand.HigherRangeLimitMode == RelativeDateOperator.NoLimit
+                            else if (relBand.LowerRangeLimitMode == RelativeDateOperator.BeforeNow && relBand.HigherRangeLimitMode == RelativeDateOperator.BeforeNow
                                 && relBand.LowerNumberOfIntervals < relBand.HigherNumberOfIntervals)
                             {
                                 missingRelativeDateLowerInterval = true;
