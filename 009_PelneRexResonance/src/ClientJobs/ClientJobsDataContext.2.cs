@@ -87,6 +87,7 @@ namespace PelneRex.Resonance.ClientJobs
 
                 // The array is stored as given, without copying.
                 job.FileAttachment = attachment;
+                job.HasAttachment = attachment != null;
 
                 op_ClientJobs.Add(job);
                 SubmitChanges();
@@ -130,7 +131,16 @@ namespace PelneRex.Resonance.ClientJobs
                 // Saving first assigns job.JobID, which Execute receives below.
                 SubmitChanges();
 
-                ISerializor results = definition.CreateJob().Execute(connectionDetails, userName, job.JobID);
+                ISerializor results;
+                try
+                {
+                    results = definition.CreateJob().Execute(connectionDetails, userName, job.JobID);
+                }
+                catch (Exception execEx)
+                {
+                    MarkJobAsFailed(job.JobID, execEx.Message, null);
+                    throw;
+                }
                 // A null result leaves Results empty, so the summary reports HasResults false.
                 if (results != null)
                 {
