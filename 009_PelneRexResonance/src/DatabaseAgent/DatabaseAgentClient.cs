@@ -78,10 +78,10 @@ namespace PelneRex.Resonance.DatabaseAgent
 
                     foreach (var setting in connectionSettings)
                     {
-                        var values = setting.Split("=");
+                        var values = setting.Split(new[] { '=' }, 2);
 
-                        // A value that contains '=' splits into more than two parts, and that
-                        // setting is skipped, for example a key or secret ending in '=' padding. A
+                        // Only the first '=' separates key from value, so a value may contain '=',
+                        // for example a key or secret ending in '=' padding. A
                         // ';' inside a value also splits the setting.
                         if (values.Length == 2)
                         {
@@ -944,13 +944,13 @@ namespace PelneRex.Resonance.DatabaseAgent
                 }
 
                 // Case of Response 500 and the Response has an inner Request 200.
-                if (commandResult != null)
+                if (commandResult != null && (int)response.StatusCode == 500)
                 {
                     // If its the case, it's a SQL Exception
                     if (commandResult is CommandExecutionResult cxR)
                     {
                         // Newtonsoft turns any JSON object into a non-null instance, so for
-                        // CommandExecutionResult calls every failed response with an object body
+                        // CommandExecutionResult calls every 500 response with an object body
                         // ends here as an AgentSQLException. ErrorMessage may be null, and
                         // ExecutionRequest never retries this exception.
                         throw new AgentSQLException(cxR.ErrorMessage);
@@ -1067,8 +1067,8 @@ namespace PelneRex.Resonance.DatabaseAgent
                 new KeyValuePair<string, string>("client_id", this.ClientID)
             };
 
-            // Once a refresh token has been received, it is used from then on in place of the
-            // client secret. client_id is sent on both grants.
+            // Once a refresh token has been received, it is used in place of the client secret
+            // until the auth server rejects it. client_id is sent on both grants.
             if (string.IsNullOrWhiteSpace(this._refreshToken))
             {
                 parameters.Add(new KeyValuePair<string, string>("grant_type", "client_credentials"));
@@ -1117,6 +1117,12 @@ namespace PelneRex.Resonance.DatabaseAgent
             }
             else
             {
+                if (!string.IsNullOrWhiteSpace(this._refreshToken))
+                {
+                    this._refreshToken = null;
+                    return await this.GetTokenAsync();
+                }
+
                 try
                 {
                     using (var result = await response.Content.ReadAsStreamAsync())
