@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.DatabaseMapping
                     {
                         // Need to deep copy it, so the DataSampler doesn't mess with the flag as part of the XML attribute.
                         groupItem = att.Copy();
-                        flag.UseAttributeResolution = true; // use the resolution table, so it's in the right context.
+                        ((AttributeFlag)groupItem).UseAttributeResolution = true; // use the resolution table, so it's in the right context.
                     }
                     atGroup.Add(groupItem);
                 }
