@@ -128,29 +128,36 @@ namespace PelneRex.Resonance.DatabaseMapping
                             try
                             {
                                 var auxiliaryAdaptors = DatabaseAdapterFactory.CreateDatabaseObjects(connectionStrings, 0, auxdb);
-                                if (auxiliaryAdaptors.DatabaseAccess != null)
+                                try
                                 {
-                                    var auxDbAccess = auxiliaryAdaptors.DatabaseAccess;
-                                    auxDbAccess.IsRetryEnabled = false;
-
-                                    // Session-capable stores are checked by starting a session
-                                    // only if none is available yet. Other stores are checked by
-                                    // getting a connection and closing it.
-                                    if (auxDbAccess.IsSessionSupported)
+                                    if (auxiliaryAdaptors.DatabaseAccess != null)
                                     {
-                                        if (!auxDbAccess.IsSessionAvailable)
+                                        var auxDbAccess = auxiliaryAdaptors.DatabaseAccess;
+                                        auxDbAccess.IsRetryEnabled = false;
+
+                                        // Session-capable stores are checked by starting a session
+                                        // only if none is available yet. Other stores are checked by
+                                        // getting a connection and closing it.
+                                        if (auxDbAccess.IsSessionSupported)
                                         {
-                                            auxDbAccess.InitializeSession();
+                                            if (!auxDbAccess.IsSessionAvailable)
+                                            {
+                                                auxDbAccess.InitializeSession();
+                                            }
+                                        }
+                                        else
+                                        {
+                                            auxDbAccess.GetConnection().Close();
                                         }
                                     }
-                                    else
+                                    else if (auxiliaryAdaptors.DocumentDatabaseFactory != null)
                                     {
-                                        auxDbAccess.GetConnection().Close();
+                                        auxiliaryAdaptors.DocumentDatabaseFactory.GetDatabaseConnector();
                                     }
                                 }
-                                else if (auxiliaryAdaptors.DocumentDatabaseFactory != null)
+                                finally
                                 {
-                                    auxiliaryAdaptors.DocumentDatabaseFactory.GetDatabaseConnector();
+                                    auxiliaryAdaptors.CleanUp();
                                 }
                             }
                             catch (Exception ex)
