@@ -20,6 +20,7 @@ namespace PelneRex.Resonance.DatabaseMapping
     public class ConnectionStringCollection : PersistanceObjectBase, IValidation
     {
         private ObservableCollection<ConnectionStringItem> _connectionStrings;
+        private List<ConnectionStringItem> _trackedItems;
         public ConnectionStringCollection()
         {
             this.ConnectionStrings = new ObservableCollection<ConnectionStringItem>();
@@ -60,6 +61,8 @@ namespace PelneRex.Resonance.DatabaseMapping
                     }
                 }
 
+                this._trackedItems = this._connectionStrings == null ? null : this._connectionStrings.ToList();
+
                 this.RaisePropertyChanged("ConnectionStrings");
             }
         }
@@ -85,22 +88,42 @@ namespace PelneRex.Resonance.DatabaseMapping
         void _CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             this.PropogateEditStatus();
-            if (e.Action == NotifyCollectionChangedAction.Add)
+            if (e.Action == NotifyCollectionChangedAction.Reset)
             {
-                foreach (ConnectionStringItem new_item in e.NewItems)
+                if (this._trackedItems != null)
+                {
+                    foreach (ConnectionStringItem old_item in this._trackedItems)
+                    {
+                        old_item.PropertyChanged -= this.item_PropertyChanged;
+                        old_item.Parent = null;
+                    }
+                }
+                foreach (ConnectionStringItem new_item in this._connectionStrings)
                 {
                     new_item.PropertyChanged += this.item_PropertyChanged;
                     new_item.Parent = this;
                 }
             }
-            else if (e.Action == NotifyCollectionChangedAction.Remove)
+            else
             {
-                foreach (ConnectionStringItem old_item in e.OldItems)
+                if (e.OldItems != null)
                 {
-                    old_item.PropertyChanged -= this.item_PropertyChanged;
-                    old_item.Parent = null;
+                    foreach (ConnectionStringItem old_item in e.OldItems)
+                    {
+                        old_item.PropertyChanged -= this.item_PropertyChanged;
+                        old_item.Parent = null;
+                    }
+                }
+                if (e.NewItems != null)
+                {
+                    foreach (ConnectionStringItem new_item in e.NewItems)
+                    {
+                        new_item.PropertyChanged += this.item_PropertyChanged;
+                        new_item.Parent = this;
+                    }
                 }
             }
+            this._trackedItems = this._connectionStrings.ToList();
             this.ValidationStateChanged();
         }
 
