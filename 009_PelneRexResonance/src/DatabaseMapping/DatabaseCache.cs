@@ -407,6 +407,18 @@ namespace PelneRex.Resonance.DatabaseMapping
         }
 
         /// <summary>
+        /// Builds a delete of the rows in this table whose expirydate is before the current time.
+        /// </summary>
+        private string GetExpiryPurgeQuery(DatabaseTable table, ResolutionLevel resolution)
+        {
+            var expireSelect = new SelectionRule(string.Empty, resolution)
+            {
+                new CriterionAttributeComparison(new AttributeColumn(table.GetColumn("expirydate")), new AttributeConstant(DateTime.UtcNow, ColumnDataType.Date), CriterionOperator.LessThan)
+            };
+            return this.DBObjects.QueryGenerator.GetQueryString_DeleteRows(table, expireSelect);
+        }
+
+        /// <summary>
         /// Selects the given columns, in the order passed, for the row with this key. Callers that
         /// use ExecuteScalar read the first of them.
         /// </summary>
@@ -744,7 +756,7 @@ namespace PelneRex.Resonance.DatabaseMapping
                         var val = this.DBObjects.DatabaseAccess.ExecuteScalar(this.GetKeyQuery(this._resolutionIncrement, this._cacheKeyI, key, this._cacheIncrement), conn);
                         if (!DBNull.Value.Equals(val) && val != null)
                         {
-                            current = (long)val;
+                            current = Convert.ToInt64(val);
                         }
                     }
 
@@ -883,8 +895,8 @@ namespace PelneRex.Resonance.DatabaseMapping
 
         /// <summary>
         /// In document mode this method issues no deletes, whether or not TTL is supported. In SQL
-        /// mode it runs the purge queries built at start-up: cache and visitor rows always, counter
-        /// rows only when the counter table has an expiry column. LastPurge is not updated here.
+        /// mode it runs purge queries built with the current time: cache and visitor rows always,
+        /// counter rows only when the counter table has an expiry column. LastPurge is not updated here.
         /// </summary>
         public void ClearExpiredRecords()
         {
@@ -897,7 +909,16 @@ namespace PelneRex.Resonance.DatabaseMapping
             }
             else
             {
-                this.DBObjects.DatabaseAccess.Execute(this._clearCacheStrings);
+                var clearCacheStrings = new List<string>
+                {
+                    this.GetExpiryPurgeQuery(this._tblCache, this._resolutionCache)
+                };
+                if (this.DBObjects.QueryGenerator.CounterTableSupportNonCounters)
+                {
+                    clearCacheStrings.Add(this.GetExpiryPurgeQuery(this._tblIncrement, this._resolutionIncrement));
+                }
+                clearCacheStrings.Add(this.GetExpiryPurgeQuery(this._tblVisitors, this._resolutionVisitors));
+                this.DBObjects.DatabaseAccess.Execute(clearCacheStrings);
             }
         }
 
