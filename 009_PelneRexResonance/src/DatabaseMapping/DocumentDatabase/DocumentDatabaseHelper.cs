@@ -232,6 +232,14 @@ namespace PelneRex.Resonance.DatabaseMapping.DocumentDatabase
                             ConstantDataType = item.DataType
                         };
 
+                        if (item.NestedDataType.HasValue)
+                        {
+                            att.NestedDataTypes = new List<NestedDataType>()
+                            {
+                                new NestedDataType(){Key = "value", DataType = item.NestedDataType.Value}
+                            };
+                        }
+
                         FileStorageItem storageItem = new FileStorageItem(att);
                         att.StorageItem = storageItem;
 
