@@ -273,6 +273,8 @@ namespace PelneRex.Resonance.QueryGenerator
                 }
                 foreach (var table in tablesToAdd)
                 {
+                    if (tablesComplete.Any(tbl => tbl.TableName == table.TableName))
+                        continue;
                     this.SetJoinOrder(tablesComplete, table, joins);
                 }
             }
