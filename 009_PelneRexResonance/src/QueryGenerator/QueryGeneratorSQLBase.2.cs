@@ -219,6 +219,7 @@ namespace PelneRex.Resonance.QueryGenerator
                         out whereQuery);
 
                     fullJoinQuery = string.Format("{0} {1}", criteria.DatabaseTable.FullDBName(this), subqueryAlias);
+                    mainTableAlias = subqueryAlias;
                     if (!string.IsNullOrEmpty(newFullJoinQuery))
                     {
                         fullJoinQuery += " " + newFullJoinQuery;
@@ -431,6 +432,7 @@ namespace PelneRex.Resonance.QueryGenerator
                     // As in the count query, the main table is read again under the new alias,
                     // followed by any joins the wrapper returns.
                     fullJoinQuery = criteria.DatabaseTable.FullDBName(this) + " " + subqueryAlias;
+                    functionString = functionString.Replace(mainTableAlias + ".", subqueryAlias + ".");
                     if (!string.IsNullOrEmpty(newFullJoinQuery))
                     {
                         fullJoinQuery += " " + newFullJoinQuery;
