@@ -488,6 +488,8 @@ namespace PelneRex.Resonance.QueryGenerator
                                         aJoins = aJoins.Clone();
                                         aJoins.SelectTempTables = helperJoins.SelectTempTables;
                                         exists = ExistsJoinsString(join, parentCriteria.DatabaseTable, tableAlias, criterion.DatabaseTable, newAlias, helperJoins.SelectTempTables);
+                                        currentAlias = GetCurrentAlias();
+                                        exists = ReformatExistsSimpleJoinString(exists, criterion, currentAlias, aJoins, join);
                                     }
                                 }
                             }
