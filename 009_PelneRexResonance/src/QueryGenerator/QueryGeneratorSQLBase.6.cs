@@ -349,7 +349,11 @@ namespace PelneRex.Resonance.QueryGenerator
 
                         if (!AreSubQueriesSupported)
                         {
-                            result = GetDataSamplerFilterQueryForNoSubQueries(newFilter, firstTwoTableAlias, AJs, sampler, alias, out additionalClosingFromClause);
+                            result = GetDataSamplerFilterQueryForNoSubQueries(newFilter, firstTwoTableAlias, AJs, sampler, alias, out string closingFrom);
+                            if (!string.IsNullOrEmpty(closingFrom))
+                            {
+                                additionalClosingFromClause = string.IsNullOrEmpty(additionalClosingFromClause) ? closingFrom : additionalClosingFromClause + " " + closingFrom;
+                            }
                         }
                         else
                         {
@@ -362,7 +366,11 @@ namespace PelneRex.Resonance.QueryGenerator
                     {
                         if (!AreSubQueriesSupported)
                         {
-                            result = GetDataSamplerFilterQueryForNoSubQueries(newFilter, alias, AJs, sampler, alias, out additionalClosingFromClause);
+                            result = GetDataSamplerFilterQueryForNoSubQueries(newFilter, alias, AJs, sampler, alias, out string closingFrom);
+                            if (!string.IsNullOrEmpty(closingFrom))
+                            {
+                                additionalClosingFromClause = string.IsNullOrEmpty(additionalClosingFromClause) ? closingFrom : additionalClosingFromClause + " " + closingFrom;
+                            }
                         }
                         else
                         {
