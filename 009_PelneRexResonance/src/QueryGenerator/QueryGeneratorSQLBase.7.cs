@@ -348,7 +348,7 @@ namespace PelneRex.Resonance.QueryGenerator {
                             sampler.OrderByAttributes == null ||
                             !sampler.OrderByAttributes.Where(attr => attr.Attribute != null && drop.Equals(attr.Attribute.DatabaseColumnName, StringComparison.InvariantCultureIgnoreCase)).Any()) {
                             // Columns a select is ordered by are kept.
-                            if (drop == sampler.UniqueIDName && !tempTable.StartsWith('#')) {
+                            if (drop == sampler.UniqueIDName && !tempTable.TrimStart('[', '"', '`').StartsWith('#')) {
                                 GetQueryStrings_DropIndexColumn(queries, this.WriteSchema, tempTable, drop);
                             } else if (sampler.AddedIndexes.Where(index => index.FieldName == drop).Any()) {
                                 // Only the first matching index entry is removed from
@@ -468,10 +468,10 @@ namespace PelneRex.Resonance.QueryGenerator {
                 if (sampler.OrderByAttributes != null) {
                     foreach (OrderByAttribute attribute in sampler.OrderByAttributes) {
                         // Even though Attributes support UniqueIdentifier, Hashcode MD5 etc check it this way as well.
-                        DataSamplerAttribute? attr = fieldNames.Where(fName => fName.Attribute.ID == attribute.Attribute.ID).FirstOrDefault();
+                        DataSamplerAttribute? attr = fieldNames.Where(fName => fName.Attribute != null && fName.Attribute.ID == attribute.Attribute.ID).FirstOrDefault();
                         if (attr == null) {
                             // Try by Name
-                            attr = fieldNames.Where(fName => fName.Attribute.Name == attribute.Attribute.Name).FirstOrDefault();
+                            attr = fieldNames.Where(fName => fName.Attribute != null && fName.Attribute.Name == attribute.Attribute.Name).FirstOrDefault();
                         }
                         if (attr == null) {
                             attr = fieldNames.Where(fName => fName.FieldName == attribute.Attribute.DatabaseColumnName).FirstOrDefault();
