@@ -195,7 +195,12 @@ namespace PelneRex.Resonance.QueryGenerator
                 else if (sampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField || sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
                 {
                     var priorityField = sampler.DeduplicationPriorityAttribute.DatabaseColumnName;
-                    var priorityColumn = sampler.DeduplicationPriorityAttribute.GetAsNewColumn(this, "Temp", priorityField);
+                    var useAlias = priorityField;
+                    if (priorityField == dedupeKey)
+                    {
+                        useAlias = priorityField + "2";
+                    }
+                    var priorityColumn = sampler.DeduplicationPriorityAttribute.GetAsNewColumn(this, "Temp", useAlias);
 
                     string priorityAggregate = "";
                     if (sampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField)
@@ -209,7 +214,7 @@ namespace PelneRex.Resonance.QueryGenerator
 
                     string priorityTempTable = "";
                     GetQueryStrings_CreateTableAs(queries,
-                            String.Format(@"{2}.{0}, {1}", GetDatabaseObjectIndentifier(dedupeKey), RenameSelectReturnValue(String.Format("{0}({2}.{1})", priorityAggregate, GetDatabaseObjectIndentifier(priorityField), tableAlias), priorityField), tableAlias),
+                            String.Format(@"{2}.{0}, {1}", GetDatabaseObjectIndentifier(dedupeKey), RenameSelectReturnValue(String.Format("{0}({2}.{1})", priorityAggregate, GetDatabaseObjectIndentifier(priorityField), tableAlias), useAlias), tableAlias),
                             String.Format(@"{0} GROUP BY {1}.{2}", fromClause, tableAlias, GetDatabaseObjectIndentifier(dedupeKey)), schema,
                             GetDataSampleQueries_GenerateTempTableName("pf"),
                             new List<DatabaseColumn>() { dedupeColumn, priorityColumn },
@@ -220,12 +225,13 @@ namespace PelneRex.Resonance.QueryGenerator
 
                     // Get the max unique ID that shares the lowest/highest dedupe value
                     GetQueryStrings_CreateTableAs(queries, String.Format(@"a1.{0}, {1}", GetDatabaseObjectIndentifier(dedupeKey), RenameSelectReturnValue(String.Format("MAX(a1.{0})", GetDatabaseObjectIndentifier(sampler.UniqueIDName)), sampler.UniqueIDName)),
-                        String.Format(@"{4}.{1} a1, {4}.{2} a2 where a1.{0} = a2.{0} AND (a1.{3} = a2.{3} OR (a1.{3} IS NULL AND a2.{3} IS NULL)) GROUP BY a1.{0}",
+                        String.Format(@"{4}.{1} a1, {4}.{2} a2 where a1.{0} = a2.{0} AND (a1.{3} = a2.{5} OR (a1.{3} IS NULL AND a2.{5} IS NULL)) GROUP BY a1.{0}",
                             GetDatabaseObjectIndentifier(dedupeKey),
                             tableName,
                             priorityTempTable,
                             GetDatabaseObjectIndentifier(priorityField),
-                            GetDatabaseObjectIndentifier(schema)), schema
+                            GetDatabaseObjectIndentifier(schema),
+                            GetDatabaseObjectIndentifier(useAlias)), schema
                         , GetDataSampleQueries_GenerateTempTableName("pks"),
                         new List<DatabaseColumn>() { dedupeColumn, sampler.GetUniqueIDColumn(this) },
                         null,
