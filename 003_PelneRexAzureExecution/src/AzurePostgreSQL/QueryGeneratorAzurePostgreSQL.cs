@@ -2325,7 +2325,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                     {
                         // When the anti-join is used, WHERE already exists, so every filter starts
                         // with AND.
-                        if (alwaysExcludeOnKeys || whereClause.Length > 0)
+                        if ((alwaysExcludeOnKeys && destinationKeys != null && destinationKeys.Count > 0) || whereClause.Length > 0)
                         {
                             whereClause.Append($" AND {whereQuery}");
                         }

@@ -871,9 +871,9 @@ namespace PelneRex.Resonance.QueryGenerator
                     var actualSelectionRuleWhereClause = GetWhereQuery(actualFilter, alias);
                     if (!String.IsNullOrEmpty(actualSelectionRuleWhereClause))
                     {
-                        // When alwaysExcludeOnKeys is set, every filter starts with AND,
+                        // When the key exclusion has written a WHERE, every filter starts with AND,
                         // continuing the WHERE written by the key exclusion.
-                        if (alwaysExcludeOnKeys || whereClause.Length > 0)
+                        if ((alwaysExcludeOnKeys && destinationKeys != null && destinationKeys.Count > 0) || whereClause.Length > 0)
                         {
                             whereClause.Append($" AND {actualSelectionRuleWhereClause}");
                         }
@@ -929,11 +929,11 @@ namespace PelneRex.Resonance.QueryGenerator
                 var filter = new SelectionRules.SelectionRule("Top filter", resLevel);
                 // A Filter that is missing or not a SQL rule is left out entirely, and then only
                 // an AdditionalFilter that is a SQL rule is used. When Filter is a SQL rule,
-                // AdditionalFilter is added with it if present.
+                // AdditionalFilter is added with it if it is also a SQL rule.
                 if (analyzeDefinition.Filter?.IsSQLRule ?? false)
                 {
                     filter.Add(analyzeDefinition.Filter.GetSelectionRule());
-                    if (analyzeDefinition.AdditionalFilter != null)
+                    if (analyzeDefinition.AdditionalFilter?.IsSQLRule ?? false)
                     {
                         filter.Add(analyzeDefinition.AdditionalFilter.GetSelectionRule());
                     }
