@@ -399,12 +399,13 @@ namespace PelneRex.Resonance.QueryGenerator
                                 }
                                 break;
                             default: // Group.
-                                rt.Append(String.Format(@" WHEN {0} IN (", attributeDBName));
+                                rt.Append(" WHEN ");
 
                                 // Need to strip out the null constants.
                                 bool foundNull = false;
+                                bool foundValue = false;
                                 // NULL inside IN never matches. Null constants are therefore left
-                                // out of the list and matched by an OR ... IS NULL appended after
+                                // out of the list and matched by an IS NULL test appended after
                                 // it.
                                 foreach (AttributeConstant dv in b.DiscreteValues)
                                 {
@@ -413,16 +414,17 @@ namespace PelneRex.Resonance.QueryGenerator
                                         foundNull = true;
                                         continue;
                                     }
-                                    if (dv != b.DiscreteValues.First()) rt.Append(",");
+                                    rt.Append(foundValue ? "," : String.Format(@"{0} IN (", attributeDBName));
+                                    foundValue = true;
                                     rt.Append(dv.DatabaseName(alias, this));
                                 }
 
-                                rt.Append(")");
+                                if (foundValue) rt.Append(")");
 
                                 // If we found null, we need to append a WHERE OR NULL.
                                 if (foundNull)
                                 {
-                                    rt.Append(String.Format(@" OR {0} IS NULL", attributeDBName));
+                                    rt.Append(String.Format(foundValue ? @" OR {0} IS NULL" : @"{0} IS NULL", attributeDBName));
                                 }
 
                                 rt.Append(String.Format(@" THEN '{0}'", bandName));
