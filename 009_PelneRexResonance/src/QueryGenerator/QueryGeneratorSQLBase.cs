@@ -87,7 +87,7 @@ public abstract partial class QueryGeneratorSQLBase : QueryGeneratorBase
                 queries.Add(GetQueryString_CreateTableAs(columnsToSelect, fromClauses, schema, tableName, out newTableName));
                 if (additionalIndex != null && IsCreatingIndexOnTempTables && IsIndexingSupported)
                 {
-                    GetQueryStrings_IndexColumn(queries, schema, tableName, additionalIndex);
+                    GetQueryStrings_IndexColumn(queries, schema, newTableName, additionalIndex);
                 }
 
                 GetQueryStrings_FinalizeCreateTableAs(queries, schema, newTableName);
