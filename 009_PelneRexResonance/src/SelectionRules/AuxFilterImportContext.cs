@@ -194,9 +194,9 @@ namespace PelneRex.Resonance.SelectionRules
                         }
                     }
 
-                    // If the deadline passes while the fetch is still running, the fetch is
-                    // cancelled and a timeout is thrown. No rule is built in that case.
-                    if (!fetchThread.IsCompleted)
+                    // If the deadline passes while the fetch is still running or tables are still
+                    // queued, the fetch is cancelled and a timeout is thrown. No rule is built in that case.
+                    if (!fetchThread.IsCompleted || !this._tablesToImport.IsEmpty)
                     {
                         try
                         {
@@ -968,7 +968,7 @@ namespace PelneRex.Resonance.SelectionRules
 
                     DataTable? nextKeyImportDataTable = null;
                     List<List<DataReaderAttribute>>? passBackData;
-                    while (reader.ReadNext(out passBackData))
+                    while (!ct.IsCancellationRequested && reader.ReadNext(out passBackData))
                     {
                         foreach (var rowData in passBackData)
                         {
@@ -1052,6 +1052,7 @@ namespace PelneRex.Resonance.SelectionRules
                 // Failures are reported through progress and are not thrown, because nothing
                 // awaits this task for its exception. Execute picks the error up through
                 // _fetchException.
+                this._fetchException = e;
                 progress.Report(new FetchResult()
                 {
                     Exception = e
