@@ -247,13 +247,13 @@ public class ResultsCacheHelper
             var datapointsPerSeries = 0;
             ReportFrequency freqEnum = (ReportFrequency)repItem.Frequency;
 
-            // Values outside 0 to 59 fall back to 0.
+            // Values outside 0 to 23 fall back to 0.
             var scheduleHour = 0;
             if (repItem.ScheduleHour.HasValue)
             {
                 if (repItem.ScheduleHour.Value >= 0)
                 {
-                    if (repItem.ScheduleHour.Value < 60)
+                    if (repItem.ScheduleHour.Value < 24)
                     {
                         scheduleHour = repItem.ScheduleHour.Value;
                     }
@@ -310,7 +310,11 @@ public class ResultsCacheHelper
                 case ReportFrequency.Monthly:
                     datapointsPerSeries = 12;
                     currentDatePoint = int.Parse(currentTime.ToString("yyyyMM"));
-                    scheduledNextDate = new DateTime(currentTime.Year, currentTime.Month, scheduleDay, scheduleHour, 0, 0).AddDays(1);
+                    scheduledNextDate = new DateTime(currentTime.Year, currentTime.Month, scheduleDay, scheduleHour, 0, 0);
+                    if (scheduledNextDate <= currentTime)
+                    {
+                        scheduledNextDate = scheduledNextDate.AddMonths(1);
+                    }
                     break;
             }
 
