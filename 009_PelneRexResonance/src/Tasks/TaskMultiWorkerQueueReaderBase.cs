@@ -530,8 +530,7 @@ namespace PelneRex.Resonance.Tasks
                     }
                     catch (Exception ex)
                     {
-                        // The instance is closed and the exception recorded. keepReading is left
-                        // unchanged here.
+                        // The instance is closed, the exception recorded and reading stops.
                         ex.HandleException();
 
                         //on any fatal error to the queue connection, kill the instance so a new connection
@@ -542,6 +541,7 @@ namespace PelneRex.Resonance.Tasks
                         }catch(Exception) { }
 
                         result.QueueException = ex;
+                        keepReading = false;
                     }
                 }
 
