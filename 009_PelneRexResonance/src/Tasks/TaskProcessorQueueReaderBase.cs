@@ -144,6 +144,8 @@ namespace PelneRex.Resonance.Tasks
                 // Reset before starting so a completion flag left from an earlier pass cannot end
                 // this wait early.
                 _taskComplete = false;
+                this._cache = null;
+                this._queueException = null;
                 QueueReadingArguments queueArgs = GetQueueReadingArguments(connectionStrings);
                 worker.RunWorkerAsync(queueArgs);
                 var targetTime = DateTime.Now.AddMinutes(90);
