@@ -893,7 +893,8 @@ public class ActionInstanceEloqua : ActionInstanceChannelExecutionBase
 
                 // wait until upload part read contacts that are left untouched in the queue
                 // or until execution current session expires
-                while (this._batchExportContactQueue.Count > 10 && DateTime.Now < taskExpirationSession)
+                while (this._batchExportContactQueue.Count > 10 && DateTime.Now < taskExpirationSession
+                       && !cancellationToken.IsCancellationRequested)
                 {
                     Thread.Sleep(100);
                 }
@@ -970,7 +971,7 @@ public class ActionInstanceEloqua : ActionInstanceChannelExecutionBase
                     if (this.OfferSamplerLastRowPosition > 0 && !this._batchExportContactQueue.IsEmpty
                         && this.OfferSamplerLastRowPosition > this._batchExportContactQueue.Count)
                     {
-                        var numberOfInvolvedContacts = this._batchExportContactQueue.ToArray().Aggregate(0L, (current, export) => current + export.CachedContacts.Count);
+                        var numberOfInvolvedContacts = this._batchExportContactQueue.ToArray().Aggregate(0L, (current, export) => current + (export.CachedContacts?.Count ?? 0));
                         this._offerSamplerLastRowPosition -= numberOfInvolvedContacts;
                     }
 
