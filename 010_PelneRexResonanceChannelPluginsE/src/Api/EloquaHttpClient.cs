@@ -970,8 +970,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Api
         public Campaign ActivateCampaign(string campaignId, DateTime? schedule)
         {
             var endPoint = $"{CampaignActivateEndPoint}/{campaignId}";
-            endPoint += schedule.HasValue ? '?' + "scheduledFor=" + EloquaHelper.DateTimeToUnixTimestamp(schedule.Value) : '?' + "activateNow=" + '1';
+            var query = schedule.HasValue ? "scheduledFor=" + EloquaHelper.DateTimeToUnixTimestamp(schedule.Value) : "activateNow=" + '1';
             using var httpMessage = CreateHttpRequestMessage(endPoint, HttpMethod.Post, string.Empty, ApplicationJsonMediaType);
+            httpMessage.RequestUri = new UriBuilder(httpMessage.RequestUri) { Query = query }.Uri;
             using var stream = ProcessRequestAsync(httpMessage).ConfigureAwait(false).GetAwaiter().GetResult();
             return EloquaHelper.Deserialize<Campaign>(stream);
         }
