@@ -54,11 +54,11 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
                     }
                     else
                     {
-                        // Uri.TryCreate with RelativeOrAbsolute accepts relative strings such as
-                        // "foo", and the Host of a relative Uri throws InvalidOperationException;
-                        // that is caught below and reported as a connection error, not a URL
-                        // mismatch.
-                        if (!Uri.TryCreate(rootPluginConfig.ServiceUrl, UriKind.RelativeOrAbsolute, out var uriResult))
+                        // The configured service URL must be absolute, so a relative string such as
+                        // "foo" is reported as an invalid URL. A relative discovered URL still makes
+                        // Host throw InvalidOperationException, which is caught below and reported
+                        // as a connection error.
+                        if (!Uri.TryCreate(rootPluginConfig.ServiceUrl, UriKind.Absolute, out var uriResult))
                         {
                             serviceUrlCheck.Message = "Service URL is not valid";
                             serviceUrlCheck.Result = eConnectivityResult.ERROR;
