@@ -73,12 +73,17 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Images
         }
 
         /// <summary>
-        /// Calling this twice throws, because Add rejects keys that are already cached.
+        /// Images already cached by an earlier call are skipped, so only newly added images are uploaded.
         /// </summary>
         public void Upload(ChannelEloqua channel, string? opsConnectionString)
         {
             foreach (var (key, imageContentFile) in ImageContentFiles)
             {
+                if (_imageLinksResultCache.ContainsKey(key))
+                {
+                    continue;
+                }
+
                 var embeddedImageUrl = new EmbeddedImageURL
                 {
                     ImageFile = imageContentFile
