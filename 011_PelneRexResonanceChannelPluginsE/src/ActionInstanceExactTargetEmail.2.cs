@@ -40,9 +40,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 return base.GenerateContentTag(embeddedObject, isHTML, isTestFulfillment, contentFormat);
             }
 
-            // The template can be null when the offer template is not an email template. The
-            // attribute branch reads it with ?. but the repeater branches read SystemDateFormat
-            // directly.
+            // The template can be null when the offer template is not an email template. Every
+            // branch reads SystemDateFormat from it with ?.
             var template = action.OfferTemplate as EmailTemplate;
 
             // A null embedded object renders as nothing rather than as a tag.
@@ -371,7 +370,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     tableDeclaration.AppendFormat(textLine.Text,
                                         string.Format("%%=Format(Field(Row(@{0},@a),\"{1}_att\"),\"{2}\")=%%",
                                             repeaterName, ReformatAttributeName(textLine.Attribute),
-                                            template.SystemDateFormat)).AppendLine();
+                                            template?.SystemDateFormat)).AppendLine();
                                 }
                                 else if (textLine.Attribute.DataType == ColumnDataType.Time)
                                 {
@@ -574,7 +573,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     column.Attribute.DataType == ColumnDataType.Date)
                                 {
                                     customDate = string.Format("Format(v(@{0}),\"{1}\")",
-                                        ReformatAttributeName(column.Attribute), template.SystemDateFormat);
+                                        ReformatAttributeName(column.Attribute), template?.SystemDateFormat);
                                 }
                                 else if (column.Attribute.DataType == ColumnDataType.Time)
                                 {
