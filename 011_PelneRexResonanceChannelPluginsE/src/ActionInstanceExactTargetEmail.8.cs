@@ -207,6 +207,10 @@ public partial class ActionInstanceExactTargetEmail : ActionInstanceChannelExecu
                     // Append the paramater and value to the Uri formatter.
                     values.Add(isFirst ? $"'?{EscapeSingleQuoteValue(urlAttribute.ParameterName)}='" : $"'&{EscapeSingleQuoteValue(urlAttribute.ParameterName)}='");
                 }
+                else
+                {
+                    continue;
+                }
 
                 // Append the attribute.
                 var attribute = urlAttribute.Attribute;
