@@ -763,7 +763,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // Add the field mappings. We have to add magic for the contact ID
                 // and subscriber key fields
-                var fieldMappings = new FieldMap[base.ExportDetails.Template.Attributes.Count];
+                var fieldMappings = new FieldMap[base.ExportDetails.Template.Attributes.Count + 1];
                 int fieldMappingWriteIndex = 0, fieldMappingIndex = 0;
                 foreach (var attribute in base.ExportDetails.Template.Attributes)
                 {
@@ -799,6 +799,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     fieldMappings[fieldMappingWriteIndex] = mapping;
                     fieldMappingWriteIndex++;
                 }
+                Array.Resize(ref fieldMappings, fieldMappingWriteIndex);
                 importDefinition.FieldMaps = fieldMappings;
 
                 ExactTargetClient.CreateResult[] results = ExactTargetHelper.PerformCreateRequest(this,
