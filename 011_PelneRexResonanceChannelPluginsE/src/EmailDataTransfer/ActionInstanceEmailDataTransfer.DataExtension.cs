@@ -29,8 +29,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
         /// <summary>
         /// Builds or extends the test data extension from the preview parameters, then upserts one
         /// row per test address. Slot 0 of each field and property array is reserved for the email
-        /// address. With no preview parameters the arrays have length 0, and writing slot 0 would
-        /// throw.
+        /// address, so each array has one slot more than there are preview parameters.
         /// </summary>
         public DataExtension CreateOrUpdateTestDataExtension(List<PreviewParameter> previewParameters, List<string> testEmailAddresses)
         {
@@ -142,7 +141,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
 				}
 
 				// Define array with total number of assets
-				var dedResult = new DataExtensionField[uniquePreviewParameters.Count];
+				var dedResult = new DataExtensionField[uniquePreviewParameters.Count + 1];
 
 				// ExactTarget Requires at least one field to be primary key.
                 if (!channel.ExcludeEmailInDataExtension && subscriberKeyField != null)
@@ -332,7 +331,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                 {
                     var subscriber = new Resonance.ChannelPlugins.ExactTarget.ExactTargetClient.DataExtensionObject();
 
-                    var customApiProperties = new APIProperty[uniquePreviewParameters.Count];
+                    var customApiProperties = new APIProperty[uniquePreviewParameters.Count + 1];
 
                     // Append the subscribers' email address attribute
                     if (!channel.ExcludeEmailInDataExtension)
@@ -367,7 +366,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                     // The extension's key routes each row to it. A null extension leaves the key
                     // null.
                     subscriber.CustomerKey = dataExtension?.CustomerKey;
-                    subscriber.Properties = customApiProperties;
+                    subscriber.Properties = customApiProperties.Where(p => p != null).ToArray();
 
                     properties[count] = subscriber;
                     ++count;
