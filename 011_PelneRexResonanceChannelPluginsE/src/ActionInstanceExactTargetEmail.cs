@@ -55,6 +55,27 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
         private string? _importDefinitionKey;
         private DateTime? _scheduledDate;
         private List<UploadedImage>? _uploadedImages;
+        private string? _encryptedFileName;
+
+        /// <summary>
+        /// The uploaded file's name on the server, kept for a rerun that skips the upload.
+        /// </summary>
+        [SerializorProperty("eFN")]
+        public string? EncryptedFileName
+        {
+            get => _encryptedFileName;
+            set
+            {
+                if (_encryptedFileName == value)
+                {
+                    return;
+                }
+
+                _encryptedFileName = value;
+                RaisePropertyChanged(nameof(EncryptedFileName));
+            }
+        }
+
         public override bool IsSelectedCountRequired => true;
 
         public override bool IsOverrideChannelExportSettingsEnabled => true;
@@ -100,10 +121,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // Determine whether the selected count requires a file based export.
                 bool countWithinThresholds = (channel.MaxContactsForAPIUpload <= 0 || this._SelectedCount <= 0 || this._SelectedCount > channel.MaxContactsForAPIUpload);
-                // Stays empty when the FTP step is skipped, either because the count fits the API
-                // cap or because the task already completed in an earlier run; later steps get the
-                // empty name in that case.
-                var zipFileNameOnServer = string.Empty;
+                // Stays empty when the FTP step is skipped because the count fits the API cap. When
+                // the task already completed in an earlier run, the name stored then is used.
+                var zipFileNameOnServer = this.EncryptedFileName ?? string.Empty;
 
                 bool existingOfferHistory = actionExecution.DisableOfferHistory;
 
@@ -116,6 +136,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     // execution skips stages that already finished; the later stages rely on the
                     // keys set by earlier ones.
                     this.TransferFileToFTP(channel, out zipFileNameOnServer);
+                    this.EncryptedFileName = zipFileNameOnServer;
                     this.RegisterTaskComplete("TrFTP");
                     // A failed progress check stops fulfillment early and returns false without an
                     // exception.

@@ -117,6 +117,16 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
             }
         }
 
+        private string _encryptedFileName;
+        [SerializorProperty("eFN")] public string EncryptedFileName
+        {
+            get { return _encryptedFileName; }
+            set
+            {
+                if (_encryptedFileName != value) { _encryptedFileName = value; RaisePropertyChanged("EncryptedFileName"); }
+            }
+        }
+
         private string _emailName;
         [SerializorProperty("en")] public string EmailName
         {
@@ -158,9 +168,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
 
                 EmailName = template.EmailNameFormattedName;
 
-                // Stays empty if the FTP step was already done on an earlier run. The file
-                // transfer activity and the import definition then receive an empty name.
-                string encryptedFileName = string.Empty;
+                // Restored from the persisted value if the FTP step was already done on an
+                // earlier run.
+                string encryptedFileName = EncryptedFileName ?? string.Empty;
 
                 // Registering the task complete only after a successful return means a failure
                 // repeats the upload on retry.
@@ -168,6 +178,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                 {
                     // Step 1: Transfer file to ftp
                     TransferFileToFTP(channel, out encryptedFileName);
+                    EncryptedFileName = encryptedFileName;
 
                     RegisterTaskComplete("TrFTP");
 
@@ -421,17 +432,22 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget.EmailDataTransfer
                 // Never throws: waiting problems are logged and execution continues.
                 VerifyDataExtensionCreated();
 
-                foreach (var testSendDefinition in triggerMessages.GetSendDefinitionsForChannelExecutionID(channelExecutionArgs.ChannelExecutionID))
+                try
                 {
-                    var dataExtension = CreateOrUpdateTestDataExtension(testSendDefinition.PreviewParameters.Parameters, testSendDefinition.SendAddresses);
-                    // When there are several send definitions, the key and ID of the last one win.
-                    DataExtensionKey = dataExtension.CustomerKey;
-                    DataExtensionObjectID = dataExtension.ObjectID;
+                    foreach (var testSendDefinition in triggerMessages.GetSendDefinitionsForChannelExecutionID(channelExecutionArgs.ChannelExecutionID))
+                    {
+                        var dataExtension = CreateOrUpdateTestDataExtension(testSendDefinition.PreviewParameters.Parameters, testSendDefinition.SendAddresses);
+                        // When there are several send definitions, the key and ID of the last one win.
+                        DataExtensionKey = dataExtension.CustomerKey;
+                        DataExtensionObjectID = dataExtension.ObjectID;
+                    }
                 }
-
-                // Releases the gate only if this instance still holds it as Busy; if another state
-                // is set, nothing changes.
-                QueueExecution.TryUpdate(ChannelExecutionID, QueueCompleted, QueueBusy);
+                finally
+                {
+                    // Releases the gate only if this instance still holds it as Busy; if another state
+                    // is set, nothing changes.
+                    QueueExecution.TryUpdate(ChannelExecutionID, QueueCompleted, QueueBusy);
+                }
 
 
                 #region Create Transfer tracking table
