@@ -34,7 +34,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             // so key.asc gives "Public Key - key.asc".
             string fileType = encryptionKeyType == EncryptionKeyType.Public ? "Public Key" : "Private Key";
             Name = $"{fileType} - {pgpKeyInfo.Name}";
-            using (var fs = pgpKeyInfo.Open(FileMode.Open, FileAccess.ReadWrite))
+            using (var fs = pgpKeyInfo.Open(FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var ms = new MemoryStream())
             {
                 // The file's bytes are kept whole as Base64, whichever key type it holds.
