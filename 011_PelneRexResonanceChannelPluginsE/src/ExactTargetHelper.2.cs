@@ -49,6 +49,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 }
 
                 var isFirstExecution = !lastApiCallTime.HasValue;
+                var importCutoffTime = lastApiCallTime;
                 var maxProcessingTimeChannelExecId = 0;
                 var maxProcessingTime = new TimeSpan(0);
                 var failedCount = 0;
@@ -147,7 +148,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 // this is for data transfer (e.g. haven't updated for 3 days) or
                                 // it's the last sending of the context
                                 if (isFirstExecution
-                                    || sendDate.HasValue && sendDate > lastApiCallTime
+                                    || sendDate.HasValue && sendDate > importCutoffTime
                                     || dataTransfeOnly
                                     || numberOfSends <= 10)
                                 {
@@ -210,8 +211,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                                     // lastApiCallTime only moves forward, to the latest
                                                     // send date that returned a positive NumberSent. It
                                                     // is shared across all channel executions in this
-                                                    // run, so a later execution is filtered by send
-                                                    // dates already seen in earlier ones.
+                                                    // run, while sends are filtered by the lastImport
+                                                    // value read at the start of the run.
                                                     if (lastApiCallTime == null)
                                                     {
                                                         lastApiCallTime = sendDate;

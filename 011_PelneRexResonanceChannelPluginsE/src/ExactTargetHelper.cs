@@ -219,8 +219,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 // Storage for where the query helper will put data
                 StateGroupByCounter groupByCounter = new StateGroupByCounter(opsConnection);
 
-                // lastImportDate is shared across all executions in the loop. Dates raised while
-                // processing one execution change which jobs the following executions query.
+                // lastImportDate is shared across all executions in the loop, while jobs are
+                // filtered by the lastImport value read at the start of the run.
                 DateTime? lastImportDate = null;
                 if (elemConfig.Attribute("lastImport") != null)
                 {
@@ -232,9 +232,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 // therefore queries every job of every execution, even after lastImportDate has
                 // been set by an earlier execution in this run.
                 var forceRefreshStats = !lastImportDate.HasValue;
+                var importCutoffTime = lastImportDate;
 
-                // Executions run from highest ID to lowest, so lower IDs see a lastImportDate
-                // already moved forward by higher ones.
+                // Executions run from highest ID to lowest.
                 foreach (ChannelExecution channelExecution in activeFulfillmentActivities.OrderByDescending(ch => ch.ChannelExecutionID))
                 {
                     long sentCount = 0;
@@ -285,7 +285,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     // jobs every job is read on every run, so the totals cover the
                                     // whole execution. With more jobs, only the jobs queried in
                                     // this run are summed.
-                                    if (forceRefreshStats || dateSent > lastImportDate || sendingNow || allSendIDsRetrieved <= 10)
+                                    if (forceRefreshStats || dateSent > importCutoffTime || sendingNow || allSendIDsRetrieved <= 10)
                                     {
                                         APIObject[] results;
                                         string requestID, status;
