@@ -133,6 +133,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 }
 
                 //Start-Fetching Forwarded email Events
+                req = new RetrieveRequest();
                 var lastSynchF = SetRetreiveFilter(elemDetails, req, "lastSynchF");
                 req.ObjectType = "ForwardedEmailEvent";
                 req.Properties = new string[3] { "SendID", "SubscriberKey", "EventDate" };
@@ -154,8 +155,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                             foreach (APIObject res in results)
                             {
-                                // The same request object is reused for every event type.
-                                // ObjectType and Properties are reassigned before each new fetch.
+                                // Each event type starts from a new request object, whose
+                                // ObjectType and Properties are set before its first fetch.
                                 var job = jobs.Where(job => job.SendID == ((ForwardedEmailEvent)res).SendID).FirstOrDefault();
 
                                 if (job != null)
@@ -193,6 +194,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 //End-Fetching Forwarded email Events
                 //Start-Fetching Forward Opt In events
+                req = new RetrieveRequest();
                 var lastSynchFOI = SetRetreiveFilter(elemDetails, req, "lastSynchFOI");
                 req.ObjectType = "ForwardedEmailOptInEvent";
                 req.Properties = new string[3] { "SendID", "SubscriberKey", "EventDate" };
@@ -254,6 +256,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 //End-Fetching Forward Opt In events
 
                 //Start-Fetching Click events
+                req = new RetrieveRequest();
                 var lastSynchCE = SetRetreiveFilter(elemDetails, req, "lastSynchCE");
                 req.ObjectType = "ClickEvent";
                 req.Properties = new string[5] { "SendID", "SubscriberKey", "URL", "URLID", "EventDate" };
@@ -330,7 +333,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                             var link = linkSendsDict[contactEvent.SendID].Where(l => l.ID == contactEvent.URLID).Select(l => l.Link).FirstOrDefault();
                                             // Links whose alias starts with this prefix are
                                             // recorded as ForwardToSocial instead of ClickThrough.
-                                            if (link?.Alias.StartsWith("NORTALIA Social Forward") == true)
+                                            if (link?.Alias?.StartsWith("NORTALIA Social Forward") == true)
                                             {
                                                 var aliasParts = link.Alias.Split('-');
                                                 if (aliasParts.Length > 1)
@@ -401,6 +404,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 //End-Fetching Click events
 
                 //Start-Fetching Unubscribe events
+                req = new RetrieveRequest();
                 var lastSynchUSE = SetRetreiveFilter(elemDetails, req, "lastSynchUSE");
                 req.ObjectType = "UnsubEvent";
                 req.Properties = new string[3] { "SendID", "SubscriberKey", "EventDate" };
@@ -492,6 +496,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 //End-Fetching Unsubscribe events
 
                 //Start-Fetching Bounce events
+                req = new RetrieveRequest();
                 var lastSynchBE = SetRetreiveFilter(elemDetails, req, "lastSynchBE");
                 req.ObjectType = "BounceEvent";
                 req.Properties = new string[4] { "SendID", "SubscriberKey", "BounceCategory", "EventDate" };
