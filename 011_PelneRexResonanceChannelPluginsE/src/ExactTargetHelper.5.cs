@@ -229,8 +229,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             if (MoreDataAvailableStatus.Equals(status, StringComparison.InvariantCultureIgnoreCase))
                             {
                                 // A continuation request carries only the request id, because the
-                                // server keeps the original query. The next section reuses this
-                                // object and sets its type and properties again.
+                                // server keeps the original query. The next section starts from a
+                                // new request object and sets its type and properties again.
                                 request = new RetrieveRequest();
                                 request.ContinueRequest = newRequestId;
                             }
@@ -253,6 +253,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // Forward Events
                 exportedSubscriberStates = new List<string>();
+                request = new RetrieveRequest();
                 var lastSynchF = SetRetreiveFilter(elemDetails, request, "lastSynchF");
                 request.ObjectType = "ForwardedEmailEvent";
                 request.Properties = new string[] { "SendID", "SubscriberKey", "EventDate" };
@@ -317,6 +318,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // Forward Events opt in
                 exportedSubscriberStates = new List<string>();
+                request = new RetrieveRequest();
                 var lastSynchFOI = SetRetreiveFilter(elemDetails, request, "lastSynchFOI");
                 request.ObjectType = "ForwardedEmailOptInEvent";
                 request.Properties = new string[] { "SendID", "SubscriberKey", "EventDate" };
@@ -382,6 +384,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 // Clicks Events
                 exportedSubscriberStates = new List<string>();
 
+                request = new RetrieveRequest();
                 var lastSynchCE = SetRetreiveFilter(elemDetails, request, "lastSynchCE");
                 request.ObjectType = "ClickEvent";
                 request.Properties = new string[] { "SendID", "SubscriberKey", "URL", "URLID", "EventDate" };
@@ -473,7 +476,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                                     // Example: alias "NORTALIA Social Forward-X" gives "X",
                                                     // and "NORTALIA Social Forward-X-Y" also gives "X". An
                                                     // alias with no '-' falls back to URL handling.
-                                                    if (linkObject?.Alias.StartsWith("NORTALIA Social Forward", StringComparison.InvariantCultureIgnoreCase) == true)
+                                                    if (linkObject?.Alias?.StartsWith("NORTALIA Social Forward", StringComparison.InvariantCultureIgnoreCase) == true)
                                                     {
                                                         var splashStrings = linkObject.Alias.Split('-');
                                                         if (splashStrings.Length > 1)
@@ -551,6 +554,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 // Unsubscribes
                 exportedSubscriberStates = new List<string>();
                 string lastUnsubSubscriberKey = string.Empty;
+                request = new RetrieveRequest();
                 var lastSynchUSE = SetRetreiveFilter(elemDetails, request, "lastSynchUSE");
                 request.ObjectType = "UnsubEvent";
                 request.Properties = new string[] { "SendID", "SubscriberKey", "EventDate" };
@@ -586,15 +590,13 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             }
 
                             ExtensionHelper.AddSyncLog(syncLogBuilder, $"{results.Length} {request.ObjectType}");
-                            // An unsubscribe is skipped if its subscriber key equals the stored
-                            // "lUA" key or its date equals exactly the watermark stored at the
-                            // start of the run. Both conditions must pass, so every unsubscribe
-                            // dated exactly at the stored watermark is dropped, not only the one
-                            // recorded under "lUA".
+                            // An unsubscribe is skipped only if its subscriber key equals the
+                            // stored "lUA" key and its date equals exactly the watermark stored at
+                            // the start of the run.
                             foreach (var contactEvent in results.Select(x => x as UnsubEvent))
                             {
                                 // Exclude last unsub event subscribers from previous import as Exact Target API return unsub datatime as date only & no time part
-                                if (contactEvent != null && contactEvent.SubscriberKey != lastUnsubSubscriberKey && contactEvent.EventDate != previousUnsubDate)
+                                if (contactEvent != null && !(contactEvent.SubscriberKey == lastUnsubSubscriberKey && contactEvent.EventDate == previousUnsubDate))
                                 {
                                     var sendJobList = sendIdList.Where(job => job.SendID == contactEvent.SendID);
                                     if (sendJobList != null)
@@ -660,6 +662,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // Bounces
                 exportedSubscriberStates = new List<string>();
+                request = new RetrieveRequest();
                 var lastSynchBE = SetRetreiveFilter(elemDetails, request, "lastSynchBE");
                 request.ObjectType = "BounceEvent";
                 request.Properties = new string[] { "SendID", "SubscriberKey", "BounceCategory", "EventDate" };
