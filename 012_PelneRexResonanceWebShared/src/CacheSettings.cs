@@ -75,11 +75,11 @@ namespace PelneRex.Resonance.Web.Shared
             {
                 if ((cache.WebCache == null || refreshPending) && !String.IsNullOrEmpty(cache.Assembly) && !String.IsNullOrEmpty(cache.Class))
                 {
-                    // The instance is assigned before InitializeAsync runs, so if that call
-                    // throws, the instance stays in place uninitialized and a later call with
-                    // refreshPending false will not replace it.
-                    cache.WebCache = PluginClassCreator.CreateObject<IWebCache>(cache.Assembly, cache.Class);
-                    await cache.WebCache.InitializeAsync(cache.Settings).ConfigureAwait(false);
+                    // The instance is assigned only after InitializeAsync succeeds, so if that
+                    // call throws, WebCache keeps its previous value and a later call tries again.
+                    var webCache = PluginClassCreator.CreateObject<IWebCache>(cache.Assembly, cache.Class);
+                    await webCache.InitializeAsync(cache.Settings).ConfigureAwait(false);
+                    cache.WebCache = webCache;
                 }
             }
             catch (Exception ex)
