@@ -323,6 +323,7 @@ namespace PelneRex.Resonance.Web.Shared.ConfigurationModels
                             catch (Exception ex)
                             {
                                 TraceLogHelper.SendTraceError(ex, "Unable to create plugin geolocation provider", null, RealtimeLogCategory.Shared);
+                                _geolocationProvider = null;
                                 // use the default
                                 return new AzureMapsProvider();
                             }
@@ -366,6 +367,7 @@ namespace PelneRex.Resonance.Web.Shared.ConfigurationModels
                             catch (Exception ex)
                             {
                                 TraceLogHelper.SendTraceError(ex, "Unable to create plugin geolocation ip lookup provider", null, RealtimeLogCategory.Shared);
+                                _geoIPLookupProvider = null;
                                 return null;
                             }
                         }
