@@ -1,5 +1,6 @@
 namespace PelneRex.Resonance.Web.Shared;
 
+using System.Globalization;
 using System.Xml.Linq;
 
 /// <summary>
@@ -59,7 +60,7 @@ public class DecisionScorecard
 
                 if (elemScorecardWeight.Attribute("val") != null)
                 {
-                    if (double.TryParse(elemScorecardWeight.Attribute("val")!.Value, out var weight))
+                    if (double.TryParse(elemScorecardWeight.Attribute("val")!.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var weight))
                     {
                         score.Weight = weight;
                     }
