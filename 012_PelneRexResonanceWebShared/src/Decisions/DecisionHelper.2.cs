@@ -547,9 +547,9 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                     decisionRequest.IsMasterMessage = true;
                 }
 
-                // Only positive offsets are passed on. Zero, negative or missing offsets all
-                // become 0, so clients west of UTC get no adjustment.
-                if (smartAssetRequest.MinuteOffsetUTC.HasValue && smartAssetRequest.MinuteOffsetUTC.Value > 0)
+                // The offset is passed on as given, including negative values for clients east
+                // of UTC. A missing offset becomes 0.
+                if (smartAssetRequest.MinuteOffsetUTC.HasValue)
                 {
                     decisionRequest.ClientTimeOffset = smartAssetRequest.MinuteOffsetUTC.Value;
                 }

@@ -420,16 +420,12 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                     }
                 }
 
-                // Only positive offsets are passed on. A zero, negative or missing offset becomes
-                // 0, which makes RequestDecisionAsync use server local time. For example, -60
-                // becomes 0, while 300 is kept.
+                // The offset is passed on as given, including negative values for clients east
+                // of UTC. A missing offset becomes 0, which makes RequestDecisionAsync use server
+                // local time.
                 if (dynamicRequest.MinuteOffsetUTC.HasValue)
                 {
-                    if (dynamicRequest.MinuteOffsetUTC.Value > 0)
-                    {
-                        decisionRequest.ClientTimeOffset = dynamicRequest.MinuteOffsetUTC.Value;
-                    }
-                    else { decisionRequest.ClientTimeOffset = 0; }
+                    decisionRequest.ClientTimeOffset = dynamicRequest.MinuteOffsetUTC.Value;
                 }
                 else { decisionRequest.ClientTimeOffset = 0; }
 
