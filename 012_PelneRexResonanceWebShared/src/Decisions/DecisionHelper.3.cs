@@ -699,7 +699,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                     if (isML)
                     {
                         evBegin.Metadata.Add(new EventMetaItem() { Name = "Mode", Value = "MachineLearning" ,IgnoreForCache = true });
-                        if (isTest)
+                        if (isTest && args.VisitorDetails != null)
                         {
                             // The full visitor XML is attached only to ML test decisions. These
                             // are the records where the variant was not chosen by the model.
