@@ -419,7 +419,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
             {
                 if (addResultToProfile == true)
                 {
-                    args.VisitorDetails.History.AddDynamicContentResultToProfile(args.PublishID, defaultDecision, args.RequestDetails.HostDomain);
+                    args.VisitorDetails?.History?.AddDynamicContentResultToProfile(args.PublishID, defaultDecision, args.RequestDetails.HostDomain);
                 }
 
                 RealtimeEvent msg = new RealtimeEvent
