@@ -596,7 +596,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                         if (lookupResult != null)
                                         {
                                             // Replace value content - note if value missing use original content marker as the default
-                                            resultContent = resultContent.Replace(sOurTag, lookupResult.Value);
+                                            resultContent = resultContent.Replace(sOurTag, lookupResult.Value ?? sOurTag);
                                             if (lookupResult.Value != null)
                                             {
                                                 // The next search starts right after the inserted
