@@ -461,8 +461,8 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                         value = WebUtility.HtmlEncode(value);
                     }
                     // Header and footer only ever receive each input's first value.
-                    cmsHeader = cmsHeader.Replace("{{" + param.Name + "}}", value);
-                    cmsFooter = cmsFooter.Replace("{{" + param.Name + "}}", value);
+                    cmsHeader = cmsHeader?.Replace("{{" + param.Name + "}}", value);
+                    cmsFooter = cmsFooter?.Replace("{{" + param.Name + "}}", value);
                 }
                 fullText.Append(cmsHeader);
                 int itemIndex = 0;
