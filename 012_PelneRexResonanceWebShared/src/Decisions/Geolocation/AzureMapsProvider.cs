@@ -7,6 +7,7 @@ using PelneRex.Resonance.Web.Shared.Logging;
 using PelneRex.Shared.Configuration.Core;
 using global::Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
+using System.Globalization;
 using System.Net;
 using System.Xml.Linq;
 
@@ -91,8 +92,8 @@ public class AzureMapsProvider : IGeolocationProvider
             // index 1 is latitude.
             if (place?.geometry?.coordinates != null && place.geometry.coordinates.Count >= 2)
             {
-                geoDetails.Longitude = place.geometry.coordinates[0].ToString();
-                geoDetails.Latitude = place.geometry.coordinates[1].ToString();
+                geoDetails.Longitude = place.geometry.coordinates[0].ToString(CultureInfo.InvariantCulture);
+                geoDetails.Latitude = place.geometry.coordinates[1].ToString(CultureInfo.InvariantCulture);
                 return true;
             }
 
@@ -118,7 +119,7 @@ public class AzureMapsProvider : IGeolocationProvider
             // Explicit destination coordinates take priority over a destination search string.
             // Both branches need the visitor's coordinates to parse as numbers.
             if (distSearch.Latitude != null && distSearch.Longitude != null
-                && double.TryParse(geoDetails.Longitude, out var userLongitude) && double.TryParse(geoDetails.Latitude, out var userLatitude))
+                && double.TryParse(geoDetails.Longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var userLongitude) && double.TryParse(geoDetails.Latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var userLatitude))
             {
                 // pointIndex 0 marks the visitor as the route origin and 1 marks the destination,
                 // so the order of the two adds matters.
@@ -141,7 +142,7 @@ public class AzureMapsProvider : IGeolocationProvider
                         properties = new AzureWaypointProperties { pointIndex = 1 }
                     });
             }
-            else if (!string.IsNullOrEmpty(distSearch.Search) && double.TryParse(geoDetails.Longitude, out var longitude) && double.TryParse(geoDetails.Latitude, out var latitude))
+            else if (!string.IsNullOrEmpty(distSearch.Search) && double.TryParse(geoDetails.Longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude) && double.TryParse(geoDetails.Latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude))
             {
                 // The destination is resolved by geocoding its search text. Its GeoJSON geometry
                 // is reused directly as the second waypoint.
@@ -229,9 +230,9 @@ public class AzureMapsProvider : IGeolocationProvider
                 searchBuffer = 500;
             }
 
-            // The coordinates are parsed with the current culture, which matches how the other
+            // The coordinates are parsed with the invariant culture, which matches how the other
             // methods write them with ToString.
-            if (!double.TryParse(geoDetails.Latitude, out var latitude) || !double.TryParse(geoDetails.Longitude, out var longitude))
+            if (!double.TryParse(geoDetails.Latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude) || !double.TryParse(geoDetails.Longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude))
             {
                 TraceLogHelper.SendTraceInformation("Invalid visitor longitude or latitude", LogLevel.Information);
                 return Task.FromResult(false);
@@ -244,8 +245,8 @@ public class AzureMapsProvider : IGeolocationProvider
                 // A Point missing either its lat or lon attribute is left out of the polygon.
                 if (pointElement.Attribute("lat") != null && pointElement.Attribute("lon") != null)
                 {
-                    double.TryParse(pointElement.Attribute("lat").Value, out var pointLat);
-                    double.TryParse(pointElement.Attribute("lon").Value, out var pointLon);
+                    double.TryParse(pointElement.Attribute("lat").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out var pointLat);
+                    double.TryParse(pointElement.Attribute("lon").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out var pointLon);
                     polygon.Add((pointLat, pointLon));
                 }
             }
@@ -307,8 +308,8 @@ public class AzureMapsProvider : IGeolocationProvider
                 var place = await ExecuteSearchStringAsync(MapClient, geoDetails.SearchString).ConfigureAwait(false);
                 if (place?.geometry?.coordinates != null && place.geometry.coordinates.Count >= 2)
                 {
-                    geoDetails.Longitude = place.geometry.coordinates[0].ToString();
-                    geoDetails.Latitude = place.geometry.coordinates[1].ToString();
+                    geoDetails.Longitude = place.geometry.coordinates[0].ToString(CultureInfo.InvariantCulture);
+                    geoDetails.Latitude = place.geometry.coordinates[1].ToString(CultureInfo.InvariantCulture);
                     TraceLogHelper.SendTraceInformation("Loaded visitor longitude and latitude", LogLevel.Information);
                     addressResult = place.properties?.address;
                 }
