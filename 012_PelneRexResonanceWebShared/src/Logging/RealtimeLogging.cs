@@ -136,9 +136,8 @@ namespace PelneRex.Resonance.Web.Shared.Logging
 		{
 			try
 			{
-				// This clears the caller's own exception Data before the build and version tags
-				// are added, so any existing Data entries are lost.
-				exception.Data.Clear();
+				// The build and version tags are added to the caller's exception Data; existing
+				// Data entries are kept.
 				if (addMetadata)
 				{
 					exception.AddPelneRexInteractionMetadata();
@@ -345,9 +344,10 @@ namespace PelneRex.Resonance.Web.Shared.Logging
 		{
 			try
 			{
-				// Removes a key when it is missing, null or has no child values; a plain string
-				// value also has no children, so it is removed too.
-				if (jsonObject[propertyName]?.HasValues != true) jsonObject.Remove(propertyName);
+				// Removes a key when it is missing, null, an empty string or a container with no
+				// child values; a non-empty plain string value is kept.
+				var token = jsonObject[propertyName];
+				if (token == null || token.Type == JTokenType.Null || (token is JValue ? string.IsNullOrEmpty(token.ToString()) : !token.HasValues)) jsonObject.Remove(propertyName);
 			}
 			catch { /* Ignored */ }
 		}
