@@ -231,12 +231,13 @@ namespace PelneRex.Resonance.Web.Shared.ModelService
 				// is space
 				if (noOfFields > 0)
 				{
+					var exportedNames = new List<string>(datavalues);
 					foreach (var elem in elemVisitor.Elements(elementTag))
 					{
 						if (elem.Attribute(nameTag) != null)
 						{
 							var keyValue = elem.Attribute(nameTag).Value.ToLower();
-							if (!(datavalues.Contains(keyValue)))
+							if (!(exportedNames.Contains(keyValue, StringComparer.InvariantCultureIgnoreCase)))
 							{
 								noOfFields--; // We are exporting another one, so need to take this off the remaining number
 															// of fields we can still use
@@ -259,7 +260,7 @@ namespace PelneRex.Resonance.Web.Shared.ModelService
 									value = "1";
 								}
 								exportBuilder.Append(string.Format("{0}{1}", delimiter, this.GetExportItem(value, delimiter, wrapQuotes)));
-								datavalues.Add(keyValue);
+								exportedNames.Add(keyValue);
 							}
 						}
 						// This is checked after every element, so the loop stops as soon as the
