@@ -156,8 +156,10 @@ namespace PelneRex.Resonance.Web.Shared.ModelService
         /// </summary>
         protected virtual HttpClient GetHttpClient()
         {
-            return new HttpClient();
+            return SharedHttpClient;
         }
+
+        private static readonly HttpClient SharedHttpClient = new HttpClient();
 
         /// <summary>
         /// Unlike the synchronous version, this never writes the response body to the verbose
@@ -339,13 +341,15 @@ namespace PelneRex.Resonance.Web.Shared.ModelService
                 switch (verb)
                 {
                     case APIRequestVerb.Post:
-                        return new ByteArrayContent(encoding.GetBytes(messageBody))
+                        var byteContent = new ByteArrayContent(encoding.GetBytes(messageBody));
+                        if (!string.IsNullOrEmpty(mediaTypeString))
                         {
-                            Headers = { ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(mediaTypeString) }
-                        };
+                            byteContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(mediaTypeString);
+                        }
+                        return byteContent;
 
                     case APIRequestVerb.Put:
-                        return new StringContent(messageBody, encoding, mediaTypeString);
+                        return new StringContent(messageBody, encoding, string.IsNullOrEmpty(mediaTypeString) ? null : mediaTypeString);
 
                     default:
                         return null;
