@@ -69,6 +69,11 @@ namespace PelneRex.Resonance.Web.Shared.Plugins
 						{
 							using (var contentResponse = await contentClient.GetAsync(result.ContentPath).ConfigureAwait(false))
 							{
+								if (contentResponse.IsSuccessStatusCode == false)
+								{
+									TraceLogHelper.SendTraceInformation($"Error requesting content path {contentResponse.StatusCode.ToString()}, {contentResponse.ReasonPhrase}", global::Microsoft.Extensions.Logging.LogLevel.Information, null, RealtimeLogCategory.Shared);
+									return result;
+								}
 								treatment = await contentResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
 							}
 						}
