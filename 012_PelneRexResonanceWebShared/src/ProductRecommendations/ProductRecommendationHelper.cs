@@ -475,11 +475,11 @@ namespace PelneRex.Resonance.Web.Shared.ProductRecommendations
                 //build payload
                 sb.AppendLine("{");
 
-                foreach (string line in payloadLines)
+                for (int lineIndex = 0; lineIndex < payloadLines.Count; lineIndex++)
                 {
-                    // Compares by value, so a line equal to the last one also gets no comma.
-                    // Duplicate lines would leave the JSON without a separator.
-                    if (line == payloadLines.Last())
+                    string line = payloadLines[lineIndex];
+                    // Compares by position, so only the final line gets no comma.
+                    if (lineIndex == payloadLines.Count - 1)
                     {
                         sb.AppendLine(line);
                     }
