@@ -259,20 +259,16 @@ namespace PelneRex.Resonance.Web.Shared.Queues
                     throw new Exception(errorMessage);
                 }
 
-                // Checked once without the lock and again inside it, so only one drain task starts
-                // even when many threads send at once.
-                if ((_sendMessageTask?.IsCompleted ?? true) || _sendMessageTask.IsFaulted ||
-                    _sendMessageTask.IsCanceled)
+                // Checked inside the lock, so only one drain task starts even when many threads
+                // send at once, and a drain task that is finishing cannot miss this message.
+                lock (_sendMessageLocker)
                 {
-                    lock (_sendMessageLocker)
+                    if ((_sendMessageTask?.IsCompleted ?? true) || _sendMessageTask.IsFaulted ||
+                        _sendMessageTask.IsCanceled)
                     {
-                        if ((_sendMessageTask?.IsCompleted ?? true) || _sendMessageTask.IsFaulted ||
-                            _sendMessageTask.IsCanceled)
-                        {
-                            // daysExpiry, label and properties from this call apply to every
-                            // message the task drains, including ones queued by other calls.
-                            _sendMessageTask = Task.Run(() => { return SendMessages(daysExpiry, messageLabel, queueProperties, _sendBatchSize); });
-                        }
+                        // daysExpiry, label and properties from this call apply to every
+                        // message the task drains, including ones queued by other calls.
+                        _sendMessageTask = Task.Run(() => { return SendMessages(daysExpiry, messageLabel, queueProperties, _sendBatchSize); });
                     }
                 }
             }
@@ -294,10 +290,9 @@ namespace PelneRex.Resonance.Web.Shared.Queues
             {
                 var result = new SendQueueResults();
 
-                // Messages enqueued while this loop runs are sent by this same task; a message
-                // that arrives just after the loop ends waits for the next send call to start a
-                // new task.
-                while (_sendMessageQueue.TryDequeue(out string? value))
+                // Messages enqueued while this loop runs are sent by this same task; the final
+                // empty check is made under the lock, so a later message starts a new task.
+                while (_sendMessageQueue.TryDequeue(out string? value) || TryDequeueOrFinish(result, out value))
                 {
                     try
                     {
@@ -324,6 +319,18 @@ namespace PelneRex.Resonance.Web.Shared.Queues
             catch (Exception)
             {
                 throw;
+            }
+        }
+
+        private bool TryDequeueOrFinish(SendQueueResults result, out string? value)
+        {
+            lock (_sendMessageLocker)
+            {
+                if (_sendMessageQueue.TryDequeue(out value))
+                    return true;
+                result.IsSendingCompleted = true;
+                _sendMessageTask = Task.FromResult(result);
+                return false;
             }
         }
 
