@@ -13,8 +13,8 @@ public class RealtimeServiceClient
 {
     private static readonly object _locker = new();
     private readonly RealtimeServiceDetails _serviceDetails;
-    private static HttpClient _httpClient = null;
-    private static DateTime? _tokenExpiry = null;
+    private HttpClient _httpClient = null;
+    private DateTime? _tokenExpiry = null;
 
     private string APIPrefixURI => "/api/v2/";
 
