@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using System.IO;
 using System.IO.Compression;
 using System.Xml;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Diagnostics.CodeAnalysis;
 using System.Net.Http;
@@ -342,9 +343,9 @@ public class SerializorHelper
                     }
 
                     double parseResult;
-                    // Parsed with the current culture, so text written under a culture with a
-                    // different decimal separator can fail or read wrongly.
-                    if (double.TryParse(elem.Attribute(propertyName).Value, out parseResult))
+                    // Parsed with the invariant culture, matching how XML attribute values are
+                    // written.
+                    if (double.TryParse(elem.Attribute(propertyName).Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out parseResult))
                     {
                         return parseResult;
                     }
@@ -779,9 +780,8 @@ public class SerializorHelper
                         elem.SetAttributeValue(propertyName + "fmt", format);
                         foreach (var item in list)
                         {
-                            // No value attribute is written here, and GetPropertyObject returns
-                            // early when that attribute is missing, so the XML string list is not
-                            // read back.
+                            // No value attribute is written here; GetPropertyObject finds the
+                            // XML string list through the "fmt" attribute.
                             elem.Add(new XElement("v", item));
                         }
                         break;
@@ -849,7 +849,7 @@ public class SerializorHelper
             switch (mode)
             {
                 case SerializorMode.XML:
-                    if (elem == null || elem.Attribute(propertyName) == null)
+                    if (elem == null || (elem.Attribute(propertyName) == null && elem.Attribute(propertyName + "fmt") == null))
                     {
                         return defaultValue;
                     }
@@ -871,7 +871,7 @@ public class SerializorHelper
                         return list;
                     }
 
-                    value = elem.Attribute(propertyName).Value;
+                    value = elem.Attribute(propertyName)?.Value;
                     break;
                 case SerializorMode.JSON:
                     if (json == null || json[propertyName] == null)
