@@ -325,7 +325,7 @@ namespace PelneRex.Resonance.Web.Shared
                 {
                     webCache = (await WebCacheAccess.Instance.GetDefaultCacheAsync().ConfigureAwait(false));
                     systemStatus.Caches.VisitorProfile = await GetCacheStatusAsync("Visitor Profile", webCache, true).ConfigureAwait(false);
-                    if (!systemStatus.Caches.VisitorProfile.Status)
+                    if (systemStatus.Caches.VisitorProfile?.Status == false)
                     {
                         systemStatus.OverallStatus = false;
                     }
@@ -373,7 +373,7 @@ namespace PelneRex.Resonance.Web.Shared
                     else
                     {
                         systemStatus.Caches.VisitorHistory = await GetCacheStatusAsync("Visitor History", historyCache, true).ConfigureAwait(false);
-                        if (!systemStatus.Caches.VisitorHistory.Status)
+                        if (systemStatus.Caches.VisitorHistory?.Status == false)
                         {
                             systemStatus.OverallStatus = false;
                         }
@@ -411,7 +411,7 @@ namespace PelneRex.Resonance.Web.Shared
                     else
                     {
                         systemStatus.Caches.NonVisitorData = await GetCacheStatusAsync("Non Visitor Data", nonVisitorDataCache, true).ConfigureAwait(false);
-                        if (!systemStatus.Caches.NonVisitorData.Status)
+                        if (systemStatus.Caches.NonVisitorData?.Status == false)
                         {
                             systemStatus.OverallStatus = false;
                         }
@@ -446,7 +446,7 @@ namespace PelneRex.Resonance.Web.Shared
                     else
                     {
                         systemStatus.Caches.ProductRecommendations = await GetCacheStatusAsync("Product Recommendations", productRecommendationCache, true).ConfigureAwait(false);
-                        if (!systemStatus.Caches.ProductRecommendations.Status)
+                        if (systemStatus.Caches.ProductRecommendations?.Status == false)
                         {
                             systemStatus.OverallStatus = false;
                         }
