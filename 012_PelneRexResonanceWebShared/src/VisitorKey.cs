@@ -64,9 +64,8 @@ public class VisitorKey : WebSerializorBase
 			else if (mode == SerializorMode.XML && elem != null)
 			{
                 KeyName = elem.Name.LocalName;
-				// This XML branch reads json even though only elem was checked for null, so a null
-				// json throws here and is logged.
-				if (json.Value is JValue)
+				// This XML branch reads the value from elem; json is consulted only when it was passed.
+				if (json == null || json.Value is JValue)
 				{
 					KeyValue = elem.Value;
 				}
