@@ -132,8 +132,8 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                     // pull dynamic page results sent from the tracking page
                     if (args.VisitorDetails != null)
                     {
-                        // Stays 0 throughout, so goals are matched and stored with published
-                        // instance 0 regardless of the page found.
+                        // Stays 0 unless a page is found, in which case goals are matched and
+                        // stored with that page's published instance.
                         int publishedInstanceID = 0;
 
                         var events = wrapper.LoadEvents();                            
@@ -147,6 +147,11 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                         else
                         {
                             pageName = args.VisitorDetails.History.Pages.FirstOrDefault(pg => !String.IsNullOrWhiteSpace(pg.PageName) && pg.PageName == $"RPICHEX_{evt.ChannelExecutionID.Value}");
+                        }
+
+                        if (pageName != null)
+                        {
+                            publishedInstanceID = Convert.ToInt32(pageName.PublishedInstanceID);
                         }
 
                         // Each dynamic content entry of the matched page becomes a decision
