@@ -478,7 +478,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                             new object[] { masterKeyValue });
                     }
                 }
-                catch (Exception) { /* Do not backgroud load here */ }
+                catch (Exception) { newProfile = null; /* Do not backgroud load here */ }
 
                 // A missing master profile or a failed load both leave newProfile null, and the
                 // unchanged visitor is returned.
