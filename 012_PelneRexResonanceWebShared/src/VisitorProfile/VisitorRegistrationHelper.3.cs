@@ -78,13 +78,13 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                                             lowestRank = rank;
                                         }
                                     }
-                                    // This sits inside the loop, so a field with no valid rank
-                                    // seen before any ranked field pins topRank to 1. Ranks [none,
-                                    // 3] give the range 1 to 3, while ranks [3, 5] give 3 to 5.
-                                    if (!topRank.HasValue)
+                                    // A field with no valid rank is read as rank 1, so it pins
+                                    // topRank to 1. Ranks [none, 3] and [3, none] give the range 1
+                                    // to 3, while ranks [3, 5] give 3 to 5.
+                                    else
                                     {
                                         topRank = 1;
-                                        lowestRank = 1;
+                                        lowestRank = lowestRank ?? 1;
                                     }
                                 }
                                 // The client created for the data fetch is reused when one exists.
@@ -306,7 +306,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                 // The substitution is plain text, so the value's text becomes part of the
                 // expression before evaluation.
                 string function = elem.Attribute("f").Value;
-                if (param != null)
+                if (param != null && param.Value != null)
                 {
                     function = function.Replace("{Value}", param.Value.ToString());
                 }
