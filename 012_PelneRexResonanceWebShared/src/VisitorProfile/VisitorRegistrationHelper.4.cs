@@ -243,10 +243,13 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                                 CacheTableRow cachedTable = visitorEvents.DecisionRows.Where(rw => rw.TableID == item.CALID.Value).FirstOrDefault();
                                 if (cachedTable != null)
                                 {
-                                    // If a value is found here, lookupValue stays empty. Only a
-                                    // value found on the visitor or in a parameter is copied into
-                                    // lookupValue.
+                                    // A value found here is copied into lookupValue in the same
+                                    // way as a value found on the visitor.
                                     dbVal = cachedTable.GetDatabaseValue(item.ParameterName);
+                                    if (dbVal != null && dbVal.AttributeValues != null && dbVal.AttributeValues.Any())
+                                    {
+                                        lookupValue = dbVal.AttributeValues[0];
+                                    }
                                 }
                             }
 
@@ -346,7 +349,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                                 // holds the output field names and row 1 holds the values, so
                                 // fewer than two rows means there is no score and the model is
                                 // ignored.
-                                if (dbItem.Results.Count > 1)
+                                if (dbItem.Results != null && dbItem.Results.Count > 1)
                                 {
                                     int outFieldIndex = 0;
                                     List<string> inputFieldvalues = dbItem.Results[0];
@@ -527,8 +530,8 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
             catch (Exception ex)
             {
                 TraceLogHelper.SendTraceError(ex, "GetModelScoreResultAsync");
-                // Results is null here. Reading Results.Count on it throws into the outer catch,
-                // and that ends processing of the remaining score results.
+                // Results is null here, so the caller skips this model and goes on with the
+                // remaining score results.
                 return new ModelScoreResult() { Model = model };
             }
         }
