@@ -148,7 +148,7 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                                                         // make sure the profile gets saved to master key
                                                         if (!otherProf.IsMasterProfile)
                                                         {
-                                                            otherProf.MasterKey = visitorID;
+                                                            otherProf.MasterKey = details.VisitorID;
                                                         }
                                                     }
                                                 }
@@ -396,7 +396,10 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                                     string masterIdInternal = string.Empty;
                                     TraceLogHelper.SendTraceInformation("Requesting cache data for key {0}", LogLevel.Information, visitorID, param.Name);
                                     var cacheResult = await new CacheDataTransferHelper().RequestCacheDataAsync(results.VisitorProfile, visitorID, firstName: dbKey.CALName, firstVal: param.Value, request: request, saveToCache: false).ConfigureAwait(false);
-                                    masterId = cacheResult.MasterKeyValue;
+                                    if (string.IsNullOrWhiteSpace(masterId))
+                                    {
+                                        masterId = cacheResult.MasterKeyValue;
+                                    }
                                     var lookupId = cacheResult.ResultID;
                                     if (string.IsNullOrEmpty(masterId) && !string.IsNullOrWhiteSpace(masterIdInternal))
                                     {
