@@ -103,7 +103,9 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                         "@nonesuch.com",
                         "MKTOTEMP@45VMS_NULLVAL.COM",
                         "noemail@9999.com"
-                    }.Any(f => f.Equals(rawValue, StringComparison.OrdinalIgnoreCase)))
+                    }.Any(f => f.StartsWith("@")
+                        ? rawValue.EndsWith(f, StringComparison.OrdinalIgnoreCase)
+                        : f.Equals(rawValue, StringComparison.OrdinalIgnoreCase)))
                 {
                     // restricted or no email
                     return false;
