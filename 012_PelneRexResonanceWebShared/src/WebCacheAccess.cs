@@ -1087,11 +1087,11 @@ namespace PelneRex.Resonance.Web.Shared
                         }
                         break;
                     // Reached only when the loop ended early or the path was empty. It returns the
-                    // matching assets of the deepest map reached.
+                    // matching assets of the deepest map reached, or else the nearest parent's.
                     case ContextSearch.FirstParent:
                         // add all results for the current level, and if it has any then use them
                         AddContextMap(bestAnswers, contextMap.Name, currentPath, currentMap, tagSearch);
-                        return bestAnswers;
+                        return bestAnswers.Any() ? bestAnswers : firstParentResults;
                 }
 
                 // return the payloads
