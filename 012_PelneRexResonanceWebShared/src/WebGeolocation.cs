@@ -5,6 +5,7 @@ using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Resonance.Web.Shared.Logging;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Linq;
@@ -261,9 +262,9 @@ namespace PelneRex.Resonance.Web.Shared
                 {
                     // If the search string already holds coordinates (contains comma), use them directly
                     var coords = search.Split(',');
-                    // double.TryParse here uses the current culture, so a culture with comma
-                    // decimals will not parse these parts.
-                    if (coords.Length == 2 && double.TryParse(coords[0], out var lat) && double.TryParse(coords[1], out var lon))
+                    // double.TryParse here uses the invariant culture, so dot decimals parse the
+                    // same under any server culture.
+                    if (coords.Length == 2 && double.TryParse(coords[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var lat) && double.TryParse(coords[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var lon))
                     {
                         existingSearch.Latitude = lat;
                         existingSearch.Longitude = lon;
