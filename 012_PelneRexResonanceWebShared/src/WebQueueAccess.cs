@@ -43,6 +43,11 @@ namespace PelneRex.Resonance.Web.Shared
         private static Dictionary<string, IQueueInstance> _clusterQueueInstances = null;
 
         /// <summary>
+        /// guards every access to the cluster queue instances
+        /// </summary>
+        private static readonly object _clusterQueueLock = new object();
+
+        /// <summary>
         /// Each factory is loaded in its own try block. A bad setting for one queue is logged and
         /// leaves that field null instead of stopping the type from loading. The property getters
         /// retry null factories on first use.
@@ -384,18 +389,23 @@ namespace PelneRex.Resonance.Web.Shared
                     "Request for queue instance {0}",
                     queueName);
 
-                if (_clusterQueueInstances == null)
+                bool found;
+                lock (_clusterQueueLock)
                 {
-                    _clusterQueueInstances = new Dictionary<string, IQueueInstance>();
+                    if (_clusterQueueInstances == null)
+                    {
+                        _clusterQueueInstances = new Dictionary<string, IQueueInstance>();
+                    }
+                    found = _clusterQueueInstances.ContainsKey(queueName);
                 }
 
                 // A missing name, an explicit refresh, or a pending cluster refresh each cause a
                 // new instance to be built and stored.
-                if (!_clusterQueueInstances.ContainsKey(queueName) |
+                if (!found |
                     refreshInstance |
                     _refreshPendingCluster)
                 {
-                    if (!_clusterQueueInstances.ContainsKey(queueName))
+                    if (!found)
                     {
                         TraceLogHelper.SendTraceInformation(
                             "Queue instance {0} not found, creating now",
@@ -415,7 +425,10 @@ namespace PelneRex.Resonance.Web.Shared
                     {
                         // The indexer overwrites an existing entry, so a refreshed instance
                         // replaces the old one.
-                        _clusterQueueInstances[queueName] = inst;
+                        lock (_clusterQueueLock)
+                        {
+                            _clusterQueueInstances[queueName] = inst;
+                        }
                     }
                     catch (Exception)
                     {
@@ -435,7 +448,10 @@ namespace PelneRex.Resonance.Web.Shared
                 }
 
 
-                return _clusterQueueInstances[queueName];
+                lock (_clusterQueueLock)
+                {
+                    return _clusterQueueInstances[queueName];
+                }
             }
             catch (Exception e)
             {
