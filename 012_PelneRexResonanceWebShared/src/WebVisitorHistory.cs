@@ -123,7 +123,7 @@ public class WebVisitorHistory : WebSerializorBase
                         currentdec.DecisionName = dec.DecisionName;
                         // Runs after DecisionResult has been replaced, so incoming history is
                         // matched against the updated record. When currentdec.ImpressionHistory is
-                        // null, the Add below throws on a null list.
+                        // null, the list is created before the Add below.
                         if (dec.ImpressionHistory != null)
                         {
                             foreach (var item in dec.ImpressionHistory)
@@ -142,7 +142,7 @@ public class WebVisitorHistory : WebSerializorBase
                                 }
                                 else
                                 {
-                                    currentdec.ImpressionHistory.Add(item);
+                                    (currentdec.ImpressionHistory ??= new List<DecisionImpressionHistory>()).Add(item);
                                 }
                             }
                         }
@@ -253,6 +253,10 @@ public class WebVisitorHistory : WebSerializorBase
     /// </summary>
     public void AddOffer(string chEXID, string serializedOffer, string rpContactID)
     {
+        if (Offers == null)
+        {
+            Offers = new List<WebOffer>();
+        }
         if (!Offers.Where(offer => offer.ChannelExecutionID == chEXID).Any())
         {
             try
@@ -582,6 +586,10 @@ public class WebVisitorHistory : WebSerializorBase
             return;
         }
 
+        if (Messages == null)
+        {
+            Messages = new List<WebMessage>();
+        }
         var exists = this.Messages.FirstOrDefault(msg => msg.MessageListMasterID == messageDetails.MessageListMasterID && msg.MessageID == messageDetails.MessageID);
         if (exists == null)
         {
