@@ -2,7 +2,7 @@ namespace PelneRex.Shared.Configuration.Core
 {
     /// <summary>
     /// Keys missing from configuration keep these defaults: OAuth off, the zero value of
-    /// OAuthDBProvider, redirect flag true, access tokens 3600 s (1 hour), refresh tokens 36000 s
+    /// OAuthDBProvider, redirect flag false, access tokens 3600 s (1 hour), refresh tokens 36000 s
     /// (10 hours), mutual TLS off. The lifetimes are plain ints, and nothing here rejects zero or
     /// negative values. As a record, two instances with equal settings compare equal.
     /// </summary>
@@ -26,7 +26,7 @@ namespace PelneRex.Shared.Configuration.Core
         /// By default, OAuth callback endpoints will ask the client to use HTTPS. Set this to true if
         /// you need to disable the redirect, such as if you're using HTTP while testing.
         /// </summary>
-        public bool DisableHttpRedirect { get; set; } = true;
+        public bool DisableHttpRedirect { get; set; } = false;
 
         /// <summary>
         /// The number of seconds that an access token is valid for from the time it's issued. The default
