@@ -47,7 +47,7 @@ public static class ConfigurationExtensions
         return configuration.GetValue("APPLICATIONINSIGHTS_ENABLED", defaultValue);
     }
 
-    public static bool IdentityModelEventSourceShowPII(this IConfiguration configuration, bool defaultValue = true)
+    public static bool IdentityModelEventSourceShowPII(this IConfiguration configuration, bool defaultValue = false)
     {
         return configuration.GetValue(nameof(Settings.IdentityModelEventSourceShowPII), defaultValue);
     }

@@ -12,5 +12,5 @@ public class Settings
 
     public string SwaggerUmlHttpHostName { get; set; } = string.Empty;
 
-    public bool IdentityModelEventSourceShowPII { get; set; } = true;
+    public bool IdentityModelEventSourceShowPII { get; set; } = false;
 }
