@@ -20,7 +20,7 @@ namespace PelneRex.Shared.Configuration.QueueService
         /// each EH partition are deleted through cosmos TTL, after this long.
         /// We don't need these after this period of time because the queue TTL is only 7 days.
         /// </summary>
-        public TimeSpan OffsetPositionTTL { get; set; } = TimeSpan.FromDays(1);
+        public TimeSpan OffsetPositionTTL { get; set; } = TimeSpan.FromDays(7);
 
         /// <summary>
         /// If a queue receiver is requeued, we update the entry in the deduplication cache with dedupe TTL,
