@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared;
 using PelneRex.Client.Exceptions.Globalization;
@@ -67,7 +68,7 @@ public class AnalysisPelneRexException : PelneRexException
         // culture. Otherwise it is left unset by this method.
         if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToDetermineOfVennsetUniverseIsUnderCurrentMousePoint");
+            ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToDetermineOfVennsetUniverseIsUnderCurrentMousePoint", CultureInfo.InvariantCulture);
         }
         // Metadata is added last, so it sees the final code and resource fields set by the
         // initializer.
@@ -88,7 +89,7 @@ public class AnalysisPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToFindAllVennsetObjectsUnderCurrentMousePoint");
+            ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToFindAllVennsetObjectsUnderCurrentMousePoint", CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<AnalysisPelneRexException>();
     }

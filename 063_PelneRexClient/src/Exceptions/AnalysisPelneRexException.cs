@@ -81,7 +81,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string must match the property name read above, or the two texts come
                 // from different entries.
-                annex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToDetermineOfVennsetUniverseIsUnderCurrentMousePoint");
+                annex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToDetermineOfVennsetUniverseIsUnderCurrentMousePoint", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return annex.AddMetadata();
         }
@@ -105,7 +105,7 @@ namespace PelneRex.Client.Exceptions
             // invariant.
             if (!global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                annex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToFindAllVennsetObjectsUnderCurrentMousePoint");
+                annex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToFindAllVennsetObjectsUnderCurrentMousePoint", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return annex.AddMetadata();
         }
