@@ -2,6 +2,7 @@ using PelneRex.Client.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;
+using System.Globalization;
 
 namespace PelneRex.Client.Exceptions
 {
@@ -82,7 +83,7 @@ namespace PelneRex.Client.Exceptions
             // invariant case the message itself is already untranslated.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ChannelAdmin.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewAtlChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewAtlChannelObject", CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the code and key have been fixed.
             return (ChannelAdminPelneRexException)ex.AddMetadata();
@@ -98,7 +99,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ChannelAdmin.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewDataExtractChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewDataExtractChannelObject", CultureInfo.InvariantCulture);
             }
             return (ChannelAdminPelneRexException)ex.AddMetadata();
         }
@@ -113,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ChannelAdmin.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewRealtimeCacheChannel");
+                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewRealtimeCacheChannel", CultureInfo.InvariantCulture);
             }
             return (ChannelAdminPelneRexException)ex.AddMetadata();
         }
@@ -128,7 +129,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ChannelAdmin.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewTranspromoChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewTranspromoChannelObject", CultureInfo.InvariantCulture);
             }
             return (ChannelAdminPelneRexException)ex.AddMetadata();
         }
@@ -143,7 +144,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ChannelAdmin.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewWebChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewWebChannelObject", CultureInfo.InvariantCulture);
             }
             return (ChannelAdminPelneRexException)ex.AddMetadata();
         }
@@ -162,9 +163,9 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ChannelAdmin.Culture))
             {
-                // GetString with no culture argument uses the resource manager's invariant or
+                // GetString with the invariant culture uses the resource manager's invariant or
                 // neutral lookup, which gives the untranslated text.
-                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToInitializeFtpLocationsWhenLoadingDataExtractChannelAdminPage");
+                ex.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToInitializeFtpLocationsWhenLoadingDataExtractChannelAdminPage", CultureInfo.InvariantCulture);
             }
             return (ChannelAdminPelneRexException)ex.AddMetadata();
         }

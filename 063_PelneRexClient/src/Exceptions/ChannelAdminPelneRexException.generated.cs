@@ -89,7 +89,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string must name an existing entry in the ChannelAdmin resource, or the
                 // invariant copy has nothing behind it.
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewAtlChannelObject");
+                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewAtlChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached after every field is final, including InvariantMessage.
             return re.AddMetadata<ChannelAdminPelneRexException>();
@@ -108,7 +108,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.ChannelAdmin.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewDataExtractChannelObject");
+                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewDataExtractChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata<ChannelAdminPelneRexException>();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.ChannelAdmin.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewRealtimeCacheChannel");
+                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewRealtimeCacheChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata<ChannelAdminPelneRexException>();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.ChannelAdmin.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewTranspromoChannelObject");
+                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewTranspromoChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata<ChannelAdminPelneRexException>();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.ChannelAdmin.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewWebChannelObject");
+                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewWebChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata<ChannelAdminPelneRexException>();
         }
@@ -184,9 +184,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.ChannelAdmin.Culture.IsInvariantUICulture())
             {
-                // Passes no culture to GetString, so the text it returns depends on the thread's
-                // current UI culture.
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToInitializeFtpLocationsWhenLoadingDataExtractChannelAdminPage");
+                // Passes the invariant culture to GetString, so the text it returns does not depend
+                // on the thread's current UI culture.
+                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToInitializeFtpLocationsWhenLoadingDataExtractChannelAdminPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata<ChannelAdminPelneRexException>();
         }
