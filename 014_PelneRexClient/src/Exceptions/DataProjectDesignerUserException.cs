@@ -1,6 +1,7 @@
 namespace PelneRex.Client.Exceptions;
 
 using System;
+using System.Globalization;
 using PelneRex.Client.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -88,9 +89,9 @@ public class DataProjectDesignerUserException : UserException
         // holds that text.
         if (!UserExceptions.DataProjectDesigner.Culture.IsInvariantUICulture())
         {
-            // GetString is called without a culture, which resolves the key against the invariant
-            // fallback resources only when the UI culture lookup falls through to them.
-            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("CurrentDataProjectHasNotBeenInitializedToPreviewFile");
+            // GetString is called with the invariant culture, which resolves the key against the
+            // invariant resources.
+            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("CurrentDataProjectHasNotBeenInitializedToPreviewFile", CultureInfo.InvariantCulture);
         }
 
         // AddMetadata runs last, after the code, key and invariant message are all set, so the
@@ -115,7 +116,7 @@ public class DataProjectDesignerUserException : UserException
         };
         if (!UserExceptions.DataProjectDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToAddNewJoinKeyPair");
+            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToAddNewJoinKeyPair", CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -138,7 +139,7 @@ public class DataProjectDesignerUserException : UserException
         };
         if (!UserExceptions.DataProjectDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToRemoveSelectedJoinKeyPairs");
+            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToRemoveSelectedJoinKeyPairs", CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -161,7 +162,7 @@ public class DataProjectDesignerUserException : UserException
         };
         if (!UserExceptions.DataProjectDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FilePreviewIsEmptySoNoLoadPreviewCanBeGenerated");
+            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FilePreviewIsEmptySoNoLoadPreviewCanBeGenerated", CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -184,7 +185,7 @@ public class DataProjectDesignerUserException : UserException
         };
         if (!UserExceptions.DataProjectDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FileToAnalyzeIsEmptyOrCouldNotBeFound");
+            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FileToAnalyzeIsEmptyOrCouldNotBeFound", CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -205,7 +206,7 @@ public class DataProjectDesignerUserException : UserException
         };
         if (!UserExceptions.DataProjectDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FileToPreviewIsEmptyOrCouldNotBeFound");
+            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("FileToPreviewIsEmptyOrCouldNotBeFound", CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -228,7 +229,7 @@ public class DataProjectDesignerUserException : UserException
         };
         if (!UserExceptions.DataProjectDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("NoFileNameIsAvailableForDataProjectProjectToPreview");
+            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("NoFileNameIsAvailableForDataProjectProjectToPreview", CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -251,7 +252,7 @@ public class DataProjectDesignerUserException : UserException
         };
         if (!UserExceptions.DataProjectDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("PleaseEnsureThatTheExpiryDateIsGreaterThanOrEqualTheCurrentDate");
+            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("PleaseEnsureThatTheExpiryDateIsGreaterThanOrEqualTheCurrentDate", CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -274,7 +275,7 @@ public class DataProjectDesignerUserException : UserException
         };
         if (!UserExceptions.DataProjectDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("SelectAwsEcp");
+            result.InvariantMessage = UserExceptions.DataProjectDesigner.ResourceManager.GetString("SelectAwsEcp", CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();

@@ -52,7 +52,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("CurrentDataProjectHasNotBeenInitializedToPreviewFile");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("CurrentDataProjectHasNotBeenInitializedToPreviewFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
@@ -70,7 +70,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.Culture))
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToAddNewJoinKeyPair");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToAddNewJoinKeyPair", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception2);
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.Culture))
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToRemoveSelectedJoinKeyPairs");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToRemoveSelectedJoinKeyPairs", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception2);
         }
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FilePreviewIsEmptySoNoLoadPreviewCanBeGenerated");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FilePreviewIsEmptySoNoLoadPreviewCanBeGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FileToAnalyzeIsEmptyOrCouldNotBeFound");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FileToAnalyzeIsEmptyOrCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FileToPreviewIsEmptyOrCouldNotBeFound");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("FileToPreviewIsEmptyOrCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("NoFileNameIsAvailableForDataProjectProjectToPreview");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("NoFileNameIsAvailableForDataProjectProjectToPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("PleaseEnsureThatTheExpiryDateIsGreaterThanOrEqualTheCurrentDate");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("PleaseEnsureThatTheExpiryDateIsGreaterThanOrEqualTheCurrentDate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
@@ -196,7 +196,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("SelectAwsEcp");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DataProjectDesigner.ResourceManager.GetString("SelectAwsEcp", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DataProjectDesignerUserException>(exception);
         }
