@@ -81,10 +81,10 @@ namespace PelneRex.Client.Exceptions
             // and InvariantMessage is left as it was.
             if (!PelneRexExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                // GetString without a culture argument resolves through the resource manager's
-                // fallback, not the designer's Culture. It must be called with exactly the
+                // GetString with the invariant culture argument reads the neutral resource entry,
+                // not the designer's Culture. It must be called with exactly the
                 // ResourceKey set above so both messages describe the same entry.
-                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToExpandAllItemsWithCurrentDecisionRulePanel") !;
+                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToExpandAllItemsWithCurrentDecisionRulePanel", System.Globalization.CultureInfo.InvariantCulture) !;
             }
             return ex.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -103,7 +103,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedRuleOnAttributeListDecisionRulePanel") !;
+                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedRuleOnAttributeListDecisionRulePanel", System.Globalization.CultureInfo.InvariantCulture) !;
             }
             return ex.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedruleOnDatabasedecisionrulePanel") !;
+                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedruleOnDatabasedecisionrulePanel", System.Globalization.CultureInfo.InvariantCulture) !;
             }
             return ex.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedruleOnDocumentdatabasedecisionrulepanelPanel") !;
+                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedruleOnDocumentdatabasedecisionrulepanelPanel", System.Globalization.CultureInfo.InvariantCulture) !;
             }
             return ex.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -174,7 +174,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveThePanel") !;
+                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveThePanel", System.Globalization.CultureInfo.InvariantCulture) !;
             }
             return ex.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveTheProcessBlock") !;
+                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveTheProcessBlock", System.Globalization.CultureInfo.InvariantCulture) !;
             }
             return ex.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRunTheCreationAnimationOnThePanel") !;
+                ex.InvariantMessage = PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRunTheCreationAnimationOnThePanel", System.Globalization.CultureInfo.InvariantCulture) !;
             }
             return ex.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }

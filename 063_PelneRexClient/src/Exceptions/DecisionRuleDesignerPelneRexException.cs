@@ -85,9 +85,9 @@ namespace PelneRex.Client.Exceptions
             // Message is already that text and InvariantMessage is left unset.
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.Culture) == false))
             {
-                // GetString is called without a culture, so it resolves against the current UI
-                // culture rather than the resource class's Culture property.
-                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToExpandAllItemsWithCurrentDecisionRulePanel");
+                // GetString is called with the invariant culture, so it reads the neutral entry
+                // rather than the current UI culture's or the resource class's Culture's.
+                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToExpandAllItemsWithCurrentDecisionRulePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return retException.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Client.Exceptions
             retException.ResourceGroupName = "Client";
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.Culture) == false))
             {
-                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedRuleOnAttributeListDecisionRulePanel");
+                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedRuleOnAttributeListDecisionRulePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return retException.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Client.Exceptions
             retException.ResourceGroupName = "Client";
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.Culture) == false))
             {
-                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedruleOnDatabasedecisionrulePanel");
+                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedruleOnDatabasedecisionrulePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return retException.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             retException.ResourceGroupName = "Client";
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.Culture) == false))
             {
-                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedruleOnDocumentdatabasedecisionrulepanelPanel");
+                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToHandleChangeInAttachedruleOnDocumentdatabasedecisionrulepanelPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return retException.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -171,7 +171,7 @@ namespace PelneRex.Client.Exceptions
             retException.ResourceGroupName = "Client";
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.Culture) == false))
             {
-                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveThePanel");
+                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveThePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return retException.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Client.Exceptions
             retException.ResourceGroupName = "Client";
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.Culture) == false))
             {
-                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveTheProcessBlock");
+                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveTheProcessBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return retException.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
             retException.ResourceGroupName = "Client";
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.Culture) == false))
             {
-                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRunTheCreationAnimationOnThePanel");
+                retException.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRunTheCreationAnimationOnThePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return retException.AddMetadata<DecisionRuleDesignerPelneRexException>();
         }
