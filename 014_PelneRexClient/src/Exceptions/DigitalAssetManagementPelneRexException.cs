@@ -1,6 +1,7 @@
 #pragma warning disable CS1591
 
 using System;
+using System.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 
@@ -82,11 +83,11 @@ namespace PelneRex.Client.Exceptions
             // resource culture. Setting the initializer after the constructor replaces the
             // catch-all code and DynamicMessage key that the constructor assigned.
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToDetermineIfImageSizeHasBeenOveridden, exception) { ExceptionCode = @"Client-DigitalAssetManagement-549DBDA8", ResourceKey = @"FailedToDetermineIfImageSizeHasBeenOveridden", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            // When the resource culture is not invariant, the same key is read again with no
-            // culture argument, giving an invariant-language copy next to the localized message.
+            // When the resource culture is not invariant, the same key is read again with the
+            // invariant culture, giving an invariant-language copy next to the localized message.
             // Under an invariant culture the message is already invariant, so InvariantMessage is
             // left unset.
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToDetermineIfImageSizeHasBeenOveridden"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToDetermineIfImageSizeHasBeenOveridden", CultureInfo.InvariantCulture); }
             // Metadata is added last, so it sees the final code and resource key, not the
             // constructor defaults.
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
@@ -96,7 +97,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToHandleCurrentItemChangingInHtmlDigitalAssetDesignerPage(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToHandleCurrentItemChangingInHtmlDigitalAssetDesignerPage, exception) { ExceptionCode = @"Client-DigitalAssetManagement-A2CDD40B", ResourceKey = @"FailedToHandleCurrentItemChangingInHtmlDigitalAssetDesignerPage", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToHandleCurrentItemChangingInHtmlDigitalAssetDesignerPage"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToHandleCurrentItemChangingInHtmlDigitalAssetDesignerPage", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -108,7 +109,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToLoadRootFolders()
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToLoadRootFolders) { ExceptionCode = @"Client-DigitalAssetManagement-FA8F9989", ResourceKey = @"FailedToLoadRootFolders", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToLoadRootFolders"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToLoadRootFolders", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -120,7 +121,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToModifyValuesForSelectedDyanmicContentItem(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToModifyValuesForSelectedDyanmicContentItem, exception) { ExceptionCode = @"Client-DigitalAssetManagement-1164E32F", ResourceKey = @"FailedToModifyValuesForSelectedDyanmicContentItem", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToModifyValuesForSelectedDyanmicContentItem"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToModifyValuesForSelectedDyanmicContentItem", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -128,7 +129,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToRevertImageSizeToOriginalSize(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToRevertImageSizeToOriginalSize, exception) { ExceptionCode = @"Client-DigitalAssetManagement-29D2A13B", ResourceKey = @"FailedToRevertImageSizeToOriginalSize", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToRevertImageSizeToOriginalSize"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToRevertImageSizeToOriginalSize", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -136,7 +137,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToStartDelayedPreview(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToStartDelayedPreview, exception) { ExceptionCode = @"Client-DigitalAssetManagement-CBE281CC", ResourceKey = @"FailedToStartDelayedPreview", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToStartDelayedPreview"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToStartDelayedPreview", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -144,7 +145,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToUpdateDefaultContentPublishFolder(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToUpdateDefaultContentPublishFolder, exception) { ExceptionCode = @"Client-DigitalAssetManagement-1221F700", ResourceKey = @"FailedToUpdateDefaultContentPublishFolder", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateDefaultContentPublishFolder"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateDefaultContentPublishFolder", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -152,7 +153,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToUpdateHtmlPreview(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToUpdateHtmlPreview, exception) { ExceptionCode = @"Client-DigitalAssetManagement-F984FF36", ResourceKey = @"FailedToUpdateHtmlPreview", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateHtmlPreview"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateHtmlPreview", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -160,7 +161,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToUpdateListOfAttributeBandsBasedOnModelProjectProvided(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToUpdateListOfAttributeBandsBasedOnModelProjectProvided, exception) { ExceptionCode = @"Client-DigitalAssetManagement-18F172D5", ResourceKey = @"FailedToUpdateListOfAttributeBandsBasedOnModelProjectProvided", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateListOfAttributeBandsBasedOnModelProjectProvided"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateListOfAttributeBandsBasedOnModelProjectProvided", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -168,7 +169,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToUpdateListOfAudienceSegments(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToUpdateListOfAudienceSegments, exception) { ExceptionCode = @"Client-DigitalAssetManagement-36E03D0E", ResourceKey = @"FailedToUpdateListOfAudienceSegments", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateListOfAudienceSegments"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateListOfAudienceSegments", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -176,7 +177,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToUpdateTextPreview(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToUpdateTextPreview, exception) { ExceptionCode = @"Client-DigitalAssetManagement-7B4897FC", ResourceKey = @"FailedToUpdateTextPreview", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateTextPreview"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdateTextPreview", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -188,7 +189,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToUpdteImageSizeText(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToUpdteImageSizeText, exception) { ExceptionCode = @"Client-DigitalAssetManagement-434D9333", ResourceKey = @"FailedToUpdteImageSizeText", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdteImageSizeText"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdteImageSizeText", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -200,7 +201,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException FailedToUpdteImageZoomPercentageText(Exception exception)
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.FailedToUpdteImageZoomPercentageText, exception) { ExceptionCode = @"Client-DigitalAssetManagement-E8BDDD71", ResourceKey = @"FailedToUpdteImageZoomPercentageText", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdteImageZoomPercentageText"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"FailedToUpdteImageZoomPercentageText", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -212,7 +213,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException ImageContentFileHasNoBitmapImageSourceToGetOriginalWidthAndHeight()
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ImageContentFileHasNoBitmapImageSourceToGetOriginalWidthAndHeight) { ExceptionCode = @"Client-DigitalAssetManagement-35365618", ResourceKey = @"ImageContentFileHasNoBitmapImageSourceToGetOriginalWidthAndHeight", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"ImageContentFileHasNoBitmapImageSourceToGetOriginalWidthAndHeight"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"ImageContentFileHasNoBitmapImageSourceToGetOriginalWidthAndHeight", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
 
@@ -224,7 +225,7 @@ namespace PelneRex.Client.Exceptions
         public static DigitalAssetManagementPelneRexException NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent()
         {
             var ex = new DigitalAssetManagementPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent) { ExceptionCode = @"Client-DigitalAssetManagement-76994B92", ResourceKey = @"NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent", ResourceFileName = @"DigitalAssetManagement", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString(@"NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent", CultureInfo.InvariantCulture); }
             return ex.AddMetadata<DigitalAssetManagementPelneRexException>();
         }
     }

@@ -82,9 +82,9 @@ namespace PelneRex.Client.Exceptions
             // otherwise Message already is the invariant text and InvariantMessage stays unset.
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument here is used as the invariant lookup; the key
+                // GetString with the invariant culture here is the invariant lookup; the key
                 // must match the resource name exactly, including its spelling.
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToDetermineIfImageSizeHasBeenOveridden");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToDetermineIfImageSizeHasBeenOveridden", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-A2CDD40B", ResourceKey = "FailedToHandleCurrentItemChangingInHtmlDigitalAssetDesignerPage", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToHandleCurrentItemChangingInHtmlDigitalAssetDesignerPage");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToHandleCurrentItemChangingInHtmlDigitalAssetDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message){ExceptionCode = "Client-DigitalAssetManagement-FA8F9989", ResourceKey = "FailedToLoadRootFolders", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToLoadRootFolders");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-1164E32F", ResourceKey = "FailedToModifyValuesForSelectedDyanmicContentItem", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToModifyValuesForSelectedDyanmicContentItem");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToModifyValuesForSelectedDyanmicContentItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-29D2A13B", ResourceKey = "FailedToRevertImageSizeToOriginalSize", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToRevertImageSizeToOriginalSize");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToRevertImageSizeToOriginalSize", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -151,7 +151,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-CBE281CC", ResourceKey = "FailedToStartDelayedPreview", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToStartDelayedPreview");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToStartDelayedPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-1221F700", ResourceKey = "FailedToUpdateDefaultContentPublishFolder", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateDefaultContentPublishFolder");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateDefaultContentPublishFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-F984FF36", ResourceKey = "FailedToUpdateHtmlPreview", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateHtmlPreview");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateHtmlPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -187,7 +187,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-18F172D5", ResourceKey = "FailedToUpdateListOfAttributeBandsBasedOnModelProjectProvided", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateListOfAttributeBandsBasedOnModelProjectProvided");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateListOfAttributeBandsBasedOnModelProjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-36E03D0E", ResourceKey = "FailedToUpdateListOfAudienceSegments", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateListOfAudienceSegments");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateListOfAudienceSegments", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -211,7 +211,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-7B4897FC", ResourceKey = "FailedToUpdateTextPreview", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateTextPreview");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdateTextPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-434D9333", ResourceKey = "FailedToUpdteImageSizeText", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdteImageSizeText");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdteImageSizeText", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message, exception){ExceptionCode = "Client-DigitalAssetManagement-E8BDDD71", ResourceKey = "FailedToUpdteImageZoomPercentageText", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdteImageZoomPercentageText");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToUpdteImageZoomPercentageText", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message){ExceptionCode = "Client-DigitalAssetManagement-35365618", ResourceKey = "ImageContentFileHasNoBitmapImageSourceToGetOriginalWidthAndHeight", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("ImageContentFileHasNoBitmapImageSourceToGetOriginalWidthAndHeight");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("ImageContentFileHasNoBitmapImageSourceToGetOriginalWidthAndHeight", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new DigitalAssetManagementPelneRexException(message){ExceptionCode = "Client-DigitalAssetManagement-76994B92", ResourceKey = "NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent", ResourceFileName = "DigitalAssetManagement", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.DigitalAssetManagement.ResourceManager.GetString("NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
