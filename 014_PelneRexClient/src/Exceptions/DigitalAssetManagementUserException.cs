@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Client.Exceptions.Globalization;
@@ -88,7 +89,7 @@ namespace PelneRex.Client.Exceptions
             {                
                 // GetString returns null for a key it cannot find. A misspelled key therefore
                 // leaves InvariantMessage null rather than throwing here.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("AttributesWithConstantValuesAreNotSupportedInDynamicContent");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("AttributesWithConstantValuesAreNotSupportedInDynamicContent", CultureInfo.InvariantCulture);
             }
             
             // AddMetadata is called last so it receives the exception after the code, key, file,
@@ -112,7 +113,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ExternalFolderMustBeSelected");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ExternalFolderMustBeSelected", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -138,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToAddAudienceToDynamicAsset");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToAddAudienceToDynamicAsset", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -160,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToChooseExternalFolder");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToChooseExternalFolder", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -183,7 +184,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToCreateJobToPublishDynamicAsset");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToCreateJobToPublishDynamicAsset", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -206,7 +207,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToCreateJobToPublishGoalDrivenAsset");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToCreateJobToPublishGoalDrivenAsset", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -229,7 +230,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToGenerateExternalWebPageScriptsForTheDynamicAsset");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToGenerateExternalWebPageScriptsForTheDynamicAsset", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -251,7 +252,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToGenerateExternalWebPageScriptsForTheGoalDrivenAsset");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToGenerateExternalWebPageScriptsForTheGoalDrivenAsset", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -270,7 +271,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToPerformFindWithinContent");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToPerformFindWithinContent", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -289,7 +290,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToRefreshListOfPublishedInstances");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToRefreshListOfPublishedInstances", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -308,7 +309,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToSelectEmbeddedItem");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToSelectEmbeddedItem", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -327,7 +328,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToViewHtmlForWebForm");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToViewHtmlForWebForm", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -346,7 +347,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToViewListOfPublishedInstances");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToViewListOfPublishedInstances", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -368,7 +369,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("NoHtmlWasGeneratedToBeShown");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("NoHtmlWasGeneratedToBeShown", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -390,7 +391,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("PleaseSelectExternalFolder");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("PleaseSelectExternalFolder", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -411,7 +412,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptGeneratedIsEmpty");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptGeneratedIsEmpty", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -432,7 +433,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptsCanOnlyBeGeneratedForDynamicAssetsBasedOnRealtimeDecisions");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptsCanOnlyBeGeneratedForDynamicAssetsBasedOnRealtimeDecisions", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -453,7 +454,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture))
             {                
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptsCanOnlyBeGeneratedForGoalDrivenAssetsBasedOnRealtimeDecisions");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptsCanOnlyBeGeneratedForGoalDrivenAssetsBasedOnRealtimeDecisions", CultureInfo.InvariantCulture);
             }
             
             return ex.AddMetadata<DigitalAssetManagementUserException>();
@@ -477,7 +478,7 @@ namespace PelneRex.Client.Exceptions
             {                
                 // As in every factory, this line runs only outside the invariant culture, and it
                 // leaves InvariantMessage null if the key is not found.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("WebProcessorServerAddressConfigurationRealtimeAPIAddressCouldNotBeFoundToGenerateScripts");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("WebProcessorServerAddressConfigurationRealtimeAPIAddressCouldNotBeFoundToGenerateScripts", CultureInfo.InvariantCulture);
             }
             
             // Every factory returns the result of AddMetadata, never ex itself, so callers receive
