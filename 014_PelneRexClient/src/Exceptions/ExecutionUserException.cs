@@ -103,10 +103,10 @@ namespace PelneRex.Client.Exceptions
             // This same check and assignment is repeated in every factory below.
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString(string) without a culture argument resolves against
-                // the current UI culture. The key string here must match ResourceKey above. If a
+                // ResourceManager.GetString is given the invariant culture, so it resolves the
+                // neutral resource text. The key string here must match ResourceKey above. If a
                 // key is missing, GetString returns null and InvariantMessage becomes null.
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("AbilityToDownloadExportFilesFromServerLocationIsCurrentlyDisabled");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("AbilityToDownloadExportFilesFromServerLocationIsCurrentlyDisabled", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             // Keep AddMetadata after the InvariantMessage assignment so that it runs on the fully
             // populated exception.
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("ErrorOccurredWhileExecutingJobsPostActivity");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("ErrorOccurredWhileExecutingJobsPostActivity", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("ExportFilePathCouldNotBeFound");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("ExportFilePathCouldNotBeFound", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCopyErrorDetailsToClipboard");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCopyErrorDetailsToClipboard", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -186,7 +186,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCopyResultsToClipboard");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCopyResultsToClipboard", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -207,7 +207,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCreateJobToDownloadAttachmentForSelectedJob");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCreateJobToDownloadAttachmentForSelectedJob", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToDropTable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToDropTable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToExecuteJobsPostActivity");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToExecuteJobsPostActivity", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRefreshListOfJobs");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRefreshListOfJobs", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Client.Exceptions
                 // The resource text is formatted again with the same argument for
                 // InvariantMessage. If GetString returns null because the key is missing,
                 // string.Format throws ArgumentNullException here instead of producing a message.
-                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRetrieveDataViewerResults"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRetrieveDataViewerResults", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -315,7 +315,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRetrieveResultsForJobAndCopyPublishLocationToClipboard");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRetrieveResultsForJobAndCopyPublishLocationToClipboard", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -332,7 +332,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToStartNewSearch");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToStartNewSearch", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -349,7 +349,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToUpdateSearchParameters");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToUpdateSearchParameters", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -366,7 +366,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewAnalysisResults");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewAnalysisResults", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -383,7 +383,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewResults");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewResults", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -400,7 +400,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewResultsForSelectedJob");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewResultsForSelectedJob", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -426,7 +426,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Here too, a missing key makes GetString return null, and string.Format then
                 // throws ArgumentNullException.
-                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FtpServerIsNotAvailableExportFileIsAvailableOnServerAt1"), arg0, arg1);
+                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("FtpServerIsNotAvailableExportFileIsAvailableOnServerAt1", global::System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e.AddMetadata();
         }
@@ -443,7 +443,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("JobResultsHaveAlreadyBeenRetrieved");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("JobResultsHaveAlreadyBeenRetrieved", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -460,7 +460,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoClientJobResult");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoClientJobResult", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFile");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFile", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFileDownloadResults");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFileDownloadResults", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -511,7 +511,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFileFound");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFileFound", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -528,7 +528,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDiagnosticZipFileIsAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDiagnosticZipFileIsAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -545,7 +545,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDocumentDatabaseCatalogResultsWereReturned");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDocumentDatabaseCatalogResultsWereReturned", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -562,7 +562,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoExportFileResultsAreAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoExportFileResultsAreAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -579,7 +579,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportFileInformationAvailableToDownload");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportFileInformationAvailableToDownload", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -596,7 +596,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportInformationAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportInformationAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -617,7 +617,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportSummaryInformationAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportSummaryInformationAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -634,7 +634,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoImportResultsAreAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoImportResultsAreAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -651,7 +651,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoWaterfallResultsAreAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoWaterfallResultsAreAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -668,7 +668,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoZipFileWasFoundToDownload");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("NoZipFileWasFoundToDownload", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -690,7 +690,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("RefreshWorkerCompletedButNoClientjobsearchresultsOrErrorWasReturned");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("RefreshWorkerCompletedButNoClientjobsearchresultsOrErrorWasReturned", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -707,7 +707,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("ResultsCouldNotBeRetrievedFromServer");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("ResultsCouldNotBeRetrievedFromServer", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -728,7 +728,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("SelectedJobDoesNotHaveAnyResultsToView");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("SelectedJobDoesNotHaveAnyResultsToView", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -745,7 +745,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("ThereAreNoErrorDetailsToCopyToClipboard");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("ThereAreNoErrorDetailsToCopyToClipboard", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -766,7 +766,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("UnableToFindInstalledCopyOfExcel");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("UnableToFindInstalledCopyOfExcel", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -787,7 +787,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("YouCannotReActivateSelectedJobsPostActivity");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Execution.ResourceManager.GetString("YouCannotReActivateSelectedJobsPostActivity", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
