@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 using PelneRex.Shared.Exceptions;
@@ -80,12 +81,12 @@ namespace PelneRex.Client.Exceptions
                 ResourceFileName = "FileApproval",
                 ResourceGroupName = "Client"
             };
-            // When the display culture is not the invariant one, the lookup below has no culture
-            // argument and so reads the current UI culture's string. A message from a Culture that
+            // When the display culture is not the invariant one, the lookup below passes the
+            // invariant culture and so reads the culture-neutral string. A message from a Culture that
             // differs from the thread's also sets this copy.
             if (!Globalization.UserExceptions.FileApproval.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("FailedToManageApprovalForFile");
+                ox.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("FailedToManageApprovalForFile", CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the final code, key and messages.
             return ox.AddMetadata();
@@ -112,7 +113,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.FileApproval.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel");
+                ox.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel", CultureInfo.InvariantCulture);
             }
             return ox.AddMetadata();
         }
@@ -137,7 +138,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.FileApproval.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("NoFileWasProvidedToManageApproval");
+                ox.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("NoFileWasProvidedToManageApproval", CultureInfo.InvariantCulture);
             }
             return ox.AddMetadata();
         }

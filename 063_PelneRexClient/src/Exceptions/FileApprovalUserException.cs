@@ -70,9 +70,9 @@ namespace PelneRex.Client.Exceptions
                 // Otherwise the message is already the culture-neutral text.
                 if (!UserExceptions.FileApproval.Culture.IsInvariantUICulture())
                 {
-                // GetString without a culture argument uses the thread's CurrentUICulture, not the
-                // Culture property checked above.
-                exceptionObj.InvariantMessage = UserExceptions.FileApproval.ResourceManager.GetString("FailedToManageApprovalForFile");
+                // GetString with the invariant culture reads the neutral text, not the thread's
+                // CurrentUICulture nor the Culture property checked above.
+                exceptionObj.InvariantMessage = UserExceptions.FileApproval.ResourceManager.GetString("FailedToManageApprovalForFile", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 return exceptionObj.AddMetadata<FileApprovalUserException>();
 #pragma warning restore CA2201 // Do not raise reserved exception types
@@ -86,7 +86,7 @@ namespace PelneRex.Client.Exceptions
                 FileApprovalUserException exceptionObj = new FileApprovalUserException(message, exception) { ExceptionCode = "Client-FileApproval-87CC228A", ResourceKey = "FailedToUpdateApproverConfigurationPanel", ResourceFileName = "FileApproval", ResourceGroupName = "Client" };
                 if (!UserExceptions.FileApproval.Culture.IsInvariantUICulture())
                 {
-                exceptionObj.InvariantMessage = UserExceptions.FileApproval.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel");
+                exceptionObj.InvariantMessage = UserExceptions.FileApproval.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 return exceptionObj.AddMetadata<FileApprovalUserException>();
 #pragma warning restore CA2201 // Do not raise reserved exception types
@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
                 FileApprovalUserException exceptionObj = new FileApprovalUserException(message) { ExceptionCode = "Client-FileApproval-1457B11A", ResourceKey = "NoFileWasProvidedToManageApproval", ResourceFileName = "FileApproval", ResourceGroupName = "Client" };
                 if (!UserExceptions.FileApproval.Culture.IsInvariantUICulture())
                 {
-                exceptionObj.InvariantMessage = UserExceptions.FileApproval.ResourceManager.GetString("NoFileWasProvidedToManageApproval");
+                exceptionObj.InvariantMessage = UserExceptions.FileApproval.ResourceManager.GetString("NoFileWasProvidedToManageApproval", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 return exceptionObj.AddMetadata<FileApprovalUserException>();
 #pragma warning restore CA2201 // Do not raise reserved exception types
