@@ -91,7 +91,7 @@ public class GanttPelneRexException : PelneRexException
         if (!Globalization.PelneRexExceptions.Gantt.Culture.IsInvariantUICulture())
         {
             // Looked up by the same key as ResourceKey. A missing entry yields null here.
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Gantt.ResourceManager.GetString("FailedToSelectThePlanProvidedInTheTreeview");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Gantt.ResourceManager.GetString("FailedToSelectThePlanProvidedInTheTreeview", System.Globalization.CultureInfo.InvariantCulture);
         }
         // Metadata is added after all properties are final.
         return ex.AddMetadata();
@@ -110,7 +110,7 @@ public class GanttPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Gantt.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Gantt.ResourceManager.GetString("FailedToBringThePlanIntoVerticalView");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Gantt.ResourceManager.GetString("FailedToBringThePlanIntoVerticalView", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
