@@ -78,10 +78,10 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             // Only a non-invariant display culture gets an invariant copy. That copy is read with
-            // no culture argument, so it is the thread's UI culture string.
+            // the invariant culture, so it is the neutral resource string.
             if (!Globalization.UserExceptions.Gantt.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.Gantt.ResourceManager.GetString("FailedToBringPlanIntoVerticalView");
+                ox.InvariantMessage = Globalization.UserExceptions.Gantt.ResourceManager.GetString("FailedToBringPlanIntoVerticalView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ox.AddMetadata();
         }
@@ -107,7 +107,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Gantt.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.Gantt.ResourceManager.GetString("FailedToSelectPlanProvidedInTreeview");
+                ox.InvariantMessage = Globalization.UserExceptions.Gantt.ResourceManager.GetString("FailedToSelectPlanProvidedInTreeview", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called after every field is set, so its result reflects the final
             // values.

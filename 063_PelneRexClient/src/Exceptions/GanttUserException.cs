@@ -62,9 +62,8 @@ namespace PelneRex.Client.Exceptions
                 // stay comparable across languages.
                 if (!UserExceptions.Gantt.Culture.IsInvariantUICulture())
                 {
-                // Reads the same resource key as the message above, in the culture ResourceManager
-                // resolves by default.
-                exceptionObj.InvariantMessage = UserExceptions.Gantt.ResourceManager.GetString("FailedToBringPlanIntoVerticalView");
+                // Reads the same resource key as the message above, in the invariant culture.
+                exceptionObj.InvariantMessage = UserExceptions.Gantt.ResourceManager.GetString("FailedToBringPlanIntoVerticalView", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 // AddMetadata must come after InvariantMessage is set so that reporting includes
                 // it.
@@ -84,7 +83,7 @@ namespace PelneRex.Client.Exceptions
                 {
                 // If the key is missing from the resources, GetString returns null and
                 // InvariantMessage stays null.
-                exceptionObj.InvariantMessage = UserExceptions.Gantt.ResourceManager.GetString("FailedToSelectPlanProvidedInTreeview");
+                exceptionObj.InvariantMessage = UserExceptions.Gantt.ResourceManager.GetString("FailedToSelectPlanProvidedInTreeview", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 return exceptionObj.AddMetadata<GanttUserException>();
 #pragma warning restore CA2201 // Do not raise reserved exception types
