@@ -1,5 +1,6 @@
 using System.Xml.Linq;
 using Microsoft.Azure.NotificationHubs;
+using Newtonsoft.Json;
 using PelneRex.Azure.Shared.AzureNotificationHub;
 using PelneRex.Shared;
 using PelneRex.Shared.DataModels;
@@ -51,5 +52,24 @@ public class WindowsAzureChannelTests
             (Guid.Parse("63138854-3603-4911-a155-90164e2dcfac"), channel.Name, 1m),
             (Guid.Parse("41d696ba-295c-4a47-94c9-1958a0cf7b7b"), channel.Name, 2m),
         }.OrderBy(r => r.Item1), results);
+    }
+
+    [Fact]
+    public void Tag_list_of_the_channel_admin_takes_in_the_tags_on_every_page_of_the_hubs_registrations()
+    {
+        var channel = Assert.IsType<ChannelWindowsAzure>(PluginHelper.GetClass("PelneRex.Azure.Shared", "PelneRex.Azure.Shared.AzureNotificationHub.ChannelWindowsAzure"));
+        channel.NotificationHubName = "offers-" + Guid.NewGuid().ToString("N");
+        channel.ConnectionString = "Endpoint=sb://offers.servicebus.windows.net/;SharedAccessKeyName=DefaultFullSharedAccessSignature;SharedAccessKey=a2V5";
+        var hub = NotificationHubClient.CreateClientFromConnectionString(channel.ConnectionString, channel.NotificationHubName);
+        // more devices than the hub returns in one page; the last one registers under a tag of its own
+        for (int i = 0; i <= NotificationHubClient.PageSize; i++)
+        {
+            hub.CreateRegistrationAsync(new AppleRegistrationDescription { Tags = new HashSet<string> { "cork" } }).GetAwaiter().GetResult();
+        }
+        hub.CreateRegistrationAsync(new FcmRegistrationDescription { Tags = new HashSet<string> { "dublin" } }).GetAwaiter().GetResult();
+
+        var tags = JsonConvert.DeserializeObject<List<RegisteredTag>>(channel.PerformOfflineConfiguration("", "GetRegisteredTags", ""))!;
+
+        Assert.Equal(new[] { "cork", "dublin" }, tags.Select(t => t.Tag));
     }
 }
