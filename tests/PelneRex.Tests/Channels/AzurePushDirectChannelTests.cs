@@ -23,7 +23,7 @@ public class AzurePushDirectChannelTests
     private static readonly Guid Failed = Guid.Parse("200B4D46-6AAF-49CF-8D96-5843D7FBB23D");
     private static readonly Guid Invalid = Guid.Parse("03BD1BB8-B7B7-44D1-9E42-4E178C05C4C4");
 
-    private static SampleAudience Audience() => new("ALTER TABLE \"Customers\" ADD \"DeviceTag\" varchar(50); UPDATE \"Customers\" SET \"DeviceTag\" = 'customer-' || \"CustomerID\" WHERE \"Name\" <> 'Burke';");
+    private static SampleAudience Audience(string sql = "") => new("ALTER TABLE \"Customers\" ADD \"DeviceTag\" varchar(50); UPDATE \"Customers\" SET \"DeviceTag\" = 'customer-' || \"CustomerID\" WHERE \"Name\" <> 'Burke';" + sql);
 
     /// <summary>The channel on a hub of its own, its send queue (a queue of its own) on the client's saved RabbitMQ connector.</summary>
     private static (ChannelAzurePushDirect, NotificationHubClient) Channel(SampleAudience audience)
@@ -38,11 +38,11 @@ public class AzurePushDirectChannelTests
         return (channel, NotificationHubClient.CreateClientFromConnectionString(channel.ConnectionString, channel.NotificationHubName));
     }
 
-    /// <summary>The Spring offer, its message "Hi " and the customer's name, sent; the channel execution's Sent, Failed and Invalid counts.</summary>
-    private static (ActionInstanceAzurePushDirect, Dictionary<Guid, decimal>) Run(SampleAudience audience, ChannelAzurePushDirect channel)
+    /// <summary>The Spring offer, its message "Hi " and the customer's name (the column named), sent; the channel execution's Sent, Failed and Invalid counts.</summary>
+    private static (ActionInstanceAzurePushDirect, Dictionary<Guid, decimal>) Run(SampleAudience audience, ChannelAzurePushDirect channel, string nameColumn = "Name")
     {
         var message = new TextContent();
-        message.Content = "Hi " + message.EmbedObject(new AttributeColumn(new DatabaseTable { TableName = "Customers", Schema = "public" }.AddColumn("Name", ColumnDataType.String, 50)));
+        message.Content = "Hi " + message.EmbedObject(new AttributeColumn(new DatabaseTable { TableName = "Customers", Schema = "public" }.AddColumn(nameColumn, ColumnDataType.String, 50)));
         var output = Directory.CreateTempSubdirectory().FullName;
         try
         {
@@ -77,6 +77,18 @@ public class AzurePushDirectChannelTests
         // the Dublin customer is not in the audience
         Assert.Empty(dublin.ReceivedNotifications);
         Assert.Equal(new Dictionary<Guid, decimal> { [Sent] = 9, [Failed] = 0, [Invalid] = 1 }, counts);
+    }
+
+    [Fact]
+    public void A_personalised_column_whose_name_has_a_space_puts_its_value_in_the_message()
+    {
+        using var audience = Audience("ALTER TABLE \"Customers\" ADD \"Known As\" varchar(50); UPDATE \"Customers\" SET \"Known As\" = \"Name\";");
+        var (channel, hub) = Channel(audience);
+        var phone = hub.CreateRegistrationAsync(new AppleRegistrationDescription { Tags = new HashSet<string> { "customer-1" } }).GetAwaiter().GetResult();
+
+        Run(audience, channel, "Known As");
+
+        Assert.Equal("Hi Murphy", (string?)JObject.Parse(Assert.Single(phone.ReceivedNotifications))["aps"]?["alert"]);
     }
 
     [Fact]
