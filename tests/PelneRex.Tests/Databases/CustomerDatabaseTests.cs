@@ -194,6 +194,28 @@ public class CustomerDatabaseTests
     }
 
     [Fact]
+    public void Date_rule_between_two_date_columns_counts_the_customers_who_renewed_within_its_days_of_joining()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        db.Objects.DatabaseAccess.Execute("ALTER TABLE \"Customers\" ADD \"Renewed\" date; UPDATE \"Customers\" SET \"Renewed\" = \"Joined\" + CASE WHEN \"City\" = 'Cork' THEN 3 ELSE 30 END");
+        var renewed = db.Customers.AddColumn("Renewed", ColumnDataType.Date, "date");
+        var rule = new SelectionRule("Renewed within a week of joining", new ResolutionLevel(db.Customers, db.CustomerID));
+        rule.Add(new CriterionDateComparison(new AttributeColumn(db.Customers.GetColumn("Joined")))
+        {
+            Operator = CriterionOperator.InTheLast,
+            ComparisonAttribute = new AttributeColumn(renewed),
+            TimeInterval = DatePart.Days,
+            NoOfIntervals = 7
+        });
+
+        var counted = (SelectionRuleCountResults)new SelectionRuleCountJob { Selection = rule }
+            .Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects }, "tester", 1);
+
+        // the two Cork customers renewed 3 days after joining, the others 30
+        Assert.Equal(2, counted.Count);
+    }
+
+    [Fact]
     public void Suppression_on_a_key_other_than_the_tables_own_excludes_every_customer_that_shares_the_key()
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
