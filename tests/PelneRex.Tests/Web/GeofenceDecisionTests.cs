@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml.Linq;
 using PelneRex.Resonance.Web.Shared;
 using Xunit;
@@ -8,10 +9,10 @@ public class GeofenceDecisionTests
 {
     private const string Square = "<Geofence><Point lat='0' lon='0'/><Point lat='0' lon='1'/><Point lat='1' lon='1'/><Point lat='1' lon='0'/></Geofence>";
 
-    private static async Task<bool> Passes(string op, string buffer, string latitude, string longitude)
+    private static async Task<bool> Passes(string op, string buffer, string latitude, string longitude, string area = Square)
     {
         var visitor = new WebVisitor { CurrentLocation = new WebGeolocation { Latitude = latitude, Longitude = longitude } };
-        var rule = XElement.Parse($"<Rule id='g'><Attr t='Geofence' op='{op}' v='{buffer}'>{Square}</Attr></Rule>");
+        var rule = XElement.Parse($"<Rule id='g'><Attr t='Geofence' op='{op}' v='{buffer}'>{area}</Attr></Rule>");
         return await new WebDecision(rule).IsPassedAsync(visitor, null, null, DateTime.Now, new Dictionary<string, bool>());
     }
 
@@ -25,5 +26,22 @@ public class GeofenceDecisionTests
         Assert.False(await Passes("OutsideWithin", "10", "0.5", "1.0005"));
         Assert.False(await Passes("OutsideWithin", "100", "0.5", "0.5"));
         Assert.True(await Passes("Outside", "100", "0.5", "1.0005"));
+    }
+
+    [Fact]
+    public async Task Geofence_rule_reads_decimal_points_on_a_server_with_a_comma_culture()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            const string Area = "<Geofence><Point lat='51.25' lon='6.75'/><Point lat='51.25' lon='6.85'/><Point lat='51.35' lon='6.85'/><Point lat='51.35' lon='6.75'/></Geofence>";
+            Assert.True(await Passes("Inside", "", "51.3", "6.8", Area));
+            Assert.False(await Passes("Inside", "", "51.3", "6.9", Area));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 }
