@@ -1,5 +1,7 @@
+using System.Text.Json;
 using System.Xml.Linq;
 using PelneRex.Resonance.Web.Shared;
+using PelneRex.Resonance.Web.Shared.ModelService;
 using Xunit;
 
 namespace PelneRex.Tests.Web;
@@ -34,5 +36,20 @@ public class DecisionTests
         Assert.True(await Passes($"<Rule id='o' aoM='Or'>{conditions}</Rule>", visitor));
         Assert.False(await Passes($"<Rule id='a' aoM='And'>{conditions}</Rule>", visitor));
         Assert.True(await Passes($"<Rule id='e'><Embedded op='RuleIsNotPassed'><Rule id='n'><Attr pID='{BrowserID}' p='Browser' t='String' op='IsEqualTo' v='Firefox'/></Rule></Embedded></Rule>", visitor));
+    }
+
+    [Fact]
+    public void Model_input_row_fills_the_free_field_columns_with_each_visitors_other_values_once()
+    {
+        var profile = new ModelDataProfile { Fields = { "Browser" } };
+        string[] Fields(string values)
+        {
+            var row = profile.GetExportText("v", DateTime.Now, new DateTime(2026, 1, 5, 10, 0, 0), XElement.Parse($"<Visitor>{values}</Visitor>"), ",");
+            // After DayOfWeek, HourOfDay and Country come the 20 field columns.
+            return JsonDocument.Parse(row).RootElement.EnumerateArray().Skip(3).Take(20).Select(e => e.GetString()!).ToArray();
+        }
+
+        Assert.Equal(new[] { "Chrome", "Paris" }.Concat(Enumerable.Repeat("", 18)), Fields("<Value n='Browser' v='Chrome'/><Value n='City' v='Paris'/>"));
+        Assert.Equal(new[] { "Edge", "FR" }.Concat(Enumerable.Repeat("", 18)), Fields("<Value n='Browser' v='Edge'/><Value n='Country' v='FR'/>"));
     }
 }
