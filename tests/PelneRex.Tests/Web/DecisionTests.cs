@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.Json;
 using System.Xml.Linq;
 using PelneRex.Resonance.Web.Shared;
@@ -36,6 +37,24 @@ public class DecisionTests
         Assert.True(await Passes($"<Rule id='o' aoM='Or'>{conditions}</Rule>", visitor));
         Assert.False(await Passes($"<Rule id='a' aoM='And'>{conditions}</Rule>", visitor));
         Assert.True(await Passes($"<Rule id='e'><Embedded op='RuleIsNotPassed'><Rule id='n'><Attr pID='{BrowserID}' p='Browser' t='String' op='IsEqualTo' v='Firefox'/></Rule></Embedded></Rule>", visitor));
+    }
+
+    [Fact]
+    public async Task Scorecard_weights_are_read_with_decimal_points_on_a_server_with_a_comma_culture()
+    {
+        var visitor = new WebVisitor();
+        visitor.SetValue(BrowserID, "Browser", "Chrome");
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var scorecard = new DecisionScorecard(XElement.Parse($"<Scorecard id='s'><Weight op='RuleIsPassed' val='2.5'><Rule id='r'><Attr pID='{BrowserID}' p='Browser' t='String' op='IsEqualTo' v='Chrome'/></Rule></Weight></Scorecard>"));
+            Assert.Equal(2.5, await scorecard.GetScoreAsync(visitor, null, null, DateTime.Now, new Dictionary<string, bool>()));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]
