@@ -18,7 +18,7 @@ public class RealtimeCacheTests
     }
 
     // The shared web cache the decision service falls back to (a plug-in the host loads by name).
-    private sealed class WebCache : IWebCache
+    private class WebCache : IWebCache
     {
         public Dictionary<string, string> Values { get; } = new();
         public Task InitializeAsync(List<KeyValueConfig> settings) => Task.CompletedTask;
@@ -52,6 +52,25 @@ public class RealtimeCacheTests
 
         clock.UtcNow += TimeSpan.FromSeconds(2);
         Assert.Equal("2", (string)(await service.GetDecisionAsync("d1"))!.Attribute("v")!);
+    }
+
+    // A cache service that cannot be reached when the host first starts the plug-in.
+    private sealed class CacheThatFailsToStartOnce : WebCache, IWebCache
+    {
+        public static int Starts;
+        Task IWebCache.InitializeAsync(List<KeyValueConfig> settings) => ++Starts == 1 ? throw new InvalidOperationException("not reachable") : Task.CompletedTask;
+    }
+
+    [Fact]
+    public async Task Web_cache_that_failed_to_start_is_not_used_and_is_started_again_on_the_next_initialization()
+    {
+        var settings = new CacheSettings { Name = "meta", Assembly = typeof(RealtimeCacheTests).Assembly.GetName().Name, Class = typeof(CacheThatFailsToStartOnce).FullName };
+        var helper = new CacheHelper { MetaCache = new CacheAccess { CacheSettings = settings } };
+
+        await helper.InitializeAsync();
+        Assert.Null(settings.WebCache);
+        await helper.InitializeAsync();
+        Assert.IsType<CacheThatFailsToStartOnce>(settings.WebCache);
     }
 
     [Fact]
