@@ -12,6 +12,7 @@ using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Commands;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Workflow;
+using PelneRex.Resonance.Process.QueueProcessing;
 using PelneRex.Resonance.Process.Triggers;
 using PelneRex.Resonance.Process.WorkflowInteraction;
 using PelneRex.Resonance.Web.Shared.Metrics;
@@ -19,6 +20,7 @@ using PelneRex.Server;
 using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.Commands;
+using PelneRex.Shared.Configuration;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Cluster;
 using PelneRex.Shared.Plugins;
@@ -433,6 +435,21 @@ public sealed class ServerTests : IDisposable
         }
         // before the plugin upload the client's adapter cannot be made; after it, the same service's session has it
         Assert.Equal(new[] { false, true }, ProbeCommand.Seen);
+    }
+
+    [Fact]
+    public async Task Queue_partition_idle_for_two_days_resumes_from_its_stored_checkpoint()
+    {
+        // The queue reader service's partition handler, with the server's settings and in-memory cache.
+        var handler = new PartitionHandler(new QueueServiceCache(), AppSettingsConfig.OperationalDatabase, _configuration.GetQueueServiceConfiguration().PartitionHandler);
+        var tenant = Guid.NewGuid();
+        using (var context = ContextHelper.GetPulseContext(AppSettingsConfig.OperationalDatabase))
+        {
+            context.QueuePartitionCheckpoints.Add(new OpQueuePartitionCheckpoint { PartitionKey = $"{tenant}-events-0", OffsetPosition = "42", LastUpdated = DateTime.UtcNow.AddDays(-2) });
+            context.SaveChanges();
+        }
+        var ownership = await handler.TryGetPartitionOwnershipAsync(tenant, "events", "0");
+        Assert.Equal((true, "42"), (ownership.HasOwnership, ownership.OffsetPoisition));
     }
 
     /// <summary>A plan step that notes whether its session holds the client's database objects.</summary>
