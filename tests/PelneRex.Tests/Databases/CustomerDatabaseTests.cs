@@ -216,6 +216,27 @@ public class CustomerDatabaseTests
     }
 
     [Fact]
+    public void Rule_on_a_band_of_cities_that_also_takes_unknown_ones_counts_the_customers_of_the_band()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        // a discrete band whose values begin with the empty (unknown) city
+        var west = new DiscreteValueBand { Name = "West" };
+        west.DiscreteValues.Add(new AttributeConstant(null, ColumnDataType.String));
+        west.DiscreteValues.Add(new AttributeConstant("Cork", ColumnDataType.String));
+        west.DiscreteValues.Add(new AttributeConstant("Galway", ColumnDataType.String));
+        var region = new AttributeBands { Attribute = new AttributeColumn(db.Customers.GetColumn("City")), DefaultBandName = "Other" };
+        region.Bands.Add(west);
+        var rule = new SelectionRule("Customers in the west", new ResolutionLevel(db.Customers, db.CustomerID));
+        rule.Add(new CriterionAttributeComparison(region, new AttributeConstant("West", ColumnDataType.String), CriterionOperator.EqualTo));
+
+        var counted = (SelectionRuleCountResults)new SelectionRuleCountJob { Selection = rule }
+            .Execute(new DatabaseConnectionDetails { DatabaseObjects = db.Objects }, "tester", 1);
+
+        // Murphy and Kelly of Cork, Walsh of Galway
+        Assert.Equal(3, counted.Count);
+    }
+
+    [Fact]
     public void Suppression_on_a_key_other_than_the_tables_own_excludes_every_customer_that_shares_the_key()
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
