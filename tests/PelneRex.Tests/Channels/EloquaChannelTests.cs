@@ -75,6 +75,23 @@ public class EloquaChannelTests
     }
 
     [Fact]
+    public void Campaign_is_activated_now_or_at_its_scheduled_time_by_the_activation_query()
+    {
+        using var tenant = new TestTenant();
+        using var server = new LoopbackServer(r => r.PathAndQuery == "/auth/oauth2/token" ? Token(r)
+            : r.PathAndQuery.StartsWith("/api/rest/2.0/assets/campaign/active/12?") ? (200, "{\"id\":\"12\"}") : (404, "{}"));
+        var channel = SignedInChannel(tenant, server.Url);
+        var schedule = new DateTime(2030, 5, 1, 9, 0, 0, DateTimeKind.Utc);
+
+        Assert.Equal("12", EloquaHelper.ActivateCampaign(channel, "12").Id);
+        EloquaHelper.ActivateCampaign(channel, "12", schedule);
+
+        var activations = server.Requests.Where(r => r.PathAndQuery != "/auth/oauth2/token").ToList();
+        Assert.Equal(new[] { ("POST", "/api/rest/2.0/assets/campaign/active/12?activateNow=1"), ("POST", "/api/rest/2.0/assets/campaign/active/12?scheduledFor=1903856400") },
+            activations.Select(r => (r.Method, r.PathAndQuery)));
+    }
+
+    [Fact]
     public void Channel_from_the_plugin_loader_keeps_its_email_groups_in_its_saved_xml()
     {
         var channel = Assert.IsType<ChannelEloqua>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.Eloqua", "PelneRex.Resonance.ChannelPlugins.Eloqua.ChannelEloqua"));
