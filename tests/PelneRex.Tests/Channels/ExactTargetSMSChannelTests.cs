@@ -54,9 +54,9 @@ public class ExactTargetSMSChannelTests
 
     /// <summary>
     /// "Hi {Surname}" to the contacts exported as the channel's export template has them: its contact key (Mobile, the
-    /// channel's telephone number), their RPContactID, then the content's Surname.
+    /// channel's telephone number), their RPContactID (unless the template leaves it out), then the content's Surname.
     /// </summary>
-    private static ChannelExactTargetSMS_MT Fulfil(LoopbackServer server)
+    private static ChannelExactTargetSMS_MT Fulfil(LoopbackServer server, bool exportsRPContactID = true)
     {
         var channel = Assert.IsType<ChannelExactTargetSMS_MT>(PluginHelper.GetClass("PelneRex.Resonance.ChannelPlugins.ExactTarget", "PelneRex.Resonance.ChannelPlugins.ExactTarget.ChannelExactTargetSMS_MT"));
         var customers = new DatabaseTable { TableName = "Customers", Schema = "public" };
@@ -75,7 +75,10 @@ public class ExactTargetSMSChannelTests
         instance.ProcessAction = action;
         var export = new ExportTemplate();
         export.AddNewExportAttribute(mobile, false);
-        export.AddNewExportAttribute(new AttributeColumn(customers.AddColumn("RPContactID", ColumnDataType.Integer, "int")), false);
+        if (exportsRPContactID)
+        {
+            export.AddNewExportAttribute(new AttributeColumn(customers.AddColumn("RPContactID", ColumnDataType.Integer, "int")), false);
+        }
         export.AddNewExportAttribute(surname, false);
         instance.DataExport = new DataExport(export, "contacts.txt", "out");
         using var client = new SoapClient(new BasicHttpBinding(), new EndpointAddress(server.Url + "Service.asmx"));
@@ -106,6 +109,18 @@ public class ExactTargetSMSChannelTests
         Assert.Contains("Set @String1 = Lookup(\"SMS_DE\",\"String1\",\"SubscriberKey\",MOBILE_NUMBER)", bodies[5]);
         Assert.Contains("Hi %%=v(@String1)=%%" + System.Security.SecurityElement.Escape(channel.MarketingHelpMessage), bodies[5]);
         Assert.Contains("<SMSTriggeredSendDefinition><CustomerKey>SMS_BATCH</CustomerKey>", bodies[5]);
+    }
+
+    [Fact]
+    public void Export_template_without_RPContactID_maps_the_contact_key_to_both_fields_and_the_next_column_by_its_ordinal()
+    {
+        using var server = new LoopbackServer(r => Service(r, "Completed"));
+
+        Fulfil(server, exportsRPContactID: false);
+
+        Assert.Contains("<FieldMaps><FieldMap><SourceOrdinal>1</SourceOrdinal><DestinationName>MOBILE_NUMBER</DestinationName></FieldMap>" +
+            "<FieldMap><SourceOrdinal>1</SourceOrdinal><DestinationName>SubscriberKey</DestinationName></FieldMap><FieldMap><SourceOrdinal>2</SourceOrdinal><DestinationName>String1</DestinationName></FieldMap></FieldMaps>", server.Requests[2].Body);
+        Assert.Equal(6, server.Requests.Count);
     }
 
     [Fact]
