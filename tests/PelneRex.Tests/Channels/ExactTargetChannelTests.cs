@@ -1,6 +1,10 @@
 using System.Text.Json;
 using PelneRex.Plugins.Exceptions;
+using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.ExactTarget;
+using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.Process.Interactions.Channels;
+using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared.Plugins;
 using PelneRex.Tests.Plugins;
 using Xunit;
@@ -35,6 +39,23 @@ public class ExactTargetChannelTests
         Assert.Equal(("client_credentials", channel.OauthClientId, "secret", "7001"), (body.RootElement.GetProperty("grant_type").GetString(), body.RootElement.GetProperty("client_id").GetString(),
             body.RootElement.GetProperty("client_secret").GetString(), body.RootElement.GetProperty("account_id").GetString()));
         Assert.Equal(new Uri(channel.ServiceAddress), client.Endpoint.Address.Uri);
+    }
+
+    [Fact]
+    public void Personalised_link_keeps_a_parameter_its_address_already_has_and_appends_the_others()
+    {
+        var instance = Assert.IsType<ActionInstanceExactTargetEmail>(Channel("https://localhost/").GetActionInstance());
+        var link = new EmbeddedLink("https://example.com/offer?utm_source=news") { OriginalAddress = "https://example.com/offer?utm_source=news" };
+        var attributes = new List<URLAttribute>
+        {
+            new() { ParameterName = "utm_source", Attribute = new AttributeConstant("mail", ColumnDataType.String) },
+            new() { ParameterName = "cid", Attribute = new AttributeConstant("42", ColumnDataType.String) }
+        };
+
+        var personalised = typeof(ActionInstanceExactTargetEmail).GetMethod("GetPersonalizedLink", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+            .Invoke(instance, new object[] { link, attributes });
+
+        Assert.Equal("%%=RedirectTo(URLEncode(CONCAT('https://example.com/offer?utm_source=news','&cid=','42')))=%%", personalised);
     }
 
     [Fact]
